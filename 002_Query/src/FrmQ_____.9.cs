@@ -1,0 +1,272 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using Common;
+using DevComponents.DotNetBar;
+using Frame;
+using Frame.MyControls;
+using Parameters;
+using RightManage;
+
+namespace Query
+{
+    public partial class FrmQ_销售订单查询 : FrmBaseFrame
+    {
+        public FrmQ_销售订单查询()
+        {
+            InitializeComponent();
+        }
+        #region 加载填充
+
+        private void FrmQ_销售查询_Load(object sender, EventArgs e)
+        {
+            //权限设置
+            _IsHave_进价利润查看权 = FRight.IsHaveRight(StringsInfo.self.PersonalInformation_LoginInfo.p_userName,
+                                                       UserPowersInfo.SaleQueryGroup, UserPowersInfo.SaleQuery_进价利润查看);
+
+            _ISHave_全仓库查询权 = FRight.IsHaveRight(StringsInfo.self.PersonalInformation_LoginInfo.p_userName,
+                                                       UserPowersInfo.SaleQueryGroup, UserPowersInfo.SaleQuery_全仓库查询);
+
+            //查询条件设置
+            cb_票状态.SelectedIndex = 0;//默认显示全部
+            cb_票状态明细.SelectedIndex = 0;
+
+            dgvToolButton_销售明细.HideSelectItem();
+
+            myInit();
+        }
+
+        /// <summary>
+        /// 初始化
+        /// </summary>
+        private void myInit()
+        {
+            cb_仓库_明细.Text = "全部仓库";
+            if (!_ISHave_全仓库查询权 && G.getForm登陆的.AllowUseStore && G.getForm登陆的.cyjID != 0)
+            {
+                cb_仓库_明细.Enabled = false;
+                cb_仓库_明细.SelectedValue = G.getForm登陆的.cyjID;
+            }
+
+            dgv_票.MultiSelect = false;//票单独选择
+            dgv_明细.MultiSelect = false;
+            dgv_全部明细.MultiSelect = false;
+
+            //查询条件
+            DateTime prevMonth = DateTime.Now.AddMonths(-1);
+            DateTime beginDate = DateTime.Parse(prevMonth.ToString("yyyy-MM-dd") + " 00:00:00");
+            dtp_日期_采购明细.BeginDate = beginDate;
+            dtp_日期1.BeginDate = beginDate;
+            DateTime endDate = DateTime.Now;
+            dtp_日期_采购明细.EndDate = endDate;
+            dtp_日期1.EndDate = endDate;
+
+            RefreshData_Piao();
+            RefreshData_AllMingXi();
+
+            //默认显示所有票
+            Query_销售单.DefaultWhere();
+
+            Query_销售明细.DefaultWhere();
+        }
+        #endregion
+        #region refreshdata
+        /// <summary>
+        /// 获得票查询条件
+        /// </summary>
+        /// <returns></returns>
+        string getPiaoCond()
+        {
+            string conds = "";
+            string[] cond =
+                {
+                    " and sj后台.销售前置单 d_dateapply>='", "",
+                    "' and 销售后台.销售前置单 d_dateapply<='",
+                    "", "'"
+                };
+            cond[1] = dtp_日期1.BeginDate.ToString("yyyy-MM-dd");
+            cond[3] = dtp_日期1.EndDate.ToString("yyyy-MM-dd");
+            conds = string.Concat(cond);
+
+            if (cb_票状态.Text != "全部")
+                conds += " and c_zhang f_state" + cb_票状态.Text + "";
+
+            if (chk_顾客.Checked && txt_顾客.Text.Trim() != "")
+                conds += " and 销售后台.采购前置单 c_company=" + _oCustomer.p_id.ToString();
+
+            if (txt_拼音码.Text.Trim() != "")
+                conds += G.GetPinYinCond(txt_拼音码.Text, "c_company");
+
+            if (!_ISHave_全仓库查询权 && G.getForm登陆的.AllowUseStore && G.getForm登陆的.cyjID != 0)
+                conds += " and 销售后台.采购前置单 l_cangku=" + G.getForm登陆的.cyjID.ToString();
+
+            conds += " " + Query_销售单.MyWhere;
+            return conds;
+        }
+        /// <summary>
+        /// 或获得明细查询条件
+        /// </summary>
+        /// <returns></returns>
+        string getMingXiCond()
+        {
+            string conds = "";
+            if (cb_票状态明细.Text != "全部")
+            {
+                conds = " and c_zhang f_state" + cb_票状态明细.Text + "";
+            }
+            string[] cond = { conds, " and db_dateapply>='", "", "' and 销售后台.销售前置单 d_dateapply<='", "", "'" };
+            cond[2] = dtp_日期_采购明细.BeginDate.ToString("yyyy-MM-dd");
+            cond[4] = dtp_日期_采购明细.EndDate.ToString("yyyy-MM-dd");
+            conds = string.Concat(cond);
+
+            if (chk_顾客_采购明细.Checked && txt_顾客_采购明细.Text.Trim() != "")
+            {
+                conds += " and 销售后台.采购前置单 c_company=" + _oCustomer.p_id.ToString();
+            }
+
+            if (txt_拼音码_销售明细.Text.Trim() != "")
+                conds += " and db_ware_name like '%" + txt_拼音码_销售明细.Text.Trim().Replace("'", "''") + "%'";
+
+            if (cb_仓库_明细.Text.Trim() != "全部仓库")
+            {
+                conds += " and 销售后台.销售前置单 l_cangku=" + Convert.ToInt32(cb_仓库_明细.SelectedValue);
+            }
+
+            conds += " " + Query_销售明细.MyWhere;
+            return conds;
+        }
+        /// <summary>
+        /// 查询票
+        /// </summary>
+        private void RefreshData_Piao()
+        {
+            Parameters.db_Piao_Out_Order o = new db_Piao_Out_Order();
+
+            DataSet ds = (DataSet)o.QueryPiao(this.getPiaoCond());
+
+            if (ds != null)
+            {
+                dgv_票.DataSource = ds.Tables[0];//默认绑定表格
+
+                txt_票合计.Text = "合计："
+                                  + "票张数: [" + dgv_票.RowCount.ToString() + "]  "
+                                  + "票商品金额: [" + DataGridHandler.GetColumnSum(dgv_票, "商品金额", "").ToString() + "]  "
+                                  + "票实结金额: [" + DataGridHandler.GetColumnSum(dgv_票, "实结金额", "").ToString("0.00") + "]"
+                                  + "";
+            }
+            else
+            {
+                dgv_票.DataSource = null;
+                dgv_明细.DataSource = null;
+                txt_票合计.Text = "";
+            }
+
+            string str = "订单日期:" + dtp_日期1.BeginDate.ToString("yyyy-MM-dd") + " 至:" + dtp_日期1.EndDate.ToString("yyyy-MM-dd");
+            dgvToolButton_销售单.SetPrintTitle(str);
+            dgvToolButton_销售单.SetPrintFooter(txt_票合计.Text);
+        }
+        /// <summary>
+        /// 查询订单明细
+        /// </summary>
+        private void RefreshData_MingXi()
+        {
+            if (dgv_票.CurrentRow == null)
+            {
+                dgv_明细.DataSource = null;
+                return;
+            }
+            if (dgv_票.CurrentRow.IsNewRow)
+            {
+                dgv_明细.DataSource = null;
+                return;
+            }
+
+            try
+            {
+                Parameters.db_Zhang_Out_Order o = new db_Zhang_Out_Order();
+                DataSet ds = (DataSet)o.QueryMingXi(((DataRowView)dgv_票.CurrentRow.DataBoundItem).Row["id"].ToString());
+
+                if (ds != null)
+                {
+                    dgv_明细.DataSource = ds.Tables[0];//默认绑定表格
+                }
+                else
+                {
+                    dgv_明细.DataSource = null;
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message.ToString());
+            }
+        }
+        /// <summary>
+        /// 查询订单明细(分店明细)
+        /// </summary>
+        private void RefreshData_AllMingXi()
+        {
+            Parameters.db_Piao_Out_Order o = new db_Piao_Out_Order();
+            DataSet ds = (DataSet)o.QueryMingXi(getMingXiCond(), 0);
+
+            if (ds != null)
+            {
+                dgv_全部明细.DataSource = ds.Tables[0];//默认绑定表格
+
+                txt_明细合计.Text = "合计：" +
+                                    "行数: [" + dgv_全部明细.RowCount + "]  "
+                                    + "折扣金额: [" + DataGridHandler.GetColumnSum(dgv_全部明细, "折扣金额", "").ToString("0.00") + "]  "
+                                    + "合计金额: [" + DataGridHandler.GetColumnSum(dgv_全部明细, "合计金额", "").ToString("0.00");
+            }
+            else
+            {
+                dgv_全部明细.DataSource = null;
+                txt_明细合计.Text = "";
+            }
+
+            string str = "订单日期:" + dtp_日期_采购明细.BeginDate.ToString("yyyy-MM-dd") + " 至:" +
+                         dtp_日期_采购明细.EndDate.ToString("yyyy-MM-dd");
+
+            dgvToolButton_销售明细.SetPrintTitle(str);
+
+            dgvToolButton_销售明细.SetPrintFooter(txt_明细合计.Text);
+        }
+        #endregion
+
+        #region 客户 供应商
+        private void btn_供应商_Click(object sender, EventArgs e)
+        {
+            FrmD_ChooseCustomer f = new FrmD_ChooseCustomer();
+            f._Allow_添加顾客 = false;
+            f.ShowDialog();
+            if (f.oCustomer != null)
+            {
+                _oCustomer = f.oCustomer;
+                txt_顾客.Text = _oCustomer.p_companyNmae;
+            }
+        }
+        #endregion
+
+        #region 票选中改变
+        /// <summary>
+        /// 发票选中发生变化
+        /// </summary>
+        private void dgv_票_SelectionChanged(object sender, EventArgs e)
+        {
+            RefreshData_MingXi();
+        }
+        #endregion
+        #region 采购明细
+        private void btn_顾客_采购明细_Click(object sender, EventArgs e)
+        {
+            FrmD_ChooseCustomer f = new FrmD_ChooseCustomer();
+            f._Allow_添加顾客 = false;
+            f.ShowDialog();
+            if (f.oCustomer != null)
+            {
+                _oCustomer = f.oCustomer;
+                txt_顾客_采购明细.Text = _oCustomer.p_companyNmae;
+            }
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,204 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using Parameters;
+using Frame;
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+
+namespace Query
+{
+    public partial class FrmQ_采购排行榜 : Frame.FrmBaseFrame
+    {
+        public FrmQ_采购排行榜()
+        {
+            InitializeComponent();
+        }
+
+        private void FrmQ_采购排行榜_Load(object sender, EventArgs e)
+        {
+            InitWindow();
+        }
+
+        private void InitWindow()
+        {
+            // Price and amount columns are removed for this installation kind. Later code must not
+            // look them up by name.
+            if (Global.SecondKind == "dorsaza")
+            {
+                dgv_全部明细.Columns.Remove("单价");
+                dgv_全部明细.Columns.Remove("金额");
+            }
+            if (!AppSetting.Instance.CheckConfigValue("程序标签", "obvovia"))
+            {
+                dgv_全部明细.Columns.Remove("供应商ID");
+            }
+            // The goods tree starts collapsed, and the category tree is collapsed and then fully
+            // expanded so every node is visible.
+            this.Tree_Goods_商品排行.CollapseAll();
+            this.TreeGoods_分类排行.CollapseAll();
+            this.TreeGoods_分类排行.ExpandAll(true);
+            // Columns are defined in the designer, and auto generation would add every query
+            // column.
+            dgv_商品排行.AutoGenerateColumns = false;
+            dgv_分类排行.AutoGenerateColumns = false;
+            dgv_供应商排行.AutoGenerateColumns = false;
+            dgv_票.AutoGenerateColumns = false;
+            dgv_全部明细.AutoGenerateColumns = false;
+            dgv_明细.AutoGenerateColumns = false;
+            // Each range defaults to one month back, starting at midnight, through now. Only the
+            // date part reaches the query, so the end day is included whole.
+            dtp_商品排行.SetStartDate(System.DateTime.Parse(System.DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd") + " 00:00:00"));
+            dtp_商品排行.SetEndDate(System.DateTime.Now);
+            dtp_分类排行.SetStartDate(System.DateTime.Parse(System.DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd") + " 00:00:00"));
+            dtp_分类排行.SetEndDate(System.DateTime.Now);
+            dtp_供应商排行.SetStartDate(System.DateTime.Parse(System.DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd") + " 00:00:00"));
+            dtp_供应商排行.SetEndDate(System.DateTime.Now);
+            dtp_分类排行_帐.SetStartDate(System.DateTime.Parse(System.DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd") + " 00:00:00"));
+            dtp_分类排行_帐.SetEndDate(System.DateTime.Now);
+            dtp_供应商排行_票.SetStartDate(System.DateTime.Parse(System.DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd") + " 00:00:00"));
+            dtp_供应商排行_票.SetEndDate(System.DateTime.Now);
+            Refresh_商品排行();
+        }
+
+        private string getCond_商品排行()
+        {
+            string str2 = "";
+            // Dates are formatted as yyyy-MM-dd text and compared as strings inside the condition
+            // passed to the query.
+            string[] textArray1 = new string[] { "日期 >= '", this.dtp_商品排行.StartDate.ToString("yyyy-MM-dd"), "' AND 日期 <= '", this.dtp_商品排行.EndDate.ToString("yyyy-MM-dd"), "'" };
+            str2 = string.Concat(textArray1);
+            // Level 0 is the tree root, which adds no goods filter, so selecting it ranks all
+            // goods.
+            if ((this.Tree_Goods_商品排行.SelectedNode != null) && (this.Tree_Goods_商品排行.SelectedNode.Level > 0) && (this.Tree_Goods_商品排行.SelectedNode.Tag != null))
+            {
+                o_GoodsType type = (o_GoodsType) this.Tree_Goods_商品排行.SelectedNode.Tag;
+                str2 = str2 + " AND 商品ID in ('" + type.ID + "')";
+            }
+            return str2;
+        }
+
+        private void Refresh_商品排行()
+        {
+            DataSet set = new db_Piao_In().GetQuery(this.getCond_商品排行());
+            if (set != null)
+            {
+                this.dgv_商品排行.DataSource = set.Tables[0];
+                // Quantity totals show up to two decimals and weight totals up to three.
+                this.txt_商品排行.Text = "农历月数:" + this.dgv_商品排行.RowCount.ToString() + "  " + "数量合计:" + this.dgv_商品排行.Sum("数量", "").ToString("0.##") + "  " + "重量合计:" + this.dgv_商品排行.Sum("重量", "").ToString("0.###") + " ";
+            }
+            else
+            {
+                this.dgv_商品排行.DataSource = null;
+                this.txt_商品排行.Text = "";
+            }
+        }
+
+        private void btn_查询_Click(object sender, EventArgs e)
+        {
+            this.Refresh_商品排行();
+        }
+
+        private void Tree_Goods_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+            this.Refresh_商品排行();
+        }
+
+        private void btn_查询_分类排行_Click(object sender, EventArgs e)
+        {
+            // The detail date picker is synced to the ranking range before refreshing, so the
+            // detail list shown on row selection covers the same dates as the ranking.
+            this.dtp_分类排行_帐.SetStartDate(this.dtp_分类排行.StartDate);
+            this.dtp_分类排行_帐.SetEndDate(this.dtp_分类排行.EndDate);
+            this.Refresh_分类排行();
+        }
+
+        private void Refresh_分类排行()
+        {
+            string str = "";
+            bool flag = false;
+            string[] textArray1 = new string[] { "日期 >= '", this.dtp_分类排行.StartDate.ToString("yyyy-MM-dd"), "' AND 日期 <= '", this.dtp_分类排行.EndDate.ToString("yyyy-MM-dd"), "'" };
+            string cond = string.Concat(textArray1);
+            if ((this.TreeGoods_分类排行.SelectedNode != null) && (this.TreeGoods_分类排行.SelectedNode.Level > 0) && (this.TreeGoods_分类排行.SelectedNode.Tag != null))
+            {
+                o_GoodsType type = (o_GoodsType) this.TreeGoods_分类排行.SelectedNode.Tag;
+                cond = cond + " and 商品ID in ('" + type.ID + "')";
+            }
+            // The category filter built just above is parsed back out so GetQueryParams2 receives
+            // the bare ID separately. The search depends on the exact text " and 商品ID in ('" and
+            // on the first "')" in cond, so changing the case or quoting in either place silently
+            // leaves the ID empty.
+            if (cond.Contains(" and 商品ID in ('"))
+            {
+                string str4 = "in ('";
+                string str5 = "')";
+                int startIndex = cond.IndexOf(str4) + str4.Length;
+                int num2 = cond.IndexOf(str5);
+                str = cond.Substring(startIndex, num2 - startIndex);
+            }
+            // An empty ID means no category node is selected, and the flag tells the query to
+            // cover all goods.
+            if (str == "")
+            {
+                flag = true;
+            }
+            DataSet set = new db_Piao_In().GetQueryParams2(cond, str, flag);
+            if (set != null)
+            {
+                this.dgv_分类排行.DataSource = set.Tables[0];
+            }
+            else
+            {
+                this.dgv_分类排行.DataSource = null;
+                this.txt_分类排行.Text = "";
+                // Returning early leaves the summary text empty instead of computing totals over a
+                // null source.
+                return;
+            }
+            this.txt_分类排行.Text = "农历月数:" + this.dgv_分类排行.RowCount.ToString() + "  " + "数量合计:" + this.dgv_分类排行.Sum("数量", "").ToString("0.##") + "  " + "重量合计:" + this.dgv_分类排行.Sum("重量", "").ToString("0.###") + " ";
+        }
+
+
+        private void TreeGoods_分类排行_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+            this.Refresh_分类排行();
+        }
+
+        private void dgv_分类排行_SelectionChanged(object sender, EventArgs e)
+        {
+            if (this.dgv_分类排行.CurrentRow != null)
+            {
+                // The detail condition uses the detail date picker, not the ranking picker, so it
+                // follows whatever range was last copied or set there.
+                string[] textArray1 = new string[] { "日期 >= '", this.dtp_分类排行_帐.StartDate.ToString("yyyy-MM-dd"), "' AND 日期 <= '", this.dtp_分类排行_帐.EndDate.ToString("yyyy-MM-dd"), "'" };
+                string cond = string.Concat(textArray1);
+                // The ID cell is read with ToString, so the selected row must carry a non-null
+                // 商品ID value.
+                cond = cond + " and 商品ID in ('" + this.dgv_分类排行.CurrentRow.Cells["商品ID"].Value.ToString() + "')";
+                cond = cond + " ORDER BY 日期";
+                DataSet set = new db_Piao_In().GetQueryDetail(cond);
+                if (set != null)
+                {
+                    this.dgv_全部明细.DataSource = set.Tables[0];
+                    this.txt_合计分类排行帐.Text = "条数:" + this.dgv_全部明细.RowCount + "条";
+                }
+                else
+                {
+                    this.dgv_全部明细.DataSource = null;
+                    this.txt_合计分类排行帐.Text = "";
+                }
+            }
+        }
+
+        private string getCond_供应商排行()
+        {
+            string str2 = "";
+            string[] textArray1 = new string[] { "日期 >= '", this.dtp_供应商排行.StartDate.ToString("yyyy-MM-dd"), "' AND 日期 <= '", this.dtp_供应商排行.EndDate.ToString("yyyy-MM-dd"), "'" };
+            str2 = string.Concat(textArray1);
+            // The ORDER BY is appended to the condition, so callers must not add further clauses
+            // after it.
+            str2 = str2 + " ORDER BY 供应商ID";
+            return str2;
+        }
+    }
+}

@@ -1,0 +1,39 @@
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using RightManage.RightJudge;
+using Finance.BaseInfo;
+using Common;
+using DevComponents.DotNetBar2;
+using C_ixsavex;
+using System.Data.SqlClient;
+using Parameters;
+using RightManage;
+using Query.CommonConditions;
+using Frame;
+using DevComponents.DotNetBar2.Rendering;
+
+
+namespace Query
+{
+    public partial class FrmQ_采购订单查询 : FrmBaseFrame
+    {
+        /// <summary>
+        /// Casts to Control, so any other argument throws InvalidCastException. Forces an immediate
+        /// layout pass even while layout is suspended.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void PerformControlLayout(object control)
+        {
+            ((Control)control).PerformLayout();
+        }
+
+        /// <summary>
+        /// Pair with an earlier SuspendLayout; passing true also runs pending layout now.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void ResumeControlLayout(object control, bool performLayout)
+        {
+            ((Control)control).ResumeLayout(performLayout);
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Query
+{
+    partial class FrmQ_业务员报表
+    {
+
+    }
+}

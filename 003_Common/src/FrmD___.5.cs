@@ -1,0 +1,247 @@
+using System;
+using System.Windows.Forms;
+using Parameters;
+using Frame;
+namespace Common
+{
+    /// <summary>
+    /// 商品数量调整窗体.
+    /// </summary>
+    public partial class FrmD_合并 : FrmBaseDialog
+    {
+        public FrmD_合并()
+        {
+            InitializeComponent();
+            FrmTool.SetFormLook_Dialog(this);
+        }
+        /// <summary>
+        /// FrmD_合并数量_Load.
+        /// </summary>
+        private void FrmD_合并数量_Load(object sender, EventArgs e)
+        {
+            // Without a current item, loading stops here and the dialog keeps its default values.
+            if (_oGoods_当前商品 == null)
+            {
+                MessageBox.Show("未指定商品");
+                return;
+            }
+            if (nowLib != null)
+            {
+                chk_指定批次.Checked = true;//批次合并大小商品
+            }
+            _IsHave_进价利润查看权 = new Frame.BLL.BLLUserPower().HavePower(AppSet.CurrUser, IDPowerRight.进价利润查看权.ToString(), IDPowerRight.进价利润查看权.ToString());
+            lb_品名_当前商品.Text = _oGoods_当前商品.商品名;
+            lb_规格_当前商品.Text=_oGoods_当前商品.规格;
+            lb_单位_当前商品.Text = _oGoods_当前商品.单位;
+            lb_售价_当前商品.Text = _oGoods_当前商品.售价.ToString("0");
+            // A nonzero current warehouse with the lock setting on takes priority over the
+            // warehouse passed in, and either path disables the selector.
+            if (Biz_Lib.GetLibInventoryNow() != 0 && AppSet.IsLockLib)
+            {
+                cb_仓库_当前商品.SelectedValue = Biz_Lib.GetLibInventoryNow();
+                txt_仓库_当前商品.Text = cb_仓库_当前商品.Text;
+                cb_仓库_当前商品.Enabled = false;
+            }
+            else if (_oLib != null)
+            {
+                cb_仓库_当前商品.SelectedValue = _oLib.库ID;
+                txt_仓库_当前商品.Text = cb_仓库_当前商品.Text;
+                cb_仓库_当前商品.Enabled = false;
+            }
+            // The stock quantity is read only after the warehouse has been fixed, so it reflects
+            // the locked or passed-in warehouse.
+            int libId = Convert.ToInt32(cb_仓库_当前商品.SelectedValue);
+            decimal fac = new db_NowLib().GetqtyNow(_oGoods_当前商品.商品ID, libId);
+            txt_数量_当前商品.Text = fac.ToString("0");
+            //重新取商品
+            o_Goods[] goodss = (o_Goods[])biz_Goods.GetItems(_oGoods_当前商品.商品名, _oGoods_当前商品.商品ID);
+            cb_选择上级商品.DataSource = goodss;
+            cb_选择上级商品.DisplayMember = "规格";
+            cb_选择上级商品.ValueMember = "商品ID";
+            // The last candidate is preselected by default; an existing ratio below overrides this
+            // with its saved larger product.
+            cb_选择上级商品.SelectedIndex = cb_选择上级商品.Items.Count - 1;
+            if (cb_单位_上级商品.Items.Count > 0)
+            {
+                cb_单位_上级商品.SelectedIndex = cb_单位_上级商品.Items.Count - 1;
+            }
+            _oGoodsBili = (o_GoodsBili)biz_GoodsBili.GetItem("商品ID=" + _oGoods_当前商品.商品ID.ToString());
+            // With an existing ratio the larger product and ratio are locked read-only until the
+            // edit button unlocks them.
+            if (_oGoodsBili != null)
+            {
+                txt_拆分比例.Text = _oGoodsBili.合并比例.ToString("0");
+                cb_选择上级商品.SelectedValue = _oGoodsBili.合并上级商品ID;
+                cb_选择上级商品.Enabled = false;
+                lb_说明_选择上级商品.Enabled = false;
+                txt_拆分比例.Enabled = false;
+                btn_编辑上级商品.Enabled = true;
+            }
+            refresh_上级商品信息();
+        }
+        /// <summary>
+        /// 编辑修改后的比例.
+        /// </summary>
+        private void btn_编辑上级商品_Click(object sender, EventArgs e)
+        {
+            cb_选择上级商品.Enabled = true;
+            lb_说明_选择上级商品.Enabled = true;
+            txt_拆分比例.Enabled = true;
+            btn_编辑上级商品.Enabled = false;
+        }
+        /// <summary>
+        /// FrmD_合并_Shown.
+        /// </summary>
+        private void FrmD_合并_Shown(object sender, EventArgs e)
+        {
+            Frame.FrmTool.setActictControl(txt_合并数量);
+        }
+        /// <summary>
+        /// refresh_上级商品信息.
+        /// </summary>
+        private void refresh_上级商品信息()
+        {
+            // Selected value 0 means no existing larger product is chosen and a new one will be
+            // created on save, so the new-product inputs are unlocked only in that case.
+            bool isNew = Convert.ToInt32(cb_选择上级商品.SelectedValue) == 0;
+            if (!isNew)
+            {
+                int goodsId = Convert.ToInt32(cb_选择上级商品.SelectedValue);
+                _oGoods_上级商品 = (o_Goods)biz_Goods.GetItem(goodsId.ToString());
+                if (_oGoods_上级商品 != null)
+                {
+                    lb_规格_上级商品.Text = _oGoods_上级商品.规格;
+                    lb_单位_上级商品.Text = _oGoods_上级商品.单位;
+                    lb_售价_上级商品.Text = _oGoods_上级商品.售价.ToString("0");
+                    cb_选择上级商品.SelectedValue = _oGoods_上级商品.商品ID;
+                    cb_单位_上级商品.Text = _oGoods_上级商品.单位;
+                    lb_换算说明_上级商品.Text = string.Format("合并为 1{0}", _oGoods_上级商品.单位);
+                    lb_当前商品_单位.Text = _oGoods_当前商品.单位;
+                }
+            }
+            //以下启用或关闭控件.
+            cb_单位_上级商品.Enabled = isNew;
+            txt_规格_上级商品.Enabled = isNew;
+            txt_售价_上级商品.Enabled = isNew;
+            btn_编辑单位_下级商品.Enabled = isNew;
+        }
+        /// <summary>
+        /// cb_选择上级商品_SelectedIndexChanged.
+        /// </summary>
+        private void cb_选择上级商品_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            refresh_上级商品信息();
+        }
+        /// <summary>
+        /// txt_合并数量_TextChanged.
+        /// </summary>
+        private void txt_合并数量_TextChanged(object sender, EventArgs e)
+        {
+            Do_计算拆后数量();
+        }
+        /// <summary>
+        /// txt_拆分比例_TextChanged.
+        /// </summary>
+        private void txt_拆分比例_TextChanged(object sender, EventArgs e)
+        {
+            lb_拆分比例.Text = txt_拆分比例.Text;
+            Do_计算拆后数量();
+        }
+        /// <summary>
+        /// 带位数的计算拆后数量
+        /// </summary>
+        private void Do_计算拆后数量()
+        {
+            decimal bili;
+            decimal num;
+            decimal result;
+            // The merged result is cleared first, so an empty or zero ratio leaves it blank
+            // instead of showing a stale value.
+            txt_合并后数量.Text = "";
+            if (txt_拆分比例.Text.Trim() == "")
+            {
+                return;
+            }
+            bili = txt_拆分比例.Text.ToDecimal();
+            // A zero ratio returns early, which also keeps the division below from throwing.
+            if (bili == 0)
+            {
+                return;
+            }
+            num = txt_合并数量.Text.Trim().ToDecimal();
+            // The ratio counts small units per one large unit, so 100 small units at a ratio of 10
+            // give 10 large units; the result is rounded to a whole number for display, so 105 at
+            // 10 shows 11.
+            result = num / bili;
+            txt_合并后数量.Text = result.ToString("0");
+        }
+        /// <summary>
+        /// save_合并比例.
+        /// </summary>
+        /// <returns></returns>
+        private string save_合并比例()
+        {
+            int i自动取的上级商品ID;
+            o_Goods goods_上级商品;
+            string resultStr;
+            i自动取的上级商品ID = Convert.ToInt32(cb_选择上级商品.SelectedValue);
+            // A lookup that returns no product means the user chose to create one, built below
+            // from the entered unit, spec and price.
+            goods_上级商品 = (o_Goods)biz_Goods.GetItem(i自动取的上级商品ID.ToString());//最后的上级商品
+            if (goods_上级商品 == null)
+            {
+                //需要新建
+                goods_上级商品 = new o_Goods();
+                goods_上级商品.商品名 = _oGoods_当前商品.商品名;
+                goods_上级商品.单位 = cb_单位_上级商品.Text;
+                goods_上级商品.规格 = txt_规格_上级商品.Text;
+                goods_上级商品.售价 = txt_售价_上级商品.Text.ToDecimal();
+                // The new product copies the limit price and cost price from the current item, and
+                // its short code is the uppercased pinyin of the shared name.
+                goods_上级商品.限价 = _oGoods_当前商品.限价;
+                goods_上级商品.进价 = _oGoods_当前商品.进价;
+                string 简码 = FrmTool.GetPinYin(_oGoods_当前商品.商品名);
+                goods_上级商品.简码 = 简码.ToUpper();
+                int f = 0;
+                if (biz_Goods.Add(goods_上级商品, ref f))
+                {
+                    // The new key comes back through the ref argument and must be set before it is
+                    // used as the ratio's larger product ID.
+                    goods_上级商品.商品ID = f;
+                }
+                else
+                {
+                    resultStr = "入库失败，请检查参数";
+                    return resultStr;
+                }
+            }
+            o_GoodsBili bili;
+            o_GoodsBili[] objs;
+            os_GoodsBili bilis = (os_GoodsBili)biz_GoodsBili.GetItems("商品ID=" + _oGoods_当前商品.商品ID.ToString());
+            if (bilis != null)
+            {
+                objs = bilis.objs;
+                // Any existing ratio pointing to a different product blocks the save; a record
+                // that points to the item itself does not.
+                for (int i = 0; i < objs.Length; i++)
+                {
+                    bili = objs[i];
+                    if (bili.合并上级商品ID.ToString() != bili.商品ID.ToString())
+                    {
+                        resultStr = "该商品已存在合并比例";
+                        return resultStr;
+                    }
+                }
+            }
+            //添加新数据.
+            o_GoodsBili GoodsBili = new o_GoodsBili();
+            GoodsBili.合并上级商品ID = goods_上级商品.商品ID;
+            GoodsBili.商品ID = _oGoods_当前商品.商品ID;
+            GoodsBili.合并比例 = txt_拆分比例.Text.ToDecimal();
+            bool result = biz_GoodsBili.Add(GoodsBili);
+            // An empty string means success; any other value is the message for the user.
+            resultStr = result == true ? "" : "入库失败，请检查参数";
+            return resultStr;
+        }
+    }
+}

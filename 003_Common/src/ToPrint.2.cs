@@ -1,0 +1,206 @@
+using System;
+using System.Windows.Forms;
+using Frame;
+using Parameters;
+using System.Runtime.CompilerServices;
+
+namespace Common
+{
+    public static partial class ToPrint
+    {
+        #region 销售打印
+
+        /// <summary>
+        /// 销售打印
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]//强制不要内连
+        public static void print_销售打印(int PiaoOutID, bool IsPOSPrint, string sReportTitle1, string sReportTitle2, string sReportFootnote1, string sReportFootnote2, bool IsPrintAmountInWords, bool IsDirectPrint)
+        {
+            if (PiaoOutID < 0)
+                return;
+
+            string six = Frame.global_Set.SellReportFormat;
+            // POS printing uses the receipt style instead of the regular sales layout; the chosen
+            // name also selects the field variants below.
+            if (IsPOSPrint)
+                six = Frame.global_Set.sReportStyle;
+            string srcstr = six;
+            string rptFileName = GetFrameBase.GetPrintFileName(Service1.Web1.enum_FunType.Sell, srcstr);
+            Frm_PrintBase prn = new Frm_PrintBase(rptFileName, "", IsDirectPrint ? printType.直接打印 : printType.预览打印);
+
+            string SQLStr = "SELECT * FROM view_Int_Piao_Out WITH(Nolock) WHERE {0} ";
+            // PiaoOutID is an int, so concatenating it into the filter cannot inject text.
+            SQLStr = SQLStr.Replace("{0}", "PiaoOutID=" + PiaoOutID.ToString());
+            // Access does not accept the SQL Server NOLOCK hint syntax, so the query is converted
+            // first.
+            if (Frame.global_Set.isAccessDatabase)
+                SQLStr = dtBase.ToAccessSql(SQLStr);
+            prn.SetSQL(SQLStr);
+
+            // If the voucher row is missing, no fields are filled, yet the preview still opens
+            // with only the SQL-bound data, and the print count is not raised.
+            Parameters.o_Piao_Out o_Piao_Out = (Parameters.o_Piao_Out)EntityHelper.GetEntityFirst(PiaoOutID.ToString());
+            if (o_Piao_Out != null)
+            {
+                //金额
+                decimal fAmount = o_Piao_Out.fTol_Je + o_Piao_Out.fOther_Je;
+                string r = fAmount.ToString("0.00");
+                string sHuoKuan = o_Piao_Out.fTol_Je.ToString("0.00");
+                string sQiTa = o_Piao_Out.fOther_Je.ToString("0.00");
+                // In words mode all three amounts are spelled out, replacing the two-decimal
+                // figures such as 1234.50.
+                if (IsPrintAmountInWords)
+                {
+                    r = PrintString.funFormartMoney(fAmount, false);
+                    sHuoKuan = PrintString.funFormartMoney(o_Piao_Out.fTol_Je, false);
+                    sQiTa = PrintString.funFormartMoney(o_Piao_Out.fOther_Je, false);
+                }
+                prn.PrintSet("hejidaxie", r);
+
+                //取头的信息
+                prn.PrintSet("hui_danhao", o_Piao_Out.sPiaoHao);
+                prn.PrintSet("hui_riqi", o_Piao_Out.dRiQi.ToString("yyyy-MM-dd"));
+                prn.PrintSet("hui_shijian", o_Piao_Out.dLuRuShiJian.ToString("yyyy-MM-dd HH:mm"));
+                prn.PrintSet("hui_jingshouren", o_Piao_Out.sJingShouRen);
+                prn.PrintSet("hui_beizhu", o_Piao_Out.fzrCode);
+                prn.PrintSet("hui_kejianshouji", o_Piao_Out.sShouJi);
+                prn.PrintSet("hui_jianshu", o_Piao_Out.iJianShu.ToString("0"));
+                prn.PrintSet("Memo", o_Piao_Out.sBeiZhu);
+                // Notes are split on '|' into Memo1, Memo2 and so on; "a|b" fills Memo1="a" and
+                // Memo2="b", and a note without '|' fills only Memo1.
+                string[] arrMemo = o_Piao_Out.sBeiZhu.Split(new char[] { '|' });
+                for (int p = 0; p < arrMemo.Length; p++)
+                    prn.PrintSet("Memo" + (p + 1), arrMemo[p]);
+
+                Parameters.o_Customer o_Customer = (Parameters.o_Customer)CustomerHelper.GetEntityFirst(o_Piao_Out.iKeHu_id.ToString());
+                // A missing customer is replaced by an empty one so the contact fields below can
+                // be read without null checks.
+                if (o_Customer == null)
+                    o_Customer = new Parameters.o_Customer();
+
+                prn.PrintSet("hui_kejiantel", o_Customer.sTel);
+                prn.PrintSet("hui_kejianrenpname", o_Customer.ContactName);
+                prn.PrintSet("hui_kejianaddress", o_Customer.Address);
+                prn.PrintSet("hui_kejianphone", o_Customer.Phone1);
+                prn.PrintSet("hui_kezhekou", o_Customer.fZheKou.ToString("0"));
+                prn.PrintSet("hui_kexinyong", o_Customer.fXinYongEDu.ToString("0.00") + " 元");
+                prn.PrintSet("hui_yr_keregionname", o_Customer.Region);
+                prn.PrintSet("hui_chcdname", o_Customer.CustomerName);
+                prn.PrintSet("hui_keidname", o_Customer.MnemonicCode);
+                // The field and its caption are shown only for a non-zero value; layout model12
+                // appends the yuan unit.
+                if (o_Customer.fincome != 0)
+                {
+                    prn.PrintSet("hui_yw_kebizhong", srcstr != "model12" ? o_Customer.fincome.ToString("0") : o_Customer.fincome.ToString("0") + " 元");
+                    prn.SetVisible("hui_yw_kebizhong", true);
+                    prn.SetVisible("hui_yw_kebizhongbt", true);
+                }
+                else
+                {
+                    prn.SetVisible("hui_yw_kebizhong", false);
+                    prn.SetVisible("hui_yw_kebizhongbt", false);
+                }
+
+                // These two report options are enabled only under the zh-tw language setting.
+                prn.SetEnabled("SethuiBian", Frame.global_Set.translate == "zh-tw");
+                prn.SetEnabled("PrintWUBEIZHU", Frame.global_Set.translate == "zh-tw");
+
+                Parameters.o_Employee o_Employee = null;
+                // Only a non-empty salesperson code is looked up; quotes are doubled so the code
+                // stays inside the SQL string literal.
+                if (o_Piao_Out.fzrCode != "")
+                {
+                    o_Employee = (Parameters.o_Employee)Common.PWEntityHelper.GetEntityFirst("where EmployeeID='" + o_Piao_Out.fzrCode.Replace("'", "''") + "'");
+                    if (o_Employee != null)
+                        prn.PrintSet("hui_User", o_Employee.EmployeeName);
+                }
+
+                decimal fBalance;
+                // These four layouts print amounts with a yuan suffix and a single settlement
+                // line; all other layouts get separate debt and change fields and a bare prior
+                // balance.
+                if (srcstr == "model12" || srcstr == "model7" || srcstr == "model19" || srcstr == "model16")
+                {
+                    prn.PrintSet("hui_bianhao", "No." + o_Piao_Out.sBianHao);
+                    string bk = o_Piao_Out.fYiShou_Je.ToString("0.00") + "(" + PrintString.funFormartMoney(o_Piao_Out.fYiShou_Je, false) + ")";
+                    prn.PrintSet("hui_shishou", bk);
+                    prn.PrintSet("hui_qita", sQiTa + "元");
+                    prn.PrintSet("hui_huokuan", sHuoKuan + "元");
+                    prn.PrintSet("hui_songhuodizhi", o_Piao_Out.sSongHuoDiZhi);
+
+                    string bl = "";
+                    string bm = "";
+                    // Debt takes precedence over change; when both are zero the settlement label
+                    // and amount stay empty.
+                    if (o_Piao_Out.fFinAmt_Debt > 0)
+                    {
+                        bl = "欠款：";
+                        bm = o_Piao_Out.fFinAmt_Debt.ToString("0.00") + "元";
+                    }
+                    else if (o_Piao_Out.fZhaoLing > 0)
+                    {
+                        bl = "找零：";
+                        bm = o_Piao_Out.fZhaoLing.ToString("0.00") + "元";
+                    }
+                    prn.PrintSet("hui_jiesuanbt", bl);
+                    prn.PrintSet("hui_jiesuanje", bm);
+
+                    fBalance = new Parameters.db_YingSF_rec().GetBalance(o_Piao_Out.iPiao_id.ToString());
+                    // A zero prior balance blanks both the label and the value, so the layout
+                    // shows no empty balance line.
+                    if (fBalance != 0)
+                    {
+                        prn.PrintSet("hui_qianqian", fBalance.ToString("0.00") + " 元");
+                    }
+                    else
+                    {
+                        prn.PrintSet("hui_qianqianbt", "");
+                        prn.PrintSet("hui_qianqian", "");
+                    }
+                }
+                else
+                {
+                    prn.PrintSet("hui_bianhao", "【" + o_Piao_Out.sBianHao + "】");
+                    prn.PrintSet("hui_shishou", o_Piao_Out.fYiShou_Je.ToString("0.00"));
+                    prn.PrintSet("hui_qita", sQiTa);
+                    prn.PrintSet("hui_qiankuan", o_Piao_Out.fFinAmt_Debt.ToString("0.00"));
+                    prn.PrintSet("hui_zhaoling", o_Piao_Out.fZhaoLing.ToString("0.00"));
+                    prn.PrintSet("hui_huokuan", sHuoKuan);
+                    fBalance = new Parameters.db_YingSF_rec().GetBalance(o_Piao_Out.iPiao_id.ToString());
+                    prn.PrintSet("hui_qianqian", fBalance.ToString("0.00"));
+                }
+
+                //标题及脚注
+                if (sReportTitle1.Trim() == "")
+                    prn.PrintSet("hui_title1", o_Piao_Out.sXiaoShouLeiBie == "退货" ? Frame.global_Set.CompanyName + "退货单" : Frame.global_Set.CompanyName + "销售单");
+                else
+                    prn.PrintSet("hui_title1", sReportTitle1);
+                if (sReportTitle2 != "")
+                    prn.PrintSet("hui_title2", sReportTitle2);
+                if (sReportFootnote1 != "")
+                    prn.PrintSet("hui_footnote1", sReportFootnote1);
+                if (sReportFootnote2 != "")
+                    prn.PrintSet("hui_footnote2", sReportFootnote2);
+
+                // The barcode is "XS" followed by the voucher id, e.g. "XS42" for id 42.
+                prn.Set_Barcode("XS" + PiaoOutID.ToString());
+            }
+
+            prn.Is_显示工具条 = true;
+            prn.IsPOSPrint = IsPOSPrint;
+            // The count rises only when the dialog closed with OK and printing actually happened,
+            // so a preview that is closed without printing leaves it unchanged.
+            if (prn.ShowDialog() == DialogResult.OK && prn._IsPrint && o_Piao_Out != null)
+            {
+                o_Piao_Out.iPrintCount = o_Piao_Out.iPrintCount + 1;
+                EntityHelper.UpdateEntity(o_Piao_Out, "iPrintCount");
+            }
+
+            // The form may already be disposed after the dialog closes, so disposal is guarded.
+            if (!prn.IsDisposed)
+                prn.Dispose();
+        }
+
+        #endregion
+    }
+}

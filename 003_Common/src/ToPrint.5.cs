@@ -1,0 +1,170 @@
+using System.Data;
+using Parameters;
+
+namespace Common
+{
+    /// <summary>
+    /// 收付款、记账凭证的打印
+    /// </summary>
+    public static partial class ToPrint
+    {
+        /// <summary>
+        /// 收付款打印
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static void print_收付款(o_YingSF_rec oRec, Parameters.PubConstant.printType printtype)
+        {
+            if (oRec == null)
+                return;
+            // Ids below 1 mean no party is attached; returning here skips the lookup by id and the
+            // print.
+            if (oRec.Cusid < 1)
+                return;
+
+            string strkehu = "", strClientTel = "", stradd = "", strfuwu = "", strlinkman = "", strcsadd = "", stt = "";
+            decimal dje = 0;
+            string strtype = "";
+            string T_Object = oRec.Class;
+            // Class "2" is a supplier; the balance, phone and manufacturer address then come from
+            // the supplier record, while the address, service phone and contact stay empty.
+            if (T_Object == "2")
+            {
+                stt = "付款单";
+                o_Supplier osup = (o_Supplier)Supp.Supplier.GetSupplierById(oRec.Cusid.ToString());
+                strkehu = osup.Matter;
+                dje = osup.Position;
+                strClientTel = osup.Roomnum;
+                strcsadd = osup.Fromobj;
+                strtype = "供应商";
+            }
+            else
+            {
+                // Any Class other than "1" or "2" still looks up a customer but is titled as a
+                // payment voucher.
+                stt = T_Object == "1" ? "收款单" : "付款单";
+                o_Customer ocus = (o_Customer)Cust.Customer.GetCustomerById(oRec.Cusid.ToString());
+                strkehu = ocus.Matter;
+                dje = ocus.Position;
+                strClientTel = ocus.Address_mail;
+                strtype = "客户";
+                stradd = ocus.Fromobj;
+                strfuwu = ocus.Zfcode;
+                strlinkman = ocus.Linkman;
+            }
+
+            Frm_PrintBase oPrint = new Frm_PrintBase("收付款", stt, printtype);
+            oPrint.SetParameter("客户名称", strkehu);
+            oPrint.SetParameter("单号", oRec.Lsh);
+            // Date is fixed to yyyy-MM-dd so the printout does not follow the machine's regional
+            // format.
+            oPrint.SetParameter("日期", oRec.Dtime.ToString("yyyy-MM-dd"));
+            oPrint.SetParameter("账户", oRec.Zhanghu);
+            oPrint.SetParameter("结算方式", oRec.Jsfs);
+            oPrint.SetParameter("优惠金额", oRec.Yhje.ToString("N2"));
+            oPrint.SetParameter("发票号", oRec.Fph);
+            oPrint.SetParameter("本单合计", oRec.Amount.ToString("N2"));
+            oPrint.SetParameter("客户余额", dje.ToString("N2"));
+            // The amount in words is computed from the same unrounded amount as the figures, so
+            // both agree.
+            oPrint.SetParameter("金额大写", GetUpperCN(oRec.Amount, false));
+            oPrint.SetParameter("备注", oRec.Note);
+            oPrint.SetParameter("操作员", oRec.Czy);
+            oPrint.SetParameter("地址", stradd);
+            oPrint.SetParameter("服务电话", strfuwu);
+            oPrint.SetParameter("联系人员", strlinkman);
+
+            System.Data.DataTable dt = new System.Data.DataTable();
+            dt.Columns.Add("客户", typeof(string));
+            dt.Columns.Add("单据编号", typeof(string));
+            dt.Columns.Add("单据日期", typeof(string));
+            dt.Columns.Add("收付账户", typeof(string));
+            dt.Columns.Add("收付方式", typeof(string));
+            dt.Columns.Add("发票号码", typeof(string));
+            dt.Columns.Add("金额", typeof(decimal));
+            dt.Columns.Add("余额", typeof(decimal));
+            dt.Columns.Add("优惠", typeof(decimal));
+            dt.Columns.Add("大写金额", typeof(string));
+            dt.Columns.Add("摘要", typeof(string));
+            dt.Columns.Add("客户电话", typeof(string));
+            dt.Columns.Add("经手人", typeof(string));
+            dt.Columns.Add("厂商地址", typeof(string));
+            dt.Columns.Add("类别", typeof(string));
+            dt.Columns.Add("客户地址", typeof(string));
+            dt.Columns.Add("客服电话", typeof(string));
+            dt.Columns.Add("联系人", typeof(string));
+
+            System.Data.DataRow nRow = dt.NewRow();
+            nRow["客户"] = strkehu;
+            nRow["单据编号"] = oRec.Lsh;
+            nRow["单据日期"] = oRec.Dtime.ToString("yyyy-MM-dd");
+            nRow["收付账户"] = oRec.Zhanghu;
+            nRow["收付方式"] = oRec.Jsfs;
+            nRow["发票号码"] = oRec.Fph;
+            // The table keeps the raw amount while the "本单合计" parameter above holds the "N2" text,
+            // so the report can format either.
+            nRow["金额"] = oRec.Amount;
+            nRow["余额"] = dje;
+            // The column is typed decimal, so this "N2" text is parsed back into a number by the
+            // table under the current culture.
+            nRow["优惠"] = oRec.Yhje.ToString("N2");
+            nRow["大写金额"] = GetUpperCN(oRec.Amount, false);
+            nRow["摘要"] = oRec.Note;
+            nRow["客户电话"] = strClientTel;
+            nRow["经手人"] = oRec.Czy;
+            nRow["厂商地址"] = strcsadd;
+            nRow["类别"] = strtype;
+            nRow["客户地址"] = stradd;
+            nRow["客服电话"] = strfuwu;
+            nRow["联系人"] = strlinkman;
+            dt.Rows.Add(nRow);
+
+            oPrint.AddTable_Normal(dt);
+            oPrint.ShowWindow();
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static void print_收付款(o_Piao_Out oPiaoOut, Parameters.PubConstant.printType printtype)
+        {
+            if (oPiaoOut == null)
+                return;
+            if (oPiaoOut.Cusid < 1)
+                return;
+
+            // The receipt's account and settlement method exist only on the payment record, not on
+            // the cheque.
+            Parameters.o_YingSF_rec oyeRec = (o_YingSF_rec)YingSF_rec.GetyingsfrecById(oPiaoOut.Id.ToString());
+            if (oyeRec == null)
+                return;
+
+            string strkehu = "";
+            Parameters.o_Customer ocus = (Parameters.o_Customer)Cust.Customer.GetCustomerById(oPiaoOut.Cusid.ToString());
+            strkehu = ocus.Matter;
+
+            Frm_PrintBase oPrint = new Frm_PrintBase("收付款", "收款单", printtype);
+            oPrint.SetParameter("客户名称", strkehu);
+            oPrint.SetParameter("单号", oPiaoOut.Lsh);
+            oPrint.SetParameter("日期", oPiaoOut.Dtime.ToString("yyyy-MM-dd"));
+            oPrint.SetParameter("账户", oyeRec.Zhanghu);
+            oPrint.SetParameter("结算方式", oyeRec.Jsfs);
+            oPrint.SetParameter("发票号", oPiaoOut.Piaohao);
+            oPrint.SetParameter("本单合计", oPiaoOut.Amount.ToString("N2"));
+            oPrint.SetParameter("客户余额", ocus.Position.ToString("N2"));
+            oPrint.SetParameter("金额大写", GetUpperCN(oPiaoOut.Amount, false));
+            // Memo and bank are joined with no separator, e.g. "货款" and "工行" print as "货款工行".
+            oPrint.SetParameter("备注", string.Concat(oPiaoOut.Memo, oPiaoOut.Bank));
+            oPrint.SetParameter("操作员", oPiaoOut.Czy);
+            oPrint.SetParameter("收款备注", oyeRec.Note);
+
+            // Only "类别" is bound here; every other field reaches the layout through the parameters
+            // set above.
+            System.Data.DataTable dt = new System.Data.DataTable();
+            dt.Columns.Add("类别", typeof(string));
+            System.Data.DataRow nRow = dt.NewRow();
+            nRow["类别"] = "客户";
+            dt.Rows.Add(nRow);
+
+            oPrint.AddTable_Normal(dt);
+            oPrint.ShowWindow();
+        }
+    }
+}

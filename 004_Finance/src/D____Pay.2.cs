@@ -1,0 +1,19 @@
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+using DevComponents.DotNetBar.Controls;
+using DevComponents.DotNetBar.SuperGrid;
+using Frame;
+using Parameters;
+using Common;
+using Parameters.XiaoShou;
+using Finance.WeChat.native;
+using Finance.AliPay.native;
+
+namespace Finance
+{
+	//销售收款 对话框
+
+	public partial class FrmD_销售_Pay : Frame.FrmBaseDialog
+	{
+	}
+}

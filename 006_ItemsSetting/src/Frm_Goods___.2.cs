@@ -1,0 +1,18 @@
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+using DevComponents.DotNetBar.Controls;
+using Parameters;
+using SalesManage;
+using PurchaseManage;
+using Common;
+using LogManage;
+using StockOutDan;
+using MainSpace;
+using Frame;
+
+namespace ItemsSetting
+{
+    public partial class Frm_Goods_编辑 : Frame.FrmBaseFrame
+    {
+    }
+}

@@ -1,0 +1,16 @@
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+using DevComponents.DotNetBar.Controls;
+using Parameters;
+using Common;
+using LogManage;
+using MainSpace;
+using StockOutManage;
+using Frame;
+
+namespace ItemsSetting
+{
+    public partial class Frm_Goods_新增 : Frame.FrmBaseFrame
+    {
+    }
+}

@@ -1,0 +1,201 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+using Common;
+using DevComponents.DotNetBar.Controls;
+using Frame;
+using Parameters;
+using Parameters.ZiLiao;
+
+namespace ItemsSetting
+{
+    /// <summary>
+    /// Imports supplier rows from the grid after validating names, categories and regions.
+    /// </summary>
+    public class Frm_LoadExcel_供应商资料 : FrmBaseFrame
+    {
+        private DataSet _ds;
+        private DataTable _dt_XmlDataTable;
+        private Frm_进度条 _frm_进度条;
+        private DataGridViewX dgv_Main;
+
+        private void btn_导入数据_Click(object sender, EventArgs e)
+        {
+            if (_ds == null && _dt_XmlDataTable == null)
+            {
+                return;
+            }
+
+            if (dgv_Main.Rows.Count < 1)
+            {
+                MessageBox.Show("请先选择要导入的EXCEL表格");
+                return;
+            }
+
+            if (!Check_名称重复())
+            {
+                return;
+            }
+
+            // The progress window is created only above 100 rows. Otherwise the field stays null,
+            // and every use checks for that.
+            if (dgv_Main.Rows.Count > 100)
+            {
+                _frm_进度条 = new Frm_进度条();
+                _frm_进度条.Show();
+                _frm_进度条.Refresh();
+            }
+
+            List<o_Supplier> list_供应商 = new List<o_Supplier>();
+            for (int i = 0; i < dgv_Main.Rows.Count; i++)
+            {
+                DataRow dr = ((DataRowView)dgv_Main.Rows[i].DataBoundItem).Row;
+                o_Supplier o_供应商 = new o_Supplier();
+                o_供应商.GYSMC = dr[c_Colume.Colume.供应商名称].ToString().Trim();
+                o_供应商.GYSBH = dr[c_Colume.Colume.供应商编号].ToString().Trim();
+                o_供应商.LXR = dr[c_Colume.Colume.联系人].ToString().Trim();
+                o_供应商.LXDH = dr[c_Colume.Colume.联系电话].ToString().Trim();
+                o_供应商.JC = dr[c_Colume.Colume.简称].ToString().Trim();
+                o_供应商.DZ = dr[c_Colume.Colume.地址].ToString().Trim();
+                o_供应商.CZ = dr[c_Colume.Colume.传真].ToString().Trim();
+                o_供应商.YX = dr[c_Colume.Colume.邮箱].ToString().Trim();
+                o_供应商.BZ = dr[c_Colume.Colume.备注].ToString().Trim();
+                // The checkbox cell is compared as text, so only "True" gives 1.
+                o_供应商.Selected = dr[c_Colume.Colume.选中].ToString() == "True" ? 1 : 0;
+
+                // A mnemonic given in the sheet is kept as is. Only when it is blank is one built
+                // from the trimmed name's first letters.
+                if (dr[c_Colume.Colume.助记码] != null && dr[c_Colume.Colume.助记码].ToString() != "")
+                {
+                    o_供应商.ZJM = dr[c_Colume.Colume.助记码].ToString();
+                }
+                else if (dr[c_Colume.Colume.供应商名称] != null)
+                {
+                    o_供应商.ZJM = PinYin.GetFirstSpell(dr[c_Colume.Colume.供应商名称].ToString().Trim());
+                }
+
+                // The one category value is stored as the number, the id and the classification id
+                // alike.
+                o_供应商.LBBH = o_供应商.LBID = o_供应商.FLID = SafeConvert.SafeToDecimal(dr[c_Colume.Colume.类别]);
+                o_供应商.DQBH = o_供应商.DQID = SafeConvert.SafeToDecimal(dr[c_Colume.Colume.地区]);
+
+                if (_frm_进度条 != null)
+                {
+                    _frm_进度条.Change_Process(dgv_Main.Rows.Count, i);
+                }
+
+                list_供应商.Add(o_供应商);
+            }
+
+            // The window is passed by ref because the save routine also reports progress and may
+            // replace or clear it.
+            string str_error = 供应商.Load_供应商信息(list_供应商, ref _frm_进度条);
+            if (_frm_进度条 != null)
+            {
+                // It is closed and cleared before the result is shown, so a later import starts
+                // without a leftover window.
+                _frm_进度条.Close();
+                _frm_进度条 = null;
+            }
+
+            if (str_error != "")
+            {
+                MessageBox.Show(str_error);
+                // On any save error the dialog returns Cancel and stays open.
+                DialogResult = DialogResult.Cancel;
+                return;
+            }
+
+            MessageBox.Show("导入成功！");
+            DialogResult = DialogResult.OK;
+            Close();
+        }
+
+        private bool Check_名称重复()
+        {
+            string str_名称重复 = "";
+            string str_名称已存在 = "";
+            string str_类别为空 = "";
+            string str_地区为空 = "";
+            for (int i = 0; i < dgv_Main.Rows.Count; i++)
+            {
+                DataRow dr = ((DataRowView)dgv_Main.Rows[i].DataBoundItem).Row;
+                string mc = dr[c_Colume.Colume.供应商名称].ToString().Trim();
+
+                // Single quotes are doubled so a name such as O'Brien still matches itself in the
+                // condition. One lookup runs for every row.
+                o_Supplier o_检查_名称 = 供应商.Load_供应商信息_by_条件(" where GYSMC='" + mc.Replace("'", "''") + "'");
+                if (o_检查_名称 != null)
+                {
+                    str_名称已存在 = str_名称已存在 + "\n" + "序号为 " + (i + 1) + " ：" + mc + "；";
+                }
+
+                decimal dec_地区 = SafeConvert.SafeToDecimal(dr[c_Colume.Colume.地区]);
+                decimal dec_类别 = SafeConvert.SafeToDecimal(dr[c_Colume.Colume.类别]);
+                // A category or region that converts to 0 counts as empty, whether it is missing
+                // or literally 0.
+                if (dec_类别 == 0)
+                {
+                    str_类别为空 = str_类别为空 + "\n" + "序号为 " + (i + 1) + " ：" + mc + "；";
+                }
+
+                if (dec_地区 == 0)
+                {
+                    str_地区为空 = str_地区为空 + "\n" + "序号为 " + (i + 1) + " ：" + mc + "；";
+                }
+
+                // Each row is compared only with the rows after it, so every duplicate pair is
+                // reported once, as "i and j" with 1-based numbers.
+                for (int j = i + 1; j < dgv_Main.Rows.Count; j++)
+                {
+                    DataRow dr_比较 = ((DataRowView)dgv_Main.Rows[j].DataBoundItem).Row;
+                    // Blank names in later rows are skipped so that empty rows are not reported as
+                    // duplicates of each other.
+                    if (dr_比较[c_Colume.Colume.供应商名称].ToString() == "")
+                    {
+                        continue;
+                    }
+
+                    if (mc == dr_比较[c_Colume.Colume.供应商名称].ToString())
+                    {
+                        str_名称重复 = str_名称重复 + "\n" + "序号为 " + (i + 1) + " 与序号为 " + (j + 1) + " 的名称重复！";
+                    }
+                }
+            }
+
+            string MessageBoxMessage = "";
+            if (str_名称已存在 != "")
+            {
+                MessageBoxMessage = "以下供应商名称已存在：" + str_名称已存在;
+            }
+
+            if (str_名称重复 != "")
+            {
+                MessageBoxMessage = MessageBoxMessage + "\n以下供应商名称重复：" + str_名称重复;
+            }
+
+            if (str_类别为空 != "")
+            {
+                MessageBoxMessage = MessageBoxMessage + "\n以下供应商类别为空：" + str_类别为空;
+            }
+
+            if (str_地区为空 != "")
+            {
+                MessageBoxMessage = MessageBoxMessage + "\n以下供应商地区为空：" + str_地区为空;
+            }
+
+            // Any single finding blocks the whole import. Nothing is saved until every row passes.
+            if (MessageBoxMessage != "")
+            {
+                MessageBox.Show(MessageBoxMessage, @"系统信息", MessageBoxButtons.OK,
+                    MessageBoxIcon.Asterisk);
+                return false;
+            }
+            else
+            {
+                return true;
+            }
+        }
+    }
+}

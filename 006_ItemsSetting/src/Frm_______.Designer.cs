@@ -1,0 +1,6 @@
+namespace ItemsSetting
+{
+    partial class Frm_默认进价管理
+    {
+    }
+}

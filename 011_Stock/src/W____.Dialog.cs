@@ -1,0 +1,28 @@
+using System.Windows.Forms;
+
+using Stock.保存;
+using Frame;
+using Common;
+using DevComponents.DotNetBar.SuperGrid;
+using BaseModel;
+using Stock.VModel;
+using DevComponents.DotNetBar;
+using DevComponents.DotNetBar.SuperGrid.Style;
+using DataQuery;
+namespace Stock {
+    public partial class FrmD_工艺模板编辑 : Frame.FrmBaseDialog {
+
+        /// <summary>
+        /// The cast throws InvalidCastException for non-Control arguments; ResumeLayout should pair
+        /// with an earlier SuspendLayout, and performLayout true applies pending layout
+        /// immediately.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void ResumeControlLayout(object control, bool performLayout) {
+            ((Control)control).ResumeLayout(performLayout);
+        }
+
+    }
+
+
+}
