@@ -1,11 +1,7 @@
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using Frame;
-using ZPF.Dtp;
-using ZPF.ADO;
 using Others;
-using ZPF.Method;
-using ZPF;
 using Common;
 
 namespace Query

@@ -4,7 +4,6 @@ using RightManage.RightJudge;
 using Finance.BaseInfo;
 using Common;
 using DevComponents.DotNetBar2;
-using C_ixsavex;
 using System.Data.SqlClient;
 using Parameters;
 using RightManage;

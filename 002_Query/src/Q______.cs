@@ -10,7 +10,6 @@ using Repository;
 using Frame;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using DotNet;
 using RightManage;
 
 namespace Query

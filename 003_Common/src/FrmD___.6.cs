@@ -1,4 +1,3 @@
-using FMat.Properties;
 using FMat.UnityClass.傻逼牛逼;
 using Frame.MyControls;
 using Parameters;
@@ -12,7 +11,6 @@ using Common;
 using Common.Win32;
 using Frame.Reports;
 using RightManage;
-using FMat2.Properties;
 using Frame.DataBase;
 using Frame.cs;
 

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Service;
 using System.Data;
 using Frame;
-using _SencCalc;
 
 namespace Common
 {

@@ -4,8 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using PX;
 using Parameters;
-using Interop.grproLib;
-using WCF_Library;
 
 namespace Common
 {

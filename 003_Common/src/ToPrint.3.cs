@@ -2,7 +2,6 @@ using System.Linq;
 using Parameters;
 using Frame;
 using System.Windows.Forms;
-using AlleLix.Data;
 
 namespace Common
 {

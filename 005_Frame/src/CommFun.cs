@@ -8,7 +8,6 @@ using System.Text.RegularExpressions;
 using DevComponents.DotNetBar.Controls;
 using System.Drawing;
 using System.Data.OleDb;
-using Order;
 
 ///命名空间
 namespace Frame

@@ -3,14 +3,10 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Security.Cryptography.X509Certificates;
-using Gardera.Utility;
 using Microsoft.Win32;
 using System.Management;
 using DevComponents.DotNetBar;
 using Frame.Reque;
-using Gardera.Utility.Response;
-using ALiPay;
-using Wxjs;
 using System.Xml.Serialization;
 
 namespace Frame

@@ -99,8 +99,6 @@ namespace Frame
                     sql = Frame.SqlConvert.SqlLite_函数转换by_sql(sql);
                 }
             }
-            // Runs for both branches and matches only lowercase " top " with spaces on both sides.
-            sql = sql.Replace(" top ", " ");
             return sql;
         }
 

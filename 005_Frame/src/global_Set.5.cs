@@ -170,7 +170,7 @@ namespace Frame
             #endregion
 
             _ComputerNum = 1;
-            en_版本名称 = en_软件版本.ver_标准版;
+            en_版本名称 = en_软件版本.标准版;
             // Every path below is built from AppStartPath, so it must be assigned first.
             AppStartPath = (string)lnerFs1DqQIpmfnNnRr(KkGZfKUvGxnpnFQqXk4(), DecodeString(6380));
             xmlFileName = (string)lnerFs1DqQIpmfnNnRr(AppStartPath, DecodeString(6386));

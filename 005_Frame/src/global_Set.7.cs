@@ -35,8 +35,6 @@ using System.Net.Sockets;
 using Frame.Class.网络编程小工具;
 using System.IO.Ports;
 using Frame.Class.其他.配件.手写;
-using AliPay;
-using WxPay;
 
 
 namespace Frame

@@ -17,7 +17,7 @@ namespace Frame
         {
             get
             {
-                if (global_Set.en_版本名称 == en_软件版本.ver_精简版)
+                if (global_Set.en_版本名称 == en_软件版本.精简版)
                 {
                     return 121;
                 }
@@ -36,7 +36,7 @@ namespace Frame
         {
             get
             {
-                if (global_Set.en_版本名称 == en_软件版本.ver_精简版)
+                if (global_Set.en_版本名称 == en_软件版本.精简版)
                 {
                     return '9';
                 }

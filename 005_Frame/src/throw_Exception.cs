@@ -2,7 +2,6 @@ namespace Frame
 {
     using System;
     using System.Windows.Forms;
-    using Gardera.Utility;
     using Frame.Reque;
 
     /// <summary>

@@ -5,8 +5,6 @@ using System.Data.OleDb;
 using System.Data.SqlClient;
 using Frame;
 using DevComponents.DotNetBar.Controls;
-using Abstract_Control.Datedata;
-using Abstract_Control.Common;
 
 
 namespace ItemsSetting

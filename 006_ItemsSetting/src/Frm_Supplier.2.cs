@@ -5,8 +5,6 @@ using Common;
 using Parameters;
 using System.Data;
 using Frame;
-using Alrerex;
-using Alrerex.Hr;
 
 namespace ItemsSetting
 {

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using System.Threading;
-using Firware;
 using ItemsSetting;
 
 using Frame;

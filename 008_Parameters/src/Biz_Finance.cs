@@ -49,7 +49,7 @@ namespace Parameters
             int p;
 
             //--->求出截止当天的"余额"
-            str查询余额 = "select isnull((sum(金额)),0) as 余额 from finance_record where 日期 <= '" +
+            str查询余额 = "select isnull((sum(金额)),0) as 余额 from FinanceRecord where 日期 <= '" +
                 ((o_FinanceRecord)oFinanceRecord).日期.ToString("yyyy-MM-dd") + "' and 资产分类ID = " +
                 ((o_FinanceRecord)oFinanceRecord).资产分类ID.ToString() + " and 已作废 = 0";
             // Opening balance = sum of all non-voided amounts in this account dated on or before
@@ -92,7 +92,7 @@ namespace Parameters
 
             // Adds this amount to the balance of every non-voided record on a later day. Same-day
             // records are left alone, because the new record counts as the last one of its day.
-            str查询余额 = "update finance_record set 余额 = 余额 + " + ((o_FinanceRecord)oFinanceRecord).金额.ToString() +
+            str查询余额 = "update FinanceRecord set 余额 = 余额 + " + ((o_FinanceRecord)oFinanceRecord).金额.ToString() +
                 " where 日期 > '" + ((o_FinanceRecord)oFinanceRecord).日期.ToString("yyyy-MM-dd") +
                 "' and 资产分类ID = " + ((o_FinanceRecord)oFinanceRecord).资产分类ID.ToString() + " and 已作废 = 0";
             if (!base_db.dbFunction.ExecuteSQL(str查询余额))
@@ -128,7 +128,7 @@ namespace Parameters
             // Records after the voided one lose its amount: every later day, plus same-day records
             // with a higher 费用记录ID, since ID breaks ties within a day. Only non-voided rows
             // change.
-            cmds = "update finance_record set 余额 = 余额 - " + ((o_FinanceRecord)oKillRecord).金额.ToString() +
+            cmds = "update FinanceRecord set 余额 = 余额 - " + ((o_FinanceRecord)oKillRecord).金额.ToString() +
                 " where (日期 > '" + str最后余额 + "' or (日期 = '" + str最后余额 +
                 "' and 费用记录ID > " + ((o_FinanceRecord)oKillRecord).费用记录ID.ToString() +
                 ")) and 资产分类ID = " + ((o_FinanceRecord)oKillRecord).资产分类ID.ToString() + " and 已作废 = 0";

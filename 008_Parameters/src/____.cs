@@ -1,7 +1,6 @@
 using System;
 using Frame;
 using Frame.Database;
-using Frame.Xml;
 using Parameters;
 
 namespace Parameters

@@ -168,10 +168,7 @@ namespace Parameters
             // throwing, so a caller cannot tell a failed query from a failed insert or update.
             try
             {
-                // The query text is built by concatenating the function name and workstation
-                // number; the surrounding literal parts are empty here, so the resulting statement
-                // depends entirely on how these two values read.
-                string sql = "" + busyState_功能.ToString() + "" + int_本机号;//查询忙状态SQL
+                string sql = "select * from BusyState where 功能='" + busyState_功能.ToString() + "' and 本机号=" + int_本机号;//查询忙状态SQL
                 obj1 = return_准确的忙状态_直接抛出异常(sql);
             }
             catch (System.Exception)

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using Frame;
 using Frame.Database;
-using Frame.Database.Index;
 using System.Data.SqlClient;
 using System.Data;
 
@@ -742,7 +741,7 @@ str_sql +=" and(顾客联系人表.顾客ID not in(select 顾客id from #tmp)) a
         {
             if (!Regex.IsMatch(top ?? "", @"^\d*$"))
                 return null;
-            string str_sql = "select * from 顾客资料表 {cond} and 顾客ID not in (select top {top} 顾客ID from 顾客资料表 {cond}) ";
+            string str_sql = "select * from Customer（顾客资料表） {cond} and 顾客ID not in (select top {top} 顾客ID from Customer（顾客资料表） {cond}) ";
 
             str_sql = str_sql.Replace("{cond}", cond);
             str_sql = str_sql.Replace("{top}", top);

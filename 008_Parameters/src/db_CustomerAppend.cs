@@ -2,7 +2,6 @@ using System.Data.SqlClient;
 using System.Data;
 using Frame;
 using Frame.Database;
-using Frame.Xml;
 using Parameters;
 
 namespace Parameters

@@ -548,7 +548,7 @@ namespace Parameters
         /// <returns></returns>
         public DataSet Select_带库存信息的单品明细()
         {
-            string sql = @"select 条码,商品ID,品名,规格,分类编号 from 商品基础档案a where 已停用!=1 ";
+            string sql = @"select 条码,商品ID,品名,规格,分类编号 from 商品基础档案 where 已停用!=1 ";
             return dbFunction.GetDataSet(sql);
         }
         /// <summary>

@@ -18,7 +18,7 @@ namespace Parameters
 			if  (parentType==null)
 			{
 				//搜索顶级中的最大的类
-				temSQL="select top 1 分类编号 From Goods_Type where isnull(上级id,0)=0 Order By  分类ID Desc" ;
+				temSQL="select top 1 分类编号 From 商品的分类 where isnull(上级id,0)=0 Order By  分类ID Desc" ;
 				strR="";
 				try
 				{
@@ -37,7 +37,7 @@ namespace Parameters
 			}
 			else
 			{
-				temSQL="select top 1 分类编号 From Goods_Type where 上级ID='"+parentType.分类编号.Replace("'","''")+"' Order By  分类ID Desc" ;
+				temSQL="select top 1 分类编号 From 商品的分类 where 上级ID='"+parentType.分类编号.Replace("'","''")+"' Order By  分类ID Desc" ;
 				strR=dbFunction.GetStringValue(temSQL,false);
 				if(strR==parentType.分类编号){    //没有下级类时
 					return parentType.分类编号+"0001";
@@ -62,7 +62,7 @@ namespace Parameters
 		public DataSet select_by_名称(string str_名称)
 		{
 			string str_安全名称=str_名称==null ? "" : str_名称.Replace("'","''");
-			string strSQL="Select * From Goods_Type Where (名称="+"'"+str_安全名称+"' or 简拼 like " +(string.IsNullOrEmpty(str_名称) ? "'%'":"'%" +str_安全名称+"%'")+ ")";
+			string strSQL="Select * From 商品的分类 Where (名称="+"'"+str_安全名称+"' or 简拼 like " +(string.IsNullOrEmpty(str_名称) ? "'%'":"'%" +str_安全名称+"%'")+ ")";
 			strSQL+=" Order By 序号";
 			return dbFunction.GetDataSet(strSQL);
 		}

@@ -106,7 +106,7 @@ namespace Parameters
 		public bool Delete(string str_分类ID)
 		{
 			string sql="";
-			sql="Delete From Goods_Type";
+			sql="Delete From 商品的分类";
 			int int_分类ID;
 			int.TryParse(str_分类ID,out int_分类ID);
 			sql+=" Where 分类ID="+int_分类ID.ToString();
@@ -118,7 +118,7 @@ namespace Parameters
 		public string GetSQL_Delete(string str_分类ID)
 		{
 			string sql="";
-			sql="Delete From Goods_Type";
+			sql="Delete From 商品的分类";
 			int int_分类ID;
 			int.TryParse(str_分类ID,out int_分类ID);
 			sql+=" Where 分类ID="+int_分类ID.ToString();
@@ -130,7 +130,7 @@ namespace Parameters
 		public DataSet SelectAll()
 		{
 			string sql="";
-			sql="Select * From Goods_Type";
+			sql="Select * From 商品的分类";
 			sql+=" Order By 序号";
 			return dbFunction.GetDataSet(sql);
 		}
@@ -139,7 +139,7 @@ namespace Parameters
 		/// </summary>
 		public DataSet SelectByID(string str_分类ID)
 		{
-			string sql="Select * From Goods_Type";
+			string sql="Select * From 商品的分类";
 			int int_分类ID;
 			int.TryParse(str_分类ID,out int_分类ID);
 			sql+=" Where 分类ID="+int_分类ID.ToString();
@@ -150,7 +150,7 @@ namespace Parameters
 		/// </summary>
 		public DataSet SelectByCond(string cond)
 		{
-			string sql="Select * From Goods_Type "+cond;
+			string sql="Select * From 商品的分类 "+cond;
 			return dbFunction.GetDataSet(sql);
 		}
 		/// <summary>
@@ -158,7 +158,7 @@ namespace Parameters
 		/// </summary>
 		public int SelectCount()
 		{
-			string sql="Select count(*) From Goods_Type";
+			string sql="Select count(*) From 商品的分类";
 			return dbFunction.GetIntValue(sql);
 		}
 	}

@@ -1,5 +1,4 @@
 using System;
-using Frame.Config;
 using Frame.Database;
 using System.Data;
 using System.Data.SqlClient;

@@ -1,9 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Data;
-using Frame.Function;
-using Frame.Config;
-using Frame.DPool;
 
 namespace Parameters
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using Frame.Init;
 
 namespace Parameters
 {

@@ -2,9 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Linq;
 using System.Data;
-using Frame.Function;
-using Frame.Config;
-using Frame.DPool;
 
 namespace Parameters
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Data;
 using System.Runtime.CompilerServices;
-using Frame.DB;
-using Frame.Debug;
 
 namespace Parameters
 {

@@ -78,7 +78,7 @@ namespace service_Manage
                     foreach (string str_key in str_keys)
                     {
                         List<string> str_values = CommonX.return_ftp文件明细(str_key);
-                        if (str_values.Count >= 3)
+                        if (str_values.Count >= 4)
                         {
                             DataRow dr_new = dt_返回.NewRow();
                             dr_new["ServerID"] = int_IDs;
@@ -98,8 +98,6 @@ namespace service_Manage
 
                             }
 
-                            // Reached only when at least three parts came back, yet this reads a
-                            // fourth; a row whose details hold exactly three parts throws here.
                             dr_new["ftp服务器"] = str_values[3];
                             dt_返回.Rows.Add(dr_new);
                         }

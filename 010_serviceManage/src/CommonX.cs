@@ -124,6 +124,12 @@ namespace service_Manage
         }
         #endregion
 
+        /// <summary>被混淆的字符串表：不解码，返回空字符串</summary>
+        public static string getString(int id)
+        {
+            return "";
+        }
+
         #region 资源管理
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static Icon GetImageResource(string sName)

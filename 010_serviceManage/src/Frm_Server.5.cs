@@ -33,21 +33,21 @@ namespace service_Manage
             str_err = Check_新海账号填写(str_新海账号, str_新海密码);
             if (str_err != "")
             {
-                K4GFCrDzlAY2KiyIYL0(txt_日志_动态IP, str_err);
+                WriteInfoLine(txt_日志_动态IP, str_err);
                 StateNow_动态IP = enum_State.停止;
                 return;
             }
             #endregion
 
             #region 新海账号获取IP
-            K4GFCrDzlAY2KiyIYL0(txt_日志_动态IP, str_账号提示 + "获取IP..");
+            WriteInfoLine(txt_日志_动态IP, str_账号提示 + "获取IP..");
             str_IP = Common.GetIP_新海账号(str_新海账号, str_新海密码, ref str_err);
 
             // A failed account lookup returns without changing StateNow_动态IP; it only raises
             // _isNeed_关闭定时检测 when the error means retrying will not help.
             if (str_err != "")
             {
-                bG9TLvDdfh0RtC1MIrL(str_err, false);
+                WriteAppLog(str_err, false);
 
                 str_提示 = "获取失败,跳出..";
                 if (isNeed_关闭定时检测(str_err))
@@ -56,54 +56,54 @@ namespace service_Manage
                     str_提示 = "关闭定时检测,跳出..";
                 }
 
-                BuJLsuDitL3HbXt0vgQ(txt_日志_动态IP, "提示:", str_提示);
-                TPPWPPmF3UXlD6y7ePf(txt_日志_动态IP, "\r\n");
+                WriteErrorInfo(txt_日志_动态IP, "提示:", str_提示);
+                WriteMessage(txt_日志_动态IP, "\r\n");
                 return;
             }
 
-            TPPWPPmF3UXlD6y7ePf(txt_日志_动态IP, "获取成功:" + str_IP + ",");
+            WriteMessage(txt_日志_动态IP, "获取成功:" + str_IP + ",");
             #endregion
 
             #region 其他方式获取IP
             // The other sources are all queried whatever the mode, so each result is logged. A
             // failure here is logged but does not abort the run.
-            K4GFCrDzlAY2KiyIYL0(txt_日志_动态IP, "方式2获取IP..");
-            str_IP_方式2 = (string)qwvujum2f7W3xK5X142();
-            if (M1hOGpmzi33upFwRcVD(str_IP_方式2))
+            WriteInfoLine(txt_日志_动态IP, "方式2获取IP..");
+            str_IP_方式2 = (string)GetExternalIP2();
+            if (CheckIP(str_IP_方式2))
             {
-                TPPWPPmF3UXlD6y7ePf(txt_日志_动态IP, "获取成功:" + str_IP_方式2 + ",");
+                WriteMessage(txt_日志_动态IP, "获取成功:" + str_IP_方式2 + ",");
             }
             else
             {
-                bG9TLvDdfh0RtC1MIrL("获取IP失败", false);
-                TPPWPPmF3UXlD6y7ePf(txt_日志_动态IP, "获取失败,");
-                TPPWPPmF3UXlD6y7ePf(txt_日志_动态IP, "\r\n");
+                WriteAppLog("获取IP失败", false);
+                WriteMessage(txt_日志_动态IP, "获取失败,");
+                WriteMessage(txt_日志_动态IP, "\r\n");
             }
 
-            K4GFCrDzlAY2KiyIYL0(txt_日志_动态IP, "方式3获取IP..");
-            str_IP_方式3 = (string)DWAoTTfIvcXMNE1c8k1();
-            if (M1hOGpmzi33upFwRcVD(str_IP_方式3))
+            WriteInfoLine(txt_日志_动态IP, "方式3获取IP..");
+            str_IP_方式3 = (string)GetExternalIP3();
+            if (CheckIP(str_IP_方式3))
             {
-                TPPWPPmF3UXlD6y7ePf(txt_日志_动态IP, "获取成功:" + str_IP_方式3 + ",");
+                WriteMessage(txt_日志_动态IP, "获取成功:" + str_IP_方式3 + ",");
             }
             else
             {
-                bG9TLvDdfh0RtC1MIrL("获取IP失败", false);
-                TPPWPPmF3UXlD6y7ePf(txt_日志_动态IP, "获取失败,");
-                TPPWPPmF3UXlD6y7ePf(txt_日志_动态IP, "\r\n");
+                WriteAppLog("获取IP失败", false);
+                WriteMessage(txt_日志_动态IP, "获取失败,");
+                WriteMessage(txt_日志_动态IP, "\r\n");
             }
 
-            K4GFCrDzlAY2KiyIYL0(txt_日志_动态IP, "方式4获取IP..");
-            str_IP_方式4 = (string)DUpIByfPYuqPkU8BDfG();
-            if (M1hOGpmzi33upFwRcVD(str_IP_方式4))
+            WriteInfoLine(txt_日志_动态IP, "方式4获取IP..");
+            str_IP_方式4 = (string)GetExternalIP4();
+            if (CheckIP(str_IP_方式4))
             {
-                TPPWPPmF3UXlD6y7ePf(txt_日志_动态IP, "获取成功:" + str_IP_方式4 + ",");
+                WriteMessage(txt_日志_动态IP, "获取成功:" + str_IP_方式4 + ",");
             }
             else
             {
-                bG9TLvDdfh0RtC1MIrL("获取IP失败", false);
-                TPPWPPmF3UXlD6y7ePf(txt_日志_动态IP, "获取失败,");
-                TPPWPPmF3UXlD6y7ePf(txt_日志_动态IP, "\r\n");
+                WriteAppLog("获取IP失败", false);
+                WriteMessage(txt_日志_动态IP, "获取失败,");
+                WriteMessage(txt_日志_动态IP, "\r\n");
             }
             #endregion
 
@@ -111,26 +111,26 @@ namespace service_Manage
             bool is_无变化 = false;
             if (global_Set.sIP获取方式 == 1)
             {
-                is_无变化 = (str_IP_方式2 == str_IP && M1hOGpmzi33upFwRcVD(str_IP_方式2))
-                    || (str_IP_方式3 == str_IP && M1hOGpmzi33upFwRcVD(str_IP_方式3))
-                    || (str_IP_方式4 == str_IP && M1hOGpmzi33upFwRcVD(str_IP_方式4));
+                is_无变化 = (str_IP_方式2 == str_IP && CheckIP(str_IP_方式2))
+                    || (str_IP_方式3 == str_IP && CheckIP(str_IP_方式3))
+                    || (str_IP_方式4 == str_IP && CheckIP(str_IP_方式4));
             }
             else if (global_Set.sIP获取方式 == 2)
             {
-                is_无变化 = str_IP_方式2 == str_IP && M1hOGpmzi33upFwRcVD(str_IP_方式2);
+                is_无变化 = str_IP_方式2 == str_IP && CheckIP(str_IP_方式2);
             }
             else if (global_Set.sIP获取方式 == 3)
             {
-                is_无变化 = str_IP_方式3 == str_IP && M1hOGpmzi33upFwRcVD(str_IP_方式3);
+                is_无变化 = str_IP_方式3 == str_IP && CheckIP(str_IP_方式3);
             }
             else if (global_Set.sIP获取方式 == 4)
             {
-                is_无变化 = str_IP_方式4 == str_IP && M1hOGpmzi33upFwRcVD(str_IP_方式4);
+                is_无变化 = str_IP_方式4 == str_IP && CheckIP(str_IP_方式4);
             }
 
             if (is_无变化)
             {
-                K4GFCrDzlAY2KiyIYL0(txt_日志_动态IP, "IP无变化,跳出..");
+                WriteInfoLine(txt_日志_动态IP, "IP无变化,跳出..");
                 return;
             }
             #endregion
@@ -151,28 +151,28 @@ namespace service_Manage
                 str_发送IP = str_IP_方式4;
             }
 
-            K4GFCrDzlAY2KiyIYL0(txt_日志_动态IP, str_账号提示 + "发送IP:" + str_发送IP + ",");
+            WriteInfoLine(txt_日志_动态IP, str_账号提示 + "发送IP:" + str_发送IP + ",");
 
             // Mode 1 passes no IP to the send call, only the account and password. Other modes
             // pass str_发送IP explicitly.
             if (global_Set.sIP获取方式 == 1)
             {
-                str_发送结果 = (string)H7AkJQf1MN5OblJT1sh(str_新海账号, str_新海密码);
+                str_发送结果 = (string)SetAccountIP(str_新海账号, str_新海密码);
             }
             else
             {
-                str_发送结果 = (string)DjXlhCfsFh0MJorwPlH(str_新海账号, str_新海密码, str_发送IP);
+                str_发送结果 = (string)SendIP(str_新海账号, str_新海密码, str_发送IP);
             }
 
             // An empty string means success. Any other text is the error shown to the user.
             if (str_发送结果 != "")
             {
-                bG9TLvDdfh0RtC1MIrL(str_发送结果, false);
-                BuJLsuDitL3HbXt0vgQ(txt_日志_动态IP, "发送失败:", str_发送结果);
+                WriteAppLog(str_发送结果, false);
+                WriteErrorInfo(txt_日志_动态IP, "发送失败:", str_发送结果);
                 return;
             }
 
-            TPPWPPmF3UXlD6y7ePf(txt_日志_动态IP, "发送成功");
+            WriteMessage(txt_日志_动态IP, "发送成功");
             #endregion
         }
 
@@ -212,23 +212,23 @@ namespace service_Manage
 
         private void Do_停止动态IP服务()
         {
-            K4GFCrDzlAY2KiyIYL0(txt_日志_动态IP, "尝试结束动态IP服务...");
+            WriteInfoLine(txt_日志_动态IP, "尝试结束动态IP服务...");
             // The short pause comes between the two log writes.
-            y7X9lPfcyYJ6YORWBqC(100);
-            TPPWPPmF3UXlD6y7ePf(txt_日志_动态IP, "尝试结束SSH服务完成,");
+            SleepFor(100);
+            WriteMessage(txt_日志_动态IP, "尝试结束SSH服务完成,");
 
-            bG9TLvDdfh0RtC1MIrL("停止动态IP服务", false);
+            WriteAppLog("停止动态IP服务", false);
 
             StateNow_动态IP = enum_State.停止;
         }
 
         private void Do_停止云备份服务()
         {
-            K4GFCrDzlAY2KiyIYL0(txt_日志_云备份, "停止SSH指令完成,");
-            y7X9lPfcyYJ6YORWBqC(100);
-            TPPWPPmF3UXlD6y7ePf(txt_日志_云备份, "尝试结束SSH服务完成,");
+            WriteInfoLine(txt_日志_云备份, "停止SSH指令完成,");
+            SleepFor(100);
+            WriteMessage(txt_日志_云备份, "尝试结束SSH服务完成,");
 
-            bG9TLvDdfh0RtC1MIrL("停止云备份服务", false);
+            WriteAppLog("停止云备份服务", false);
 
             StateNow_云备份 = enum_State.停止;
         }

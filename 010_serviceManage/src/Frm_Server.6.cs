@@ -145,11 +145,6 @@ namespace service_Manage
             Application.Exit();
         }
 
-        internal static void SetControlVisible(object control, bool visible)
-        {
-            ((Control) control).Visible = visible;
-        }
-
         internal static void ActivateForm(object form)
         {
             ((Form) form).Activate();
@@ -480,11 +475,6 @@ namespace service_Manage
         internal static void AddRunWorkerCompletedHandler(object worker, object handler)
         {
             ((BackgroundWorker) worker).RunWorkerCompleted += (RunWorkerCompletedEventHandler) handler;
-        }
-
-        internal static object GetControls(object control)
-        {
-            return ((Control) control).Controls;
         }
 
         internal static void AddControl(object controls, object control)

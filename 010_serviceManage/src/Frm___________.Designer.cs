@@ -1,4 +1,3 @@
-using biz_Enum;
 namespace service_Manage
 {
     partial class Frm_备份管理_租用服务器

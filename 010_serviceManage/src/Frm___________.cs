@@ -5,8 +5,6 @@ using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
-using biz_Enum;
-using biz_User;
 using service_Manage.com.norvovan.www;
 namespace service_Manage
 {

@@ -166,4 +166,15 @@ namespace service_Manage
             return str;
         }
     }
+    /// <summary>
+    /// SQL日志类型
+    /// </summary>
+    public enum SqlLogType
+    {
+        OK_Query,
+        OK_Edit,
+        OK_Edit_0_Line,
+        OK_SPEnd,
+        Error
+    }
 }

@@ -1,10 +1,7 @@
 using System;
-using CoreSystem;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using CoreSystem.Business;
-using System.Data.SQLite;
 
 namespace service_Manage
 {

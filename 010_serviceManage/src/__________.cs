@@ -79,9 +79,9 @@ namespace service_Manage
             //检查并创建路径
             FtpDirectory = ftp.Do_检查并创建服务器指定文件夹(global_Set._ftpPath,user_卡号);
 
-            // An empty string from the folder check means the folder could not be created. In that
-            // case the log and error display show an empty path.
-            if (string.Equals(FtpDirectory, ""))
+            // An empty string from the folder check means the folder exists or was created; any
+            // other text is the FTP error.
+            if (!string.Equals(FtpDirectory, ""))
             {
                 string[] saa_Log = { "创建目录失败:" + FtpDirectory, " 卡号:", user_卡号, " 服务器:", ftp_服务器IP, " 账号:", ftp_账号, "。" };
                 SaveLog.Write_App(string.Concat(saa_Log), false);

@@ -159,23 +159,23 @@ namespace service_Manage
 
                 // Both the element names and the values are encoded through Add_Pass. This means
                 // the file can only be read back through the same encoding.
-                writer.WriteElementString(Add_Pass("是否启用服务_动态IP"), Add_Pass(Is_启用服务_动态IP));
-                writer.WriteElementString(Add_Pass("附属服务账号"), Add_Pass(str_新海账号));
-                writer.WriteElementString(Add_Pass("附属服务密码"), Add_Pass(str_新海密码));
-                writer.WriteElementString(Add_Pass("服务器ID"), Add_Pass(int_ServerRentID));
-                writer.WriteElementString(Add_Pass("是否启用服务_云备份"), Add_Pass(Is_启用服务_云备份));
-                writer.WriteElementString(Add_Pass("卡号"), Add_Pass(Cloud_卡号));
-                writer.WriteElementString(Add_Pass("密码"), Add_Pass(Cloud_密码));
-                writer.WriteElementString(Add_Pass("最新成功云备份日期"), Add_Pass(Cloud_最新成功云备份日期));
-                writer.WriteElementString(Add_Pass("用户安全密码"), Add_Pass(Cloud_用户安全密码));
-                writer.WriteElementString(Add_Pass("登录名"), Add_Pass(sLoginName));
-                writer.WriteElementString(Add_Pass("自动登录SQL"), Add_Pass(sPassword));
-                writer.WriteElementString(Add_Pass("本服务器名称"), Add_Pass(sServerName));
-                writer.WriteElementString(Add_Pass("数据库名"), Add_Pass(sIniDataBase));
-                writer.WriteElementString(Add_Pass("实例名或端口号"), Add_Pass(str_实例名或端口号));
-                writer.WriteElementString(Add_Pass("加速器SA用户的密码"), Add_Pass(sDBToolPwd));
-                writer.WriteElementString(Add_Pass("发送到服务器的IP为"), Add_Pass(Is_真正发送IP到服务器));
-                writer.WriteElementString(Add_Pass("IP的获取方式"), Add_Pass(sIP获取方式));
+                writer.WriteElementString(Add_Pass("Is_启用服务_动态IP"), Add_Pass(Is_启用服务_动态IP));
+                writer.WriteElementString(Add_Pass("str_新海账号"), Add_Pass(str_新海账号));
+                writer.WriteElementString(Add_Pass("str_新海密码"), Add_Pass(str_新海密码));
+                writer.WriteElementString(Add_Pass("int_ServerRentID"), Add_Pass(int_ServerRentID));
+                writer.WriteElementString(Add_Pass("Is_启用服务_云备份"), Add_Pass(Is_启用服务_云备份));
+                writer.WriteElementString(Add_Pass("Cloud_卡号"), Add_Pass(Cloud_卡号));
+                writer.WriteElementString(Add_Pass("Cloud_密码"), Add_Pass(Cloud_密码));
+                writer.WriteElementString(Add_Pass("Cloud_最新成功云备份日期"), Add_Pass(Cloud_最新成功云备份日期));
+                writer.WriteElementString(Add_Pass("Cloud_用户安全密码"), Add_Pass(Cloud_用户安全密码));
+                writer.WriteElementString(Add_Pass("sLoginName"), Add_Pass(sLoginName));
+                writer.WriteElementString(Add_Pass("sPassword"), Add_Pass(sPassword));
+                writer.WriteElementString(Add_Pass("sServerName"), Add_Pass(sServerName));
+                writer.WriteElementString(Add_Pass("sIniDataBase"), Add_Pass(sIniDataBase));
+                writer.WriteElementString(Add_Pass("str_实例名或端口号"), Add_Pass(str_实例名或端口号));
+                writer.WriteElementString(Add_Pass("sDBToolPwd"), Add_Pass(sDBToolPwd));
+                writer.WriteElementString(Add_Pass("Is_真正发送IP到服务器"), Add_Pass(Is_真正发送IP到服务器));
+                writer.WriteElementString(Add_Pass("sIP获取方式"), Add_Pass(sIP获取方式));
 
                 writer.WriteEndElement();
                 writer.WriteEndDocument();
@@ -270,6 +270,8 @@ namespace service_Manage
             strCipherText = strCipherText.Replace("a", "oA");
             strCipherText = strCipherText.Replace("b", "oB");
             strCipherText = strCipherText.Replace("c", "oC");
+            // Base64 also holds '+', '/' and '=', which an XML element name can't: they are swapped too.
+            strCipherText = strCipherText.Replace("+", "oD").Replace("/", "oE").Replace("=", "oF");
             return "b" + strCipherText;
         }
 
@@ -290,6 +292,7 @@ namespace service_Manage
             strResult = strResult.Replace("oA", "a");
             strResult = strResult.Replace("oB", "b");
             strResult = strResult.Replace("oC", "c");
+            strResult = strResult.Replace("oD", "+").Replace("oE", "/").Replace("oF", "=");
             // The key must be the same as the one in Add_Pass, or values saved earlier will no
             // longer decrypt.
             SymmetryCrypt crypt = new SymmetryCrypt("YOUR_CRYPT_KEY");
@@ -297,5 +300,100 @@ namespace service_Manage
         }
         #endregion
 
+        /// <summary> 配置文件不存在时，以默认值新建 </summary>
+        public static bool Init_配置信息()
+        {
+            Directory.CreateDirectory(AppStartPath);
+            return SaveAll_LocalSetting();
+        }
+
+        /// <summary> 读取配置信息，返回空字符串表示成功 </summary>
+        public static string Read_配置信息()
+        {
+            return LoadAll_LocalSetting();
+        }
+
+        /// <summary> 读取 AppStartPath 下 ini 文件中的值，不存在时返回默认值 </summary>
+        public static string ReadIni(string section, string key, string fileName, string defaultValue)
+        {
+            string path = Path.Combine(AppStartPath, fileName);
+            if (!File.Exists(path))
+            {
+                return defaultValue;
+            }
+            string nowSection = "";
+            foreach (string line in File.ReadAllLines(path))
+            {
+                string t = line.Trim();
+                if (t.StartsWith("[") && t.EndsWith("]"))
+                {
+                    nowSection = t.Substring(1, t.Length - 2);
+                }
+                else if (nowSection == section && t.StartsWith(key + "="))
+                {
+                    return t.Substring(key.Length + 1);
+                }
+            }
+            return defaultValue;
+        }
+
+        /// <summary> 写入 AppStartPath 下 ini 文件中的值 </summary>
+        public static void WriteIni(string section, string key, string fileName, string value)
+        {
+            string path = Path.Combine(AppStartPath, fileName);
+            System.Collections.Generic.List<string> lines = new System.Collections.Generic.List<string>();
+            if (File.Exists(path))
+            {
+                lines.AddRange(File.ReadAllLines(path));
+            }
+            int at = lines.FindIndex(l => l.Trim() == "[" + section + "]");
+            if (at < 0)
+            {
+                lines.Add("[" + section + "]");
+                lines.Add(key + "=" + value);
+            }
+            else
+            {
+                int i = at + 1;
+                while (i < lines.Count && !lines[i].Trim().StartsWith("[") && !lines[i].Trim().StartsWith(key + "="))
+                {
+                    i++;
+                }
+                if (i < lines.Count && lines[i].Trim().StartsWith(key + "="))
+                {
+                    lines[i] = key + "=" + value;
+                }
+                else
+                {
+                    lines.Insert(i, key + "=" + value);
+                }
+            }
+            Directory.CreateDirectory(AppStartPath);
+            File.WriteAllLines(path, lines.ToArray());
+        }
+
+        /// <summary> 开机启动设置 </summary>
+        public static void AutoStart(string fileName, bool isAutoRun)
+        {
+            CommonX.SetAutoRun(fileName, isAutoRun);
+        }
+
+        /// <summary> 托盘图标 </summary>
+        public static System.Drawing.Icon IconAdd_火箭(string sName)
+        {
+            return CommonX.GetImageResource(sName);
+        }
+
+        /// <summary> 在日志框中加一行带标题的信息 </summary>
+        public static void Add_日志(Control myControl, string myTitle, string myText)
+        {
+            CommonX.Write_出错信息(myControl, myTitle, myText);
+        }
+
+        /// <summary> 写日志文件 </summary>
+        public static void Write_日志文件(string sMsg, bool isSystem)
+        {
+            SaveLog.Write_App(sMsg, isSystem);
+        }
     }
 }

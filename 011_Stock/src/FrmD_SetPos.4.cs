@@ -3,7 +3,6 @@ using System.Runtime.CompilerServices;
 
 using DevComponents.DotNetBar;
 using Frame;
-using Frame.Rpt;
 using System.Data.OleDb;
 using System.Data.SqlClient;
 

@@ -2,7 +2,6 @@ using System.Windows.Forms;
 
 using DevComponents.Editors;
 using Frame;
-using DBUntiyData;
 using Common;
 
 using Parameters;

@@ -7,15 +7,12 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using Frame;
 using Parameters;
-using DBUtility;
 using Common;
 using RightManage;
 using Frame.MyControls;
 using Stock;
 using System.Data.SqlClient;
 using System.Collections.Generic;
-using Stock.Select;
-using DevComponent;
 using System.Drawing.Printing;
 using System.Drawing.Design;
 

@@ -1,9 +1,7 @@
 using System.Windows.Forms;
-using ControlHelper;
 using Frame;
 using Common;
 using DevComponents.DotNetBar;
-using StockClass;
 using DataQuery;
 
 namespace Stock

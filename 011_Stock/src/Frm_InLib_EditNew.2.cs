@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Frame;
-using Common.SpecialControl;
 using DevComponents.DotNetBar;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;

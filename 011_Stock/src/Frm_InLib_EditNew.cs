@@ -15,7 +15,6 @@ namespace Stock
     public partial class Frm_InLib_EditNew : FrmBaseSizeFrame
     {
         private ArrayList deleted_帐;
-        private IContainer components;
         private Panel panel_Bottom;
         private ContextMenuStrip contextMenuStrip_回收站;
         private ToolStripMenuItem toolStripMenuItem1;
@@ -54,7 +53,6 @@ namespace Stock
         private Common.MyComboBox cb_采购员;
         private Frame.MyControls.LableLine txt_采购员;
         private Frame.MyControls.LableLine txt_仓库;
-        private DataGridView dgv_Main;
         private ButtonX btn_回收站;
         private ButtonX btn_删除单据;
         private ButtonX btn_打印入库单;
@@ -83,34 +81,11 @@ namespace Stock
         private ToolStripMenuItem 填充分类ToolStripMenuItem;
         private Label label3;
         private DataGridViewTextBoxColumn 分类;
-        private DataGridViewTextBoxColumn 品名;
-        private DataGridViewTextBoxColumn 规格;
-        private Frame.DataGridViewComboEditBoxColumn 单位;
-        private DataGridViewTextBoxColumn 数量;
-        private DataGridViewTextBoxColumn 进价;
-        private DataGridViewTextBoxColumn 金额;
-        private DataGridViewTextBoxColumn 副数量;
-        private Frame.DataGridViewComboEditBoxColumn 副单位;
-        private DataGridViewTextBoxColumn 零售价;
-        private Frame.DataGridViewComboEditBoxColumn 品牌;
-        private DataGridViewTextBoxColumn 批号;
         private DataGridViewTextBoxColumn 序列号;
-        private DataGridViewTextBoxColumn 条码;
-        private DataGridViewTextBoxColumn 商家编码;
         private DataGridViewTextBoxColumn 商品资料;
-        private DataGridViewTextBoxColumn 有效期;
         private DataGridViewTextBoxColumn 商品备注;
-        private DataGridViewTextBoxColumn 预警下限;
-        private DataGridViewTextBoxColumn 默认进价;
-        private DataGridViewTextBoxColumn 参考售价1;
-        private DataGridViewTextBoxColumn 参考售价2;
-        private DataGridViewTextBoxColumn 参考售价3;
-        private DataGridViewTextBoxColumn 最低限价;
-        private DataGridViewTextBoxColumn 备注;
         private DataGridViewTextBoxColumn 空白;
         private DataGridViewButtonColumn btn_删除行;
-        private DataGridViewTextBoxColumn 分类编号;
-        private DataGridViewTextBoxColumn 商品ID;
         private DataGridViewTextBoxColumn 入库票ID;
         private DataGridViewTextBoxColumn 入库帐ID;
         private DataGridViewTextBoxColumn 序号;

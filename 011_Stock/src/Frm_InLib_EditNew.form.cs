@@ -1,6 +1,4 @@
 using Common;
-using DataQuery.DataInterface;
-using DataQuery.Lib;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar.Rendering;

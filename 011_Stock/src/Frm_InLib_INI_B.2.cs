@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing.Printing;
-using Stock.Public;
 
 using DataQuery;
 using Frame;

@@ -5,7 +5,6 @@ using Frame;
 using Common;
 using Parameters;
 using DataQuery;
-using Frame.Print;
 using RightManage;
 using Finance;
 
@@ -77,7 +76,7 @@ namespace Stock
                             string reString = new Q_Lib().save_Stock_p(_oPiaoIn.PiaoId_In.ToString());
                             if (this.IfLogStP())
                             {
-                                new o_Sys().insertLog(reString, LogType.ExceptionLog);
+                                Frame.SaveLog.Write_App(reString);
                             }
 
                             MessageBox.Show("已生成出库单,不能删除,请收货入库审核后再销单", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);

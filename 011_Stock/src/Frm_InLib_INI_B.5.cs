@@ -5,7 +5,6 @@ using DevComponents.Editors;
 using DevComponents.Editors.DateTimeAdv;
 using Frame;
 using Frame.MyControls;
-using Frame.Options;
 using System;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;

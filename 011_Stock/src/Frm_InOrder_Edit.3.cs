@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Frame;
 using DataQuery;
-using DataEdit;
 using Common;
 using Parameters;
 

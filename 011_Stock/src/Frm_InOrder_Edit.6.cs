@@ -2,15 +2,12 @@ using System;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
-using Stock.DbTables;
 using Parameters;
 using DataQuery;
 using Common;
-using Common.DevQuery;
 using DevComponents.DotNetBar;
 using Parameters.My_System;
 using Finance;
-using Common.QueryClass;
 using Frame;
 namespace Stock
 {

@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Frame;
-using Frame.public_static;
 using System.ComponentModel;
 using DataQuery;
 using Finance;

@@ -4,11 +4,9 @@ using DataQuery;
 using RightManage;
 using Finance;
 using Common;
-using Frame.Src;
 using System.Data.SqlClient;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar;
-using Frame.GlobalVar;
 
 namespace Stock
 {

@@ -4,15 +4,11 @@ using System.Windows.Forms;
 
 using DevComponents.Editors;
 using Parameters;
-using UA;
 
 using Lib;
 using DataQuery;
 
-using Change;
-using LocalPOS;
 
-using Stock.Bill;
 
 namespace Stock
 {

@@ -5,7 +5,6 @@ namespace Stock
         /// <summary> 
         /// 设计器所需的变量。
         /// </summary>
-        private System.ComponentModel.IContainer components = null;
 
         #region Windows 窗体设计器生成的代码
 
@@ -1127,94 +1126,7 @@ namespace Stock
             this.ResumeLayout(false);
         }
 
-        private DevComponents.DotNetBar.PanelEx panel_Title;
-        private DevComponents.DotNetBar.PanelEx panel_Input;
-        private DevComponents.DotNetBar.PanelEx panel_Buttons;
-        private System.Windows.Forms.Panel panel_SellList;
-        private System.Windows.Forms.Panel panel_GoodsList;
-        private DevComponents.DotNetBar.LabelX labelX1;
-        private DevComponents.DotNetBar.LabelX labelX2;
-        private DevComponents.DotNetBar.LabelX labelX3;
-        private DevComponents.DotNetBar.LabelX labelX4;
-        private DevComponents.DotNetBar.LabelX labelX6;
-        private DevComponents.DotNetBar.LabelX labelX12;
-        private DevComponents.DotNetBar.ButtonX btn_删除;
-        private DevComponents.DotNetBar.ButtonX btn_收款;
-        private DevComponents.DotNetBar.ButtonX btn_挂单;
-        private DevComponents.DotNetBar.ButtonX btn_重打;
-        private DevComponents.DotNetBar.ButtonX btn_钱箱;
-        private DevComponents.DotNetBar.ButtonX btn_POS设置;
-        private DevComponents.DotNetBar.ButtonX btn_退出;
-        private DevComponents.DotNetBar.ButtonX btn_顾客;
-        private DevComponents.DotNetBar.ButtonX btn_切换退货状态;
-        private DevComponents.DotNetBar.ButtonX btn_保存;
-        private DevComponents.DotNetBar.ButtonX btn_改单价;
-        private DevComponents.DotNetBar.ButtonX btn_改数量;
-        private DevComponents.DotNetBar.ButtonX btn_全清;
-        private DevComponents.DotNetBar.ButtonX btn_反审核;
-        private DevComponents.DotNetBar.ButtonX btn_查询;
-        private DevComponents.DotNetBar.ButtonX btn_赠品;
-        private DevComponents.DotNetBar.ButtonX btn_调单;
-        private DevComponents.DotNetBar.ButtonX btn_业务员;
-        private Common.MyComboBox cb_业务员;
-        private Common.MyComboBox cb_仓库;
-        private System.Windows.Forms.CheckBox chk_显示提示;
-        private DevComponents.DotNetBar.LabelX lb_总数量;
-        private DevComponents.DotNetBar.LabelX lb_应收额;
-        private DevComponents.DotNetBar.LabelX lb_折扣;
-        private DevComponents.DotNetBar.Controls.DataGridViewX dgv_Goods;
-        private System.Windows.Forms.DataGridView dgv_Main;
-        private Frame.MyControls.LableLine txt_总数量;
-        private Frame.MyControls.LableLine txt_总金额;
-        private Frame.MyControls.LableLine txt_折扣;
-        private Frame.MyControls.LableLine txt_顾客;
-        private Frame.MyControls.LableLine txt_单号;
-        private Frame.MyControls.LableLine txt_积分;
-        private Frame.MyControls.LableLine txt_仓库;
-        private System.Windows.Forms.Label lb_状态;
-        private System.Windows.Forms.Label lb_电子称模式;
-        private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.Label label2;
-        private DevComponents.DotNetBar.Controls.TextBoxX txt_商品编码;
-        private DevComponents.DotNetBar.Controls.TextBoxX txt_备注;
 
         #endregion
-        private System.Windows.Forms.DataGridViewTextBoxColumn _库存ID;
-        private System.Windows.Forms.DataGridViewTextBoxColumn _商品ID;
-        private System.Windows.Forms.DataGridViewTextBoxColumn _仓库ID;
-        private System.Windows.Forms.DataGridViewTextBoxColumn _编码;
-        private System.Windows.Forms.DataGridViewTextBoxColumn _品名;
-        private System.Windows.Forms.DataGridViewTextBoxColumn _规格;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 进价_选择;
-        private System.Windows.Forms.DataGridViewTextBoxColumn _单位;
-        private System.Windows.Forms.DataGridViewTextBoxColumn _数量;
-        private System.Windows.Forms.DataGridViewTextBoxColumn _零售价;
-        private System.Windows.Forms.DataGridViewTextBoxColumn _批号;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 品牌;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 是否特价商品;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 拼音码;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 帐供应商ID;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 销售帐ID;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 销售票ID;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 商品ID;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 仓库ID;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 品名;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 规格;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 单位;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 零售价;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 单价;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 数量;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 金额;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 批号;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 条码;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 仓库;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 进价;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 成本金额;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 利润;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 有效期;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 赠品标志;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 空白;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 要保存吗;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 不计算库存;
     }
 }

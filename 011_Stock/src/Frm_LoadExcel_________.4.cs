@@ -5,7 +5,6 @@ using System.Data;
 using System.Windows.Forms;
 using Common;
 using Frame;
-using Stock.ParameterModel;
 using DevComponents.DotNetBar;
 using System.Linq;
 using DataQuery;

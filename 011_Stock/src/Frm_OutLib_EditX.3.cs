@@ -5,7 +5,6 @@ using Frame;
 using DevComponents.DotNetBar;
 using DataQuery;
 using Stock.OutLib;
-using Stock.DataSet_XT;
 
 
 namespace Stock

@@ -27,7 +27,7 @@ namespace Stock
 
                 // The cast can still give null, so the null checks that follow are kept before
                 // reading oGoods.
-                Stock.OutLib.Row_Data or = (Stock.OutLib.Row_Data)dgvr;
+                Stock.OutLib.Row_Data or = (Stock.OutLib.Row_Data)dgvr.Tag;
                 if (or == null) continue;
                 if (or.oGoods == null) continue;
 

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using DevComponents.DotNetBar;
 using Frame;
-using Frame.UserControl;
 using Common;
 
 namespace Stock

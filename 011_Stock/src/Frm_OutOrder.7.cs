@@ -6,7 +6,6 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using Common;
 using System.Data;
-using Finance.Office.Customer;
 using DataQuery;
 using Frame;
 

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using Frame;
-using Stock.torvivel;
 using Common;
 using RightManage;
 using DataQuery;

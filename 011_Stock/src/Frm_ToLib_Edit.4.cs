@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Runtime.CompilerServices;
 using Frame;
 using Parameters;
-using Bll;
 using DevComponents.DotNetBar;
 
 namespace Stock

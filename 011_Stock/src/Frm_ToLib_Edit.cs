@@ -6,8 +6,6 @@ namespace Stock
     using DevComponents.Editors.DateTimeAdv;
     using Frame;
     using Frame.MyControls;
-    using Frame.Static;
-    using Parm;
     using System;
     using System.ComponentModel;
     using System.Drawing;

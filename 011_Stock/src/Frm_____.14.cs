@@ -4,10 +4,8 @@ using DevComponents.DotNetBar;
 using System.Data.SqlClient;
 using Frame;
 using Parameters;
-using Talrania.Frame.UserManage;
 using System.Data;
 using DataQuery;
-using Talrania.Frame.Accounting;
 
 namespace Stock
 {

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using Parameters;
 using DevComponents.DotNetBar;
 using Frame;
-using DataQuery.FrmSingleSelect;
 using Common;
 
 namespace Stock
@@ -173,15 +172,6 @@ namespace Stock
             ((Frame.FrmBaseFrame)this).balloonTipBase.SetBalloonText(btn_打印盘点表, "【金蝶安心店】盘点表打印格式");
             ((Frame.FrmBaseFrame)this).balloonTipBase.SetImage(btn_打印盘点表, Stock.Properties.Resources.金蝶安心店盘点单);
             ((Frame.FrmBaseFrame)this).balloonTipBase.SetBoundBounds(3);
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
     }
 }

@@ -1,15 +1,12 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 using Frame;
-using Stock.BaseInfo;
 using System.Data.SqlClient;
 
 using DevComponents.DotNetBar.Controls;
 using System.Drawing.Printing;
 using Frame.MyControls;
 using Common;
-using Frame.RightManage;
-using Calendar;
 namespace Stock
 {
     /// <summary>

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Linq;
 
-using Model;
 using DevComponents.DotNetBar;
 
 using Common;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
-using Bll;
 using Frame;
 using Parameters;
 using Caching;
@@ -10,9 +9,7 @@ using DevComponents.DotNetBar;
 using System.Data.OleDb;
 using System.Data.Odbc;
 using System.Data.Common;
-using System.Functions;
 using Common;
-using Interface;
 
 namespace Stock
 {

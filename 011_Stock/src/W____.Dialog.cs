@@ -1,11 +1,8 @@
 using System.Windows.Forms;
 
-using Stock.保存;
 using Frame;
 using Common;
 using DevComponents.DotNetBar.SuperGrid;
-using BaseModel;
-using Stock.VModel;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.SuperGrid.Style;
 using DataQuery;

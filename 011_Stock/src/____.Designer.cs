@@ -5,7 +5,6 @@ namespace Stock
         /// <summary>
         /// 必需的设计器变量。
         /// </summary>
-        private System.ComponentModel.IContainer components = null;
 
         /// <summary>
         /// 清理所有正在使用的资源。
@@ -664,11 +663,9 @@ namespace Stock
         private DevComponents.DotNetBar.ButtonX btn_Reset;
         private DevComponents.DotNetBar.ButtonX btn_ok;
         private DevComponents.DotNetBar.TabStrip tabStrip1;
-        private DevComponents.DotNetBar.TabItem tabItem1;
         private DevComponents.DotNetBar.ButtonX btnRecordSave;
         private DevComponents.DotNetBar.ButtonX btnDeleteRow;
         private DevComponents.DotNetBar.LabelX label2;
-        private DevComponents.DotNetBar.LabelX label1;
         private DevComponents.DotNetBar.LabelX label4;
         private DevComponents.DotNetBar.LabelX label3;
         private DevComponents.DotNetBar.LabelX label6;
@@ -681,7 +678,6 @@ namespace Stock
         private Frame.TextBoxLine f_mEmp_name;
         private Frame.TextBoxLine mEmp_Code;
         private System.Windows.Forms.DataGridView dgv_Save;
-        private Frame.MyControls.dgvToolButton dgvToolButton1;
         private System.Windows.Forms.DataGridViewTextBoxColumn columnHeader1;
         private System.Windows.Forms.DataGridViewTextBoxColumn f_goods_name;
         private System.Windows.Forms.DataGridViewTextBoxColumn f_bar_code;

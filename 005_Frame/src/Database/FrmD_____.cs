@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using Frame.Global;
 
 using DevComponents.DotNetBar.Controls;
 

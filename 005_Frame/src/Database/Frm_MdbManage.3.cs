@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using Operation;
 using System.IO;
 using System.Diagnostics;
 using System.Drawing;

@@ -9,10 +9,8 @@ using System.Runtime.CompilerServices;
 using System.Resources;
 using System.Threading;
 using System.Windows.Forms;
-using AliPay;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using WxPay;
 
 
 #endregion

@@ -3,7 +3,6 @@ using System.Data.OleDb;
 using System.Linq;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using Frame.Class;
 
 namespace Frame.Database
 {

@@ -1,7 +1,6 @@
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors;
-using Frame.Properties;
 using System;
 using System.ComponentModel;
 using System.Data;

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.ComponentModel;
 using DevComponents.DotNetBar;
-using Frame.Public;
 using System.Data.OleDb;
 
 namespace Frame.Database

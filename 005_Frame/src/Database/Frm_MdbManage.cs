@@ -5,8 +5,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.IO;
 using DevComponents.DotNetBar;
-using Frame.Common;
-using Frame.SqlServer;
 
 namespace Frame.Database
 {

@@ -93,7 +93,7 @@ namespace Frame.Database
                 }
                 else
                 {
-                    strReturn = "'" + t.ToString("mmmm/dd/yyyy") + "'";
+                    strReturn = "'" + t.ToString("yyyy-MM-dd HH:mm:ss") + "'";
                 }
             }
             else if (strValueType == "Double")
@@ -332,7 +332,7 @@ namespace Frame.Database
                 }
             }
 
-            if (WhereSql.IndexOf("where") < 0)
+            if (WhereSql.IndexOf("where") >= 0)
             {
                 returnValue = returnValue + WhereSql;
             }

@@ -5,7 +5,6 @@ using Frame;
 using Parameters;
 using Frame.Database;
 using Parameters.KuCun;
-using Parameters.KuCun.打印;
 
 namespace Parameters.CaiGou
 {

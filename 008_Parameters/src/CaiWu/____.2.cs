@@ -5,11 +5,6 @@ using Frame;
 using Frame.Database;
 
 using Parameters.ZiLiao;
-using Parameters.ShangPinFL;
-using Parameters.RuKu;
-using Parameters.ChuKu;
-using Parameters.DiaoBo;
-using Parameters.Other;
 
 namespace Parameters.CaiWu
 {

@@ -1,7 +1,6 @@
 using System;
 using Parameters.KuCun;
 using Parameters.ZiLiao;
-using Frame.Message;
 namespace Parameters.CaiWu
 {
     public static class 采购付款

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Linq;
 using Frame.Database;
-using Frame.Str;
 using System.Web.Services;
 
 namespace Parameters.My_System

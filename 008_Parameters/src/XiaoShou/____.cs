@@ -1031,8 +1031,8 @@ namespace Parameters.XiaoShou
 		/// </summary>
 		/// <param name="oPiaoOut"></param>
 		/// <returns></returns>
-		public static string CreateAllPiaoOut_销售退货(Parameters.XiaoShou.o_Piao_Out oPiaoOut,
-			Parameters.XiaoShou.o_Piao_Out oPiaoOutN)
+		public static string CreateAllPiaoOut_销售退货(o_Piao_Out oPiaoOut,
+			o_Piao_Out oPiaoOutN)
 		{
 			Frame.Database.base_db.dbFunction.BeginTransaction();
 			try
@@ -1081,8 +1081,8 @@ namespace Parameters.XiaoShou
 		/// </summary>
 		/// <param name="oPiaoOut"></param>
 		/// <returns></returns>
-		public static string CreateAllPiaoOut_销售出库(Parameters.XiaoShou.o_Piao_Out oPiaoOut,
-			Parameters.XiaoShou.o_Piao_Out oPiaoOutN)
+		public static string CreateAllPiaoOut_销售出库(o_Piao_Out oPiaoOut,
+			o_Piao_Out oPiaoOutN)
 		{
 			Frame.Database.base_db.dbFunction.BeginTransaction();
 			try

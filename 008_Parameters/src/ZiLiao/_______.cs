@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using Frame;
 using Frame.Database;
-using Frame.Xml;
 using Parameters;
 
 namespace Parameters.ZiLiao

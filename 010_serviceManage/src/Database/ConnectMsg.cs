@@ -50,14 +50,14 @@ namespace service_Manage.Database
             sTemp[0] = "Data Source=" ;
             sTemp[2] = ";Network Library=DBMSSOCN;Initial Catalog="; 
 
-            sTemp[3] = sLoginName ;
-            sTemp[4] = ";Password=" ; 
+            sTemp[3] = sIniDataBase ;
+            sTemp[4] = ";User ID=" + sLoginName + ";Password=" ; 
 
-            sTemp[1] = sPassword ;
-            sTemp[5] = sServerName ;
-            sTemp[6] = str_数据库实例名;
-            sTemp[7] = "," ;
-            sTemp[8] = sIniDataBase;
+            sTemp[1] = sServerName + (str_数据库实例名 == "" ? "" : "," + str_数据库实例名) ;
+            sTemp[5] = sPassword ;
+            sTemp[6] = "";
+            sTemp[7] = "" ;
+            sTemp[8] = "";
             sTemp[9] = ";"; 
 
             connectString = string.Concat(sTemp) ;

@@ -1,16 +1,7 @@
 using System.Windows.Forms;
 using Frame;
 using Stock;
-using Stock.CommonLib;
-using Stock.RepairLibNew;
-using Stock.RepairLibNew.Maticsoft.BLL;
-using Stock.RepairLibNew.Maticsoft.Model;
-using Stock.Rpt.Helper;
-using Stock.SetForm;
 using System.Drawing.Printing;
-using Stock.OutLib.Repository;
-using Stock.Printing;
-using Stock.RightsLib;
 
 namespace Stock.OutLib
 {

@@ -1,0 +1,818 @@
+-- Schema.sql: the database of one account set (帐套), SQLite dialect.
+-- The account-set creation path (Frm_MdbManage.btn_新建帐套_Click) runs this file into a new file,
+-- and the OleDb stand-in (stubs/OleDb) runs the program's SQL against it.
+-- Tables and columns come from the db_X SetTableName/AddField calls and the o_X row classes;
+-- identity IDs are INTEGER PRIMARY KEY AUTOINCREMENT, text compares case-insensitively (COLLATE NOCASE),
+-- and every other column has a default so inserts that omit it work.
+-- Stored procedures are rows of sys_procedure (see there); views stand for the names the SQL reads.
+
+-- ===================================================================== tables
+CREATE TABLE [ChangeGroup] (
+  [班组ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [交班操作员] TEXT COLLATE NOCASE DEFAULT '',
+  [接班操作员] TEXT COLLATE NOCASE DEFAULT '',
+  [交班时间] DATETIME DEFAULT (datetime('now','localtime')),
+  [交班金额] DECIMAL(18,4) DEFAULT 0,
+  [收款金额] DECIMAL(18,4) DEFAULT 0,
+  [备注] TEXT COLLATE NOCASE DEFAULT ''
+);
+CREATE TABLE [CustomReport] (
+  [ReportID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [报表类型] TEXT COLLATE NOCASE DEFAULT '',
+  [报表名称] TEXT COLLATE NOCASE DEFAULT '',
+  [明细网格sql] TEXT COLLATE NOCASE DEFAULT '',
+  [参数sql] TEXT COLLATE NOCASE DEFAULT '',
+  [FileID] TEXT COLLATE NOCASE DEFAULT '',
+  [已停用] INTEGER DEFAULT 0,
+  [备注] TEXT COLLATE NOCASE DEFAULT '',
+  [创建时间] DATETIME DEFAULT (datetime('now','localtime')),
+  [序号] INTEGER DEFAULT 0
+);
+CREATE TABLE [Customer（顾客资料表）] (
+  [顾客ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [顾客名称] TEXT COLLATE NOCASE DEFAULT '',
+  [拼音码] TEXT COLLATE NOCASE DEFAULT '',
+  [条码] TEXT COLLATE NOCASE DEFAULT '',
+  [证件号码] TEXT COLLATE NOCASE DEFAULT '',
+  [顾客类型ID] INTEGER DEFAULT 0,
+  [所属区域] TEXT COLLATE NOCASE DEFAULT '',
+  [开户日期] DATETIME DEFAULT (datetime('now','localtime')),
+  [联系电话] TEXT COLLATE NOCASE DEFAULT '',
+  [顾客地址] TEXT COLLATE NOCASE DEFAULT '',
+  [积分] DECIMAL(18,4) DEFAULT 0,
+  [期初应收额] DECIMAL(18,4) DEFAULT 0,
+  [期初已收额] DECIMAL(18,4) DEFAULT 0,
+  [期初欠款额] DECIMAL(18,4) DEFAULT 0,
+  [期初优惠额] DECIMAL(18,4) DEFAULT 0,
+  [应收额] DECIMAL(18,4) DEFAULT 0,
+  [储值金额] DECIMAL(18,4) DEFAULT 0,
+  [上次积分兑现] TEXT COLLATE NOCASE DEFAULT '',
+  [上次兑现内容] TEXT COLLATE NOCASE DEFAULT '',
+  [是否允许欠款] INTEGER DEFAULT 0,
+  [是否正式会员] INTEGER DEFAULT 0,
+  [是否默认顾客] INTEGER DEFAULT 0,
+  [已停用] INTEGER DEFAULT 0,
+  [顾客备注] TEXT COLLATE NOCASE DEFAULT '',
+  [预收款] DECIMAL(18,4) DEFAULT 0,
+  [期初预收额] DECIMAL(18,4) DEFAULT 0,
+  [分类编号] TEXT COLLATE NOCASE DEFAULT '',
+  [生日] DATETIME,
+  [选定价格] TEXT COLLATE NOCASE DEFAULT '',
+  [默认资产分类ID] INTEGER DEFAULT 0,
+  [默认业务员ID] INTEGER DEFAULT 0,
+  [传真号] TEXT COLLATE NOCASE DEFAULT '',
+  [Email] TEXT COLLATE NOCASE DEFAULT '',
+  [QQ] TEXT COLLATE NOCASE DEFAULT '',
+  [联系方式2] TEXT COLLATE NOCASE DEFAULT '',
+  [联系人] TEXT COLLATE NOCASE DEFAULT '',
+  [欠款限额] DECIMAL(18,4) DEFAULT 0,
+  [累计积分] DECIMAL(18,4) DEFAULT 0,
+  [累计消费金额] DECIMAL(18,4) DEFAULT 0
+);
+CREATE TABLE [T_CustomerAppend] (
+  [信息ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [顾客ID] INTEGER DEFAULT 0,
+  [名称] TEXT COLLATE NOCASE DEFAULT '',
+  [信息] TEXT COLLATE NOCASE DEFAULT ''
+);
+CREATE TABLE [CustomerTree] (
+  [分类ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [上级ID] INTEGER DEFAULT 0,
+  [分类编号] TEXT COLLATE NOCASE DEFAULT '',
+  [名称] TEXT COLLATE NOCASE DEFAULT '',
+  [序号] INTEGER DEFAULT 0
+);
+CREATE TABLE [员工] (
+  [员工ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [姓名] TEXT COLLATE NOCASE DEFAULT '',
+  [性别] TEXT COLLATE NOCASE DEFAULT '',
+  [职务] TEXT COLLATE NOCASE DEFAULT '',
+  [身份证号] TEXT COLLATE NOCASE DEFAULT '',
+  [联系电话] TEXT COLLATE NOCASE DEFAULT '',
+  [住址] TEXT COLLATE NOCASE DEFAULT '',
+  [出生日期] DATETIME,
+  [采购管理权] INTEGER DEFAULT 0,
+  [销售管理权] INTEGER DEFAULT 0,
+  [库存管理权] INTEGER DEFAULT 0,
+  [提成比例] DECIMAL(18,4) DEFAULT 0,
+  [备注] TEXT COLLATE NOCASE DEFAULT ''
+);
+CREATE TABLE [Files] (
+  [FileID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [关联类型] TEXT COLLATE NOCASE DEFAULT '',
+  [文件名称] TEXT COLLATE NOCASE DEFAULT '',
+  [文件格式] TEXT COLLATE NOCASE DEFAULT '',
+  [数据] BLOB,
+  [长度] INTEGER DEFAULT 0,
+  [备注] TEXT COLLATE NOCASE DEFAULT ''
+);
+CREATE TABLE [FinanceRecord] (
+  [费用记录ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [资产分类ID] INTEGER DEFAULT 0,
+  [收入或支出] TEXT COLLATE NOCASE DEFAULT '',
+  [日期] DATETIME DEFAULT (datetime('now','localtime')),
+  [金额] DECIMAL(18,4) DEFAULT 0,
+  [余额] DECIMAL(18,4) DEFAULT 0,
+  [经营分类ID] INTEGER DEFAULT 0,
+  [经办人] TEXT COLLATE NOCASE DEFAULT '',
+  [操作员] TEXT COLLATE NOCASE DEFAULT '',
+  [已作废] INTEGER DEFAULT 0,
+  [备注] TEXT COLLATE NOCASE DEFAULT '',
+  [自动记录] INTEGER DEFAULT 0,
+  [付款记录ID] INTEGER DEFAULT 0,
+  [移动支付交易号] TEXT COLLATE NOCASE DEFAULT '',
+  [移动支付商户订单号] TEXT COLLATE NOCASE DEFAULT ''
+);
+CREATE TABLE [Finance_JingYing] (
+  [经营分类ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [收入或支出] TEXT COLLATE NOCASE DEFAULT '',
+  [名称] TEXT COLLATE NOCASE DEFAULT '',
+  [备注] TEXT COLLATE NOCASE DEFAULT '',
+  [付款默认] INTEGER DEFAULT 0,
+  [系统字段] TEXT COLLATE NOCASE DEFAULT '',
+  [是否统计为费用] TEXT COLLATE NOCASE DEFAULT '',
+  [已停用] INTEGER DEFAULT 0,
+  [序号] INTEGER DEFAULT 0
+);
+CREATE TABLE [商品基础档案] (
+  [商品ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [分类1ID] INTEGER DEFAULT 0,
+  [分类2ID] INTEGER DEFAULT 0,
+  [拼音码] TEXT COLLATE NOCASE DEFAULT '',
+  [条码] TEXT COLLATE NOCASE DEFAULT '',
+  [品名] TEXT COLLATE NOCASE DEFAULT '',
+  [规格] TEXT COLLATE NOCASE DEFAULT '',
+  [单位] TEXT COLLATE NOCASE DEFAULT '',
+  [零售价] DECIMAL(18,4) DEFAULT 0,
+  [参考售价] DECIMAL(18,4) DEFAULT 0,
+  [是否特价商品] INTEGER DEFAULT 0,
+  [特价] DECIMAL(18,4) DEFAULT 0,
+  [预警下限] DECIMAL(18,4) DEFAULT 0,
+  [品牌] TEXT COLLATE NOCASE DEFAULT '',
+  [已停用] INTEGER DEFAULT 0,
+  [商品备注] TEXT COLLATE NOCASE DEFAULT '',
+  [分类编号] TEXT COLLATE NOCASE DEFAULT '',
+  [副单位] TEXT COLLATE NOCASE DEFAULT '',
+  [副单位比率] DECIMAL(18,4) DEFAULT 0,
+  [普通限价] DECIMAL(18,4) DEFAULT 0,
+  [最低限价] DECIMAL(18,4) DEFAULT 0,
+  [默认进价] DECIMAL(18,4) DEFAULT 0,
+  [商品折扣] DECIMAL(18,4) DEFAULT 0,
+  [参考价2] DECIMAL(18,4) DEFAULT 0,
+  [参考价3] DECIMAL(18,4) DEFAULT 0,
+  [库存总金额] DECIMAL(18,4) DEFAULT 0,
+  [不计算库存] INTEGER DEFAULT 0,
+  [积分金额] DECIMAL(18,4) DEFAULT 0,
+  [商家编码] TEXT COLLATE NOCASE DEFAULT '',
+  [启用序列号] INTEGER DEFAULT 0
+);
+CREATE TABLE [商品的分类] (
+  [分类ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [简拼] TEXT COLLATE NOCASE DEFAULT '',
+  [上级ID] INTEGER DEFAULT 0,
+  [分类编号] TEXT COLLATE NOCASE DEFAULT '',
+  [名称] TEXT COLLATE NOCASE DEFAULT '',
+  [序号] INTEGER DEFAULT 0
+);
+CREATE TABLE [兑现积分表] (
+  [兑现记录ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [顾客ID] INTEGER DEFAULT 0,
+  [日期] DATETIME DEFAULT (datetime('now','localtime')),
+  [消耗积分] DECIMAL(18,4) DEFAULT 0,
+  [积分余额] DECIMAL(18,4) DEFAULT 0,
+  [兑现商品] TEXT COLLATE NOCASE DEFAULT '',
+  [兑现商品ID] INTEGER DEFAULT 0,
+  [操作员] TEXT COLLATE NOCASE DEFAULT '',
+  [备注] TEXT COLLATE NOCASE DEFAULT '',
+  [积分兑现或积分调整] TEXT COLLATE NOCASE DEFAULT '',
+  [销售票ID] INTEGER DEFAULT 0
+);
+CREATE TABLE [商品库存表] (
+  [供应商ID] INTEGER DEFAULT 0,
+  [副数量] DECIMAL(18,4) DEFAULT 0,
+  [进价] DECIMAL(18,4) DEFAULT 0,
+  [入库日期] DATETIME DEFAULT (datetime('now','localtime')),
+  [仓库ID] INTEGER DEFAULT 0,
+  [备注] TEXT COLLATE NOCASE DEFAULT '',
+  [批号] TEXT COLLATE NOCASE DEFAULT '',
+  [商品ID] INTEGER DEFAULT 0,
+  [数量] DECIMAL(18,4) DEFAULT 0,
+  [销完日期] DATETIME,
+  [有效期] DATETIME,
+  [序列号] TEXT COLLATE NOCASE DEFAULT '',
+  [库存ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [销售截止日] DATETIME
+);
+CREATE TABLE [盘点明细] (
+  [盘点明细ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [盘点批ID] INTEGER DEFAULT 0,
+  [商品ID] INTEGER DEFAULT 0,
+  [批号] TEXT COLLATE NOCASE DEFAULT '',
+  [库存数量] DECIMAL(18,4) DEFAULT 0,
+  [盘点数量] DECIMAL(18,4) DEFAULT 0,
+  [差异数量] DECIMAL(18,4) DEFAULT 0,
+  [操作员] TEXT COLLATE NOCASE DEFAULT '',
+  [供应商ID] INTEGER DEFAULT 0,
+  [是否清空] INTEGER DEFAULT 0
+);
+CREATE TABLE [tb_PanDianPi] (
+  [盘点批ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [盘点ID] INTEGER DEFAULT 0,
+  [仓库ID] INTEGER DEFAULT 0,
+  [批名称] TEXT COLLATE NOCASE DEFAULT '',
+  [开始时间] DATETIME,
+  [盘点人员] TEXT COLLATE NOCASE DEFAULT '',
+  [商品条件] TEXT COLLATE NOCASE DEFAULT '',
+  [盘点进度] INTEGER DEFAULT 0,
+  [备注] TEXT COLLATE NOCASE DEFAULT ''
+);
+CREATE TABLE [Piao_票转换] (
+  [转换票ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [商品ID] INTEGER DEFAULT 0,
+  [仓库ID] INTEGER DEFAULT 0,
+  [拆分或合并] TEXT COLLATE NOCASE DEFAULT '',
+  [日期] DATETIME DEFAULT (datetime('now','localtime')),
+  [时间] DATETIME DEFAULT (datetime('now','localtime')),
+  [票号] TEXT COLLATE NOCASE DEFAULT '',
+  [操作员] TEXT COLLATE NOCASE DEFAULT '',
+  [经办人] TEXT COLLATE NOCASE DEFAULT '',
+  [数量] DECIMAL(18,4) DEFAULT 0,
+  [单价] DECIMAL(18,4) DEFAULT 0,
+  [金额] DECIMAL(18,4) DEFAULT 0,
+  [批号] TEXT COLLATE NOCASE DEFAULT '',
+  [备注] TEXT COLLATE NOCASE DEFAULT '',
+  [票供应商ID] INTEGER DEFAULT 0
+);
+CREATE TABLE [入库票] (
+  [入库票ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [供应商ID] INTEGER DEFAULT 0,
+  [仓库ID] INTEGER DEFAULT 0,
+  [入库方式] TEXT COLLATE NOCASE DEFAULT '',
+  [日期] DATETIME DEFAULT (datetime('now','localtime')),
+  [票号] TEXT COLLATE NOCASE DEFAULT '',
+  [时间] DATETIME DEFAULT (datetime('now','localtime')),
+  [操作员] TEXT COLLATE NOCASE DEFAULT '',
+  [采购员] TEXT COLLATE NOCASE DEFAULT '',
+  [品种数] INTEGER DEFAULT 0,
+  [入库金额] DECIMAL(18,4) DEFAULT 0,
+  [付款方式] TEXT COLLATE NOCASE DEFAULT '',
+  [付款额] DECIMAL(18,4) DEFAULT 0,
+  [欠款额] DECIMAL(18,4) DEFAULT 0,
+  [优惠额] DECIMAL(18,4) DEFAULT 0,
+  [票状态] TEXT COLLATE NOCASE DEFAULT '',
+  [备注] TEXT COLLATE NOCASE DEFAULT '',
+  [单据号] TEXT COLLATE NOCASE DEFAULT '',
+  [新商品标志] INTEGER DEFAULT 0,
+  [订单票ID] INTEGER DEFAULT 0,
+  [评价] TEXT COLLATE NOCASE DEFAULT ''
+);
+CREATE TABLE [t_Piao_In_Order] (
+  [订单票ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [票号] TEXT COLLATE NOCASE DEFAULT '',
+  [供应商ID] INTEGER DEFAULT 0,
+  [交货日期] DATETIME,
+  [录入日期] DATETIME DEFAULT (datetime('now','localtime')),
+  [经办人] TEXT COLLATE NOCASE DEFAULT '',
+  [品种数] INTEGER DEFAULT 0,
+  [订单金额] DECIMAL(18,4) DEFAULT 0,
+  [仓库ID] INTEGER DEFAULT 0,
+  [操作员] TEXT COLLATE NOCASE DEFAULT '',
+  [备注] TEXT COLLATE NOCASE DEFAULT '',
+  [状态] TEXT COLLATE NOCASE DEFAULT '',
+  [单据号] TEXT COLLATE NOCASE DEFAULT ''
+);
+CREATE TABLE [piao_out] (
+  [销售票ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [顾客ID] INTEGER DEFAULT 0,
+  [班组ID] INTEGER DEFAULT 0,
+  [强制仓库ID] INTEGER DEFAULT 0,
+  [销售方式] TEXT COLLATE NOCASE DEFAULT '',
+  [日期] DATETIME DEFAULT (datetime('now','localtime')),
+  [票号] TEXT COLLATE NOCASE DEFAULT '',
+  [时间] DATETIME DEFAULT (datetime('now','localtime')),
+  [操作员] TEXT COLLATE NOCASE DEFAULT '',
+  [业务员] TEXT COLLATE NOCASE DEFAULT '',
+  [收款员] TEXT COLLATE NOCASE DEFAULT '',
+  [品种数] INTEGER DEFAULT 0,
+  [付款方式] TEXT COLLATE NOCASE DEFAULT '',
+  [收银] DECIMAL(18,4) DEFAULT 0,
+  [收款额] DECIMAL(18,4) DEFAULT 0,
+  [欠款额] DECIMAL(18,4) DEFAULT 0,
+  [优惠额] DECIMAL(18,4) DEFAULT 0,
+  [销售金额] DECIMAL(18,4) DEFAULT 0,
+  [成本金额] DECIMAL(18,4) DEFAULT 0,
+  [利润] DECIMAL(18,4) DEFAULT 0,
+  [票状态] TEXT COLLATE NOCASE DEFAULT '',
+  [备注] TEXT COLLATE NOCASE DEFAULT '',
+  [单据号] TEXT COLLATE NOCASE DEFAULT '',
+  [订单票ID] INTEGER DEFAULT 0,
+  [付款说明] TEXT COLLATE NOCASE DEFAULT '',
+  [评价] TEXT COLLATE NOCASE DEFAULT '',
+  [退入仓库ID] INTEGER DEFAULT 0,
+  [仓库ID] INTEGER DEFAULT 0,
+  [本次积分] DECIMAL(18,4) DEFAULT 0,
+  [打印次数] INTEGER DEFAULT 0
+);
+CREATE TABLE [订单票表] (
+  [订单票ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [顾客ID] INTEGER DEFAULT 0,
+  [票号] TEXT COLLATE NOCASE DEFAULT '',
+  [交货日期] DATETIME,
+  [录入日期] DATETIME DEFAULT (datetime('now','localtime')),
+  [经办人] TEXT COLLATE NOCASE DEFAULT '',
+  [强制仓库ID] INTEGER DEFAULT 0,
+  [品种数] INTEGER DEFAULT 0,
+  [订单金额] DECIMAL(18,4) DEFAULT 0,
+  [操作员] TEXT COLLATE NOCASE DEFAULT '',
+  [备注] TEXT COLLATE NOCASE DEFAULT '',
+  [状态] TEXT COLLATE NOCASE DEFAULT '',
+  [单据号] TEXT COLLATE NOCASE DEFAULT ''
+);
+CREATE TABLE [db_PriceChange] (
+  [调价记录ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [商品ID] INTEGER DEFAULT 0,
+  [操作员] TEXT COLLATE NOCASE DEFAULT '',
+  [日期] DATETIME DEFAULT (datetime('now','localtime')),
+  [时间] DATETIME DEFAULT (datetime('now','localtime')),
+  [当时金额] DECIMAL(18,4) DEFAULT 0,
+  [当时数量] DECIMAL(18,4) DEFAULT 0,
+  [调前进价] DECIMAL(18,4) DEFAULT 0,
+  [调后进价] DECIMAL(18,4) DEFAULT 0,
+  [备注] TEXT COLLATE NOCASE DEFAULT ''
+);
+CREATE TABLE [SetJiFen] (
+  [设置ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [兑现商品ID] INTEGER DEFAULT 0,
+  [兑现商品] TEXT COLLATE NOCASE DEFAULT '',
+  [消耗积分] DECIMAL(18,4) DEFAULT 0,
+  [备注] TEXT COLLATE NOCASE DEFAULT ''
+);
+CREATE TABLE [供应商资料] (
+  [供应商ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [供应商分类] TEXT COLLATE NOCASE DEFAULT '',
+  [拼音码] TEXT COLLATE NOCASE DEFAULT '',
+  [名称] TEXT COLLATE NOCASE DEFAULT '',
+  [地址] TEXT COLLATE NOCASE DEFAULT '',
+  [联系人] TEXT COLLATE NOCASE DEFAULT '',
+  [联系电话] TEXT COLLATE NOCASE DEFAULT '',
+  [期初应付额] DECIMAL(18,4) DEFAULT 0,
+  [期初已付额] DECIMAL(18,4) DEFAULT 0,
+  [期初欠款额] DECIMAL(18,4) DEFAULT 0,
+  [期初优惠额] DECIMAL(18,4) DEFAULT 0,
+  [应付额] DECIMAL(18,4) DEFAULT 0,
+  [已停用] INTEGER DEFAULT 0,
+  [默认供应商] INTEGER DEFAULT 0,
+  [供应商备注] TEXT COLLATE NOCASE DEFAULT '',
+  [账号] TEXT COLLATE NOCASE DEFAULT '',
+  [税号] TEXT COLLATE NOCASE DEFAULT '',
+  [预付款] DECIMAL(18,4) DEFAULT 0,
+  [期初预付额] DECIMAL(18,4) DEFAULT 0,
+  [默认资产分类ID] INTEGER DEFAULT 0,
+  [联系电话2] TEXT COLLATE NOCASE DEFAULT '',
+  [采购折扣] DECIMAL(18,4) DEFAULT 0
+);
+CREATE TABLE [UsedInfo] (
+  [日期] TEXT COLLATE NOCASE DEFAULT '',
+  [模块名称] TEXT COLLATE NOCASE DEFAULT '',
+  [频率] INTEGER DEFAULT 0
+);
+CREATE TABLE [ysView] (
+  [付款记录ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [单位ID] INTEGER DEFAULT 0,
+  [收款或付款] TEXT COLLATE NOCASE DEFAULT '',
+  [来源] TEXT COLLATE NOCASE DEFAULT '',
+  [单据号] TEXT COLLATE NOCASE DEFAULT '',
+  [日期] DATETIME DEFAULT (datetime('now','localtime')),
+  [金额] DECIMAL(18,4) DEFAULT 0,
+  [优惠额] DECIMAL(18,4) DEFAULT 0,
+  [付款方式] TEXT COLLATE NOCASE DEFAULT '',
+  [付款人] TEXT COLLATE NOCASE DEFAULT '',
+  [收款人] TEXT COLLATE NOCASE DEFAULT '',
+  [操作员] TEXT COLLATE NOCASE DEFAULT '',
+  [已红冲] INTEGER DEFAULT 0,
+  [备注] TEXT COLLATE NOCASE DEFAULT '',
+  [作废人员] TEXT COLLATE NOCASE DEFAULT '',
+  [作废时间] DATETIME,
+  [时间] DATETIME DEFAULT (datetime('now','localtime'))
+);
+CREATE TABLE [Zhang_Change] (
+  [转换帐ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [转换票ID] INTEGER DEFAULT 0,
+  [商品ID] INTEGER DEFAULT 0,
+  [仓库ID] INTEGER DEFAULT 0,
+  [数量] DECIMAL(18,4) DEFAULT 0,
+  [单价] DECIMAL(18,4) DEFAULT 0,
+  [金额] DECIMAL(18,4) DEFAULT 0,
+  [批号] TEXT COLLATE NOCASE DEFAULT '',
+  [帐供应商ID] INTEGER DEFAULT 0
+);
+CREATE TABLE [入_账_主] (
+  [票号明细ID] INTEGER DEFAULT 0,
+  [审核] INTEGER DEFAULT 0,
+  [副进价] DECIMAL(18,4) DEFAULT 0,
+  [入库帐ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [入库票ID] INTEGER DEFAULT 0,
+  [商品ID] INTEGER DEFAULT 0,
+  [序号] INTEGER DEFAULT 0,
+  [时间] DATETIME DEFAULT (datetime('now','localtime')),
+  [数量] DECIMAL(18,4) DEFAULT 0,
+  [副数量] DECIMAL(18,4) DEFAULT 0,
+  [进价] DECIMAL(18,4) DEFAULT 0,
+  [金额] DECIMAL(18,4) DEFAULT 0,
+  [品名] TEXT COLLATE NOCASE DEFAULT '',
+  [规格] TEXT COLLATE NOCASE DEFAULT '',
+  [单位] TEXT COLLATE NOCASE DEFAULT '',
+  [副单位] TEXT COLLATE NOCASE DEFAULT '',
+  [零售价] DECIMAL(18,4) DEFAULT 0,
+  [分类编号] TEXT COLLATE NOCASE DEFAULT '',
+  [条码] TEXT COLLATE NOCASE DEFAULT '',
+  [批号] TEXT COLLATE NOCASE DEFAULT '',
+  [备注] TEXT COLLATE NOCASE DEFAULT '',
+  [品牌] TEXT COLLATE NOCASE DEFAULT '',
+  [序列号] TEXT COLLATE NOCASE DEFAULT '',
+  [帐备注] TEXT COLLATE NOCASE DEFAULT '',
+  [有效期] DATETIME,
+  [商家编码] TEXT COLLATE NOCASE DEFAULT '',
+  [预警下限] DECIMAL(18,4) DEFAULT 0,
+  [默认进价] DECIMAL(18,4) DEFAULT 0,
+  [参考售价1] DECIMAL(18,4) DEFAULT 0,
+  [参考售价2] DECIMAL(18,4) DEFAULT 0,
+  [参考售价3] DECIMAL(18,4) DEFAULT 0,
+  [最低限价] DECIMAL(18,4) DEFAULT 0
+);
+CREATE TABLE [device_Zhang_In] (
+  [入库帐ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [入库票ID] INTEGER DEFAULT 0,
+  [商品ID] INTEGER DEFAULT 0,
+  [序号] INTEGER DEFAULT 0,
+  [时间] DATETIME DEFAULT (datetime('now','localtime')),
+  [数量] DECIMAL(18,4) DEFAULT 0,
+  [进价] DECIMAL(18,4) DEFAULT 0,
+  [金额] DECIMAL(18,4) DEFAULT 0,
+  [批号] TEXT COLLATE NOCASE DEFAULT '',
+  [副数量] DECIMAL(18,4) DEFAULT 0,
+  [序列号] TEXT COLLATE NOCASE DEFAULT '',
+  [有效期] DATETIME,
+  [帐备注] TEXT COLLATE NOCASE DEFAULT '',
+  [帐供应商ID] INTEGER DEFAULT 0
+);
+CREATE TABLE [Zhang_In_Order] (
+  [订单帐ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [订单票ID] INTEGER DEFAULT 0,
+  [商品ID] INTEGER DEFAULT 0,
+  [数量] DECIMAL(18,4) DEFAULT 0,
+  [进价] DECIMAL(18,4) DEFAULT 0,
+  [帐备注] TEXT COLLATE NOCASE DEFAULT ''
+);
+CREATE TABLE [销售帐] (
+  [销售帐ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [销售票ID] INTEGER DEFAULT 0,
+  [商品ID] INTEGER DEFAULT 0,
+  [仓库ID] INTEGER DEFAULT 0,
+  [序号] INTEGER DEFAULT 0,
+  [时间] DATETIME DEFAULT (datetime('now','localtime')),
+  [数量] DECIMAL(18,4) DEFAULT 0,
+  [进价] DECIMAL(18,4) DEFAULT 0,
+  [卖价] DECIMAL(18,4) DEFAULT 0,
+  [成本金额] DECIMAL(18,4) DEFAULT 0,
+  [销售金额] DECIMAL(18,4) DEFAULT 0,
+  [利润] DECIMAL(18,4) DEFAULT 0,
+  [批号] TEXT COLLATE NOCASE DEFAULT '',
+  [是否积分] TEXT COLLATE NOCASE DEFAULT '',
+  [副数量] DECIMAL(18,4) DEFAULT 0,
+  [赠品标志] INTEGER DEFAULT 0,
+  [序列号] TEXT COLLATE NOCASE DEFAULT '',
+  [帐备注] TEXT COLLATE NOCASE DEFAULT '',
+  [有效期] DATETIME,
+  [帐供应商ID] INTEGER DEFAULT 0,
+  [折前售价] DECIMAL(18,4) DEFAULT 0,
+  [退入仓库ID] INTEGER DEFAULT 0,
+  [折扣] DECIMAL(18,4) DEFAULT 0
+);
+CREATE TABLE [YPI_Operator] (
+  [操作员ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [科室ID] INTEGER DEFAULT 0,
+  [输入码] TEXT COLLATE NOCASE DEFAULT '',
+  [权限类别] TEXT COLLATE NOCASE DEFAULT '',
+  [姓名] TEXT COLLATE NOCASE DEFAULT '',
+  [性别] TEXT COLLATE NOCASE DEFAULT '',
+  [有效日期] DATETIME,
+  [联系方式] TEXT COLLATE NOCASE DEFAULT '',
+  [密码] TEXT COLLATE NOCASE DEFAULT '',
+  [是否停用] TEXT COLLATE NOCASE DEFAULT '否',
+  [销售优惠限额] DECIMAL(18,4) DEFAULT 0,
+  [备注] TEXT COLLATE NOCASE DEFAULT '',
+  [reportIDs] TEXT COLLATE NOCASE DEFAULT ''
+);
+CREATE TABLE [OperatorRight] (
+  [操作员ID] INTEGER DEFAULT 0,
+  [权限ID] INTEGER DEFAULT 0,
+  [权限值] INTEGER DEFAULT 0
+);
+CREATE TABLE [操作员角色表] (
+  [操作员ID] INTEGER DEFAULT 0,
+  [角色ID] INTEGER DEFAULT 0,
+  [权限值] INTEGER DEFAULT 0
+);
+CREATE TABLE [t_role] (
+  [角色ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [名称] TEXT COLLATE NOCASE DEFAULT '',
+  [备注] TEXT COLLATE NOCASE DEFAULT ''
+);
+CREATE TABLE [订单明细表] (
+  [订单帐ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [订单票ID] INTEGER DEFAULT 0,
+  [商品ID] INTEGER DEFAULT 0,
+  [数量] DECIMAL(18,4) DEFAULT 0,
+  [售价] DECIMAL(18,4) DEFAULT 0,
+  [帐备注] TEXT COLLATE NOCASE DEFAULT '',
+  [折扣] DECIMAL(18,4) DEFAULT 0,
+  [单价] DECIMAL(18,4) DEFAULT 0
+);
+CREATE TABLE [T_Inventory_To] (
+  [调库帐ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [调库票ID] INTEGER DEFAULT 0,
+  [商品ID] INTEGER DEFAULT 0,
+  [序号] INTEGER DEFAULT 0,
+  [时间] DATETIME DEFAULT (datetime('now','localtime')),
+  [数量] DECIMAL(18,4) DEFAULT 0,
+  [进价] DECIMAL(18,4) DEFAULT 0,
+  [金额] DECIMAL(18,4) DEFAULT 0,
+  [批号] TEXT COLLATE NOCASE DEFAULT '',
+  [副数量] DECIMAL(18,4) DEFAULT 0,
+  [序列号] TEXT COLLATE NOCASE DEFAULT '',
+  [帐供应商ID] INTEGER DEFAULT 0,
+  -- the names db_Piao_To.Check_票帐数据一致性 reads
+  [药品ID] INTEGER GENERATED ALWAYS AS ([调库票ID]) VIRTUAL,
+  [单价] DECIMAL(18,4) GENERATED ALWAYS AS ([进价]) VIRTUAL
+);
+CREATE TABLE [T_Piao_To] (
+  [调库票ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [从仓库ID] INTEGER DEFAULT 0,
+  [到仓库ID] INTEGER DEFAULT 0,
+  [日期] DATETIME DEFAULT (datetime('now','localtime')),
+  [票号] TEXT COLLATE NOCASE DEFAULT '',
+  [时间] DATETIME DEFAULT (datetime('now','localtime')),
+  [操作员] TEXT COLLATE NOCASE DEFAULT '',
+  [品种数] INTEGER DEFAULT 0,
+  [调库金额] DECIMAL(18,4) DEFAULT 0,
+  [票状态] TEXT COLLATE NOCASE DEFAULT '',
+  [备注] TEXT COLLATE NOCASE DEFAULT ''
+);
+CREATE TABLE [仓库] (
+  [仓库ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [仓库名称] TEXT COLLATE NOCASE DEFAULT '',
+  [图片编号] TEXT COLLATE NOCASE DEFAULT '',
+  [备注] TEXT COLLATE NOCASE DEFAULT '',
+  [已停用] INTEGER DEFAULT 0
+);
+CREATE TABLE [Finance_ZiChan] (
+  [资产分类ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [资产类别] TEXT COLLATE NOCASE DEFAULT '',
+  [名称] TEXT COLLATE NOCASE DEFAULT '',
+  [金额] DECIMAL(18,4) DEFAULT 0,
+  [图片编号] TEXT COLLATE NOCASE DEFAULT '',
+  [备注] TEXT COLLATE NOCASE DEFAULT '',
+  [停用] INTEGER DEFAULT 0,
+  [资产分类名称] TEXT COLLATE NOCASE GENERATED ALWAYS AS ([名称]) VIRTUAL
+);
+CREATE TABLE [doc_small_items] (
+  [MainID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [类别] TEXT COLLATE NOCASE DEFAULT '',
+  [名称] TEXT COLLATE NOCASE DEFAULT '',
+  [序号] INTEGER DEFAULT 0,
+  [备注] TEXT COLLATE NOCASE DEFAULT ''
+);
+CREATE TABLE [GongYi] (
+  [工艺ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [工艺名称] TEXT COLLATE NOCASE DEFAULT '',
+  [分类] TEXT COLLATE NOCASE DEFAULT '',
+  [备注] TEXT COLLATE NOCASE DEFAULT '',
+  [是否停用] TEXT COLLATE NOCASE DEFAULT '否'
+);
+CREATE TABLE [GongYi_Detail] (
+  [工艺明细ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [工艺ID] INTEGER DEFAULT 0,
+  [商品ID] INTEGER DEFAULT 0,
+  [数量] DECIMAL(18,4) DEFAULT 0,
+  [原料或产品] TEXT COLLATE NOCASE DEFAULT '',
+  [仓库ID] INTEGER DEFAULT 0
+);
+CREATE TABLE [BusyState] (
+  [本机号] INTEGER DEFAULT 0,
+  [功能] TEXT COLLATE NOCASE DEFAULT '',
+  [打开票ID] INTEGER DEFAULT 0
+);
+CREATE TABLE [序列号表] (
+  [序列号] TEXT COLLATE NOCASE DEFAULT '',
+  [商品ID] INTEGER DEFAULT 0,
+  [仓库ID] INTEGER DEFAULT 0,
+  [状态] TEXT COLLATE NOCASE DEFAULT '',
+  [进价] DECIMAL(18,4) DEFAULT 0,
+  [备注] TEXT COLLATE NOCASE DEFAULT ''
+);
+CREATE TABLE [PanDian] (
+  [盘点ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [开始日期] DATETIME,
+  [完成日期] DATETIME,
+  [差异数量] DECIMAL(18,4) DEFAULT 0,
+  [差异金额] DECIMAL(18,4) DEFAULT 0,
+  [盘点结束] INTEGER DEFAULT 0,
+  [备注] TEXT COLLATE NOCASE DEFAULT '',
+  [区分批号] INTEGER DEFAULT 0,
+  [区分供应商] INTEGER DEFAULT 0
+);
+CREATE TABLE [顾客类型表] (
+  [顾客类型ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [类型名称] TEXT COLLATE NOCASE DEFAULT '',
+  [折扣] DECIMAL(18,4) DEFAULT 0
+);
+CREATE TABLE [GoodsBili] (
+  [上级ID] INTEGER DEFAULT 0,
+  [下级ID] INTEGER DEFAULT 0,
+  [拆分比例] DECIMAL(18,4) DEFAULT 0
+);
+CREATE TABLE [T_SupplierAppend] (
+  [信息ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [供应商ID] INTEGER DEFAULT 0,
+  [名称] TEXT COLLATE NOCASE DEFAULT '',
+  [信息] TEXT COLLATE NOCASE DEFAULT ''
+);
+CREATE TABLE [t_HistoryPrice] (
+  [商品ID] INTEGER DEFAULT 0,
+  [顾客ID] INTEGER DEFAULT 0,
+  [购买价格] DECIMAL(18,4) DEFAULT 0,
+  [购买时间] DATETIME
+);
+CREATE TABLE [YingSF_rec_detail] (
+  [明细ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [付款记录ID] INTEGER DEFAULT 0,
+  [关联票ID] INTEGER DEFAULT 0,
+  [修改金额] DECIMAL(18,4) DEFAULT 0,
+  [修改优惠额] DECIMAL(18,4) DEFAULT 0
+);
+CREATE TABLE [ComputerLogin] (
+  [本机号] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [机器编号] TEXT COLLATE NOCASE DEFAULT '',
+  [登录时间] DATETIME,
+  [退出时间] DATETIME,
+  [是否上线] INTEGER DEFAULT 0
+);
+CREATE TABLE [TiCheng_Setting] (
+  [商品ID] INTEGER DEFAULT 0,
+  [单品提成] DECIMAL(18,4) DEFAULT 0,
+  [百分比提成] DECIMAL(18,4) DEFAULT 0,
+  [备注] TEXT COLLATE NOCASE DEFAULT ''
+);
+-- settings the code keeps in the database (Frame.IniSetting: Type=0, BigID/SmallID/Value)
+CREATE TABLE [SetSave] (
+  [Type] INTEGER DEFAULT 0,
+  [BigID] TEXT COLLATE NOCASE DEFAULT '',
+  [SmallID] TEXT COLLATE NOCASE DEFAULT '',
+  [Value] TEXT COLLATE NOCASE DEFAULT '',
+  [Discribe] TEXT COLLATE NOCASE DEFAULT ''
+);
+-- version of the account set (DBConnect.ExecuteUpdateSQL)
+CREATE TABLE [sys_ver] (
+  [sys_type] TEXT COLLATE NOCASE DEFAULT 'STANDARD',
+  [sys_ver] TEXT COLLATE NOCASE DEFAULT ''
+);
+-- departments and role members of operators (db_Operator)
+CREATE TABLE [YPI_科室表] (
+  [科室ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [科室名] TEXT COLLATE NOCASE DEFAULT '',
+  [科室类型] TEXT COLLATE NOCASE DEFAULT ''
+);
+CREATE TABLE [YPI_角色人员设置] (
+  [角色ID] INTEGER DEFAULT 0,
+  [操作员ID] INTEGER DEFAULT 0
+);
+-- menu rights of roles and operators (db_Right: RoleRight, Operator, Role)
+CREATE TABLE [RoleRight] (
+  [RoleID] TEXT COLLATE NOCASE DEFAULT '',
+  [权限ID] INTEGER DEFAULT 0
+);
+CREATE TABLE [Operator] (
+  [OperatorID] TEXT COLLATE NOCASE DEFAULT '',
+  [RoleID] TEXT COLLATE NOCASE DEFAULT '',
+  [权限ID] INTEGER DEFAULT 0
+);
+CREATE TABLE [Role] (
+  [RoleID] TEXT COLLATE NOCASE DEFAULT '',
+  [权限ID] INTEGER DEFAULT 0
+);
+-- stored procedures: the OleDb stand-in runs `exec <name> a1,a2,...` by reading the row of <name>,
+-- putting each argument's text in place of the parameter named at the same position in [params]
+-- (a missing argument becomes NULL), running the statements of [body] in order and returning the
+-- result of the last one.
+CREATE TABLE [sys_procedure] (
+  [name] TEXT COLLATE NOCASE PRIMARY KEY,
+  [params] TEXT DEFAULT '',
+  [body] TEXT DEFAULT ''
+);
+
+-- ===================================================================== views
+-- a sales ticket with its customer and the derived amounts the POS reports read (db_Piao_Out)
+CREATE VIEW [Query_票_POS] AS
+SELECT p.*,
+  ifnull(c.[顾客名称], '') AS [客户账户],
+  0 AS [排序],
+  strftime('%H:%M:%S', p.[时间]) AS [时分秒],
+  p.[收款额] AS [实收金额],
+  p.[销售金额] - p.[优惠额] AS [应收金额],
+  0 AS [限价销售],
+  p.[票状态] AS [销售票状态],
+  p.[优惠额] AS [折让额],
+  CASE WHEN p.[销售金额] = 0 THEN 0 ELSE p.[优惠额] / p.[销售金额] END AS [折让率],
+  p.[收款额] - (p.[销售金额] - p.[优惠额]) AS [余额],
+  p.[欠款额] AS [差额]
+FROM [piao_out] p LEFT JOIN [Customer（顾客资料表）] c ON c.[顾客ID] = p.[顾客ID];
+
+-- the lines of the sales tickets
+CREATE VIEW [Piao_detail_out] AS SELECT * FROM [销售帐];
+
+-- sales tickets with what the customer still owes
+CREATE VIEW [Query_顾客欠款信息] AS
+SELECT p.*, p.[欠款额] AS [欠款], ifnull(c.[顾客名称], '') AS [顾客名称]
+FROM [piao_out] p LEFT JOIN [Customer（顾客资料表）] c ON c.[顾客ID] = p.[顾客ID]
+WHERE p.[欠款额] <> 0;
+
+-- sales by goods category (sales ranking): the top category and the goods' own category
+CREATE VIEW [query_POS_分类排行] AS
+SELECT ifnull(big.[名称], '') AS [大分类], ifnull(big.[分类编号], '') AS [大分类编号],
+  g.[分类编号] AS [分类编号], ifnull(t.[名称], '') AS [分类],
+  count(*) AS [明细数], sum(z.[数量]) AS [数量], sum(z.[成本金额]) AS [成本金额],
+  sum(z.[销售金额]) AS [销售金额], sum(z.[销售金额]) AS [总金额], sum(z.[利润]) AS [利润]
+FROM [销售帐] z
+  JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID]
+  LEFT JOIN [商品的分类] t ON t.[分类编号] = g.[分类编号]
+  LEFT JOIN [商品的分类] big ON big.[上级ID] = 0 AND g.[分类编号] LIKE big.[分类编号] || '%'
+GROUP BY big.[名称], big.[分类编号], g.[分类编号], t.[名称];
+
+-- sales orders with the customer's name (db_Piao_Out_Order)
+CREATE VIEW [V_订单票表] AS
+SELECT o.*, ifnull(c.[顾客名称], '') AS [客户名称], o.[录入日期] AS [开票日期]
+FROM [订单票表] o LEFT JOIN [Customer（顾客资料表）] c ON c.[顾客ID] = o.[顾客ID];
+
+-- stock-in lines under the names db_Piao_In.Check_票帐数据一致性 reads
+CREATE VIEW [入库记录] AS
+SELECT z.*, z.[入库帐ID] AS [入库ID], z.[入库票ID] AS [所属票ID], z.[进价] AS [单价]
+FROM [device_Zhang_In] z;
+
+-- ===================================================================== procedures
+-- sp_get_销售票总金额 ID,计算积分,实收比例,包含特价 -> the ticket's sales amount that earns points:
+-- special-price goods only when 包含特价 is 'true'; goods with fixed points only when 计算积分 is 'true'.
+INSERT INTO [sys_procedure] VALUES ('sp_get_销售票总金额', '@ID_销售票,@计算积分,@实收比例,@包含特价',
+'SELECT ifnull(sum(z.[销售金额]), 0) * @实收比例 FROM [销售帐] z JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID]
+ WHERE z.[销售票ID] = @ID_销售票 AND z.[赠品标志] = 0
+   AND (@包含特价 = ''true'' OR g.[是否特价商品] = 0)
+   AND (@计算积分 = ''true'' OR g.[积分金额] = 0)');
+
+-- sp_get_商品固定积分_销售票 ID,包含特价,实收比例 -> the fixed points of the ticket's goods (积分金额 a unit).
+INSERT INTO [sys_procedure] VALUES ('sp_get_商品固定积分_销售票', '@ID_销售票,@包含特价,@实收比例',
+'SELECT ifnull(sum(z.[数量] * g.[积分金额]), 0) * @实收比例 FROM [销售帐] z JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID]
+ WHERE z.[销售票ID] = @ID_销售票 AND z.[赠品标志] = 0 AND g.[积分金额] > 0
+   AND (@包含特价 = ''true'' OR g.[是否特价商品] = 0)');
+
+-- sp_Check_票帐数据一致性 ID,类型 -> one row: the ticket's counts and amounts beside the sums of its lines.
+INSERT INTO [sys_procedure] VALUES ('sp_Check_票帐数据一致性', '@ID_销售票,@类型',
+'SELECT p.[品种数] AS [票_品种数], p.[销售金额] AS [票_销售金额], p.[成本金额] AS [票_成本金额], p.[优惠额] AS [优惠额],
+   (SELECT count(*) FROM [销售帐] z WHERE z.[销售票ID] = p.[销售票ID]) AS [品种数],
+   (SELECT ifnull(sum(z.[销售金额]), 0) FROM [销售帐] z WHERE z.[销售票ID] = p.[销售票ID]) AS [明细_总销售金额],
+   (SELECT ifnull(sum(z.[成本金额]), 0) FROM [销售帐] z WHERE z.[销售票ID] = p.[销售票ID]) AS [明细_总成本金额]
+ FROM [piao_out] p WHERE p.[销售票ID] = @ID_销售票');
+
+-- sp_Query_票_POS_计算利润 ID -> the ticket's lines whose profit is not sales less cost (none when all agree).
+INSERT INTO [sys_procedure] VALUES ('sp_Query_票_POS_计算利润', '@ID_销售票',
+'SELECT z.[销售帐ID], z.[利润], z.[销售金额], z.[成本金额] FROM [销售帐] z
+ WHERE z.[销售票ID] = @ID_销售票 AND abs(z.[利润] - (z.[销售金额] - z.[成本金额])) > 0.01');
+
+-- p_SetChangeGroup 班组ID -> the sales tickets of the shift being handed over (not yet in a shift) join it.
+INSERT INTO [sys_procedure] VALUES ('p_SetChangeGroup', '@班组ID',
+'UPDATE [piao_out] SET [班组ID] = @班组ID WHERE ifnull([班组ID], 0) = 0');
+
+-- sp_xianjin_Statistics_newly_usr_new 日期,类型 -> the cashier report of one day: takings by cashier and payment way.
+INSERT INTO [sys_procedure] VALUES ('sp_xianjin_Statistics_newly_usr_new', '@日期,@类型',
+'SELECT p.[操作员], p.[付款方式], count(*) AS [票数], sum(p.[销售金额]) AS [销售金额], sum(p.[收款额]) AS [收款额],
+   sum(p.[优惠额]) AS [优惠额], sum(p.[欠款额]) AS [欠款额]
+ FROM [piao_out] p WHERE date(p.[日期]) = date(@日期)
+ GROUP BY p.[操作员], p.[付款方式] ORDER BY p.[操作员], p.[付款方式]');
+
+-- ===================================================================== rows a new account set starts with
+INSERT INTO [sys_ver] ([sys_type], [sys_ver]) VALUES ('STANDARD', '');
+-- the administrator: no password yet (密码 holds SymmetryCrypt.MD5_Encrypt of the password: MD5 of '' in upper-case hex)
+INSERT INTO [YPI_科室表] ([科室ID], [科室名], [科室类型]) VALUES (1, '管理部', '');
+INSERT INTO [YPI_Operator] ([操作员ID], [科室ID], [输入码], [权限类别], [姓名], [密码], [是否停用])
+  VALUES (1, 1, 'gly', '管理员', '管理员', 'D41D8CD98F00B204E9800998ECF8427E', '否');
+INSERT INTO [t_role] ([角色ID], [名称], [备注]) VALUES (1, '管理员', '');
+INSERT INTO [操作员角色表] ([操作员ID], [角色ID], [权限值]) VALUES (1, 1, '');
+INSERT INTO [YPI_角色人员设置] ([角色ID], [操作员ID]) VALUES (1, 1);
+INSERT INTO [Operator] ([OperatorID], [RoleID], [权限ID]) VALUES ('1', '1', 0);
+-- the walk-in customer (biz_Customer.GetDefaultCustomer), a warehouse, and the cash account (销售出库 looks up 现金)
+INSERT INTO [Customer（顾客资料表）] ([顾客ID], [顾客名称], [是否默认顾客], [是否允许欠款]) VALUES (1, '零售顾客', 1, 0);
+INSERT INTO [仓库] ([仓库ID], [仓库名称]) VALUES (1, '仓库');
+INSERT INTO [Finance_ZiChan] ([资产分类ID], [资产类别], [名称]) VALUES (1, '账户', '现金');
+-- lookup lists offered by btn_SmallDoc (Common.Small_Class)
+INSERT INTO [doc_small_items] ([类别], [名称], [序号]) VALUES
+  ('单位', '个', 1), ('单位', '件', 2), ('单位', '箱', 3), ('单位', '盒', 4), ('单位', '包', 5), ('单位', '瓶', 6), ('单位', '千克', 7),
+  ('付款方式', '现金', 1), ('付款方式', '银行转账', 2), ('付款方式', '支付宝', 3), ('付款方式', '微信', 4);

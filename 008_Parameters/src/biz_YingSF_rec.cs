@@ -1,0 +1,63 @@
+using System;
+using System.Data;
+
+namespace Parameters
+{
+    /// <summary>
+    /// 收付款记录操作类,每次调用新建数据库对象
+    /// </summary>
+    public class biz_YingSF_rec
+    {
+        public static bool Add(o_YingSF_rec obj1)
+        {
+            db_YingSF_rec db = new db_YingSF_rec();
+            return db.Insert(obj1);
+        }
+
+        public static bool Add(o_YingSF_rec obj1, ref int autoID)
+        {
+            db_YingSF_rec db = new db_YingSF_rec();
+            return db.Insert(obj1, ref autoID);
+        }
+
+        public static bool Modify(o_YingSF_rec obj1)
+        {
+            db_YingSF_rec db = new db_YingSF_rec();
+            return db.Update(obj1);
+        }
+
+        public static bool Modify(o_YingSF_rec obj1, string fieldList)
+        {
+            db_YingSF_rec db = new db_YingSF_rec();
+            // 空字段列表时修改全部字段
+            if (string.IsNullOrEmpty(fieldList))
+            {
+                return db.Update(obj1);
+            }
+            return db.Update(obj1, fieldList);
+        }
+
+        public static o_YingSF_rec Query_oByID(string str_付款记录ID)
+        {
+            db_YingSF_rec db = new db_YingSF_rec();
+            os_YingSF_rec os = new os_YingSF_rec();
+            if (!os.Mapping(db.SelectByID(str_付款记录ID)))
+            {
+                return null;
+            }
+            return os.objs[0];
+        }
+
+        public static os_YingSF_rec Query_osByCond(string cond)
+        {
+            db_YingSF_rec db = new db_YingSF_rec();
+            os_YingSF_rec os = new os_YingSF_rec();
+            if (!os.Mapping(db.SelectByCond(cond)))
+            {
+                return null;
+            }
+            return os;
+        }
+
+    }
+}

@@ -1,0 +1,91 @@
+using System;
+using System.Data;
+
+namespace Parameters
+{
+    /// <summary>
+    /// 转换帐操作类,每次调用新建数据库对象
+    /// </summary>
+    public class biz_Zhang_Change
+    {
+        public static bool Add(o_Zhang_Change obj1)
+        {
+            db_Zhang_Change db = new db_Zhang_Change();
+            return db.Insert(obj1);
+        }
+
+        public static bool Add(o_Zhang_Change obj1, ref int autoID)
+        {
+            db_Zhang_Change db = new db_Zhang_Change();
+            return db.Insert(obj1, ref autoID);
+        }
+
+        public static bool Modify(o_Zhang_Change obj1)
+        {
+            db_Zhang_Change db = new db_Zhang_Change();
+            return db.Update(obj1);
+        }
+
+        public static bool Modify(o_Zhang_Change obj1, string fieldList)
+        {
+            db_Zhang_Change db = new db_Zhang_Change();
+            // 空字段列表时修改全部字段
+            if (string.IsNullOrEmpty(fieldList))
+            {
+                return db.Update(obj1);
+            }
+            return db.Update(obj1, fieldList);
+        }
+
+        public static bool Delete(string str_转换帐ID)
+        {
+            db_Zhang_Change db = new db_Zhang_Change();
+            return db.Delete(str_转换帐ID);
+        }
+
+        public static os_Zhang_Change QueryAll()
+        {
+            db_Zhang_Change db = new db_Zhang_Change();
+            os_Zhang_Change os = new os_Zhang_Change();
+            if (!os.Mapping(db.SelectAll()))
+            {
+                return null;
+            }
+            return os;
+        }
+
+        public static o_Zhang_Change Query_oByID(string str_转换帐ID)
+        {
+            db_Zhang_Change db = new db_Zhang_Change();
+            os_Zhang_Change os = new os_Zhang_Change();
+            if (!os.Mapping(db.SelectByID(str_转换帐ID)))
+            {
+                return null;
+            }
+            return os.objs[0];
+        }
+
+        public static o_Zhang_Change Query_oByCond(string cond)
+        {
+            db_Zhang_Change db = new db_Zhang_Change();
+            os_Zhang_Change os = new os_Zhang_Change();
+            if (!os.Mapping(db.SelectByCond(cond)))
+            {
+                return null;
+            }
+            return os.objs[0];
+        }
+
+        public static os_Zhang_Change Query_osByCond(string cond)
+        {
+            db_Zhang_Change db = new db_Zhang_Change();
+            os_Zhang_Change os = new os_Zhang_Change();
+            if (!os.Mapping(db.SelectByCond(cond)))
+            {
+                return null;
+            }
+            return os;
+        }
+
+    }
+}

@@ -1,0 +1,91 @@
+using System;
+using System.Data;
+
+namespace Parameters
+{
+    /// <summary>
+    /// 销售帐操作类,每次调用新建数据库对象
+    /// </summary>
+    public class biz_Zhang_Out
+    {
+        public static bool Add(o_Zhang_Out obj1)
+        {
+            db_Zhang_Out db = new db_Zhang_Out();
+            return db.Insert(obj1);
+        }
+
+        public static bool Add(o_Zhang_Out obj1, ref int autoID)
+        {
+            db_Zhang_Out db = new db_Zhang_Out();
+            return db.Insert(obj1, ref autoID);
+        }
+
+        public static bool Modify(o_Zhang_Out obj1)
+        {
+            db_Zhang_Out db = new db_Zhang_Out();
+            return db.Update(obj1);
+        }
+
+        public static bool Modify(o_Zhang_Out obj1, string fieldList)
+        {
+            db_Zhang_Out db = new db_Zhang_Out();
+            // 空字段列表时修改全部字段
+            if (string.IsNullOrEmpty(fieldList))
+            {
+                return db.Update(obj1);
+            }
+            return db.Update(obj1, fieldList);
+        }
+
+        public static bool Delete(string str_销售帐ID)
+        {
+            db_Zhang_Out db = new db_Zhang_Out();
+            return db.Delete(str_销售帐ID);
+        }
+
+        public static os_Zhang_Out QueryAll()
+        {
+            db_Zhang_Out db = new db_Zhang_Out();
+            os_Zhang_Out os = new os_Zhang_Out();
+            if (!os.Mapping(db.SelectAll()))
+            {
+                return null;
+            }
+            return os;
+        }
+
+        public static o_Zhang_Out Query_oByID(string str_销售帐ID)
+        {
+            db_Zhang_Out db = new db_Zhang_Out();
+            os_Zhang_Out os = new os_Zhang_Out();
+            if (!os.Mapping(db.SelectByID(str_销售帐ID)))
+            {
+                return null;
+            }
+            return os.objs[0];
+        }
+
+        public static o_Zhang_Out Query_oByCond(string cond)
+        {
+            db_Zhang_Out db = new db_Zhang_Out();
+            os_Zhang_Out os = new os_Zhang_Out();
+            if (!os.Mapping(db.SelectByCond(cond)))
+            {
+                return null;
+            }
+            return os.objs[0];
+        }
+
+        public static os_Zhang_Out Query_osByCond(string cond)
+        {
+            db_Zhang_Out db = new db_Zhang_Out();
+            os_Zhang_Out os = new os_Zhang_Out();
+            if (!os.Mapping(db.SelectByCond(cond)))
+            {
+                return null;
+            }
+            return os;
+        }
+
+    }
+}

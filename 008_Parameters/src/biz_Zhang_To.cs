@@ -1,0 +1,91 @@
+using System;
+using System.Data;
+
+namespace Parameters
+{
+    /// <summary>
+    /// 调库帐操作类,每次调用新建数据库对象
+    /// </summary>
+    public class biz_Zhang_To
+    {
+        public static bool Add(o_Zhang_To obj1)
+        {
+            db_Zhang_To db = new db_Zhang_To();
+            return db.Insert(obj1);
+        }
+
+        public static bool Add(o_Zhang_To obj1, ref int autoID)
+        {
+            db_Zhang_To db = new db_Zhang_To();
+            return db.Insert(obj1, ref autoID);
+        }
+
+        public static bool Modify(o_Zhang_To obj1)
+        {
+            db_Zhang_To db = new db_Zhang_To();
+            return db.Update(obj1);
+        }
+
+        public static bool Modify(o_Zhang_To obj1, string fieldList)
+        {
+            db_Zhang_To db = new db_Zhang_To();
+            // 空字段列表时修改全部字段
+            if (string.IsNullOrEmpty(fieldList))
+            {
+                return db.Update(obj1);
+            }
+            return db.Update(obj1, fieldList);
+        }
+
+        public static bool Delete(string str_调库帐ID)
+        {
+            db_Zhang_To db = new db_Zhang_To();
+            return db.Delete(str_调库帐ID);
+        }
+
+        public static os_Zhang_To QueryAll()
+        {
+            db_Zhang_To db = new db_Zhang_To();
+            os_Zhang_To os = new os_Zhang_To();
+            if (!os.Mapping(db.SelectAll()))
+            {
+                return null;
+            }
+            return os;
+        }
+
+        public static o_Zhang_To Query_oByID(string str_调库帐ID)
+        {
+            db_Zhang_To db = new db_Zhang_To();
+            os_Zhang_To os = new os_Zhang_To();
+            if (!os.Mapping(db.SelectByID(str_调库帐ID)))
+            {
+                return null;
+            }
+            return os.objs[0];
+        }
+
+        public static o_Zhang_To Query_oByCond(string cond)
+        {
+            db_Zhang_To db = new db_Zhang_To();
+            os_Zhang_To os = new os_Zhang_To();
+            if (!os.Mapping(db.SelectByCond(cond)))
+            {
+                return null;
+            }
+            return os.objs[0];
+        }
+
+        public static os_Zhang_To Query_osByCond(string cond)
+        {
+            db_Zhang_To db = new db_Zhang_To();
+            os_Zhang_To os = new os_Zhang_To();
+            if (!os.Mapping(db.SelectByCond(cond)))
+            {
+                return null;
+            }
+            return os;
+        }
+
+    }
+}
