@@ -10,7 +10,7 @@ using Parameters;
 using Finance;
 using RightManage;
 
-namespace Query
+namespace DataQuery
 {
     public partial class FrmQ_商品进销情况报表 : FrmBaseFrame
     {

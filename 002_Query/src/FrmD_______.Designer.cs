@@ -3,7 +3,7 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 
-namespace Query
+namespace DataQuery
 {
 	public partial class FrmD_选择经营分类
 	{

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using Frame;
 using Parameters;
 
-namespace Query
+namespace DataQuery
 {
 	public partial class FrmD_选择经营分类 : FrmBaseDialog
 	{

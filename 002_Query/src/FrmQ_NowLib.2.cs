@@ -5,8 +5,7 @@ using System.Windows.Forms;
 using Frame;
 using Common;
 using Parameters;
-using myEums;
-namespace Query
+namespace DataQuery
 {
     public partial class FrmQ_NowLib : Frame.FrmBaseFrame
     {

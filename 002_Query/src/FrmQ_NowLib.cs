@@ -8,7 +8,7 @@ using DevComponents.DotNetBar.Controls;
 using System.Drawing.Drawing2D;
 using Frame.MyControls;
 using Frame;
-namespace Query
+namespace DataQuery
 {
     public partial class FrmQ_NowLib : FrmBaseFrame
     {

@@ -10,7 +10,7 @@ using grproLib;
 
 
 
-namespace Query
+namespace DataQuery
 {
     public partial class FrmQ_日报表 : FrmBaseFrame
     {

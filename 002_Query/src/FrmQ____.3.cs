@@ -6,7 +6,7 @@ using cn = Frame.global_UI;
 using param = Frame.global_Set;
 
 
-namespace Query
+namespace DataQuery
 {
     public partial class FrmQ_日报表 : Frame.FrmBaseFrame
     {

@@ -7,7 +7,7 @@ using Finance;
 using Frame;
 using System.Resources;
 
-namespace Query
+namespace DataQuery
 {
     /// <summary>
     /// 日报表查询窗体

@@ -6,7 +6,7 @@ using Frame;
 using DevComponents.DotNetBar;
 
 
-namespace Query
+namespace DataQuery
 {
     public partial class FrmQ_日报表 : FrmBaseFrame
     {

@@ -8,7 +8,7 @@ using grproLib;
 using Common;
 
 
-namespace Query
+namespace DataQuery
 {
     public partial class FrmQ_调库查询 : FrmBaseFrame
     {

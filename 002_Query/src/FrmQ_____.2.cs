@@ -9,7 +9,7 @@ using Frame;
 using Frame.MyControls;
 using Parameters;
 
-namespace Query
+namespace DataQuery
 {
     public partial class FrmQ_采购查询 : FrmBaseFrame
     {

@@ -1,12 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Common.Pub_Class;
 using Common;
 using Frame;
 using Parameters;
 
-namespace Query
+namespace DataQuery
 {
     public partial class FrmQ_销售查询 : FrmBaseFrame
     {

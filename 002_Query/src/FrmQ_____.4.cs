@@ -1,21 +1,14 @@
 using System;
 using System.Windows.Forms;
 using Frame;
-using Report;
 using Parameters;
 using System.Data;
-using DBIO;
-using Service;
 using Common;
-using DevComponents.Grid;
-using DevComponents.Editors.Calendar;
 using DevComponents.DotNetBar.Controls;
-using Object;
 using Frame.MyControls;
 using System.Drawing.Printing;
-using Print;
 
-namespace Query
+namespace DataQuery
 {
     public partial class FrmQ_销售查询 : FrmBaseFrame
     {

@@ -5,7 +5,7 @@ using Frame.MyControls;
 using Parameters;
 using Frame;
 
-namespace Query
+namespace DataQuery
 {
     /// <summary>
     /// 小票查询

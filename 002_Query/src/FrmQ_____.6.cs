@@ -10,12 +10,11 @@ using DevComponents.DotNetBar.Rendering;
 using Frame;
 using Parameters;
 using System.Data.SqlClient;
-using Check;
 using Finance;
 using DevComponents.DotNetBar.Controls;
 using RightManage;
 
-namespace Query
+namespace DataQuery
 {
     public partial class FrmQ_销售查询 : FrmBaseFrame
     {

@@ -8,7 +8,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 
-namespace Query
+namespace DataQuery
 {
     public partial class FrmQ_销售排行榜 : FrmBaseFrame
     {

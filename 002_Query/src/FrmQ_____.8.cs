@@ -1,6 +1,6 @@
 using System;
 
-namespace Query
+namespace DataQuery
 {
     public partial class FrmQ_网店销售查询 : Frame.FrmBaseFrame
     {

@@ -8,7 +8,7 @@ using Frame.MyControls;
 using Parameters;
 using RightManage;
 
-namespace Query
+namespace DataQuery
 {
     public partial class FrmQ_销售订单查询 : FrmBaseFrame
     {

@@ -7,7 +7,7 @@ using Frame;
 using Parameters;
 
 
-namespace Query
+namespace DataQuery
 {
     // 采购查询
     public partial class FrmQ_采购查询 : FrmBaseFrame

@@ -1,10 +1,9 @@
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using Frame;
-using Others;
 using Common;
 
-namespace Query
+namespace DataQuery
 {
     public partial class FrmQ_单品流通表 : FrmBaseFrame
     {

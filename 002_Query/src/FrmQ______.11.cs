@@ -4,16 +4,14 @@ using Message = System.Windows.Forms.MessageBox;
 using System.Linq;
 using System.Windows.Forms;
 using Frame;
-using BLL;
 using Parameters;
 using Common;
-using Common.Entity;
 using DateTime = System.DateTime;
 using Frame.MyControls;
 using grproLib;
 
 
-namespace Query
+namespace DataQuery
 {
 	public partial class FrmQ_销售排行榜 : FrmBaseFrame
 	{

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using Finance;
 using Parameters;
 
-namespace Query
+namespace DataQuery
 {
     public partial class FrmQ_销售排行榜 : Frame.FrmBaseFrame
     {

@@ -1,9 +1,8 @@
 using System.Windows.Forms;
 using Frame;
-using DevComponents.AdvTree;
 using DevComponents.DotNetBar;//MessageBoxEx
 using Parameters;
-namespace Query
+namespace DataQuery
 {
     /// <summary>
     /// 销售排行榜

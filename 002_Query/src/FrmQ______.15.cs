@@ -5,7 +5,7 @@ using Frame;
 using Common;
 using System.Data.SqlClient;
 
-namespace Query
+namespace DataQuery
 {
     /// <summary>
     /// 销售排行榜统计报表

@@ -6,7 +6,7 @@ using Frame;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 
-namespace Query
+namespace DataQuery
 {
     public partial class FrmQ_采购排行榜 : Frame.FrmBaseFrame
     {

@@ -6,7 +6,7 @@ using Frame;
 using Parameters;
 using Finance;
 
-namespace Query
+namespace DataQuery
 {
     public partial class FrmQ_采购排行榜 : Frame.FrmBaseFrame
     {

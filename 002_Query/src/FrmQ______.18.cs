@@ -6,7 +6,7 @@ using Frame;
 using Frame.MyControls;
 
 
-namespace Query
+namespace DataQuery
 {
     public partial class FrmQ_采购排行榜 : Frame.FrmBaseFrame
     {

@@ -2,7 +2,7 @@ using DevComponents.DotNetBar;
 using Parameters;
 using System.Windows.Forms;
 
-namespace Query
+namespace DataQuery
 {
     /// <summary>
     /// 采购排行榜

@@ -7,7 +7,7 @@ using Parameters;
 using DevComponents.Editors.DateTimeAdv;
 using DevComponents.DotNetBar;
 
-namespace Query
+namespace DataQuery
 {
     partial class FrmQ_进销存统计
     {

@@ -1,13 +1,12 @@
 using System;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.SuperGrid;
 using Finance;
 using DevComponents.DotNetBar.Controls;
 using Frame;
 using Common;
 
-namespace Query
+namespace DataQuery
 {
     public partial class FrmQ_业务员报表 : FrmBaseFrame
     {

@@ -7,12 +7,10 @@ using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar;
 using Frame;
 using Common;
-using Frame._data;
-using Frame._function;
 using Frame.MyControls;
 using Parameters;
 
-namespace Query
+namespace DataQuery
 {
     public partial class FrmQ_进销存统计 : FrmBaseFrame
     {

@@ -9,7 +9,7 @@ using Parameters;
 
 
 
-namespace Query
+namespace DataQuery
 {
     public partial class FrmQ_进销存统计 : FrmBaseFrame
     {

@@ -3,9 +3,8 @@ using System.Data;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using Query;
 
-namespace Query
+namespace DataQuery
 {
 	partial class FrmQ_进销存统计 : Frame.FrmBaseFrame
 	{

@@ -3,7 +3,7 @@ using System.Data.OleDb;
 using DevComponents.DotNetBar;
 using RightManage;
 
-namespace Query
+namespace DataQuery
 {
     public partial class FrmQ_业务员报表 : Frame.FrmBaseFrame
     {

@@ -5,15 +5,13 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using DevComponents.Editors;
-using DevComponents.AdvTree;
 using DevComponents.DotNetBar;
 using Frame;
 using Parameters;
-using ConstConvert;
 using Common;
 using DevComponents.DotNetBar.Controls;
 
-namespace Query
+namespace DataQuery
 {
     public partial class FrmQ_序列号管理 : Frame.FrmBaseFrame
     {

@@ -8,7 +8,7 @@ using Finance;
 using grproLib;
 using RightManage;
 
-namespace Query
+namespace DataQuery
 {
     public partial class FrmQ_费用曲线图 : Frame.FrmBaseFrame
     {

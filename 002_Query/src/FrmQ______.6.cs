@@ -4,11 +4,10 @@ using System.Windows.Forms;
 using Common;
 using Parameters;
 using System.Data;
-using Query;
 using Frame;
 using Finance;
 
-namespace Query
+namespace DataQuery
 {
     /// <summary>
     /// 资金运动报表

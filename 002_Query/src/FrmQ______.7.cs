@@ -1,4 +1,4 @@
-namespace Query
+namespace DataQuery
 {
     public partial class FrmQ_费用曲线图 : Frame.FrmBaseFrame
     {

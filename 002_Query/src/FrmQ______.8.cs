@@ -6,7 +6,7 @@ using Parameters;
 using Frame;
 using Common;
 
-namespace Query
+namespace DataQuery
 {
     /// <summary> 单品流通表 </summary>
     public partial class FrmQ_单品流通表 : FrmBaseFrame

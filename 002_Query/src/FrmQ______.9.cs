@@ -1,6 +1,6 @@
 using System.Runtime.CompilerServices;
 
-namespace Query
+namespace DataQuery
 {
     /// <summary>
     /// 单品流通表

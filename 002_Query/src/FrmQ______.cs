@@ -7,7 +7,7 @@ using Frame;
 using Parameters;
 using RightManage;
 
-namespace Query
+namespace DataQuery
 {
     public partial class FrmQ_业务员报表 : FrmBaseFrame
     {

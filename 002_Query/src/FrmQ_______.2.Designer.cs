@@ -7,7 +7,7 @@ using DevComponents.DotNetBar;
 using Frame;
 using Frame.MyControls;
 using Common;
-namespace Query
+namespace DataQuery
 {
 	public partial class FrmQ_销售订单查询 : FrmBaseFrame
 {

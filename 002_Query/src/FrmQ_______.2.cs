@@ -4,10 +4,9 @@ using System.Windows.Forms;
 using Common;
 using DevComponents.DotNetBar;
 using Frame;
-using Frame.AssemblyAdapter;
 using Parameters;
 
-namespace Query
+namespace DataQuery
 {
     public partial class FrmQ_采购订单查询 : FrmBaseFrame
     {

@@ -1,18 +1,13 @@
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using RightManage.RightJudge;
-using Finance.BaseInfo;
 using Common;
-using DevComponents.DotNetBar2;
 using System.Data.SqlClient;
 using Parameters;
 using RightManage;
-using Query.CommonConditions;
 using Frame;
-using DevComponents.DotNetBar2.Rendering;
 
 
-namespace Query
+namespace DataQuery
 {
     public partial class FrmQ_采购订单查询 : FrmBaseFrame
     {

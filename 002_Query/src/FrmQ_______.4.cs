@@ -1,6 +1,6 @@
 using System;
 
-namespace Query
+namespace DataQuery
 {
 	public partial class FrmQ_报损报溢查询:Frame.FrmBaseFrame
 	{

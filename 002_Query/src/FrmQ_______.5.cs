@@ -2,11 +2,10 @@ using System.Windows.Forms;
 using Common;
 using DevComponents.DotNetBar.Controls;
 using Parameters;
-using Finance.StockSearch;
 using DevComponents.DotNetBar;
 using System.Data.SqlClient;
 
-namespace Query
+namespace DataQuery
 {
     public partial class FrmQ_报损报溢查询 : Frame.FrmBaseFrame
     {

@@ -7,7 +7,7 @@ using DevComponents.DotNetBar;
 using Frame;
 using Parameters;
 
-namespace Query
+namespace DataQuery
 {
     public partial class FrmQ_费用登记查询 : Frame.FrmBaseFrame
     {

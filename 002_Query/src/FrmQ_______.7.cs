@@ -8,7 +8,7 @@ using Frame;
 using DevComponents.DotNetBar;
 using Parameters;
 
-namespace Query
+namespace DataQuery
 {
     public partial class FrmQ_费用登记查询 : Frame.FrmBaseFrame
     {

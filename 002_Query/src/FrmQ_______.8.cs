@@ -5,7 +5,7 @@ using DevComponents.DotNetBar;
 using System.Data;
 using Common;
 using Frame;
-namespace Query
+namespace DataQuery
 {
     public partial class FrmQ_销售订单查询 : FrmBaseFrame
     {

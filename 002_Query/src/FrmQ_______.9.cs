@@ -1,7 +1,7 @@
 using System.Windows.Forms;
 using System.Data.SqlClient;
 
-namespace Query
+namespace DataQuery
 {
     /// <summary>
     /// 销售订单查询

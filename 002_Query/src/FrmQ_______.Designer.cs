@@ -1,4 +1,4 @@
-namespace Query
+namespace DataQuery
 {
     partial class FrmQ_费用登记查询
     {

@@ -8,7 +8,7 @@ using Frame.MyControls;
 using Parameters;
 
 
-namespace Query
+namespace DataQuery
 {
     public partial class FrmQ_采购订单查询 : FrmBaseFrame
     {

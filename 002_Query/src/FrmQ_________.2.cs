@@ -8,7 +8,7 @@ using Finance;
 
 using Parameters;
 
-namespace Query
+namespace DataQuery
 {
     public partial class FrmQ_业务员报表
     {

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using Common;
 using Frame;
 
-namespace Query
+namespace DataQuery
 {
     /// <summary>
     /// 商品进销报表

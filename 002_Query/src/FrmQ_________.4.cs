@@ -7,7 +7,7 @@ using Frame;
 using DevComponents.DotNetBar.Controls;
 using Finance;
 
-namespace Query
+namespace DataQuery
 {
     public partial class FrmQ_商品进销情况报表 : FrmBaseFrame
     {

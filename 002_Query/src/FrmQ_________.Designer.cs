@@ -1,4 +1,4 @@
-namespace Query
+namespace DataQuery
 {
     partial class FrmQ_业务员报表
     {

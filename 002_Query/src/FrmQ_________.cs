@@ -10,7 +10,7 @@ using Finance;
 
 using Frame;
 using RightManage;
-namespace Query
+namespace DataQuery
 {
     public partial class FrmQ_业务员报表 : Frame.FrmBaseFrame
     {

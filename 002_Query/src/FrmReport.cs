@@ -2,13 +2,12 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using Frame;
-using DevComponents.DotNetBar.Schedule;
 using Parameters;
 using System.Data;
 using Common;
 using DevComponents.DotNetBar.Rendering;
 
-namespace Query
+namespace DataQuery
 {
     /// <summary>
     /// Frm营业日报

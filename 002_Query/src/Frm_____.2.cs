@@ -4,7 +4,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 
-namespace Query
+namespace DataQuery
 {
     public partial class FrmQ_进销存统计 : FrmBaseFrame
     {

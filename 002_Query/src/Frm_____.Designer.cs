@@ -1,4 +1,4 @@
-namespace Query
+namespace DataQuery
 {
     partial class Frm_收银报表
     {

@@ -3,7 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using Frame;
 
-namespace Query
+namespace DataQuery
 {
     public partial class Frm_收银报表 : FrmBaseFrame
     {

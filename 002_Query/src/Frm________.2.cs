@@ -6,7 +6,7 @@ using Common;
 using Frame;
 using Parameters;
 
-namespace Query
+namespace DataQuery
 {
     public partial class Frm_近效期商品查询 : Frame.FrmBaseFrame
     {

@@ -7,7 +7,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace Query
+namespace DataQuery
 {
     public partial class Frm_近效期商品查询 : FrmBaseFrame
     {

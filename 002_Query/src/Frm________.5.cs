@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
-namespace Query
+namespace DataQuery
 {
     public partial class Frm_近效期商品查询 : Frame.FrmBaseFrame
     {

@@ -11,7 +11,7 @@ using DevComponents.DotNetBar;
 using DevComponents.Editors;
 
 
-namespace Query
+namespace DataQuery
 {
     public partial class Frm_近效期商品查询 : FrmBaseFrame
     {

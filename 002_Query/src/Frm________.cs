@@ -12,7 +12,7 @@ using DevComponents.DotNetBar.Controls;
 using RightManage;
 using DevComponents.DotNetBar;
 
-namespace Query
+namespace DataQuery
 {
     public partial class Frm_近效期商品查询 : FrmBaseFrame
     {

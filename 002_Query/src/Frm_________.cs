@@ -7,7 +7,7 @@ using Parameters;
 using Common;
 using RightManage;
 
-namespace Query
+namespace DataQuery
 {
     public partial class FrmQ_商品进销情况报表 : FrmBaseFrame
     {

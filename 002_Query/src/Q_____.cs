@@ -7,7 +7,7 @@ using Frame;
 using Parameters;
 using Common;
 
-namespace Query
+namespace DataQuery
 {
     public partial class FrmQ_采购查询 : FrmBaseFrame
     {

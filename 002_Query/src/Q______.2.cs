@@ -12,7 +12,7 @@ using RightManage;
 using grproLib;
 using Parameters;
 
-namespace Query
+namespace DataQuery
 {
     public partial class FrmQ_进销存统计 : FrmBaseFrame
     {

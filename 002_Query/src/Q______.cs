@@ -2,17 +2,15 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 
-using Basic;
 using Frame.MyControls;
 using Common;
 using Parameters;
-using Repository;
 using Frame;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using RightManage;
 
-namespace Query
+namespace DataQuery
 {
     public partial class FrmQ_单品流通表 : FrmBaseFrame
     {

@@ -5,7 +5,7 @@ using Common;
 using Frame;
 using MyObj = Parameters;
 
-namespace Query
+namespace DataQuery
 {
     public partial class FrmQ_费用登记查询 : FrmBaseFrame
     {

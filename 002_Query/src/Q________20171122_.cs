@@ -2,14 +2,13 @@ using System;
 using System.Windows.Forms;
 using Frame;
 using Parameters;
-using Data;
 using RightManage;
 using DevComponents.DotNetBar;
 using Common;
 using DevComponents.DotNetBar.Controls;
 using Frame.MyControls;
 
-namespace Query
+namespace DataQuery
 {
     public partial class FrmQ_销售订单查询 : FrmBaseFrame
     {

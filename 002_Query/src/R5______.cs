@@ -6,7 +6,7 @@ using Parameters;
 using Common;
 using DevComponents.DotNetBar;
 
-namespace Query
+namespace DataQuery
 {
     public partial class FrmQ_销售排行榜 : FrmBaseFrame
     {

@@ -1,4 +1,4 @@
-namespace Query
+namespace DataQuery
 {
     using System;
     using System.Collections.Generic;

@@ -1,4 +1,4 @@
-namespace Query
+namespace DataQuery
 {
     /// <summary>
     /// 表格结构

@@ -6,11 +6,10 @@ using System.Drawing;
 using System.Drawing.Design;
 using System.Windows.Forms;
 using Parameters;
-using DevComponents.AdvTree;
 using Common;
 using DevComponents.DotNetBar;
 
-namespace Query
+namespace DataQuery
 {
     /// <summary>
     /// 描述：会员折扣会员积分对话框封装

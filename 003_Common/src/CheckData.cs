@@ -102,8 +102,8 @@ namespace Common
         {
             Parameters.db_Supplier db_supp = new Parameters.db_Supplier();
 
-            // The condition is the shop number and operator number joined by a single space.
-            DataSet ds = db_supp.SelectByCond(Frame.Gw.商店号 + " " + Frame.Gw.操作员号);
+            // An empty condition selects every supplier.
+            DataSet ds = db_supp.SelectByCond("");
 
             if (ds == null)
             {
@@ -185,8 +185,8 @@ namespace Common
         {
             Parameters.db_Customer db_cus = new Parameters.db_Customer();
 
-            // The condition is built in the same way as for suppliers.
-            DataSet ds = db_cus.SelectByCond(Frame.Gw.商店号 + " " + Frame.Gw.操作员号);
+            // An empty condition selects every customer.
+            DataSet ds = db_cus.SelectByCond("");
 
             if (ds == null)
             {

@@ -38,7 +38,7 @@ namespace Common
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static FrmD_SelectGoodsX GetWindows_SelectGoods()
         {
-            return global_Set.IInteraction.GetWindows_SelectGoods();
+            return (FrmD_SelectGoodsX)global_Set.IInteraction.GetWindows_SelectGoods();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -91,4 +91,62 @@ namespace Common
         /// </summary>
         直接打印
     }
+
+    /// <summary>
+    /// 选择商品窗口的查询方式
+    /// </summary>
+    public enum Type_商品选择方式
+    {
+        按编码,
+        按商品树
+    }
+
+    /// <summary>
+    /// 选择商品窗口中回车键的下一步
+    /// </summary>
+    public enum KeyEnterNumber
+    {
+        /// <summary>
+        /// 刷新查询
+        /// </summary>
+        Refresh,
+        /// <summary>
+        /// 选中商品
+        /// </summary>
+        SelectGoods
+    }
+
+    /// <summary>
+    /// 选择商品窗口把选中的商品交给调用窗口(批量添加)
+    /// </summary>
+    public delegate void de_销售批量添加(Parameters.o_Goods oGoods, Parameters.o_NowLib oNowLib, decimal deci_数量, decimal deci_卖价, string str_序列号, ref int int_ch);
+
+    /// <summary>
+    /// 经营分类(收入支出的标准分类)
+    /// </summary>
+    public enum Type_JingYing
+    {
+        收入_销售收入,
+        支出_采购支出
+    }
+
+    /// <summary>
+    /// 添加名称信息(附加联系信息)窗口的操作类型
+    /// </summary>
+    public enum OperatType
+    {
+        Type_顾客新增详细信息,
+        Type_顾客修改详细信息,
+        Type_供应商新增详细信息,
+        Type_供应商修改详细信息
+    }
+
+    /// <summary>
+    /// 自定义报表的类型(o_CustomReport.报表类型)
+    /// </summary>
+    public enum MapTypes
+    {
+        表格报表,
+        曲线图
+    }
 }

@@ -247,7 +247,7 @@ namespace Common
         protected override object Add对象()
         {
             FrmD_InputCustomer frm = new FrmD_InputCustomer();
-            frm._strOperatorType = "添加";
+            frm._strOperatorType = "新增";
             if (frm.ShowDialog() != DialogResult.OK)
             {
                 return null;

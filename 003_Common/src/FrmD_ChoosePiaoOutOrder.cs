@@ -48,10 +48,9 @@ namespace Common
             // The constructor's argument is not stored; only these defaults decide what the dialog
             // shows.
             _strPiaoType = "出库订单";
-            _strPiaoState = CPublic.Var.SquareStatus.已发货;
+            _strPiaoState = "已发货";
             _strPiaoID = "";
 
-            InitFormStyle(this);
             InitializeComponent();
         }
 
@@ -64,7 +63,7 @@ namespace Common
 
             // In the 已发货 state, the filter panel is hidden, so only the initial date range and no
             // customer apply until the dialog is reopened.
-            if (_strPiaoState == CPublic.Var.SquareStatus.已发货)
+            if (_strPiaoState == "已发货")
             {
                 dgv_票.Columns.Remove("操作员");
                 dgv_票.Columns.Remove("发货出库时间");

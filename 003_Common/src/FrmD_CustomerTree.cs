@@ -79,7 +79,7 @@ namespace Common
                     sCode = _ParentType.分类编号 + "%";
                 }
 
-                sSQL = "select * from " + db_CustomerTree.S_RecTableName + " where 名称='" + EscapeSql(txt_名称.Text) + "' and 分类编号 like '" + EscapeSql(sCode) + "'";
+                sSQL = "where 名称='" + EscapeSql(txt_名称.Text) + "' and 分类编号 like '" + EscapeSql(sCode) + "'";
 
                 if (biz_CustomerTree.Query_oByCond(sSQL) != null)
                 {
@@ -98,7 +98,7 @@ namespace Common
 
                 // The sequence number comes from the highest 序号 in the whole table, not just under
                 // this parent, plus one; an empty table starts at 1.
-                oCustomerTree = (o_CustomerTree)biz_CustomerTree.Query_oByCond("select top 1 * from " + db_CustomerTree.S_RecTableName + " order by 序号 desc");
+                oCustomerTree = (o_CustomerTree)biz_CustomerTree.Query_oByCond("order by 序号 desc");
                 if (oCustomerTree != null)
                 {
                     _oCustomerTree.序号 = oCustomerTree.序号 + 1;
@@ -112,7 +112,7 @@ namespace Common
             {
                 // On rename the name must be unique across the whole table, excluding only the
                 // record being edited.
-                sSQL = "select * from " + db_CustomerTree.S_RecTableName + " where 名称='" + EscapeSql(txt_名称.Text) + "' and 分类ID<>" + _EditTypeID.ToString();
+                sSQL = "where 名称='" + EscapeSql(txt_名称.Text) + "' and 分类ID<>" + _EditTypeID.ToString();
 
                 if (biz_CustomerTree.Query_oByCond(sSQL) != null)
                 {

@@ -73,24 +73,25 @@ namespace Common
         /// </summary>
         private void FrmD_InputCustomer_Load(object sender, EventArgs e)
         {
-            cb_选定价格.SelectIndex = 0;
+            cb_选定价格.SelectedIndex = 0;
             dgv_Main.AutoGenerateColumns = false;
 
-            if (全局类.Get_bool是否开启积分())
+            //积分选项
             {
-                // The points checkbox is shown for a new customer or one whose CanNoLogin is 0;
-                // otherwise it keeps its designer visibility.
+                // The points checkbox is shown for a new customer or one that is not the default
+                // customer; otherwise it keeps its designer visibility.
                 if (_oCustomer == null)
                 {
                     chk_是否积分.Visible = true;
                 }
-                else if (_oCustomer.CanNoLogin == 0)
+                else if (_oCustomer.是否默认顾客 == 0)
                 {
                     chk_是否积分.Visible = true;
                 }
             }
 
-            txt_所属区域.PopStr = "区域";
+            txt_所属区域.ContentType = EnumContentType.小资料;
+            txt_所属区域.option = "所属区域";
 
             txt_分类.Text = _CustomerTreeText;
             Refresh_cb付款方式_and_欠款额(cb_默认付款方式);
@@ -184,24 +185,27 @@ namespace Common
         }
 
         /// <summary>
+        /// 附加信息页：列出已有顾客的附加信息(名称、信息)
+        /// </summary>
+        private void set_附加信息()
+        {
+            if (_oCustomer == null || _oCustomer.顾客ID <= 0 || _strOperatorType == "新增" || _strOperatorType == "复制新增")
+            {
+                dgv_Main.DataSource = null;
+                return;
+            }
+            System.Data.DataSet ds = new db_CustomerAppend().SelectByCond("顾客ID=" + _oCustomer.顾客ID);
+            dgv_Main.DataSource = (ds == null || ds.Tables.Count == 0) ? null : ds.Tables[0];
+        }
+
+        /// <summary>
         /// 刷新付款方式下拉框组件，并且设置默认值
         /// </summary>
         private void Refresh_cb付款方式_and_欠款额(MyComboBox cb_付款方式)
         {
-            string str = "select Number,Name from db_Finance_ZiChan";
-            if (global_Set.Is默认付款方式(global_Set.payment))
-            {
-                str = str + " where Name_Type='" + global_Set.Get默认付款类型() + "'";
-            }
-            if (global_Set.Is指定付款方式(global_Set.payment))
-            {
-                str = str + " where Name_Type='" + global_Set.Get指定付款类型() + "'";
-            }
-            DataSet ds = new db_Finance_ZiChan().Query(str, true);
-            cb_付款方式.DataSource = ds.Tables[0];
-            cb_付款方式.DisplayMember = "Name";
-            // Picks the entry whose name resembles cash after the list is rebound.
-            cb_付款方式.TrySetSomeThingLikeName("现金");
+            // 资金帐户(付款方式)列表，默认选现金
+            cb_付款方式.ContentType = EnumContentType.付款方式;
+            cb_付款方式.Text = "现金";
         }
 
 

@@ -30,11 +30,11 @@ namespace Common
                 {
                     // An empty ID becomes int.MinValue, which matches no stored record, so nothing
                     // is excluded and the check runs against every customer.
-                    sql = sql + " and ID!=" + (_str顾客ID != "" ? _str顾客ID : int.MinValue.ToString());
+                    sql = sql + " and 顾客ID<>" + (_str顾客ID != "" ? _str顾客ID : int.MinValue.ToString());
                 }
 
                 //检查并输出
-                os_Customer os = biz_Customer.Gets(sql);
+                os_Customer os = biz_Customer.Query_osByCond("where " + sql);
 
                 if (os != null)
                 {
@@ -61,11 +61,11 @@ namespace Common
                 //修改时排除自身
                 if (_strOperatorType == "修改" || _strOperatorType == "编辑")
                 {
-                    sql = sql + " and ID!=" + (_str顾客ID != "" ? _str顾客ID : int.MinValue.ToString());
+                    sql = sql + " and 顾客ID<>" + (_str顾客ID != "" ? _str顾客ID : int.MinValue.ToString());
                 }
 
                 //检查并输出
-                os_Customer os = biz_Customer.Gets(sql);
+                os_Customer os = biz_Customer.Query_osByCond("where " + sql);
 
                 if (os != null)
                 {
@@ -102,14 +102,14 @@ namespace Common
 
             try
             {
-                _oCustomer.是否积分 = chk_是否积分.Checked ? 1 : 0;
+                _oCustomer.是否正式会员 = chk_是否积分.Checked ? 1 : 0;
 
                 if (_strOperatorType == "修改" || _strOperatorType == "编辑")
                 {
                     字段 = "【顾客ID】";
                     // Same int.MinValue placeholder as in the duplicate checks when the ID text is
                     // empty.
-                    _oCustomer.ID = Convert.ToInt32(_str顾客ID != "" ? _str顾客ID : int.MinValue.ToString());
+                    _oCustomer.顾客ID = Convert.ToInt32(_str顾客ID != "" ? _str顾客ID : int.MinValue.ToString());
                 }
 
                 字段 = "【顾客名称】";
@@ -118,12 +118,12 @@ namespace Common
                 // kept. Here it is upper-cased, unlike the Leave handler.
                 if (txt_拼音码.Text == "")//没有【助记符】才自动获取
                 {
-                    string py = Function.GetPinYin(txt_顾客名称.Text);
+                    string py = My_数据转换.ShuRuMa(txt_顾客名称.Text);
                     txt_拼音码.Text = py.ToUpper();
                 }
 
                 字段 = "【拼音码】";
-                _oCustomer.汉字注音 = txt_拼音码.Text;
+                _oCustomer.拼音码 = txt_拼音码.Text;
 
                 字段 = "【条码】";
                 _oCustomer.条码 = txt_条码.Text;
@@ -169,20 +169,20 @@ namespace Common
                 _oCustomer.联系电话 = txt_联系电话.Text;
 
                 字段 = "【顾客地址】";
-                _oCustomer.地址 = txt_顾客地址.Text;
+                _oCustomer.顾客地址 = txt_顾客地址.Text;
 
                 //顾客期初
                 字段 = "【期初应收额】";
-                _oCustomer.期初应收额 = txt_期初应收额.Text.ToDecimal();
+                _oCustomer.期初应收额 = DataType.strToDecimal(txt_期初应收额.Text);
 
                 字段 = "【期初预收额】";
-                _oCustomer.期初预收额 = txt_期初预收额.Text.ToDecimal();
+                _oCustomer.期初预收额 = DataType.strToDecimal(txt_期初预收额.Text);
 
                 字段 = "【预收款】";
-                _oCustomer.预收款 = txt_预收款.Text.ToDecimal();
+                _oCustomer.预收款 = DataType.strToDecimal(txt_预收款.Text);
 
                 字段 = "【欠款限额】";
-                _oCustomer.欠款限额 = txt_欠款限额.Text.ToDecimal();
+                _oCustomer.欠款限额 = DataType.strToDecimal(txt_欠款限额.Text);
 
                 字段 = "【是否允许欠款】";
                 _oCustomer.是否允许欠款 = chk_是否允许欠款.Checked ? 1 : 0;
@@ -192,17 +192,17 @@ namespace Common
                 // value the object already held.
                 if (lb_默认顾客.Text != "")
                 {
-                    _oCustomer.是否默认 = 1;
+                    _oCustomer.是否默认顾客 = 1;
                 }
 
                 字段 = "【备注】";
-                _oCustomer.备注 = txt_顾客备注.Text;
+                _oCustomer.顾客备注 = txt_顾客备注.Text;
 
                 字段 = "【已停用】";
                 _oCustomer.已停用 = chk_已停用.Checked ? 1 : 0;
 
                 字段 = "【顾客编号】";
-                _oCustomer.顾客编号 = _CustomerTreeNumber;
+                _oCustomer.分类编号 = _CustomerTreeNumber;
 
                 字段 = "【选定价格】";
                 // Stores the list position of the chosen price as text, not the item's value. For
@@ -210,7 +210,7 @@ namespace Common
                 _oCustomer.选定价格 = cb_选定价格.SelectedIndex.ToString();
 
                 字段 = "【传真】";
-                _oCustomer.传真 = txt_传真.Text;
+                _oCustomer.传真号 = txt_传真.Text;
 
                 字段 = "【Email】";
                 _oCustomer.Email = txt_Email.Text;
@@ -219,16 +219,16 @@ namespace Common
                 _oCustomer.QQ = txt_QQ.Text;
 
                 字段 = "【联系电话2】";
-                _oCustomer.联系电话2 = txt_联系电话2.Text;
+                _oCustomer.联系方式2 = txt_联系电话2.Text;
 
                 字段 = "【默认业务员】";
-                _oCustomer.业务员ID = Convert.ToInt32(cb_默认业务员.SelectedValue);
+                _oCustomer.默认业务员ID = Convert.ToInt32(cb_默认业务员.SelectedValue);
 
                 字段 = "【默认付款方式】";
-                _oCustomer.付款方式ID = Convert.ToInt32(cb_默认付款方式.SelectedValue);
+                _oCustomer.默认资产分类ID = Convert.ToInt32(cb_默认付款方式.SelectedValue);
 
                 字段 = "【联系人】";
-                _oCustomer.联系人名称 = txt_联系人.Text.Trim();
+                _oCustomer.联系人 = txt_联系人.Text.Trim();
             }
             catch
             {
@@ -243,13 +243,8 @@ namespace Common
             #region 录入
             // The add branch and the edit branch are exclusive by operator type. For any other
             // type neither runs, b stays false, and Save reports failure.
-            if (_strOperatorType == "新增" || _strOperatorType == "录入")
+            if (_strOperatorType == "新增" || _strOperatorType == "复制新增" || _strOperatorType == "录入")
             {
-                // Both the sort number and the display order come from the same call on the same
-                // object.
-                _oCustomer.排序号 = biz_Customer.Get排序号(_oCustomer);
-                _oCustomer.显示顺序 = biz_Customer.Get排序号(_oCustomer);
-
                 int id = 0;
                 b = biz_Customer.Add(_oCustomer, ref id);
                 if (b == false)
@@ -259,14 +254,14 @@ namespace Common
                 }
                 // The new ID must be copied back before the archive items are added, because each
                 // item takes it as its 顾客ID.
-                _oCustomer.ID = id;
+                _oCustomer.顾客ID = id;
 
                 #region 顾客档案附加功能
                 if (ListCustomerAppend.Count > 0)
                 {
                     foreach (o_CustomerAppend o in ListCustomerAppend)
                     {
-                        o.顾客ID = _oCustomer.ID;
+                        o.顾客ID = _oCustomer.顾客ID;
                         // Items are added one by one. If one fails, the method returns, but the
                         // customer and any items already added stay saved.
                         if (biz_CustomerAppend.Add(o) != true)
@@ -283,10 +278,9 @@ namespace Common
             #region 修改
             if (_strOperatorType == "修改" || _strOperatorType == "编辑")
             {
-                // The update is keyed on the ID column, so _oCustomer.ID must already hold the
-                // record's ID.
-                string 条件 = "ID";
-                b = biz_Customer.Update(_oCustomer, 条件);
+                // The update is keyed on the 顾客ID column, so _oCustomer.顾客ID must already hold
+                // the record's ID.
+                b = biz_Customer.Modify(_oCustomer);
                 if (b == false)
                 {
                     MessageBox.Show("修改失败！");
@@ -296,6 +290,25 @@ namespace Common
             #endregion
 
             return b;
+        }
+
+        /// <summary>
+        /// 附加信息中有同名称同信息的两条时提示并返回true
+        /// </summary>
+        private bool is_附加信息重复()
+        {
+            for (int i = 0; i < ListCustomerAppend.Count; i++)
+            {
+                for (int j = i + 1; j < ListCustomerAppend.Count; j++)
+                {
+                    if (ListCustomerAppend[i].名称 == ListCustomerAppend[j].名称 && ListCustomerAppend[i].信息 == ListCustomerAppend[j].信息)
+                    {
+                        MessageBox.Show("附加信息重复：" + ListCustomerAppend[i].名称 + " " + ListCustomerAppend[i].信息);
+                        return true;
+                    }
+                }
+            }
+            return false;
         }
 
         /// <summary>
@@ -322,9 +335,9 @@ namespace Common
             if (txt_拼音码.Text == "")//没有【助记符】才自动获取
             {
                 // The pinyin comes from the name before FormatString is applied on the next line.
-                txt_拼音码.Text = Function.GetPinYin(txt_顾客名称.Text);
+                txt_拼音码.Text = My_数据转换.ShuRuMa(txt_顾客名称.Text);
             }
-            txt_顾客名称.Text = Function.FormatString(txt_顾客名称.Text);
+            txt_顾客名称.Text = My_数据转换.To_过滤特殊字符(txt_顾客名称.Text);
         }
 
         //选择顾客类型改变后，将其对应的折扣号填入到折扣文本框
@@ -338,7 +351,7 @@ namespace Common
             // IDs below 1 are treated as no real type, and the discount box is left unchanged.
             if (id >= 1)
             {
-                o_CustomerType oc = biz_CustomerType.GetByID(id.ToString());
+                o_CustomerType oc = biz_CustomerType.Query_oByID(id.ToString());
                 // The stored discount is divided by 100 before formatting. If the type is not
                 // found, the discount box is cleared.
                 decimal zk = (oc != null) ? oc.折扣 / 100m : 0;

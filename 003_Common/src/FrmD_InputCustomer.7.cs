@@ -5,7 +5,6 @@ using Frame;
 using DevComponents.DotNetBar.Controls;
 using Parameters;
 using System.Data.OleDb;
-using Frame.Class;
 
 namespace Common
 {

@@ -24,7 +24,7 @@ namespace Common
         /// <summary>
         /// 输入对象名
         /// </summary>
-        private string _strObjectName = Common.ConstInput.BiaoName;
+        private string _strObjectName = "积分商品";
 
         public FrmD_InputJiFen()
         {
@@ -85,7 +85,7 @@ namespace Common
             lb_Caption.Text = _strOperatorType + "" + _strObjectName + "";
 
             // An update with no object to edit leaves the panel disabled so nothing can be saved.
-            if (_strOperatorType == Common.ConstInput.const_Update && _oSetJiFen == null)
+            if (_strOperatorType == "修改" && _oSetJiFen == null)
             {
                 lb_Msg.Text = "";
                 panel_Main.Enabled = false;
@@ -119,7 +119,7 @@ namespace Common
             {
                 // strTextErr is set to each field's label before that field is read, so the
                 // message in the catch names the field that failed.
-                if (_strOperatorType == Common.ConstInput.const_Update)
+                if (_strOperatorType == "修改")
                 {
                     strTextErr = label2.Text;
                     // An empty id box parses as int.MinValue, so an update with no id still
@@ -383,8 +383,8 @@ namespace Common
             this.txt_仓库ID.allowUp = true;
             this.txt_仓库ID.Border.Class = "TextBoxBorder";
             this.txt_仓库ID.DecimalPlaces = 0;
-            this.txt_仓库ID.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不控制;
-            this.txt_仓库ID.InputType = Frame.TextNumBox.enumInputType.String;
+            this.txt_仓库ID.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_仓库ID.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_仓库ID.Location = new System.Drawing.Point(117, 192);
             this.txt_仓库ID.Name = "txt_仓库ID";
             this.txt_仓库ID.Size = new System.Drawing.Size(187, 23);
@@ -427,8 +427,8 @@ namespace Common
             this.txt_兑现商品.Border.Class = "TextBoxBorder";
             this.txt_兑现商品.DecimalPlaces = 0;
             this.txt_兑现商品.FocusHighlightEnabled = true;
-            this.txt_兑现商品.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不控制;
-            this.txt_兑现商品.InputType = Frame.TextNumBox.enumInputType.String;
+            this.txt_兑现商品.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_兑现商品.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_兑现商品.Location = new System.Drawing.Point(148, 11);
             this.txt_兑现商品.MaxLength = 30;
             this.txt_兑现商品.Name = "txt_兑现商品";
@@ -445,8 +445,8 @@ namespace Common
             this.txt_备注.Border.Class = "TextBoxBorder";
             this.txt_备注.DecimalPlaces = 0;
             this.txt_备注.FocusHighlightEnabled = true;
-            this.txt_备注.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不控制;
-            this.txt_备注.InputType = Frame.TextNumBox.enumInputType.String;
+            this.txt_备注.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_备注.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_备注.Location = new System.Drawing.Point(148, 69);
             this.txt_备注.MaxLength = 30;
             this.txt_备注.Name = "txt_备注";
@@ -464,8 +464,8 @@ namespace Common
             this.txt_消耗积分.DecimalPlaces = 2;
             this.txt_消耗积分.FocusHighlightEnabled = true;
             this.txt_消耗积分.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txt_消耗积分.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不控制;
-            this.txt_消耗积分.InputType = Frame.TextNumBox.enumInputType.Decimal;
+            this.txt_消耗积分.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_消耗积分.InputType = Frame.TextNumBox.enumInputType.小数;
             this.txt_消耗积分.Location = new System.Drawing.Point(148, 40);
             this.txt_消耗积分.MaxLength = 14;
             this.txt_消耗积分.Name = "txt_消耗积分";
@@ -483,8 +483,8 @@ namespace Common
             this.txt_设置ID.Border.Class = "TextBoxBorder";
             this.txt_设置ID.DecimalPlaces = 0;
             this.txt_设置ID.FocusHighlightEnabled = true;
-            this.txt_设置ID.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不控制;
-            this.txt_设置ID.InputType = Frame.TextNumBox.enumInputType.Int;
+            this.txt_设置ID.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_设置ID.InputType = Frame.TextNumBox.enumInputType.整数;
             this.txt_设置ID.Location = new System.Drawing.Point(148, 98);
             this.txt_设置ID.Name = "txt_设置ID";
             this.txt_设置ID.Size = new System.Drawing.Size(136, 23);

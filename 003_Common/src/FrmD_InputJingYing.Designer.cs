@@ -143,8 +143,8 @@ namespace Common
             this.txt_名称.Border.Class = "TextBoxBorder";
             this.txt_名称.DecimalPlaces = 0;
             this.txt_名称.FocusHighlightEnabled = true;
-            this.txt_名称.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.数字加英文加下划线加备注;
-            this.txt_名称.InputType = Frame.TextNumBox.enumInputType.Number;
+            this.txt_名称.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
+            this.txt_名称.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_名称.Location = new System.Drawing.Point(112, 36);
             this.txt_名称.MaxLength = 20;
             this.txt_名称.Name = "txt_名称";
@@ -169,8 +169,8 @@ namespace Common
             this.txt_备注.Border.Class = "TextBoxBorder";
             this.txt_备注.DecimalPlaces = 0;
             this.txt_备注.FocusHighlightEnabled = true;
-            this.txt_备注.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.数字加英文加下划线加备注;
-            this.txt_备注.InputType = Frame.TextNumBox.enumInputType.Number;
+            this.txt_备注.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
+            this.txt_备注.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_备注.Location = new System.Drawing.Point(112, 90);
             this.txt_备注.MaxLength = 40;
             this.txt_备注.Name = "txt_备注";
@@ -197,8 +197,8 @@ namespace Common
             this.txt_经营分类ID.Border.Class = "TextBoxBorder";
             this.txt_经营分类ID.DecimalPlaces = 0;
             this.txt_经营分类ID.FocusHighlightEnabled = true;
-            this.txt_经营分类ID.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.数字加英文加下划线加备注;
-            this.txt_经营分类ID.InputType = Frame.TextNumBox.enumInputType.Number;
+            this.txt_经营分类ID.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
+            this.txt_经营分类ID.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_经营分类ID.Location = new System.Drawing.Point(465, 38);
             this.txt_经营分类ID.Name = "txt_经营分类ID";
             this.txt_经营分类ID.Size = new System.Drawing.Size(187, 23);
@@ -291,8 +291,8 @@ namespace Common
             this.txt_序号.Border.Class = "TextBoxBorder";
             this.txt_序号.DecimalPlaces = 0;
             this.txt_序号.FocusHighlightEnabled = true;
-            this.txt_序号.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.数字加英文加下划线加备注;
-            this.txt_序号.InputType = Frame.TextNumBox.enumInputType.Int;
+            this.txt_序号.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
+            this.txt_序号.InputType = Frame.TextNumBox.enumInputType.整数;
             this.txt_序号.Location = new System.Drawing.Point(112, 64);
             this.txt_序号.MaxLength = 50;
             this.txt_序号.Name = "txt_序号";

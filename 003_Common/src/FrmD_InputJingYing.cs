@@ -21,7 +21,6 @@ namespace Common
             _strOperatorType = "";
             _ShouRuZhiChu = "";
             _strObjectName = "经营项目";
-            SetThemeColor.SetTheme(this);
 
             InitializeComponent();
         }
@@ -56,7 +55,7 @@ namespace Common
             }
             lb_Caption.Text = _strOperatorType + _strObjectName;
 
-            if (_strOperatorType == EnumOperatorType.Modify)
+            if (_strOperatorType == "修改")
             {
                 if (_oJingYing == null)
                 {
@@ -101,7 +100,7 @@ namespace Common
             {
                 // Any type other than Modify replaces _oJingYing with a new object, so a passed-in
                 // record is not edited.
-                if (_strOperatorType != EnumOperatorType.Modify)
+                if (_strOperatorType != "修改")
                 {
                     _oJingYing = new o_Finance_JingYing();
                 }

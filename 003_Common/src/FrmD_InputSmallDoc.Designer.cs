@@ -155,8 +155,8 @@ namespace Common
             this.txt_Order.DecimalPlaces = 0;
             this.txt_Order.FocusHighlightEnabled = true;
             this.txt_Order.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txt_Order.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.全部;
-            this.txt_Order.InputType = Frame.TextNumBox.enumInputType.Int;
+            this.txt_Order.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_Order.InputType = Frame.TextNumBox.enumInputType.整数;
             this.txt_Order.Location = new System.Drawing.Point(87, 65);
             this.txt_Order.MaxLength = 9;
             this.txt_Order.Name = "txt_Order";
@@ -172,8 +172,8 @@ namespace Common
             this.txt_Name.Border.Class = "TextBoxBorder";
             this.txt_Name.DecimalPlaces = 0;
             this.txt_Name.FocusHighlightEnabled = true;
-            this.txt_Name.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.全部;
-            this.txt_Name.InputType = Frame.TextNumBox.enumInputType.String;
+            this.txt_Name.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_Name.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_Name.Location = new System.Drawing.Point(87, 36);
             this.txt_Name.MaxLength = 20;
             this.txt_Name.Name = "txt_Name";
@@ -189,8 +189,8 @@ namespace Common
             this.txt_Remark.Border.Class = "TextBoxBorder";
             this.txt_Remark.DecimalPlaces = 0;
             this.txt_Remark.FocusHighlightEnabled = true;
-            this.txt_Remark.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.全部;
-            this.txt_Remark.InputType = Frame.TextNumBox.enumInputType.String;
+            this.txt_Remark.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_Remark.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_Remark.Location = new System.Drawing.Point(87, 94);
             this.txt_Remark.MaxLength = 20;
             this.txt_Remark.Name = "txt_Remark";

@@ -118,7 +118,7 @@ namespace Common
             }
 
             // The cached lists are refreshed only after a save that returned an empty message.
-            ComRefresh_小资料仓库.Refresh_小资料仓库员工(_strSmallDocType);
+            ComRefresh_小资料仓库.Refresh_小资料仓库员工("小资料");
 
             this.DialogResult = DialogResult.OK;
             this.Close();

@@ -5,7 +5,6 @@ using RightManage;
 using Frame;
 using Parameters;
 using DevComponents.DotNetBar;
-using Frame.SearchDLL;
 using System.Data.Common;
 
 

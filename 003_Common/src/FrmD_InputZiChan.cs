@@ -67,7 +67,7 @@ namespace Common
 
             this.lb_Caption.Text = _strOperatorType + _strObjectName;
 
-            if (_strOperatorType == FrmA_OperatorType.New && null == this._oFinance_ZiChan)
+            if (_strOperatorType == "修改" && null == this._oFinance_ZiChan)
             {
                 lb_Msg.Text = "获取信息失败";
                 this.panel_Main.Enabled = false;
@@ -121,7 +121,7 @@ namespace Common
             {
                 switch (_strOperatorType)
                 {
-                    case FrmA_OperatorType.New:
+                    case "修改":
                         strStep = "资产分类ID";
                         // An empty category box becomes int.MinValue; text that is not a number
                         // throws and lands in the catch below with step "资产分类ID".

@@ -5,11 +5,8 @@ using System.Windows.Forms;
 using Frame;
 using DevComponents.DotNetBar;
 using Parameters;
-using Res = Lib.Common.CommonRes;
-using Msg = Lib.Common.CommonRes.MsgInfo;
 using System.Data.Common;
 using System.Data.Odbc;
-using Lib.Interface;
 using Common;
 
 namespace Common
@@ -129,7 +126,7 @@ namespace Common
 
                 if (_CustomerTreeNums == "")
                 {
-                    MessageBox.Show(Msg.s未选中任何分类树);
+                    MessageBox.Show("未选中任何分类！");
                     return;
                 }
             }
@@ -137,13 +134,13 @@ namespace Common
             {
                 if (tree_Menu.SelectedNode == null)
                 {
-                    MessageBox.Show(Msg.s未选中任何分类树);
+                    MessageBox.Show("未选中任何分类！");
                     return;
                 }
                 // Nodes without a Tag carry no category and cannot be chosen.
                 if (tree_Menu.SelectedNode.Tag == null)
                 {
-                    MessageBox.Show(Msg.s未选中任何分类树);
+                    MessageBox.Show("未选中任何分类！");
                     return;
                 }
 

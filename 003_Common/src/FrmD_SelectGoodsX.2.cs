@@ -6,7 +6,6 @@ using DevComponents.DotNetBar;
 using System.Drawing;
 using Parameters;
 using Frame;
-using Key;
 
 namespace Common
 {

@@ -3,7 +3,6 @@ namespace Common
     #region 命名空间加载
     using DevComponents.DotNetBar;
     using DevComponents.DotNetBar.Controls;
-    using DevComponents.DotNetBar.Editors;
     using DevComponents.Editors;
     using Frame;
     using Frame.MyControls;

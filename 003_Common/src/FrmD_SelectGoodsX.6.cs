@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using DevComponents.DotNetBar.Controls;
-using DAL;
 using DevComponents.Editors;
 using System.Windows;
 using Frame;

@@ -75,9 +75,9 @@ namespace Common
             this.tabItem_批量选择序列号 = new DevComponents.DotNetBar.TabItem(this.components);
             this.panel_Bottom.SuspendLayout();
             this.panel_BottomBtn.SuspendLayout();
-            ((Frame.FrmBaseFrame)this).panel_Close.SuspendLayout();
-            ((Frame.FrmBaseFrame)this).panel_Top.SuspendLayout();
-            ((Frame.FrmBaseFrame)this).panel_Main.SuspendLayout();
+            this.panel_Close.SuspendLayout();
+            this.panel_Top.SuspendLayout();
+            this.panel_Main.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgv_Main)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.tabControl1)).BeginInit();
             this.tabControl1.SuspendLayout();
@@ -106,30 +106,30 @@ namespace Common
             // 
             // panel_Close
             // 
-            ((Frame.FrmBaseFrame)this).panel_Close.Location = new System.Drawing.Point(354, 0);
+            this.panel_Close.Location = new System.Drawing.Point(354, 0);
             // 
             // panel_Top
             // 
-            ((Frame.FrmBaseFrame)this).panel_Top.Size = new System.Drawing.Size(478, 40);
-            ((Frame.FrmBaseFrame)this).panel_Top.Style.Alignment = System.Drawing.StringAlignment.Center;
-            ((Frame.FrmBaseFrame)this).panel_Top.Style.BackColor1.Color = System.Drawing.Color.White;
-            ((Frame.FrmBaseFrame)this).panel_Top.Style.BackColor2.Color = System.Drawing.Color.FromArgb(227, 239, 255);
-            ((Frame.FrmBaseFrame)this).panel_Top.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
-            ((Frame.FrmBaseFrame)this).panel_Top.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
-            ((Frame.FrmBaseFrame)this).panel_Top.Style.GradientAngle = 90;
+            this.panel_Top.Size = new System.Drawing.Size(478, 40);
+            this.panel_Top.Style.Alignment = System.Drawing.StringAlignment.Center;
+            this.panel_Top.Style.BackColor1.Color = System.Drawing.Color.White;
+            this.panel_Top.Style.BackColor2.Color = System.Drawing.Color.FromArgb(227, 239, 255);
+            this.panel_Top.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
+            this.panel_Top.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
+            this.panel_Top.Style.GradientAngle = 90;
             // 
             // panel_Main
             // 
-            ((Frame.FrmBaseFrame)this).panel_Main.Controls.Add(this.tabControl1);
-            ((Frame.FrmBaseFrame)this).panel_Main.Size = new System.Drawing.Size(478, 321);
-            ((Frame.FrmBaseFrame)this).panel_Main.Style.Alignment = System.Drawing.StringAlignment.Center;
-            ((Frame.FrmBaseFrame)this).panel_Main.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
-            ((Frame.FrmBaseFrame)this).panel_Main.Style.BackColor2.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground2;
-            ((Frame.FrmBaseFrame)this).panel_Main.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
-            ((Frame.FrmBaseFrame)this).panel_Main.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
-            ((Frame.FrmBaseFrame)this).panel_Main.Style.GradientAngle = 90;
-            ((Frame.FrmBaseFrame)this).panel_Main.Controls.SetChildIndex(this.panel_Bottom, 0);
-            ((Frame.FrmBaseFrame)this).panel_Main.Controls.SetChildIndex(this.tabControl1, 0);
+            this.panel_Main.Controls.Add(this.tabControl1);
+            this.panel_Main.Size = new System.Drawing.Size(478, 321);
+            this.panel_Main.Style.Alignment = System.Drawing.StringAlignment.Center;
+            this.panel_Main.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
+            this.panel_Main.Style.BackColor2.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground2;
+            this.panel_Main.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
+            this.panel_Main.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
+            this.panel_Main.Style.GradientAngle = 90;
+            this.panel_Main.Controls.SetChildIndex(this.panel_Bottom, 0);
+            this.panel_Main.Controls.SetChildIndex(this.tabControl1, 0);
             // 
             // lb_Caption
             // 
@@ -293,10 +293,10 @@ namespace Common
             this.Load += new System.EventHandler(this.FrmD_SelectSerial_Load);
             this.panel_Bottom.ResumeLayout(false);
             this.panel_BottomBtn.ResumeLayout(false);
-            ((Frame.FrmBaseFrame)this).panel_Close.ResumeLayout(false);
-            ((Frame.FrmBaseFrame)this).panel_Top.ResumeLayout(false);
-            ((Frame.FrmBaseFrame)this).panel_Top.PerformLayout();
-            ((Frame.FrmBaseFrame)this).panel_Main.ResumeLayout(false);
+            this.panel_Close.ResumeLayout(false);
+            this.panel_Top.ResumeLayout(false);
+            this.panel_Top.PerformLayout();
+            this.panel_Main.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.dgv_Main)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.tabControl1)).EndInit();
             this.tabControl1.ResumeLayout(false);
@@ -333,7 +333,7 @@ namespace Common
             dgv_Main.DataSource = null;
 
             string str_sql = "SELECT 序列号,仓库ID,进货时间,序列号成本 FROM dbo.t_Base_CommSerial " +
-                " WHERE 商品ID='" + _int_商品ID.ToString() + "' AND 状态='" + ((int)Type_状态.正常1).ToString() +
+                " WHERE 商品ID='" + _int_商品ID.ToString() + "' AND 状态='仓库中" +
                 "' AND 仓库ID='" + _int_仓库ID.ToString() + "' ";
             #region 批量选择时，是否限制只显示序列号进价>=进项单进价
             // With this cost setting only serials whose cost is at least _deci_进价 are loaded; a

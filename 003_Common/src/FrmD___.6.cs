@@ -1,18 +1,11 @@
-using FMat.UnityClass.傻逼牛逼;
 using Frame.MyControls;
 using Parameters;
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using Common.DBCOM;
 using Frame;
-using Frame.Msg;
 using Common;
-using Common.Win32;
-using Frame.Reports;
 using RightManage;
-using Frame.DataBase;
-using Frame.cs;
 
 namespace Common
 {

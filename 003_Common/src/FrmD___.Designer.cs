@@ -1,6 +1,4 @@
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.SuperGrid;
-using DevComponents.DotNetBar.SuperGrid.Style;
 using Frame;
 using Frame.MyControls;
 using System;
@@ -121,7 +119,7 @@ namespace Common
             // 
             // cb_仓库_当前商品
             // 
-            this.cb_仓库_当前商品.ContentType = EnumContentType.Libs;
+            this.cb_仓库_当前商品.ContentType = EnumContentType.仓库;
             this.cb_仓库_当前商品.DisplayMember = "Text";
             this.cb_仓库_当前商品.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.cb_仓库_当前商品.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -174,10 +172,10 @@ namespace Common
             // txt_合并数量
             // 
             this.txt_合并数量.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.txt_合并数量.char_输入类型 = Frame.TextNumBox.enum_字符输入控制.半角;
-            this.txt_合并数量.InputControl = Frame.TextNumBox.enumInputType.single;
+            this.txt_合并数量.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_合并数量.InputType = Frame.TextNumBox.enumInputType.小数;
             this.txt_合并数量.Location = new System.Drawing.Point(360, 232);
-            this.txt_合并数量.MaxDecimal = 4;
+            this.txt_合并数量.DecimalPlaces = 4;
             this.txt_合并数量.MaxLength = 40;
             this.txt_合并数量.Name = "txt_合并数量";
             this.txt_合并数量.Size = new System.Drawing.Size(62, 23);
@@ -189,7 +187,7 @@ namespace Common
             this.btn_编辑单位_下级商品.BackColor = System.Drawing.Color.Transparent;
             this.btn_编辑单位_下级商品.Location = new System.Drawing.Point(169, 75);
             this.btn_编辑单位_下级商品.Name = "btn_编辑单位_下级商品";
-            this.btn_编辑单位_下级商品.RelatedComboBox = this.cb_单位_上级商品;
+            this.btn_编辑单位_下级商品.Set_绑定MyComboBox = this.cb_单位_上级商品;
             this.btn_编辑单位_下级商品.Size = new System.Drawing.Size(28, 25);
             this.btn_编辑单位_下级商品.TabIndex = 173;
             // 
@@ -301,7 +299,7 @@ namespace Common
             // 
             // cb_单位_上级商品
             // 
-            this.cb_单位_上级商品.ContentType = EnumContentType.SmallDoc;
+            this.cb_单位_上级商品.ContentType = EnumContentType.小资料;
             this.cb_单位_上级商品.DisplayMember = "Text";
             this.cb_单位_上级商品.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.cb_单位_上级商品.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -395,10 +393,10 @@ namespace Common
             // txt_售价_上级商品
             // 
             this.txt_售价_上级商品.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.txt_售价_上级商品.char_输入类型 = Frame.TextNumBox.enum_字符输入控制.半角;
-            this.txt_售价_上级商品.InputControl = Frame.TextNumBox.enumInputType.single;
+            this.txt_售价_上级商品.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_售价_上级商品.InputType = Frame.TextNumBox.enumInputType.小数;
             this.txt_售价_上级商品.Location = new System.Drawing.Point(49, 104);
-            this.txt_售价_上级商品.MaxDecimal = 4;
+            this.txt_售价_上级商品.DecimalPlaces = 4;
             this.txt_售价_上级商品.MaxLength = 40;
             this.txt_售价_上级商品.Name = "txt_售价_上级商品";
             this.txt_售价_上级商品.Size = new System.Drawing.Size(116, 23);
@@ -422,11 +420,11 @@ namespace Common
             // txt_拆分比例
             // 
             this.txt_拆分比例.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.txt_拆分比例.char_输入类型 = Frame.TextNumBox.enum_字符输入控制.半角;
-            this.txt_拆分比例.InputControl = Frame.TextNumBox.enumInputType.single;
+            this.txt_拆分比例.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_拆分比例.InputType = Frame.TextNumBox.enumInputType.小数;
             this.txt_拆分比例.Location = new System.Drawing.Point(113, 148);
             this.txt_拆分比例.MaximumSize = new System.Drawing.Size(52, 23);
-            this.txt_拆分比例.MaxDecimal = 4;
+            this.txt_拆分比例.DecimalPlaces = 4;
             this.txt_拆分比例.MaxLength = 40;
             this.txt_拆分比例.Name = "txt_拆分比例";
             this.txt_拆分比例.Size = new System.Drawing.Size(52, 23);
@@ -559,10 +557,10 @@ namespace Common
             // txt_规格_上级商品
             // 
             this.txt_规格_上级商品.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.txt_规格_上级商品.char_输入类型 = Frame.TextNumBox.enum_字符输入控制.半角;
-            this.txt_规格_上级商品.InputControl = Frame.TextNumBox.enumInputType.none;
+            this.txt_规格_上级商品.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_规格_上级商品.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_规格_上级商品.Location = new System.Drawing.Point(49, 48);
-            this.txt_规格_上级商品.MaxDecimal = 4;
+            this.txt_规格_上级商品.DecimalPlaces = 4;
             this.txt_规格_上级商品.MaxLength = 40;
             this.txt_规格_上级商品.Name = "txt_规格_上级商品";
             this.txt_规格_上级商品.Size = new System.Drawing.Size(116, 23);

@@ -7,7 +7,6 @@ using DevComponents.DotNetBar;
 using Parameters;
 
 using Frame;
-using Frame.Class;
 
 namespace Common
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Service;
 using System.Data;
 using Frame;
 
@@ -208,6 +207,8 @@ namespace Common
 
         #region 自定义事件, 对赠品的货号数量设置为红色字体
         public delegate void BoiledEventHandler();
+
+        private BoiledEventHandler ao;
 
         public event BoiledEventHandler do_销售出库_对赠品标记为红色字体
         {

@@ -23,7 +23,5 @@ namespace Common
             销售订单 = 9, 加工模板 = 10,
         }
 
-        public delegate void BoiledEventHandler();
-
     }
 }

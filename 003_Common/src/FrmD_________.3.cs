@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Parameters;
-using Frame.DAO;
 
 using System.Collections.Generic;
 using RightManage;

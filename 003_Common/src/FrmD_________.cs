@@ -2,7 +2,6 @@ using Frame;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using PX;
 using Parameters;
 
 namespace Common
@@ -134,6 +133,23 @@ namespace Common
             // another slip. FormClosing is not raised here, so the layout is not saved on this
             // path.
             Visible = false;
+        }
+
+        //透明度在0.4至1.0之间，每次0.1
+        private void btn_更透明_Click(object sender, EventArgs e)
+        {
+            if (this.Opacity > 0.4)
+            {
+                this.Opacity = this.Opacity - 0.1;
+            }
+        }
+
+        private void btn_不透明_Click(object sender, EventArgs e)
+        {
+            if (this.Opacity < 1)
+            {
+                this.Opacity = this.Opacity + 0.1;
+            }
         }
 
         //保存窗口布局

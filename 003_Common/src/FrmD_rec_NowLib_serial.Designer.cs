@@ -111,8 +111,8 @@ namespace Common
             this.txt_序列号.Border.Class = "TextBoxBorder";
             this.txt_序列号.DecimalPlaces = 0;
             this.txt_序列号.FocusHighlightEnabled = true;
-            this.txt_序列号.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.正常;
-            this.txt_序列号.InputType = Frame.TextNumBox.enumInputType.字母数字输入;
+            this.txt_序列号.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_序列号.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_序列号.Location = new System.Drawing.Point(76, 21);
             this.txt_序列号.MaxLength = 50;
             this.txt_序列号.Name = "txt_序列号";
@@ -141,8 +141,8 @@ namespace Common
             this.txt_备注.Border.Class = "TextBoxBorder";
             this.txt_备注.DecimalPlaces = 0;
             this.txt_备注.FocusHighlightEnabled = true;
-            this.txt_备注.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.正常;
-            this.txt_备注.InputType = Frame.TextNumBox.enumInputType.字母数字输入;
+            this.txt_备注.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_备注.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_备注.Location = new System.Drawing.Point(76, 56);
             this.txt_备注.MaxLength = 50;
             this.txt_备注.Name = "txt_备注";

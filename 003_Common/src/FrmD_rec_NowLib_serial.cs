@@ -25,7 +25,6 @@ namespace Common
             //
             InitializeComponent();
 
-            MyInitForm();
         }
         #endregion
 

@@ -941,5 +941,10 @@ namespace Common
             this.PerformLayout();
         }
         #endregion
+
+        private static string DecryptString(int id)
+        {
+            return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id);
+        }
     }
 }

@@ -2,8 +2,6 @@ using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using DevComponents.DotNetBar;
 using grproLib;
-using Common.Report;
-using Common.Class;
 using grdesLib;
 using AxgrdesLib;
 

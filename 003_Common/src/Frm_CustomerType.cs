@@ -77,7 +77,7 @@ namespace Common
             FrmD_InputCustomerType frmD = new FrmD_InputCustomerType();
             // A copy is still saved as a new record. The dialog gets the selected object only to
             // prefill its fields.
-            frmD._strOperatorType = DataType.STR_CS_OperatorAdd;
+            frmD._strOperatorType = "添加";
             if (IsCopyNew)
             {
                 frmD._oCustomerType = ocustomerType;
@@ -124,7 +124,7 @@ namespace Common
             }
 
             FrmD_InputCustomerType frmD = new FrmD_InputCustomerType();
-            frmD._strOperatorType = DataType.STR_CS_OperatorModify;
+            frmD._strOperatorType = "修改";
             frmD._oCustomerType = ocustomerType;
             if (frmD.ShowDialog() == DialogResult.Cancel)
             {
@@ -172,7 +172,7 @@ namespace Common
         {
             biz_CustomerType.QueryAll();
 
-            DataSet dataSet = new db_CustomerType().SelectAll_百分率();
+            DataSet dataSet = new db_CustomerType().SelectAll();
 
             // A null result clears the grid instead of leaving old rows visible. Otherwise the
             // first table is bound.

@@ -142,8 +142,8 @@ namespace Common
             // 帐套名称
             // 
             this.帐套名称.DataPropertyName = "name";
-            this.帐套名称.HeaderText = Constant.C_Data_Name;
-            this.帐套名称.Name = Constant.C_Data_Name;
+            this.帐套名称.HeaderText = "帐套名称";
+            this.帐套名称.Name = "帐套名称";
             this.帐套名称.ReadOnly = true;
             this.帐套名称.Width = 200;
             // 
@@ -176,8 +176,8 @@ namespace Common
         private void RefreshDatabase()
         {
             // Listing data sets needs a connection first, so it is made to the fixed
-            // Constant.C_Temp database rather than a user set.
-            _conMsg.sIniDataBase = Constant.C_Temp;
+            // "Master" database rather than a user set.
+            _conMsg.sIniDataBase = "Master";
             if (Check_Connect() == false) { return; }
             DataSet ds = new Frame.FrmD_帐套管理().SQLDatabaseList(_conMsg);
             if (ds != null) { this.dgv_账套.DataSource = ds.Tables[0]; }
@@ -192,12 +192,12 @@ namespace Common
             dConn.DbConnect1.Close();
             blnS = dConn.IniConnect(_conMsg);
             if (blnS) { return true; }
-            MessageBox.Show(Constant.C_E_0_Failed_ServerIni + dConn.sErrMsg);
+            MessageBox.Show(ResourceText(11898) + dConn.sErrMsg);
             // Access databases skip the password prompt and server setup.
             if (Frame.global_Set.isAccessDatabase) { return false; }
 
             Frame.Database.FrmD_InputPath f14 = new Frame.Database.FrmD_InputPath();
-            f14._InputType = Constant.D_Input_Server;
+            f14._InputType = ResourceText(11924);
             if (f14.ShowDialog() == DialogResult.Cancel) { return false; }
             // Only an exact match of the trimmed input opens SG_Manager; even then false is
             // returned, so the user must choose again.
@@ -221,9 +221,9 @@ namespace Common
             if (dgv_账套.CurrentRow == null)
                 return;
 
-            // Reads the cell by column name, which equals Constant.C_Data_Name as set in
+            // Reads the cell by column name, which equals "帐套名称" as set in
             // InitializeComponent.
-            string strDB = dgv_账套.CurrentRow.Cells[Constant.C_Data_Name].Value.ToString();
+            string strDB = dgv_账套.CurrentRow.Cells["帐套名称"].Value.ToString();
             // The choice is saved locally before the connection is tested, so a set that cannot be
             // opened still becomes the default.
             Frame.global_Set.sIniDataBase = strDB;
@@ -256,6 +256,11 @@ namespace Common
                 _conMsg.sIniDataBase = Frame.global_Set.sIniDataBase;
                 Check_Connect();//更新连接
             }
+        }
+
+        private static string ResourceText(int id)
+        {
+            return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id);
         }
     }
 }

@@ -136,8 +136,8 @@ namespace Common
             this.txt_条件值.allowUp = true;
             this.txt_条件值.Border.Class = "";
             this.txt_条件值.DecimalPlaces = 4;
-            this.txt_条件值.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.all;
-            this.txt_条件值.InputType = Frame.TextNumBox.enumInputType.Char;
+            this.txt_条件值.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_条件值.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_条件值.Location = new System.Drawing.Point(177, 19);
             this.txt_条件值.Margin = new System.Windows.Forms.Padding(4);
             this.txt_条件值.Name = "txt_条件值";
@@ -152,8 +152,8 @@ namespace Common
             this.txt_dgv列名.allowUp = true;
             this.txt_dgv列名.Border.Class = "";
             this.txt_dgv列名.DecimalPlaces = 0;
-            this.txt_dgv列名.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.all;
-            this.txt_dgv列名.InputType = Frame.TextNumBox.enumInputType.Char;
+            this.txt_dgv列名.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_dgv列名.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_dgv列名.Location = new System.Drawing.Point(13, 4);
             this.txt_dgv列名.Margin = new System.Windows.Forms.Padding(4);
             this.txt_dgv列名.Name = "txt_dgv列名";

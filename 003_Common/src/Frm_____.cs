@@ -63,7 +63,7 @@ namespace Common
                     不等于_数值
                 });
 
-                this.txt_条件值.InputType = TextNumBox.enumInputType.Float;
+                this.txt_条件值.InputType = TextNumBox.enumInputType.小数;
 
             }
 
@@ -75,7 +75,7 @@ namespace Common
                 cb_符号.Items.AddRange(new object[] { 包含, 等于, 开头, 不等于 });
 
 
-                this.txt_条件值.InputType = TextNumBox.enumInputType.Char;
+                this.txt_条件值.InputType = TextNumBox.enumInputType.不限制;
 
             }
             else if (_DataType == typeof(DateTime))
@@ -91,7 +91,7 @@ namespace Common
                     不等于_数值
                 });
 
-                this.txt_条件值.InputType = TextNumBox.enumInputType.Char;
+                this.txt_条件值.InputType = TextNumBox.enumInputType.不限制;
 
             }
 

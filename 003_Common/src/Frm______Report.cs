@@ -175,8 +175,8 @@ namespace Common
             // 
             this.txt_条件值.Border.Class = "TextBoxBorder";
             this.txt_条件值.DecimalPlaces = 4;
-            this.txt_条件值.Input_字符输入控制 = TextNumBox.enum_字符输入控制.中文;
-            this.txt_条件值.InputType = TextNumBox.enumInputType.数字和字符;
+            this.txt_条件值.Input_字符输入控制 = TextNumBox.enum_字符输入控制.不限制;
+            this.txt_条件值.InputType = TextNumBox.enumInputType.不限制;
             this.txt_条件值.Location = new System.Drawing.Point(162, 19);
             this.txt_条件值.Margin = new System.Windows.Forms.Padding(4);
             this.txt_条件值.Name = "txt_条件值";
@@ -256,8 +256,8 @@ namespace Common
             // 
             this.txt_dgv列名.Border.Class = "TextBoxBorder";
             this.txt_dgv列名.DecimalPlaces = 0;
-            this.txt_dgv列名.Input_字符输入控制 = TextNumBox.enum_字符输入控制.中文;
-            this.txt_dgv列名.InputType = TextNumBox.enumInputType.数字和字符;
+            this.txt_dgv列名.Input_字符输入控制 = TextNumBox.enum_字符输入控制.不限制;
+            this.txt_dgv列名.InputType = TextNumBox.enumInputType.不限制;
             this.txt_dgv列名.Location = new System.Drawing.Point(13, 4);
             this.txt_dgv列名.Margin = new System.Windows.Forms.Padding(4);
             this.txt_dgv列名.Name = "txt_dgv列名";
@@ -303,7 +303,7 @@ namespace Common
                 // Numeric fields switch the value box to number-only input. String and date-time
                 // fields switch it back to mixed input, so the mode always follows the latest
                 // type.
-                txt_条件值.InputType = TextNumBox.enumInputType.数字控制;
+                txt_条件值.InputType = TextNumBox.enumInputType.小数;
             }
 
             if (_DataType == grproLib.GRFieldType.grftString)
@@ -314,7 +314,7 @@ namespace Common
                     等于,
                     开头,
                     不等于});
-                txt_条件值.InputType = TextNumBox.enumInputType.数字和字符;
+                txt_条件值.InputType = TextNumBox.enumInputType.不限制;
             }
 
             if (_DataType == grproLib.GRFieldType.grftDateTime)
@@ -326,7 +326,7 @@ namespace Common
                     小于,
                     小于等于,
                     不等于});
-                txt_条件值.InputType = TextNumBox.enumInputType.数字和字符;
+                txt_条件值.InputType = TextNumBox.enumInputType.不限制;
             }
         }
 

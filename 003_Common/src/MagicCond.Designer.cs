@@ -59,8 +59,8 @@ namespace Common
             this.txt_条件值.Border.Class = "TextBoxBorder";
             this.txt_条件值.DecimalPlaces = 4;
             this.txt_条件值.Dock = System.Windows.Forms.DockStyle.Right;
-            this.txt_条件值.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.input逻辑表达式字符;
-            this.txt_条件值.InputType = Frame.TextNumBox.enumInputType.中文;
+            this.txt_条件值.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_条件值.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_条件值.Location = new System.Drawing.Point(133, 0);
             this.txt_条件值.Margin = new System.Windows.Forms.Padding(4);
             this.txt_条件值.Name = "txt_条件值";

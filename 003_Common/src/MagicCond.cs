@@ -2,7 +2,6 @@ using Frame;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Common.数据模型字典表;
 
 namespace Common
 {
@@ -92,14 +91,14 @@ namespace Common
             if (_columnMsg.data_Type == typeof(string))//文本类型
             {
                 this.cb_符号.Items.AddRange(new object[] { 包含, 等于, 开头, 不等于 });
-                this.txt_条件值.InputType = TextNumBox.enumInputType.中文;
+                this.txt_条件值.InputType = TextNumBox.enumInputType.不限制;
             }
             if (_columnMsg.data_Type == typeof(decimal))//数值类型
             {
                 this.cb_符号.Items.AddRange(new object[] { 等于_数值, 大于, 大于等于, 小于, 小于等于, 不等于_数值 });
                 // Decimal gets the numeric operators but keeps free text input, unlike int and
                 // float.
-                this.txt_条件值.InputType = TextNumBox.enumInputType.中文;
+                this.txt_条件值.InputType = TextNumBox.enumInputType.不限制;
             }
             if (this.cb_符号.Items.Count > 0)
             {

@@ -62,25 +62,25 @@ namespace Common
                             });
                     // Dates are typed as free text, while integers and floats accept only positive
                     // input.
-                    txt_条件值.InputType = Frame.TextNumBox.enumInputType.Normal;
+                    txt_条件值.InputType = Frame.TextNumBox.enumInputType.不限制;
                     break;
                 case grproLib.GRFieldType.grftInteger:
                     cb_符号.Items.AddRange(new object[] { 
                         等于,大于,大于等于 , 小于, 小于等于, 不等于  
                             });
-                    txt_条件值.InputType = Frame.TextNumBox.enumInputType.Positive;
+                    txt_条件值.InputType = Frame.TextNumBox.enumInputType.小数;
                     break;
                 case grproLib.GRFieldType.grftFloat:
                     cb_符号.Items.AddRange(new object[] { 
                         等于,大于,大于等于 , 小于, 小于等于, 不等于  
                             });
-                    txt_条件值.InputType = Frame.TextNumBox.enumInputType.Positive;
+                    txt_条件值.InputType = Frame.TextNumBox.enumInputType.小数;
                     break;
                 case grproLib.GRFieldType.grftString:
                     cb_符号.Items.AddRange(new object[] { 
                         等于,不等于,Like,开头,包含                           
                             });
-                    txt_条件值.InputType = Frame.TextNumBox.enumInputType.Normal;
+                    txt_条件值.InputType = Frame.TextNumBox.enumInputType.不限制;
                     break;
             }
 

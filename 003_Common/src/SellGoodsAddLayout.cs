@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using Frame;
 using Parameters;
-using MonCls;
 using DevComponents.DotNetBar;
 
 namespace Common

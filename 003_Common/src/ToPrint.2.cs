@@ -26,7 +26,7 @@ namespace Common
                 six = Frame.global_Set.sReportStyle;
             string srcstr = six;
             string rptFileName = GetFrameBase.GetPrintFileName(Service1.Web1.enum_FunType.Sell, srcstr);
-            Frm_PrintBase prn = new Frm_PrintBase(rptFileName, "", IsDirectPrint ? printType.直接打印 : printType.预览打印);
+            Frm_PrintBase prn = new Frm_PrintBase(rptFileName, "", IsDirectPrint ? printType.直接打印 : printType.prType_预览_打印);
 
             string SQLStr = "SELECT * FROM view_Int_Piao_Out WITH(Nolock) WHERE {0} ";
             // PiaoOutID is an int, so concatenating it into the filter cannot inject text.
@@ -55,22 +55,22 @@ namespace Common
                     sHuoKuan = PrintString.funFormartMoney(o_Piao_Out.fTol_Je, false);
                     sQiTa = PrintString.funFormartMoney(o_Piao_Out.fOther_Je, false);
                 }
-                prn.PrintSet("hejidaxie", r);
+                prn.SetPara("hejidaxie", r);
 
                 //取头的信息
-                prn.PrintSet("hui_danhao", o_Piao_Out.sPiaoHao);
-                prn.PrintSet("hui_riqi", o_Piao_Out.dRiQi.ToString("yyyy-MM-dd"));
-                prn.PrintSet("hui_shijian", o_Piao_Out.dLuRuShiJian.ToString("yyyy-MM-dd HH:mm"));
-                prn.PrintSet("hui_jingshouren", o_Piao_Out.sJingShouRen);
-                prn.PrintSet("hui_beizhu", o_Piao_Out.fzrCode);
-                prn.PrintSet("hui_kejianshouji", o_Piao_Out.sShouJi);
-                prn.PrintSet("hui_jianshu", o_Piao_Out.iJianShu.ToString("0"));
-                prn.PrintSet("Memo", o_Piao_Out.sBeiZhu);
+                prn.SetPara("hui_danhao", o_Piao_Out.sPiaoHao);
+                prn.SetPara("hui_riqi", o_Piao_Out.dRiQi.ToString("yyyy-MM-dd"));
+                prn.SetPara("hui_shijian", o_Piao_Out.dLuRuShiJian.ToString("yyyy-MM-dd HH:mm"));
+                prn.SetPara("hui_jingshouren", o_Piao_Out.sJingShouRen);
+                prn.SetPara("hui_beizhu", o_Piao_Out.fzrCode);
+                prn.SetPara("hui_kejianshouji", o_Piao_Out.sShouJi);
+                prn.SetPara("hui_jianshu", o_Piao_Out.iJianShu.ToString("0"));
+                prn.SetPara("Memo", o_Piao_Out.sBeiZhu);
                 // Notes are split on '|' into Memo1, Memo2 and so on; "a|b" fills Memo1="a" and
                 // Memo2="b", and a note without '|' fills only Memo1.
                 string[] arrMemo = o_Piao_Out.sBeiZhu.Split(new char[] { '|' });
                 for (int p = 0; p < arrMemo.Length; p++)
-                    prn.PrintSet("Memo" + (p + 1), arrMemo[p]);
+                    prn.SetPara("Memo" + (p + 1), arrMemo[p]);
 
                 Parameters.o_Customer o_Customer = (Parameters.o_Customer)CustomerHelper.GetEntityFirst(o_Piao_Out.iKeHu_id.ToString());
                 // A missing customer is replaced by an empty one so the contact fields below can
@@ -78,20 +78,20 @@ namespace Common
                 if (o_Customer == null)
                     o_Customer = new Parameters.o_Customer();
 
-                prn.PrintSet("hui_kejiantel", o_Customer.sTel);
-                prn.PrintSet("hui_kejianrenpname", o_Customer.ContactName);
-                prn.PrintSet("hui_kejianaddress", o_Customer.Address);
-                prn.PrintSet("hui_kejianphone", o_Customer.Phone1);
-                prn.PrintSet("hui_kezhekou", o_Customer.fZheKou.ToString("0"));
-                prn.PrintSet("hui_kexinyong", o_Customer.fXinYongEDu.ToString("0.00") + " 元");
-                prn.PrintSet("hui_yr_keregionname", o_Customer.Region);
-                prn.PrintSet("hui_chcdname", o_Customer.CustomerName);
-                prn.PrintSet("hui_keidname", o_Customer.MnemonicCode);
+                prn.SetPara("hui_kejiantel", o_Customer.sTel);
+                prn.SetPara("hui_kejianrenpname", o_Customer.ContactName);
+                prn.SetPara("hui_kejianaddress", o_Customer.Address);
+                prn.SetPara("hui_kejianphone", o_Customer.Phone1);
+                prn.SetPara("hui_kezhekou", o_Customer.fZheKou.ToString("0"));
+                prn.SetPara("hui_kexinyong", o_Customer.fXinYongEDu.ToString("0.00") + " 元");
+                prn.SetPara("hui_yr_keregionname", o_Customer.Region);
+                prn.SetPara("hui_chcdname", o_Customer.CustomerName);
+                prn.SetPara("hui_keidname", o_Customer.MnemonicCode);
                 // The field and its caption are shown only for a non-zero value; layout model12
                 // appends the yuan unit.
                 if (o_Customer.fincome != 0)
                 {
-                    prn.PrintSet("hui_yw_kebizhong", srcstr != "model12" ? o_Customer.fincome.ToString("0") : o_Customer.fincome.ToString("0") + " 元");
+                    prn.SetPara("hui_yw_kebizhong", srcstr != "model12" ? o_Customer.fincome.ToString("0") : o_Customer.fincome.ToString("0") + " 元");
                     prn.SetVisible("hui_yw_kebizhong", true);
                     prn.SetVisible("hui_yw_kebizhongbt", true);
                 }
@@ -112,7 +112,7 @@ namespace Common
                 {
                     o_Employee = (Parameters.o_Employee)Common.PWEntityHelper.GetEntityFirst("where EmployeeID='" + o_Piao_Out.fzrCode.Replace("'", "''") + "'");
                     if (o_Employee != null)
-                        prn.PrintSet("hui_User", o_Employee.EmployeeName);
+                        prn.SetPara("hui_User", o_Employee.EmployeeName);
                 }
 
                 decimal fBalance;
@@ -121,12 +121,12 @@ namespace Common
                 // balance.
                 if (srcstr == "model12" || srcstr == "model7" || srcstr == "model19" || srcstr == "model16")
                 {
-                    prn.PrintSet("hui_bianhao", "No." + o_Piao_Out.sBianHao);
+                    prn.SetPara("hui_bianhao", "No." + o_Piao_Out.sBianHao);
                     string bk = o_Piao_Out.fYiShou_Je.ToString("0.00") + "(" + PrintString.funFormartMoney(o_Piao_Out.fYiShou_Je, false) + ")";
-                    prn.PrintSet("hui_shishou", bk);
-                    prn.PrintSet("hui_qita", sQiTa + "元");
-                    prn.PrintSet("hui_huokuan", sHuoKuan + "元");
-                    prn.PrintSet("hui_songhuodizhi", o_Piao_Out.sSongHuoDiZhi);
+                    prn.SetPara("hui_shishou", bk);
+                    prn.SetPara("hui_qita", sQiTa + "元");
+                    prn.SetPara("hui_huokuan", sHuoKuan + "元");
+                    prn.SetPara("hui_songhuodizhi", o_Piao_Out.sSongHuoDiZhi);
 
                     string bl = "";
                     string bm = "";
@@ -142,45 +142,45 @@ namespace Common
                         bl = "找零：";
                         bm = o_Piao_Out.fZhaoLing.ToString("0.00") + "元";
                     }
-                    prn.PrintSet("hui_jiesuanbt", bl);
-                    prn.PrintSet("hui_jiesuanje", bm);
+                    prn.SetPara("hui_jiesuanbt", bl);
+                    prn.SetPara("hui_jiesuanje", bm);
 
                     fBalance = new Parameters.db_YingSF_rec().GetBalance(o_Piao_Out.iPiao_id.ToString());
                     // A zero prior balance blanks both the label and the value, so the layout
                     // shows no empty balance line.
                     if (fBalance != 0)
                     {
-                        prn.PrintSet("hui_qianqian", fBalance.ToString("0.00") + " 元");
+                        prn.SetPara("hui_qianqian", fBalance.ToString("0.00") + " 元");
                     }
                     else
                     {
-                        prn.PrintSet("hui_qianqianbt", "");
-                        prn.PrintSet("hui_qianqian", "");
+                        prn.SetPara("hui_qianqianbt", "");
+                        prn.SetPara("hui_qianqian", "");
                     }
                 }
                 else
                 {
-                    prn.PrintSet("hui_bianhao", "【" + o_Piao_Out.sBianHao + "】");
-                    prn.PrintSet("hui_shishou", o_Piao_Out.fYiShou_Je.ToString("0.00"));
-                    prn.PrintSet("hui_qita", sQiTa);
-                    prn.PrintSet("hui_qiankuan", o_Piao_Out.fFinAmt_Debt.ToString("0.00"));
-                    prn.PrintSet("hui_zhaoling", o_Piao_Out.fZhaoLing.ToString("0.00"));
-                    prn.PrintSet("hui_huokuan", sHuoKuan);
+                    prn.SetPara("hui_bianhao", "【" + o_Piao_Out.sBianHao + "】");
+                    prn.SetPara("hui_shishou", o_Piao_Out.fYiShou_Je.ToString("0.00"));
+                    prn.SetPara("hui_qita", sQiTa);
+                    prn.SetPara("hui_qiankuan", o_Piao_Out.fFinAmt_Debt.ToString("0.00"));
+                    prn.SetPara("hui_zhaoling", o_Piao_Out.fZhaoLing.ToString("0.00"));
+                    prn.SetPara("hui_huokuan", sHuoKuan);
                     fBalance = new Parameters.db_YingSF_rec().GetBalance(o_Piao_Out.iPiao_id.ToString());
-                    prn.PrintSet("hui_qianqian", fBalance.ToString("0.00"));
+                    prn.SetPara("hui_qianqian", fBalance.ToString("0.00"));
                 }
 
                 //标题及脚注
                 if (sReportTitle1.Trim() == "")
-                    prn.PrintSet("hui_title1", o_Piao_Out.sXiaoShouLeiBie == "退货" ? Frame.global_Set.CompanyName + "退货单" : Frame.global_Set.CompanyName + "销售单");
+                    prn.SetPara("hui_title1", o_Piao_Out.sXiaoShouLeiBie == "退货" ? Frame.global_Set.CompanyName + "退货单" : Frame.global_Set.CompanyName + "销售单");
                 else
-                    prn.PrintSet("hui_title1", sReportTitle1);
+                    prn.SetPara("hui_title1", sReportTitle1);
                 if (sReportTitle2 != "")
-                    prn.PrintSet("hui_title2", sReportTitle2);
+                    prn.SetPara("hui_title2", sReportTitle2);
                 if (sReportFootnote1 != "")
-                    prn.PrintSet("hui_footnote1", sReportFootnote1);
+                    prn.SetPara("hui_footnote1", sReportFootnote1);
                 if (sReportFootnote2 != "")
-                    prn.PrintSet("hui_footnote2", sReportFootnote2);
+                    prn.SetPara("hui_footnote2", sReportFootnote2);
 
                 // The barcode is "XS" followed by the voucher id, e.g. "XS42" for id 42.
                 prn.Set_Barcode("XS" + PiaoOutID.ToString());

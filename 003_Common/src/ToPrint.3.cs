@@ -101,25 +101,25 @@ namespace Common
             // and returns.
             if (Frm_PrintBase.PrintedDesign)
             {
-                fm.PrintParameter("供应商编号", Supplier != null ? Supplier.SupplierNum : "");
-                fm.PrintParameter("供应商名称", Supplier != null ? Supplier.SupplierName : "");
-                fm.PrintParameter("供应商地址", Supplier != null ? Supplier.SupplierAddress : "");
-                fm.PrintParameter("供应商联系人", Supplier != null ? Supplier.SupplierConnectMan : "");
+                fm.SetPara("供应商编号", Supplier != null ? Supplier.SupplierNum : "");
+                fm.SetPara("供应商名称", Supplier != null ? Supplier.SupplierName : "");
+                fm.SetPara("供应商地址", Supplier != null ? Supplier.SupplierAddress : "");
+                fm.SetPara("供应商联系人", Supplier != null ? Supplier.SupplierConnectMan : "");
                 // The warehouse name parameter is set only when the cache returns a non-empty
                 // name.
                 if (Parameters.Libraries.GetCacheLibraryID(PiaoInOrder.LibID.ToString()) != "")
                 {
-                    fm.PrintParameter("仓库名称", Parameters.Libraries.GetCacheLibraryID(PiaoInOrder.LibID.ToString()));
+                    fm.SetPara("仓库名称", Parameters.Libraries.GetCacheLibraryID(PiaoInOrder.LibID.ToString()));
                 }
                // These null checks come after PiaoInOrder has already been dereferenced above, so
                // an order that is not found fails before reaching them.
-               fm.PrintParameter("经办人", PiaoInOrder != null ? PiaoInOrder.EmployeeName : "" );
+               fm.SetPara("经办人", PiaoInOrder != null ? PiaoInOrder.EmployeeName : "" );
              
-                fm.PrintParameter("单据日期", PiaoInOrder != null ? PiaoInOrder.PiaoInOrderDate.ToString("yyyy-MM-dd") : "");
-                fm.PrintParameter("单据编号", PiaoInOrder != null ? PiaoInOrder.PiaoInOrderNum : "");
+                fm.SetPara("单据日期", PiaoInOrder != null ? PiaoInOrder.PiaoInOrderDate.ToString("yyyy-MM-dd") : "");
+                fm.SetPara("单据编号", PiaoInOrder != null ? PiaoInOrder.PiaoInOrderNum : "");
                 // The remarks field on the print is filled from the order's State value.
-                fm.PrintParameter("单据备注", PiaoInOrder != null ? PiaoInOrder.State : "");
-                fm.PrintParameter("制表人", global_LoginEmployee.sEmployeeName);
+                fm.SetPara("单据备注", PiaoInOrder != null ? PiaoInOrder.State : "");
+                fm.SetPara("制表人", global_LoginEmployee.sEmployeeName);
                 // In this branch the detail rows are read from the SQL Server detail table name,
                 // while the branch below uses tbPiaoInOrderDetail.
                 fm.SetGridDataTable("销售退货单_明细表", "采购订单_专业版", str足部说明, "select * from " + RightModeDefaSql.tb_AlleLix_PiaoIn_Order_Detail + " Where " + strCondition + " and " + strWhere);
@@ -133,19 +133,19 @@ namespace Common
             }
 
             fm = new Frm_PrintBase( "采购订单", "采购订单_专业版", printType.prType_预览_打印);
-            fm.PrintParameter("供应商编号", Supplier != null ? Supplier.SupplierNum : "" );
-            fm.PrintParameter("供应商名称", Supplier != null ? Supplier.SupplierName : "");
+            fm.SetPara("供应商编号", Supplier != null ? Supplier.SupplierNum : "" );
+            fm.SetPara("供应商名称", Supplier != null ? Supplier.SupplierName : "");
             if (Parameters.Libraries.GetCacheLibraryID(PiaoInOrder.LibID.ToString()) != "")
             {
-                fm.PrintParameter("仓库名称", Parameters.Libraries.GetCacheLibraryID(PiaoInOrder.LibID.ToString()));
+                fm.SetPara("仓库名称", Parameters.Libraries.GetCacheLibraryID(PiaoInOrder.LibID.ToString()));
             }
-            fm.PrintParameter("经办人", PiaoInOrder != null ? PiaoInOrder.EmployeeName : "");
+            fm.SetPara("经办人", PiaoInOrder != null ? PiaoInOrder.EmployeeName : "");
           
            
-            fm.PrintParameter("单据日期", PiaoInOrder != null ? PiaoInOrder.PiaoInOrderDate.ToString("yyyy-MM-dd") : "");
-            fm.PrintParameter("单据编号", PiaoInOrder != null ? PiaoInOrder.PiaoInOrderNum : "");
-            fm.PrintParameter("单据备注", PiaoInOrder != null ? PiaoInOrder.State : "");
-            fm.PrintParameter("制表人", global_LoginEmployee.sEmployeeName);
+            fm.SetPara("单据日期", PiaoInOrder != null ? PiaoInOrder.PiaoInOrderDate.ToString("yyyy-MM-dd") : "");
+            fm.SetPara("单据编号", PiaoInOrder != null ? PiaoInOrder.PiaoInOrderNum : "");
+            fm.SetPara("单据备注", PiaoInOrder != null ? PiaoInOrder.State : "");
+            fm.SetPara("制表人", global_LoginEmployee.sEmployeeName);
             fm.SetGridDataTable("采购订单_明细表", "采购订单_专业版", str足部说明, "select * from " + RightModeDefaSql.tbPiaoInOrderDetail + " Where " + strCondition + " and " + strWhere);
             fm.Is_显示工具条 = true;
             SetReportFooterAuto(fm);
@@ -230,22 +230,22 @@ namespace Common
             // from tbPiaoOutOrderDetail.
             if (Frm_PrintBase.PrintedDesign)
             {
-                fm.PrintParameter("客户编号", Customer != null ? Customer.CustomerNum : "" );
-                fm.PrintParameter("客户名称", Customer != null ? Customer.CustomerName : "");
-                fm.PrintParameter("客户地址", Customer != null ? Customer.CustomerAddress : "");
-                fm.PrintParameter("客户联系人", Customer != null ? Customer.CustomerInfoConnectMan : "" );
+                fm.SetPara("客户编号", Customer != null ? Customer.CustomerNum : "" );
+                fm.SetPara("客户名称", Customer != null ? Customer.CustomerName : "");
+                fm.SetPara("客户地址", Customer != null ? Customer.CustomerAddress : "");
+                fm.SetPara("客户联系人", Customer != null ? Customer.CustomerInfoConnectMan : "" );
                 if (Parameters.Libraries.GetCacheLibraryID(PiaoOutOrder.LibID.ToString()) != "")
                 {
-                    fm.PrintParameter("仓库名称", Parameters.Libraries.GetCacheLibraryID(PiaoOutOrder.LibID.ToString()));
+                    fm.SetPara("仓库名称", Parameters.Libraries.GetCacheLibraryID(PiaoOutOrder.LibID.ToString()));
                 }
 
-                fm.PrintParameter("经办人", PiaoOutOrder != null ? PiaoOutOrder.EmployeeName : "" );
+                fm.SetPara("经办人", PiaoOutOrder != null ? PiaoOutOrder.EmployeeName : "" );
               
                 
-                fm.PrintParameter("单据日期", PiaoOutOrder != null ? PiaoOutOrder.PiaoOutOrderDate.ToString("yyyy-MM-dd") : "");
-                fm.PrintParameter("单据编号", PiaoOutOrder != null ? PiaoOutOrder.PiaoOutOrderNum : "");
-                fm.PrintParameter("单据备注", PiaoOutOrder != null ? PiaoOutOrder.State : "");
-                fm.PrintParameter("制表人", global_LoginEmployee.sEmployeeName);
+                fm.SetPara("单据日期", PiaoOutOrder != null ? PiaoOutOrder.PiaoOutOrderDate.ToString("yyyy-MM-dd") : "");
+                fm.SetPara("单据编号", PiaoOutOrder != null ? PiaoOutOrder.PiaoOutOrderNum : "");
+                fm.SetPara("单据备注", PiaoOutOrder != null ? PiaoOutOrder.State : "");
+                fm.SetPara("制表人", global_LoginEmployee.sEmployeeName);
                 fm.SetGridDataTable("销售订单_明细表", "销售订单_专业版", strFoot1, "select * from " + RightModeDefaSql.tbPiaoOutOrderDetail + " Where " + strCondition + strWhere);
                 fm.Is_显示工具条 = true;
                 SetReportFooterAuto(fm);
@@ -255,20 +255,20 @@ namespace Common
             }
             fm = new Frm_PrintBase(PJD销售订单, "销售订单_专业版", printType.prType_预览_打印);
 
-            fm.PrintParameter("客户编号", Customer != null ? Customer.CustomerNum : "");
-            fm.PrintParameter("客户名称", Customer != null ? Customer.CustomerName : "");
+            fm.SetPara("客户编号", Customer != null ? Customer.CustomerNum : "");
+            fm.SetPara("客户名称", Customer != null ? Customer.CustomerName : "");
             if (Parameters.Libraries.GetCacheLibraryID(PiaoOutOrder.LibID.ToString()) != "")
             {
-                fm.PrintParameter("仓库名称", Parameters.Libraries.GetCacheLibraryID(PiaoOutOrder.LibID.ToString()));
+                fm.SetPara("仓库名称", Parameters.Libraries.GetCacheLibraryID(PiaoOutOrder.LibID.ToString()));
             }
 
-            fm.PrintParameter("经办人", PiaoOutOrder != null ? PiaoOutOrder.EmployeeName : "");
+            fm.SetPara("经办人", PiaoOutOrder != null ? PiaoOutOrder.EmployeeName : "");
           
          
-            fm.PrintParameter("单据日期", PiaoOutOrder != null ? PiaoOutOrder.PiaoOutOrderDate.ToString("yyyy-MM-dd") : "");
-            fm.PrintParameter("单据编号", PiaoOutOrder != null ? PiaoOutOrder.PiaoOutOrderNum : "");
-            fm.PrintParameter("单据备注", PiaoOutOrder != null ? PiaoOutOrder.State : "");
-            fm.PrintParameter("制表人", global_LoginEmployee.sEmployeeName);
+            fm.SetPara("单据日期", PiaoOutOrder != null ? PiaoOutOrder.PiaoOutOrderDate.ToString("yyyy-MM-dd") : "");
+            fm.SetPara("单据编号", PiaoOutOrder != null ? PiaoOutOrder.PiaoOutOrderNum : "");
+            fm.SetPara("单据备注", PiaoOutOrder != null ? PiaoOutOrder.State : "");
+            fm.SetPara("制表人", global_LoginEmployee.sEmployeeName);
             fm.SetGridDataTable("销售订单_明细表", "销售订单_专业版", strFoot1, "select * from " + RightModeDefaSql.tbPiaoOutOrderDetail + " Where " + strCondition + strWhere);
 
             fm.Is_显示工具条 = true;
@@ -311,16 +311,16 @@ namespace Common
 
             // The cached employee lookup result is passed straight through as the entry person's
             // name.
-            fm.PrintParameter("录入人姓名", Employees.GetCacheEmployeeID(PiaoTo.EmployeeID.ToString()));
-            fm.PrintParameter("录入日期", PiaoTo.PiaoToDate.ToString("yyyy-MM-dd HH:mm:ss"));
-            fm.PrintParameter("单据编号", PiaoTo.PiaoToNum);
-            fm.PrintParameter("单据备注", PiaoTo.State);
-            fm.PrintParameter("制表人", global_LoginEmployee.sEmployeeName);
+            fm.SetPara("录入人姓名", Employees.GetCacheEmployeeID(PiaoTo.EmployeeID.ToString()));
+            fm.SetPara("录入日期", PiaoTo.PiaoToDate.ToString("yyyy-MM-dd HH:mm:ss"));
+            fm.SetPara("单据编号", PiaoTo.PiaoToNum);
+            fm.SetPara("单据备注", PiaoTo.State);
+            fm.SetPara("制表人", global_LoginEmployee.sEmployeeName);
 
             // The total is the stored header amount, not a sum of detail lines; "c2" formats it as
             // currency with two decimals in the current culture.
             decimal sum = PiaoTo.PiaoToPrice;
-            fm.PrintParameter("合计金额", sum.ToString("c2"));
+            fm.SetPara("合计金额", sum.ToString("c2"));
 
             // This overload takes the ID and the detail table name rather than a full SQL
             // statement.

@@ -101,8 +101,8 @@ namespace Common
                     o_PanDian pd = (o_PanDian)db_PanDian.Get(pp.op_PanDianID.ToString());
                     if (pd != null) dt = pd.pa_CreateTime;
                 }
-                frmPrint.SetExpressionValue("盘点日期", dt.ToString());
-                frmPrint.SetExpressionValue("盘点批次", pp.pa_Name);
+                frmPrint.SetPara("盘点日期", dt.ToString());
+                frmPrint.SetPara("盘点批次", pp.pa_Name);
             }
 
             frmPrint.Is_显示工具条 = true;

@@ -12,7 +12,7 @@ namespace Common
         /// 收付款打印
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void print_收付款(o_YingSF_rec oRec, Parameters.PubConstant.printType printtype)
+        public static void print_收付款(o_YingSF_rec oRec, printType printtype)
         {
             if (oRec == null)
                 return;
@@ -53,25 +53,25 @@ namespace Common
             }
 
             Frm_PrintBase oPrint = new Frm_PrintBase("收付款", stt, printtype);
-            oPrint.SetParameter("客户名称", strkehu);
-            oPrint.SetParameter("单号", oRec.Lsh);
+            oPrint.SetPara("客户名称", strkehu);
+            oPrint.SetPara("单号", oRec.Lsh);
             // Date is fixed to yyyy-MM-dd so the printout does not follow the machine's regional
             // format.
-            oPrint.SetParameter("日期", oRec.Dtime.ToString("yyyy-MM-dd"));
-            oPrint.SetParameter("账户", oRec.Zhanghu);
-            oPrint.SetParameter("结算方式", oRec.Jsfs);
-            oPrint.SetParameter("优惠金额", oRec.Yhje.ToString("N2"));
-            oPrint.SetParameter("发票号", oRec.Fph);
-            oPrint.SetParameter("本单合计", oRec.Amount.ToString("N2"));
-            oPrint.SetParameter("客户余额", dje.ToString("N2"));
+            oPrint.SetPara("日期", oRec.Dtime.ToString("yyyy-MM-dd"));
+            oPrint.SetPara("账户", oRec.Zhanghu);
+            oPrint.SetPara("结算方式", oRec.Jsfs);
+            oPrint.SetPara("优惠金额", oRec.Yhje.ToString("N2"));
+            oPrint.SetPara("发票号", oRec.Fph);
+            oPrint.SetPara("本单合计", oRec.Amount.ToString("N2"));
+            oPrint.SetPara("客户余额", dje.ToString("N2"));
             // The amount in words is computed from the same unrounded amount as the figures, so
             // both agree.
-            oPrint.SetParameter("金额大写", GetUpperCN(oRec.Amount, false));
-            oPrint.SetParameter("备注", oRec.Note);
-            oPrint.SetParameter("操作员", oRec.Czy);
-            oPrint.SetParameter("地址", stradd);
-            oPrint.SetParameter("服务电话", strfuwu);
-            oPrint.SetParameter("联系人员", strlinkman);
+            oPrint.SetPara("金额大写", GetUpperCN(oRec.Amount, false));
+            oPrint.SetPara("备注", oRec.Note);
+            oPrint.SetPara("操作员", oRec.Czy);
+            oPrint.SetPara("地址", stradd);
+            oPrint.SetPara("服务电话", strfuwu);
+            oPrint.SetPara("联系人员", strlinkman);
 
             System.Data.DataTable dt = new System.Data.DataTable();
             dt.Columns.Add("客户", typeof(string));
@@ -123,7 +123,7 @@ namespace Common
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void print_收付款(o_Piao_Out oPiaoOut, Parameters.PubConstant.printType printtype)
+        public static void print_收付款(o_Piao_Out oPiaoOut, printType printtype)
         {
             if (oPiaoOut == null)
                 return;
@@ -141,19 +141,19 @@ namespace Common
             strkehu = ocus.Matter;
 
             Frm_PrintBase oPrint = new Frm_PrintBase("收付款", "收款单", printtype);
-            oPrint.SetParameter("客户名称", strkehu);
-            oPrint.SetParameter("单号", oPiaoOut.Lsh);
-            oPrint.SetParameter("日期", oPiaoOut.Dtime.ToString("yyyy-MM-dd"));
-            oPrint.SetParameter("账户", oyeRec.Zhanghu);
-            oPrint.SetParameter("结算方式", oyeRec.Jsfs);
-            oPrint.SetParameter("发票号", oPiaoOut.Piaohao);
-            oPrint.SetParameter("本单合计", oPiaoOut.Amount.ToString("N2"));
-            oPrint.SetParameter("客户余额", ocus.Position.ToString("N2"));
-            oPrint.SetParameter("金额大写", GetUpperCN(oPiaoOut.Amount, false));
+            oPrint.SetPara("客户名称", strkehu);
+            oPrint.SetPara("单号", oPiaoOut.Lsh);
+            oPrint.SetPara("日期", oPiaoOut.Dtime.ToString("yyyy-MM-dd"));
+            oPrint.SetPara("账户", oyeRec.Zhanghu);
+            oPrint.SetPara("结算方式", oyeRec.Jsfs);
+            oPrint.SetPara("发票号", oPiaoOut.Piaohao);
+            oPrint.SetPara("本单合计", oPiaoOut.Amount.ToString("N2"));
+            oPrint.SetPara("客户余额", ocus.Position.ToString("N2"));
+            oPrint.SetPara("金额大写", GetUpperCN(oPiaoOut.Amount, false));
             // Memo and bank are joined with no separator, e.g. "货款" and "工行" print as "货款工行".
-            oPrint.SetParameter("备注", string.Concat(oPiaoOut.Memo, oPiaoOut.Bank));
-            oPrint.SetParameter("操作员", oPiaoOut.Czy);
-            oPrint.SetParameter("收款备注", oyeRec.Note);
+            oPrint.SetPara("备注", string.Concat(oPiaoOut.Memo, oPiaoOut.Bank));
+            oPrint.SetPara("操作员", oPiaoOut.Czy);
+            oPrint.SetPara("收款备注", oyeRec.Note);
 
             // Only "类别" is bound here; every other field reaches the layout through the parameters
             // set above.

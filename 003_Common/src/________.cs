@@ -21,10 +21,10 @@ namespace Common
 
         private FrmD_浮窗显示票账信息(o_票账信息 _票账信息)
         {
-            // Designer controls are created here, so this must run before m_init receives the
+            // Designer controls are created here, so this must run before Show_票账信息 receives the
             // document data.
             InitializeComponent();
-            m_init(_票账信息);//初始化
+            Show_票账信息(_票账信息);//初始化
         }
     }
     //票账信息--业务类

@@ -188,8 +188,8 @@ namespace Common
             this.txt_备注.DecimalPlaces = 0;
             this.txt_备注.FocusHighlightEnabled = true;
             this.txt_备注.ImeMode = ImeMode.NoControl;
-            this.txt_备注.Input_字符输入控制 = TextNumBox.enum_字符输入控制.无限制;
-            this.txt_备注.InputType = TextNumBox.enumInputType.String;
+            this.txt_备注.Input_字符输入控制 = TextNumBox.enum_字符输入控制.不限制;
+            this.txt_备注.InputType = TextNumBox.enumInputType.不限制;
             this.txt_备注.Location = new Point(125, 135);
             this.txt_备注.MaxLength = 100;
             this.txt_备注.Name = "txt_备注";
@@ -208,8 +208,8 @@ namespace Common
             this.txt_调前价格.DecimalPlaces = 2;
             this.txt_调前价格.FocusHighlightEnabled = true;
             this.txt_调前价格.ImeMode = ImeMode.Off;
-            this.txt_调前价格.Input_字符输入控制 = TextNumBox.enum_字符输入控制.无限制;
-            this.txt_调前价格.InputType = TextNumBox.enumInputType.Decimal;
+            this.txt_调前价格.Input_字符输入控制 = TextNumBox.enum_字符输入控制.不限制;
+            this.txt_调前价格.InputType = TextNumBox.enumInputType.小数;
             this.txt_调前价格.Location = new Point(125, 67);
             this.txt_调前价格.Name = "txt_调前价格";
             this.txt_调前价格.ReadOnly = true;
@@ -226,8 +226,8 @@ namespace Common
             this.txt_调后价格.DecimalPlaces = 4;
             this.txt_调后价格.FocusHighlightEnabled = true;
             this.txt_调后价格.ImeMode = ImeMode.Off;
-            this.txt_调后价格.Input_字符输入控制 = TextNumBox.enum_字符输入控制.无限制;
-            this.txt_调后价格.InputType = TextNumBox.enumInputType.Decimal;
+            this.txt_调后价格.Input_字符输入控制 = TextNumBox.enum_字符输入控制.不限制;
+            this.txt_调后价格.InputType = TextNumBox.enumInputType.小数;
             this.txt_调后价格.Location = new Point(125, 101);
             this.txt_调后价格.MaxLength = 14;
             this.txt_调后价格.Name = "txt_调后价格";

@@ -6,8 +6,6 @@ using Frame;
 using Parameters;
 using Common;
 using Parameters.XiaoShou;
-using Finance.WeChat.native;
-using Finance.AliPay.native;
 
 namespace Finance
 {

@@ -7,21 +7,27 @@ using System.Windows.Forms;
 namespace Frame
 {
     /// <summary>
-    /// 本地ini配置文件的读写 ([节] 键=值)
+    /// 程序配置文件(程序目录下的 Config.ini)的写入
     /// </summary>
     public class ConfigOpration
     {
+        /// <summary>
+        /// 写入程序配置文件
+        /// </summary>
+        public static bool WriteIni(string section, string key, string value)
+        {
+            return new IniFiles(Path.Combine(Application.StartupPath, "Config.ini")).WriteString(section, key, value);
+        }
+    }
+
+    /// <summary>
+    /// ini配置文件的读写 ([节] 键=值)
+    /// </summary>
+    public class IniFiles
+    {
         private readonly string _fileName;
 
-        /// <summary>
-        /// 程序目录下的 Config.ini
-        /// </summary>
-        public ConfigOpration()
-            : this(Path.Combine(Application.StartupPath, "Config.ini"))
-        {
-        }
-
-        public ConfigOpration(string fileName)
+        public IniFiles(string fileName)
         {
             _fileName = fileName;
         }
@@ -55,6 +61,8 @@ namespace Frame
         {
             try
             {
+                string dir = Path.GetDirectoryName(_fileName);
+                if (dir != "" && !Directory.Exists(dir)) Directory.CreateDirectory(dir);
                 List<string> lines = File.Exists(_fileName) ? new List<string>(File.ReadAllLines(_fileName, Encoding.UTF8)) : new List<string>();
                 string current = null;
                 int sectionEnd = -1;
@@ -94,12 +102,9 @@ namespace Frame
             }
         }
 
-        /// <summary>
-        /// 写入程序配置文件
-        /// </summary>
-        public static bool WriteIni(string section, string key, string value)
+        public bool WriteInteger(string section, string key, int value)
         {
-            return new ConfigOpration().WriteString(section, key, value);
+            return WriteString(section, key, value.ToString());
         }
     }
 }

@@ -97,6 +97,18 @@ namespace Frame
     }
 
     /// <summary>
+    /// 枚举
+    /// </summary>
+    public class EnumX
+    {
+        /// <summary>订单状态 (文字见 CommonX.ListOrderState)</summary>
+        public enum 订单状态
+        {
+            已锁定票
+        }
+    }
+
+    /// <summary>
     /// 客显类型
     /// </summary>
     public enum PoleDisplayType

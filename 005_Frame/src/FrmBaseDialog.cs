@@ -12,6 +12,11 @@ namespace Frame
     /// </summary>
     public class FrmBaseDialog : FrmBaseFrame
     {
+        public FrmBaseDialog()
+        {
+            InitializeComponent();
+        }
+
         private IContainer components;
         /// <summary>
         /// Protected so derived dialogs can relabel, hide or handle the bottom-bar buttons.

@@ -6,7 +6,6 @@ using System.Security.Cryptography.X509Certificates;
 using Microsoft.Win32;
 using System.Management;
 using DevComponents.DotNetBar;
-using Frame.Reque;
 using System.Xml.Serialization;
 
 namespace Frame
@@ -16,6 +15,11 @@ namespace Frame
     /// </summary>
     public class FrmD_Dialog : FrmBaseDialog
     {
+        public FrmD_Dialog()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// Required designer variable.
         /// </summary>

@@ -5,6 +5,11 @@ namespace Frame
 {
     public partial class FrmD_MessageBox : Frame.FrmBaseDialog
     {
+        public FrmD_MessageBox()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// Set these three fields before showing the dialog: Load copies the button captions and
         /// Shown copies the message.

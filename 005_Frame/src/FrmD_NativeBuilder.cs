@@ -9,6 +9,13 @@ namespace Frame
 {
     public partial class FrmD_NativeBuilder : FrmBaseFrame
     {
+        public FrmD_NativeBuilder(string formTitle, string type, Control formControl)
+        {
+            InitializeComponent();
+            _moudle_formTitle = formTitle;
+            _moudle_type = type;
+            _currentFormControl = formControl;
+        }
         private string _moudle_formTitle;
 
         public string moudle_formTitle

@@ -8,6 +8,11 @@ namespace Frame {
     using Frame.Database;
     
     public class FrmD_帐套管理 : FrmBaseFrame {
+        public FrmD_帐套管理()
+        {
+            InitializeComponent();
+        }
+
         
         private System.ComponentModel.IContainer components;
         
@@ -663,7 +668,7 @@ namespace Frame {
         /// </summary>
         private void RefreshDatabase_服务端() {
             {
-                DataSet oDs = DBCommonObject.SQLDatabaseList(this._conMsg);
+                DataSet oDs = SQLDatabaseList(this._conMsg);
                 if ((oDs == null)) {
                     this.dgv_帐套_服务器.DataSource = null;
                     return;
@@ -787,7 +792,7 @@ namespace Frame {
             this.balloonTipBase.CloseBalloon();
         }
         
-        public DataSet SQLDatabaseList(Frame.Database.ConnectMsg connectMsg) {
+        public static DataSet SQLDatabaseList(Frame.Database.ConnectMsg connectMsg) {
             {
                 try {
                     // For account-based or rented-server connections the sets are read from

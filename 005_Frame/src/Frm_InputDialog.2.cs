@@ -9,6 +9,11 @@ namespace Frame
 
     public class Frm_InputDialog : FrmBaseDialog
     {
+        public Frm_InputDialog()
+        {
+            InitializeComponent();
+        }
+
         private IContainer components;
         private Label lb_Prompt;
         private TextNumBox txt_returnText;

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using Frame.Class;
 
 namespace Frame
 {
@@ -12,6 +11,11 @@ namespace Frame
     /// </summary>
     public class FrmD_菜单项Input : FrmBaseDialog
     {
+        public FrmD_菜单项Input()
+        {
+            InitializeComponent();
+        }
+
         public string CaptionText;
         public string returnText;
         public string PromptText;

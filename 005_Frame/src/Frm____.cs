@@ -9,6 +9,11 @@ namespace Frame
 {
     public class Frm_进度条 : FrmBaseFrame
     {
+        public Frm_进度条()
+        {
+            InitializeComponent();
+        }
+
         public string _str_标题;
         private void Frm_进度条_Load(object sender, EventArgs e)
         {

@@ -131,7 +131,7 @@ namespace Frame
             try
             {
                 string strSQL;
-                strSQL="select * from SetSave where Type=0 and BigID='" 
+                strSQL="select Value from SetSave where Type=0 and BigID='" 
                     + EscapeSql(sGroup) + "' and SmallID='" + EscapeSql(sName) + "'";
                 
                 // The throwing variant is used so that read failures reach the catch and the
@@ -174,7 +174,7 @@ namespace Frame
             try
             {
                 string strSQL;
-                strSQL="select * from SetSave where Type=0 and BigID='" 
+                strSQL="select Value from SetSave where Type=0 and BigID='" 
                     + EscapeSql(sGroup) + "' and SmallID='" + EscapeSql(sName) + "'";
                 
                 // Same order as the text overload: read first, then update, insert, or skip.
@@ -217,7 +217,7 @@ namespace Frame
             try
             {
                 string strSQL;
-                strSQL="select * from SetSave where Type=0 and BigID='" 
+                strSQL="select Value from SetSave where Type=0 and BigID='" 
                     + EscapeSql(sGroup) + "' and SmallID='" + EscapeSql(sName) + "'";
                 
                 // Only the first column of the first row is returned as text.
@@ -253,7 +253,7 @@ namespace Frame
             try
             {
                 string strSQL;
-                strSQL="select * from SetSave where Type=0 and BigID='" 
+                strSQL="select Value from SetSave where Type=0 and BigID='" 
                     + EscapeSql(sGroup) + "' and SmallID='" + EscapeSql(sName) + "'";
                 
                 // Counting first means a missing row returns the default instead of relying on

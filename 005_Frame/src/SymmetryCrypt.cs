@@ -115,6 +115,17 @@ namespace Frame
             return str;
         }
 
+        /// <summary>
+        /// 解密 global_Set.Add_Pass 形式的暗文: 去掉开头的"_", 把 _p、_s、_e 还原为 +、/、= 后解密
+        /// </summary>
+        public string DecryptStrByMD5_DES(string strMM)
+        {
+            if (strMM == null) return "";
+            string s = strMM.StartsWith("_") ? strMM.Substring(1) : strMM;
+            s = s.Replace("_p", "+").Replace("_s", "/").Replace("_e", "=");
+            return DecryptString(s);
+        }
+
         #region 我自己写的简单加密解密算法
 
         /// <summary>

@@ -229,7 +229,7 @@ namespace Frame
         public static string Add_Pass(object oNoMM)
         {
             string str_em = "";
-            _Classes.SymmetryCrypt SCrypt = new _Classes.SymmetryCrypt("YOUR_CRYPT_KEY");
+            SymmetryCrypt SCrypt = new SymmetryCrypt("YOUR_CRYPT_KEY");
             // oNoMM must not be null, because ToString is called on it directly.
             string s1 = oNoMM.ToString();
 

@@ -6,8 +6,6 @@ using System.Web.UI.HtmlControls;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Rendering;
-using DevComponents.DotNetBar.SuperGrid; 
-using DevComponents.AdvTree;
 
 
 namespace Frame
@@ -120,7 +118,7 @@ namespace Frame
             }
             catch ( Exception er )
             { 
-                strResult = strMsg + MyDel(er) +" 文件 acc 不存在 ! " +xmlFileName ;
+                strResult = strMsg + ExpSub(er) +" 文件 acc 不存在 ! " +xmlFileName ;
                 return strResult;
             }
 
@@ -137,7 +135,7 @@ namespace Frame
             }
             catch ( Exception er )
             {
-                strResult = strMsg + MyDel(er);
+                strResult = strMsg + ExpSub(er);
             }
 
             return strResult;

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 using Frame.Database;
 
@@ -197,6 +198,9 @@ namespace Frame
             set { isPrintMustCheck = value; }
         }
         public static bool is_启用调库打印自定义;
+        /// <summary>采购入库单的报表名称 (新商品入库时 / 其他)</summary>
+        public static string GetGoodsPiao采购印制类名称 = "采购入库单";
+        public static string GetInStockPiaoPrintClassName = "采购入库单";
         public static string sBillNoRule = "";
         public static int g_审核级别;
         public static bool g_Is启用单据审核;
@@ -788,7 +792,7 @@ namespace Frame
         public static string str_Point = ".";
         public static bool is_找零自动变成预收款;
         /// <summary>POS设置所在的本地配置文件</summary>
-        public static ConfigOpration Frame_iniFile = new ConfigOpration();
+        public static IniFiles Frame_iniFile = new IniFiles(Path.Combine(Application.StartupPath, "Config.ini"));
         #endregion
 
         #region 支付与网店
@@ -928,6 +932,12 @@ namespace Frame
 
         /// <summary>保存本地配置(当前帐套等)</summary>
         public static bool SaveIni()
+        {
+            return SaveAll_LocalSetting();
+        }
+
+        /// <summary>按当前(缺省)值新建本地配置文件</summary>
+        public static bool do_新建本地配置文件()
         {
             return SaveAll_LocalSetting();
         }

@@ -2,7 +2,6 @@ namespace Frame
 {
     using System;
     using System.Windows.Forms;
-    using Frame.Reque;
 
     /// <summary>
     /// 自定义异常类

@@ -45,6 +45,12 @@ namespace Parameters
                 sql = "select max(right(bill_num,4)) as i from db_Invoice #nolock# where bill_num like '";
             }
 
+            // 没有编号表的单据类型从 0001 开始编号
+            if (sql == "")
+            {
+                return PiaoDate.ToString("yyyyMMdd") + "0001";
+            }
+
             // The like pattern matches every bill number starting with the date, e.g. 20240305%,
             // so the counter restarts each day.
             sql = sql + PiaoDate.ToString("yyyyMMdd") + "%'";

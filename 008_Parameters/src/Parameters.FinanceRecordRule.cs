@@ -21,7 +21,7 @@ namespace Parameters
         {
             // The runtime is initialised before any GetString call below.
             InitializeRuntime();
-            InitializeBase(this);
+            cJxwT5Abi5ieaPFhYb.VGBw0HDkD6ecRxNgrT.jcdhAtwzCls5J();
             this.thisPayType = IniPayType;
             // Only these ten kinds are handled. Any other enumFinanceRec value leaves every field
             // except thisPayType at null or false.

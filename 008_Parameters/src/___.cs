@@ -178,7 +178,7 @@ namespace Parameters
             {
                 List<stru_多序列号检查> lst_多序列号信息 = new List<stru_多序列号检查>();//用于检查多序列号的信息
 
-                os_Zhang_In os = biz_Zhang_In.Query_osByCond("归属ID=" + int_入库票ID);
+                os_Zhang_In os = biz_Zhang_In.Query_osByCond("入库票ID=" + int_入库票ID);
                 
 
                 if (os != null && os.objs != null && os.objs.Length >= 1)
@@ -282,7 +282,7 @@ namespace Parameters
             public static string Check_OutLib_序列号(int int销售票ID, string str_增加或删除)
             {
 
-                os_Zhang_Out os = biz_Zhang_Out.Query_osByCond("归属ID=" + int销售票ID);
+                os_Zhang_Out os = biz_Zhang_Out.Query_osByCond("销售票ID=" + int销售票ID);
 
                 // Only a null result is rejected here. A result with null objs would throw in the
                 // loop below.
@@ -362,7 +362,7 @@ namespace Parameters
             {
                 //-----------
                 List<stru_多序列号检查> lst_多序列号信息 = new List<stru_多序列号检查>();//用于检查多序列号的信息
-                os_Zhang_To os = biz_Zhang_To.Query_osByCond("归属ID=" + int调库票ID);
+                os_Zhang_To os = biz_Zhang_To.Query_osByCond("调库票ID=" + int调库票ID);
 
                 if (os == null || os.objs == null || os.objs.Length < 1) return "没有找到商品信息.";
                 foreach (o_Zhang_To o in os.objs)

@@ -29,8 +29,8 @@ namespace Parameters
         public static bool Modify(o_Employee obj1, string fieldList)
         {
             db_Employee db = new db_Employee();
-            // 空字段列表时修改全部字段
-            if (string.IsNullOrEmpty(fieldList))
+            // 不是字段列表(空串或操作说明)时修改全部字段
+            if (!字段列表.is字段列表(typeof(o_Employee), fieldList))
             {
                 return db.Update(obj1);
             }
@@ -87,5 +87,20 @@ namespace Parameters
             return os;
         }
 
+        /// <summary>
+        /// 删除员工;成功返回空串,否则返回原因
+        /// </summary>
+        public static string 删除员工信息(int int_员工ID)
+        {
+            if (Query_oByID(int_员工ID.ToString()) == null)
+            {
+                return "员工不存在";
+            }
+            if (!Delete(int_员工ID.ToString()))
+            {
+                return "删除员工信息失败";
+            }
+            return "";
+        }
     }
 }

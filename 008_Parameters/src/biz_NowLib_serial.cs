@@ -17,7 +17,7 @@ namespace Parameters
             db_NowLib_serial 列号db = new db_NowLib_serial();
             // The transaction starts before the existence check, so any exception below, including
             // the one thrown when serial numbers remain, ends in a rollback.
-            f_Gateway.dbFunction.BeginTransaction();
+            Frame.Database.base_db.dbFunction.BeginTransaction();
 
             try
             {
@@ -47,7 +47,7 @@ namespace Parameters
                 {
                     // Commit happens only after both the serial-number delete and the product
                     // update have succeeded.
-                    f_Gateway.dbFunction.Commit();
+                    Frame.Database.base_db.dbFunction.Commit();
                     return true;     
                 }
                 else 
@@ -59,7 +59,7 @@ namespace Parameters
             {
                 // The exception is handed to RollBack and not rethrown. Callers see only false,
                 // whatever the cause was.
-                f_Gateway.dbFunction.RollBack(e);
+                Frame.Database.base_db.dbFunction.RollBack(e);
             }
             return false;
         }

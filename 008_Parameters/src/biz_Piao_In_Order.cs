@@ -29,8 +29,8 @@ namespace Parameters
         public static bool Modify(o_Piao_In_Order obj1, string fieldList)
         {
             db_Piao_In_Order db = new db_Piao_In_Order();
-            // 空字段列表时修改全部字段
-            if (string.IsNullOrEmpty(fieldList))
+            // 不是字段列表(空串或操作说明)时修改全部字段
+            if (!字段列表.is字段列表(typeof(o_Piao_In_Order), fieldList))
             {
                 return db.Update(obj1);
             }

@@ -140,7 +140,7 @@ namespace Parameters
         /// <param name="group">图片分组名</param>
         /// <param name="name">图片名</param>
         /// <returns>附件记录集合</returns>
-        static public o_Picture Query_osByGroupAndName(string group, string name)
+        static public os_Picture Query_osByGroupAndName(string group, string name)
         {
             db_Picture db = new db_Picture();
             // Group and name are both passed to the data access class. How they are matched is

@@ -11,7 +11,7 @@ namespace Parameters
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public biz_SupplierAppend()
 		{
-			Initialize(this);
+			cJxwT5Abi5ieaPFhYb.VGBw0HDkD6ecRxNgrT.jcdhAtwzCls5J();
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]

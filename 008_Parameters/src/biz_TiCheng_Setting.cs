@@ -23,8 +23,8 @@ namespace Parameters
         public static bool Modify(o_TiCheng_Setting obj1, string fieldList)
         {
             db_TiCheng_Setting db = new db_TiCheng_Setting();
-            // 空字段列表时修改全部字段
-            if (string.IsNullOrEmpty(fieldList))
+            // 不是字段列表(空串或操作说明)时修改全部字段
+            if (!字段列表.is字段列表(typeof(o_TiCheng_Setting), fieldList))
             {
                 return db.Update(obj1);
             }

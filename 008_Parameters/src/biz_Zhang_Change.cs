@@ -14,9 +14,10 @@ namespace Parameters
             return db.Insert(obj1);
         }
 
-        public static bool Add(o_Zhang_Change obj1, ref int autoID)
+        public static bool Add(o_Zhang_Change obj1, out int autoID)
         {
             db_Zhang_Change db = new db_Zhang_Change();
+            autoID = 0;
             return db.Insert(obj1, ref autoID);
         }
 
@@ -29,8 +30,8 @@ namespace Parameters
         public static bool Modify(o_Zhang_Change obj1, string fieldList)
         {
             db_Zhang_Change db = new db_Zhang_Change();
-            // 空字段列表时修改全部字段
-            if (string.IsNullOrEmpty(fieldList))
+            // 不是字段列表(空串或操作说明)时修改全部字段
+            if (!字段列表.is字段列表(typeof(o_Zhang_Change), fieldList))
             {
                 return db.Update(obj1);
             }

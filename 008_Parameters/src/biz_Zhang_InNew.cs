@@ -96,7 +96,7 @@ namespace Parameters
         }
         public biz_Zhang_InNew()
         {
-            IniPara(this);
+            cJxwT5Abi5ieaPFhYb.VGBw0HDkD6ecRxNgrT.jcdhAtwzCls5J();
         }
         public static bool Delete(string str_入库帐ID)
         {

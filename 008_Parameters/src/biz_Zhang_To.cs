@@ -29,8 +29,8 @@ namespace Parameters
         public static bool Modify(o_Zhang_To obj1, string fieldList)
         {
             db_Zhang_To db = new db_Zhang_To();
-            // 空字段列表时修改全部字段
-            if (string.IsNullOrEmpty(fieldList))
+            // 不是字段列表(空串或操作说明)时修改全部字段
+            if (!字段列表.is字段列表(typeof(o_Zhang_To), fieldList))
             {
                 return db.Update(obj1);
             }
@@ -87,5 +87,13 @@ namespace Parameters
             return os;
         }
 
+        /// <summary>
+        /// 删除一张调库票的全部帐
+        /// </summary>
+        public static bool DeleteByPiao(string str_调库票ID)
+        {
+            db_Zhang_To db = new db_Zhang_To();
+            return db.DeleteByPiao(str_调库票ID);
+        }
     }
 }

@@ -125,7 +125,7 @@ namespace Parameters
 			os1 = new os_doc_small_items();
 			if (os1.Mapping(ds) == false) return null;
 			// A mapped but empty result counts as not found, the same as a failed mapping.
-			if (os1.objs.Count == 0) return null;
+			if (os1.objs.Length == 0) return null;
 			return os1.objs[0];
 		}
 		public static o_doc_small_items Query_oByCond(string cond)
@@ -138,7 +138,7 @@ namespace Parameters
 			ds = (DataSet)db1.SelectByCond(cond);
 			os1 = new os_doc_small_items();
 			if (os1.Mapping(ds) == false) return null;
-			if (os1.objs.Count == 0) return null;
+			if (os1.objs.Length == 0) return null;
 			return os1.objs[0];
 		}
 		public static os_doc_small_items Query_osByCond(string cond)

@@ -15,6 +15,14 @@ namespace Parameters
         }
 
         /// <summary>
+        /// 正打开着票的忙状态
+        /// </summary>
+        public DataSet 忙状态票列表
+        {
+            get { return dbFunction.GetDataSet("Select * From BusyState Where 打开票ID<>0 Order By 本机号"); }
+        }
+
+        /// <summary>
         /// 增加新记录,成功返回true
         /// </summary>
         public bool Insert(o_BusyState obj1)

@@ -19,8 +19,8 @@ namespace Parameters
         /// </summary>
         public db_Employee() 
         {
-            Parameters.Public_.UpdataIni();
-            InitializeFunction();
+            cJxwT5Abi5ieaPFhYb.VGBw0HDkD6ecRxNgrT.jcdhAtwzCls5J();
+            dbFunction = Frame.global_Set.db_Connect(this);
         }
 
         /// <summary>

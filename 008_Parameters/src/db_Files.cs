@@ -434,7 +434,7 @@ namespace Parameters
 		/// </summary>
 		public db_Files()
 		{
-            SetDBFunction(Frame.global_Set.db_Connect(this));
+            dbFunction = Frame.global_Set.db_Connect(this);
 		}
 
 		/// <summary>

@@ -19,7 +19,7 @@ namespace Parameters
 
         public db_Finance_JingYing()
         {
-            SystemInitialize();
+            dbFunction = Frame.global_Set.db_Connect(this);
             
         }
         /// <summary>

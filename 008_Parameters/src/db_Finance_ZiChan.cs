@@ -125,5 +125,17 @@ namespace Parameters
             return dbFunction.GetDataSet(sql);
         }
 
+        /// <summary>
+        /// 资产金额加上 str_金额(可为负数)
+        /// </summary>
+        public bool Update_资产金额(string str_金额, string str_资产分类ID)
+        {
+            decimal deci_金额 = decimal.Parse(str_金额);
+            int int_资产分类ID;
+            int.TryParse(str_资产分类ID, out int_资产分类ID);
+            string sql = "Update Finance_ZiChan Set 金额 = 金额 + " + deci_金额.ToString(System.Globalization.CultureInfo.InvariantCulture)
+                + " Where 资产分类ID=" + int_资产分类ID;
+            return dbFunction.ExecuteSQL(sql);
+        }
     }
 }

@@ -11,6 +11,9 @@ namespace Parameters
     */
     public class db_Goods : base_db
     {
+        private string 主键;
+        private string 表名;
+
         /// <summary>
         /// 构造函数
         /// </summary>

@@ -27,7 +27,7 @@ namespace Parameters
 		/// </summary>
 		public db_JiFen_DuiXian()
 		{
-			this.SetDatabase(this);
+			dbFunction = Frame.global_Set.db_Connect(this);
 		}
 		#endregion
 		/// <summary>

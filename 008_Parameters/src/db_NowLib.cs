@@ -1094,7 +1094,7 @@ Left Join 商品属性表 As D On 商品表.供应商ID=D.属性ID
         {
             string sqlStr;
 
-            sqlStr = "select * from 商品库存表 " + cond;
+            sqlStr = "select * from 商品库存表 where " + cond;
 
             return (DataSet)((DBConnect)dbFunction).GetDataSet(sqlStr);
         }

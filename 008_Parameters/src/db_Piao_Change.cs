@@ -9,7 +9,7 @@ namespace Parameters
         /// </summary>
         public db_Piao_Change()
         {
-            Initial(this);
+            dbFunction = Frame.global_Set.db_Connect(this);
         }
 
         #region SelectPiao_ChaiFenByCond	自定义  	

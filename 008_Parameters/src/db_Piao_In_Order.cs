@@ -98,7 +98,7 @@ namespace Parameters
         /// </summary>
         public db_Piao_In_Order()
         {
-            Init(this);
+            dbFunction = Frame.global_Set.db_Connect(this);
         }
 
         #endregion constructor

@@ -736,7 +736,7 @@ namespace Parameters
         public System.Data.DataSet SelectByID(string str_付款记录ID)
         {
             string strSQL = "";
-            strSQL = strSQL + "SELECT * FROM YingSFView " ;
+            strSQL = strSQL + "SELECT * FROM ysView " ;
             strSQL = strSQL + "where 付款记录ID = " + str_付款记录ID;
 
             return dbFunction.GetDataSet(strSQL);

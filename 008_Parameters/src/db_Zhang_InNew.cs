@@ -90,7 +90,7 @@ namespace Parameters
         /// </summary>
         public db_Zhang_InNew()
         {
-            init(this);
+            dbFunction = Frame.global_Set.db_Connect(this);
         }
 
         /// <summary>

@@ -135,7 +135,7 @@ namespace Parameters
 		#region  根据ID得到数据
 		public DataSet SelectByID(string str_入库帐ID)
 		{
-			string strSql="SELECT  入库帐ID, 入库票ID, 序号, 商品ID, 时间, 数量, 进价, 金额, 批号, 副数量, 序列号, 有效期,帐供应商ID "+
+			string strSql="SELECT  入库帐ID, 入库票ID, 序号, 商品ID, 时间, 数量, 进价, 金额, 批号, 副数量, 序列号, 有效期,帐备注,帐供应商ID "+
 				" FROM dbo.device_Zhang_In";
 			strSql += " WHERE 入库帐ID =" + str_入库帐ID;
 			return dbFunction.GetDataSet(strSql);
@@ -146,7 +146,7 @@ namespace Parameters
 		#region  根据特定条件获取数据
 		public DataSet SelectByCond(string cond)
 		{
-			string strSql="SELECT  入库帐ID, 入库票ID, 序号, 商品ID, 时间, 数量, 进价, 金额, 批号, 副数量, 序列号, 有效期,帐供应商ID "+
+			string strSql="SELECT  入库帐ID, 入库票ID, 序号, 商品ID, 时间, 数量, 进价, 金额, 批号, 副数量, 序列号, 有效期,帐备注,帐供应商ID "+
 				" FROM dbo.device_Zhang_In where "+cond;
 			return dbFunction.GetDataSet(strSql);
 		}

@@ -322,7 +322,7 @@ SELECT Zhang.订单票ID As In_订单票ID,商品.名称,'' As 类型,商品.进
 
             string[] arr = fieldList.Split(',');
             for (int i = 0; i < arr.Length; i++) {
-                if (false == sb.AddField(arr[i].Trim(), obj1.ReturnPropertyResult(arr[i].Trim()))) {
+                if (false == sb.AddField(arr[i].Trim(), CommonX.ReturnPropertyResult(obj1, arr[i].Trim()))) {
                     return false;
                 }
             }

@@ -140,5 +140,15 @@ namespace Parameters
             return dbFunction.GetDataSet(sql);
         }
 
+        /// <summary>
+        /// 删除一张调库票的全部帐
+        /// </summary>
+        public bool DeleteByPiao(string str_调库票ID)
+        {
+            int int_调库票ID;
+            int.TryParse(str_调库票ID, out int_调库票ID);
+            string sql = "Delete From T_Inventory_To Where 调库票ID=" + int_调库票ID;
+            return dbFunction.ExecuteSQL(sql);
+        }
     }
 }

@@ -14,6 +14,8 @@ namespace Parameters
 	
 	public class o_GongYi_Detail
 	{
+		/// <summary>工艺明细表名</summary>
+		public const string TableName = "db_GongYi_Detail";
 		private int _工艺明细ID;
 		private int _工艺ID;
 		private int _商品ID;

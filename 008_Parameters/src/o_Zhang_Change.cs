@@ -177,9 +177,7 @@ namespace Parameters
         {
             if (true)
             {
-                // IniPara runs first, so the zero and empty defaults set after it always win over
-                // anything it assigns to these fields.
-                IniPara(this);
+                cJxwT5Abi5ieaPFhYb.VGBw0HDkD6ecRxNgrT.jcdhAtwzCls5J();
 
                 _转换帐ID = 0;
                 _转换票ID = 0;

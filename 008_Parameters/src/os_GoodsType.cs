@@ -32,5 +32,24 @@ namespace Parameters
             }
             return true;
         }
+
+        /// <summary>
+        /// 映射视图中的行;空视图返回false
+        /// </summary>
+        public bool Mapping(DataView dv)
+        {
+            if (dv == null || dv.Count < 1)
+            {
+                return false;
+            }
+            isValid = true;
+            objs = new o_GoodsType[dv.Count];
+            for (int i = 0; i < dv.Count; i++)
+            {
+                objs[i] = new o_GoodsType();
+                objs[i].Mapping(dv[i].Row);
+            }
+            return true;
+        }
     }
 }

@@ -18,9 +18,9 @@ namespace Stock
         private void FrmD_SetPos_Load(object sender, EventArgs e)
         {
             // Ports are read twice; the first call only guards against a null list.
-            if (MyBasic.GetSerialPortNames() != null)
+            if (System.IO.Ports.SerialPort.GetPortNames() != null)
             {
-                foreach (string o in MyBasic.GetSerialPortNames())
+                foreach (string o in System.IO.Ports.SerialPort.GetPortNames())
                     cb_钱箱端口.Items.Add(o);
             }
             cb_钱箱端口.Text = Frame.global_Set.sMoneyBoxPort;
@@ -69,21 +69,21 @@ namespace Stock
             txt_单价_小数位.Text = Frame.global_Set.str_电子秤_单价_小数位;
 
             var k = new POSGlobalKey();
-            k.LoadKeys(Frame.global_Set.PosKey);
-            txt_收款.Text = k.GetKeyAsString(Keys.F6);
-            txt_顾客.Text = k.GetKeyAsString(Keys.F9);
-            txt_挂单.Text = k.GetKeyAsString(Keys.F8);
-            txt_钱箱.Text = k.GetKeyAsString(Keys.F7);
-            txt_全清.Text = k.GetKeyAsString(Keys.F9);
-            txt_改数量.Text = k.GetKeyAsString(Keys.F11);
-            txt_改单价.Text = k.GetKeyAsString(Keys.F10);
-            txt_删除.Text = k.GetKeyAsString(Keys.F1);
-            txt_重打.Text = k.GetKeyAsString(Keys.F2);
-            txt_调单.Text = k.GetKeyAsString(Keys.F4);
-            txt_赠品.Text = k.GetKeyAsString(Keys.F10);
-            txt_反审核.Text = k.GetKeyAsString(Keys.F3);
-            txt_POS设置.Text = k.GetKeyAsString(Keys.F5);
-            txt_切换退货状态.Text = k.GetKeyAsString(Keys.F12);
+            k.initDic(Frame.global_Set.PosKey);
+            txt_收款.Text = k.getKey("收款");
+            txt_顾客.Text = k.getKey("顾客");
+            txt_挂单.Text = k.getKey("挂单");
+            txt_钱箱.Text = k.getKey("钱箱");
+            txt_全清.Text = k.getKey("全清");
+            txt_改数量.Text = k.getKey("改数量");
+            txt_改单价.Text = k.getKey("改单价");
+            txt_删除.Text = k.getKey("删除");
+            txt_重打.Text = k.getKey("重打");
+            txt_调单.Text = k.getKey("调单");
+            txt_赠品.Text = k.getKey("赠品");
+            txt_反审核.Text = k.getKey("反审核");
+            txt_POS设置.Text = k.getKey("POS设置");
+            txt_切换退货状态.Text = k.getKey("切换退货状态");
 
             // Cleared first so that an empty saved colour shows as no colour rather than the
             // picker's default.

@@ -23,7 +23,7 @@ namespace Stock
 
         private void FrmD_选择商品匹配方式_Load(object sender, EventArgs e)
         {
-            string 匹配方式 = (string)CommonX.LoadReg(FormName, FormProperties.ParameterSet_Node, FormProperties.ParameterSet_Key, "");
+            string 匹配方式 = (string)CommonX.LoadReg("商品匹配", "匹配方式", "匹配方式", "");
 
             System.Collections.Generic.List<string> l匹配字段 = new System.Collections.Generic.List<string>(); 
             l匹配字段.Add("商品编码");
@@ -85,7 +85,7 @@ namespace Stock
                 return;
             }
 
-            if (CommonX.SaveReg(FormName, FormProperties.ParameterSet_Node, FormProperties.ParameterSet_Key, 匹配方式) == false)
+            if (CommonX.SaveReg("商品匹配", "匹配方式", "匹配方式", 匹配方式) == false)
             {
                 MessageBox.Show("保存参数设置失败～！");
                 this.DialogResult = DialogResult.None;

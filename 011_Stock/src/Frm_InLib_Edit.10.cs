@@ -3,6 +3,7 @@ using System.Windows.Forms;
 
 using Common;
 using Parameters;
+using My_System = Parameters.My_System;
 using Frame;
 using System.Linq;
 using DevComponents.DotNetBar;

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Common;
 using Parameters;
+using My_System = Parameters.My_System;
 using RightManage;
 using Finance;
 using Frame;

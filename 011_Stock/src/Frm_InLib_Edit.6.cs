@@ -7,7 +7,6 @@ using Parameters;
 using DataQuery;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using DevComponents.Editors.Primitives;
 using Common;
 using DevComponents.Editors.DateTimeAdv;
 using RightManage;

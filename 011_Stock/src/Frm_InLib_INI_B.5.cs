@@ -1,6 +1,5 @@
 using Common;
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Metro;
 using DevComponents.Editors;
 using DevComponents.Editors.DateTimeAdv;
 using Frame;

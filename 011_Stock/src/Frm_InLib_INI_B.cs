@@ -3,7 +3,6 @@ using System.Data;
 using System.ComponentModel;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using DevComponents.AdvTree;
 using Parameters;
 
 namespace Stock

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 
 
 using Parameters;
+using My_System = Parameters.My_System;
 using Frame;
 using Common;
 using DataQuery;

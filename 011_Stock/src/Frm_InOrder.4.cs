@@ -2,11 +2,8 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using RightManage;
-using DevComponents.AdvTree;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using DevComponents.DotNetBar.SuperGrid;
-using DevComponents.Schedule.Model;
 using DevComponents.Editors.DateTimeAdv;
 namespace Stock
 {

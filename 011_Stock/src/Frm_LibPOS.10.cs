@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Common;
 using Frame;
 using Parameters;
+using My_System = Parameters.My_System;
 using DataQuery;
 using RightManage;
 using Frame.MyControls;

@@ -5,7 +5,6 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors;
 
-using MyTable = Parameters.MyDataTable;
 using Common;
 
 namespace Stock

@@ -7,7 +7,6 @@ using System.IO.Ports;
 using System.Text.RegularExpressions;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors;
-using DevComponents.AdvTree;
 using RightManage;
 using DevComponents.DotNetBar;
 using Frame;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using DevComponents.Editors;
 using Parameters;
 
-using Lib;
 using DataQuery;
 
 

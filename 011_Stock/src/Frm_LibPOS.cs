@@ -6,6 +6,7 @@ using DevComponents.DotNetBar.Controls;
 using System.Windows.Forms;
 using Common;
 using Parameters;
+using My_System = Parameters.My_System;
 using DataQuery;
 using RightManage;
 

@@ -143,7 +143,7 @@ namespace Stock
             }
             if (DialogResult.OK == frmD_选择商品匹配方式.ShowDialog())
             {
-                txt_匹配方式.Text = Common.IniHelper.ReadValue("商品匹配", "匹配方式", "匹配方式", "");
+                txt_匹配方式.Text = Frame.CommonX.LoadReg("商品匹配", "匹配方式", "匹配方式", "");
             }
         }
         private void btn_开始匹配_Click(object sender, System.EventArgs e)

@@ -38,7 +38,7 @@ namespace Stock
         private void  btn_新入库票_Click(object sender, EventArgs e)
         {
             int i = -1;
-            if (this._Global_窗体样式 == enum_窗体样式_大图标或列表.图标)
+            if (this._Global_窗体样式 == enum_窗体样式_大图标或列表.大图标)
             {
                 if (this.lstv_已审核.Items.Count < 1 || this.lstv_已审核.SelectedItems.Count < 1)
                 {
@@ -78,7 +78,7 @@ namespace Stock
                 CommonClass.frmMessageBox.ShowMessageBox("生成销售单失败！", "警告", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            if (this._Global_窗体样式 != enum_窗体样式_大图标或列表.图标)
+            if (this._Global_窗体样式 != enum_窗体样式_大图标或列表.大图标)
             {
                  // The close point is the centre of the slip grid, shifted by 14,34, then turned
                  // into screen coordinates. For example, a 400×200 grid gives client point
@@ -97,7 +97,7 @@ namespace Stock
         private void  btn_打开入库单_Click(object sender, EventArgs e)
         {
             int i = -1;
-            if (this._Global_窗体样式 == enum_窗体样式_大图标或列表.图标)
+            if (this._Global_窗体样式 == enum_窗体样式_大图标或列表.大图标)
             {
                 if (this.lstv_出库单_审核订单.Items.Count < 1 || this.lstv_出库单_审核订单.SelectedItems.Count < 1)
                 {

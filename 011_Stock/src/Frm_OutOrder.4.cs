@@ -70,7 +70,7 @@ namespace Stock
 
             // The id comes from the first column's text in the icon view, or from cell 1 of the
             // selected row in the grid view. Both are expected to hold the numeric order id.
-            if (_Global_窗体样式 == enum_窗体样式_大图标或列表.大类表)
+            if (_Global_窗体样式 == enum_窗体样式_大图标或列表.大图标)
             {
                 if (lstv_已完成.Items.Count < 1 || lstv_已完成.SelectedItems.Count < 1)
                 {
@@ -185,7 +185,7 @@ namespace Stock
             }
 
             #region 提取编号.
-            if (_Global_窗体样式 == enum_窗体样式_大图标或列表.大类表)
+            if (_Global_窗体样式 == enum_窗体样式_大图标或列表.大图标)
             {
                 // Without a selection the method returns without any message.
                 if (lstv_已审核.Items.Count < 1) return;
@@ -289,7 +289,7 @@ namespace Stock
         private void Open_订单票(State_窗口票状态 state_窗口票状态, Parameters.o_Piao_Out_Order oPiaoOutOrder)
         {
             // "无" is not an editing mode, so the editor is not opened.
-            if (state_窗口票状态 == State_窗口票状态.无)
+            if (state_窗口票状态 == State_窗口票状态.未设置)
             {
                 MessageBox.Show(String_Enum.get_string(List_string.不存在该票状态, List_string._错误标识));
                 return;

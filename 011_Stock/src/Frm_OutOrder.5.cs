@@ -10,7 +10,11 @@ namespace Stock
     {
         #region Var
 
-        enum enum_窗体样式_大图标或列表 { 大图标, 列表 }
+        /// <summary>
+        /// 打开的票处于什么状态
+        /// </summary>
+        enum State_窗口票状态 { 未设置, 新增, 修改, 只读 }
+        private State_窗口票状态 _state_窗口票状态;
 
         #endregion
 

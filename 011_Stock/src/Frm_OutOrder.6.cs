@@ -114,7 +114,7 @@ namespace Stock
 
                 // In large-icon mode the decision comes from the list view. Any other mode falls
                 // through to the grid check below.
-                if (_Global_窗体样式 == enum_窗体样式_大图标或列表.LargIcons)
+                if (_Global_窗体样式 == enum_窗体样式_大图标或列表.大图标)
                 {
                     #region 列表
                     if (this.lstv_出库单_审核订单.SelectedIndices.Count <= 0) return;

@@ -163,7 +163,7 @@ namespace Stock
                     // string or Convert.ToInt32 throws.
                     票账ID = Convert.ToInt32(this.lstv_已审核.SelectedItems[0].Name);
                     break;
-                case enum_窗体样式_大图标或列表.列表:
+                case enum_窗体样式_大图标或列表.分栏:
                 default:
                     if (this.dgv_订单审核.RowCount < 1)
                         return;

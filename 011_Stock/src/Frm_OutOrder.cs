@@ -3,13 +3,12 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Parameters;
+using My_System = Parameters.My_System;
 using Frame;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using DevComponents.DotNetBar.Layout;
 using DevComponents.DotNetBar.Rendering;
 using DevComponents.Editors;
-using DevComponents.AdvTree;
 
 
 namespace Stock

@@ -279,10 +279,9 @@ namespace Stock
                 DialogResult lDia = Frame.FrmMsgBox.ShowAskWhether("确定删除该调出单吗？");
                 if (lDia == DialogResult.Yes)
                 {
-                    DataAccess.InventoryTran clsInven = new DataAccess.InventoryTran();
                     foreach (ListViewItem lLItem in lstv_草稿.SelectedItems)
                     {
-                        clsInven.delToLibBill(lLItem.Tag.ToString(), Frame.Global.loginUser.user_id);
+                        Parameters.KuCun.调库管理.DelToLib_PiaoZhang(lLItem.Tag.ToString());
                     }
                     parameterFormData();
                 }

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Collections;
 using System.Drawing;
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Metro;
 
 
 namespace Stock

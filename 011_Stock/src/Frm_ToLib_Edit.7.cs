@@ -7,6 +7,7 @@ using Frame;
 using Frame.Database;
 
 using Parameters;
+using My_System = Parameters.My_System;
 namespace Stock
 {
     public partial class Frm_ToLib_Edit : FrmBaseSizeFrame

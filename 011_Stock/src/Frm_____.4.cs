@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Data.SqlTypes;
 using System.Runtime.CompilerServices;
 using DevComponents.DotNetBar;
-using DevComponents.AdvTree;
 using Parameters;
 using Frame;
 using Common;

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using Common;
 using DevComponents.DotNetBar;
-using DevComponents.AdvTree;
 using Parameters;
 using DataQuery;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using DevComponents.DotNetBar.Metro;
 using DevComponents.DotNetBar;
 using Frame;
 using DataQuery;

@@ -7,13 +7,11 @@ using System.Windows.Forms;
 using Common;
 using DataQuery;
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.SuperGrid;
 using Finance;
 using Frame;
 using Parameters;
 using RightManage;
 using Stock.OutLib;
-using StockLib;
 
 namespace Stock
 {

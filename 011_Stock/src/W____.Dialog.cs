@@ -2,9 +2,7 @@ using System.Windows.Forms;
 
 using Frame;
 using Common;
-using DevComponents.DotNetBar.SuperGrid;
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.SuperGrid.Style;
 using DataQuery;
 namespace Stock {
     public partial class FrmD_工艺模板编辑 : Frame.FrmBaseDialog {

@@ -86,29 +86,18 @@ namespace DevComponents.DotNetBar
             set { _tooltip = value ?? ""; Tips.Set(this, _tooltip); }
         }
 
-        /// <summary>Items shown in a drop-down menu under the button when it is clicked.</summary>
+        /// <summary>The button's drop-down items (the code only clears them).</summary>
         public SubItemsCollection SubItems { get { return _subItems ?? (_subItems = new SubItemsCollection()); } }
 
         /// <summary>Raises Click as a mouse click would.</summary>
         public void RaiseClick() { OnClick(EventArgs.Empty); }
 
+        /// <summary>Clicks the button from code, also while it (or its panel) is hidden, as DotNetBar's does;
+        /// a disabled button does nothing. (The form's Accept/Cancel keys use the WinForms click.)</summary>
+        public new void PerformClick() { if (Enabled) OnClick(EventArgs.Empty); }
+
         /// <summary>The pulse is an animation only: nothing to draw here.</summary>
         public void Pulse() { }
-
-        protected override void OnClick(EventArgs e)
-        {
-            base.OnClick(e);
-            if (_subItems != null && _subItems.Count > 0)
-            {
-                ContextMenuStrip menu = new ContextMenuStrip();
-                foreach (BaseItem item in _subItems)
-                {
-                    if (item.BeginGroup && menu.Items.Count > 0) menu.Items.Add(new ToolStripSeparator());
-                    menu.Items.Add(item.View);
-                }
-                menu.Show(this, new Point(0, Height));
-            }
-        }
     }
 
     /// <summary>A colour-picking button: a click opens the colour dialog.</summary>
@@ -174,7 +163,7 @@ namespace DevComponents.DotNetBar
         {
             base.OnPaint(e);
             if (string.IsNullOrEmpty(Text)) return;
-            using (StringFormat f = new StringFormat { Alignment = Style.Alignment, LineAlignment = Style.LineAlignment })
+            using (StringFormat f = new StringFormat { Alignment = Style.Alignment, LineAlignment = StringAlignment.Center })
             using (Brush b = new SolidBrush(Style.ForeColor.Color.IsEmpty ? ForeColor : Style.ForeColor.Color))
                 e.Graphics.DrawString(Text, Font, b, ClientRectangle, f);
         }
@@ -186,9 +175,9 @@ namespace DevComponents.DotNetBar
     public class PanelControl : ContainerControl
     {
         public PanelControl() { SetStyle(ControlStyles.ResizeRedraw | ControlStyles.SupportsTransparentBackColor, true); }
-        public ElementStyle Style { get; } = new ElementStyle();
-        public ElementStyle StyleMouseDown { get; } = new ElementStyle();
-        public ElementStyle StyleMouseOver { get; } = new ElementStyle();
+        public ItemStyle Style { get; } = new ItemStyle();
+        public ItemStyle StyleMouseDown { get; } = new ItemStyle();
+        public ItemStyle StyleMouseOver { get; } = new ItemStyle();
         public Color CanvasColor { get; set; } = SystemColors.Control;
         public eDotNetBarStyle ColorSchemeStyle { get; set; }
     }
@@ -204,11 +193,6 @@ namespace DevComponents.DotNetBar
         public static DialogResult Show(string text, string caption) { return MessageBox.Show(text, caption); }
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) { return MessageBox.Show(text, caption, buttons); }
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(text, caption, buttons, icon); }
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) { return MessageBox.Show(text, caption, buttons, icon, defaultButton); }
-        public static DialogResult Show(IWin32Window owner, string text) { return MessageBox.Show(owner, text); }
-        public static DialogResult Show(IWin32Window owner, string text, string caption) { return MessageBox.Show(owner, text, caption); }
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons) { return MessageBox.Show(owner, text, caption, buttons); }
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(owner, text, caption, buttons, icon); }
     }
 
     /// <summary>Small window showing a caption and text near a control (DotNetBar's balloon), closing on a click
@@ -220,9 +204,6 @@ namespace DevComponents.DotNetBar
         readonly System.Collections.Generic.Dictionary<Control, Image> _images = new System.Collections.Generic.Dictionary<Control, Image>();
         Form _balloon;
         Timer _timer;
-
-        public BalloonTip() { }
-        public BalloonTip(IContainer container) { container?.Add(this); }
 
         public bool ShowCloseButton { get; set; } = true;
         public int InitialDelay { get; set; } = 500;
@@ -269,6 +250,9 @@ namespace DevComponents.DotNetBar
             };
             Label body = new Label { Text = text ?? "", Dock = DockStyle.Fill, ForeColor = SystemColors.InfoText };
             f.Controls.Add(body);
+            Image image;
+            if (_images.TryGetValue(control, out image) && image != null)
+                f.Controls.Add(new PictureBox { Image = image, Dock = DockStyle.Left, Width = image.Width + 6, SizeMode = PictureBoxSizeMode.CenterImage });
             if (!string.IsNullOrEmpty(caption))
                 f.Controls.Add(new Label { Text = caption, Dock = DockStyle.Top, Height = 20, Font = new Font(f.Font, FontStyle.Bold), ForeColor = SystemColors.InfoText });
             using (Graphics g = f.CreateGraphics())
@@ -299,13 +283,9 @@ namespace DevComponents.DotNetBar
     }
 
     /// <summary>DotNetBar's rich tooltip provider; the project only creates it.</summary>
-    public class SuperTooltip : Component
-    {
-        public SuperTooltip() { }
-        public SuperTooltip(IContainer container) { container?.Add(this); }
-    }
+    public class SuperTooltip : Component { }
 
-    /// <summary>Base of the items of a Bar or of a ButtonX drop-down; each is shown by a ToolStripItem.</summary>
+    /// <summary>Base of the items of a Bar; each is shown by a ToolStripItem.</summary>
     public abstract class BaseItem : Component
     {
         ToolStripItem _view;
@@ -342,15 +322,11 @@ namespace DevComponents.DotNetBar
 
     public class ButtonItem : BaseItem
     {
-        public ButtonItem() { }
-        public ButtonItem(string name, string text) { Name = name; Text = text; }
         protected override ToolStripItem CreateView() { return new ToolStripMenuItem(); }
     }
 
     public class LabelItem : BaseItem
     {
-        public LabelItem() { }
-        public LabelItem(string name, string text) { Name = name; Text = text; }
         public Color ForeColor { get { return View.ForeColor; } set { View.ForeColor = value; } }
         public int PaddingTop { get { return View.Padding.Top; } set { View.Padding = new Padding(View.Padding.Left, value, View.Padding.Right, View.Padding.Bottom); } }
         public int Width { get { return View.Width; } set { View.AutoSize = false; View.Width = value; } }
@@ -494,15 +470,12 @@ namespace DevComponents.DotNetBar.Controls
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         public eDotNetBarStyle Style { get; set; }
         public bool FocusHighlightEnabled { get; set; }
-        /// <summary>The value the box stands for when checked ("Y" in the designer code): setting it checks the box
-        /// when it equals CheckValueChecked; reading it gives CheckValueChecked or CheckValueUnchecked.</summary>
+        /// <summary>The box's state as a value, DotNetBar's defaults: "Y" checked, "N" unchecked.</summary>
         public object CheckValue
         {
-            get { return Checked ? CheckValueChecked : CheckValueUnchecked; }
-            set { Checked = value != null && value.Equals(CheckValueChecked); }
+            get { return Checked ? "Y" : "N"; }
+            set { Checked = "Y".Equals(value); }
         }
-        public object CheckValueChecked { get; set; } = "Y";
-        public object CheckValueUnchecked { get; set; } = "N";
     }
 
     public class ProgressBarX : ProgressBar, BaseItemControl
@@ -532,6 +505,7 @@ namespace DevComponents.DotNetBar.Controls
     /// <summary>A panel with a caption drawn at its top.</summary>
     public class GroupPanel : PanelControl
     {
+        public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);

@@ -11,33 +11,17 @@ namespace DevComponents.DotNetBar
     /// <summary>A colour with an optional colour-scheme part (the scheme colour is not resolved here).</summary>
     public class ColorEx
     {
-        public ColorEx() { }
-        public ColorEx(Color color) { Color = color; }
         public Color Color { get; set; } = Color.Empty;
         public eColorSchemePart ColorSchemePart { get; set; }
         public byte Alpha { get; set; } = 255;
     }
 
-    /// <summary>Style of a PanelEx / TabControlPanel.</summary>
-    public class ItemStyle
-    {
-        public ColorEx BackColor1 { get; set; } = new ColorEx();
-        public ColorEx BackColor2 { get; set; } = new ColorEx();
-        public ColorEx ForeColor { get; set; } = new ColorEx();
-        public ColorEx BorderColor { get; set; } = new ColorEx();
-        public eBorderType Border { get; set; }
-        public eBorderSide BorderSide { get; set; } = eBorderSide.All;
-        public int BorderWidth { get; set; } = 1;
-        public int GradientAngle { get; set; }
-        public StringAlignment Alignment { get; set; } = StringAlignment.Near;
-        public StringAlignment LineAlignment { get; set; } = StringAlignment.Center;
-        public Image BackgroundImage { get; set; }
-        public eBackgroundImagePosition BackgroundImagePosition { get; set; }
-    }
-
-    /// <summary>Style of the newer controls (BackgroundStyle, Border, GroupPanel.Style ...).</summary>
+    /// <summary>Style of the newer controls (BackgroundStyle, Border ...).</summary>
     public class ElementStyle : Component
     {
+        public StringAlignment Alignment { get; set; } = StringAlignment.Near;
+        public int GradientAngle { get; set; }
+        public eCornerType Corner { get { return CornerType; } set { CornerType = value; } }
         public string Class { get; set; } = "";
         public Color BackColor { get; set; } = Color.Empty;
         public Color BackColor2 { get; set; } = Color.Empty;
@@ -74,9 +58,22 @@ namespace DevComponents.DotNetBar
         public int PaddingRight { get; set; }
     }
 
+    /// <summary>Style of the panels (PanelEx, TabControlPanel, GroupPanel): the element style with the older
+    /// ColorEx colours and the eBorderType border that the panels' designer code sets.</summary>
+    public class ItemStyle : ElementStyle
+    {
+        public ColorEx BackColor1 { get; set; } = new ColorEx();
+        public new ColorEx BackColor2 { get; set; } = new ColorEx();
+        public ColorEx ForeColor { get; set; } = new ColorEx();
+        public new ColorEx BorderColor { get; set; } = new ColorEx();
+        public new eBorderType Border { get; set; }
+        public eBorderSide BorderSide { get; set; } = eBorderSide.All;
+        public Image BackgroundImage { get; set; }
+        public eBackgroundImagePosition BackgroundImagePosition { get; set; }
+    }
+
     public class BackgroundColorBlend
     {
-        public BackgroundColorBlend() { }
         public BackgroundColorBlend(Color color, float position) { Color = color; Position = position; }
         public Color Color { get; set; }
         public float Position { get; set; }
@@ -97,22 +94,12 @@ namespace DevComponents.DotNetBar
         public BackgroundColorBlendCollection TabItemSelectedBackgroundColorBlend { get; } = new BackgroundColorBlendCollection();
     }
 
-    /// <summary>Rounded-corner shape of a ButtonX.</summary>
-    public class RoundRectangleShapeDescriptor
-    {
-        public RoundRectangleShapeDescriptor() { }
-        public RoundRectangleShapeDescriptor(int cornerSize) { TopLeft = TopRight = BottomLeft = BottomRight = cornerSize; }
-        public int TopLeft { get; set; }
-        public int TopRight { get; set; }
-        public int BottomLeft { get; set; }
-        public int BottomRight { get; set; }
-    }
+    /// <summary>Rounded-corner shape of a ButtonX (a value only).</summary>
+    public class RoundRectangleShapeDescriptor { }
 
     /// <summary>Application-wide style of the DotNetBar controls (a value only here).</summary>
     public class StyleManager : Component
     {
-        public StyleManager() { }
-        public StyleManager(IContainer container) { container?.Add(this); }
         public eStyle ManagerStyle { get; set; }
     }
 }

@@ -9,12 +9,7 @@ using System.Windows.Forms;
 
 namespace DevComponents.DotNetBar
 {
-    public class TabStripTabChangedEventArgs : EventArgs
-    {
-        public TabStripTabChangedEventArgs(TabItem oldTab, TabItem newTab) { OldTab = oldTab; NewTab = newTab; }
-        public TabItem OldTab { get; }
-        public TabItem NewTab { get; }
-    }
+    public class TabStripTabChangedEventArgs : EventArgs { }
 
     /// <summary>One tab header; AttachedControl is the page shown while it is selected.</summary>
     public class TabItem : Component
@@ -49,7 +44,6 @@ namespace DevComponents.DotNetBar
         internal Rectangle Bounds;
         internal void RaiseMouseDown(MouseEventArgs e) { MouseDown?.Invoke(this, e); }
         internal void RaiseClick() { Click?.Invoke(this, EventArgs.Empty); }
-        public override string ToString() { return Text; }
     }
 
     public class TabsCollection : Collection<TabItem>
@@ -102,12 +96,11 @@ namespace DevComponents.DotNetBar
             set
             {
                 if (value == _selected) return;
-                TabItem old = _selected;
                 _selected = value;
                 _pendingIndex = -1;
                 ShowAttached();
-                Invalidate();
-                SelectedTabChanged?.Invoke(this, new TabStripTabChangedEventArgs(old, value));
+                Relayout();
+                SelectedTabChanged?.Invoke(this, new TabStripTabChangedEventArgs());
             }
         }
 
@@ -152,28 +145,27 @@ namespace DevComponents.DotNetBar
 
         internal void Relayout()
         {
-            int row = RowHeight, x = 0, y = 0, limit = Vertical ? Height : Width;
+            int row = RowHeight, x = 0, y = 0;
+            foreach (TabItem t in Tabs) if (t.Image != null) row = Math.Max(row, t.Image.Height + 4);
+            foreach (TabItem t in Tabs)
             {
-                foreach (TabItem t in Tabs)
+                if (!t.Visible) { t.Bounds = Rectangle.Empty; t.CloseButtonBounds = Rectangle.Empty; continue; }
+                Font f = t == _selected && SelectedTabFont != null ? SelectedTabFont : (TabFont ?? Font);
+                int w = TextRenderer.MeasureText(t.Text, f).Width + 12 + (t.Image != null ? t.Image.Width + 2 : 0) + (CloseButtonOnTabsVisible ? 16 : 0);
+                if (FixedTabSize.Width > 1) w = Math.Max(w, FixedTabSize.Width);
+                if (Vertical)
                 {
-                    if (!t.Visible) { t.Bounds = Rectangle.Empty; t.CloseButtonBounds = Rectangle.Empty; continue; }
-                    Font f = t == _selected && SelectedTabFont != null ? SelectedTabFont : (TabFont ?? Font);
-                    int w = TextRenderer.MeasureText(t.Text, f).Width + 12 + (t.Image != null ? 18 : 0) + (CloseButtonOnTabsVisible ? 16 : 0);
-                    if (FixedTabSize.Width > 1) w = Math.Max(w, FixedTabSize.Width);
-                    if (Vertical)
-                    {
-                        t.Bounds = new Rectangle(0, y, Width, row);
-                        y += row;
-                    }
-                    else
-                    {
-                        if (x > 0 && x + w > limit) { x = 0; y += row; }
-                        t.Bounds = new Rectangle(x, y, w, row);
-                        x += w;
-                    }
-                    t.CloseButtonBounds = CloseButtonOnTabsVisible
-                        ? new Rectangle(t.Bounds.Right - 16, t.Bounds.Y + (row - 12) / 2, 12, 12) : Rectangle.Empty;
+                    t.Bounds = new Rectangle(0, y, Width, row);
+                    y += row;
                 }
+                else
+                {
+                    if (x > 0 && x + w > Width) { x = 0; y += row; }
+                    t.Bounds = new Rectangle(x, y, w, row);
+                    x += w;
+                }
+                t.CloseButtonBounds = CloseButtonOnTabsVisible
+                    ? new Rectangle(t.Bounds.Right - 16, t.Bounds.Y + (row - 12) / 2, 12, 12) : Rectangle.Empty;
             }
             int needed = Vertical ? Width : y + row;
             if (needed != _neededSize) { _neededSize = needed; NeededSizeChanged?.Invoke(this, EventArgs.Empty); }
@@ -196,7 +188,7 @@ namespace DevComponents.DotNetBar
                 using (Brush b = new SolidBrush(back)) g.FillRectangle(b, r);
                 g.DrawRectangle(SystemPens.ControlDark, r.X, r.Y, r.Width - 1, r.Height - 1);
                 int tx = r.X + 6;
-                if (t.Image != null) { g.DrawImage(t.Image, tx, r.Y + (r.Height - 16) / 2, 16, 16); tx += 18; }
+                if (t.Image != null) { g.DrawImage(t.Image, tx, r.Y + (r.Height - t.Image.Height) / 2, t.Image.Width, t.Image.Height); tx += t.Image.Width + 2; }
                 Font f = sel && SelectedTabFont != null ? SelectedTabFont : (TabFont ?? Font);
                 Rectangle tr = new Rectangle(tx, r.Y, r.Right - tx - (CloseButtonOnTabsVisible ? 16 : 0), r.Height);
                 TextRenderer.DrawText(g, t.Text, f, tr, t.TextColor.IsEmpty ? ForeColor : t.TextColor,
@@ -228,12 +220,13 @@ namespace DevComponents.DotNetBar
     public class TabControl : Control, ISupportInitialize
     {
         readonly TabStrip _strip = new TabStrip();
+        bool _inLayout;
 
         public TabControl()
         {
             _strip.Dock = DockStyle.None;
             _strip.SelectedTabChanged += (s, e) => SelectedTabChanged?.Invoke(this, e);
-            _strip.NeededSizeChanged += (s, e) => PerformLayout();
+            _strip.NeededSizeChanged += (s, e) => { if (!_inLayout) PerformLayout(); };
             Controls.Add(_strip);
         }
 
@@ -242,6 +235,8 @@ namespace DevComponents.DotNetBar
         public TabsCollection Tabs { get { return _strip.Tabs; } }
         public TabItem SelectedTab { get { return _strip.SelectedTab; } set { _strip.SelectedTab = value; } }
         public int SelectedTabIndex { get { return _strip.SelectedTabIndex; } set { _strip.SelectedTabIndex = value; } }
+        /// <summary>The same as SelectedTabIndex (both names are called).</summary>
+        public int SelectedIndex { get { return _strip.SelectedTabIndex; } set { _strip.SelectedTabIndex = value; } }
         public Font SelectedTabFont { get { return _strip.SelectedTabFont; } set { _strip.SelectedTabFont = value; } }
         public Font TabFont { get { return _strip.TabFont; } set { _strip.TabFont = value; _strip.Relayout(); } }
         public eTabLayoutType TabLayoutType { get { return _strip.TabLayoutType; } set { _strip.TabLayoutType = value; } }
@@ -260,10 +255,17 @@ namespace DevComponents.DotNetBar
         /// <summary>The strip takes the top rows it needs; every page fills the rest.</summary>
         protected override void OnLayout(LayoutEventArgs levent)
         {
-            _strip.SetBounds(0, 0, Width, Math.Max(_strip.NeededSize, 1));
-            int top = _strip.Height;
-            foreach (Control c in Controls)
-                if (c != _strip) c.SetBounds(0, top, Width, Math.Max(0, Height - top));
+            if (_inLayout) return;
+            _inLayout = true;
+            try
+            {
+                _strip.Width = Width;   // the strip re-measures its rows at this width
+                _strip.Height = Math.Max(_strip.NeededSize, 1);
+                int top = _strip.Height;
+                foreach (Control c in Controls)
+                    if (c != _strip) c.SetBounds(0, top, Width, Math.Max(0, Height - top));
+            }
+            finally { _inLayout = false; }
         }
     }
 

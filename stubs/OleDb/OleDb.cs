@@ -195,7 +195,7 @@ namespace System.Data.OleDb
         /// <summary>First column of the first row, typed as SQL Server would give it (int IDs, DateTime ...).</summary>
         public object ExecuteScalar()
         {
-            foreach (DataTable t in Query())
+            foreach (DataTable t in Query(true))
                 return t.Rows.Count > 0 && t.Columns.Count > 0 ? t.Rows[0][0] : null;
             return null;
         }
@@ -204,14 +204,14 @@ namespace System.Data.OleDb
         IDataReader IDbCommand.ExecuteReader(CommandBehavior behavior) { return new DataTableReader(Query().ToArray()); }
 
         /// <summary>Every result set as a typed table.</summary>
-        internal List<DataTable> Query()
+        internal List<DataTable> Query(bool scalar = false)
         {
             if (Connection.excelPath != null) return new List<DataTable> { OleDbExcel.Select(Connection.excelPath, Connection.excelHeader, CommandText) };
             using (var c = ToSqlite())
             using (var r = c.ExecuteReader())
             {
                 var tables = new List<DataTable>();
-                do { if (r.FieldCount > 0) tables.Add(TSql.ReadTable(r)); } while (r.NextResult());
+                do { if (r.FieldCount > 0) tables.Add(TSql.ReadTable(r, scalar)); } while (r.NextResult());
                 return tables;
             }
         }

@@ -1,11 +1,11 @@
 // Stands in for the Jet/ACE Excel provider behind System.Data.OleDb (OleDb.cs): worksheets are read
-// with the NuGet package ExcelDataReader. "select * from [Sheet1$]", "[Sheet1$A1:D5000]" or a bare
-// "[Sheet1$A:IV]" give the sheet (or range) as a table of text (IMEX=1), the first row naming the
-// columns when HDR=Yes (blank names become F1, F2 ...).
+// with the NuGet package ExcelDataReader (looked up at run time, so a program that reads no Excel
+// file, such as the server manager, builds without it). "select * from [Sheet1$]",
+// "[Sheet1$A1:D5000]" or a bare "[Sheet1$A:IV]" give the sheet (or range) as a table of text
+// (IMEX=1), the first row naming the columns when HDR=Yes (blank names become F1, F2 ...).
 using System.Collections.Generic;
 using System.IO;
 using System.Text.RegularExpressions;
-using ExcelDataReader;
 
 namespace System.Data.OleDb
 {
@@ -14,11 +14,13 @@ namespace System.Data.OleDb
         static List<List<object[]>> Read(string path, List<string> names)
         {
             var sheets = new List<List<object[]>>();
+            var factory = Type.GetType("ExcelDataReader.ExcelReaderFactory, ExcelDataReader", true);
+            var create = factory.GetMethod("CreateReader", new[] { typeof(Stream), factory.Assembly.GetType("ExcelDataReader.ExcelReaderConfiguration") });
             using (var stream = File.Open(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
-            using (var reader = ExcelReaderFactory.CreateReader(stream))
+            using (var reader = (IDataReader)create.Invoke(null, new object[] { stream, null }))
                 do
                 {
-                    names.Add(reader.Name);
+                    names.Add((string)reader.GetType().GetProperty("Name").GetValue(reader, null));
                     var rows = new List<object[]>();
                     while (reader.Read())
                     {

@@ -63,9 +63,13 @@ namespace System.Data.OleDb
                 {
                     while (j < n && (IsWordChar(s[j]) || (char.IsDigit(c) && s[j] == '.'))) j++;
                     string w = s.Substring(i, j - i);
-                    var num = Text.RegularExpressions.Regex.Match(w, @"^(\d+\.?\d*)(and|or)?$", Text.RegularExpressions.RegexOptions.IgnoreCase);
-                    if (num.Success) { t.Add(new Tok(K.Num, num.Groups[1].Value)); if (num.Groups[2].Success) t.Add(new Tok(K.Word, num.Groups[2].Value)); }
-                    else t.Add(new Tok(K.Word, w));
+                    var num = Text.RegularExpressions.Regex.Match(w, @"^(\d+\.?\d*)([A-Za-z]*)$");   // 5and, 1where: a number, then a keyword
+                    if (num.Success && (num.Groups[2].Value == "" || Keywords.Contains(num.Groups[2].Value)))
+                    {
+                        t.Add(new Tok(K.Num, num.Groups[1].Value));
+                        if (num.Groups[2].Value != "") t.Add(new Tok(K.Word, num.Groups[2].Value));
+                    }
+                    else t.Add(char.IsDigit(w[0]) ? new Tok(K.QId, "\"" + w + "\"") : new Tok(K.Word, w));   // [24K金] once its brackets are gone
                 }
                 else
                 {
@@ -164,6 +168,7 @@ namespace System.Data.OleDb
                         if (t[i].Is("?") || (t[i].K == K.Var && !t[i].S.StartsWith("@@"))) t[i] = new Tok(K.Var, "@p" + marker++);
                 if (t[f].Is("create") && At(t, g, "table")) CreateTable(t);
                 Names(t);
+                Dml(t, f);
                 Calls(t);
                 for (int i = t.Count - 1; i >= 0; i--) if (t[i].Is("select")) Select(t, i);
                 Plus(t, 0, t.Count);
@@ -219,7 +224,8 @@ namespace System.Data.OleDb
                     string key = k < names.Count ? names[k] : "@" + k;
                     if (t[v].K == K.Var && At(t, Next(t, v + 1), "=")) { key = t[v].S; v = Next(t, Next(t, v + 1) + 1); }
                     int last = Prev(t, a[1]);
-                    values[key] = v == last && t[v].K != K.Word ? t[v] : v == last && !t[v].Is("null") ? Quote(t[v].S) : new Tok(K.Word, Join(t, v, last + 1));
+                    if (v < last || t[v].Is("null")) values[key] = new Tok(K.Word, Join(t, v, last + 1));   // an expression
+                    else values[key] = t[v].K == K.Word ? Quote(t[v].S) : t[v];                              // a bare word is text
                     k++;
                 }
             string body = proc[1];
@@ -290,7 +296,33 @@ namespace System.Data.OleDb
             }
         }
 
-        static readonly HashSet<string> DateParts = new HashSet<string>(StringComparer.OrdinalIgnoreCase) { "datediff", "dateadd", "datepart", "datename" };
+        /// <summary>insert t (...) -> insert into t; delete t -> delete from t; update t set t.a = ... -> set a = ...</summary>
+        static void Dml(List<Tok> t, int f)
+        {
+            int g = Next(t, f + 1);
+            if (g >= t.Count) return;
+            if (t[f].Is("insert") && !t[g].Is("into")) t.Insert(g, new Tok(K.Word, "into "));
+            else if (t[f].Is("delete") && (t[g].K == K.Word || t[g].K == K.QId) && !t[g].Is("from") && !At(t, Next(t, g + 1), "from")) t.Insert(g, new Tok(K.Word, "from "));
+            else if (t[f].Is("update"))
+            {
+                int set = g, d = 0;
+                while (set < t.Count && !t[set].Is("set")) set++;
+                int end = set + 1;
+                for (; end < t.Count; end++)
+                {
+                    if (t[end].Is("(")) d++; else if (t[end].Is(")")) d--;
+                    else if (d == 0 && (t[end].Is("where") || t[end].Is("from"))) break;
+                }
+                var items = Split(t, set + 1, end);
+                for (int p = items.Count - 1; p >= 0; p--)
+                {
+                    int a = Next(t, items[p][0]), dot = Next(t, a + 1), col = Next(t, dot + 1);
+                    if (col < items[p][1] && At(t, dot, ".") && At(t, Next(t, col + 1), "=")) t.RemoveRange(a, col - a);
+                }
+            }
+        }
+
+        static readonly HashSet<string> DateParts = new HashSet<string>(StringComparer.OrdinalIgnoreCase) { "datediff", "dateadd", "datepart" };
 
         /// <summary>convert(type, x[, style]) and cast(x as date type) -> tsql_convert('type', x[, style]);
         /// the date part of datediff/dateadd/datepart becomes a string.</summary>
@@ -344,8 +376,9 @@ namespace System.Data.OleDb
                 int k = Next(t, j + 1), last = k;
                 if (At(t, k, "(")) last = Close(t, k);
                 string n = At(t, k, "(") ? Join(t, k + 1, last) : k < t.Count ? t[k].S : "";
-                if (At(t, Next(t, last + 1), "percent")) last = Next(t, last + 1);
-                t.Insert(end, new Tok(K.Word, " limit " + n + " "));
+                bool percent = At(t, Next(t, last + 1), "percent");   // top 100 percent (views): all rows
+                if (percent) last = Next(t, last + 1);
+                else t.Insert(end, new Tok(K.Word, " limit " + n + " "));
                 t.RemoveRange(j, last + 1 - j);
             }
             int listEnd = j;
@@ -480,8 +513,8 @@ namespace System.Data.OleDb
 
         /// <summary>One result set as a DataTable typed by the declared column types; computed
         /// columns: whole numbers -> int (long if large), other numbers -> decimal, date-time text ->
-        /// DateTime (a lone value, as ExecuteScalar reads it, also from date-only text).</summary>
-        public static DataTable ReadTable(SqliteDataReader r)
+        /// DateTime (for ExecuteScalar also date-only text, as min(日期) gives it).</summary>
+        public static DataTable ReadTable(SqliteDataReader r, bool scalar)
         {
             int n = r.FieldCount;
             var types = new Type[n];
@@ -508,7 +541,7 @@ namespace System.Data.OleDb
                 {
                     if (vals.Count > 0 && vals.All(x => x is long || x is int)) type = vals.All(x => Convert.ToInt64(x) >= int.MinValue && Convert.ToInt64(x) <= int.MaxValue) ? typeof(int) : typeof(long);
                     else if (vals.Count > 0 && vals.All(x => x is long || x is int || x is double || x is decimal)) type = typeof(decimal);
-                    else if (vals.Count > 0 && vals.All(x => x is string && (rows.Count == 1 && n == 1 ? DateText : DateTimeText).IsMatch((string)x))) type = typeof(DateTime);
+                    else if (vals.Count > 0 && vals.All(x => x is string && (scalar ? DateText : DateTimeText).IsMatch((string)x))) type = typeof(DateTime);
                     else if (vals.Count > 0 && vals.All(x => x is byte[])) type = typeof(byte[]);
                     else type = typeof(string);
                 }

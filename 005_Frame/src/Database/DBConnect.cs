@@ -266,14 +266,14 @@ namespace Frame.Database
             }
             catch (System.Exception eRoll)
             {
-                // Errors of type HTMLDOMError are not written to the SQL error log.
-                if (eRoll != null && eRoll.GetType() != typeof(HTMLDOMError))
+                // Errors of type NoSendMessageException are not written to the SQL error log.
+                if (eRoll != null && eRoll.GetType() != typeof(NoSendMessageException))
                     SaveLog.Write_Sql(" dbTransactionBase.Rollback()" + eRoll.Message + " " + eRoll.StackTrace, SqlLogType.Error);
             }
             _isDoing_事务 = false;
             if (ex != null)
             {
-                if (ex.GetType() != typeof(HTMLDOMError))
+                if (ex.GetType() != typeof(NoSendMessageException))
                     SaveLog.Write_Sql(ex.Message + " " + ex.StackTrace, SqlLogType.Error);
             }
             CloseConnect();

@@ -11,6 +11,11 @@ namespace Frame.Database
 	/// </summary>
 	public partial class FrmD_修改密码 : FrmBaseDialog
 	{
+		public FrmD_修改密码()
+		{
+			InitializeComponent();
+		}
+
 		public string _strName1;
 		
 		#region 窗体加载

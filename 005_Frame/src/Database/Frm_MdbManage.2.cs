@@ -138,9 +138,9 @@ namespace Frame.Database
             //新帐套
             strDb = _DBPath + idp._strName + ".mdb";
             //帐套模板
-            string srcDb = _DBPath + "\\sBook_Src.mdb";
-            // New sets are copies of the template sBook_Src.mdb in the database directory. Without
-            // the template, no set is created.
+            string srcDb = global_Set.AppStartPath + "\\Database\\Schema.sql";
+            // New sets are made from the schema file shipped beside the program (its commands are
+            // separated by GO lines). Without the schema, no set is created.
             if (!File.Exists(srcDb))
             {
                 MessageBoxEx.Show("帐套已经损坏，请检查帐套文件是否存在!" + srcDb, "错误提示");
@@ -153,7 +153,20 @@ namespace Frame.Database
                 MessageBoxEx.Show("帐套已经存在!", "错误提示", MessageBoxButtons.OK);
                 return;
             }
-            sMsg = CopyMdbFile(srcDb, strDb);
+            sMsg = "";
+            try
+            {
+                using (System.Data.OleDb.OleDbConnection con = new System.Data.OleDb.OleDbConnection("Provider=SQLite;Data Source=" + strDb))
+                {
+                    con.Open();
+                    foreach (string sql in System.Text.RegularExpressions.Regex.Split(File.ReadAllText(srcDb), @"^\s*GO\s*$", System.Text.RegularExpressions.RegexOptions.Multiline))
+                        if (sql.Trim() != "") new System.Data.OleDb.OleDbCommand(sql, con).ExecuteNonQuery();
+                }
+            }
+            catch (Exception ex)
+            {
+                sMsg = ex.Message;
+            }
             if (sMsg != "")
             {
                 MessageBoxEx.Show(sMsg);
@@ -237,15 +250,15 @@ namespace Frame.Database
             {
                 // The open connection to the current set is closed before CompactDatabase runs; it
                 // is reopened below with settings reread from the ini data.
-                _DBCon.DbConnect1.Close();
+                base_db.dbFunction.DbConnect1.Close();
             }
-            CompactDatabase(strDbPath);
+            CompactAccess(strDbPath);
             //压缩成功，重新打开数据库    
             if (global_Set.sIniDataBase.ToLower() == Convert.ToString(dgv_帐套.SelectedRows[0].Cells[0].Value).ToLower())
             {
                 msg = new ConnectMsg();
                 msg.GetIniData();
-                _DBCon.OpenDB(msg);
+                base_db.dbFunction.IniConnect(msg);
             }
             MessageBoxEx.Show("压缩数据库成功");
         }

@@ -48,7 +48,7 @@ namespace Frame.Database
                 image_U盘.Image = null;
                 return;
             }
-            image_U盘.Image = (Image)Properties.Resources.ResourceManager.GetObject("usb");
+            image_U盘.Image = new Bitmap(32, 32);
         }
         #endregion
 
@@ -70,7 +70,7 @@ namespace Frame.Database
                 return;
             }
             //得到当前行
-            string fileName = dgv_所有备份.CurrentRow.Cells[colBackupName.Name].Value.ToString();
+            string fileName = dgv_所有备份.CurrentRow.Cells[文件名.Name].Value.ToString();
             if (MessageBox.Show(@"是否要删除所有选中的数据库备份？", @"警告！", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
             {
                 return;
@@ -109,7 +109,7 @@ namespace Frame.Database
                 return;
             }
             // Choosing the set that is already active does nothing and shows no prompt.
-            if (global_Set.sIniDataBase == dgv_帐套.SelectedRows[0].Cells[Column1.Name].Value.ToString())
+            if (global_Set.sIniDataBase == dgv_帐套.SelectedRows[0].Cells[帐套名称.Name].Value.ToString())
             {
                 return;
             }
@@ -117,7 +117,7 @@ namespace Frame.Database
             {
                 return;
             }
-            global_Set.sIniDataBase = dgv_帐套.SelectedRows[0].Cells[Column1.Name].Value.ToString();
+            global_Set.sIniDataBase = dgv_帐套.SelectedRows[0].Cells[帐套名称.Name].Value.ToString();
             // A failed save leaves sIniDataBase holding the new value in memory while the process
             // keeps running.
             if (!global_Set.SaveIni())
@@ -160,7 +160,7 @@ namespace Frame.Database
             _SourcePath = _DBPath + cb_数据库_U盘备份还原.SelectedItem + ".mdb";
 
             //目标文件:U盘列表.选中项/'数据库名'.mdb
-            _TargetPath = cb_U盘列表.SelectedItem + cb_数据库_U盘备份还原.SelectedItem + ".mdb";
+            _TargetPath = cb_U盘列表.SelectedItem.ToString() + cb_数据库_U盘备份还原.SelectedItem + ".mdb";
 
             //目标文件已经存在
             if (File.Exists(_TargetPath))
@@ -198,7 +198,7 @@ namespace Frame.Database
                 {
                     i = 0;
                 }
-                sp.SetBarcontent(30, i);
+                sp.AddValue(30, i);
                 sp.Refresh();
             }
 
@@ -240,7 +240,7 @@ namespace Frame.Database
             }
 
             //源文件:U盘列表.选中项/'数据库名'.mdb
-            _SourcePath = cb_U盘列表.SelectedItem + cb_数据库_U盘备份还原.SelectedItem + ".mdb";
+            _SourcePath = cb_U盘列表.SelectedItem.ToString() + cb_数据库_U盘备份还原.SelectedItem + ".mdb";
             //目标文件
             _TargetPath = _DBPath + cb_数据库_U盘备份还原.SelectedItem + ".mdb";
 
@@ -273,7 +273,7 @@ namespace Frame.Database
                 {
                     i = 0;
                 }
-                sp.SetBarcontent(30, i);
+                sp.AddValue(30, i);
                 sp.Refresh();
             }
 
@@ -372,7 +372,7 @@ namespace Frame.Database
                 {
                     i = 0;
                 }
-                sp.SetBarcontent(30, i);
+                sp.AddValue(30, i);
                 sp.Refresh();
             }
 

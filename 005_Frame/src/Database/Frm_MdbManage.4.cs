@@ -26,7 +26,7 @@ namespace Frame.Database
             // The flag is cleared first, so only an empty result string from the helper marks
             // success; _isShow is set false on every path, which ends the caller's wait.
             this._is备份还原成功 = false;
-            text1 = MdbHelper.BackupMdb(this._SourcePath, this._TargetPath);
+            text1 = DBCommonObject.BackupAccess(this._SourcePath, this._TargetPath);
             if (text1 == "")
             {
                 this._is备份还原成功 = true;
@@ -39,7 +39,7 @@ namespace Frame.Database
         {
             string text1;
             this._is备份还原成功 = false;
-            text1 = MdbHelper.RestoreMdb(this._SourcePath, this._TargetPath);
+            text1 = DBCommonObject.RecoverAccess(this._SourcePath, this._TargetPath);
             if (text1 == "")
             {
                 this._is备份还原成功 = true;
@@ -119,7 +119,7 @@ namespace Frame.Database
                 {
                     num1 = 30;
                 }
-                条1.设置进度(100, num1);
+                条1.AddValue(100, num1);
                 Thread.Sleep(200);
                 Application.DoEvents();
             }
@@ -184,7 +184,7 @@ namespace Frame.Database
                 {
                     num1 = 30;
                 }
-                条1.设置进度(100, num1);
+                条1.AddValue(100, num1);
                 Thread.Sleep(200);
                 Application.DoEvents();
             }
@@ -259,7 +259,7 @@ namespace Frame.Database
                 {
                     num2 = 30;
                 }
-                条1.设置进度(100, num2);
+                条1.AddValue(100, num2);
                 Thread.Sleep(200);
                 Application.DoEvents();
             }
@@ -276,7 +276,7 @@ namespace Frame.Database
                 MessageBox.Show(global_Set.未知6[733]);
                 return;
             }
-            text5 = MdbHelper.RestoreMdb(text1, text2);
+            text5 = DBCommonObject.RecoverAccess(text1, text2);
             if (text5 != "")
             {
                 MessageBox.Show(global_Set.未知6[704] + text5);

@@ -9,7 +9,7 @@ namespace Frame.Database
     /// <summary>
     /// 备份管理系统窗体类
     /// </summary>
-    public partial class Frm_MdbManage : Frm.FrmBaseFrame
+    public partial class Frm_MdbManage : FrmBaseFrame
     {
         /// <summary>
         /// 清理所有正在使用的资源。
@@ -87,7 +87,7 @@ namespace Frame.Database
             string enable = "";
             if (result != "")
             {
-                WriteLog("获取云备份参数失败，账号：" + global_Set.str_新海账号, true);
+                SaveLog.Write_App("获取云备份参数失败，账号：" + global_Set.str_新海账号, true);
                 return;
             }
             //是否启用云备份
@@ -103,7 +103,7 @@ namespace Frame.Database
             // parameters.
             if (config == "")
             {
-                WriteLog("云备份参数为空，账号：" + global_Set.str_新海账号, true);
+                SaveLog.Write_App("云备份参数为空，账号：" + global_Set.str_新海账号, true);
                 return;
             }
             // Each comma-separated entry is handled as its own parameter set. For example, "a,b"
@@ -122,7 +122,7 @@ namespace Frame.Database
                 if (result != "")
                 {
                     string message = string.Concat("云备份参数异常，账号：", global_Set.str_新海账号, "，参数：", item);
-                    WriteLog(message, true);
+                    SaveLog.Write_App(message, true);
                     continue;
                 }
                 if (string.IsNullOrEmpty(user))

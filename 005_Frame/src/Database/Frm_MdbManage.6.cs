@@ -574,7 +574,7 @@ namespace Frame.Database
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetResourceManager()
         {
-            return Resources.ResourceManager;
+            return new System.Resources.ResourceManager(typeof(Frm_MdbManage));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

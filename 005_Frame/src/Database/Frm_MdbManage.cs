@@ -117,11 +117,11 @@ namespace Frame.Database
             // order sets which location wins when several exist.
             string[] candidates = new string[]
             {
-                qqyy3Zb16uDYk5wKZtLn(3456),
-                qqyy3Zb16uDYk5wKZtLn(183950),
-                qqyy3Zb16uDYk5wKZtLn(183978),
-                qqyy3Zb16uDYk5wKZtLn(184006),
-                qqyy3Zb16uDYk5wKZtLn(184034)
+                (string)ResolveString(3456),
+                (string)ResolveString(183950),
+                (string)ResolveString(183978),
+                (string)ResolveString(184006),
+                (string)ResolveString(184034)
             };
 
             foreach (string tem in candidates)
@@ -131,8 +131,8 @@ namespace Frame.Database
 
                 // The chosen folder is stored before the two follow-up calls, which may read it.
                 _BackUpPath = tem;
-                ny2Q7fb1Ili4EyJJulUb(tem);
-                dxDL6Rb1sSxCvAIWCp1I();
+                SetBackupPath(tem);
+                SaveServerSettings();
                 return true;
             }
 
@@ -153,7 +153,7 @@ namespace Frame.Database
 
             // One form serves two functions chosen by FunctionName: the backup and restore tabs,
             // or the database management tab. Only the tabs of the chosen function stay visible.
-            if (FunctionName == qqyy3Zb16uDYk5wKZtLn(184062))
+            if (FunctionName == (string)ResolveString(184062))
             {
                 tabItem_数据库管理.Visible = false;
 
@@ -195,7 +195,7 @@ namespace Frame.Database
             }
 
             tab_数据库管理.Enabled = false;
-            MessageBox.Show(qqyy3Zb16uDYk5wKZtLn(184080) + FunctionName + qqyy3Zb16uDYk5wKZtLn(184122));
+            MessageBox.Show((string)ResolveString(184080) + FunctionName + (string)ResolveString(184122));
         }
 
         #endregion
@@ -216,7 +216,7 @@ namespace Frame.Database
                 return;
             }
             DirectoryInfo di = new DirectoryInfo(_BackUpPath);
-            FileInfo[] files = di.GetFiles(global_Set.sIniDataBase + qqyy3Zb16uDYk5wKZtLn(184130));
+            FileInfo[] files = di.GetFiles(global_Set.sIniDataBase + (string)ResolveString(184130));
             // Pruning starts only once 35 or more backups match, so a database that is backed up
             // rarely keeps its old copies even when they are far older than 35 days.
             if (files.Length < 35)
@@ -225,7 +225,7 @@ namespace Frame.Database
             }
             // The cutoff is the database name followed by the date 35 days back, so it has the
             // same prefix as each backup file name and can be compared as a plain string.
-            string dateStr = global_Set.sIniDataBase + DateTime.Now.AddDays(-35).ToString(qqyy3Zb16uDYk5wKZtLn(184146));
+            string dateStr = global_Set.sIniDataBase + DateTime.Now.AddDays(-35).ToString((string)ResolveString(184146));
             string subStr = "";
             for (int i = 0; i < files.Length; i++)
             {
@@ -255,7 +255,7 @@ namespace Frame.Database
                 return false;
             }
 
-            string dbFile = _DBPath + global_Set.sIniDataBase + qqyy3Zb16uDYk5wKZtLn(184166);
+            string dbFile = _DBPath + global_Set.sIniDataBase + (string)ResolveString(184166);
 
             //执行备份
             try
@@ -264,7 +264,7 @@ namespace Frame.Database
 
                 // At most one backup is made per day: if a file for this database and today's date
                 // is already in the folder, the call reports success without copying.
-                if (FileInfoAndDLL.文件_获取分散文件(_BackUpPath, global_Set.sIniDataBase + qqyy3Zb16uDYk5wKZtLn(171282) + DateTime.Now.ToString(qqyy3Zb16uDYk5wKZtLn(173766)) + qqyy3Zb16uDYk5wKZtLn(173786)).Length > 0)
+                if (Directory.GetFiles(_BackUpPath, global_Set.sIniDataBase + (string)ResolveString(171282) + DateTime.Now.ToString((string)ResolveString(173766)) + (string)ResolveString(173786)).Length > 0)
                 {
                     return true;
                 }
@@ -274,16 +274,16 @@ namespace Frame.Database
                 string[] arg = new string[5];
                 arg[0] = _BackUpPath;
                 arg[1] = global_Set.sIniDataBase;
-                arg[2] = qqyy3Zb16uDYk5wKZtLn(171282);
+                arg[2] = (string)ResolveString(171282);
                 // The name is built from the folder, the database name, a separator, the current
                 // date and the backup extension, so the day check above and the pruning above can
                 // find it by prefix.
-                arg[3] = DateTime.Now.ToString(qqyy3Zb16uDYk5wKZtLn(173798));
-                arg[4] = qqyy3Zb16uDYk5wKZtLn(173786);
+                arg[3] = DateTime.Now.ToString((string)ResolveString(173798));
+                arg[4] = (string)ResolveString(173786);
                 string newDb = string.Concat(arg);
                 // An empty string from the copy routine means success; any other text is an error
                 // and gives false. Exceptions are logged and also give false.
-                string str_err = jXflEXbU8R8uM7hwvL5O(dbFile, newDb);
+                string str_err = (string)BackupAccess(dbFile, newDb);
                 if (str_err != "")
                 {
                     return false;
@@ -293,7 +293,7 @@ namespace Frame.Database
             }
             catch (Exception err)
             {
-                SqlLog.AddToSqlLog(qqyy3Zb16uDYk5wKZtLn(173828) + err.Message, SqlLogType.Error);
+                WriteSqlLog((string)ResolveString(173828) + err.Message, SqlLogType.Error);
             }
 
             return false;
@@ -340,17 +340,17 @@ namespace Frame.Database
                         continue;
                     }
                     //不显示非数据库文件
-                    if (name.Substring(name.LastIndexOf('.')).ToLower() != qqyy3Zb16uDYk5wKZtLn(184178))
+                    if (name.Substring(name.LastIndexOf('.')).ToLower() != (string)ResolveString(184178))
                     {
                         continue;
                     }
                     ri = dgv_帐套.Rows.Add();
                     string showName = name.Substring(0, name.LastIndexOf('.'));
-                    dgv_帐套.Rows[ri].Cells[qqyy3Zb16uDYk5wKZtLn(67934)].Value = showName;
+                    dgv_帐套.Rows[ri].Cells[(string)ResolveString(67934)].Value = showName;
                     // The current-database mark is set by a case-insensitive match between the
                     // file name without its extension and the configured database name.
-                    dgv_帐套.Rows[ri].Cells[qqyy3Zb16uDYk5wKZtLn(68114)].Value = showName.ToLower() == global_Set.sIniDataBase.ToLower() ? qqyy3Zb16uDYk5wKZtLn(68792) : "";
-                    dgv_帐套.Rows[ri].Cells[qqyy3Zb16uDYk5wKZtLn(184190)].Value = edittime.ToString(qqyy3Zb16uDYk5wKZtLn(148));
+                    dgv_帐套.Rows[ri].Cells[(string)ResolveString(68114)].Value = showName.ToLower() == global_Set.sIniDataBase.ToLower() ? (string)ResolveString(68792) : "";
+                    dgv_帐套.Rows[ri].Cells[(string)ResolveString(184190)].Value = edittime.ToString((string)ResolveString(148));
                 }
             }
         }
@@ -394,12 +394,12 @@ namespace Frame.Database
                         continue;
                     }
                     //不显示非备份文件
-                    if (name.Substring(name.LastIndexOf('.')).ToLower() != qqyy3Zb16uDYk5wKZtLn(173786))
+                    if (name.Substring(name.LastIndexOf('.')).ToLower() != (string)ResolveString(173786))
                     {
                         continue;
                     }
                     //只显示所选数据库的备份
-                    if (name.IndexOf(cb_数据库_备份还原.Text + qqyy3Zb16uDYk5wKZtLn(171282)) != 0)
+                    if (name.IndexOf(cb_数据库_备份还原.Text + (string)ResolveString(171282)) != 0)
                     {
                         continue;
                     }
@@ -407,8 +407,8 @@ namespace Frame.Database
                     string showName = name.Substring(0, name.LastIndexOf('.'));
                     // The extension is added back in a fixed case, so the grid shows it the same
                     // way whatever its case on disk.
-                    dgv_所有备份.Rows[ri].Cells[qqyy3Zb16uDYk5wKZtLn(184202)].Value = showName + qqyy3Zb16uDYk5wKZtLn(173786);
-                    dgv_所有备份.Rows[ri].Cells[qqyy3Zb16uDYk5wKZtLn(10784)].Value = edittime.ToString(qqyy3Zb16uDYk5wKZtLn(148));
+                    dgv_所有备份.Rows[ri].Cells[(string)ResolveString(184202)].Value = showName + (string)ResolveString(173786);
+                    dgv_所有备份.Rows[ri].Cells[(string)ResolveString(10784)].Value = edittime.ToString((string)ResolveString(148));
                 }
             }
         }

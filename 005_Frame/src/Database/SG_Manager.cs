@@ -2,17 +2,14 @@ using System;
 using System.Windows.Forms;
 using System.Net.NetworkInformation;
 using DevComponents.DotNetBar;
-using Frame.Public.WebService;
-using Frame.Public.RentServer;
 
-using Frame.Public.Dll;
 namespace Frame.Database
 {
     public partial class SG_Manager : FrmBaseFrame
     {
         private bool _isConnectOk;
 
-        private ConnectMsg _conMsg;
+        private ConnectMsg _conMsg = new ConnectMsg();
 
         public bool is允许数据库管理;
 
@@ -102,21 +99,21 @@ namespace Frame.Database
         private void SG_Manage_FormClosing(object sender, FormClosingEventArgs e)
         {
             ConnectMsg connectMsg = new ConnectMsg();
-            GlobalFrm.getConnectMsg(connectMsg);
+            connectMsg.Read_XML_File();
 
             // If DbConnect1 on the helper is still null, nothing has connected yet, so the
             // connection message is not written back. The settings file is still saved.
-            if (((DBConnect)GlobalFrm._myHelper).DbConnect1 == null)
+            if (base_db.dbFunction.DbConnect1 == null)
             {
                 MessageBox.Show("数据库连接信息未保存！");
-                GlobalFrm.saveSetting(GlobalFrm.getSettingFile());
+                global_Set.SaveAll_LocalSetting();
 
                 return;
             }
 
             // Whether or not the connection message is written, the settings file is saved at the
             // end, so a failed update still keeps the global settings.
-            if (UpdateSQLConnectMsg((DBConnect)GlobalFrm._myHelper, connectMsg))
+            if (base_db.dbFunction.IniConnect(connectMsg))
             {
                 MessageBox.Show("数据库连接信息已保存！");
             }
@@ -125,7 +122,7 @@ namespace Frame.Database
                 MessageBox.Show("数据库连接信息未保存！");
             }
 
-            GlobalFrm.saveSetting(GlobalFrm.getSettingFile());
+            global_Set.SaveAll_LocalSetting();
         }
 
         /// <summary>
@@ -197,7 +194,7 @@ namespace Frame.Database
             global_Set.sLoginName = txt_数据库用户名.Text;
             global_Set.str_实例名或端口号 = txt_实例名或端口号.Text;
 
-            if (saveSettings())
+            if (global_Set.SaveAll_LocalSetting())
             {
                 return true;
             }
@@ -238,14 +235,14 @@ namespace Frame.Database
 
             // The connection helper is cast to DBConnect here and again when closing; this window
             // assumes that is the only helper type in use.
-            if (DbConnectOpen((DBConnect)GlobalFrm._myHelper, _conMsg, true))
+            if (base_db.dbFunction.IniConnect(_conMsg, true))
             {
                 _isConnectOk = true;
             }
             else
             {
                 _isConnectOk = false;
-                MessageBox.Show("连接不上数据库!!" + ((DBConnect)(GlobalFrm._myHelper)).sErrMsg);
+                MessageBox.Show("连接不上数据库!!" + base_db.dbFunction.sErrMsg);
                 return;
             }
 
@@ -302,11 +299,11 @@ namespace Frame.Database
             // Host name mode calls neither service, so both strings stay empty and the "no IP"
             // branch shows no box.
             if (rb_使用新海账号.Checked == true)
-                sMsg = WebService_API.MibeRix_GetIP(
-                    txt_客户端_输入账号.Text, txt_客户端_输入密码.Text, ref sIP);
+                sIP = WebService_API.MibeRix_GetIP(
+                    txt_客户端_输入账号.Text, txt_客户端_输入密码.Text, ref sMsg);
             if (rb_租用服务器.Checked == true)
-                sMsg = WebService_API.ServerRent_GetIP(
-                    txt_客户端_输入账号.Text, txt_客户端_输入密码.Text, ref sIP);
+                sIP = WebService_API.ServerRent_GetIP(
+                    txt_客户端_输入账号.Text, txt_客户端_输入密码.Text, ref sMsg);
 
             // A non-empty IP counts as success even if a message came back. An empty IP with an
             // empty message means the service answered but found no server.

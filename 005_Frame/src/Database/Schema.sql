@@ -4,7 +4,8 @@
 -- Tables and columns come from the db_X SetTableName/AddField calls and the o_X row classes;
 -- identity IDs are INTEGER PRIMARY KEY AUTOINCREMENT, text compares case-insensitively (COLLATE NOCASE),
 -- and every other column has a default so inserts that omit it work.
--- Stored procedures are rows of sys_procedure (see there); views stand for the names the SQL reads.
+-- Commands are separated by lines holding only GO (as T-SQL batches): the creation path runs each one
+-- through an OleDbCommand. Views stand for the other names the SQL reads; procedures come last.
 
 -- ===================================================================== tables
 CREATE TABLE [ChangeGroup] (
@@ -16,6 +17,7 @@ CREATE TABLE [ChangeGroup] (
   [收款金额] DECIMAL(18,4) DEFAULT 0,
   [备注] TEXT COLLATE NOCASE DEFAULT ''
 );
+GO
 CREATE TABLE [CustomReport] (
   [ReportID] INTEGER PRIMARY KEY AUTOINCREMENT,
   [报表类型] TEXT COLLATE NOCASE DEFAULT '',
@@ -28,6 +30,7 @@ CREATE TABLE [CustomReport] (
   [创建时间] DATETIME DEFAULT (datetime('now','localtime')),
   [序号] INTEGER DEFAULT 0
 );
+GO
 CREATE TABLE [Customer（顾客资料表）] (
   [顾客ID] INTEGER PRIMARY KEY AUTOINCREMENT,
   [顾客名称] TEXT COLLATE NOCASE DEFAULT '',
@@ -69,12 +72,14 @@ CREATE TABLE [Customer（顾客资料表）] (
   [累计积分] DECIMAL(18,4) DEFAULT 0,
   [累计消费金额] DECIMAL(18,4) DEFAULT 0
 );
+GO
 CREATE TABLE [T_CustomerAppend] (
   [信息ID] INTEGER PRIMARY KEY AUTOINCREMENT,
   [顾客ID] INTEGER DEFAULT 0,
   [名称] TEXT COLLATE NOCASE DEFAULT '',
   [信息] TEXT COLLATE NOCASE DEFAULT ''
 );
+GO
 CREATE TABLE [CustomerTree] (
   [分类ID] INTEGER PRIMARY KEY AUTOINCREMENT,
   [上级ID] INTEGER DEFAULT 0,
@@ -82,6 +87,7 @@ CREATE TABLE [CustomerTree] (
   [名称] TEXT COLLATE NOCASE DEFAULT '',
   [序号] INTEGER DEFAULT 0
 );
+GO
 CREATE TABLE [员工] (
   [员工ID] INTEGER PRIMARY KEY AUTOINCREMENT,
   [姓名] TEXT COLLATE NOCASE DEFAULT '',
@@ -95,8 +101,11 @@ CREATE TABLE [员工] (
   [销售管理权] INTEGER DEFAULT 0,
   [库存管理权] INTEGER DEFAULT 0,
   [提成比例] DECIMAL(18,4) DEFAULT 0,
-  [备注] TEXT COLLATE NOCASE DEFAULT ''
+  [备注] TEXT COLLATE NOCASE DEFAULT '',
+  -- the department (be_EmployeeDepartment.名称) that FrmD_ChooseEmployee filters on
+  [部门] TEXT COLLATE NOCASE DEFAULT ''
 );
+GO
 CREATE TABLE [Files] (
   [FileID] INTEGER PRIMARY KEY AUTOINCREMENT,
   [关联类型] TEXT COLLATE NOCASE DEFAULT '',
@@ -106,6 +115,7 @@ CREATE TABLE [Files] (
   [长度] INTEGER DEFAULT 0,
   [备注] TEXT COLLATE NOCASE DEFAULT ''
 );
+GO
 CREATE TABLE [FinanceRecord] (
   [费用记录ID] INTEGER PRIMARY KEY AUTOINCREMENT,
   [资产分类ID] INTEGER DEFAULT 0,
@@ -123,6 +133,7 @@ CREATE TABLE [FinanceRecord] (
   [移动支付交易号] TEXT COLLATE NOCASE DEFAULT '',
   [移动支付商户订单号] TEXT COLLATE NOCASE DEFAULT ''
 );
+GO
 CREATE TABLE [Finance_JingYing] (
   [经营分类ID] INTEGER PRIMARY KEY AUTOINCREMENT,
   [收入或支出] TEXT COLLATE NOCASE DEFAULT '',
@@ -132,8 +143,10 @@ CREATE TABLE [Finance_JingYing] (
   [系统字段] TEXT COLLATE NOCASE DEFAULT '',
   [是否统计为费用] TEXT COLLATE NOCASE DEFAULT '',
   [已停用] INTEGER DEFAULT 0,
-  [序号] INTEGER DEFAULT 0
+  [序号] INTEGER DEFAULT 0,
+  [资产分类] TEXT COLLATE NOCASE DEFAULT ''
 );
+GO
 CREATE TABLE [商品基础档案] (
   [商品ID] INTEGER PRIMARY KEY AUTOINCREMENT,
   [分类1ID] INTEGER DEFAULT 0,
@@ -166,6 +179,7 @@ CREATE TABLE [商品基础档案] (
   [商家编码] TEXT COLLATE NOCASE DEFAULT '',
   [启用序列号] INTEGER DEFAULT 0
 );
+GO
 CREATE TABLE [商品的分类] (
   [分类ID] INTEGER PRIMARY KEY AUTOINCREMENT,
   [简拼] TEXT COLLATE NOCASE DEFAULT '',
@@ -174,6 +188,7 @@ CREATE TABLE [商品的分类] (
   [名称] TEXT COLLATE NOCASE DEFAULT '',
   [序号] INTEGER DEFAULT 0
 );
+GO
 CREATE TABLE [兑现积分表] (
   [兑现记录ID] INTEGER PRIMARY KEY AUTOINCREMENT,
   [顾客ID] INTEGER DEFAULT 0,
@@ -187,6 +202,7 @@ CREATE TABLE [兑现积分表] (
   [积分兑现或积分调整] TEXT COLLATE NOCASE DEFAULT '',
   [销售票ID] INTEGER DEFAULT 0
 );
+GO
 CREATE TABLE [商品库存表] (
   [供应商ID] INTEGER DEFAULT 0,
   [副数量] DECIMAL(18,4) DEFAULT 0,
@@ -203,6 +219,7 @@ CREATE TABLE [商品库存表] (
   [库存ID] INTEGER PRIMARY KEY AUTOINCREMENT,
   [销售截止日] DATETIME
 );
+GO
 CREATE TABLE [盘点明细] (
   [盘点明细ID] INTEGER PRIMARY KEY AUTOINCREMENT,
   [盘点批ID] INTEGER DEFAULT 0,
@@ -215,6 +232,7 @@ CREATE TABLE [盘点明细] (
   [供应商ID] INTEGER DEFAULT 0,
   [是否清空] INTEGER DEFAULT 0
 );
+GO
 CREATE TABLE [tb_PanDianPi] (
   [盘点批ID] INTEGER PRIMARY KEY AUTOINCREMENT,
   [盘点ID] INTEGER DEFAULT 0,
@@ -224,8 +242,11 @@ CREATE TABLE [tb_PanDianPi] (
   [盘点人员] TEXT COLLATE NOCASE DEFAULT '',
   [商品条件] TEXT COLLATE NOCASE DEFAULT '',
   [盘点进度] INTEGER DEFAULT 0,
-  [备注] TEXT COLLATE NOCASE DEFAULT ''
+  [备注] TEXT COLLATE NOCASE DEFAULT '',
+  -- o_PanDianPi.Mapping reads the key as ID
+  [ID] INTEGER GENERATED ALWAYS AS ([盘点批ID]) VIRTUAL
 );
+GO
 CREATE TABLE [Piao_票转换] (
   [转换票ID] INTEGER PRIMARY KEY AUTOINCREMENT,
   [商品ID] INTEGER DEFAULT 0,
@@ -243,6 +264,7 @@ CREATE TABLE [Piao_票转换] (
   [备注] TEXT COLLATE NOCASE DEFAULT '',
   [票供应商ID] INTEGER DEFAULT 0
 );
+GO
 CREATE TABLE [入库票] (
   [入库票ID] INTEGER PRIMARY KEY AUTOINCREMENT,
   [供应商ID] INTEGER DEFAULT 0,
@@ -266,6 +288,7 @@ CREATE TABLE [入库票] (
   [订单票ID] INTEGER DEFAULT 0,
   [评价] TEXT COLLATE NOCASE DEFAULT ''
 );
+GO
 CREATE TABLE [t_Piao_In_Order] (
   [订单票ID] INTEGER PRIMARY KEY AUTOINCREMENT,
   [票号] TEXT COLLATE NOCASE DEFAULT '',
@@ -281,6 +304,7 @@ CREATE TABLE [t_Piao_In_Order] (
   [状态] TEXT COLLATE NOCASE DEFAULT '',
   [单据号] TEXT COLLATE NOCASE DEFAULT ''
 );
+GO
 CREATE TABLE [piao_out] (
   [销售票ID] INTEGER PRIMARY KEY AUTOINCREMENT,
   [顾客ID] INTEGER DEFAULT 0,
@@ -313,6 +337,7 @@ CREATE TABLE [piao_out] (
   [本次积分] DECIMAL(18,4) DEFAULT 0,
   [打印次数] INTEGER DEFAULT 0
 );
+GO
 CREATE TABLE [订单票表] (
   [订单票ID] INTEGER PRIMARY KEY AUTOINCREMENT,
   [顾客ID] INTEGER DEFAULT 0,
@@ -328,6 +353,7 @@ CREATE TABLE [订单票表] (
   [状态] TEXT COLLATE NOCASE DEFAULT '',
   [单据号] TEXT COLLATE NOCASE DEFAULT ''
 );
+GO
 CREATE TABLE [db_PriceChange] (
   [调价记录ID] INTEGER PRIMARY KEY AUTOINCREMENT,
   [商品ID] INTEGER DEFAULT 0,
@@ -340,6 +366,7 @@ CREATE TABLE [db_PriceChange] (
   [调后进价] DECIMAL(18,4) DEFAULT 0,
   [备注] TEXT COLLATE NOCASE DEFAULT ''
 );
+GO
 CREATE TABLE [SetJiFen] (
   [设置ID] INTEGER PRIMARY KEY AUTOINCREMENT,
   [兑现商品ID] INTEGER DEFAULT 0,
@@ -347,6 +374,7 @@ CREATE TABLE [SetJiFen] (
   [消耗积分] DECIMAL(18,4) DEFAULT 0,
   [备注] TEXT COLLATE NOCASE DEFAULT ''
 );
+GO
 CREATE TABLE [供应商资料] (
   [供应商ID] INTEGER PRIMARY KEY AUTOINCREMENT,
   [供应商分类] TEXT COLLATE NOCASE DEFAULT '',
@@ -371,11 +399,13 @@ CREATE TABLE [供应商资料] (
   [联系电话2] TEXT COLLATE NOCASE DEFAULT '',
   [采购折扣] DECIMAL(18,4) DEFAULT 0
 );
+GO
 CREATE TABLE [UsedInfo] (
   [日期] TEXT COLLATE NOCASE DEFAULT '',
   [模块名称] TEXT COLLATE NOCASE DEFAULT '',
   [频率] INTEGER DEFAULT 0
 );
+GO
 CREATE TABLE [ysView] (
   [付款记录ID] INTEGER PRIMARY KEY AUTOINCREMENT,
   [单位ID] INTEGER DEFAULT 0,
@@ -395,6 +425,7 @@ CREATE TABLE [ysView] (
   [作废时间] DATETIME,
   [时间] DATETIME DEFAULT (datetime('now','localtime'))
 );
+GO
 CREATE TABLE [Zhang_Change] (
   [转换帐ID] INTEGER PRIMARY KEY AUTOINCREMENT,
   [转换票ID] INTEGER DEFAULT 0,
@@ -406,6 +437,7 @@ CREATE TABLE [Zhang_Change] (
   [批号] TEXT COLLATE NOCASE DEFAULT '',
   [帐供应商ID] INTEGER DEFAULT 0
 );
+GO
 CREATE TABLE [入_账_主] (
   [票号明细ID] INTEGER DEFAULT 0,
   [审核] INTEGER DEFAULT 0,
@@ -438,8 +470,10 @@ CREATE TABLE [入_账_主] (
   [参考售价1] DECIMAL(18,4) DEFAULT 0,
   [参考售价2] DECIMAL(18,4) DEFAULT 0,
   [参考售价3] DECIMAL(18,4) DEFAULT 0,
-  [最低限价] DECIMAL(18,4) DEFAULT 0
+  [最低限价] DECIMAL(18,4) DEFAULT 0,
+  [票ID] INTEGER GENERATED ALWAYS AS ([入库票ID]) VIRTUAL
 );
+GO
 CREATE TABLE [device_Zhang_In] (
   [入库帐ID] INTEGER PRIMARY KEY AUTOINCREMENT,
   [入库票ID] INTEGER DEFAULT 0,
@@ -454,16 +488,22 @@ CREATE TABLE [device_Zhang_In] (
   [序列号] TEXT COLLATE NOCASE DEFAULT '',
   [有效期] DATETIME,
   [帐备注] TEXT COLLATE NOCASE DEFAULT '',
-  [帐供应商ID] INTEGER DEFAULT 0
+  [帐供应商ID] INTEGER DEFAULT 0,
+  -- the purchase rules (CaiGou 采购入库) pick a bill's lines by 票ID
+  [票ID] INTEGER GENERATED ALWAYS AS ([入库票ID]) VIRTUAL
 );
+GO
 CREATE TABLE [Zhang_In_Order] (
   [订单帐ID] INTEGER PRIMARY KEY AUTOINCREMENT,
   [订单票ID] INTEGER DEFAULT 0,
   [商品ID] INTEGER DEFAULT 0,
   [数量] DECIMAL(18,4) DEFAULT 0,
   [进价] DECIMAL(18,4) DEFAULT 0,
-  [帐备注] TEXT COLLATE NOCASE DEFAULT ''
+  [帐备注] TEXT COLLATE NOCASE DEFAULT '',
+  -- o_Zhang_In_Order.Mapping reads the remark as 帐明细备注
+  [帐明细备注] TEXT COLLATE NOCASE GENERATED ALWAYS AS ([帐备注]) VIRTUAL
 );
+GO
 CREATE TABLE [销售帐] (
   [销售帐ID] INTEGER PRIMARY KEY AUTOINCREMENT,
   [销售票ID] INTEGER DEFAULT 0,
@@ -489,6 +529,7 @@ CREATE TABLE [销售帐] (
   [退入仓库ID] INTEGER DEFAULT 0,
   [折扣] DECIMAL(18,4) DEFAULT 0
 );
+GO
 CREATE TABLE [YPI_Operator] (
   [操作员ID] INTEGER PRIMARY KEY AUTOINCREMENT,
   [科室ID] INTEGER DEFAULT 0,
@@ -504,21 +545,26 @@ CREATE TABLE [YPI_Operator] (
   [备注] TEXT COLLATE NOCASE DEFAULT '',
   [reportIDs] TEXT COLLATE NOCASE DEFAULT ''
 );
+GO
 CREATE TABLE [OperatorRight] (
   [操作员ID] INTEGER DEFAULT 0,
   [权限ID] INTEGER DEFAULT 0,
-  [权限值] INTEGER DEFAULT 0
+  [权限值] TEXT COLLATE NOCASE DEFAULT '',
+  [权限说明] TEXT COLLATE NOCASE DEFAULT ''
 );
+GO
 CREATE TABLE [操作员角色表] (
   [操作员ID] INTEGER DEFAULT 0,
   [角色ID] INTEGER DEFAULT 0,
-  [权限值] INTEGER DEFAULT 0
+  [权限值] TEXT COLLATE NOCASE DEFAULT ''
 );
+GO
 CREATE TABLE [t_role] (
   [角色ID] INTEGER PRIMARY KEY AUTOINCREMENT,
   [名称] TEXT COLLATE NOCASE DEFAULT '',
   [备注] TEXT COLLATE NOCASE DEFAULT ''
 );
+GO
 CREATE TABLE [订单明细表] (
   [订单帐ID] INTEGER PRIMARY KEY AUTOINCREMENT,
   [订单票ID] INTEGER DEFAULT 0,
@@ -529,6 +575,7 @@ CREATE TABLE [订单明细表] (
   [折扣] DECIMAL(18,4) DEFAULT 0,
   [单价] DECIMAL(18,4) DEFAULT 0
 );
+GO
 CREATE TABLE [T_Inventory_To] (
   [调库帐ID] INTEGER PRIMARY KEY AUTOINCREMENT,
   [调库票ID] INTEGER DEFAULT 0,
@@ -546,6 +593,7 @@ CREATE TABLE [T_Inventory_To] (
   [药品ID] INTEGER GENERATED ALWAYS AS ([调库票ID]) VIRTUAL,
   [单价] DECIMAL(18,4) GENERATED ALWAYS AS ([进价]) VIRTUAL
 );
+GO
 CREATE TABLE [T_Piao_To] (
   [调库票ID] INTEGER PRIMARY KEY AUTOINCREMENT,
   [从仓库ID] INTEGER DEFAULT 0,
@@ -559,6 +607,7 @@ CREATE TABLE [T_Piao_To] (
   [票状态] TEXT COLLATE NOCASE DEFAULT '',
   [备注] TEXT COLLATE NOCASE DEFAULT ''
 );
+GO
 CREATE TABLE [仓库] (
   [仓库ID] INTEGER PRIMARY KEY AUTOINCREMENT,
   [仓库名称] TEXT COLLATE NOCASE DEFAULT '',
@@ -566,6 +615,7 @@ CREATE TABLE [仓库] (
   [备注] TEXT COLLATE NOCASE DEFAULT '',
   [已停用] INTEGER DEFAULT 0
 );
+GO
 CREATE TABLE [Finance_ZiChan] (
   [资产分类ID] INTEGER PRIMARY KEY AUTOINCREMENT,
   [资产类别] TEXT COLLATE NOCASE DEFAULT '',
@@ -576,6 +626,7 @@ CREATE TABLE [Finance_ZiChan] (
   [停用] INTEGER DEFAULT 0,
   [资产分类名称] TEXT COLLATE NOCASE GENERATED ALWAYS AS ([名称]) VIRTUAL
 );
+GO
 CREATE TABLE [doc_small_items] (
   [MainID] INTEGER PRIMARY KEY AUTOINCREMENT,
   [类别] TEXT COLLATE NOCASE DEFAULT '',
@@ -583,6 +634,7 @@ CREATE TABLE [doc_small_items] (
   [序号] INTEGER DEFAULT 0,
   [备注] TEXT COLLATE NOCASE DEFAULT ''
 );
+GO
 CREATE TABLE [GongYi] (
   [工艺ID] INTEGER PRIMARY KEY AUTOINCREMENT,
   [工艺名称] TEXT COLLATE NOCASE DEFAULT '',
@@ -590,7 +642,8 @@ CREATE TABLE [GongYi] (
   [备注] TEXT COLLATE NOCASE DEFAULT '',
   [是否停用] TEXT COLLATE NOCASE DEFAULT '否'
 );
-CREATE TABLE [GongYi_Detail] (
+GO
+CREATE TABLE [db_GongYi_Detail] (
   [工艺明细ID] INTEGER PRIMARY KEY AUTOINCREMENT,
   [工艺ID] INTEGER DEFAULT 0,
   [商品ID] INTEGER DEFAULT 0,
@@ -598,11 +651,13 @@ CREATE TABLE [GongYi_Detail] (
   [原料或产品] TEXT COLLATE NOCASE DEFAULT '',
   [仓库ID] INTEGER DEFAULT 0
 );
+GO
 CREATE TABLE [BusyState] (
   [本机号] INTEGER DEFAULT 0,
   [功能] TEXT COLLATE NOCASE DEFAULT '',
   [打开票ID] INTEGER DEFAULT 0
 );
+GO
 CREATE TABLE [序列号表] (
   [序列号] TEXT COLLATE NOCASE DEFAULT '',
   [商品ID] INTEGER DEFAULT 0,
@@ -611,6 +666,7 @@ CREATE TABLE [序列号表] (
   [进价] DECIMAL(18,4) DEFAULT 0,
   [备注] TEXT COLLATE NOCASE DEFAULT ''
 );
+GO
 CREATE TABLE [PanDian] (
   [盘点ID] INTEGER PRIMARY KEY AUTOINCREMENT,
   [开始日期] DATETIME,
@@ -622,28 +678,33 @@ CREATE TABLE [PanDian] (
   [区分批号] INTEGER DEFAULT 0,
   [区分供应商] INTEGER DEFAULT 0
 );
+GO
 CREATE TABLE [顾客类型表] (
   [顾客类型ID] INTEGER PRIMARY KEY AUTOINCREMENT,
   [类型名称] TEXT COLLATE NOCASE DEFAULT '',
   [折扣] DECIMAL(18,4) DEFAULT 0
 );
+GO
 CREATE TABLE [GoodsBili] (
   [上级ID] INTEGER DEFAULT 0,
   [下级ID] INTEGER DEFAULT 0,
   [拆分比例] DECIMAL(18,4) DEFAULT 0
 );
+GO
 CREATE TABLE [T_SupplierAppend] (
   [信息ID] INTEGER PRIMARY KEY AUTOINCREMENT,
   [供应商ID] INTEGER DEFAULT 0,
   [名称] TEXT COLLATE NOCASE DEFAULT '',
   [信息] TEXT COLLATE NOCASE DEFAULT ''
 );
+GO
 CREATE TABLE [t_HistoryPrice] (
   [商品ID] INTEGER DEFAULT 0,
   [顾客ID] INTEGER DEFAULT 0,
   [购买价格] DECIMAL(18,4) DEFAULT 0,
   [购买时间] DATETIME
 );
+GO
 CREATE TABLE [YingSF_rec_detail] (
   [明细ID] INTEGER PRIMARY KEY AUTOINCREMENT,
   [付款记录ID] INTEGER DEFAULT 0,
@@ -651,6 +712,7 @@ CREATE TABLE [YingSF_rec_detail] (
   [修改金额] DECIMAL(18,4) DEFAULT 0,
   [修改优惠额] DECIMAL(18,4) DEFAULT 0
 );
+GO
 CREATE TABLE [ComputerLogin] (
   [本机号] INTEGER PRIMARY KEY AUTOINCREMENT,
   [机器编号] TEXT COLLATE NOCASE DEFAULT '',
@@ -658,12 +720,14 @@ CREATE TABLE [ComputerLogin] (
   [退出时间] DATETIME,
   [是否上线] INTEGER DEFAULT 0
 );
+GO
 CREATE TABLE [TiCheng_Setting] (
   [商品ID] INTEGER DEFAULT 0,
   [单品提成] DECIMAL(18,4) DEFAULT 0,
   [百分比提成] DECIMAL(18,4) DEFAULT 0,
   [备注] TEXT COLLATE NOCASE DEFAULT ''
 );
+GO
 -- settings the code keeps in the database (Frame.IniSetting: Type=0, BigID/SmallID/Value)
 CREATE TABLE [SetSave] (
   [Type] INTEGER DEFAULT 0,
@@ -672,44 +736,64 @@ CREATE TABLE [SetSave] (
   [Value] TEXT COLLATE NOCASE DEFAULT '',
   [Discribe] TEXT COLLATE NOCASE DEFAULT ''
 );
+GO
 -- version of the account set (DBConnect.ExecuteUpdateSQL)
 CREATE TABLE [sys_ver] (
   [sys_type] TEXT COLLATE NOCASE DEFAULT 'STANDARD',
   [sys_ver] TEXT COLLATE NOCASE DEFAULT ''
 );
+GO
 -- departments and role members of operators (db_Operator)
 CREATE TABLE [YPI_科室表] (
   [科室ID] INTEGER PRIMARY KEY AUTOINCREMENT,
   [科室名] TEXT COLLATE NOCASE DEFAULT '',
   [科室类型] TEXT COLLATE NOCASE DEFAULT ''
 );
+GO
 CREATE TABLE [YPI_角色人员设置] (
   [角色ID] INTEGER DEFAULT 0,
   [操作员ID] INTEGER DEFAULT 0
 );
+GO
 -- menu rights of roles and operators (db_Right: RoleRight, Operator, Role)
 CREATE TABLE [RoleRight] (
   [RoleID] TEXT COLLATE NOCASE DEFAULT '',
   [权限ID] INTEGER DEFAULT 0
 );
+GO
 CREATE TABLE [Operator] (
   [OperatorID] TEXT COLLATE NOCASE DEFAULT '',
   [RoleID] TEXT COLLATE NOCASE DEFAULT '',
   [权限ID] INTEGER DEFAULT 0
 );
+GO
 CREATE TABLE [Role] (
   [RoleID] TEXT COLLATE NOCASE DEFAULT '',
   [权限ID] INTEGER DEFAULT 0
 );
--- stored procedures: the OleDb stand-in runs `exec <name> a1,a2,...` by reading the row of <name>,
--- putting each argument's text in place of the parameter named at the same position in [params]
--- (a missing argument becomes NULL), running the statements of [body] in order and returning the
--- result of the last one.
-CREATE TABLE [sys_procedure] (
-  [name] TEXT COLLATE NOCASE PRIMARY KEY,
-  [params] TEXT DEFAULT '',
-  [body] TEXT DEFAULT ''
+GO
+-- departments of employees and the roles their members serve in (FrmD_ChooseEmployee)
+CREATE TABLE [be_EmployeeDepartment] (
+  [名称] TEXT COLLATE NOCASE PRIMARY KEY,
+  [业务员] INTEGER DEFAULT 0,
+  [采购员] INTEGER DEFAULT 0,
+  [仓管员] INTEGER DEFAULT 0
 );
+GO
+-- goods pictures (db_Picture writes 图片/格式, o_Picture reads 数据/图片格式: the same columns)
+CREATE TABLE [图片] (
+  [PIC_ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [分组] TEXT COLLATE NOCASE DEFAULT '',
+  [名称] TEXT COLLATE NOCASE DEFAULT '',
+  [状态] TEXT COLLATE NOCASE DEFAULT '',
+  [长度] INTEGER DEFAULT 0,
+  [图片] BLOB,
+  [格式] TEXT COLLATE NOCASE DEFAULT '',
+  [备注] TEXT COLLATE NOCASE DEFAULT '',
+  [数据] BLOB GENERATED ALWAYS AS ([图片]) VIRTUAL,
+  [图片格式] TEXT COLLATE NOCASE GENERATED ALWAYS AS ([格式]) VIRTUAL
+);
+GO
 
 -- ===================================================================== views
 -- a sales ticket with its customer and the derived amounts the POS reports read (db_Piao_Out)
@@ -727,15 +811,18 @@ SELECT p.*,
   p.[收款额] - (p.[销售金额] - p.[优惠额]) AS [余额],
   p.[欠款额] AS [差额]
 FROM [piao_out] p LEFT JOIN [Customer（顾客资料表）] c ON c.[顾客ID] = p.[顾客ID];
+GO
 
 -- the lines of the sales tickets
 CREATE VIEW [Piao_detail_out] AS SELECT * FROM [销售帐];
+GO
 
 -- sales tickets with what the customer still owes
 CREATE VIEW [Query_顾客欠款信息] AS
 SELECT p.*, p.[欠款额] AS [欠款], ifnull(c.[顾客名称], '') AS [顾客名称]
 FROM [piao_out] p LEFT JOIN [Customer（顾客资料表）] c ON c.[顾客ID] = p.[顾客ID]
 WHERE p.[欠款额] <> 0;
+GO
 
 -- sales by goods category (sales ranking): the top category and the goods' own category
 CREATE VIEW [query_POS_分类排行] AS
@@ -748,71 +835,133 @@ FROM [销售帐] z
   LEFT JOIN [商品的分类] t ON t.[分类编号] = g.[分类编号]
   LEFT JOIN [商品的分类] big ON big.[上级ID] = 0 AND g.[分类编号] LIKE big.[分类编号] || '%'
 GROUP BY big.[名称], big.[分类编号], g.[分类编号], t.[名称];
+GO
 
 -- sales orders with the customer's name (db_Piao_Out_Order)
 CREATE VIEW [V_订单票表] AS
 SELECT o.*, ifnull(c.[顾客名称], '') AS [客户名称], o.[录入日期] AS [开票日期]
 FROM [订单票表] o LEFT JOIN [Customer（顾客资料表）] c ON c.[顾客ID] = o.[顾客ID];
+GO
 
 -- stock-in lines under the names db_Piao_In.Check_票帐数据一致性 reads
 CREATE VIEW [入库记录] AS
 SELECT z.*, z.[入库帐ID] AS [入库ID], z.[入库票ID] AS [所属票ID], z.[进价] AS [单价]
 FROM [device_Zhang_In] z;
+GO
 
--- ===================================================================== procedures
--- sp_get_销售票总金额 ID,计算积分,实收比例,包含特价 -> the ticket's sales amount that earns points:
--- special-price goods only when 包含特价 is 'true'; goods with fixed points only when 计算积分 is 'true'.
-INSERT INTO [sys_procedure] VALUES ('sp_get_销售票总金额', '@ID_销售票,@计算积分,@实收比例,@包含特价',
-'SELECT ifnull(sum(z.[销售金额]), 0) * @实收比例 FROM [销售帐] z JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID]
- WHERE z.[销售票ID] = @ID_销售票 AND z.[赠品标志] = 0
-   AND (@包含特价 = ''true'' OR g.[是否特价商品] = 0)
-   AND (@计算积分 = ''true'' OR g.[积分金额] = 0)');
 
--- sp_get_商品固定积分_销售票 ID,包含特价,实收比例 -> the fixed points of the ticket's goods (积分金额 a unit).
-INSERT INTO [sys_procedure] VALUES ('sp_get_商品固定积分_销售票', '@ID_销售票,@包含特价,@实收比例',
-'SELECT ifnull(sum(z.[数量] * g.[积分金额]), 0) * @实收比例 FROM [销售帐] z JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID]
- WHERE z.[销售票ID] = @ID_销售票 AND z.[赠品标志] = 0 AND g.[积分金额] > 0
-   AND (@包含特价 = ''true'' OR g.[是否特价商品] = 0)');
+-- goods categories under the names db_Goods reads (分类名称)
+CREATE VIEW [商品类别基础档案] AS
+SELECT t.*, t.[名称] AS [分类名称] FROM [商品的分类] t;
+GO
 
--- sp_Check_票帐数据一致性 ID,类型 -> one row: the ticket's counts and amounts beside the sums of its lines.
-INSERT INTO [sys_procedure] VALUES ('sp_Check_票帐数据一致性', '@ID_销售票,@类型',
-'SELECT p.[品种数] AS [票_品种数], p.[销售金额] AS [票_销售金额], p.[成本金额] AS [票_成本金额], p.[优惠额] AS [优惠额],
-   (SELECT count(*) FROM [销售帐] z WHERE z.[销售票ID] = p.[销售票ID]) AS [品种数],
-   (SELECT ifnull(sum(z.[销售金额]), 0) FROM [销售帐] z WHERE z.[销售票ID] = p.[销售票ID]) AS [明细_总销售金额],
-   (SELECT ifnull(sum(z.[成本金额]), 0) FROM [销售帐] z WHERE z.[销售票ID] = p.[销售票ID]) AS [明细_总成本金额]
- FROM [piao_out] p WHERE p.[销售票ID] = @ID_销售票');
+-- the bills that payments go against (db_YingSF_rec.SelectMaxPiaoDate): sales tickets owed by customers,
+-- stock-in tickets owed to suppliers
+CREATE VIEW [YingShouView$] AS
+SELECT p.[销售票ID] AS [票ID], p.[顾客ID] AS [单位ID], p.[日期], p.[票号], p.[单据号], p.[销售金额] AS [金额], p.[收款额], p.[优惠额], p.[欠款额]
+FROM [piao_out] p;
+GO
 
--- sp_Query_票_POS_计算利润 ID -> the ticket's lines whose profit is not sales less cost (none when all agree).
-INSERT INTO [sys_procedure] VALUES ('sp_Query_票_POS_计算利润', '@ID_销售票',
-'SELECT z.[销售帐ID], z.[利润], z.[销售金额], z.[成本金额] FROM [销售帐] z
- WHERE z.[销售票ID] = @ID_销售票 AND abs(z.[利润] - (z.[销售金额] - z.[成本金额])) > 0.01');
+CREATE VIEW [YingFuView$] AS
+SELECT p.[入库票ID] AS [票ID], p.[供应商ID] AS [单位ID], p.[日期], p.[票号], p.[单据号], p.[入库金额] AS [金额], p.[付款额], p.[优惠额], p.[欠款额]
+FROM [入库票] p;
+GO
 
--- p_SetChangeGroup 班组ID -> the sales tickets of the shift being handed over (not yet in a shift) join it.
-INSERT INTO [sys_procedure] VALUES ('p_SetChangeGroup', '@班组ID',
-'UPDATE [piao_out] SET [班组ID] = @班组ID WHERE ifnull([班组ID], 0) = 0');
-
--- sp_xianjin_Statistics_newly_usr_new 日期,类型 -> the cashier report of one day: takings by cashier and payment way.
-INSERT INTO [sys_procedure] VALUES ('sp_xianjin_Statistics_newly_usr_new', '@日期,@类型',
-'SELECT p.[操作员], p.[付款方式], count(*) AS [票数], sum(p.[销售金额]) AS [销售金额], sum(p.[收款额]) AS [收款额],
-   sum(p.[优惠额]) AS [优惠额], sum(p.[欠款额]) AS [欠款额]
- FROM [piao_out] p WHERE date(p.[日期]) = date(@日期)
- GROUP BY p.[操作员], p.[付款方式] ORDER BY p.[操作员], p.[付款方式]');
 
 -- ===================================================================== rows a new account set starts with
 INSERT INTO [sys_ver] ([sys_type], [sys_ver]) VALUES ('STANDARD', '');
+GO
+-- the server settings (group Server) that global_Set.LoadAll_ServerSetting loads: it stops when the
+-- group reads empty, so a new set holds the staff-logging switch at its default (on)
+INSERT INTO [SetSave] ([Type], [BigID], [SmallID], [Value], [Discribe]) VALUES (0, 'Server', '保存员工操作', '1', '');
+GO
 -- the administrator: no password yet (密码 holds SymmetryCrypt.MD5_Encrypt of the password: MD5 of '' in upper-case hex)
 INSERT INTO [YPI_科室表] ([科室ID], [科室名], [科室类型]) VALUES (1, '管理部', '');
+GO
 INSERT INTO [YPI_Operator] ([操作员ID], [科室ID], [输入码], [权限类别], [姓名], [密码], [是否停用])
   VALUES (1, 1, 'gly', '管理员', '管理员', 'D41D8CD98F00B204E9800998ECF8427E', '否');
+GO
 INSERT INTO [t_role] ([角色ID], [名称], [备注]) VALUES (1, '管理员', '');
+GO
 INSERT INTO [操作员角色表] ([操作员ID], [角色ID], [权限值]) VALUES (1, 1, '');
+GO
 INSERT INTO [YPI_角色人员设置] ([角色ID], [操作员ID]) VALUES (1, 1);
+GO
 INSERT INTO [Operator] ([OperatorID], [RoleID], [权限ID]) VALUES ('1', '1', 0);
+GO
+-- employees not put in a department serve in every role of the employee pickers
+INSERT INTO [be_EmployeeDepartment] ([名称], [业务员], [采购员], [仓管员]) VALUES ('', 1, 1, 1);
+GO
 -- the walk-in customer (biz_Customer.GetDefaultCustomer), a warehouse, and the cash account (销售出库 looks up 现金)
 INSERT INTO [Customer（顾客资料表）] ([顾客ID], [顾客名称], [是否默认顾客], [是否允许欠款]) VALUES (1, '零售顾客', 1, 0);
+GO
 INSERT INTO [仓库] ([仓库ID], [仓库名称]) VALUES (1, '仓库');
+GO
 INSERT INTO [Finance_ZiChan] ([资产分类ID], [资产类别], [名称]) VALUES (1, '账户', '现金');
+GO
+-- the income and expense categories that payments from customers and to suppliers are booked under
+-- (Biz_Finance.get_经营分类ID looks them up by 资产分类)
+INSERT INTO [Finance_JingYing] ([收入或支出], [名称], [资产分类], [序号]) VALUES ('收入', '销售收入', '顾客', 1), ('支出', '采购支出', '供应商', 2);
+GO
 -- lookup lists offered by btn_SmallDoc (Common.Small_Class)
 INSERT INTO [doc_small_items] ([类别], [名称], [序号]) VALUES
   ('单位', '个', 1), ('单位', '件', 2), ('单位', '箱', 3), ('单位', '盒', 4), ('单位', '包', 5), ('单位', '瓶', 6), ('单位', '千克', 7),
   ('付款方式', '现金', 1), ('付款方式', '银行转账', 2), ('付款方式', '支付宝', 3), ('付款方式', '微信', 4);
+GO
+
+-- ===================================================================== procedures
+-- Each is one command (CREATE PROCEDURE ... AS body); the OleDb stand-in keeps it in sys_procedures
+-- and runs `exec name a1,a2,...` with @x standing for the argument.
+
+-- sp_get_销售票总金额 ID,计算积分,实收比例,包含特价 -> the ticket's sales amount that earns points:
+-- special-price goods only when 包含特价 is 'true'; goods with fixed points only when 计算积分 is 'true'.
+CREATE PROCEDURE sp_get_销售票总金额 @ID_销售票 int, @计算积分 varchar(10) = 'true', @实收比例 decimal(18,4) = 1, @包含特价 varchar(10) = 'false' AS
+SELECT ifnull(sum(z.[销售金额]), 0) * @实收比例 FROM [销售帐] z JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID]
+ WHERE z.[销售票ID] = @ID_销售票 AND z.[赠品标志] = 0
+   AND (@包含特价 = 'true' OR g.[是否特价商品] = 0)
+   AND (@计算积分 = 'true' OR g.[积分金额] = 0)
+GO
+-- sp_get_商品固定积分_销售票 ID,包含特价,实收比例 -> the fixed points of the ticket's goods (积分金额 a unit).
+CREATE PROCEDURE sp_get_商品固定积分_销售票 @ID_销售票 int, @包含特价 varchar(10) = 'false', @实收比例 decimal(18,4) = 1 AS
+SELECT ifnull(sum(z.[数量] * g.[积分金额]), 0) * @实收比例 FROM [销售帐] z JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID]
+ WHERE z.[销售票ID] = @ID_销售票 AND z.[赠品标志] = 0 AND g.[积分金额] > 0
+   AND (@包含特价 = 'true' OR g.[是否特价商品] = 0)
+GO
+-- sp_Check_票帐数据一致性 ID,类型 -> one row: the ticket's counts and amounts beside the sums of its lines.
+CREATE PROCEDURE sp_Check_票帐数据一致性 @ID_销售票 int, @类型 int = 1 AS
+SELECT p.[品种数] AS [票_品种数], p.[销售金额] AS [票_销售金额], p.[成本金额] AS [票_成本金额], p.[优惠额] AS [优惠额],
+   (SELECT count(*) FROM [销售帐] z WHERE z.[销售票ID] = p.[销售票ID]) AS [品种数],
+   (SELECT ifnull(sum(z.[销售金额]), 0) FROM [销售帐] z WHERE z.[销售票ID] = p.[销售票ID]) AS [明细_总销售金额],
+   (SELECT ifnull(sum(z.[成本金额]), 0) FROM [销售帐] z WHERE z.[销售票ID] = p.[销售票ID]) AS [明细_总成本金额]
+ FROM [piao_out] p WHERE p.[销售票ID] = @ID_销售票
+GO
+-- sp_Query_票_POS_计算利润 ID -> the ticket's lines whose profit is not sales less cost (none when all agree).
+CREATE PROCEDURE sp_Query_票_POS_计算利润 @ID_销售票 int AS
+SELECT z.[销售帐ID], z.[利润], z.[销售金额], z.[成本金额] FROM [销售帐] z
+ WHERE z.[销售票ID] = @ID_销售票 AND abs(z.[利润] - (z.[销售金额] - z.[成本金额])) > 0.01
+GO
+-- p_SetChangeGroup 班组ID -> the audited sales tickets of the shift being handed over (not yet in a shift) join it.
+CREATE PROCEDURE p_SetChangeGroup @班组ID int AS
+UPDATE [piao_out] SET [班组ID] = @班组ID WHERE ifnull([班组ID], 0) = 0 AND [票状态] = '已审核'
+GO
+-- p_ChangeGroup_getShouKuanByOperator [cond] -> audited sales tickets with the columns the handover form
+-- (Frm_EndWord) shows: those of the open shift, or those the fragment cond ("AND ...") picks instead.
+CREATE PROCEDURE p_ChangeGroup_getShouKuanByOperator @cond varchar(2000) = 'AND ifnull(p.[班组ID], 0) = 0' AS
+SELECT p.[销售票ID], p.[票号], p.[日期], p.[时间], p.[操作员] AS [收款员], p.[付款方式], p.[销售金额],
+   p.[收款额] AS [前台收款], p.[优惠额], p.[欠款额], 0 AS [优惠券标准], 0 AS [优惠券计提]
+ FROM [piao_out] p WHERE p.[票状态] = '已审核' {@cond}
+ ORDER BY p.[销售票ID]
+GO
+-- p_ChangeGroup_getStatShouKuanByOperator -> the takings of the open shift by cashier and payment way.
+CREATE PROCEDURE p_ChangeGroup_getStatShouKuanByOperator AS
+SELECT p.[操作员] AS [收款员], p.[付款方式], count(*) AS [票数], sum(p.[收款额]) AS [金额]
+ FROM [piao_out] p WHERE p.[票状态] = '已审核' AND ifnull(p.[班组ID], 0) = 0
+ GROUP BY p.[操作员], p.[付款方式] ORDER BY p.[操作员], p.[付款方式]
+GO
+-- sp_xianjin_Statistics_newly_usr_new 日期,类型 -> the cashier report of one day: takings by cashier and payment way.
+CREATE PROCEDURE sp_xianjin_Statistics_newly_usr_new @日期 varchar(10), @类型 varchar(50) = '' AS
+SELECT p.[操作员], p.[付款方式], count(*) AS [票数], sum(p.[销售金额]) AS [销售金额], sum(p.[收款额]) AS [收款额],
+   sum(p.[优惠额]) AS [优惠额], sum(p.[欠款额]) AS [欠款额]
+ FROM [piao_out] p WHERE p.[票状态] = '已审核' AND date(p.[日期]) = date(@日期)
+ GROUP BY p.[操作员], p.[付款方式] ORDER BY p.[操作员], p.[付款方式]
+GO

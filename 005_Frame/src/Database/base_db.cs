@@ -47,6 +47,14 @@ namespace Frame.Database
         {
         }
 
+        /// <summary>
+        /// 新连接对象的初始参数: 没有进行中的事务
+        /// </summary>
+        public static void GetParameter(DBConnect db)
+        {
+            db._isDoing_事务 = false;
+        }
+
         public static bool changeDatabase(string databaseName)
         {
             // Closes the old connection before the name changes and IniConnect reruns; in app mode

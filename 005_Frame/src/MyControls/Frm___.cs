@@ -15,6 +15,11 @@ namespace Frame.MyControls
     /// </summary>
     public class Frm_统计 : FrmBaseDialog
     {
+        public Frm_统计()
+        {
+            InitializeComponent();
+        }
+
         public DataGridView dgv_Main;
         private DataTable dt = new DataTable();
 

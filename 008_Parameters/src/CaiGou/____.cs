@@ -1151,7 +1151,7 @@ namespace Parameters.CaiGou
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object QueryPiaoByID(object e)
 		{
-			return biz_Piao_In.Query_oPiaoByID((string)e);
+			return biz_Piao_In.Query_oByID((string)e);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -49,7 +49,7 @@ namespace Parameters.CaiWu
                         o_票 = (o_Piao_In)biz_Piao_In.Query_oByID(元素.票ID.ToString());
                         // Only an invoice whose status is 正常 can take a payment; any other invoice
                         // aborts the whole payment.
-                        if (o_票.票状态 != "正常")
+                        if (o_票.票状态 != "已审核")
                         {
                             throw (new Exception(o_票.票号 + "已经被取消，不能付款操作。"));
                         }

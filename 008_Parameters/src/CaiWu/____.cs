@@ -41,7 +41,7 @@ namespace Parameters.CaiWu
 
             // The amount is appended as is, so 300 gives "预收款+300" and -50 gives "预收款+-50", which
             // lowers the balance.
-            str_sql = "预收款+" + stru_预收信息.金额.ToString();
+            str_sql = "预收款=预收款+" + stru_预收信息.金额.ToString();
 
             if (!biz_Customer.Update_顾客(str_sql, stru_预收信息.顾客或供应商ID.ToString()))
                 return "更新顾客预交收款失败";
@@ -70,7 +70,9 @@ namespace Parameters.CaiWu
             {
                 int i付款记录ID = 0;
 
-                save_顾客_预收款(stru_预收信息, ref i付款记录ID);
+                string msg = save_顾客_预收款(stru_预收信息, ref i付款记录ID);
+                if (msg != "")
+                    throw new Exception(msg);
 
                 base_db.dbFunction.Commit();
 
@@ -128,7 +130,7 @@ namespace Parameters.CaiWu
 
                 // Same rule as for customers: a negative amount reduces the supplier's advance
                 // through the appended sign.
-                string str_sql = "预付款+" + stru_预付信息.金额.ToString();
+                string str_sql = "预付款=预付款+" + stru_预付信息.金额.ToString();
 
                 //更新供应商的预付款
                 if (!biz_Supplier.Update_供应商(str_sql, stru_预付信息.顾客或供应商ID.ToString()))

@@ -25,7 +25,7 @@ namespace Parameters.KuCun
             {
                 return "请点击按钮[直接增减库存调帐]";
             }
-            os_Zhang_To os_zhang_to = (os_Zhang_To)biz_Zhang_To.Query_osByCond("票ID=" + o_piao_to.调库票ID.ToString());
+            os_Zhang_To os_zhang_to = (os_Zhang_To)biz_Zhang_To.Query_osByCond("调库票ID=" + o_piao_to.调库票ID.ToString());
             // A slip with no lines is refused before any transaction is opened.
             if (os_zhang_to == null || os_zhang_to.objs == null)
             {

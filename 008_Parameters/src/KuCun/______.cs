@@ -340,7 +340,7 @@ namespace Parameters.KuCun
                 string strResult = "";
                 if(int库存ID == 0)
                 {
-                    strResult = 库存管理.Do_循环减库存(int_仓库ID, int_商品ID_拆前, deci_拆前数量, out listTMP);
+                    strResult = 库存管理.Do_循环减库存(int_仓库ID, int_商品ID_拆前, deci_拆前数量, ref listTMP);
                 }
                 else
                 {
@@ -543,7 +543,7 @@ namespace Parameters.KuCun
 
                 if(库存ID == 0)
                 {
-                    strResult = 库存管理.Do_循环减库存(int_仓库ID, int_商品ID_合并前, deci_合并前数量, out listTMP);
+                    strResult = 库存管理.Do_循环减库存(int_仓库ID, int_商品ID_合并前, deci_合并前数量, ref listTMP);
                 }
                 else
                 {

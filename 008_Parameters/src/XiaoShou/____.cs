@@ -121,7 +121,7 @@ namespace Parameters.XiaoShou
 			ref int int_付款记录ID_微信支付, ref int int_付款记录ID_支付宝支付)
 		{
 			// 测试是否合法
-			o_Piao_Out oPiaoOut = (o_Piao_Out)biz_Piao_Out.Query_PiaoByID(stru_销售收款.Int_票ID.ToString());
+			o_Piao_Out oPiaoOut = (o_Piao_Out)biz_Piao_Out.Query_oByID(stru_销售收款.Int_票ID.ToString());
 			if (oPiaoOut == null)
 			{
 				throw new System.Exception("销售票已经被删除了.");
@@ -135,7 +135,7 @@ namespace Parameters.XiaoShou
 			{
 				throw new System.Exception("没有找到销售票的顾客,顾客ID:" + oPiaoOut.顾客ID.ToString());
 			}
-			os_Zhang_Out osZhangOut = (os_Zhang_Out)biz_Zhang_Out.Query_osByCond(" AND 销售票ID = " + oPiaoOut.销售票ID.ToString());
+			os_Zhang_Out osZhangOut = (os_Zhang_Out)biz_Zhang_Out.Query_osByCond("销售票ID = " + oPiaoOut.销售票ID.ToString());
 			if (osZhangOut == null || osZhangOut.objs == null || osZhangOut.objs.Length < 1)
 			{
 				throw new System.Exception("没有找到销售票的帐.");
@@ -306,7 +306,7 @@ namespace Parameters.XiaoShou
 					stru_付款.财务记录类型 = enumFinanceRec.顾客_预收;
 					stru_付款.日期 = oPiaoOut.日期;
 					stru_付款.优惠额 = new decimal(0);
-					o_Finance_ZiChan oFinanceZiChan = (o_Finance_ZiChan)biz_Finance_ZiChan.Query_oByCond(" AND 资产分类名称 = '现金'");
+					o_Finance_ZiChan oFinanceZiChan = (o_Finance_ZiChan)biz_Finance_ZiChan.Query_oByCond("名称 = '现金'");
 					stru_付款.资产分类ID = oFinanceZiChan.资产分类ID;
 					int int_收款记录ID_预收 = 0;
 					string s_预收 = Parameters.CaiWu.预收预付.save_顾客_预收款(stru_付款, ref int_收款记录ID_预收);
@@ -504,7 +504,7 @@ namespace Parameters.XiaoShou
 				for (int i = 0; i < 3; i++)
 				{
 					o_FinanceRecord oFinanceRecord = (o_FinanceRecord)biz_FinanceRecord.Query_oByCond(
-						" AND orx_财务记录.财务记录ID = " + int_付款记录ID_微信支付交易号);
+						"付款记录ID = " + int_付款记录ID_微信支付交易号);
 					if (oFinanceRecord == null)
 					{
 						continue;
@@ -525,7 +525,7 @@ namespace Parameters.XiaoShou
 			for (int i = 0; i < 3; i++)
 			{
 				o_FinanceRecord oFinanceRecord = (o_FinanceRecord)biz_FinanceRecord.Query_oByCond(
-					" AND orx_财务记录.财务记录ID = " + int_付款记录ID_支付宝支付交易号);
+					"付款记录ID = " + int_付款记录ID_支付宝支付交易号);
 				if (oFinanceRecord == null)
 				{
 					continue;
@@ -550,7 +550,7 @@ namespace Parameters.XiaoShou
 			try
 			{
 				// 测试是否合法
-				o_Piao_Out oPiaoOut = (o_Piao_Out)biz_Piao_Out.Query_PiaoByID(str_票ID);
+				o_Piao_Out oPiaoOut = (o_Piao_Out)biz_Piao_Out.Query_oByID(str_票ID);
 				if (oPiaoOut == null)
 				{
 					// These early returns do not roll back the transaction that is already open,
@@ -572,7 +572,7 @@ namespace Parameters.XiaoShou
 					throw new Frame.NoSendMessageException("修改销售票状态时出错.");
 				}
 
-				os_Zhang_Out osZhangOut = (os_Zhang_Out)biz_Zhang_Out.Query_osByCond(" AND 销售票ID = " + oPiaoOut.销售票ID.ToString());
+				os_Zhang_Out osZhangOut = (os_Zhang_Out)biz_Zhang_Out.Query_osByCond("销售票ID = " + oPiaoOut.销售票ID.ToString());
 				if (osZhangOut == null || osZhangOut.objs == null || osZhangOut.objs.Length < 1)
 				{
 					throw new Frame.NoSendMessageException("没有找到销售票的帐.");
@@ -630,7 +630,7 @@ namespace Parameters.XiaoShou
 					if (oPiaoOut.付款说明.Contains("积分折现"))
 					{
 						o_JiFen_DuiXian oJiFen_DuiXian = (o_JiFen_DuiXian)biz_JiFen_DuiXian.Query_oByCond(
-							" AND 销售票ID = " + oPiaoOut.销售票ID.ToString());
+							" where 销售票ID = " + oPiaoOut.销售票ID.ToString());
 						if (oJiFen_DuiXian == null)
 						{
 							throw new System.Exception("没有找到积分兑现记录.");
@@ -702,7 +702,7 @@ namespace Parameters.XiaoShou
 		/// <returns></returns>
 		private static string Kill_顾客_销售付款(Object str_票ID, Object str_顾客ID, decimal deci_欠款额)
 		{
-			os_YingSF_rec os_YingSF_rec = (os_YingSF_rec)biz_YingSF_rec.Query_应收付记录(" AND 关联票ID = " + (string)str_票ID);
+			os_YingSF_rec os_YingSF_rec = (os_YingSF_rec)biz_YingSF_rec.Query_应收付记录("关联票ID = " + (string)str_票ID);
 			if (os_YingSF_rec != null)
 			{
 				foreach (o_YingSF_rec oYingSF_rec in os_YingSF_rec.objs)
@@ -774,7 +774,7 @@ namespace Parameters.XiaoShou
 			oNowLib.副数量 = ((o_Zhang_Out)oZhangOut).副数量 * (bl_数量成本取反 ? -1 : 1);
 
 			string strM = Parameters.KuCun.库存管理.SaveNowLib(oNowLib,
-				is数量符号取反 ? Parameters.KuCun.库存管理.Enum是否允许新增库存.允许新增 : Parameters.KuCun.库存管理.Enum是否允许新增库存.不允许新增,
+				is数量符号取反 ? Parameters.KuCun.库存管理.Enum是否允许新增库存.允许新增库存 : Parameters.KuCun.库存管理.Enum是否允许新增库存.禁止新增库存,
 				Frame.global_Set.Allow产生负库存);
 			if (strM.Trim() != "")
 			{
@@ -804,7 +804,7 @@ namespace Parameters.XiaoShou
 		private static string Update_商品历史价(int str_商品ID, int str_顾客ID,
 			DateTime Dt_时间, decimal deci_卖价)
 		{
-			string strCond = " AND orx_历史价.商品ID = " + str_商品ID.ToString() + " AND orx_历史价.顾客ID = " + str_顾客ID.ToString();
+			string strCond = "商品ID = " + str_商品ID.ToString() + " AND 顾客ID = " + str_顾客ID.ToString();
 			if (deci_卖价 == 0) return "";
 			//检验
 			o_HistoryPrice oHistoryPrice = (o_HistoryPrice)biz_HistoryPrice.Query_oByCond(strCond);

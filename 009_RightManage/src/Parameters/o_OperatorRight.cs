@@ -10,7 +10,8 @@ namespace Parameters
     {
         private int _操作员ID;
         private int _权限ID;
-        private int _权限值;
+        private string _权限值;
+        private string _权限说明;
 
         public int 操作员ID
         {
@@ -24,17 +25,24 @@ namespace Parameters
             set { _权限ID = value; }
         }
 
-        public int 权限值
+        public string 权限值
         {
             get { return _权限值; }
             set { _权限值 = value; }
+        }
+
+        public string 权限说明
+        {
+            get { return _权限说明; }
+            set { _权限说明 = value; }
         }
 
         public o_OperatorRight()
         {
             _操作员ID = 0;
             _权限ID = 0;
-            _权限值 = 0;
+            _权限值 = "";
+            _权限说明 = "";
         }
 
         /// <summary>
@@ -47,7 +55,9 @@ namespace Parameters
             if (dr.Table.Columns.IndexOf("权限ID") >= 0) if (dr["权限ID"] != DBNull.Value)
                 _权限ID = int.Parse(dr["权限ID"].ToString());
             if (dr.Table.Columns.IndexOf("权限值") >= 0) if (dr["权限值"] != DBNull.Value)
-                _权限值 = int.Parse(dr["权限值"].ToString());
+                _权限值 = dr["权限值"].ToString();
+            if (dr.Table.Columns.IndexOf("权限说明") >= 0) if (dr["权限说明"] != DBNull.Value)
+                _权限说明 = dr["权限说明"].ToString();
         }
     }
 }

@@ -10,7 +10,7 @@ namespace Parameters
     {
         private int _角色ID;
         private int _权限ID;
-        private int _权限值;
+        private string _权限值;
 
         public int 角色ID
         {
@@ -24,7 +24,7 @@ namespace Parameters
             set { _权限ID = value; }
         }
 
-        public int 权限值
+        public string 权限值
         {
             get { return _权限值; }
             set { _权限值 = value; }
@@ -34,7 +34,7 @@ namespace Parameters
         {
             _角色ID = 0;
             _权限ID = 0;
-            _权限值 = 0;
+            _权限值 = "";
         }
 
         /// <summary>
@@ -47,7 +47,7 @@ namespace Parameters
             if (dr.Table.Columns.IndexOf("权限ID") >= 0) if (dr["权限ID"] != DBNull.Value)
                 _权限ID = int.Parse(dr["权限ID"].ToString());
             if (dr.Table.Columns.IndexOf("权限值") >= 0) if (dr["权限值"] != DBNull.Value)
-                _权限值 = int.Parse(dr["权限值"].ToString());
+                _权限值 = dr["权限值"].ToString();
         }
     }
 }

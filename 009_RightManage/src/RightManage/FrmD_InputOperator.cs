@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using Frame;
 using Parameters;
-using Frame.DevUI;
 
 
 

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Printing;
-using DevComponents.AdvTree;
 
 namespace RightManage
 {

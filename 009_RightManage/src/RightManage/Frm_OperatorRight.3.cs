@@ -6,9 +6,6 @@ using System.Drawing;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using Frame;
-using Frame.Common_Number_String;
-using Frame.Common_function;
-using DevComponents.AdvTree;
 using Parameters;
 
 namespace RightManage

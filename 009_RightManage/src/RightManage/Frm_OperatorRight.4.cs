@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Parameters;
 using Frame;
 using DevComponents.DotNetBar.Controls;
-using ToolManage;
 using DevComponents.DotNetBar;
 
 namespace RightManage

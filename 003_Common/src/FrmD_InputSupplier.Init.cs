@@ -1,0 +1,396 @@
+namespace Common
+{
+    partial class FrmD_InputSupplier
+    {
+        private System.Windows.Forms.FlowLayoutPanel flow_Main;
+
+        /// <summary>
+        /// 设计器部分缺失：最简单的布局，代码用到的控件依次排列
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.lb_Msg = new System.Windows.Forms.Label();
+            this.txt_拼音码 = new Frame.TextNumBox();
+            this.lb_拼音码 = new System.Windows.Forms.Label();
+            this.lb_名称 = new System.Windows.Forms.Label();
+            this.txt_名称 = new Frame.TextNumBox();
+            this.lb_地址 = new System.Windows.Forms.Label();
+            this.txt_地址 = new Frame.TextNumBox();
+            this.lb_联系人 = new System.Windows.Forms.Label();
+            this.txt_联系人 = new Frame.TextNumBox();
+            this.lb_联系电话 = new System.Windows.Forms.Label();
+            this.txt_联系电话 = new Frame.TextNumBox();
+            this.txt_供应商备注 = new Frame.TextNumBox();
+            this.lb_供应商备注 = new System.Windows.Forms.Label();
+            this.lb_应付额 = new System.Windows.Forms.Label();
+            this.txt_应付额 = new Frame.TextNumBox();
+            this.lb_期初应付额 = new System.Windows.Forms.Label();
+            this.txt_期初应付额 = new Frame.TextNumBox();
+            this.chk_已停用 = new System.Windows.Forms.CheckBox();
+            this.chk_默认供应商 = new System.Windows.Forms.CheckBox();
+            this.label1 = new System.Windows.Forms.Label();
+            this.txt_供应商分类 = new Common.MyComboBox();
+            this.label3 = new System.Windows.Forms.Label();
+            this.label2 = new System.Windows.Forms.Label();
+            this.btn_小资料 = new Common.btn_SmallDoc();
+            this.txt_税号 = new Frame.TextNumBox();
+            this.txt_帐号 = new Frame.TextNumBox();
+            this.label5 = new System.Windows.Forms.Label();
+            this.label4 = new System.Windows.Forms.Label();
+            this.tabControl1 = new DevComponents.DotNetBar.TabControl();
+            this.tabControlPanel_供应商资料 = new DevComponents.DotNetBar.TabControlPanel();
+            this.tabControlPanel_附加信息 = new DevComponents.DotNetBar.TabControlPanel();
+            this.dgv_Main = new DevComponents.DotNetBar.Controls.DataGridViewX();
+            this.btn_删除 = new DevComponents.DotNetBar.ButtonX();
+            this.btn_修改 = new DevComponents.DotNetBar.ButtonX();
+            this.btn_新增 = new DevComponents.DotNetBar.ButtonX();
+            this.lb_预付款 = new System.Windows.Forms.Label();
+            this.txt_预付款 = new Frame.TextNumBox();
+            this.label6 = new System.Windows.Forms.Label();
+            this.label7 = new System.Windows.Forms.Label();
+            this.btn_生成拼音码 = new DevComponents.DotNetBar.ButtonX();
+            this.cb_默认付款方式 = new Common.MyComboBox();
+            this.label8 = new System.Windows.Forms.Label();
+            this.txt_联系电话2 = new Frame.TextNumBox();
+            this.label9 = new System.Windows.Forms.Label();
+            this.label10 = new System.Windows.Forms.Label();
+            this.txt_采购折扣 = new Frame.TextNumBox();
+            this.label11 = new System.Windows.Forms.Label();
+            this.txt_期初预付额 = new Frame.TextNumBox();
+            this.label12 = new System.Windows.Forms.Label();
+            this.label13 = new System.Windows.Forms.Label();
+            this.label14 = new System.Windows.Forms.Label();
+            this.信息ID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.供应商ID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.名称 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.信息 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.tabItem_供应商资料 = new DevComponents.DotNetBar.TabItem();
+            this.tabItem_附加信息 = new DevComponents.DotNetBar.TabItem();
+            this.panel_Main.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.tabControl1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgv_Main)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // lb_Msg
+            // 
+            this.lb_Msg.Name = "lb_Msg";
+            this.lb_Msg.Text = "Msg";
+            // 
+            // txt_拼音码
+            // 
+            this.txt_拼音码.Name = "txt_拼音码";
+            // 
+            // lb_拼音码
+            // 
+            this.lb_拼音码.Name = "lb_拼音码";
+            this.lb_拼音码.Text = "拼音码";
+            // 
+            // lb_名称
+            // 
+            this.lb_名称.Name = "lb_名称";
+            this.lb_名称.Text = "名称";
+            // 
+            // txt_名称
+            // 
+            this.txt_名称.Name = "txt_名称";
+            // 
+            // lb_地址
+            // 
+            this.lb_地址.Name = "lb_地址";
+            this.lb_地址.Text = "地址";
+            // 
+            // txt_地址
+            // 
+            this.txt_地址.Name = "txt_地址";
+            // 
+            // lb_联系人
+            // 
+            this.lb_联系人.Name = "lb_联系人";
+            this.lb_联系人.Text = "联系人";
+            // 
+            // txt_联系人
+            // 
+            this.txt_联系人.Name = "txt_联系人";
+            // 
+            // lb_联系电话
+            // 
+            this.lb_联系电话.Name = "lb_联系电话";
+            this.lb_联系电话.Text = "联系电话";
+            // 
+            // txt_联系电话
+            // 
+            this.txt_联系电话.Name = "txt_联系电话";
+            // 
+            // txt_供应商备注
+            // 
+            this.txt_供应商备注.Name = "txt_供应商备注";
+            // 
+            // lb_供应商备注
+            // 
+            this.lb_供应商备注.Name = "lb_供应商备注";
+            this.lb_供应商备注.Text = "供应商备注";
+            // 
+            // lb_应付额
+            // 
+            this.lb_应付额.Name = "lb_应付额";
+            this.lb_应付额.Text = "应付额";
+            // 
+            // txt_应付额
+            // 
+            this.txt_应付额.Name = "txt_应付额";
+            // 
+            // lb_期初应付额
+            // 
+            this.lb_期初应付额.Name = "lb_期初应付额";
+            this.lb_期初应付额.Text = "期初应付额";
+            // 
+            // txt_期初应付额
+            // 
+            this.txt_期初应付额.Name = "txt_期初应付额";
+            // 
+            // chk_已停用
+            // 
+            this.chk_已停用.Name = "chk_已停用";
+            this.chk_已停用.Text = "已停用";
+            // 
+            // chk_默认供应商
+            // 
+            this.chk_默认供应商.Name = "chk_默认供应商";
+            this.chk_默认供应商.Text = "默认供应商";
+            // 
+            // label1
+            // 
+            this.label1.Name = "label1";
+            this.label1.Text = "label1";
+            // 
+            // txt_供应商分类
+            // 
+            this.txt_供应商分类.Name = "txt_供应商分类";
+            // 
+            // label3
+            // 
+            this.label3.Name = "label3";
+            this.label3.Text = "label3";
+            // 
+            // label2
+            // 
+            this.label2.Name = "label2";
+            this.label2.Text = "label2";
+            // 
+            // btn_小资料
+            // 
+            this.btn_小资料.Name = "btn_小资料";
+            // 
+            // txt_税号
+            // 
+            this.txt_税号.Name = "txt_税号";
+            // 
+            // txt_帐号
+            // 
+            this.txt_帐号.Name = "txt_帐号";
+            // 
+            // label5
+            // 
+            this.label5.Name = "label5";
+            this.label5.Text = "label5";
+            // 
+            // label4
+            // 
+            this.label4.Name = "label4";
+            this.label4.Text = "label4";
+            // 
+            // tabControl1
+            // 
+            this.tabControl1.Name = "tabControl1";
+            // 
+            // tabControlPanel_供应商资料
+            // 
+            this.tabControlPanel_供应商资料.Name = "tabControlPanel_供应商资料";
+            // 
+            // tabControlPanel_附加信息
+            // 
+            this.tabControlPanel_附加信息.Name = "tabControlPanel_附加信息";
+            // 
+            // dgv_Main
+            // 
+            this.dgv_Main.Name = "dgv_Main";
+            this.dgv_Main.Columns.Add(this.信息ID);
+            this.dgv_Main.Columns.Add(this.供应商ID);
+            this.dgv_Main.Columns.Add(this.名称);
+            this.dgv_Main.Columns.Add(this.信息);
+            // 
+            // btn_删除
+            // 
+            this.btn_删除.Name = "btn_删除";
+            this.btn_删除.Text = "删除";
+            // 
+            // btn_修改
+            // 
+            this.btn_修改.Name = "btn_修改";
+            this.btn_修改.Text = "修改";
+            // 
+            // btn_新增
+            // 
+            this.btn_新增.Name = "btn_新增";
+            this.btn_新增.Text = "新增";
+            // 
+            // lb_预付款
+            // 
+            this.lb_预付款.Name = "lb_预付款";
+            this.lb_预付款.Text = "预付款";
+            // 
+            // txt_预付款
+            // 
+            this.txt_预付款.Name = "txt_预付款";
+            // 
+            // label6
+            // 
+            this.label6.Name = "label6";
+            this.label6.Text = "label6";
+            // 
+            // label7
+            // 
+            this.label7.Name = "label7";
+            this.label7.Text = "label7";
+            // 
+            // btn_生成拼音码
+            // 
+            this.btn_生成拼音码.Name = "btn_生成拼音码";
+            this.btn_生成拼音码.Text = "生成拼音码";
+            // 
+            // cb_默认付款方式
+            // 
+            this.cb_默认付款方式.Name = "cb_默认付款方式";
+            // 
+            // label8
+            // 
+            this.label8.Name = "label8";
+            this.label8.Text = "label8";
+            // 
+            // txt_联系电话2
+            // 
+            this.txt_联系电话2.Name = "txt_联系电话2";
+            // 
+            // label9
+            // 
+            this.label9.Name = "label9";
+            this.label9.Text = "label9";
+            // 
+            // label10
+            // 
+            this.label10.Name = "label10";
+            this.label10.Text = "label10";
+            // 
+            // txt_采购折扣
+            // 
+            this.txt_采购折扣.Name = "txt_采购折扣";
+            // 
+            // label11
+            // 
+            this.label11.Name = "label11";
+            this.label11.Text = "label11";
+            // 
+            // txt_期初预付额
+            // 
+            this.txt_期初预付额.Name = "txt_期初预付额";
+            // 
+            // label12
+            // 
+            this.label12.Name = "label12";
+            this.label12.Text = "label12";
+            // 
+            // label13
+            // 
+            this.label13.Name = "label13";
+            this.label13.Text = "label13";
+            // 
+            // label14
+            // 
+            this.label14.Name = "label14";
+            this.label14.Text = "label14";
+            this.tabItem_供应商资料.Text = "供应商资料";
+            this.tabItem_附加信息.Text = "附加信息";
+            this.信息ID.Name = "信息ID";
+            this.信息ID.HeaderText = "信息ID";
+            this.信息ID.DataPropertyName = "信息ID";
+            this.供应商ID.Name = "供应商ID";
+            this.供应商ID.HeaderText = "供应商ID";
+            this.供应商ID.DataPropertyName = "供应商ID";
+            this.名称.Name = "名称";
+            this.名称.HeaderText = "名称";
+            this.名称.DataPropertyName = "名称";
+            this.信息.Name = "信息";
+            this.信息.HeaderText = "信息";
+            this.信息.DataPropertyName = "信息";
+            // 
+            // flow_Main
+            // 
+            this.flow_Main = new System.Windows.Forms.FlowLayoutPanel();
+            this.flow_Main.AutoScroll = true;
+            this.flow_Main.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.flow_Main.Controls.Add(this.lb_Msg);
+            this.flow_Main.Controls.Add(this.txt_拼音码);
+            this.flow_Main.Controls.Add(this.lb_拼音码);
+            this.flow_Main.Controls.Add(this.lb_名称);
+            this.flow_Main.Controls.Add(this.txt_名称);
+            this.flow_Main.Controls.Add(this.lb_地址);
+            this.flow_Main.Controls.Add(this.txt_地址);
+            this.flow_Main.Controls.Add(this.lb_联系人);
+            this.flow_Main.Controls.Add(this.txt_联系人);
+            this.flow_Main.Controls.Add(this.lb_联系电话);
+            this.flow_Main.Controls.Add(this.txt_联系电话);
+            this.flow_Main.Controls.Add(this.txt_供应商备注);
+            this.flow_Main.Controls.Add(this.lb_供应商备注);
+            this.flow_Main.Controls.Add(this.lb_应付额);
+            this.flow_Main.Controls.Add(this.txt_应付额);
+            this.flow_Main.Controls.Add(this.lb_期初应付额);
+            this.flow_Main.Controls.Add(this.txt_期初应付额);
+            this.flow_Main.Controls.Add(this.chk_已停用);
+            this.flow_Main.Controls.Add(this.chk_默认供应商);
+            this.flow_Main.Controls.Add(this.label1);
+            this.flow_Main.Controls.Add(this.txt_供应商分类);
+            this.flow_Main.Controls.Add(this.label3);
+            this.flow_Main.Controls.Add(this.label2);
+            this.flow_Main.Controls.Add(this.btn_小资料);
+            this.flow_Main.Controls.Add(this.txt_税号);
+            this.flow_Main.Controls.Add(this.txt_帐号);
+            this.flow_Main.Controls.Add(this.label5);
+            this.flow_Main.Controls.Add(this.label4);
+            this.flow_Main.Controls.Add(this.tabControl1);
+            this.flow_Main.Controls.Add(this.tabControlPanel_供应商资料);
+            this.flow_Main.Controls.Add(this.tabControlPanel_附加信息);
+            this.flow_Main.Controls.Add(this.dgv_Main);
+            this.flow_Main.Controls.Add(this.btn_删除);
+            this.flow_Main.Controls.Add(this.btn_修改);
+            this.flow_Main.Controls.Add(this.btn_新增);
+            this.flow_Main.Controls.Add(this.lb_预付款);
+            this.flow_Main.Controls.Add(this.txt_预付款);
+            this.flow_Main.Controls.Add(this.label6);
+            this.flow_Main.Controls.Add(this.label7);
+            this.flow_Main.Controls.Add(this.btn_生成拼音码);
+            this.flow_Main.Controls.Add(this.cb_默认付款方式);
+            this.flow_Main.Controls.Add(this.label8);
+            this.flow_Main.Controls.Add(this.txt_联系电话2);
+            this.flow_Main.Controls.Add(this.label9);
+            this.flow_Main.Controls.Add(this.label10);
+            this.flow_Main.Controls.Add(this.txt_采购折扣);
+            this.flow_Main.Controls.Add(this.label11);
+            this.flow_Main.Controls.Add(this.txt_期初预付额);
+            this.flow_Main.Controls.Add(this.label12);
+            this.flow_Main.Controls.Add(this.label13);
+            this.flow_Main.Controls.Add(this.label14);
+            this.panel_Main.Controls.Add(this.flow_Main);
+            this.btn_Ok.Click += new System.EventHandler(this.btn_Ok_Click);
+            // 
+            // FrmD_InputSupplier
+            // 
+            this.Name = "FrmD_InputSupplier";
+            this.Load += new System.EventHandler(this.FrmD_InputSupplier_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.tabControl1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgv_Main)).EndInit();
+            this.panel_Main.ResumeLayout(false);
+            this.ResumeLayout(false);
+        }
+    }
+}

@@ -1,0 +1,36 @@
+using System;
+using System.Data;
+
+namespace Parameters
+{
+    public class os_TiCheng_Setting
+    {
+        public o_TiCheng_Setting[] objs;
+        public bool isValid;
+
+        public os_TiCheng_Setting()
+        {
+            this.isValid = false;
+        }
+
+        /// <summary>
+        /// 空数据集返回false; 只映射第一个表
+        /// </summary>
+        public bool Mapping(DataSet ds)
+        {
+            if (ds == null || ds.Tables.Count == 0 || ds.Tables[0].Rows.Count < 1)
+            {
+                return false;
+            }
+            isValid = true;
+            DataTable dt = ds.Tables[0];
+            objs = new o_TiCheng_Setting[dt.Rows.Count];
+            for (int i = 0; i < dt.Rows.Count; i++)
+            {
+                objs[i] = new o_TiCheng_Setting();
+                objs[i].Mapping(dt.Rows[i]);
+            }
+            return true;
+        }
+    }
+}
