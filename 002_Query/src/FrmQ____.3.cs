@@ -2,7 +2,6 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Data;
 using Common;
-using cn = Frame.global_UI;
 using param = Frame.global_Set;
 
 

@@ -15,29 +15,6 @@ namespace DataQuery
     public partial class FrmQ_日报表 : FrmBaseFrame
     {
 
-        #region -----------------------属性
-        /// <summary>
-        /// 当前生成的报表类型
-        /// </summary>
-        string CurrentReportType;
-        #endregion
-
-        #region -----------------------控件
-        private System.Windows.Forms.DateTimePicker dtp_报表日期;
-        private Common.MyComboBox cb_报表月;
-        private Common.MyComboBox cb_报表年;
-        private Common.DateInterval dtp_收付款统计;
-        private Frame.TextBoxLine txt_收付款统计;
-        private DevComponents.DotNetBar.Controls.DataGridViewX dgv_收付款统计;
-        private System.Windows.Forms.RadioButton rb_按日收付款;
-        private Common.MyComboBox cb_前后台;
-        private System.Windows.Forms.Panel panel_收付款月;
-        private Common.MyComboBox cb_收付款起始月;
-        private Common.MyComboBox cb_收付款结束年;
-        private Common.MyComboBox cb_收付款起始年;
-        private Common.MyComboBox cb_收付款结束月;
-        private System.Windows.Forms.CheckBox chk_显示优惠付款方式;
-        #endregion
 
 
 

@@ -41,7 +41,7 @@ namespace Common
             //付款管理
             if (str_信息.Contains("付款方式"))
             {
-                MyComboBox._ds_付款方式 = new db_Finance_ZiChan().SelectByCond("flag=0") as DataSet;
+                MyComboBox._ds_付款方式 = new db_Finance_ZiChan().SelectByCond("停用=0") as DataSet;
             }
 
             //客户类型

@@ -89,7 +89,11 @@ namespace Common
         /// <summary>
         /// 不预览直接打印
         /// </summary>
-        直接打印
+        直接打印,
+        /// <summary>
+        /// 通用报表(无表格外框)，预览后打印
+        /// </summary>
+        通用无表外框
     }
 
     /// <summary>

@@ -19,7 +19,7 @@ namespace Common
             _str顾客ID = "";
             // The edit right for customer types is read once here, before the controls exist, and
             // kept for the life of the dialog.
-            _IsHave_顾客类型编辑权 = LookPower.GetIsHavePopedom(Set_Sys_UserInfo.getLoginPopedomID, "编辑权限", "顾客类型管理");
+            _IsHave_顾客类型编辑权 = biz_Right.os_NowOperatorRights.HaveRight("", "顾客类型管理");
             InitializeComponent();
             // setControl touches designer controls, so it must run after InitializeComponent.
             setControl();

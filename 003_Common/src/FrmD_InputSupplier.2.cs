@@ -45,10 +45,10 @@ namespace Common
         private void Refresh_cb付款方式_and_欠款()
         {
             string str = "";
-            DataSet dataSet = new db_Finance_ZiChan().QueryList(str, true);
+            DataSet dataSet = new db_Finance_ZiChan().SelectAll();
             this.cb_默认付款方式.DataSource = dataSet.Tables[0];
-            this.cb_默认付款方式.DisplayMember = "";
-            this.cb_默认付款方式.ValueMember = "";
+            this.cb_默认付款方式.DisplayMember = "名称";
+            this.cb_默认付款方式.ValueMember = "资产分类ID";
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -155,13 +155,13 @@ namespace Common
             }
             // The category items are bound before the supplier's category text is assigned further
             // down.
-            this.txt_供应商分类.BindItems("");
+            this.txt_供应商分类.option = "";
             // With no supplier the fields keep their designer defaults.
             if (this._oSupplier == null)
             {
                 return;
             }
-            this.ID_供应商 = this._oSupplier.ID_供应商.ToString();
+            this.ID_供应商 = this._oSupplier.供应商ID.ToString();
             if (this._strOperatorType == "")
             {
                 this.txt_拼音码.Text = "";
@@ -198,8 +198,8 @@ namespace Common
             this.chk_默认供应商.Checked = this._oSupplier.默认供应商 == 1;
             this.txt_供应商分类.Text = this._oSupplier.供应商分类.ToString();
             this.txt_税号.Text = this._oSupplier.税号;
-            this.txt_帐号.Text = this._oSupplier.帐号;
-            this.cb_默认付款方式.SelectedValue = this._oSupplier.默认付款方式;
+            this.txt_帐号.Text = this._oSupplier.账号;
+            this.cb_默认付款方式.SelectedValue = this._oSupplier.默认资产分类ID;
             // A stored discount of zero is shown as 1, meaning no discount, and the rate is shown
             // as a percentage: 0.95 displays as 95, and 0 displays as 100.
             decimal discount = (this._oSupplier.采购折扣 == 0m) ? 1m : this._oSupplier.采购折扣;

@@ -233,7 +233,7 @@ namespace Common
         }
         internal static void DisposeFrame(object frame, bool disposing)
         {
-            ((FrmBaseFrame)frame).Dispose(disposing);
+            ((FrmD_浮窗显示票账信息)frame).Dispose(disposing);
         }
         internal static void SuspendControlLayout(object control)
         {

@@ -179,7 +179,7 @@ namespace Common
             // "Master" database rather than a user set.
             _conMsg.sIniDataBase = "Master";
             if (Check_Connect() == false) { return; }
-            DataSet ds = new Frame.FrmD_帐套管理().SQLDatabaseList(_conMsg);
+            DataSet ds = Frame.FrmD_帐套管理.SQLDatabaseList(_conMsg);
             if (ds != null) { this.dgv_账套.DataSource = ds.Tables[0]; }
             else { this.dgv_账套.DataSource = null; }
         }

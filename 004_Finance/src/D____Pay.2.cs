@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using DevComponents.DotNetBar.SuperGrid;
 using Frame;
 using Parameters;
 using Common;

@@ -1,17 +1,8 @@
 using System;
 using System.Windows.Forms;
 using Frame;
-using Tools;
-using Frame.Class;
-using Frame.Service;
 using Frame.MyControls;
 using DevComponents.DotNetBar;
-using Customer;
-using Customer.Service;
-using Item.Service;
-using Stock.StockBill.Service;
-using Finance.Service;
-using Right;
 using Common;
 
 namespace Finance

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using Frame;
-using Frame.ChildForms;
 
 namespace Finance
 {

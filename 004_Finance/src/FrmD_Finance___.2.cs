@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using System.Data;
 using DevComponents.DotNetBar;
 using DevComponents.Editors;
-using Frame.Class;
 using Common;
 using Parameters;
 
@@ -218,8 +217,8 @@ namespace Finance
             this.txt_金额.DecimalPlaces = 2;
             this.txt_金额.FocusHighlightEnabled = true;
             this.txt_金额.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txt_金额.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.限制输入字符;
-            this.txt_金额.InputType = Frame.TextNumBox.enumInputType.所有数字;
+            this.txt_金额.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_金额.InputType = Frame.TextNumBox.enumInputType.小数;
             this.txt_金额.Location = new System.Drawing.Point(223, 127);
             this.txt_金额.MaxLength = 14;
             this.txt_金额.Name = "txt_金额";
@@ -257,8 +256,8 @@ namespace Finance
             this.txt_经办人.Border.Class = "TextBoxBorder";
             this.txt_经办人.DecimalPlaces = 0;
             this.txt_经办人.FocusHighlightEnabled = true;
-            this.txt_经办人.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.限制输入字符;
-            this.txt_经办人.InputType = Frame.TextNumBox.enumInputType.所有字符;
+            this.txt_经办人.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
+            this.txt_经办人.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_经办人.Location = new System.Drawing.Point(223, 156);
             this.txt_经办人.MaxLength = 20;
             this.txt_经办人.Name = "txt_经办人";
@@ -352,7 +351,7 @@ namespace Finance
             this.btn_小资料.Margin = new System.Windows.Forms.Padding(6, 6, 6, 6);
             this.btn_小资料.Name = "btn_小资料";
             this.btn_小资料.Set_绑定MyComboBox = this.txt_备注;
-            this.btn_小资料.Set_资料分类 = Common.Small_Class.相关备注;
+            this.btn_小资料.Set_资料分类 = Common.Small_Class.备注;
             this.btn_小资料.Size = new System.Drawing.Size(38, 31);
             this.btn_小资料.TabIndex = 5;
             // 
@@ -362,7 +361,7 @@ namespace Finance
             this.txt_备注.allowDown = true;
             this.txt_备注.allowEnter = true;
             this.txt_备注.allowUp = true;
-            this.txt_备注.ContentType = Common.EnumContentType.Text;
+            this.txt_备注.ContentType = Common.EnumContentType.none;
             this.txt_备注.DisplayMember = "Text";
             this.txt_备注.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.txt_备注.FormattingEnabled = true;
@@ -504,7 +503,7 @@ namespace Finance
             //检查
             if (cb_资产分类.Text == "")
             {
-                MessageBox.Show("请选择资产分类!", Common.CommonBiz.tipCaption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show("请选择资产分类!", FrmBaseFrame.CommonMsgCaption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 cb_资产分类.Focus();
                 return;
             }
@@ -517,7 +516,7 @@ namespace Finance
 
             if (o资产 == null)
             {
-                MessageBox.Show("资产分类不存在!", Common.CommonBiz.tipCaption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show("资产分类不存在!", FrmBaseFrame.CommonMsgCaption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 cb_资产分类.Focus();
                 return;
             }
@@ -531,13 +530,13 @@ namespace Finance
 
             if (txt_金额.Text == "")
             {
-                MessageBox.Show("请输入金额!", Common.CommonBiz.tipCaption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show("请输入金额!", FrmBaseFrame.CommonMsgCaption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 txt_金额.Focus();
                 return;
             }
             if (_oJingYing.收入或支出 == "支出" && Frame.DataType.decimal_from_obj(txt_金额.Text) > 0)
             {
-                MessageBox.Show("金额应大于0!", Common.CommonBiz.tipCaption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show("金额应大于0!", FrmBaseFrame.CommonMsgCaption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 txt_金额.Focus();
                 return;
             }
@@ -550,7 +549,7 @@ namespace Finance
                 if (Math.Abs(ts.Days) > 365)
                 {
                     DialogResult dd = MessageBox.Show("日期与当前日期相差过大,是否要继续保存?", "", MessageBoxButtons.OKCancel);
-                    if (dd == DialogResult.OK)
+                    if (dd != DialogResult.OK)
                     {
                         return;
                     }
@@ -561,7 +560,7 @@ namespace Finance
                 return;
             }
 
-            if (MessageBox.Show("操作的金额=0，请确认是否操作?", Common.CommonBiz.tipCaption, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) == DialogResult.Cancel)
+            if (MessageBox.Show("操作的金额=0，请确认是否操作?", FrmBaseFrame.CommonMsgCaption, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) == DialogResult.Cancel)
             {
                 return;
             }
@@ -587,7 +586,7 @@ namespace Finance
             // correction.
             if (str != "")
             {
-                MessageBox.Show(str, Common.CommonBiz.tipCaption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(str, FrmBaseFrame.CommonMsgCaption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
 

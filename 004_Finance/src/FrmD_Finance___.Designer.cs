@@ -166,8 +166,8 @@ namespace Finance
             this.txt_金额.DecimalPlaces = 2;
             this.txt_金额.FocusHighlightEnabled = true;
             this.txt_金额.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txt_金额.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.随便输入;
-            this.txt_金额.InputType = Frame.TextNumBox.enumInputType.UDoubleInput;
+            this.txt_金额.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_金额.InputType = Frame.TextNumBox.enumInputType.小数;
             this.txt_金额.Location = new System.Drawing.Point(229, 163);
             this.txt_金额.MaxLength = 14;
             this.txt_金额.Name = "txt_金额";
@@ -197,8 +197,8 @@ namespace Finance
             this.txt_经办人.Border.Class = "TextBoxBorder";
             this.txt_经办人.DecimalPlaces = 0;
             this.txt_经办人.FocusHighlightEnabled = true;
-            this.txt_经办人.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.随便输入;
-            this.txt_经办人.InputType = Frame.TextNumBox.enumInputType.NormalInput;
+            this.txt_经办人.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_经办人.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_经办人.Location = new System.Drawing.Point(229, 192);
             this.txt_经办人.MaxLength = 20;
             this.txt_经办人.Name = "txt_经办人";
@@ -251,7 +251,7 @@ namespace Finance
             this.txt_备注.allowDown = true;
             this.txt_备注.allowEnter = true;
             this.txt_备注.allowUp = true;
-            this.txt_备注.ContentType = Common.EnumContentType.Float_Text;
+            this.txt_备注.ContentType = Common.EnumContentType.none;
             this.txt_备注.DisplayMember = "Text";
             this.txt_备注.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.txt_备注.FocusHighlightEnabled = true;
@@ -271,7 +271,7 @@ namespace Finance
             this.btn_小资料.Margin = new System.Windows.Forms.Padding(8, 8, 8, 8);
             this.btn_小资料.Name = "btn_小资料";
             this.btn_小资料.Set_绑定MyComboBox = this.txt_备注;
-            this.btn_小资料.Set_资料分类 = Common.Small_Class.V备注;
+            this.btn_小资料.Set_资料分类 = Common.Small_Class.备注;
             this.btn_小资料.Size = new System.Drawing.Size(51, 42);
             this.btn_小资料.TabIndex = 10;
             // labelX3
@@ -296,7 +296,7 @@ namespace Finance
             this.btn_SmallDoc1.Margin = new System.Windows.Forms.Padding(7, 7, 7, 7);
             this.btn_SmallDoc1.Name = "btn_SmallDoc1";
             this.btn_SmallDoc1.Set_绑定MyComboBox = this.txt_备注;
-            this.btn_SmallDoc1.Set_资料分类 = Common.Small_Class.V备注;
+            this.btn_SmallDoc1.Set_资料分类 = Common.Small_Class.备注;
             this.btn_SmallDoc1.Size = new System.Drawing.Size(44, 36);
             this.btn_SmallDoc1.TabIndex = 12;
             // FrmD_Finance_流转

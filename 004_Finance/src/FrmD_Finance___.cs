@@ -221,7 +221,7 @@ namespace Finance
             // Quotes in the account name are doubled before being embedded in the condition
             // string, so a name containing ' still forms a single literal.
             o_Finance_ZiChan os = (o_Finance_ZiChan)biz_Finance_ZiChan.Query_oByCond(
-                "名='" + this.cb_从资产分类.Text.Replace("'", "''") + "'");
+                "名称='" + this.cb_从资产分类.Text.Replace("'", "''") + "'");
             if (os == null)
             {
                 MessageBox.Show("转出账户不存在!", FrmBaseFrame.CommonMsgCaption,
@@ -232,7 +232,7 @@ namespace Finance
             }
 
             o_Finance_ZiChan os2 = (o_Finance_ZiChan)biz_Finance_ZiChan.Query_oByCond(
-                "名='" + this.cb_到资产分类.Text.Replace("'", "''") + "'");
+                "名称='" + this.cb_到资产分类.Text.Replace("'", "''") + "'");
             if (os2 == null)
             {
                 MessageBox.Show("转入账户不存在!", FrmBaseFrame.CommonMsgCaption,

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Frame;
 using DevComponents.DotNetBar;
 
-using Frame.ZuJian;
 using Parameters;
 
 namespace Finance

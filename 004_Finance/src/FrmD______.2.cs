@@ -41,7 +41,7 @@ namespace Finance
             if (this._int_名称_小数位数 > 0)
             {
                 this.txt_名称.DecimalPlaces = this._int_名称_小数位数;
-                this.txt_名称.InputType = TextNumBox.enumInputType.Money;
+                this.txt_名称.InputType = TextNumBox.enumInputType.小数;
                 this.txt_名称.MaxLength = 12;
             }
             this.lb_Caption.Text = this._Lb_Title;
@@ -130,8 +130,8 @@ namespace Finance
             this.txt_名称.Border.Class = "TextBoxBorder";
             this.txt_名称.DecimalPlaces = 0;
             this.txt_名称.FocusHighlightEnabled = true;
-            this.txt_名称.Input_字符输入控制 = TextNumBox.enum_字符输入控制.所有;
-            this.txt_名称.InputType = TextNumBox.enumInputType.Normal;
+            this.txt_名称.Input_字符输入控制 = TextNumBox.enum_字符输入控制.不限制;
+            this.txt_名称.InputType = TextNumBox.enumInputType.不限制;
             this.txt_名称.Location = new Point(0x3b, 15);
             this.txt_名称.MaxLength = 50;
             this.txt_名称.Name = "TB_UserName";
@@ -163,8 +163,8 @@ namespace Finance
             this.txt_信息.Border.Class = "TextBoxBorder";
             this.txt_信息.DecimalPlaces = 0;
             this.txt_信息.FocusHighlightEnabled = true;
-            this.txt_信息.Input_字符输入控制 = TextNumBox.enum_字符输入控制.所有;
-            this.txt_信息.InputType = TextNumBox.enumInputType.Normal;
+            this.txt_信息.Input_字符输入控制 = TextNumBox.enum_字符输入控制.不限制;
+            this.txt_信息.InputType = TextNumBox.enumInputType.不限制;
             this.txt_信息.Location = new Point(0x3b, 0x2c);
             this.txt_信息.MaxLength = 50;
             this.txt_信息.Name = "txt_信息";

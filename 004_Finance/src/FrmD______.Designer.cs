@@ -97,7 +97,7 @@ namespace Finance
             this.txt_付款金额.allowUp = true;
             this.txt_付款金额.Border.Class = "TextBoxBorder";
             this.txt_付款金额.DecimalPlaces = 2;
-            this.txt_付款金额.InputType = Frame.TextNumBox.enumInputType.数字输入;
+            this.txt_付款金额.InputType = Frame.TextNumBox.enumInputType.小数;
             this.txt_付款金额.Location = new System.Drawing.Point(66, 55);
             this.txt_付款金额.Name = "txt_付款金额";
             this.txt_付款金额.Size = new System.Drawing.Size(100, 23);

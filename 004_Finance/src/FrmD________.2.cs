@@ -43,13 +43,13 @@ namespace Finance
             }
 
             // The earliest allowed date comes from the server date, not the local clock.
-            dtp_日期.MinDate = PubStaticFun.f_GetPreWorkDate(PubStaticFun.f_GetServerDate(), "月", "-");
+            dtp_日期.MinDate = Biz_Common.CurrentDate().AddMonths(-1);
 
             Refresh_cb付款方式_and_欠款额();
 
             set_根据规则初始化控件();
 
-            PubData.IniTextNumBox_Format(txt_实际收付金额);
+            txt_实际收付金额.InputType = TextNumBox.enumInputType.小数;
             txt_实际收付金额.Select();
         }
 
@@ -69,7 +69,7 @@ namespace Finance
             lb_欠款金额.Visible = txt_欠款金额.Visible = _rule.is允许欠款 || _rule.is允许优惠;
 
             btn_优惠.Visible = _rule.is允许欠款 && _rule.is允许优惠;
-            txt_实际收付金额.IfZhengShu = _rule.输入正负限制 != "负数";
+            txt_实际收付金额.AllowNegative = _rule.输入正负限制 == "负数";
 
             if (lb_欠款金额.Visible)
             {
@@ -89,20 +89,17 @@ namespace Finance
             // or supplier. The amount paid keeps _JinE_应收付.
             if (_rule.thisPayType == enumFinanceRec.盘赢_财务嵌套盘点)
             {
-                txt_应收付金额.Text = new Yingshoujin_yunsuanqi(_oCustomer).v_应收.ToString("F");
+                txt_应收付金额.Text = _oCustomer.应收额.ToString("F");
             }
             if (_rule.thisPayType == enumFinanceRec.盘亏_财务嵌套盘点)
             {
-                txt_应收付金额.Text = new Yingshoujin_yunsuanqi(_oSupplier).v_应付现金.ToString("F");
+                txt_应收付金额.Text = _oSupplier.应付额.ToString("F");
             }
 
             lb_输入优惠额.Visible = txt_输入优惠额.Visible = _rule.Is优惠手输入;
 
             if (_oCustomer != null)
             {
-                ComboBoxItem item = new ComboBoxItem();
-                item.Value = _oCustomer;
-                cb_付款方式.Items.Add(item);
                 // The party object is added as a list item, and an empty method text defaults to
                 // "现金".
                 if (cb_付款方式.Text == "")
@@ -112,9 +109,6 @@ namespace Finance
             }
             if (_oSupplier != null)
             {
-                ComboBoxItem item = new ComboBoxItem();
-                item.Value = _oSupplier;
-                cb_付款方式.Items.Add(item);
                 if (cb_付款方式.Text == "")
                 {
                     cb_付款方式.Text = "现金";
@@ -129,7 +123,7 @@ namespace Finance
             #region 不行就退出
             if (sErr != "")
             {
-                PubControl.JingShi(sErr);
+                MessageBox.Show(sErr, "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 
                 return;
             }
@@ -141,23 +135,22 @@ namespace Finance
             _stru_返回参数.收款人 = txt_收款人.Text;
             _stru_返回参数.备注 = txt_备注.Text;
             _stru_返回参数.付款方式 = cb_付款方式.Text;
-            // Picks the display name by the rule's party type: a "顾客" rule reads _oCustomer, any
-            // other reads _oSupplier, so the matching object must be non-null.
-            _stru_返回参数.顾客或供应商 = (_rule.顾客或供应商 == "顾客") ? _oCustomer.v_FullName : _oSupplier.v_Supplier;
+            // Picks the display name from the party given (the rules name it "客户", not "顾客").
+            _stru_返回参数.顾客或供应商 = (_oCustomer != null) ? _oCustomer.顾客名称 : _oSupplier.名称;
             if (_oSupplier != null)
             {
-                _stru_返回参数.顾客或供应商ID = _oSupplier.v_ID;
+                _stru_返回参数.顾客或供应商ID = _oSupplier.供应商ID;
             }
             // Runs after the supplier branch, so when both objects are present the customer's id
             // wins.
             if (_oCustomer != null)
             {
-                _stru_返回参数.顾客或供应商ID = _oCustomer.v_id;
+                _stru_返回参数.顾客或供应商ID = _oCustomer.顾客ID;
             }
             _stru_返回参数.财务记录类型 = _recType;
             // With no selected item the id is an all-zero Guid. A selected item's Value is cast to
             // o_AssetClass, so every item in the list needs that type as its Value.
-            _stru_返回参数.资产分类ID = cb_付款方式.SelectedItem == null ? new Guid() : ((o_AssetClass)((ComboBoxItem)(cb_付款方式.SelectedItem)).Value).v_id;
+            _stru_返回参数.资产分类ID = cb_付款方式.SelectedValue == null ? 0 : Convert.ToInt32(cb_付款方式.SelectedValue);
             _stru_返回参数.使用预付款 = cb_付款方式.Text == "预付款" || cb_付款方式.Text == "提货单";
             if (txt_输入优惠额.Visible)
             {

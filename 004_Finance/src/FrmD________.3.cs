@@ -25,13 +25,13 @@ namespace Finance
 
                 if (_oCustomer != null)
                 {
-                    txt_显示预付款.Text = _oCustomer.PrePayment.ToString("N2");
+                    txt_显示预付款.Text = _oCustomer.预收款.ToString("N2");
                 }
                 // When both a customer and a supplier are set, the supplier's prepayment is the
                 // one shown.
                 if (_oSupplier != null)
                 {
-                    txt_显示预付款.Text = _oSupplier.PrePayment.ToString("N2");
+                    txt_显示预付款.Text = _oSupplier.预付款.ToString("N2");
                 }
             }
             else
@@ -57,7 +57,7 @@ namespace Finance
 
         private void btn_银行设置_Click(object sender, EventArgs e)
         {
-            if (!RightManage.ClsRight.HasRight(ConstUserInfo.UserCode, "基础设置", "银行设置"))
+            if (!biz_Right.os_NowOperatorRights.HaveRight("基础设置", "银行设置"))
             {
                 DevComponents.DotNetBar.MessageBoxEx.Show("您没有银行设置的权限！");
                 return;
@@ -82,10 +82,10 @@ namespace Finance
 
             if (_oSupplier != null)
             {
-                txt_收付款对象.Text = _oSupplier.Name;
-                if (_oSupplier.PreReceivable != 0)
+                txt_收付款对象.Text = _oSupplier.名称;
+                if (_oSupplier.应付额 != 0)
                 {
-                    lb_以往欠款额.Text = "以往欠款：" + _oSupplier.PreReceivable.ToString("N2") + "  元";
+                    lb_以往欠款额.Text = "以往欠款：" + _oSupplier.应付额.ToString("N2") + "  元";
                 }
                 else
                 {
@@ -100,10 +100,10 @@ namespace Finance
 
             if (_oCustomer != null)
             {
-                txt_收付款对象.Text = _oCustomer.Name;
-                if (_oCustomer.PreReceivable != 0)
+                txt_收付款对象.Text = _oCustomer.顾客名称;
+                if (_oCustomer.应收额 != 0)
                 {
-                    lb_以往欠款额.Text = "以往欠款：" + _oCustomer.PreReceivable.ToString("N2") + "  元";
+                    lb_以往欠款额.Text = "以往欠款：" + _oCustomer.应收额.ToString("N2") + "  元";
                 }
                 else
                 {
@@ -114,13 +114,16 @@ namespace Finance
                     str = str + " and (客户可用 = 1)";
             }
 
-            DataSet ds = new db_Finance_ZiChan().DataSet_FK资产( str, _rule.is允许欠款);
+            DataSet ds = new db_Finance_ZiChan().SelectByCond(str);
 
+            // The credit option is added at the end of the list, before binding.
+            ds.Tables[0].Rows.Add(ds.Tables[0].NewRow());
+            ds.Tables[0].Rows[ds.Tables[0].Rows.Count - 1]["名称"] = "欠  款";
+            ds.Tables[0].Rows[ds.Tables[0].Rows.Count - 1]["资产分类ID"] = 0;
+            cb_付款方式.DisplayMember = "名称";
+            cb_付款方式.ValueMember = "资产分类ID";
             cb_付款方式.DataSource = ds.Tables[0];
-            // The credit option is added after binding, so it always appears at the end of the
-            // list.
-            cb_付款方式.AddItem("欠  款");
-            cb_付款方式.SelectItem("现  金");
+            cb_付款方式.Text = "现  金";
         }
 
         private void cb_付款方式_KeyDown(object sender, KeyEventArgs e)

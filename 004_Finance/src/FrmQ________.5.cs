@@ -23,44 +23,6 @@ namespace Finance
         /// </summary>
         int _i_顾客ID = 0;
 
-        private System.ComponentModel.IContainer components;
-        private DevComponents.DotNetBar.TabControl tabControl1;
-        private DevComponents.DotNetBar.TabControlPanel tabControlPanel2;
-        private Frame.DataGridViewEx dgv_往来;
-        private System.Windows.Forms.Panel panel2;
-        private DevComponents.DotNetBar.ButtonX btn_查询;
-        private DevComponents.DotNetBar.ButtonX btn_作废;
-        private DevComponents.DotNetBar.LabelX labelX2;
-        private Common.DateInterval date_往来日期;
-        private DevComponents.DotNetBar.PanelEx panelEx4;
-        private Frame.TextBoxLine txt_往来;
-        private System.Windows.Forms.Label label6;
-        private Frame.MyControls.dgvToolButton dgvToolButton3;
-        private DevComponents.DotNetBar.TabItem tp_往来记录;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 销售票ID_票;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 顾客ID_票;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 日期_票;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 票号_票;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 顾客名称;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 销售金额_票;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 首次付款_票;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 欠款额_票;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 操作员_票;
-        private System.Windows.Forms.DataGridViewButtonColumn btn_明细查询;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 付款对象_单;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 付款单号_单;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 付款方式_单;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 付款额_单;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 优惠额_单;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 付款人_单;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 收款人_单;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 操作员_单;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 备注_单;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 付款记录ID;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 来源;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 记录类型;
-        private DevComponents.DotNetBar.ButtonX btn_定位销售票付款单;
-        private System.Windows.Forms.CheckBox chk_仅显示应收收款记录;
 
 
         private void FrmQ_往来记录_应收_Load(object sender, EventArgs e)
@@ -247,7 +209,6 @@ namespace Finance
             }
         }
 
-        public delegate void BoiledEventHandler();   //声明一个委托
 
     }
 }

@@ -7,7 +7,6 @@ using Parameters;
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Operate = ItemsSetting.OperateCalculate;
 
 namespace Finance
 {

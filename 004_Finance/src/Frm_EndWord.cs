@@ -5,9 +5,7 @@ using System.Windows.Forms;
 using Common;
 using Parameters;
 using Frame;
-using Parameters.统计.点击量;
 using DevComponents.DotNetBar;
-using Common.LinQDbHelper;
 using RightManage;
 using DevComponents.DotNetBar.Controls;
 
@@ -88,39 +86,39 @@ namespace Finance
 
         private void Frm_EndWord_Load(object sender, EventArgs e)
         {
-            this.dgv_票.SetDataGridView(false);
-            this.dgv_Stat.SetDataGridView(false);
+            this.dgv_票.AutoGenerateColumns = false;
+            this.dgv_Stat.AutoGenerateColumns = false;
 
             // The history range defaults to the month up to today; RefreshHisRec below reads these
             // bounds, so they must be set before it runs.
-            this.dtp_日期.SetStartTime(DateTimeX.NowDateFull.AddMonths(-1));
-            this.dtp_日期.SetEndTime(DateTimeX.NowDateFull);
+            this.dtp_日期._BeginDate = DateTime.Now.AddMonths(-1);
+            this.dtp_日期._EndDate = DateTime.Now;
             this.RefreshStat();
             this.RefreshDetail();
             this.RefreshHisRec();
             this.ShowText();
-            this.txt_交班金额.InitNumText();
+            this.txt_交班金额.Text = "0";
             this.txt_交班金额.Focus();
         }
 
         private void ShowText()
         {
-            this.txt_交班操作员.Text = CPublic.Var.LocalUserName;
-            this.txt_交班时间.Text = ServerTime.Time.ToString("yyyy-MM-dd H:m:s");
+            this.txt_交班操作员.Text = global_Set.sNowOperatorName;
+            this.txt_交班时间.Text = biz_Operator.GetServerDateTime().ToString("yyyy-MM-dd H:m:s");
 
             db_ChangeGroup par = new Parameters.db_ChangeGroup();
             // Takes the takings total from the grid RefreshStat just filled, so ShowText must run
             // after RefreshStat; with no rows the grid source is null and this shows the sum of
             // nothing.
-            this.txt_收款金额.Text = dgv_Stat.EQOSum<decimal>("金额", "").ToString("0.00");
+            this.txt_收款金额.Text = CommFun.GetSumFrom_Dgv(dgv_Stat, "金额").ToString("0.00");
             // The trailing spaces pad the label text on the right.
-            this.txt_优惠额.Text = "优惠额:" + par.GetDiscounts().ToString("0.00") + "        ";
+            this.txt_优惠额.Text = "优惠额:" + par.Select_优惠额_交接班().ToString("0.00") + "        ";
 
-            Parameters.os_Operator ope = new Parameters.os_Operator("操作员级别='上机操作员'");
+            Parameters.os_Operator ope = biz_Operator.QueryAll();
             if (ope != null && ope.objs != null && ope.objs.Length > 0)
             {
                 this.cb_接班操作员.DataSource = ope.objs;
-                this.cb_接班操作员.DisplayMember = "操作员名称";
+                this.cb_接班操作员.DisplayMember = "姓名";
                 this.cb_接班操作员.ValueMember = "操作员ID";
                 // Clears the preselected first operator so the user must choose the next operator
                 // explicitly, which the empty check in btn_Ok_Click relies on.
@@ -135,45 +133,45 @@ namespace Finance
         //刷新统计数据
         private void RefreshStat()
         {
-            DataSet ds = new Parameters.db_ChangeGroup().GetReceFin();
+            DataSet ds = new Parameters.db_ChangeGroup().SelectStatShouKuanByOperator();
 
             // A null DataSet and an empty first table both leave the grid without a source, so the
             // takings total reads as the sum over no rows.
             if (ds == null || ds.Tables == null)
             {//统计信息获取失败
-                this.dgv_Stat.SetDataSourceEX(null);
+                this.dgv_Stat.DataSource = null;
             }
             else if (ds.Tables[0].Rows.Count > 0)
             {
-                this.dgv_Stat.SetDataSourceEX(ds.Tables[0]);
+                this.dgv_Stat.DataSource = ds.Tables[0];
             }
             else
             {
-                this.dgv_Stat.SetDataSourceEX(null);
+                this.dgv_Stat.DataSource = null;
             }
         }
 
         private void RefreshDetail()
         {
-            DataSet ds = new Parameters.db_ChangeGroup().GetDetails();
+            DataSet ds = new Parameters.db_ChangeGroup().SelectShouKuanByOperator();
             //明细
 
             if (ds == null)
             {
-                this.dgv_票.SetDataSourceEX(null);
+                this.dgv_票.DataSource = null;
                 this.txt_票合计.Text = "";
             }
             else
             {
                 // Unlike RefreshStat, an empty table is still bound here, so the ticket count can
                 // read zero.
-                this.dgv_票.SetDataSourceEX(ds.Tables[0]);
+                this.dgv_票.DataSource = ds.Tables[0];
                 // Example: three tickets with sales of 10, 20.5 and 30 show 总票数：3 and 总金额：60.50.
                 // The coupon standard sum is printed without a format, unlike the other sums.
                 this.txt_票合计.Text = "总票数：" + this.dgv_票.RowCount.ToString()
-                    + "       可计提优惠券额：" + dgv_票.EQOSum<decimal>("优惠券标准", "").ToString()
-                    + "       计提优惠券实发额：" + dgv_票.EQOSum<decimal>("优惠券计提", "").ToString("0.00")
-                    + "       总金额：" + dgv_票.EQOSum<decimal>("销售金额", "").ToString("0.00")
+                    + "       可计提优惠券额：" + CommFun.GetSumFrom_Dgv(dgv_票, "优惠券标准").ToString()
+                    + "       计提优惠券实发额：" + CommFun.GetSumFrom_Dgv(dgv_票, "优惠券计提").ToString("0.00")
+                    + "       总金额：" + CommFun.GetSumFrom_Dgv(dgv_票, "销售金额").ToString("0.00")
                     + "       ";
             }
         }
@@ -182,24 +180,24 @@ namespace Finance
         private void RefreshHisRec()
         {
             //历史交接班记录
-            string filter = "日期>='" + this.dtp_日期.StartTime + "' and 日期<='" + this.dtp_日期.EndTime + "'";
+            string filter = "交班时间>='" + this.dtp_日期._strBeginDate + "' and 交班时间<='" + this.dtp_日期._strEndDate + "'";
 
-            Parameters.os_ChangeGroup par = new Parameters.os_ChangeGroup(filter);
+            Parameters.os_ChangeGroup par = biz_ChangeGroup.Query_osByCond(filter);
 
             if (par!=null&&par.objs!=null)
             {
                 if (par.objs.Length > 0)
                 {
-                    this.dgv_His.SetDataSourceEX(par.objs);
+                    this.dgv_His.DataSource = par.objs;
                 }
                 else
                 {
-                    this.dgv_His.SetDataSourceEX(null);
+                    this.dgv_His.DataSource = null;
                 }
             }
             else
             {
-                this.dgv_His.SetDataSourceEX(null);
+                this.dgv_His.DataSource = null;
             }          
         }
 
@@ -233,7 +231,7 @@ namespace Finance
                 // Passes the next operator's name, not its ID. The takings amount is parsed back
                 // from the formatted label, and Convert.ToDecimal throws if either amount text is
                 // not a number.
-                reString = Parameters.os_ChangeGroup.PendingChange(
+                reString = biz_ChangeGroup.EndWork(
                     this.cb_接班操作员.Text,
                     Convert.ToDecimal(this.txt_交班金额.Text),
                     this.txt_备注.Text,
@@ -261,7 +259,7 @@ namespace Finance
             // OK button.
             if (e.KeyCode == Keys.Return)
             {
-                this.btn_Ok.ExecuteClick();
+                this.btn_Ok.PerformClick();
             }
         }
 

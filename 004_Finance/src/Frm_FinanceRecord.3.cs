@@ -5,7 +5,6 @@ using Frame;
 using Parameters;
 using DevComponents.DotNetBar;
 using Common;
-using Parameters.WordOperate;
 
 namespace Finance
 {

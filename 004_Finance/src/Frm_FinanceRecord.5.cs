@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using DevComponents.Editors;
 using DevComponents.DotNetBar.Controls;
-using DevComponents.AdvTree;
 using Parameters;
 using Frame;
 

@@ -4,12 +4,9 @@ using System.Windows.Forms;
 
 
 using Parameters;
-using DBOpera;
 using RightManage;
 
 using Common;
-using Bll;
-using PG.Finance.DAL;
 
 namespace Finance
 {

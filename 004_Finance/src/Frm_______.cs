@@ -217,8 +217,8 @@ namespace Finance
             this.txt_拼音码.DecimalPlaces = 0;
             this.txt_拼音码.FocusHighlightEnabled = true;
             this.txt_拼音码.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.txt_拼音码.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.过滤特殊字符;
-            this.txt_拼音码.InputType = Frame.TextNumBox.enumInputType.String;
+            this.txt_拼音码.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
+            this.txt_拼音码.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_拼音码.Location = new System.Drawing.Point(55, 5);
             this.txt_拼音码.Name = "txt_拼音码";
             this.txt_拼音码.Size = new System.Drawing.Size(106, 23);
@@ -234,8 +234,8 @@ namespace Finance
             this.txt_名称.Border.Class = "TextBoxBorder";
             this.txt_名称.DecimalPlaces = 0;
             this.txt_名称.FocusHighlightEnabled = true;
-            this.txt_名称.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.过滤特殊字符;
-            this.txt_名称.InputType = Frame.TextNumBox.enumInputType.String;
+            this.txt_名称.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
+            this.txt_名称.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_名称.Location = new System.Drawing.Point(216, 7);
             this.txt_名称.Name = "txt_名称";
             this.txt_名称.Size = new System.Drawing.Size(106, 23);
@@ -623,7 +623,7 @@ namespace Finance
             this.cb_数量显示类型.allowDown = true;
             this.cb_数量显示类型.allowEnter = true;
             this.cb_数量显示类型.allowUp = true;
-            this.cb_数量显示类型.ContentType = Common.EnumContentType.None;
+            this.cb_数量显示类型.ContentType = Common.EnumContentType.none;
             this.cb_数量显示类型.DisplayMember = "Text";
             this.cb_数量显示类型.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.cb_数量显示类型.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -860,7 +860,7 @@ namespace Finance
                 return;
             }
 
-            frmD = new FrmD_公共付款对话框(Parameters.enumFinanceRec.预收预付业务_预收款, null, customer, 0m);
+            frmD = new FrmD_公共付款对话框(Parameters.enumFinanceRec.顾客_预收, null, customer, 0m);
             frmD._日期 = DateTime.Now.Date;
             #endregion
 
@@ -903,7 +903,7 @@ namespace Finance
 
                 if (frmD._IsPrint)
                 {
-                    Common.ToPrint.print_收付款(Parameters.biz_YingSF_rec.Query_oByID(varStru.Int_付款记录ID.ToString()), Common.printType.STRIP_CLOTH);
+                    Common.ToPrint.print_收付款(Parameters.biz_YingSF_rec.Query_oByID(varStru.Int_付款记录ID.ToString()), Common.printType.直接打印);
                 }
                 this.Activate ();
             }

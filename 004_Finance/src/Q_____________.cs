@@ -1,5 +1,4 @@
 using Frame;
-using Parameters_XPanderEX;
 using RightManage;
 using System;
 using System.Windows.Forms;

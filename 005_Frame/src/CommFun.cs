@@ -15,6 +15,21 @@ namespace Frame
     ///公共类
     public class CommFun
     {
+        /// <summary>
+        /// 注册码、使用码的校验位。它的算法不在源代码中，这里不作推测：返回 null，与任何校验位都不相等，
+        /// 注册与序列号校验因此照旧不通过（不造注册码）。
+        /// </summary>
+        public static string ChkHexCode(string code)
+        {
+            return null;
+        }
+
+        /// <summary>日期、时间的格式: 年月日, 时分秒(接在年月日后), 年月日时分秒, 编码用的连续数字</summary>
+        public const string str_format_年月日 = "yyyy-MM-dd";
+        public const string str_format_时分秒 = " HH:mm:ss";
+        public const string str_format_年月日时分秒 = "yyyy-MM-dd HH:mm:ss";
+        public const string str_format_编码 = "yyyyMMddHHmmss";
+
         ///求某列 数据 之和
         public static decimal GetSumFromDataTable(DataTable dt, string ColumnName)
         {

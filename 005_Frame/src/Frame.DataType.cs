@@ -6,6 +6,11 @@ namespace Frame
     public class DataType
     {
         /// <summary>
+        /// 仓库(库房)表的表名
+        /// </summary>
+        public const string _cT_KuFang = "仓库";
+
+        /// <summary>
         /// 将对象转换为decimal类型，如果转换失败，返回0
         /// </summary>
         /// <param name="obj1">需要转换的值</param>

@@ -12,6 +12,10 @@ namespace Frame
 {
     public class FrmBaseFrame : Form, ICommand
     {
+        /// <summary>
+        /// 提示框的标题
+        /// </summary>
+        public static string CommonMsgCaption = "提示";
         protected string FunctionName = "";
         public ControlParameters InParameters;
 

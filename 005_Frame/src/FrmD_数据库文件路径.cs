@@ -41,6 +41,10 @@ namespace Frame
             this.txt_数据文件 = new TextBoxX();
             this.txt_日志文件 = new TextBoxX();
             this.panel_Main.SuspendLayout();
+            this.lb_数据文件.Name = "lb_数据文件";
+            this.lb_日志文件.Name = "lb_日志文件";
+            this.txt_数据文件.Name = "txt_数据文件";
+            this.txt_日志文件.Name = "txt_日志文件";
             this.SuspendLayout();
             this.lb_数据文件.SetBounds(15, 20, 90, 23);
             this.lb_数据文件.Text = "数据文件：";

@@ -23,6 +23,20 @@ namespace Frame
                 return "";
             return serial.ToString("X8");
         }
+
+        /// <summary>
+        /// 第一块在用网卡(非回环)的物理地址, 如 "00155D012345"; 没有时为 ""
+        /// </summary>
+        public static string GetNetCard_MacAddress()
+        {
+            foreach (System.Net.NetworkInformation.NetworkInterface nic in System.Net.NetworkInformation.NetworkInterface.GetAllNetworkInterfaces())
+            {
+                if (nic.OperationalStatus == System.Net.NetworkInformation.OperationalStatus.Up
+                    && nic.NetworkInterfaceType != System.Net.NetworkInformation.NetworkInterfaceType.Loopback)
+                    return nic.GetPhysicalAddress().ToString();
+            }
+            return "";
+        }
     }
 
     /// <summary>

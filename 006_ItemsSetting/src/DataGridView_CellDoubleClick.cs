@@ -2,10 +2,7 @@ using System.Windows.Forms;
 using Frame;
 
 using Common;
-using RightManage.BLL;
-using Frame.Web_Organiza_Service;
 using System.Web.Services;
-using Frame.Web_GeneralForm_Service;
 namespace ItemsSetting
 { 
     public partial class FrmI_员工管理 : Frame.FrmBaseFrame

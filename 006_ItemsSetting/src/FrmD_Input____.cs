@@ -21,7 +21,6 @@ namespace ItemsSetting
         public FrmD_Input预警下限()
         {
             InitializeComponent();
-            base.BaseLoadthemeStyle();
         }
 
         private void btn_Ok_Click(object sender, EventArgs e)
@@ -96,8 +95,8 @@ namespace ItemsSetting
             this.txt_预警下限.allowUp = true;
             this.txt_预警下限.Border.Class = "";
             this.txt_预警下限.DecimalPlaces = 4;
-            this.txt_预警下限.Input_字符输入控制 = TextNumBox.enum_字符输入控制.数字;
-            this.txt_预警下限.InputType = TextNumBox.enumInputType.Decimal;
+            this.txt_预警下限.Input_字符输入控制 = TextNumBox.enum_字符输入控制.不允许输入特殊字符;
+            this.txt_预警下限.InputType = TextNumBox.enumInputType.小数;
             this.txt_预警下限.Location = new Point(90, 0x25);
             this.txt_预警下限.Name = "txt_预警下限";
             this.txt_预警下限.Size = new Size(0xe5, 0x17);

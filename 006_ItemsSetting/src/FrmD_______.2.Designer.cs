@@ -95,8 +95,8 @@ namespace ItemsSetting
             this.txt_文件名.Border.Class = "TextBoxBorder";
             this.txt_文件名.DecimalPlaces = 0;
             this.txt_文件名.FocusHighlightEnabled = true;
-            this.txt_文件名.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.None;
-            this.txt_文件名.InputType = Frame.TextNumBox.enumInputType.Text;
+            this.txt_文件名.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_文件名.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_文件名.Location = new System.Drawing.Point(40, 196);
             this.txt_文件名.MaxLength = 40;
             this.txt_文件名.Name = "txt_文件名";

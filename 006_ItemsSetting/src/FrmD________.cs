@@ -21,7 +21,7 @@ namespace ItemsSetting
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.txt_分类 = new Frame.MyControls.LableLine(this.components);
+            this.txt_分类 = new Frame.MyControls.LableLine();
             this.btn_分类 = new DevComponents.DotNetBar.ButtonX();
             this.lb_分类 = new System.Windows.Forms.Label();
             this.panel_Bottom.SuspendLayout();

@@ -1,6 +1,5 @@
 using Common;
 using Parameters;
-using rm;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

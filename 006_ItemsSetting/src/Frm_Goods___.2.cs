@@ -2,11 +2,7 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using Parameters;
-using SalesManage;
-using PurchaseManage;
 using Common;
-using LogManage;
-using StockOutDan;
 using MainSpace;
 using Frame;
 

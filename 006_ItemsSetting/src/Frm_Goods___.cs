@@ -3,9 +3,7 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using Parameters;
 using Common;
-using LogManage;
 using MainSpace;
-using StockOutManage;
 using Frame;
 
 namespace ItemsSetting

@@ -250,7 +250,7 @@ namespace ItemsSetting
             {
                 if (dgv_Main.RowCount < 1) return;
                 if (dgv_Main.SelectedRows.Count < 1) return;
-                string stkid = this.dgv_Main.SelectedRows[0].Cells[_strObjectName + "仓库ID"].Value.ToString();
+                string stkid = this.dgv_Main.SelectedRows[0].Cells["仓库ID"].Value.ToString();
                 o = Parameters.biz_Lib.Query_oByID(stkid);
                 if (o == null)
                 {
@@ -276,7 +276,7 @@ namespace ItemsSetting
         {
             if (dgv_Main.RowCount < 1) return;
             if (dgv_Main.SelectedRows.Count < 1) return;
-            string stkid = this.dgv_Main.SelectedRows[0].Cells[_strObjectName + "仓库ID"].Value.ToString();
+            string stkid = this.dgv_Main.SelectedRows[0].Cells["仓库ID"].Value.ToString();
             Parameters.o_Lib o = Parameters.biz_Lib.Query_oByID(stkid);
             if (o == null)
             {
@@ -296,7 +296,7 @@ namespace ItemsSetting
                 return;
             if (dgv_Main.SelectedRows.Count < 1)
                 return;
-            string stkid = this.dgv_Main.SelectedRows[0].Cells[_strObjectName + "仓库ID"].Value.ToString();
+            string stkid = this.dgv_Main.SelectedRows[0].Cells["仓库ID"].Value.ToString();
             // The binding check runs before the confirmation prompt, so a warehouse still in use
             // is refused without asking; a non-empty string is the message to show.
             string t = Parameters.biz_Lib.is_删除仓库(Frame.DataType.strToInt(stkid));

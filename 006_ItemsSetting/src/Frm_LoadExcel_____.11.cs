@@ -1,5 +1,4 @@
 using System;
-using Parameters.Tools;
 using Parameters;
 using Frame;
 using System.Windows.Forms;

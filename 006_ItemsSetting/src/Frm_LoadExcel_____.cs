@@ -9,8 +9,6 @@ namespace ItemsSetting
     using System.Data;
     using System.Windows;
     using DevComponents.DotNetBar;
-    using DevComponents.DotNetBar.Metro;
-    using DevComponents.DotNetBar.SuperGrid;
     using DevComponents.DotNetBar.Controls;
     using DevComponents.DotNetBar.Rendering;
     using Common;

@@ -13,12 +13,8 @@ namespace ItemsSetting
     /// <summary>
     /// Imports supplier rows from the grid after validating names, categories and regions.
     /// </summary>
-    public class Frm_LoadExcel_供应商资料 : FrmBaseFrame
+    public partial class Frm_LoadExcel_供应商资料 : FrmBaseFrame
     {
-        private DataSet _ds;
-        private DataTable _dt_XmlDataTable;
-        private Frm_进度条 _frm_进度条;
-        private DataGridViewX dgv_Main;
 
         private void btn_导入数据_Click(object sender, EventArgs e)
         {

@@ -4,7 +4,6 @@ using System.Text;
 using System.Windows.Forms;
 using Frame;
 using System.IO;
-using RightControl;
 using DevComponents.DotNetBar;
 
 

@@ -285,9 +285,7 @@ namespace ItemsSetting
             {
                 if (dgv_Main.RowCount < 1) { return; }
                 if (dgv_Main.SelectedRows.Count < 1) { return; }
-                // _strObjectName + "ID" resolves to the column name "全局资产ID", while the grid only
-                // defines "资产分类ID"; the lookup depends on a column with that exact name existing.
-                string _strPrimary_ID = this.dgv_Main.SelectedRows[0].Cells[_strObjectName + "ID"].Value.ToString();
+                string _strPrimary_ID = this.dgv_Main.SelectedRows[0].Cells["资产分类ID"].Value.ToString();
                 o = Parameters.biz_Finance_ZiChan.Query_oByID((string)_strPrimary_ID);
                 if (o == null) { System.Windows.Forms.MessageBox.Show("未找到" + _strObjectName + "记录！"); return; }
             }
@@ -320,9 +318,7 @@ namespace ItemsSetting
         {
             if (dgv_Main.RowCount < 1) { return; }
             if (dgv_Main.SelectedRows.Count < 1) { return; }
-            // The row's ID cell is read by the name built from _strObjectName, so renaming either
-            // the field value or the grid column changes which cell is looked up.
-            string _strPrimary_ID = this.dgv_Main.SelectedRows[0].Cells[_strObjectName + "ID"].Value.ToString();
+            string _strPrimary_ID = this.dgv_Main.SelectedRows[0].Cells["资产分类ID"].Value.ToString();
             Parameters.o_Finance_ZiChan o = (Parameters.o_Finance_ZiChan)Parameters.biz_Finance_ZiChan.Query_oByID(_strPrimary_ID);
             if (o == null) { System.Windows.Forms.MessageBox.Show("未找到" + _strObjectName + "记录！"); return; }
             // Records whose 资产类别 is "商品" or "服务" are refused here with a message, so only the
@@ -348,7 +344,7 @@ namespace ItemsSetting
             string _strCaption = this.dgv_Main.SelectedRows[0].Cells["名称"].Value.ToString();
             if (System.Windows.Forms.MessageBox.Show("【" + _strObjectName + _strCaption + "】将从系统中彻底清除，请确认是否继续？", "信息提示", System.Windows.Forms.MessageBoxButtons.OKCancel) == DialogResult.Cancel) { return; }
             // The ID is read from the hidden 资产分类ID column and converted through the Frame
-            // helpers, unlike Add and Modification, which read the cell built from _strObjectName.
+            // helpers.
             int _intPrimary_ID = Frame.DataType.strToInt(Frame.DataType.string_from_obj(this.dgv_Main.SelectedRows[0].Cells["资产分类ID"].Value));
             string _s_check = Parameters.biz_FinanceRecord.is_删除某一资产((int)_intPrimary_ID);
             // An empty string from the check means the delete may proceed; any other text is shown

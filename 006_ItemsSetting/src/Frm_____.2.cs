@@ -1,10 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Parameters;
-using Service;
-using ItemsSetting.Good;
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.SuperGrid;
 
 
 namespace ItemsSetting

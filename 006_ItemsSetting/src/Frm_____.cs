@@ -3,10 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using WSY = Parameters.Class1 ;
-using String = Parameters.MyString;
-using HelperNS;
-using DevComponents.AdvTree;
-using Parameters.Extentions;
 
 namespace ItemsSetting
 {

@@ -2,7 +2,6 @@ using System.Data;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using Parameters;
-using LogManage;
 using Common;
 
 using DevComponents.DotNetBar.Controls;

@@ -3,8 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Frame;
-using Frame.Classes;
-using Frame.Classes.clsDB;
 
 namespace ItemsSetting
 {

@@ -11,7 +11,7 @@ namespace MainSpace
 	/// Dialog with no close box, so the confirm button is its only exit; it records which warehouse
 	/// this machine's stock is kept in.
 	/// </summary>
-	public class Frm_设置本机仓库_连锁: DevComponents.DotNetBar.Office2007Form
+	public class Frm_设置本机仓库_连锁: DevComponents.DotNetBar.Office2007Form, ICommand
 	{
         private System.Windows.Forms.Label label1;
         private System.ComponentModel.IContainer components;
@@ -44,6 +44,14 @@ namespace MainSpace
             }
 
             this.Close();
+        }
+
+        /// <summary>
+        /// 从主界面菜单打开: 总是模式对话框
+        /// </summary>
+        public void Execute(object obj_MainForm, ControlParameters Parameters)
+        {
+            this.ShowDialog();
         }
 
         protected override void Dispose(bool disposing)
@@ -87,7 +95,7 @@ namespace MainSpace
             this.cb_仓库.allowDown = true;
             this.cb_仓库.allowEnter = true;
             this.cb_仓库.allowUp = true;
-            this.cb_仓库.ContentType = Common.EnumContentType.Free;
+            this.cb_仓库.ContentType = Common.EnumContentType.仓库;
             this.cb_仓库.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.cb_仓库.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cb_仓库.FormattingEnabled = true;

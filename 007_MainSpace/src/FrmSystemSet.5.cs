@@ -5,10 +5,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Metro;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors.DateTimeAdv;
-using DevComponents.AdvTree;
 using DevComponents.Editors;
 using ItemsSetting;
 

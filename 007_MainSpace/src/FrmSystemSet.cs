@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using DevComponents.Editors;
 using DevComponents.DotNetBar;
-using Frame.Class;
-using Parameter;
 using RightManage;
 
 namespace MainSpace

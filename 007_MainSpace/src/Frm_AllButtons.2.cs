@@ -32,8 +32,6 @@ namespace MainSpace
                 btn_在线客服.Visible = false;
             }
 
-            //初始预警
-            Ini_初始预警();
         }
 
         public void firstBtnClick()
@@ -119,7 +117,7 @@ namespace MainSpace
                 }
                 // A button shows only when its Tag equals the label text after trimming; all other
                 // MyButton controls are hidden, so each click shows exactly one group.
-                if(DataConvert.GetString(c.Tag).Trim()==DataConvert.GetString(labNav.Text).Trim())
+                if(Convert.ToString(c.Tag).Trim()==Convert.ToString(labNav.Text).Trim())
                 {
                     c.Visible = true;
                     continue;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using RightManage;
 using DevComponents.DotNetBar;
 using System.Data.SqlClient;
-using DBUtility;
 using System.ComponentModel;
 using MainSpace;
 using ItemsSetting;

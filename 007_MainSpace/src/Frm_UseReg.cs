@@ -555,6 +555,8 @@ namespace MainSpace
         private System.Windows.Forms.Label lb_加密锁ok;
         public System.Windows.Forms.LinkLabel lb_Link;
         private System.Windows.Forms.Label lb_注册说明;
+        /// <summary>加密锁检查的定时器(主界面的钥匙检查通过后停止)</summary>
+        public System.Windows.Forms.Timer tim_加密锁 = new System.Windows.Forms.Timer();
 
     }
 }

@@ -131,7 +131,6 @@ namespace MainSpace
         public Frm_帐套()
         {
             _conMsg = new ConnectMsg();
-            rp1WSkeeGQmSZuBJVEh(this);
             InitializeComponent();
         }
 
@@ -145,6 +144,22 @@ namespace MainSpace
         private void RefreshDatabase()
         {
             _conMsg.Read_XML_File();
+            if (global_Set.isAccessDatabase)
+            {
+                // 单机版: 帐套是程序目录下的数据库文件, 列出它们的名称
+                DataTable dtLocal = new DataTable();
+                dtLocal.Columns.Add("SAccountName");
+                string[] names = Frm_MdbManage.Get_数据库名称列表(global_Set.AppStartPath + "\\");
+                if (names != null)
+                {
+                    foreach (string name in names)
+                    {
+                        dtLocal.Rows.Add(System.IO.Path.GetFileName(name));
+                    }
+                }
+                dgv_账套.DataSource = dtLocal;
+                return;
+            }
             // The account-set list is read from the Master database, so the connection is moved
             // there before listing.
             _conMsg.sIniDataBase = "Master";
@@ -152,7 +167,7 @@ namespace MainSpace
             {
                 return;
             }
-            DataSet dataSet = (DataSet)DBCommonObject.SQLDatabaseList(_conMsg);
+            DataSet dataSet = (DataSet)FrmD_帐套管理.SQLDatabaseList(_conMsg);
             if (dataSet != null)
             {
                 dgv_账套.DataSource = dataSet.Tables[0];
@@ -165,7 +180,7 @@ namespace MainSpace
 
         private bool Check_Connect()
         {
-            ((DBConnect)base_db.dbFunction).DbConnect1.Close();
+            ((DBConnect)base_db.dbFunction).DbConnect1?.Close();
             bool connected = ((DBConnect)base_db.dbFunction).IniConnect(_conMsg);
             if (connected)
             {

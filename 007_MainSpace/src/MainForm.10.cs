@@ -6,7 +6,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar.Rendering;
-using Frame.ServerRent.Web1;
+using static Frame.ServerRent.Web1;
 using DevComponents.DotNetBar;
 using Frame;
 namespace MainSpace

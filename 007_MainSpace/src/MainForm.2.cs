@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using System.IO;
-using Frame.Utility;
 using System.Data.SqlClient;
 using Frame;
 
@@ -88,13 +87,13 @@ namespace MainSpace
 			// mode shows "本机".
 			if (Frame.global_Set.str_IP获取方式 == Frame.Type_IP获取方式.服务器名.ToString())
 			{
-				if (baseForm.dbconnect.conMsg.sServerName.Length > 0)
+				if (Frame.Database.base_db.dbFunction.conMsg.sServerName.Length > 0)
 				{
-					labelItem_数据库.Text = string.Concat(labelItem_数据库.Text, baseForm.dbconnect.conMsg.sServerName, " ");
+					labelItem_数据库.Text = string.Concat(labelItem_数据库.Text, Frame.Database.base_db.dbFunction.conMsg.sServerName, " ");
 				}
-				if (baseForm.dbconnect.conMsg.str_实例名或端口号.Length > 0)
+				if (Frame.Database.base_db.dbFunction.conMsg.str_实例名或端口号.Length > 0)
 				{
-					labelItem_数据库.Text = string.Concat(labelItem_数据库.Text, baseForm.dbconnect.conMsg.str_实例名或端口号, " ");
+					labelItem_数据库.Text = string.Concat(labelItem_数据库.Text, Frame.Database.base_db.dbFunction.conMsg.str_实例名或端口号, " ");
 				}
 			}
 			else
@@ -102,7 +101,7 @@ namespace MainSpace
 				labelItem_数据库.Text = labelItem_数据库.Text + "本机 ";
 			}
 			// The account name from the ini file sits in full-width brackets and may be empty.
-			labelItem_数据库.Text = labelItem_数据库.Text + baseForm.dbconnect.conMsg.sIniDataBase + "（" + sAccount + "）";
+			labelItem_数据库.Text = labelItem_数据库.Text + Frame.Database.base_db.dbFunction.conMsg.sIniDataBase + "（" + sAccount + "）";
 			// The tooltip repeats the whole text so it can still be read if the status bar cuts it
 			// off.
 			labelItem_数据库.Tooltip = labelItem_数据库.Text;
@@ -147,10 +146,10 @@ namespace MainSpace
 			FrmButtons.Show();
 
 			//后端设置
-			if (Frame.global_Set.oRightManage != null)
+			if (Parameters.biz_Right.os_NowOperatorRights != null)
 			{
 				// Without a rights manager the table tool flag keeps its existing value.
-				Frame.global_Set.IsHave_表格工具使用权 = Frame.global_Set.oRightManage.IsHaveRight("表格工具", "使用权");
+				Frame.global_Set.IsHave_表格工具使用权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("表格工具", "使用权");
 			}
 
 			// Only the file's existence matters; its content is never read.
@@ -225,14 +224,14 @@ namespace MainSpace
 
 				if (i != menus.DropDownItems.Count - 1)
 				{
-					if ((menus.DropDownItems[i].GetType() == UseFul.GetClassType("ToolStripMenuItem")) && (menus.DropDownItems[i + 1].GetType() == UseFul.GetClassType("ToolStripMenuItem")))
+					if ((menus.DropDownItems[i].GetType() == UseFul.GetClassType("ToolStripSeparator")) && (menus.DropDownItems[i + 1].GetType() == UseFul.GetClassType("ToolStripSeparator")))
 					{
 						menus.DropDownItems.RemoveAt(i);
 						i = 0;
 						continue;
 					}
 				}
-				else if (menus.DropDownItems[i].GetType() == UseFul.GetClassType("ToolStripMenuItem"))
+				else if (menus.DropDownItems[i].GetType() == UseFul.GetClassType("ToolStripSeparator"))
 				{
 					menus.DropDownItems.RemoveAt(i);
 					i = 0;

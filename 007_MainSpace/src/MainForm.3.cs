@@ -1,7 +1,6 @@
 using DevComponents.DotNetBar;
 using Frame;
 using ItemsSetting;
-using MainSpace.Properties;
 using Parameters;
 using RightManage;
 using System;
@@ -32,12 +31,12 @@ namespace MainSpace
             int top = 1;
             for (int i = 0; i < right.objs.Length; i++)
             {
-                if (right.objs[i].是否启用显示操作菜单 != 1)
+                if (right.objs[i].是否显示菜单 != 1)
                     continue;
 
                 // The system settings menu is kept only for administrators. Skipping here drops
                 // both its menu entry and its tile.
-                if (right.objs[i].名称 == global_Set.菜单_系统设置)
+                if (right.objs[i].菜单标题 == global_Set.菜单_系统设置)
                 {
                     if (!global_Set.is_管理员)
                     {
@@ -48,12 +47,12 @@ namespace MainSpace
                 o_Right model = right.objs[i];
                 // The top-level item is added to the menu strip before its children are loaded, so
                 // the sub-menu recursion fills an item that is already attached.
-                ToolStripMenuItem toolStripMenuItem1 = new ToolStripMenuItem(model.名称, null, this.menuItem_Click);
-                toolStripMenuItem1.Tag = model.id;
+                ToolStripMenuItem toolStripMenuItem1 = new ToolStripMenuItem(model.菜单标题, null, this.menuItem_Click);
+                toolStripMenuItem1.Tag = model.权限ID;
                 mainMenu.Items.Add(toolStripMenuItem1);
-                Load_next_level_menu(toolStripMenuItem1, operator_id, model.id);
+                Load_next_level_menu(toolStripMenuItem1, operator_id, model.权限ID);
 
-                if (model.名称.Equals(""))
+                if (model.菜单标题.Equals(""))
                 {
                     ToolStripMenuItem toolStripMenuItem2 = new ToolStripMenuItem("帮助文本", null, this.menuItem_Click);
                     toolStripMenuItem1.DropDownItems.Add(toolStripMenuItem2);
@@ -66,7 +65,7 @@ namespace MainSpace
                 // the navigation tile; the menu entry stays.
                 if ((int)global_Set.en_版本名称 == 1)
                 {
-                    if (right.objs[i].名称 == "")
+                    if (right.objs[i].菜单标题 == "")
                         continue;
                 }
 
@@ -74,7 +73,7 @@ namespace MainSpace
                 // menu name get no tile.
                 if (!global_Set.is_启用网店功能)//网店功能菜单判断
                 {
-                    if (right.objs[i].名称.Contains(global_Set.菜单_常用功能))
+                    if (right.objs[i].菜单标题.Contains(global_Set.菜单_常用功能))
                         continue;
                 }
 
@@ -86,13 +85,13 @@ namespace MainSpace
                 labelxTmp.BackColor = System.Drawing.Color.PowderBlue;
                 labelxTmp.Font = new System.Drawing.Font("微软雅黑", 12F);
                 labelxTmp.Cursor = Cursors.Hand;
-                labelxTmp.Image = System.Drawing.Image.FromFile("" + model.保存名称);
+                labelxTmp.Image = System.Drawing.Image.FromFile("" + model.附加信息);
                 labelxTmp.Location = new System.Drawing.Point(7, 55 * top);
-                labelxTmp.Name = model.图片Path;
+                labelxTmp.Name = model.按钮图片;
                 labelxTmp.Size = new System.Drawing.Size(178, 48);
                 labelxTmp.PaddingLeft = 7;
-                labelxTmp.Text = model.名称.ToString();
-                labelxTmp.Tag = model.保存名称;
+                labelxTmp.Text = model.菜单标题.ToString();
+                labelxTmp.Tag = model.附加信息;
                 labelxTmp.MouseLeave += new System.EventHandler(FrmButtons.btn_Nav_MouseLeave);
                 labelxTmp.Click += new System.EventHandler(FrmButtons.btn_ItemSet_Click);
                 labelxTmp.MouseEnter += new System.EventHandler(FrmButtons.btn_Nav_MouseEnter);
@@ -124,7 +123,7 @@ namespace MainSpace
 
             for (int i = 0; i < right.objs.Length; i++)
             {
-                if (right.objs[i].是否启用显示操作菜单 != 1)
+                if (right.objs[i].是否显示菜单 != 1)
                     continue;
 
                 model = right.objs[i];
@@ -133,11 +132,11 @@ namespace MainSpace
                 // with its whole subtree, because the recursive call below is also skipped.
                 if (!global_Set.isAccessDatabase)
                 {
-                    if (model.名称 == "数据库备份")
+                    if (model.菜单标题 == "数据库备份")
                     {
                         continue;
                     }
-                    if (model.名称 == "")
+                    if (model.菜单标题 == "")
                     {
                         continue;
                     }
@@ -145,36 +144,36 @@ namespace MainSpace
 
                 // The cost accounting entry is hidden when the cost method is the "not accounted"
                 // value, compared by its enum name.
-                if (global_Set.成本核算方式 == Type_成本核算.不核算.ToString() && model.名称 == "成本核算")
+                if (global_Set.成本核算方式 == Type_成本核算.不核算.ToString() && model.菜单标题 == "成本核算")
                 {
                     continue;
                 }
 
-                ToolStripMenuItem menuItem = new ToolStripMenuItem(model.名称, null, this.menuItem_Click);
-                menuItem.Tag = model.id;
+                ToolStripMenuItem menuItem = new ToolStripMenuItem(model.菜单标题, null, this.menuItem_Click);
+                menuItem.Tag = model.权限ID;
                 menuParent.DropDownItems.Add(menuItem);
 
                 // A button is made only for a named item with a positive display order and the
                 // button flag set. The menu item itself is added regardless.
-                if (menuItem.Text != "" && model.显示顺序 > 0 && model.是否显示按钮 == 1)
+                if (menuItem.Text != "" && model.菜单顺序 > 0 && model.是否显示按钮 == 1)
                 {
                     MyButton btnTmp = new MyButton();
                     // Each '#' in the saved name is replaced by the id. For example, "btn_#" with
                     // id 12 becomes "btn_12".
-                    btnTmp.Name = model.保存名称.Replace("#", model.id.ToString());
-                    btnTmp.Text = model.名称.ToString();
+                    btnTmp.Name = model.附加信息.Replace("#", model.权限ID.ToString());
+                    btnTmp.Text = model.菜单标题.ToString();
                     btnTmp.Parent = FrmButtons.panel_Main;
 
                     // Items with an anchor position also react to double-click and are marked to
                     // go through the right-click handling first.
-                    if (model.菜单锚定位置 != null && model.菜单锚定位置 != "")
+                    if (model.关联功能ID != null && model.关联功能ID != "")
                     {
                         btnTmp.DoubleClick += new System.EventHandler(this.btnTmp_Click);
                         btnTmp.isNeedRightClick = true;
                     }
 
-                    btnTmp.BackgroundImage = model.mb;
-                    btnTmp.ItemType = model.ItemType;
+                    btnTmp.BackgroundImage = null;
+                    btnTmp.ItemType = model.按钮分类;
                     // The button's Tag keeps its menu item.
                     btnTmp.Tag = menuItem;
                     btnTmp.UseVisualStyleBackColor = false;
@@ -192,27 +191,27 @@ namespace MainSpace
                         btnTmp.MouseLeave += new System.EventHandler(this.btnTmp_MouseLeave);
                     }
 
-                    string tipText = model.说明文档;
+                    string tipText = model.功能说明;
                     // A dot after the first character splits the text into a caption and a body.
                     // "Sales.Enter orders" gives the caption "Sales" and the text "Enter orders".
                     // A leading dot causes no split.
-                    if (model.说明文档.IndexOf(".") > 0)
+                    if (model.功能说明.IndexOf(".") > 0)
                     {
-                        this.balloonTip1.SetBalloonCaption(btnTmp, "" + model.说明文档.Substring(0, model.说明文档.IndexOf(".")));
-                        tipText = model.说明文档.Substring(model.说明文档.IndexOf(".") + 1);
+                        this.balloonTip1.SetBalloonCaption(btnTmp, "" + model.功能说明.Substring(0, model.功能说明.IndexOf(".")));
+                        tipText = model.功能说明.Substring(model.功能说明.IndexOf(".") + 1);
                     }
                     // The tip text is passed with "\r\n" and " " so line breaks are replaced
                     // before it is shown in the balloon.
                     this.balloonTip1.SetBalloonText(btnTmp, BLLCom.StringReomveChar(tipText, "\r\n", " "));
 
-                    string imageName = model.图片Path;
+                    string imageName = model.按钮图片;
                     if (imageName == "" || imageName == "")
                     {
                         imageName = "";
                     }
                     btnTmp.Image = System.Drawing.Image.FromFile(imageName);
 
-                    if (model.显示样式 == "")
+                    if (model.按钮样式 == "")
                     {
                         // Size is set and then Width and Height override it, so the final size is
                         // 120 by 128.
@@ -221,7 +220,7 @@ namespace MainSpace
                         btnTmp.Height = 128;
                     }
 
-                    if (model.显示样式 == "")
+                    if (model.按钮样式 == "")
                     {
                         // The final size here is 150 by 40, or 32 by 30 for a blank name.
                         btnTmp.Size = new System.Drawing.Size(24, 24);
@@ -229,7 +228,7 @@ namespace MainSpace
                         btnTmp.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
                         btnTmp.Width = 150;
                         btnTmp.Height = 40;
-                        if (model.名称.Trim() == "")
+                        if (model.菜单标题.Trim() == "")
                         {
                             btnTmp.Width = 32;
                             btnTmp.Height = 30;
@@ -241,7 +240,7 @@ namespace MainSpace
 
                 // Recursion depth follows the menu tree, one call per level, under every item that
                 // passed the filters.
-                Load_next_level_menu(menuItem, operator_id, model.id);
+                Load_next_level_menu(menuItem, operator_id, model.权限ID);
             }
         }
 
@@ -270,7 +269,7 @@ namespace MainSpace
                     // action is skipped.
                     if (tmp_MyButton.isNeedRightClick && rightClick(tmp_MyButton, e))
                         return;
-                    this.menuItem_Click(tmp_MyButton.Parent, e);
+                    this.menuItem_Click(tmp_MyButton.Tag, e);
                 }
             }
             catch

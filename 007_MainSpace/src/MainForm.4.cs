@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Right;
 using Microsoft.Win32;
 using Frame;
 using DevComponents.DotNetBar.Controls;
@@ -128,11 +127,11 @@ namespace MainSpace
             {
                 tid = arrRoleItems[index];
                 menu = getRightByID(tid);
-                item = new ToolStripMenuItem(menu.name, null, new EventHandler(menuItem_Click));
+                item = new ToolStripMenuItem(menu.菜单标题, null, new EventHandler(menuItem_Click));
                 // An item is enabled only if its ID appears among the current user's rights.
-                item.Enabled = checkRight(menu.id);
+                item.Enabled = checkRight(menu.权限ID);
                 item.ForeColor = SystemColors.MenuText;
-                item.Tag = menu.id;
+                item.Tag = menu.权限ID;
                 result.Items.Add(item);
             }
             menuDictionary.Add(rightid, result);
@@ -148,13 +147,13 @@ namespace MainSpace
             int i;
 
             found = false;
-            roleitems = RightManage.getRightsByUser();
+            roleitems = biz_Right.os_NowOperatorRights;
             menus = roleitems.objs;
             // This is a linear search through the user's rights, and it stops at the first match.
             for (i = 0; i < menus.Length; i++)
             {
                 tmenu = menus[i];
-                if (tmenu.id == rightid)
+                if (tmenu.权限ID == rightid)
                 {
                     found = true;
                     break;
@@ -182,11 +181,11 @@ namespace MainSpace
             {
                 return "";
             }
-            if (lr.关联ID == null)
+            if (lr.关联功能ID == null)
             {
                 return "";
             }
-            return lr.关联ID;
+            return lr.关联功能ID;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public o_Right getRightByID(string rightid)
@@ -195,9 +194,9 @@ namespace MainSpace
             os_Right os;
             o_Right[] results;
             o_Right result;
-            ds = dbright.getRightInfo(rightid);
+            ds = dbright.Select_oByID(rightid);
             os = new os_Right();
-            os.FillData(ds);
+            os.Mapping(ds);
             results = os.objs;
             // Returns null when the lookup yields no row.
             if (results == null)

@@ -76,11 +76,11 @@ namespace MainSpace
 
             // Looks up the right by the menu item's Tag; a Tag with no matching right ends the
             // click silently.
-            for (int iright1 = 0; iright1 < Parameters.oS_Right.objs.Length; iright1++)
+            for (int iright1 = 0; iright1 < biz_Right.os_NowOperatorRights.objs.Length; iright1++)
             {
-                if (Convert.ToInt32(Parameters.oS_Right.objs[iright1].iRightID) == iRightID)
+                if (Convert.ToInt32(biz_Right.os_NowOperatorRights.objs[iright1].权限ID) == iRightID)
                 {
-                    right = Parameters.oS_Right.objs[iright1];
+                    right = biz_Right.os_NowOperatorRights.objs[iright1];
                     break;
                 }
             }
@@ -89,7 +89,7 @@ namespace MainSpace
                 return;
             }
 
-            global_Set.sCurrentWindowName = (string)right.sMenuName;
+            global_Set.sCurrentWindowName = (string)right.菜单标题;
 
             if (menul.Text == "工具按钮(&B)")
             {
@@ -97,10 +97,10 @@ namespace MainSpace
                 frmButtons.Show();
             }
 
-            sCommandName = right.sSubSystemID + "." + right.sCommandID;
+            sCommandName = right.DLL名称 + "." + right.程序访问名称;
 
             // The home view is refused while any tab shows the home view or a Frm_Block_GUI view.
-            if (right.sViewName == "Frm_RU首页" && NowMdiHaveSimple())
+            if (right.程序访问名称 == "Frm_RU首页" && NowMdiHaveSimple())
             {
                 MessageBox.Show("当前窗口与已打开的窗口不能同时打开！");
                 return;
@@ -108,13 +108,13 @@ namespace MainSpace
 
             // A Frm_Block_GUI right that already has a tab is switched to rather than opened
             // again, matching tab and child window by caption text.
-            if (right.sViewName == "Frm_Block_GUI")
+            if (right.程序访问名称 == "Frm_Block_GUI")
             {
-                if (NowMdiHaveID(Convert.ToInt32(right.iRightID)))
+                if (NowMdiHaveID(Convert.ToInt32(right.权限ID)))
                 {
                     for (iindex = 0; iindex < tabStrip_Nav.Tabs.Count; iindex++)
                     {
-                        if (tabStrip_Nav.Tabs[iindex].Text == (string)right.sMenuName)
+                        if (tabStrip_Nav.Tabs[iindex].Text == (string)right.菜单标题)
                         {
                             tabStrip_Nav.SelectedTab = tabStrip_Nav.Tabs[iindex];
                             for (ichild = 0; ichild < this.MdiChildren.Length; ichild++)
@@ -140,12 +140,12 @@ namespace MainSpace
             }
 
             // A right with an empty subsystem or command id opens nothing, with no message.
-            if (right.sSubSystemID.Length <= 0 || right.sCommandID.Length <= 0)
+            if (right.DLL名称.Length <= 0 || right.程序访问名称.Length <= 0)
             {
                 return;
             }
 
-            ICommand icmInvoked = (ICommand)CommandFactory.CreateComInstance(right.sSubSystemID, right.sCommandID);
+            ICommand icmInvoked = (ICommand)CommandFactory.CreateComInstance(right.DLL名称, right.程序访问名称);
             if (icmInvoked == null)
             {
                 MessageBox.Show("未找到功能：" + sCommandName);
@@ -155,10 +155,10 @@ namespace MainSpace
             ControlParameters oPara = new ControlParameters();
             // The caption is worked out before Execute, so the new window is not yet among the MDI
             // children being counted.
-            oPara.Caption = getNextCaption(right.sMenuName.ToString());
-            oPara.FunctionName = (string)right.sFunctionName;
-            oPara.isMdiWindow = right.iMdiW == 1 ? true : false;
-            oPara.isModalWindow = right.iModalW == 1 ? true : false;
+            oPara.Caption = getNextCaption(right.菜单标题.ToString());
+            oPara.FunctionName = (string)right.业务权限名称;
+            oPara.isMdiWindow = right.是否MDI窗口 == 1 ? true : false;
+            oPara.isModalWindow = right.是否模式窗口 == 1 ? true : false;
             icmInvoked.Execute(this, oPara);                    
 
             // Only MDI windows get a tab; modal or other windows leave the tab strip unchanged.
@@ -169,7 +169,7 @@ namespace MainSpace
 
                 Image.GetThumbnailImageAbort myCallback = new Image.GetThumbnailImageAbort(ThumbnailCallback);
 
-                string simage = (string)(right.sTabIconPath); //位图路径 
+                string simage = (string)(right.按钮图片); //位图路径 
                 if (!string.IsNullOrEmpty(simage))
                 {
                     System.Drawing.Image image = Image.FromFile(simage);
@@ -180,7 +180,7 @@ namespace MainSpace
                 tabItem.MouseDown += new System.Windows.Forms.MouseEventHandler(tabItem_MouseDown);
                 // The right id stored in the Tag is what NowMdiHaveID and the view lookups read
                 // back later.
-                tabItem.Tag = right.iRightID;
+                tabItem.Tag = right.权限ID;
                 tabStrip_Nav.Tabs.Add(tabItem);
                 tabStrip_Nav.SelectedTab = tabItem;
             }

@@ -303,7 +303,7 @@ namespace MainSpace
 
                 _frmD_SelectGoodsX = new Common.FrmD_SelectGoodsX();
             }
-            _frmD_SelectGoodsX.Refresh_tree();
+            _frmD_SelectGoodsX._Refresh_商品树();
 
         }
         #endregion

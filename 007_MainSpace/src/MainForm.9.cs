@@ -48,12 +48,12 @@ namespace MainSpace
         {
             try
             {
-                // Rereads and compares both permission sets. All four calls must return 0 for a
-                // plain restart, and && skips the rest once one is nonzero.
-                if (((db_Right)global_Set.ThisCompany_OuterRight).ReadRight_重新读文件() == 0
-                    && global_Set.our_Right.ReadRight_重新读文件() == 0
-                    && ((db_Right)global_Set.ThisCompany_OuterRight).Compare() == 0
-                    && ((db_Right)global_Set.our_Right).Compare() == 0)
+                // Rereads and compares both permission sets. Both files must read and both compares
+                // report nothing ("") for a plain restart; && skips the rest after a failure.
+                if (((db_Right)global_Set.ThisCompany_OuterRight).ReadRight_重新读文件() != null
+                    && global_Set.our_Right.ReadRight_重新读文件() != null
+                    && ((db_Right)global_Set.ThisCompany_OuterRight).Compare() == ""
+                    && ((db_Right)global_Set.our_Right).Compare() == "")
                 {
                     // Only a file other than Config\RightMng.xml under the startup folder is
                     // checked for existence.

@@ -11,7 +11,6 @@ using Common;
 using DevComponents.DotNetBar;
 using System.Collections.Generic;
 
-using DevComponents.DotNetBar.Ribbon;
 
 using System.Drawing.Drawing2D;
 using System.Web.Services;

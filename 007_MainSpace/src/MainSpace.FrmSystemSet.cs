@@ -13,14 +13,6 @@ namespace MainSpace
     #region 系统参数设置
     public partial class FrmSystemSet : FrmBaseFrame
     {
-        Common.MyComboBox cb_日期;
-        DevComponents.DotNetBar.Controls.TextBoxX txt_固定文字;
-        Common.MyComboBox cb_数字位数;
-        CheckBox chk_日期文字;
-        CheckBox chk_固定数字或字母;
-        Label label22;
-        CheckBox cb_商品自动生成条码;
-
         /// <summary>
         /// Fills the barcode rule lists, then loads the saved rules into the controls. Items are
         /// added before selection, because the lookups below only match existing items.

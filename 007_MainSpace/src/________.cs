@@ -138,7 +138,7 @@ namespace MainSpace
         /// </summary>
         private void btn_测试微信支付_Click(object sender, EventArgs e)
         {
-            var o = new FrmD_测试微信支付();
+            var o = new WeChatPay.Frm_微信支付();
             o.ShowDialog();
         }
     }

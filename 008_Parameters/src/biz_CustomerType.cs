@@ -69,7 +69,7 @@ namespace Parameters
             要删除的顾客类型 = Query_oByID(customerTypeID.ToString());
             if (要删除的顾客类型 != null)
             {
-                objCustomer = biz_Customer.Query_oByCond("顾客类型ID=" + 要删除的顾客类型.顾客类型ID.ToString());
+                objCustomer = biz_Customer.Query_oByCond("where 顾客类型ID=" + 要删除的顾客类型.顾客类型ID.ToString());
                 if (objCustomer != null)
                 {
                     return "顾客类型(" + 要删除的顾客类型.类型名称 + ")已应用到顾客档案，不允删除";

@@ -43,33 +43,11 @@ namespace Parameters
             return db.Delete(str_员工ID);
         }
 
-        public static os_Employee QueryAll()
-        {
-            db_Employee db = new db_Employee();
-            os_Employee os = new os_Employee();
-            if (!os.Mapping(db.SelectAll()))
-            {
-                return null;
-            }
-            return os;
-        }
-
         public static o_Employee Query_oByID(string str_员工ID)
         {
             db_Employee db = new db_Employee();
             os_Employee os = new os_Employee();
             if (!os.Mapping(db.SelectByID(str_员工ID)))
-            {
-                return null;
-            }
-            return os.objs[0];
-        }
-
-        public static o_Employee Query_oByCond(string cond)
-        {
-            db_Employee db = new db_Employee();
-            os_Employee os = new os_Employee();
-            if (!os.Mapping(db.SelectByCond(cond)))
             {
                 return null;
             }

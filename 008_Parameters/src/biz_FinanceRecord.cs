@@ -37,34 +37,6 @@ namespace Parameters
             return db.Update(obj1, fieldList);
         }
 
-        public static bool Delete(string str_费用记录ID)
-        {
-            db_FinanceRecord db = new db_FinanceRecord();
-            return db.Delete(str_费用记录ID);
-        }
-
-        public static os_FinanceRecord QueryAll()
-        {
-            db_FinanceRecord db = new db_FinanceRecord();
-            os_FinanceRecord os = new os_FinanceRecord();
-            if (!os.Mapping(db.SelectAll()))
-            {
-                return null;
-            }
-            return os;
-        }
-
-        public static o_FinanceRecord Query_oByID(string str_费用记录ID)
-        {
-            db_FinanceRecord db = new db_FinanceRecord();
-            os_FinanceRecord os = new os_FinanceRecord();
-            if (!os.Mapping(db.SelectByID(str_费用记录ID)))
-            {
-                return null;
-            }
-            return os.objs[0];
-        }
-
         public static o_FinanceRecord Query_oByCond(string cond)
         {
             db_FinanceRecord db = new db_FinanceRecord();
@@ -74,17 +46,6 @@ namespace Parameters
                 return null;
             }
             return os.objs[0];
-        }
-
-        public static os_FinanceRecord Query_osByCond(string cond)
-        {
-            db_FinanceRecord db = new db_FinanceRecord();
-            os_FinanceRecord os = new os_FinanceRecord();
-            if (!os.Mapping(db.SelectByCond(cond)))
-            {
-                return null;
-            }
-            return os;
         }
 
         /// <summary>

@@ -232,7 +232,7 @@ namespace Parameters
                 }
             }
             string[] strs = new string[4];
-            strs[0] = "名称"; strs[1] = saveZiChan.名称.Replace("'", "''"); strs[2] = "可能不符合规定：包含("; strs[3] = saveZiChan.资产分类ID.ToString();
+            strs[0] = "名称='"; strs[1] = saveZiChan.名称.Replace("'", "''"); strs[2] = "' and 资产分类ID<>"; strs[3] = saveZiChan.资产分类ID.ToString();
             string query = string.Concat(strs);
             os_Finance_ZiChan os = Query_osByCond(query);
             if (os != null && os.objs != null && os.objs.Length > 0)

@@ -37,33 +37,5 @@ namespace Parameters
             return db.Update(obj1, fieldList);
         }
 
-        public static bool Delete(string str_工艺ID)
-        {
-            db_Gongyi db = new db_Gongyi();
-            return db.Delete(str_工艺ID);
-        }
-
-        public static o_Gongyi Query_oByID(string str_工艺ID)
-        {
-            db_Gongyi db = new db_Gongyi();
-            os_Gongyi os = new os_Gongyi();
-            if (!os.Mapping(db.SelectByID(str_工艺ID)))
-            {
-                return null;
-            }
-            return os.objs[0];
-        }
-
-        public static os_Gongyi Query_osByCond(string cond)
-        {
-            db_Gongyi db = new db_Gongyi();
-            os_Gongyi os = new os_Gongyi();
-            if (!os.Mapping(db.SelectByCond(cond)))
-            {
-                return null;
-            }
-            return os;
-        }
-
     }
 }

@@ -37,12 +37,6 @@ namespace Parameters
             return db.Update(obj1, fieldList);
         }
 
-        public static bool Delete(string str_商品ID)
-        {
-            db_Goods db = new db_Goods();
-            return db.Delete(str_商品ID);
-        }
-
         public static os_Goods QueryAll()
         {
             db_Goods db = new db_Goods();

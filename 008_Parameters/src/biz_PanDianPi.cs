@@ -8,41 +8,6 @@ namespace Parameters
     /// </summary>
     public class biz_PanDianPi
     {
-        public static bool Add(o_PanDianPi obj1)
-        {
-            db_PanDianPi db = new db_PanDianPi();
-            return db.Insert(obj1);
-        }
-
-        public static bool Add(o_PanDianPi obj1, ref int autoID)
-        {
-            db_PanDianPi db = new db_PanDianPi();
-            return db.Insert(obj1, ref autoID);
-        }
-
-        public static bool Modify(o_PanDianPi obj1)
-        {
-            db_PanDianPi db = new db_PanDianPi();
-            return db.Update(obj1);
-        }
-
-        public static bool Modify(o_PanDianPi obj1, string fieldList)
-        {
-            db_PanDianPi db = new db_PanDianPi();
-            // 不是字段列表(空串或操作说明)时修改全部字段
-            if (!字段列表.is字段列表(typeof(o_PanDianPi), fieldList))
-            {
-                return db.Update(obj1);
-            }
-            return db.Update(obj1, fieldList);
-        }
-
-        public static bool Delete(string str_盘点批ID)
-        {
-            db_PanDianPi db = new db_PanDianPi();
-            return db.Delete(str_盘点批ID);
-        }
-
         public static o_PanDianPi Query_oByID(string str_盘点批ID)
         {
             db_PanDianPi db = new db_PanDianPi();

@@ -38,55 +38,5 @@ namespace Parameters
             return db.Update(obj1, fieldList);
         }
 
-        public static bool Delete(string str_转换票ID)
-        {
-            db_Piao_Change db = new db_Piao_Change();
-            return db.Delete(str_转换票ID);
-        }
-
-        public static os_Piao_Change QueryAll()
-        {
-            db_Piao_Change db = new db_Piao_Change();
-            os_Piao_Change os = new os_Piao_Change();
-            if (!os.Mapping(db.SelectAll()))
-            {
-                return null;
-            }
-            return os;
-        }
-
-        public static o_Piao_Change Query_oByID(string str_转换票ID)
-        {
-            db_Piao_Change db = new db_Piao_Change();
-            os_Piao_Change os = new os_Piao_Change();
-            if (!os.Mapping(db.SelectByID(str_转换票ID)))
-            {
-                return null;
-            }
-            return os.objs[0];
-        }
-
-        public static o_Piao_Change Query_oByCond(string cond)
-        {
-            db_Piao_Change db = new db_Piao_Change();
-            os_Piao_Change os = new os_Piao_Change();
-            if (!os.Mapping(db.SelectByCond(cond)))
-            {
-                return null;
-            }
-            return os.objs[0];
-        }
-
-        public static os_Piao_Change Query_osByCond(string cond)
-        {
-            db_Piao_Change db = new db_Piao_Change();
-            os_Piao_Change os = new os_Piao_Change();
-            if (!os.Mapping(db.SelectByCond(cond)))
-            {
-                return null;
-            }
-            return os;
-        }
-
     }
 }

@@ -43,17 +43,6 @@ namespace Parameters
             return db.Delete(str_入库票ID);
         }
 
-        public static os_Piao_In QueryAll()
-        {
-            db_Piao_In db = new db_Piao_In();
-            os_Piao_In os = new os_Piao_In();
-            if (!os.Mapping(db.SelectAll()))
-            {
-                return null;
-            }
-            return os;
-        }
-
         public static o_Piao_In Query_oByID(string str_入库票ID)
         {
             db_Piao_In db = new db_Piao_In();

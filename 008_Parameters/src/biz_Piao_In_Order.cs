@@ -43,17 +43,6 @@ namespace Parameters
             return db.Delete(str_订单票ID);
         }
 
-        public static os_Piao_In_Order QueryAll()
-        {
-            db_Piao_In_Order db = new db_Piao_In_Order();
-            os_Piao_In_Order os = new os_Piao_In_Order();
-            if (!os.Mapping(db.SelectAll()))
-            {
-                return null;
-            }
-            return os;
-        }
-
         public static o_Piao_In_Order Query_oByID(string str_订单票ID)
         {
             db_Piao_In_Order db = new db_Piao_In_Order();
@@ -63,28 +52,6 @@ namespace Parameters
                 return null;
             }
             return os.objs[0];
-        }
-
-        public static o_Piao_In_Order Query_oByCond(string cond)
-        {
-            db_Piao_In_Order db = new db_Piao_In_Order();
-            os_Piao_In_Order os = new os_Piao_In_Order();
-            if (!os.Mapping(db.SelectByCond(cond)))
-            {
-                return null;
-            }
-            return os.objs[0];
-        }
-
-        public static os_Piao_In_Order Query_osByCond(string cond)
-        {
-            db_Piao_In_Order db = new db_Piao_In_Order();
-            os_Piao_In_Order os = new os_Piao_In_Order();
-            if (!os.Mapping(db.SelectByCond(cond)))
-            {
-                return null;
-            }
-            return os;
         }
 
     }

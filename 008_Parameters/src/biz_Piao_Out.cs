@@ -43,17 +43,6 @@ namespace Parameters
             return db.Delete(str_销售票ID);
         }
 
-        public static os_Piao_Out QueryAll()
-        {
-            db_Piao_Out db = new db_Piao_Out();
-            os_Piao_Out os = new os_Piao_Out();
-            if (!os.Mapping(db.SelectAll()))
-            {
-                return null;
-            }
-            return os;
-        }
-
         public static o_Piao_Out Query_oByID(string str_销售票ID)
         {
             db_Piao_Out db = new db_Piao_Out();

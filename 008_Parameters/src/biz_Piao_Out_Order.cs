@@ -20,38 +20,10 @@ namespace Parameters
             return db.Insert(obj1, ref autoID);
         }
 
-        public static bool Modify(o_Piao_Out_Order obj1)
-        {
-            db_Piao_Out_Order db = new db_Piao_Out_Order();
-            return db.Update(obj1);
-        }
-
-        public static bool Modify(o_Piao_Out_Order obj1, string fieldList)
-        {
-            db_Piao_Out_Order db = new db_Piao_Out_Order();
-            // 不是字段列表(空串或操作说明)时修改全部字段
-            if (!字段列表.is字段列表(typeof(o_Piao_Out_Order), fieldList))
-            {
-                return db.Update(obj1);
-            }
-            return db.Update(obj1, fieldList);
-        }
-
         public static bool Delete(string str_订单票ID)
         {
             db_Piao_Out_Order db = new db_Piao_Out_Order();
             return db.Delete(str_订单票ID);
-        }
-
-        public static os_Piao_Out_Order QueryAll()
-        {
-            db_Piao_Out_Order db = new db_Piao_Out_Order();
-            os_Piao_Out_Order os = new os_Piao_Out_Order();
-            if (!os.Mapping(db.SelectAll()))
-            {
-                return null;
-            }
-            return os;
         }
 
         public static o_Piao_Out_Order Query_oByID(string str_订单票ID)
@@ -74,17 +46,6 @@ namespace Parameters
                 return null;
             }
             return os.objs[0];
-        }
-
-        public static os_Piao_Out_Order Query_osByCond(string cond)
-        {
-            db_Piao_Out_Order db = new db_Piao_Out_Order();
-            os_Piao_Out_Order os = new os_Piao_Out_Order();
-            if (!os.Mapping(db.SelectByCond(cond)))
-            {
-                return null;
-            }
-            return os;
         }
 
     }

@@ -38,45 +38,6 @@ namespace Parameters
             return db.Update(obj1, fieldList);
         }
 
-        public static bool Delete(string str_转换帐ID)
-        {
-            db_Zhang_Change db = new db_Zhang_Change();
-            return db.Delete(str_转换帐ID);
-        }
-
-        public static os_Zhang_Change QueryAll()
-        {
-            db_Zhang_Change db = new db_Zhang_Change();
-            os_Zhang_Change os = new os_Zhang_Change();
-            if (!os.Mapping(db.SelectAll()))
-            {
-                return null;
-            }
-            return os;
-        }
-
-        public static o_Zhang_Change Query_oByID(string str_转换帐ID)
-        {
-            db_Zhang_Change db = new db_Zhang_Change();
-            os_Zhang_Change os = new os_Zhang_Change();
-            if (!os.Mapping(db.SelectByID(str_转换帐ID)))
-            {
-                return null;
-            }
-            return os.objs[0];
-        }
-
-        public static o_Zhang_Change Query_oByCond(string cond)
-        {
-            db_Zhang_Change db = new db_Zhang_Change();
-            os_Zhang_Change os = new os_Zhang_Change();
-            if (!os.Mapping(db.SelectByCond(cond)))
-            {
-                return null;
-            }
-            return os.objs[0];
-        }
-
         public static os_Zhang_Change Query_osByCond(string cond)
         {
             db_Zhang_Change db = new db_Zhang_Change();

@@ -43,39 +43,6 @@ namespace Parameters
             return db.Delete(str_销售帐ID);
         }
 
-        public static os_Zhang_Out QueryAll()
-        {
-            db_Zhang_Out db = new db_Zhang_Out();
-            os_Zhang_Out os = new os_Zhang_Out();
-            if (!os.Mapping(db.SelectAll()))
-            {
-                return null;
-            }
-            return os;
-        }
-
-        public static o_Zhang_Out Query_oByID(string str_销售帐ID)
-        {
-            db_Zhang_Out db = new db_Zhang_Out();
-            os_Zhang_Out os = new os_Zhang_Out();
-            if (!os.Mapping(db.SelectByID(str_销售帐ID)))
-            {
-                return null;
-            }
-            return os.objs[0];
-        }
-
-        public static o_Zhang_Out Query_oByCond(string cond)
-        {
-            db_Zhang_Out db = new db_Zhang_Out();
-            os_Zhang_Out os = new os_Zhang_Out();
-            if (!os.Mapping(db.SelectByCond(cond)))
-            {
-                return null;
-            }
-            return os.objs[0];
-        }
-
         public static os_Zhang_Out Query_osByCond(string cond)
         {
             db_Zhang_Out db = new db_Zhang_Out();

@@ -26,56 +26,6 @@ namespace Parameters
             return db.Update(obj1);
         }
 
-        public static bool Modify(o_Zhang_Out_Order obj1, string fieldList)
-        {
-            db_Zhang_Out_Order db = new db_Zhang_Out_Order();
-            // 不是字段列表(空串或操作说明)时修改全部字段
-            if (!字段列表.is字段列表(typeof(o_Zhang_Out_Order), fieldList))
-            {
-                return db.Update(obj1);
-            }
-            return db.Update(obj1, fieldList);
-        }
-
-        public static bool Delete(string str_订单帐ID)
-        {
-            db_Zhang_Out_Order db = new db_Zhang_Out_Order();
-            return db.Delete(str_订单帐ID);
-        }
-
-        public static os_Zhang_Out_Order QueryAll()
-        {
-            db_Zhang_Out_Order db = new db_Zhang_Out_Order();
-            os_Zhang_Out_Order os = new os_Zhang_Out_Order();
-            if (!os.Mapping(db.SelectAll()))
-            {
-                return null;
-            }
-            return os;
-        }
-
-        public static o_Zhang_Out_Order Query_oByID(string str_订单帐ID)
-        {
-            db_Zhang_Out_Order db = new db_Zhang_Out_Order();
-            os_Zhang_Out_Order os = new os_Zhang_Out_Order();
-            if (!os.Mapping(db.SelectByID(str_订单帐ID)))
-            {
-                return null;
-            }
-            return os.objs[0];
-        }
-
-        public static o_Zhang_Out_Order Query_oByCond(string cond)
-        {
-            db_Zhang_Out_Order db = new db_Zhang_Out_Order();
-            os_Zhang_Out_Order os = new os_Zhang_Out_Order();
-            if (!os.Mapping(db.SelectByCond(cond)))
-            {
-                return null;
-            }
-            return os.objs[0];
-        }
-
         public static os_Zhang_Out_Order Query_osByCond(string cond)
         {
             db_Zhang_Out_Order db = new db_Zhang_Out_Order();

@@ -43,39 +43,6 @@ namespace Parameters
             return db.Delete(str_调库帐ID);
         }
 
-        public static os_Zhang_To QueryAll()
-        {
-            db_Zhang_To db = new db_Zhang_To();
-            os_Zhang_To os = new os_Zhang_To();
-            if (!os.Mapping(db.SelectAll()))
-            {
-                return null;
-            }
-            return os;
-        }
-
-        public static o_Zhang_To Query_oByID(string str_调库帐ID)
-        {
-            db_Zhang_To db = new db_Zhang_To();
-            os_Zhang_To os = new os_Zhang_To();
-            if (!os.Mapping(db.SelectByID(str_调库帐ID)))
-            {
-                return null;
-            }
-            return os.objs[0];
-        }
-
-        public static o_Zhang_To Query_oByCond(string cond)
-        {
-            db_Zhang_To db = new db_Zhang_To();
-            os_Zhang_To os = new os_Zhang_To();
-            if (!os.Mapping(db.SelectByCond(cond)))
-            {
-                return null;
-            }
-            return os.objs[0];
-        }
-
         public static os_Zhang_To Query_osByCond(string cond)
         {
             db_Zhang_To db = new db_Zhang_To();

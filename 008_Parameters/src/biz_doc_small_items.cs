@@ -26,18 +26,19 @@ namespace Parameters
 		public static IList<string> get_类别列表()
 		{
 			IList<string> ls1 = new List<string>();
-			ls1.Add("汉语");
-			ls1.Add("邮编");
-			ls1.Add("区号");
-			ls1.Add("电压");
-			ls1.Add("电源");
-			ls1.Add("电话");
-			ls1.Add("码制");
-			ls1.Add("排放");
-			ls1.Add("规格");
-			ls1.Add("色标");
-			ls1.Add("色环");
-			ls1.Add("色点");
+			ls1.Add("单位");
+			ls1.Add("商品品牌");
+			ls1.Add("付款方式");
+			ls1.Add("客户分类");
+			ls1.Add("供应商分类");
+			ls1.Add("所属区域");
+			ls1.Add("摘要_财务");
+			ls1.Add("摘要_采购");
+			ls1.Add("摘要_盘点");
+			ls1.Add("摘要_调库");
+			ls1.Add("摘要_加工");
+			ls1.Add("摘要_损溢");
+			ls1.Add("摘要_销售");
 			return ls1;
 		}
 

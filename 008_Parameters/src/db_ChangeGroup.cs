@@ -152,7 +152,7 @@ namespace Parameters
 		{
 			string sqlText;   
           		//查询SQL			
-			sqlText = "select * from ChangeGroup"+ cond;
+			sqlText = "select * from ChangeGroup where "+ cond;
            
 			return dbFunction.GetDataSet(sqlText);
 		}

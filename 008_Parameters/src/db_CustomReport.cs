@@ -183,7 +183,7 @@ namespace Parameters
 		/// </summary>
 		public DataSet SelectByCond( string cond )
 		{
-			string Sql = "SELECT * " + cond;			
+			string Sql = "SELECT * from CustomReport where " + cond;			
 			return dbFunction.GetDataSet( Sql );
 		}
 	}

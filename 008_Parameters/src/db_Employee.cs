@@ -184,7 +184,7 @@ namespace Parameters
          [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DataSet SelectByCond(string cond)
         {
-            string sql = "Select * From [员工]" + cond;
+            string sql = "Select * From [员工] Where " + cond;
             return dbFunction.GetDataSet(sql);
         }
 

@@ -77,47 +77,5 @@ namespace Parameters
             return dbFunction.ExecuteSQL(sql);
         }
 
-        /// <summary>
-        /// 删除记录,成功返回true
-        /// </summary>
-        public bool Delete(string str_工艺ID)
-        {
-            string sql = "Delete From GongYi";
-            int int_工艺ID;
-            int.TryParse(str_工艺ID, out int_工艺ID);
-            sql += " Where 工艺ID=" + int_工艺ID;
-            return dbFunction.ExecuteSQL(sql);
-        }
-
-        /// <summary>
-        /// 查询全部
-        /// </summary>
-        public DataSet SelectAll()
-        {
-            string sql = "Select * From GongYi";
-            return dbFunction.GetDataSet(sql);
-        }
-
-        /// <summary>
-        /// 根据ID查找
-        /// </summary>
-        public DataSet SelectByID(string str_工艺ID)
-        {
-            string sql = "Select * From GongYi";
-            int int_工艺ID;
-            int.TryParse(str_工艺ID, out int_工艺ID);
-            sql += " Where 工艺ID=" + int_工艺ID;
-            return dbFunction.GetDataSet(sql);
-        }
-
-        /// <summary>
-        /// 根据条件查找,cond 为 where 之后的条件
-        /// </summary>
-        public DataSet SelectByCond(string cond)
-        {
-            string sql = "Select * From GongYi Where " + cond;
-            return dbFunction.GetDataSet(sql);
-        }
-
     }
 }

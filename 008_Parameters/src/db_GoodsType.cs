@@ -150,7 +150,7 @@ namespace Parameters
 		/// </summary>
 		public DataSet SelectByCond(string cond)
 		{
-			string sql="Select * From 商品的分类 "+cond;
+			string sql="Select * From 商品的分类 Where "+cond;
 			return dbFunction.GetDataSet(sql);
 		}
 		/// <summary>

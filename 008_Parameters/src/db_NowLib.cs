@@ -928,7 +928,8 @@ Left Join 商品属性表 As D On 商品表.供应商ID=D.属性ID
 
         public DataSet get_序列号管理(string cond)
         {
-            string sqlStr = "";
+            // cond 是按 SAP_NowLib(商品库存表)写的条件;列出库存行及其仓库名称、供应商
+            string sqlStr = "select SAP_NowLib.*, 仓库.仓库名称, 供应商资料.名称 as 供应商 from (商品库存表 SAP_NowLib left join 仓库 on SAP_NowLib.仓库ID = 仓库.仓库ID) left join 供应商资料 on SAP_NowLib.供应商ID = 供应商资料.供应商ID where ";
             sqlStr = sqlStr + cond;
             return (DataSet)((DBConnect)dbFunction).GetDataSet(sqlStr);
         }

@@ -53,43 +53,6 @@ namespace Parameters
         }
 
         /// <summary>
-        /// 修改记录,成功返回true
-        /// </summary>
-        public bool Update(o_PanDian obj1)
-        {
-            SqlBuilder sqlB = new SqlBuilder();
-            sqlB.SetTableName("PanDian");
-            sqlB.AddField("开始日期", obj1.开始日期);
-            sqlB.AddField("完成日期", obj1.完成日期);
-            sqlB.AddField("差异数量", obj1.差异数量);
-            sqlB.AddField("差异金额", obj1.差异金额);
-            sqlB.AddField("盘点结束", obj1.盘点结束);
-            sqlB.AddField("备注", obj1.备注);
-            sqlB.AddField("区分批号", obj1.区分批号);
-            sqlB.AddField("区分供应商", obj1.区分供应商);
-            sqlB.SetUpdateWhere("盘点ID", obj1.盘点ID);
-            string sql = sqlB.GetSql_Update();
-            return dbFunction.ExecuteSQL(sql);
-        }
-
-        /// <summary>
-        /// 修改指定字段(逗号分隔),成功返回true
-        /// </summary>
-        public bool Update(o_PanDian obj1, string fieldList)
-        {
-            SqlBuilder sqlB = new SqlBuilder();
-            sqlB.SetTableName("PanDian");
-            string[] listArr = fieldList.Split(',');
-            for (int i = 0; i < listArr.Length; i++)
-            {
-                if (!sqlB.AddField(listArr[i].Trim(), CommonX.ReturnPropertyResult(obj1, listArr[i].Trim()))) return false;
-            }
-            sqlB.SetUpdateWhere("盘点ID", obj1.盘点ID);
-            string sql = sqlB.GetSql_Update();
-            return dbFunction.ExecuteSQL(sql);
-        }
-
-        /// <summary>
         /// 删除记录,成功返回true
         /// </summary>
         public bool Delete(string str_盘点ID)
@@ -102,15 +65,6 @@ namespace Parameters
         }
 
         /// <summary>
-        /// 查询全部
-        /// </summary>
-        public DataSet SelectAll()
-        {
-            string sql = "Select * From PanDian";
-            return dbFunction.GetDataSet(sql);
-        }
-
-        /// <summary>
         /// 根据ID查找
         /// </summary>
         public DataSet SelectByID(string str_盘点ID)
@@ -119,15 +73,6 @@ namespace Parameters
             int int_盘点ID;
             int.TryParse(str_盘点ID, out int_盘点ID);
             sql += " Where 盘点ID=" + int_盘点ID;
-            return dbFunction.GetDataSet(sql);
-        }
-
-        /// <summary>
-        /// 根据条件查找,cond 为 where 之后的条件
-        /// </summary>
-        public DataSet SelectByCond(string cond)
-        {
-            string sql = "Select * From PanDian Where " + cond;
             return dbFunction.GetDataSet(sql);
         }
 

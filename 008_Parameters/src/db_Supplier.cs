@@ -412,7 +412,7 @@ namespace Parameters
         public DataSet SelectByCond(string cond)
         { 
                 string sql = "select * from 供应商资料 (nolock) ";
-                sql += " WHERE 1=1 " + cond;
+                sql += " WHERE " + cond;
                 return dbFunction.GetDataSet(sql);  
         }
 		#endregion

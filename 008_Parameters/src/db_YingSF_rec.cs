@@ -157,7 +157,7 @@ namespace Parameters
         public DataSet Select_预付往来记录(string strCond)
         {
             string strSQL = "";
-            strSQL = " 日期,";
+            strSQL = "select 日期,";
             strSQL += " *";
             strSQL += " from 预付往来记录 where ";
             strSQL += " 日期 >= '" + global_Set.install_Date + "' ";   //必须大于安装日期
@@ -186,7 +186,7 @@ namespace Parameters
         {
             string strSQL = "";
 
-            strSQL = " 日期,";
+            strSQL = "select 日期,";
             strSQL += " *";
             strSQL += " from 预收往来记录 where ";
             strSQL += " 日期 >= '" + global_Set.install_Date + "' ";   //必须大于安装日期

@@ -105,27 +105,6 @@ namespace Parameters
         }
 
         /// <summary>
-        /// 查询全部
-        /// </summary>
-        public DataSet SelectAll()
-        {
-            string sql = "Select * From 订单明细表";
-            return dbFunction.GetDataSet(sql);
-        }
-
-        /// <summary>
-        /// 根据ID查找
-        /// </summary>
-        public DataSet SelectByID(string str_订单帐ID)
-        {
-            string sql = "Select * From 订单明细表";
-            int int_订单帐ID;
-            int.TryParse(str_订单帐ID, out int_订单帐ID);
-            sql += " Where 订单帐ID=" + int_订单帐ID;
-            return dbFunction.GetDataSet(sql);
-        }
-
-        /// <summary>
         /// 根据条件查找,cond 为 where 之后的条件
         /// </summary>
         public DataSet SelectByCond(string cond)

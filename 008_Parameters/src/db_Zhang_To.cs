@@ -111,27 +111,6 @@ namespace Parameters
         }
 
         /// <summary>
-        /// 查询全部
-        /// </summary>
-        public DataSet SelectAll()
-        {
-            string sql = "Select * From T_Inventory_To";
-            return dbFunction.GetDataSet(sql);
-        }
-
-        /// <summary>
-        /// 根据ID查找
-        /// </summary>
-        public DataSet SelectByID(string str_调库帐ID)
-        {
-            string sql = "Select * From T_Inventory_To";
-            int int_调库帐ID;
-            int.TryParse(str_调库帐ID, out int_调库帐ID);
-            sql += " Where 调库帐ID=" + int_调库帐ID;
-            return dbFunction.GetDataSet(sql);
-        }
-
-        /// <summary>
         /// 根据条件查找,cond 为 where 之后的条件
         /// </summary>
         public DataSet SelectByCond(string cond)

@@ -37,7 +37,7 @@ namespace Stock
 			string str_Cond=" ";
 			
 			//商品分类		
-			string str_Type = tree_分类.GetSelectSQL("商品 货物 ems ");
+			string str_Type = tree_分类.GetSelectSQL("商品 货物 ems ", false);
 			// With no selection, no category clause is added and the condition holds only spaces.
 			if (str_Type != "")
 			{
@@ -69,7 +69,7 @@ namespace Stock
 		private void btn_Ok_Click(object sender, System.EventArgs e)
 		{
             //查询条件
-			string str_查询对象 = tree_分类.GetSelectSQL("商品 货物 ems ");
+			string str_查询对象 = tree_分类.GetSelectSQL("商品 货物 ems ", false);
 			
             //检查查询条件
 			if (str_查询对象 == "") 

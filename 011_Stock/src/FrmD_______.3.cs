@@ -104,7 +104,7 @@ namespace Stock
             this.cb_重复检测.allowEnter = true;
             this.cb_重复检测.allowUp = true;
             this.cb_重复检测.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
-            this.cb_重复检测.ContentType = Common.EnumContentType.None;
+            this.cb_重复检测.ContentType = Common.EnumContentType.none;
             this.cb_重复检测.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.cb_重复检测.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cb_重复检测.FormattingEnabled = true;

@@ -304,8 +304,8 @@ namespace Stock
             this.txt_序列号.Border.Class = "TextBoxBorder";
             this.txt_序列号.DecimalPlaces = 0;
             this.txt_序列号.FocusHighlightEnabled = true;
-            this.txt_序列号.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.大写;
-            this.txt_序列号.InputType = Frame.TextNumBox.enumInputType.String;
+            this.txt_序列号.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txt_序列号.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_序列号.Location = new System.Drawing.Point(64, 30);
             this.txt_序列号.Name = "txt_序列号";
             this.txt_序列号.Size = new System.Drawing.Size(218, 23);

@@ -5,7 +5,6 @@ using Frame;
 using System.Data.SqlClient;
 using Parameters.CaiGou;
 using DataQuery;
-using Frame.Class;
 
 
 namespace Stock

@@ -91,7 +91,7 @@ namespace Stock
                 }
 
                 //重新读取这张票
-                oPiao = DataQuery.Query_入库票.Find_一票(int_入库票ID.ToString());
+                oPiao = biz_Piao_In.Query_oByID(int_入库票ID.ToString());
                 if (oPiao == null)
                 {
                     break;
@@ -102,7 +102,7 @@ namespace Stock
                 //供应商和仓库显示一处
                 if (FunctionName == "张三" || FunctionName == "李四")
                 {
-                    o_Supplier oSupp = (o_Supplier)DataQuery.Query_供应商库.FindBy_ID(oPiao.Bill_供应商ID.ToString());
+                    o_Supplier oSupp = (o_Supplier)biz_Supplier.Query_oByID(oPiao.Bill_供应商ID.ToString());
 
                     if (oSupp != null)
                     {
@@ -115,7 +115,7 @@ namespace Stock
                 }
                 else if (FunctionName == "王五" || FunctionName == "赵六")
                 {
-                    o_Lib oLib = (o_Lib)DataQuery.Query_库存库.FindBy_ID(oPiao.Bill_仓库ID.ToString());
+                    o_Lib oLib = (o_Lib)biz_Lib.Query_oByID(oPiao.Bill_仓库ID.ToString());
 
                     if (oLib != null)
                     {

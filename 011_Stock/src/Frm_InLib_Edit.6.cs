@@ -10,7 +10,6 @@ using DevComponents.DotNetBar.Controls;
 using Common;
 using DevComponents.Editors.DateTimeAdv;
 using RightManage;
-using Frame.Class;
 
 namespace Stock
 {

@@ -6,7 +6,6 @@ namespace Stock
     using DevComponents.Editors.DateTimeAdv;
     using Finance;
     using Frame;
-    using Frame.Class;
     using Frame.MyControls;
     using Parameters;
     using Parameters.My_System;

@@ -88,7 +88,7 @@ namespace Stock
 
 		internal static void SetSelectGoodsType(FrmD_SelectGoodsX form, enum_选择商品类型 type)
 		{
-			form.窗口功能类型 = type;
+			form.set_窗口功能类型(type);
 		}
 
 		internal static object GetGoodsCategoryCode(o_Goods goods)

@@ -22,7 +22,7 @@ namespace Stock
                 case WindowState.Update:
                     // Reloads the document from storage so the print uses saved data, then treats
                     // the form as checked so printing is not blocked by the save result.
-                    _oPiaoIn = new DataQuery.Q_Piao_In().GetPiaoInByPaiID(_oPiaoIn.I_PiaoIn_ID.ToString());
+                    _oPiaoIn = biz_Piao_In.Query_oByID(_oPiaoIn.I_PiaoIn_ID.ToString());
                     _WindowState = WindowState.Check;
                     break;
                 case WindowState.Check:
@@ -30,7 +30,7 @@ namespace Stock
                     // printing then depends on the save succeeding.
                     if (null == _oPiaoIn)
                     {
-                        _oPiaoIn = new DataQuery.Q_Piao_In().GetPiaoInByPaiID(_PiaoInID);
+                        _oPiaoIn = biz_Piao_In.Query_oByID(_PiaoInID);
                         _WindowState = WindowState.Add;
                     }
                     break;

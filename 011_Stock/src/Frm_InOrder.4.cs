@@ -216,7 +216,7 @@ namespace Stock
             // The selected order is read from the large-icon list or from the grid, depending on
             // the current view style. With no rows or no selection, the method returns and the
             // cleared controls stay empty.
-            if (_Global_窗体样式 == enum_窗体样式_大图标或列表.图标大图标)
+            if (_Global_窗体样式 == enum_窗体样式_大图标或列表.大图标)
             {
                 if (this.lstv_已审核.Items.Count < 1)
                     return;

@@ -64,7 +64,7 @@ namespace Stock
         /// <summary>
         /// The lists open in large-icon mode until the style is switched.
         /// </summary>
-        private enum_窗体样式_大图标或列表 _Global_窗体样式 = enum_窗体样式_大图标或列表.Mode_大图标;
+        private enum_窗体样式_大图标或列表 _Global_窗体样式 = enum_窗体样式_大图标或列表.大图标;
         /// <summary>
         /// Holds the components that must be released with the form. Dispose releases it below.
         /// </summary>

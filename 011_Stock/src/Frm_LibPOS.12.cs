@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Common;
 using DevComponents.DotNetBar;
 using Frame;
-using Frame.Class;
 using Parameters;
 using DataQuery;
 
@@ -119,17 +118,17 @@ namespace Stock
 
         internal static void SetSelectGoodsFunctionType(FrmD_SelectGoodsX window, enum_选择商品类型 functionType)
         {
-            window.窗口功能类型 = functionType;
+            window.set_窗口功能类型(functionType);
         }
 
         internal static void SetSelectGoodsCustomerId(FrmD_SelectGoodsX window, int customerId)
         {
-            window.顾客ID = customerId;
+            window.set_顾客ID(customerId);
         }
 
         internal static void SetSelectGoodsWarehouseId(FrmD_SelectGoodsX window, int warehouseId)
         {
-            window.仓库ID = warehouseId;
+            window.set_仓库ID(warehouseId);
         }
 
         internal static int GetStockId(o_NowLib stock)

@@ -4,7 +4,6 @@ using Stock.OutLib;
 using System.Data;
 using Parameters;
 using Common;
-using Frame.Class;
 using RightManage;
 using Frame;
 using DataQuery;

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using Frame;
 using System.Runtime;
-using Frame.Class;
 using System.Drawing.Imaging;
 using System.Data.SqlClient;
 using Common;

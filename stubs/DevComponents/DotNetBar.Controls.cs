@@ -184,7 +184,10 @@ namespace DevComponents.DotNetBar
 
     public class Office2007Form : Form { }
 
-    public class Office2007RibbonForm : Form { }
+    public class Office2007RibbonForm : Form
+    {
+        public new void Dispose(bool disposing) { base.Dispose(disposing); }
+    }
 
     /// <summary>DotNetBar's message box: the framework's.</summary>
     public static class MessageBoxEx
@@ -211,7 +214,8 @@ namespace DevComponents.DotNetBar
         public eAlertAnimation AlertAnimation { get; set; }
         public int AlertAnimationDuration { get; set; }
         public bool ShowBalloonOnFocus { get; set; }
-        /// <summary>Seconds until a shown balloon closes; 0 keeps it open.</summary>
+        /// <summary>Whether a shown balloon closes by itself after AutoCloseTimeOut seconds (0: never).</summary>
+        public bool AutoClose { get; set; } = true;
         public int AutoCloseTimeOut { get; set; }
         public int DefaultBalloonWidth { get; set; } = 200;
         public bool AntiAlias { get; set; } = true;
@@ -265,7 +269,7 @@ namespace DevComponents.DotNetBar
             f.Click += close; body.Click += close;
             _balloon = f;
             f.Show(control.FindForm());
-            if (AutoCloseTimeOut > 0)
+            if (AutoClose && AutoCloseTimeOut > 0)
             {
                 _timer = new Timer { Interval = AutoCloseTimeOut * 1000 };
                 _timer.Tick += close;
@@ -373,6 +377,7 @@ namespace DevComponents.DotNetBar
     /// <summary>A splitter that can collapse (hide) the control it is tied to.</summary>
     public class ExpandableSplitter : Splitter
     {
+        public ExpandableSplitter() { SetStyle(ControlStyles.SupportsTransparentBackColor, true); }
         Control _expandable;
         bool _expanded = true;
 
@@ -415,12 +420,15 @@ namespace DevComponents.DotNetBar
 
 namespace DevComponents.DotNetBar.Controls
 {
+    // DotNetBar's controls all take a transparent BackColor, which designer code sets.
     public class TextBoxX : TextBox
     {
+        public TextBoxX() { SetStyle(ControlStyles.SupportsTransparentBackColor, true); }
         public ElementStyle Border { get; } = new ElementStyle();
         public InputButtonSettings ButtonCustom { get; } = new InputButtonSettings();
         public bool FocusHighlightEnabled { get; set; }
         public string WatermarkText { get; set; } = "";
+        public bool WatermarkEnabled { get; set; } = true;
         public eWatermarkBehavior WatermarkBehavior { get; set; }
         public bool PreventEnterBeep { get; set; }
 
@@ -433,10 +441,14 @@ namespace DevComponents.DotNetBar.Controls
 
     public class ComboBoxEx : ComboBox
     {
+        /// <summary>The framework's box can't be see-through: a transparent BackColor gives the default colour.</summary>
+        public override Color BackColor { get { return base.BackColor; } set { base.BackColor = value.A < 255 ? Color.Empty : value; } }
         public eDotNetBarStyle Style { get; set; }
         public InputButtonSettings ButtonFreeText { get; } = new InputButtonSettings();
         public bool FocusHighlightEnabled { get; set; }
         public int PopupWidth { get { return DropDownWidth; } set { if (value > 0) DropDownWidth = value; } }
+        public string WatermarkText { get; set; } = "";
+        public bool WatermarkEnabled { get; set; } = true;
 
         /// <summary>Designer code makes the box owner-drawn; items are drawn here as their text (and image).</summary>
         protected override void OnDrawItem(DrawItemEventArgs e)
@@ -480,6 +492,7 @@ namespace DevComponents.DotNetBar.Controls
 
     public class ProgressBarX : ProgressBar, BaseItemControl
     {
+        public ProgressBarX() { SetStyle(ControlStyles.SupportsTransparentBackColor, true); }
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         public eDotNetBarStyle Style { get; set; }
     }
@@ -499,6 +512,7 @@ namespace DevComponents.DotNetBar.Controls
 
     public class MaskedTextBoxAdv : MaskedTextBox
     {
+        public MaskedTextBoxAdv() { SetStyle(ControlStyles.SupportsTransparentBackColor, true); }
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
     }
 

@@ -51,6 +51,8 @@ namespace DevComponents.DotNetBar
         readonly TabStrip _owner;
         internal TabsCollection(TabStrip owner) { _owner = owner; }
         public new int Add(TabItem tab) { base.Add(tab); return Count - 1; }
+        /// <summary>The tab of that Name, or null.</summary>
+        public TabItem this[string name] { get { foreach (TabItem t in this) if (t.Name == name) return t; return null; } }
         protected override void InsertItem(int index, TabItem item) { base.InsertItem(index, item); item.Owner = _owner; _owner.TabsChanged(); }
         protected override void RemoveItem(int index) { this[index].Owner = null; base.RemoveItem(index); _owner.TabsChanged(); }
         protected override void SetItem(int index, TabItem item) { this[index].Owner = null; base.SetItem(index, item); item.Owner = _owner; _owner.TabsChanged(); }
@@ -71,7 +73,8 @@ namespace DevComponents.DotNetBar
         public TabStrip()
         {
             Tabs = new TabsCollection(this);
-            SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint, true);
+            SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint
+                | ControlStyles.SupportsTransparentBackColor, true);
         }
 
         public TabsCollection Tabs { get; }
@@ -224,6 +227,7 @@ namespace DevComponents.DotNetBar
 
         public TabControl()
         {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             _strip.Dock = DockStyle.None;
             _strip.SelectedTabChanged += (s, e) => SelectedTabChanged?.Invoke(this, e);
             _strip.NeededSizeChanged += (s, e) => { if (!_inLayout) PerformLayout(); };

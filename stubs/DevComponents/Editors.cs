@@ -57,6 +57,9 @@ namespace DevComponents.Editors
             base.Value = 0;
         }
 
+        /// <summary>The framework's box can't be see-through: a transparent BackColor gives the default colour.</summary>
+        public override Color BackColor { get { return base.BackColor; } set { base.BackColor = value.A < 255 ? Color.Empty : value; } }
+
         public new int Value { get { return (int)base.Value; } set { base.Value = value; } }
         public int MaxValue { get { return (int)Maximum; } set { Maximum = value; } }
         public int MinValue { get { return (int)Minimum; } set { Minimum = value; } }
@@ -106,7 +109,11 @@ namespace DevComponents.Editors.DateTimeAdv
         bool _empty;
         DateTime _emptyValue;
 
-        public DateTimeInput() { base.Format = DateTimePickerFormat.Short; }
+        public DateTimeInput()
+        {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+            base.Format = DateTimePickerFormat.Short;
+        }
 
         public new eDateTimePickerFormat Format { get { return _format; } set { _format = value; if (!_empty) ApplyFormat(); } }
         public new string CustomFormat { get { return _customFormat; } set { _customFormat = value; if (!_empty) ApplyFormat(); } }
@@ -180,6 +187,7 @@ namespace DevComponents.Editors.DateTimeAdv
     /// <summary>DotNetBar's month calendar: the WinForms MonthCalendar. PaintLabel is not raised (the framework draws the days).</summary>
     public class MonthCalendarAdv : MonthCalendar
     {
+        public MonthCalendarAdv() { SetStyle(ControlStyles.SupportsTransparentBackColor, true); }
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         public ElementStyle CommandsBackgroundStyle { get; } = new ElementStyle();
         public ElementStyle NavigationBackgroundStyle { get; } = new ElementStyle();

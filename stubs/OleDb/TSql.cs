@@ -128,6 +128,7 @@ namespace System.Data.OleDb
             return parts;
         }
 
+        static readonly System.Text.RegularExpressions.Regex MidnightDate = new System.Text.RegularExpressions.Regex(@"^'\d{4}-\d{2}-\d{2} 00:00:00(\.0+)?'$");
         static Tok Quote(string s) { return new Tok(K.Str, "'" + s.Replace("'", "''") + "'"); }
 
         // ---------------------------------------------------------------- statements
@@ -168,6 +169,10 @@ namespace System.Data.OleDb
                         if (t[i].Is("?") || (t[i].K == K.Var && !t[i].S.StartsWith("@@"))) t[i] = new Tok(K.Var, "@p" + marker++);
                 if (t[f].Is("create") && At(t, g, "table")) CreateTable(t);
                 Names(t);
+                // A date at midnight is the date itself, as SQL Server compares them, so dates kept as text compare alike:
+                // '2020-01-02 00:00:00' -> '2020-01-02'.
+                for (int i = 0; i < t.Count; i++)
+                    if (t[i].K == K.Str && MidnightDate.IsMatch(t[i].S)) t[i] = Quote(t[i].Value.Substring(0, 10));
                 Dml(t, f);
                 Calls(t);
                 for (int i = t.Count - 1; i >= 0; i--) if (t[i].Is("select")) Select(t, i);

@@ -11,6 +11,12 @@ namespace Tests.Pay
     [Collection("PaySdk")]
     public class PayJobTests
     {
+        // An earlier test may have pointed the logs at a folder it has since deleted.
+        public PayJobTests()
+        {
+            Frame.global_Set.save_log_Path = System.IO.Path.GetTempPath();
+        }
+
         [Fact]
         public void AlipayScanPaymentEndsUnpaid()
         {

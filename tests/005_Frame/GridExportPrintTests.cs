@@ -7,6 +7,7 @@ namespace Tests.Frame_
 {
     // Grid export and print settings (dgvToolButton): dgvToExcel writes the grid as Excel XML, span headers
     // (DataGridViewEx) become merged cells; FrmD_打印设置 edits the title, texts and font sizes used to print.
+    [Collection("global_Set")]
     public class GridExportPrintTests
     {
         private static DataGridViewEx Grid(int rows)

@@ -1,8 +1,8 @@
 // The rule classes of 008 (the back ends of the jobs), each through the call its form makes,
 // on a fresh account set made from the schema (same start as Tests.Schema).
 using System;
+using System.Collections.Generic;
 using System.IO;
-using System.Data.OleDb;
 using System.Text.RegularExpressions;
 using Frame;
 using Frame.Database;
@@ -22,19 +22,15 @@ namespace Tests.Parameters008
         static void NewAccountSet()
         {
             string root = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(root, "005_Frame"))) root = Path.GetDirectoryName(root.TrimEnd('/', '\\'));
+            while (!Directory.Exists(Path.Combine(root, "005_Frame", "src"))) root = Path.GetDirectoryName(root.TrimEnd('/', '\\'));
             string dir = Path.Combine(Path.GetTempPath(), "rules_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
-            using (var con = new OleDbConnection("Provider=SQLite;Data Source=" + Path.Combine(dir, "book.mdb")))
-            {
-                con.Open();
-                foreach (string sql in Regex.Split(File.ReadAllText(Path.Combine(root, "005_Frame/src/Database/Schema.sql")), @"^\s*GO\s*$", RegexOptions.Multiline))
-                    if (sql.Trim() != "") new OleDbCommand(sql, con).ExecuteNonQuery();
-            }
             global_Set.isAccessDatabase = true;
             global_Set.str_单机数据库类型 = "ACCESS";
             global_Set.AppStartPath = dir;
             Assert.True(base_db.dbFunction.IniConnect(new ConnectMsg { sLoginName = "admin", sIniDataBase = "book" }));
+            foreach (string sql in Regex.Split(File.ReadAllText(Path.Combine(root, "005_Frame/src/Database/Schema.sql")), @"^\s*GO\s*$", RegexOptions.Multiline))
+                if (sql.Trim() != "") Assert.True(base_db.dbFunction.ExecuteSQL(sql), sql);
         }
 
         static decimal Stock(int goodsID, int libID)
@@ -197,11 +193,18 @@ namespace Tests.Parameters008
             Assert.True(biz_Goods.Add(new o_Goods { 品名 = "A", 零售价 = 5 }, ref goodsID));
             Assert.Equal("", 库存管理.SaveNowLib(new o_NowLib { 商品ID = goodsID, 仓库ID = 1, 数量 = 2, 进价 = 2 }, 库存管理.Enum是否允许新增库存.允许新增库存));
             int cash = NewCashAccount();
+            bool allowShort = global_Set.Allow产生负库存;
             global_Set.Allow产生负库存 = false;   // the setting that forbids selling short
-
-            int shortID = NewSale(goodsID, 3, 5);
-            Assert.NotEqual("", 销售出库.Auditing_Trans_销售审核(CashReceipt(shortID, 15, cash)));
-            Assert.Equal(2, Stock(goodsID, 1));   // rolled back
+            try
+            {
+                int shortID = NewSale(goodsID, 3, 5);
+                Assert.NotEqual("", 销售出库.Auditing_Trans_销售审核(CashReceipt(shortID, 15, cash)));
+                Assert.Equal(2, Stock(goodsID, 1));   // rolled back
+            }
+            finally
+            {
+                global_Set.Allow产生负库存 = allowShort;
+            }
 
             int okID = NewSale(goodsID, 1, 5);
             Assert.Equal("", 销售出库.Auditing_Trans_销售审核(CashReceipt(okID, 5, cash)));
@@ -232,6 +235,26 @@ namespace Tests.Parameters008
             Assert.Equal("此顾客的预收款不足使用！", ret.strMsg);
             Assert.Equal(100, biz_Customer.Query_oByID(customerID.ToString()).预收款);
             Assert.Equal(100, biz_Finance_ZiChan.Query_oByID(cash.ToString()).金额);
+        }
+
+        [Fact]
+        public void VoidingAPrepayment_TakesItBackOnce()
+        {
+            NewAccountSet();
+            int customerID = 0;
+            Assert.True(biz_Customer.Add(new o_Customer { 顾客名称 = "张三" }, ref customerID));
+            int cash = NewCashAccount();
+            stru_付款返回 ret = 预收预付.Save_Transact_顾客_预收款(Prepayment(customerID, 100, cash));
+            o_YingSF_rec rec = biz_YingSF_rec.Query_oByID(ret.Int_付款记录ID.ToString());
+
+            Assert.Equal("", 付款记录.isKillRecord(rec));
+            Assert.Equal("", 付款记录.KillRecord_收款_预收预付(rec));
+            Assert.Equal(0, biz_Customer.Query_oByID(customerID.ToString()).预收款);
+            Assert.Equal(0, biz_Finance_ZiChan.Query_oByID(cash.ToString()).金额);
+
+            rec = biz_YingSF_rec.Query_oByID(ret.Int_付款记录ID.ToString());
+            Assert.Equal("该记录已作废，无法继续操作.", 付款记录.isKillRecord(rec));
+            Assert.Equal("该记录已作废，无法继续操作.", 付款记录.KillRecord_收款_预收预付(rec));
         }
 
         [Fact]
@@ -348,6 +371,70 @@ namespace Tests.Parameters008
             Assert.Equal("没有选购物主", 积分.SaveJiFenDuiHuan("", "杯子", 10, "", "积分兑现"));
             Assert.Equal("没有足额的积分你可以要尝试积分吗？", 积分.SaveJiFenDuiHuan(memberID.ToString(), "杯子", 50, "", "积分兑现"));
             Assert.Equal(30, biz_Customer.Query_oByID(memberID.ToString()).积分);
+        }
+
+        [Fact]
+        public void StockCount_CorrectsTheStockToTheCountedQuantities()
+        {
+            NewAccountSet();
+            int aID = 0, bID = 0;
+            Assert.True(biz_Goods.Add(new o_Goods { 品名 = "A" }, ref aID));
+            Assert.True(biz_Goods.Add(new o_Goods { 品名 = "B" }, ref bID));
+            Assert.Equal("", 库存管理.SaveNowLib(new o_NowLib { 商品ID = aID, 仓库ID = 1, 数量 = 10, 进价 = 2 }, 库存管理.Enum是否允许新增库存.允许新增库存));
+            Assert.Equal("", 库存管理.SaveNowLib(new o_NowLib { 商品ID = bID, 仓库ID = 1, 数量 = 5, 进价 = 3 }, 库存管理.Enum是否允许新增库存.允许新增库存));
+
+            o_PanDianPi pi = new o_PanDianPi { 仓库ID = 1, 批名称 = "第1批", 开始时间 = DateTime.Now };
+            Assert.Equal("", 盘点.NewPanDian_Pi(pi, ""));
+            os_PanDianDetail details = new os_PanDianDetail();
+            Assert.True(details.Mapping(new db_PanDianDetail().SelectByCond("盘点批ID=" + pi.盘点批ID)));
+            Assert.Equal(2, details.objs.Length);
+            Assert.NotEqual("", 盘点.CheckPanDianPi(pi.盘点批ID));   // nothing counted yet
+
+            List<o_PanDianDetail> counted = new List<o_PanDianDetail>();
+            foreach (o_PanDianDetail d in details.objs)
+            {
+                d.盘点数量 = d.商品ID == aID ? 8 : 7;
+                d.操作员 = "管理员";
+                counted.Add(d);
+            }
+            Assert.Equal("", 盘点.SavePanDian_Pi(pi, counted, "保存", null));
+            Assert.Equal("", 盘点.CheckPanDianPi(pi.盘点批ID));
+
+            // The count form turns each difference into a line of the overflow or the loss bill.
+            List<o_Zhang_In> ying = new List<o_Zhang_In>(), kui = new List<o_Zhang_In>();
+            foreach (o_PanDianDetail d in counted)
+            {
+                decimal cost = d.商品ID == aID ? 2 : 3;
+                o_Zhang_In line = new o_Zhang_In { 商品ID = d.商品ID, 数量 = d.盘点数量 - d.库存数量, 进价 = cost, 金额 = (d.盘点数量 - d.库存数量) * cost, 时间 = DateTime.Now };
+                (line.数量 > 0 ? ying : kui).Add(line);
+            }
+            o_Piao_In yingPiao = new o_Piao_In { 仓库ID = 1, 入库方式 = "盘盈", 日期 = DateTime.Today, 时间 = DateTime.Now, 品种数 = ying.Count };
+            o_Piao_In kuiPiao = new o_Piao_In { 仓库ID = 1, 入库方式 = "盘亏", 日期 = DateTime.Today, 时间 = DateTime.Now, 品种数 = kui.Count };
+            Assert.Equal("", 盘点.PanDian_SaveAndAuditing(yingPiao, ying, kuiPiao, kui, null));
+
+            Assert.Equal(8, Stock(aID, 1));
+            Assert.Equal(7, Stock(bID, 1));
+        }
+
+        [Fact]
+        public void PurchaseReturn_CopiesTheBillNegated_AndItsAuditTakesTheStockOut()
+        {
+            NewAccountSet();
+            int goodsID = 0;
+            Assert.True(biz_Goods.Add(new o_Goods { 品名 = "A", 零售价 = 5 }, ref goodsID));
+            int cash = NewCashAccount();
+            int piaoID = NewStockIn(goodsID, 5, 3);
+            Assert.Equal("", 采购入库.Auditing_采购入库_采购退货(piaoID.ToString(), PayInFull(15, cash), Enum_库存初始化方式.无).strMsg);
+
+            o_Piao_In back = new o_Piao_In { 供应商ID = 1, 仓库ID = 1, 日期 = DateTime.Today, 时间 = DateTime.Now, 品种数 = 1, 入库金额 = -15 };
+            Assert.Equal("", 采购入库.New_采购整单退货(biz_Piao_In.Query_oByID(piaoID.ToString()), back));
+            os_Zhang_In lines = biz_Zhang_In.Query_osByCond("入库票ID=" + back.入库票ID);
+            Assert.Single(lines.objs);
+            Assert.Equal(-5, lines.objs[0].数量);
+            Assert.Equal(-15, lines.objs[0].金额);
+
+            Assert.Equal("", 采购入库.Auditing_采购入库_采购退货(back.入库票ID.ToString(), PayInFull(-15, cash), Enum_库存初始化方式.无).strMsg);
+            Assert.Equal(0, Stock(goodsID, 1));
         }
     }
 }

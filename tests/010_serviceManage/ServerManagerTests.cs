@@ -20,6 +20,7 @@ namespace Tests.ServerManager
         public ServerManagerTests()
         {
             Directory.CreateDirectory(_dir);
+            Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);   // the tray icons are read from there
             S.global_Set.AppStartPath = _dir + Path.DirectorySeparatorChar;
             S.global_Set.xmlFileName = Path.Combine(_dir, "SqlConfig.config");
             S.global_Set.save_log_Path = _dir;
@@ -175,6 +176,20 @@ namespace Tests.ServerManager
             {
                 Directory.SetCurrentDirectory(cwd);
                 S.Database.base_db.dbFunction.CloseConnect();
+            }
+        }
+
+        [Fact]
+        public void BackupManagerOpensWithTheCardAndAccountSetOfTheSettings()
+        {
+            S.global_Set.Cloud_卡号 = "card";
+            S.global_Set.sIniDataBase = "book";
+            using (var frm = new S.Frm_管理互联网备份())
+            {
+                // Load only: on showing, the form asks the unreachable backup service for its list.
+                Call(frm, "Frm_云备份管理_Load", frm, EventArgs.Empty);
+                ComboBox cards = Field<ComboBox>(frm, "cb_卡号列表_备份");
+                Assert.Equal("card;book", cards.Text);
             }
         }
 

@@ -9,6 +9,7 @@ namespace Tests.Stock_
 {
     // Job: POS settings (FrmD_SetPos). The dialog shows the local POS settings and its OK button
     // writes them back and saves them in the local settings file.
+    [Collection("Database")]
     public class PosSettingsTests
     {
         static T Find<T>(Form frm, string name) where T : Control

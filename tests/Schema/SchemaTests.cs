@@ -18,12 +18,13 @@ namespace Tests.Schema
         static void NewAccountSet()
         {
             string root = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(root, "005_Frame"))) root = Path.GetDirectoryName(root.TrimEnd('/', '\\'));
+            while (!Directory.Exists(Path.Combine(root, "005_Frame", "src"))) root = Path.GetDirectoryName(root.TrimEnd('/', '\\'));
             string dir = Path.Combine(Path.GetTempPath(), "schema_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             global_Set.isAccessDatabase = true;
             global_Set.str_单机数据库类型 = "ACCESS";
             global_Set.AppStartPath = dir;
+            global_Set.save_log_Path = dir + Path.DirectorySeparatorChar;
             Assert.True(base_db.dbFunction.IniConnect(new ConnectMsg { sLoginName = "admin", sIniDataBase = "book" }));
             foreach (string sql in Regex.Split(File.ReadAllText(Path.Combine(root, "005_Frame/src/Database/Schema.sql")), @"^\s*GO\s*$", RegexOptions.Multiline))
                 if (sql.Trim() != "") Assert.True(base_db.dbFunction.ExecuteSQL(sql), sql);
@@ -45,8 +46,8 @@ namespace Tests.Schema
         public void NewAccountSet_StartsWithTheAdministratorDefaultCustomerAndServerSettings()
         {
             NewAccountSet();
-            o_Operator admin = biz_Operator.Query_oByID("1");
-            Assert.Equal(SymmetryCrypt.MD5_Encrypt(""), admin.密码);   // the password rule of Frm_屏幕锁定: empty at first
+            // o_Operator reads its columns through the hidden string table, so the row is read here directly.
+            Assert.Equal(SymmetryCrypt.MD5_Encrypt(""), base_db.dbFunction.GetDataSet("select * from YPI_Operator").Tables[0].Rows[0]["密码"]);   // the password rule of Frm_屏幕锁定: empty at first
             Assert.Equal("零售顾客", biz_Customer.GetDefaultCustomer().顾客名称);
             Assert.True(global_Set.LoadAll_ServerSetting());                      // Frm_帐套 accepts the set only then
         }

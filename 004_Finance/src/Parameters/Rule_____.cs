@@ -1,4 +1,3 @@
-using Finance.Common;
 
 namespace Parameters
 {

@@ -45,6 +45,9 @@ namespace Frame.Database
             this.txt_Name = new TextBoxX();
             this.lb_提示信息 = new Label();
             this.panel_Main.SuspendLayout();
+            this.lb_Name.Name = "lb_Name";
+            this.txt_Name.Name = "txt_Name";
+            this.lb_提示信息.Name = "lb_提示信息";
             this.SuspendLayout();
             this.lb_Name.Location = new Point(20, 24);
             this.lb_Name.Size = new Size(110, 23);

@@ -18,6 +18,22 @@ CREATE TABLE [ChangeGroup] (
   [备注] TEXT COLLATE NOCASE DEFAULT ''
 );
 GO
+-- the shift tables the handover form's discount line reads (db_ChangeGroup.Select_优惠额_交接班); nothing writes them
+CREATE TABLE [BanJie_JiaoBanMingXi] (
+  [班次ID] INTEGER DEFAULT 0,
+  [优惠额] DECIMAL(18,4) DEFAULT 0
+);
+GO
+CREATE TABLE [BanJie_BanCi] (
+  [班次ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [开餐ID] INTEGER DEFAULT 0
+);
+GO
+CREATE TABLE [BanJie_KaiCan] (
+  [操作员ID] INTEGER DEFAULT 0,
+  [开粮时间] DATETIME
+);
+GO
 CREATE TABLE [CustomReport] (
   [ReportID] INTEGER PRIMARY KEY AUTOINCREMENT,
   [报表类型] TEXT COLLATE NOCASE DEFAULT '',
@@ -397,7 +413,9 @@ CREATE TABLE [供应商资料] (
   [期初预付额] DECIMAL(18,4) DEFAULT 0,
   [默认资产分类ID] INTEGER DEFAULT 0,
   [联系电话2] TEXT COLLATE NOCASE DEFAULT '',
-  [采购折扣] DECIMAL(18,4) DEFAULT 0
+  [采购折扣] DECIMAL(18,4) DEFAULT 0,
+  [已付款] DECIMAL(18,4) DEFAULT 0,
+  [优惠额] DECIMAL(18,4) DEFAULT 0
 );
 GO
 CREATE TABLE [UsedInfo] (
@@ -624,6 +642,11 @@ CREATE TABLE [Finance_ZiChan] (
   [图片编号] TEXT COLLATE NOCASE DEFAULT '',
   [备注] TEXT COLLATE NOCASE DEFAULT '',
   [停用] INTEGER DEFAULT 0,
+  [是否为现金流] INTEGER DEFAULT 1,
+  [客户可用] INTEGER DEFAULT 1,
+  [供应商可用] INTEGER DEFAULT 1,
+  [window_id] INTEGER DEFAULT 10301,
+  [移动端隐藏] INTEGER DEFAULT 0,
   [资产分类名称] TEXT COLLATE NOCASE GENERATED ALWAYS AS ([名称]) VIRTUAL
 );
 GO
@@ -712,6 +735,11 @@ CREATE TABLE [YingSF_rec_detail] (
   [修改金额] DECIMAL(18,4) DEFAULT 0,
   [修改优惠额] DECIMAL(18,4) DEFAULT 0
 );
+GO
+-- payments with the bills they were made against (db_YingSF_rec.Select_YingSF_ForQuery)
+CREATE VIEW [YingSF_ForQuery] AS
+SELECT y.*, d.[关联票ID], d.[关联票ID] AS [票ID], d.[修改金额], d.[修改优惠额]
+FROM [ysView] y JOIN [YingSF_rec_detail] d ON d.[付款记录ID] = y.[付款记录ID];
 GO
 CREATE TABLE [ComputerLogin] (
   [本机号] INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -866,6 +894,19 @@ CREATE VIEW [YingFuView$] AS
 SELECT p.[入库票ID] AS [票ID], p.[供应商ID] AS [单位ID], p.[日期], p.[票号], p.[单据号], p.[入库金额] AS [金额], p.[付款额], p.[优惠额], p.[欠款额]
 FROM [入库票] p;
 GO
+-- the prepaid ledgers (db_YingSF_rec.Select_预收往来记录 / Select_预付往来记录: FrmQ_往来记录_预收 / _预付):
+-- the payment records of customers (收款) and of suppliers (付款) with the party's name
+CREATE VIEW [预收往来记录] AS
+SELECT y.[付款记录ID] AS [记录ID], y.[单位ID], y.[单位ID] AS [顾客ID], y.[日期], y.[日期] AS [来往日期], y.[单据号] AS [票号], c.[顾客名称] AS [单位名称],
+  y.[收款或付款] AS [收付款], y.[来源], y.[付款方式], y.[金额], y.[优惠额] AS [优惠金额], y.[操作员], y.[已红冲], y.[备注]
+FROM [ysView] y LEFT JOIN [Customer（顾客资料表）] c ON c.[顾客ID] = y.[单位ID] WHERE y.[收款或付款] = '收款';
+GO
+CREATE VIEW [预付往来记录] AS
+SELECT y.[付款记录ID] AS [记录ID], y.[单位ID], y.[单位ID] AS [供应商ID], y.[日期], y.[日期] AS [来往日期], y.[单据号] AS [票号], s.[名称] AS [单位名称],
+  y.[收款或付款] AS [收付款], y.[来源], y.[来源] AS [记录类型], y.[付款方式], 0 AS [采购金额], y.[金额] AS [付款金额], 0 AS [欠款额],
+  y.[优惠额] AS [优惠金额], y.[操作员], y.[已红冲], y.[备注]
+FROM [ysView] y LEFT JOIN [供应商资料] s ON s.[供应商ID] = y.[单位ID] WHERE y.[收款或付款] = '付款';
+GO
 
 
 -- ===================================================================== rows a new account set starts with
@@ -889,6 +930,9 @@ INSERT INTO [YPI_角色人员设置] ([角色ID], [操作员ID]) VALUES (1, 1);
 GO
 INSERT INTO [Operator] ([OperatorID], [RoleID], [权限ID]) VALUES ('1', '1', 0);
 GO
+-- the administrator's role holds every right of the menu definition (Config\RightMng.xml, 权限ID)
+INSERT INTO [RoleRight] ([RoleID], [权限ID]) VALUES ('1', 1), ('1', 101), ('1', 102), ('1', 103), ('1', 104), ('1', 105), ('1', 106), ('1', 107), ('1', 108), ('1', 109), ('1', 110), ('1', 111), ('1', 112), ('1', 113), ('1', 114), ('1', 115), ('1', 116), ('1', 117), ('1', 118), ('1', 119), ('1', 120), ('1', 121), ('1', 2), ('1', 201), ('1', 202), ('1', 203), ('1', 204), ('1', 205), ('1', 206), ('1', 207), ('1', 208), ('1', 209), ('1', 210), ('1', 211), ('1', 212), ('1', 213), ('1', 3), ('1', 301), ('1', 302), ('1', 303), ('1', 304), ('1', 4), ('1', 401), ('1', 402), ('1', 403), ('1', 5), ('1', 501), ('1', 502), ('1', 503), ('1', 504), ('1', 505), ('1', 506), ('1', 507), ('1', 508), ('1', 6), ('1', 601), ('1', 602), ('1', 603), ('1', 604), ('1', 605), ('1', 606), ('1', 607), ('1', 608), ('1', 609), ('1', 610), ('1', 611), ('1', 7), ('1', 701), ('1', 702), ('1', 703), ('1', 704), ('1', 705), ('1', 706), ('1', 707), ('1', 708), ('1', 709), ('1', 710), ('1', 711), ('1', 712), ('1', 713), ('1', 714), ('1', 715), ('1', 716), ('1', 717), ('1', 718), ('1', 719), ('1', 720);
+GO
 -- employees not put in a department serve in every role of the employee pickers
 INSERT INTO [be_EmployeeDepartment] ([名称], [业务员], [采购员], [仓管员]) VALUES ('', 1, 1, 1);
 GO
@@ -897,7 +941,7 @@ INSERT INTO [Customer（顾客资料表）] ([顾客ID], [顾客名称], [是否
 GO
 INSERT INTO [仓库] ([仓库ID], [仓库名称]) VALUES (1, '仓库');
 GO
-INSERT INTO [Finance_ZiChan] ([资产分类ID], [资产类别], [名称]) VALUES (1, '账户', '现金');
+INSERT INTO [Finance_ZiChan] ([资产分类ID], [资产类别], [名称]) VALUES (1, '小金库', '现金');
 GO
 -- the income and expense categories that payments from customers and to suppliers are booked under
 -- (Biz_Finance.get_经营分类ID looks them up by 资产分类)

@@ -55,6 +55,11 @@ namespace Frame
             return GetSum(columnName, sFilterValue);
         }
 
+        public decimal 列合计(string columnName, string sFilterValue)
+        {
+            return GetSum(columnName, sFilterValue);
+        }
+
         public decimal getColumnSum(string columnName, string sFilterValue)
         {
             return GetSum(columnName, sFilterValue);

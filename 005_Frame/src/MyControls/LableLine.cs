@@ -15,6 +15,15 @@ namespace Frame.MyControls
         private DashStyle _lineStyle = DashStyle.Solid;
         private int _lineWidth = 1;
 
+        public LableLine()
+        {
+        }
+
+        public LableLine(System.ComponentModel.IContainer container)
+        {
+            container.Add(this);
+        }
+
         /// <summary>下划线颜色</summary>
         public Color LineColor
         {

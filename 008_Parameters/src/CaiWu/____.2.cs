@@ -101,13 +101,12 @@ namespace Parameters.CaiWu
                     }
                 }
 
-                // The supplier update is driven by this message text, which carries the amount and
-                // discount being removed. Prepayments append an extra part so the prepaid balance
-                // is reduced as well.
-                string str_Msg_减少金额 = "减少1笔 金额：" + oRecord.金额.ToString() + " 优惠金额：" + oRecord.优惠额.ToString();
+                // The supplier's paid total and discount go back down; a payment made from the
+                // prepayment returns it to the prepaid balance.
+                string str_Msg_减少金额 = "已付款=已付款-" + oRecord.金额.ToString() + ",优惠额=优惠额-" + oRecord.优惠额.ToString();
                 if (oRecord.付款方式 == "预付款")
                 {
-                    str_Msg_减少金额 = str_Msg_减少金额 + " 作废：" + oRecord.金额.ToString();
+                    str_Msg_减少金额 = str_Msg_减少金额 + ",预付款=预付款+" + oRecord.金额.ToString();
                 }
 
                 string str_客户ID = oRecord.单位ID.ToString();
@@ -243,7 +242,7 @@ namespace Parameters.CaiWu
                     }
                 }
 
-                string str_Msg_减少金额 = "减少预付款 金额：" + oRecord.金额.ToString();
+                string str_Msg_减少金额 = "预付款=预付款-" + oRecord.金额.ToString();
                 if (!biz_Supplier.Update_供应商(str_Msg_减少金额, oRecord.单位ID.ToString()))
                 {
                     throw new Exception("更新供应商预付款失败.");
@@ -467,7 +466,7 @@ namespace Parameters.CaiWu
                     }
                 }
 
-                string str_Msg_减少金额 = "减少预收款 金额：" + oRecord.金额.ToString();
+                string str_Msg_减少金额 = "预收款=预收款-" + oRecord.金额.ToString();
                 if (!biz_Customer.Update_顾客(str_Msg_减少金额, oRecord.单位ID.ToString()))
                 {
                     throw new Exception("更新顾客预收款失败.");

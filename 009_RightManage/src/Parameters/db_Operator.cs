@@ -242,7 +242,7 @@ namespace Parameters
         /// 查找指定角色下的操作员集合,角色ID为空时返回null
         /// </summary>
         /// <param name="strRoleID">角色ID</param>
-        /// <param name="strYesNo">是否停用</param>
+        /// <param name="strYesNo">空串:该角色的操作员;"不包含该角色的操作员":不在该角色的操作员(Frm_RoleRight 这样传)</param>
         /// <returns></returns>
         public DataSet SelectByRoleID(string strRoleID, string strYesNo)
         {
@@ -250,10 +250,9 @@ namespace Parameters
             if (strRoleID.Length >= 1)
             {
                 sqlstr = @"select operator.科室ID,operator.操作员ID,科室名,operator.姓名,operator.是否停用 
-                    from YPI_operator operator,YPI_科室表 where operator.科室ID = YPI_科室表.科室ID 
-                    and operator.是否停用='" + SqlText(strYesNo) + @"'";
+                    from YPI_operator operator,YPI_科室表 where operator.科室ID = YPI_科室表.科室ID";
                 sqlstr += " and YPI_科室表.科室类型<>'药库'";
-                sqlstr = sqlstr + " and 操作员ID in (select 操作员ID from YPI_角色人员设置 where 角色ID='" + SqlText(strRoleID) + @"')";
+                sqlstr = sqlstr + " and 操作员ID " + (strYesNo == "不包含该角色的操作员" ? "not in" : "in") + " (select 操作员ID from 操作员角色表 where 角色ID='" + SqlText(strRoleID) + @"')";
                 return dbFunction.GetDataSet(sqlstr);
             }
             return null;

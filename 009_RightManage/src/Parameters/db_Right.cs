@@ -11,7 +11,7 @@ using System.Text.RegularExpressions;
 
 namespace Parameters
 {
-    public class db_Right : base_db
+    public partial class db_Right : base_db
     {
         #region db_Right 的构造函数
         /// <summary>
@@ -80,9 +80,7 @@ namespace Parameters
             db_Right.DocRight = new System.Xml.XmlDocument();
             string tmp = (string)global_Set.xml_RightFile;
 
-            // This method loads the file from AppStartPath plus xml_RightFile, while WriteRight
-            // and ReadRight_重新读文件 use xml_RightFile alone.
-            db_Right.DocRight.Load(global_Set.AppStartPath + tmp);
+            db_Right.DocRight.Load(tmp);
 
             //解密
             db_Right.DocRight.DocumentElement.InnerXml = this.Dec_Pass(db_Right.DocRight.DocumentElement.InnerXml);
@@ -150,7 +148,7 @@ namespace Parameters
 
                 doc1.DocumentElement.AppendChild(xmlRow);
 
-                str_Sql = "INSERT INTO RoleRight (权限ID) VALUE (" + obj1.权限ID.ToString() + ")";
+                str_Sql = "INSERT INTO RoleRight (权限ID) VALUES (" + obj1.权限ID.ToString() + ")";
 
                 // The file is written before the database insert. If the SQL then fails, the new
                 // entry stays in the file with no RoleRight row, and the method returns false.
@@ -185,7 +183,7 @@ namespace Parameters
 
                 doc1 = this.ReadRight();
 
-                n1 = doc1.DocumentElement.SelectSingleNode("//Operator[Sub权限ID='" + obj1.权限ID.ToString() + "']");
+                n1 = doc1.DocumentElement.SelectSingleNode("//Operator[权限ID='" + obj1.权限ID.ToString() + "']");
                 if (n1 == null)
                     return false;
 
@@ -234,10 +232,10 @@ namespace Parameters
                 XmlDocument doc1 = this.ReadRight();
                 string str_Sql;
 
-                // Searches anywhere in the document by the Sub权限ID text, but removes the node as a
+                // Searches anywhere in the document by the 权限ID text, but removes the node as a
                 // direct child of the root. A match that sits deeper in the tree would make
                 // RemoveChild throw, and the method would return false.
-                xmlRow = doc1.DocumentElement.SelectSingleNode("//Operator[Sub权限ID='" + str_ID_Value + "']");
+                xmlRow = doc1.DocumentElement.SelectSingleNode("//Operator[权限ID='" + str_ID_Value + "']");
                 if (xmlRow == null)
                     return false;
                 //删除有和父节点的连接
@@ -281,14 +279,14 @@ namespace Parameters
             {
                 XmlNode xmlRow, xmlNodeX, xmlNodeY;
                 XmlDocument doc1 = this.ReadRight();
-                xmlRow = doc1.DocumentElement.SelectSingleNode("//Operator[Sub权限ID='" + sRightID + "']");
+                xmlRow = doc1.DocumentElement.SelectSingleNode("//Operator[权限ID='" + sRightID + "']");
                 if (xmlRow == null)
                     return false;
 
-                // Both Subx and Suby must already exist in the entry. Neither is created here, and
+                // Both 按钮坐标_X and 按钮坐标_Y must already exist in the entry. Neither is created here, and
                 // if either is missing nothing is changed.
-                xmlNodeX = xmlRow.SelectSingleNode("Subx");
-                xmlNodeY = xmlRow.SelectSingleNode("Suby");
+                xmlNodeX = xmlRow.SelectSingleNode("按钮坐标_X");
+                xmlNodeY = xmlRow.SelectSingleNode("按钮坐标_Y");
                 if (xmlNodeX == null)
                 {
                     return false;
@@ -461,7 +459,7 @@ namespace Parameters
                 DataTable tableT = myDataSet.Tables[0].Clone();
                 // The rows are copied into a clone, so the result does not share rows with the
                 // DataSet that was built from the file.
-                rows1 = aTable.Select(str_Cond, "order by Sub权限ID");
+                rows1 = aTable.Select(str_Cond, "权限ID");
 
                 DataSet ds1 = new DataSet();
 
@@ -502,7 +500,7 @@ namespace Parameters
         /// <returns></returns>
         public DataSet SelectAllMenu(string strOperatorID)
         {
-            return this.SelectOperatorRightByCond(strOperatorID, "order by SubBarIndex");
+            return this.SelectOperatorRightByCond(strOperatorID, null);
         }
 
 
@@ -533,7 +531,7 @@ namespace Parameters
         /// <returns>DataSet软件数据集</returns>
         public DataSet SelectRoleRight(string strOperatorID)
         {
-            return this.SelectOperatorRoleRightByCond(strOperatorID, "order by SubBarIndex");
+            return this.SelectOperatorRoleRightByCond(strOperatorID, null);
         }
 
 
@@ -548,9 +546,9 @@ namespace Parameters
         {
             string cstr;
             string[] Str_AllFilter = new string[5];
-            Str_AllFilter[0] = "(SubLevel = ";
+            Str_AllFilter[0] = "(菜单层次 = ";
             Str_AllFilter[1] = iLevel.ToString();
-            Str_AllFilter[2] = " and SubFormName like '%";
+            Str_AllFilter[2] = " and 程序分类 like '%";
             Str_AllFilter[3] = programName;
             Str_AllFilter[4] = "%')";
             cstr = string.Concat(Str_AllFilter);
@@ -566,7 +564,7 @@ namespace Parameters
         /// <returns></returns>
         public DataSet SelectMenuByParent(string strOperatorID, int iParentID)
         {
-            string strcond = "SubParentRightID = " + iParentID.ToString();
+            string strcond = "上级菜单ID = " + iParentID.ToString();
             return this.SelectOperatorRightByCond(strOperatorID, strcond);
         }
         #endregion
@@ -592,7 +590,7 @@ namespace Parameters
         /// <summary>
         /// 查找指定操作员的权限信息
         /// 当前操作员的权限的步骤是
-        /// 1、按照操作员从角色权限表选出权限ID，组织出操作员的全部菜单并缓存
+        /// 1、按照操作员从操作员权限表和其角色的角色权限表选出权限ID，组织出操作员的全部菜单并缓存
         /// 2、按照条件从缓存的菜单中选出满足条件的操作权限数据集
         /// 3、指定的排序方法进行排序
         /// </summary>
@@ -636,7 +634,7 @@ namespace Parameters
             }
 
             tableT = db_Right.OperatorAllRight.Tables[0].Clone();
-            rows = db_Right.OperatorAllRight.Tables[0].Select(str_Cond, "order by SubBarIndex");
+            rows = db_Right.OperatorAllRight.Tables[0].Select(str_Cond, "菜单顺序");
             if (rows == null)
             {
                 return null;
@@ -703,7 +701,7 @@ namespace Parameters
             }
 
             tableT = dsMenuID.Tables[0];
-            DataRow[] rows = tableT.Select(str_Cond, "order by SubBarIndex");
+            DataRow[] rows = tableT.Select(str_Cond, "菜单顺序");
             if (rows == null)
             {
                 return null;
@@ -750,7 +748,7 @@ namespace Parameters
             }
 
             tableT = dsMenuID.Tables[0];
-            DataRow[] rows = tableT.Select(str_Cond, "order by SubBarIndex");
+            DataRow[] rows = tableT.Select(str_Cond, "菜单顺序");
             if (rows == null)
             {
                 return null;
@@ -806,7 +804,7 @@ namespace Parameters
             }
 
             tableT = dsMenuID.Tables[0];
-            rows1 = tableT.Select(str_Cond, "order by SubBarIndex");
+            rows1 = tableT.Select(str_Cond, "菜单顺序");
             if (rows1 == null)
             {
                 return null;
@@ -842,7 +840,7 @@ namespace Parameters
         {
             // Keeps only rows where Subever and subflag are 0 and the ID matches. Column index 8
             // below depends on the column order in the schema.
-            string cstr = (string)"(Subever=0) and (subflag=0) and Sub权限ID=" + sRightId;
+            string cstr = (string)"(Subever=0) and (subflag=0) and 权限ID=" + sRightId;
 
             DataSet ds1 = this.AllMenuInXML(cstr);
 
@@ -869,7 +867,7 @@ namespace Parameters
             {
                 int iMaxID = 0;
                 XmlDocument doc1 = this.ReadRight();
-                foreach (XmlNode node1 in doc1.DocumentElement.SelectNodes("//Operator/Sub权限ID"))
+                foreach (XmlNode node1 in doc1.DocumentElement.SelectNodes("//Operator/权限ID"))
                 {
                     iMaxID = iMaxID < (int.Parse(node1.InnerText)) ? (int.Parse(node1.InnerText)) : (iMaxID);
                 }
@@ -928,9 +926,9 @@ namespace Parameters
             ds2 = new DataSet();
             ds2.Tables.Add(tableT);
 
-            // The result is always sorted by SubBarIndex. Sort returns null for an empty sort
+            // The result is always sorted by 菜单顺序. Sort returns null for an empty sort
             // string, so this argument must not be empty.
-            return Sort(ds2, "order by SubBarIndex");
+            return Sort(ds2, "菜单顺序");
         }
 
 
@@ -992,9 +990,11 @@ namespace Parameters
         private DataSet SelectAllMenuID(string strOperatorID)
         {
             string selString;
-            selString = (string)"SELECT 权限ID FROM RoleRight WHERE RoleID in (select Roleid from Operator where OperatorID ='{OperatorID}')";
+            // The operator's own rights (OperatorRight, saved by Frm_OperatorRight) and the rights of the
+            // roles the operator is in (操作员角色表, saved by Frm_RoleRight).
+            selString = (string)"SELECT 权限ID FROM OperatorRight WHERE 操作员ID ='{OperatorID}' UNION SELECT 权限ID FROM RoleRight WHERE RoleID in (select 角色ID from 操作员角色表 where 操作员ID ='{OperatorID}')";
             // The placeholder is replaced with the escaped operator ID, and the ID sits inside
-            // quotes in the subquery.
+            // quotes in both parts.
             selString = (string)selString.Replace("{OperatorID}", SqlText(strOperatorID));
             return (DataSet)dbFunction.GetDataSet(selString);
         }
@@ -1020,7 +1020,7 @@ namespace Parameters
         private DataSet SelectOperatorMenuID(string strOperatorID)
         {
             string selString;
-            selString = (string)"select 权限ID FROM Operator WHERE OperatorID ='" + SqlText(strOperatorID) + "'";
+            selString = (string)"select 权限ID FROM OperatorRight WHERE 操作员ID ='" + SqlText(strOperatorID) + "'";
             return (DataSet)dbFunction.GetDataSet(selString);
         }
 
@@ -1032,7 +1032,7 @@ namespace Parameters
         private DataSet SelectRoleMenuID(string strRoleID)
         {
             string selString;
-            selString = (string)"select 权限ID FROM Role WHERE RoleID ='" + SqlText(strRoleID) + "'";
+            selString = (string)"select 权限ID FROM RoleRight WHERE RoleID ='" + SqlText(strRoleID) + "'";
             return (DataSet)dbFunction.GetDataSet(selString);
         }
 
@@ -1048,10 +1048,10 @@ namespace Parameters
                 XmlDocument xmlDoc = this.ReadRight();
                 List<string> list_权限ID = new List<string>();
 
-                // Takes whatever text comes after each closing Sub权限ID tag up to the closing
+                // Takes whatever text comes after each closing 权限ID tag up to the closing
                 // Operator tag, so the result depends on the order of child elements within each
                 // entry. Single quotes, both ASCII and full-width, are stripped from every match.
-                foreach (System.Text.RegularExpressions.Match mc in System.Text.RegularExpressions.Regex.Matches(xmlDoc.InnerXml, "(?<=</Sub权限ID>)(.*?)(?=</Operator>)"))
+                foreach (System.Text.RegularExpressions.Match mc in System.Text.RegularExpressions.Regex.Matches(xmlDoc.InnerXml, "(?<=</权限ID>)(.*?)(?=</Operator>)"))
                 {
                     list_权限ID.Add(mc.Value.Replace("'", "").Replace("＇", ""));
                 }
@@ -1142,7 +1142,7 @@ namespace Parameters
             if (!int.TryParse(str_权限ID, out iRightID))
                 return false;
 
-            string str_Sql = "INSERT INTO RoleRight (权限ID) VALUE (" + iRightID.ToString() + ")";
+            string str_Sql = "INSERT INTO RoleRight (权限ID) VALUES (" + iRightID.ToString() + ")";
 
             return dbFunction.ExecuteSQL(str_Sql);
         }

@@ -77,7 +77,7 @@ namespace Parameters
 
             strSql = "select * from t_role";
             strSql = strSql + " where ";
-            strSql = strSql + "操作员 = " + nOperatorID.ToString();
+            strSql = strSql + "角色ID in (select 角色ID from 操作员角色表 where 操作员ID = " + nOperatorID.ToString() + ")";
             return (DataSet)(dbFunction.GetDataSet(strSql));
         }
     }

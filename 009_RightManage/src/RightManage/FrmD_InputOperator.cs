@@ -135,7 +135,7 @@ namespace RightManage
             {
                 strNameCond = strNameCond + " and 操作员ID<>" + DataType.strToInt(txt_操作员ID.Text).ToString();
             }
-            os_Operator osOperator = (os_Operator)biz_Operator.QueryAllByCond(strNameCond);
+            os_Operator osOperator = (os_Operator)biz_Operator.Query_osByCond(strNameCond);
             if (osOperator != null && osOperator.objs != null && osOperator.objs.Length > 0)
             {
                 MessageBox.Show("该姓名已存在，请重新输入！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -630,7 +630,7 @@ namespace RightManage
             this.txt_Password.Border.Class = "TextBoxBorder";
             this.txt_Password.DecimalPlaces = 0;
             this.txt_Password.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
-            this.txt_Password.InputType = Frame.TextNumBox.enumInputType.String;
+            this.txt_Password.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_Password.Location = new System.Drawing.Point(114, 127);
             this.txt_Password.MaxLength = 64;
             this.txt_Password.Name = "txt_Password";
@@ -648,7 +648,7 @@ namespace RightManage
             this.txt_操作员ID.Border.Class = "TextBoxBorder";
             this.txt_操作员ID.DecimalPlaces = 0;
             this.txt_操作员ID.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
-            this.txt_操作员ID.InputType = Frame.TextNumBox.enumInputType.String;
+            this.txt_操作员ID.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_操作员ID.Location = new System.Drawing.Point(114, 156);
             this.txt_操作员ID.MaxLength = 9;
             this.txt_操作员ID.Name = "txt_操作员ID";
@@ -665,7 +665,7 @@ namespace RightManage
             this.txt_输入码.Border.Class = "TextBoxBorder";
             this.txt_输入码.DecimalPlaces = 0;
             this.txt_输入码.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
-            this.txt_输入码.InputType = Frame.TextNumBox.enumInputType.String;
+            this.txt_输入码.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_输入码.Location = new System.Drawing.Point(114, 39);
             this.txt_输入码.MaxLength = 20;
             this.txt_输入码.Name = "txt_输入码";
@@ -681,7 +681,7 @@ namespace RightManage
             this.txt_姓名.Border.Class = "TextBoxBorder";
             this.txt_姓名.DecimalPlaces = 0;
             this.txt_姓名.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
-            this.txt_姓名.InputType = Frame.TextNumBox.enumInputType.String;
+            this.txt_姓名.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_姓名.Location = new System.Drawing.Point(114, 10);
             this.txt_姓名.MaxLength = 40;
             this.txt_姓名.Name = "txt_姓名";
@@ -698,7 +698,7 @@ namespace RightManage
             this.txt_联系方式.Border.Class = "TextBoxBorder";
             this.txt_联系方式.DecimalPlaces = 0;
             this.txt_联系方式.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
-            this.txt_联系方式.InputType = Frame.TextNumBox.enumInputType.String;
+            this.txt_联系方式.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_联系方式.Location = new System.Drawing.Point(399, 10);
             this.txt_联系方式.MaxLength = 30;
             this.txt_联系方式.Name = "txt_联系方式";
@@ -714,7 +714,7 @@ namespace RightManage
             this.txt_备注.Border.Class = "TextBoxBorder";
             this.txt_备注.DecimalPlaces = 0;
             this.txt_备注.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
-            this.txt_备注.InputType = Frame.TextNumBox.enumInputType.String;
+            this.txt_备注.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_备注.Location = new System.Drawing.Point(114, 98);
             this.txt_备注.MaxLength = 100;
             this.txt_备注.Name = "txt_备注";
@@ -816,7 +816,7 @@ namespace RightManage
             this.txt_销售优惠限额.Border.Class = "TextBoxBorder";
             this.txt_销售优惠限额.DecimalPlaces = 0;
             this.txt_销售优惠限额.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
-            this.txt_销售优惠限额.InputType = Frame.TextNumBox.enumInputType.String;
+            this.txt_销售优惠限额.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_销售优惠限额.Location = new System.Drawing.Point(399, 39);
             this.txt_销售优惠限额.MaxLength = 14;
             this.txt_销售优惠限额.Name = "txt_销售优惠限额";

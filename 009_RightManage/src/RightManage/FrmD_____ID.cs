@@ -62,27 +62,27 @@ namespace RightManage
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void load_tree_菜单按钮()
 		{
-			DataSet ds_menu_按钮 = new Parameters.db_Right().SelectByCond("get_treeview_data_with_right", "");
+			DataSet ds_menu_按钮 = new Parameters.db_Right().SelectAll();
 			if (ds_menu_按钮 == null || ds_menu_按钮.Tables[0] == null) return;
 			DataView dv = ds_menu_按钮.Tables[0].DefaultView;
-			dv.Sort = "rightid";
+			dv.Sort = "上级菜单ID";
 
 			DataRowView[] parentDRs;
 			TreeNode tnParent;
-			// Top-level rows are those whose rightid sorts equal to 0; the view is sorted on
-			// rightid so FindRows can look up by that key.
+			// Top-level rows are those whose parent ID (上级菜单ID) is 0; the view is sorted on
+			// it so FindRows can look up by that key.
 			parentDRs = dv.FindRows(0);
 			if (parentDRs.Length == 0) return;
 			foreach (DataRowView dr in parentDRs)
 			{
-				string RightID = dr.Row["nodename"].ToString();
-				// These entries are compared against nodename, not rightid, and are left out of
+				string RightID = dr.Row["菜单标题"].ToString();
+				// These entries are compared against the title, not the right ID, and are left out of
 				// the tree along with their whole subtree.
 				if (RightID == "6884" || RightID == "6904")
 					continue;
 				if ((global_Set.en_版本名称 == en_软件版本.免费版) && RightID == "3488") continue;
-				tnParent = tree_Menu.Nodes[0].Nodes.Add(dr.Row["nodename"].ToString());
-				tnParent.Tag = dr.Row["rightid"].ToString();
+				tnParent = tree_Menu.Nodes[0].Nodes.Add(dr.Row["菜单标题"].ToString());
+				tnParent.Tag = dr.Row["权限ID"].ToString();
 				tnParent.Checked = false;
 				CreateTreeNode(dv, tnParent);
 			}
@@ -97,14 +97,14 @@ namespace RightManage
 			DataRowView[] drv_secondNode;
 			TreeNode tnChild = null;
 
-			// Children are the rows whose rightid equals the parent's Tag, so the tree is built by
+			// Children are the rows whose parent ID equals the parent's Tag, so the tree is built by
 			// repeated lookups on the same sorted view.
 			drv_secondNode = dv.FindRows(tnParent.Tag);
 			if (drv_secondNode.Length != 0)
 			{
 				foreach (DataRowView dr in drv_secondNode)
 				{
-					string t = dr.Row["nodename"].ToString();
+					string t = dr.Row["菜单标题"].ToString();
 					if (!global_Set.isAccessDatabase)
 					{
 						if (t == "6972" || t == "6990") continue;
@@ -114,8 +114,8 @@ namespace RightManage
 						if (t == "7004" || t.Contains("7016") || t.Contains("7024") || t.Contains("7032")) continue;
 					}
 
-					tnChild = tnParent.Nodes.Add(dr.Row["nodename"].ToString());
-					tnChild.Tag = dr.Row["rightid"].ToString();
+					tnChild = tnParent.Nodes.Add(dr.Row["菜单标题"].ToString());
+					tnChild.Tag = dr.Row["权限ID"].ToString();
 					tnChild.Checked = setNodeSelectState(tnChild.Tag.ToString());
 
 					// A checked child also checks its parent, so a partly selected branch still

@@ -30,10 +30,10 @@ namespace RightManage
 			for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
 			{
 				DataRow row = ds.Tables[0].Rows[i];
-				string name = row["Name"].ToString();
-				string type = row["Type"].ToString();
-				string state = row["State"].ToString();
-				string id = row["编码"].ToString();
+				string name = row["姓名"].ToString();
+				string type = row["权限类别"].ToString();
+				string state = row["是否停用"].ToString();
+				string id = row["操作员ID"].ToString();
 				// A row with any other type or state still gets added, with no image and no group.
 				ListViewItem item = new ListViewItem(name);
 				// The Tag keeps the operator's 编码, which the report-rights and password handlers
@@ -88,7 +88,7 @@ namespace RightManage
 					return;
 				}
 				rights = this.dgv_Main.SelectedRows[0].Cells[this._strObjectName + "ID"].Value.ToString();
-				singleOperator = (o_Operator) Operator.GetSingleOperator(rights);
+				singleOperator = biz_Operator.Query_oByID(rights);
 			}
 			else if (this.tabControl1.SelectedTab == this.tabItem_图形)
 			{
@@ -101,7 +101,7 @@ namespace RightManage
 					return;
 				}
 				rights = this.lstv_顾客.SelectedItems[0].Tag.ToString();
-				singleOperator = (o_Operator) Operator.GetSingleOperator(rights);
+				singleOperator = biz_Operator.Query_oByID(rights);
 			}
 			if (singleOperator == null)
 			{
@@ -109,15 +109,15 @@ namespace RightManage
 				return;
 			}
 			FrmD_报表查看权 d = new FrmD_报表查看权();
-			d._reportIDs = (string) singleOperator.S2;
+			d._reportIDs = singleOperator.reportIDs;
 			if (d.ShowDialog() != DialogResult.OK)
 			{
 				return;
 			}
 			// The new report IDs are stored only after the dialog returns OK, and only the S2
 			// field is saved.
-			singleOperator.S2 = d._reportIDs;
-			if (SqlOperator.save_Operator_S2(singleOperator, "S2"))
+			singleOperator.reportIDs = d._reportIDs;
+			if (biz_Operator.Modify(singleOperator, db_TableFieldStr.tb_Operator_reportIDs))
 			{
 				MessageBoxEx.Show("报表查看权已保存");
 			}
@@ -133,18 +133,18 @@ namespace RightManage
 			// When both views are checked, the grid's current row wins because it is read second.
 			if (this.btn_图形.Checked && (this.lstv_顾客.SelectedItems.Count > 0))
 			{
-				iD = P_4_0.getInt(this.lstv_顾客.SelectedItems[0].Tag.ToString());
+				iD = DataType.strToInt(this.lstv_顾客.SelectedItems[0].Tag.ToString());
 			}
 			if (this.btn_表格.Checked && (this.dgv_Main.CurrentRow != null))
 			{
-				iD = P_4_0.getInt(this.dgv_Main.CurrentRow.Cells["编码"].Value.ToString());
+				iD = DataType.strToInt(this.dgv_Main.CurrentRow.Cells[this._strObjectName + "ID"].Value.ToString());
 			}
 			// An ID of 0 means nothing usable was selected.
 			if (iD == 0)
 			{
 				return;
 			}
-			o_Operator singleOperator = (o_Operator) Operator.GetSingleOperator(iD.ToString());
+			o_Operator singleOperator = biz_Operator.Query_oByID(iD.ToString());
 			if (singleOperator == null)
 			{
 				MessageBoxEx.Show("未找到该操作员");
@@ -152,10 +152,10 @@ namespace RightManage
 			}
 			// The password is cleared before confirmation, but it is saved only if the user
 			// presses OK.
-			singleOperator.S1 = "";
+			singleOperator.密码 = "";
 			if (MessageBox.Show("E_ID_486", "E_ID_488", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) == DialogResult.OK)
 			{
-				if (Operator.SaveOperator(singleOperator))
+				if (biz_Operator.ChangePassword(singleOperator.操作员ID.ToString(), singleOperator.密码))
 				{
 					MessageBoxEx.Show("E_ID_481");
 					this.setListViewAndcount();

@@ -13,7 +13,7 @@ namespace RightManage
             // The object name read here prefixes the grid's id column name, the not-found message
             // and the total label, so it must be set before any of them are used.
             InitializeComponent();
-            _strObjectName = (string)Frame.ParametersNew.getGlobalParamDic_Object("程序初始化")["PelvolixName"];
+            _strObjectName = "操作员";
         }
 
         private void FrmQ_Operator_Load(object sender, EventArgs e)
@@ -24,7 +24,7 @@ namespace RightManage
             InitImageList();
             // The stored value "是" means icon view; any other value, including a value other than
             // the default, opens the grid view.
-            strMode = FrmBase.getAppRegistry(@"整体样式", @"界面模式表格1图形0", @"操作员查询", @"是");
+            strMode = CommonX.LoadReg(@"整体样式", @"界面模式表格1图形0", @"操作员查询", @"是");
             if (strMode != "是")
             {
                 btn_图形.Checked = false;
@@ -83,7 +83,7 @@ namespace RightManage
                         return;
                     // The grid column is looked up by name, so the column must be named from
                     // _strObjectName plus "编号" or this indexer fails.
-                    OperatorId = dgv_Main.SelectedRows[0].Cells[_strObjectName + "编号"].Value.ToString();
+                    OperatorId = dgv_Main.SelectedRows[0].Cells[_strObjectName + "ID"].Value.ToString();
                 }
                 else if (tabControl1.SelectedTab == tabItem_图形)
                 {
@@ -97,7 +97,7 @@ namespace RightManage
                 }
                 // Copy-new loads the selected operator and hands it to the dialog in "新增" mode, so
                 // the dialog starts from that record but saves a new one; plain add passes null.
-                _oOperator = (Parameters.o_Operator)Parameters.o_Operator.GetMyInstance(OperatorId);
+                _oOperator = Parameters.biz_Operator.Query_oByID(OperatorId);
                 if (_oOperator == null)
                 {
                     MessageBox.Show("找不到" + _strObjectName + "资料,无法进行修改");
@@ -129,8 +129,8 @@ namespace RightManage
                     return;
                 if (dgv_Main.SelectedRows.Count < 1)
                     return;
-                OperatorId = dgv_Main.SelectedRows[0].Cells[_strObjectName + "编号"].Value.ToString();
-                _oOperator = (Parameters.o_Operator)Parameters.o_Operator.GetMyInstance(OperatorId);
+                OperatorId = dgv_Main.SelectedRows[0].Cells[_strObjectName + "ID"].Value.ToString();
+                _oOperator = Parameters.biz_Operator.Query_oByID(OperatorId);
             }
             else if (tabControl1.SelectedTab == tabItem_图形)
             {
@@ -139,7 +139,7 @@ namespace RightManage
                 if (lstv_顾客.SelectedItems.Count < 1)
                     return;
                 OperatorId = lstv_顾客.SelectedItems[0].Tag.ToString();
-                _oOperator = (Parameters.o_Operator)Parameters.o_Operator.GetMyInstance(OperatorId);
+                _oOperator = Parameters.biz_Operator.Query_oByID(OperatorId);
             }
             if (_oOperator == null)
             {
@@ -168,8 +168,8 @@ namespace RightManage
                     return;
                 if (dgv_Main.SelectedRows.Count < 1)
                     return;
-                OperatorId = dgv_Main.SelectedRows[0].Cells[_strObjectName + "编号"].Value.ToString();
-                _oOperator = (Parameters.o_Operator)Parameters.o_Operator.GetMyInstance(OperatorId);
+                OperatorId = dgv_Main.SelectedRows[0].Cells[_strObjectName + "ID"].Value.ToString();
+                _oOperator = Parameters.biz_Operator.Query_oByID(OperatorId);
             }
             else if (tabControl1.SelectedTab == tabItem_图形)
             {
@@ -178,17 +178,17 @@ namespace RightManage
                 if (lstv_顾客.SelectedItems.Count < 1)
                     return;
                 OperatorId = lstv_顾客.SelectedItems[0].Tag.ToString();
-                _oOperator = (Parameters.o_Operator)Parameters.o_Operator.GetMyInstance(OperatorId);
+                _oOperator = Parameters.biz_Operator.Query_oByID(OperatorId);
             }
             // No confirmation or message is shown when the operator cannot be found; the click is
             // silently ignored.
             if (_oOperator == null)
                 return;
-            if (MessageBox.Show("确认删除" + _strObjectName + _oOperator._strOperatorName + " ?","提示",MessageBoxButtons.OKCancel) == DialogResult.Cancel)
+            if (MessageBox.Show("确认删除" + _strObjectName + _oOperator.姓名 + " ?","提示",MessageBoxButtons.OKCancel) == DialogResult.Cancel)
                 return;
             // Deletion goes by id, so the record removed is the one selected even if its loaded
             // name differs.
-            if (Parameters.o_Operator.Delete(OperatorId))
+            if (Parameters.biz_Operator.Delete(OperatorId))
             {
                 setListViewAndcount();
             }
@@ -213,7 +213,7 @@ namespace RightManage
             Parameters.db_Operator _db_Operator = new Parameters.db_Operator();
             DataSet ds;
             sql = getSQL();
-            ds = (DataSet)_db_Operator.Read(_db_Operator, sql);
+            ds = _db_Operator.SelectAllByCond(" where 1=1" + sql);
  
             return ds;
         }
@@ -247,11 +247,11 @@ namespace RightManage
             {
                 // Doubling single quotes keeps a name such as O'Neil from ending the SQL string
                 // literal.
-                sql += " and " + Parameters.dt_Operator.OperatorName + " like '%" + txt_姓名.Text.Trim().Replace("'", "''") + "%'";
+                sql += " and " + Parameters.db_TableFieldStr.tb_Operator_姓名 + " like '%" + txt_姓名.Text.Trim().Replace("'", "''") + "%'";
             }
             if (txt_输入码.Text.Trim() != "")
             {
-                sql += " and " + Parameters.dt_Operator.InputCode + " like '%" + txt_输入码.Text.Trim().Replace("'", "''") + "%'";
+                sql += " and " + Parameters.db_TableFieldStr.tb_Operator_输入码 + " like '%" + txt_输入码.Text.Trim().Replace("'", "''") + "%'";
             }
             return sql;
         }
@@ -287,7 +287,7 @@ namespace RightManage
             btn_表格.Checked = !btn_图形.Checked;
             // The saved value is "是" only when icon view is checked, matching the check made on
             // load.
-            FrmBase.setAppRegistry(@"整体样式", @"界面模式表格1图形0", @"操作员查询", btn_图形.Checked ? @"是" : @"否");
+            CommonX.SaveReg(@"整体样式", @"界面模式表格1图形0", @"操作员查询", btn_图形.Checked ? @"是" : @"否");
         }
 
         private void btn_图形_Click(object sender, EventArgs e)
@@ -295,7 +295,7 @@ namespace RightManage
             tabControl1.SelectedTab = tabItem_图形;
             btn_图形.Checked = true;
             btn_表格.Checked = !btn_图形.Checked;
-            FrmBase.setAppRegistry(@"整体样式", @"界面模式表格1图形0", @"操作员查询", btn_图形.Checked ? @"是" : @"否");
+            CommonX.SaveReg(@"整体样式", @"界面模式表格1图形0", @"操作员查询", btn_图形.Checked ? @"是" : @"否");
         }
     }
 }

@@ -19,11 +19,11 @@ namespace RightManage {
 			if (!this._IsInitOk) {
 				return;
 			}
-			os_Right os_Right = (os_Right)new db_Right().SelectByCond("OperatorID", iOperatorID.ToString());
+			os_Right os_Right = biz_Right.QueryByOperator("", iOperatorID.ToString());
 			if (os_Right != null && os_Right.isValid) {
 				ArrayList arrayList = new ArrayList();
 				for (int i = 0; i < os_Right.objs.Length; i++) {
-					int num = Convert.ToInt32(os_Right.objs[i]);
+					int num = os_Right.objs[i].权限ID;
 					arrayList.Add(num);
 				}
 				// The IDs go into a list so that one pass over the tree can tick every granted
@@ -38,15 +38,15 @@ namespace RightManage {
 		private void CreateTreeNode(DataView dv, TreeNode tnParent) {
 			TreeNode treeNode = null;
 			// FindRows only works if the caller has sorted dv on the column that holds the
-			// parent's text. With no match, the parent keeps no children.
-			DataRowView[] array = (DataRowView[])dv.FindRows(tnParent.Text);
+			// parent's ID (the node's Tag). With no match, the parent keeps no children.
+			DataRowView[] array = (DataRowView[])dv.FindRows(tnParent.Tag);
 			if (array.Length == 0) {
 				return;
 			}
 			DataRowView[] array2 = array;
 			for (int num = 0; num < array2.Length; num++) {
 				DataRowView obj = array2[num];
-				string sID = obj["ID"].ToString();
+				string sID = obj["权限ID"].ToString();
 				// ID "1" is left out of the tree when costing uses the 分步法 method.
 				if (sID == "1" && global_Set.成本核算方式 == Type_成本核算.分步法.ToString()) {
 					continue;
@@ -62,10 +62,10 @@ namespace RightManage {
 						continue;
 					}
 				}
-				treeNode = tnParent.Nodes.Add(sID);
-				treeNode.Tag = obj["MenuItemName"].ToString();
+				treeNode = tnParent.Nodes.Add(obj["菜单标题"].ToString());
+				treeNode.Tag = sID;
 				treeNode.Checked = false;
-				this.CreateTreeNodeBy(treeNode);
+				this.CreateTreeNode(dv, treeNode);
 			}
 		}
 
@@ -117,7 +117,7 @@ namespace RightManage {
 			Parameters.o_Right[] objs = osRight.objs;
 			for (int i = 0; i < objs.Length; i = checked(i + 1)) {
 				Parameters.o_Right o_Right = objs[i];
-				if (rightID == Convert.ToInt32(o_Right).ToString()) {
+				if (rightID == o_Right.权限ID.ToString()) {
 					return true;
 				}
 			}
@@ -135,9 +135,9 @@ namespace RightManage {
 				// loop is running.
 				while (num < Array_RightID.Count) {
 					int num4 = (int)Array_RightID[num];
-					// Node text that is not numeric throws here. The empty catch swallows it, so
+					// A Tag that is not numeric throws here. The empty catch swallows it, so
 					// the search still goes on into the node's children.
-					if (Convert.ToInt32(tnParent.Text) == num4) {
+					if (Convert.ToInt32(tnParent.Tag) == num4) {
 						if (sFunction == "系统管理") {
 							tnParent.Checked = true;
 						}
@@ -167,9 +167,9 @@ namespace RightManage {
 				return null;
 			}
 			try {
-				// Non-numeric text throws here, and the catch lets the search continue into the
+				// A non-numeric Tag throws here, and the catch lets the search continue into the
 				// children.
-				if (Convert.ToInt32(tnParent.Text) == iRightID) {
+				if (Convert.ToInt32(tnParent.Tag) == iRightID) {
 					if (sFunction == "系统管理") {
 						tnParent.Checked = true;
 					}
@@ -193,13 +193,13 @@ namespace RightManage {
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void AddTreeRoleRight(int iOperatorID) {
-			os_Right os_Right = (os_Right)new db_Right().SelectByCond("OperatorID", iOperatorID.ToString());
+			os_Right os_Right = biz_Right.QueryRoleRight(iOperatorID.ToString());
 			if (os_Right == null) {
 				return;
 			}
 			checked {
 				for (int i = 0; i < os_Right.objs.Length; i++) {
-					int iRightID = Convert.ToInt32(os_Right.objs[i]);
+					int iRightID = os_Right.objs[i].权限ID;
 					this.FindNodeExt((TreeNode)this.tree_Menu.Nodes[0], iRightID, "控件按钮");
 				}
 			}

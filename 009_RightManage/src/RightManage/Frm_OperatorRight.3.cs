@@ -7,6 +7,7 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using Frame;
 using Parameters;
+using Common;
 
 namespace RightManage
 {
@@ -41,7 +42,7 @@ namespace RightManage
             int operID = objTmp.操作员ID;
             // All of this operator's rights are deleted before the tree is walked, so the saved
             // set is exactly the checked nodes in the tree.
-            DeleteOperatorRights(operID.ToString());
+            new db_OperatorRight().Delete(operID.ToString());
 
             SaveTreeAll(tree_Menu.Nodes[0], objTmp, ref iAddCount, ref iDelCount);
 
@@ -57,19 +58,19 @@ namespace RightManage
             strMessAll = strMessAll + "\r\n保存完毕。";
 
             FrmD_CommonDialog f = new FrmD_CommonDialog();
-            f.ShowMessage(strMessAll);
+            f.ShowMsg(strMessAll);
         }
 
         bool checkOper()
         {
             int iIwMenuRightID;
             iIwMenuRightID = 0;
-            DataSet cardInfoDs = new db_Right().SelectByCond("菜单名不为空", "");
+            DataSet cardInfoDs = new db_Right().SelectAll();
             string strCardDays = "";
-            DataRow[] drTemp = cardInfoDs.Tables[0].Select("菜单名='工具箱'");
+            DataRow[] drTemp = cardInfoDs.Tables[0].Select("菜单标题='工具箱'");
             // This throws if no right named 工具箱 exists, because drTemp[0] is read without a length
             // check.
-            iIwMenuRightID = Common_function.returnInt(drTemp[0]["ID"].ToString());
+            iIwMenuRightID = DataType.strToInt(drTemp[0]["权限ID"].ToString());
 
             // isSelect reports whether the 工具箱 node is checked anywhere under the root; a
             // non-empty reply from CheckOperatorRight blocks the save and is shown to the user.
@@ -93,7 +94,7 @@ namespace RightManage
 
             foreach (System.Windows.Forms.TreeNode td in tr.Nodes)
             {
-                if (Common_function.returnInt(td.Tag.ToString()) == int_操作员权限ID)
+                if (DataType.strToInt(td.Tag.ToString()) == int_操作员权限ID)
                 {
                     bSelect = td.Checked;
                     return bSelect;
@@ -229,7 +230,7 @@ namespace RightManage
             if (e.Index >= 0)
             {
                 objTmp = ((ComboBox)sender).Items[e.Index];
-                s = ((o_Right)objTmp).权限内容名;
+                s = ((o_Right)objTmp).业务权限名称;
             }
             e.Graphics.DrawString(s, e.Font, bKuang, e.Bounds, StringFormat.GenericDefault);
             e.DrawFocusRectangle();
@@ -253,10 +254,10 @@ namespace RightManage
             {
                 if (dg_BizRight.SelectedRows[0].Cells["ID"].Value != null)
                 {
-                    objTmp = GetRightByID(dg_BizRight.SelectedRows[0].Cells["ID"].Value.ToString());
+                    objTmp = biz_Right.Query_oByID(dg_BizRight.SelectedRows[0].Cells["ID"].Value.ToString());
                     if (objTmp != null)
                     {
-                        lb_业务说明.Text = objTmp.权限说明;
+                        lb_业务说明.Text = objTmp.功能说明;
                     }
                 }
             }
@@ -288,15 +289,15 @@ namespace RightManage
             intVal = objTmp.操作员ID;
             // As with menus, all of this operator's rights are cleared first and then rewritten
             // row by row.
-            DeleteOperatorRights(intVal.ToString());
+            new db_OperatorRight().Delete(intVal.ToString());
 
             for (i = 0; i < dg_BizRight.Rows.Count; i++)
             {
-                objTmp.权限ID = Common_function.returnInt(dg_BizRight.Rows[i].Cells["ID"].Value.ToString());
+                objTmp.权限ID = DataType.strToInt(dg_BizRight.Rows[i].Cells["ID"].Value.ToString());
                 objTmp.权限值 = "True";
-                // The iSelect cell is compared as text, so a null value throws and anything other
+                // The isSelect cell is compared as text, so a null value throws and anything other
                 // than "True" counts as unticked.
-                if (dg_BizRight.Rows[i].Cells["iSelect"].Value.ToString() == "True")
+                if (dg_BizRight.Rows[i].Cells["isSelect"].Value.ToString() == "True")
                 {
                     if (SaveOperatorRight(objTmp, true))
                     {
@@ -316,7 +317,7 @@ namespace RightManage
             // Rights are reloaded only when the edited operator is the one logged in.
             if (intID.ToString() == Frame.global_Set.sNowOperatorID)
             {
-                ApplyOperatorRights(GetOperatorRights(Frame.global_Set.sNowOperatorID));
+                biz_Right.os_NowOperatorRights = biz_Right.QueryAllByOperator_强制读取(Frame.global_Set.sNowOperatorID);
             }
 
             strMessAll = "";
@@ -330,9 +331,9 @@ namespace RightManage
             }
 
             FrmD_CommonDialog f = new FrmD_CommonDialog();
-            f.ShowMessage("业务权限保存完毕。\r\n" + strMessAll);
+            f.ShowMsg("业务权限保存完毕。\r\n" + strMessAll);
             // The grid-tool flag is recomputed from the current rights after the save.
-            Frame.global_Set.IsHave_表格工具使用权 = IsHave操作员指定权限型(GetCurrentRights(), "业务权限", "IsHave_表格工具使用权");
+            Frame.global_Set.IsHave_表格工具使用权 = IsHave操作员指定权限型(biz_Right.os_NowOperatorRights, "业务权限", "IsHave_表格工具使用权");
         }
 
         #endregion

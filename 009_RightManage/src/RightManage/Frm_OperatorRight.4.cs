@@ -21,7 +21,7 @@ namespace RightManage
             btn_表格.Checked = !btn_图形.Checked;
             // Only btn_图形 decides the saved value, so the stored setting records whether the icon
             // view is on.
-            IniFile.WriteValue("SECTION_PLACEHOLDER", "KEY_PLACEHOLDER", "FILE_PLACEHOLDER", btn_图形.Checked ? "VALUE_ON_PLACEHOLDER" : "VALUE_OFF_PLACEHOLDER");
+            CommonX.SaveReg("SECTION_PLACEHOLDER", "KEY_PLACEHOLDER", "FILE_PLACEHOLDER", btn_图形.Checked ? "VALUE_ON_PLACEHOLDER" : "VALUE_OFF_PLACEHOLDER");
             changeOperator();
             this.Cursor = Cursors.Default;
         }
@@ -32,7 +32,7 @@ namespace RightManage
             tabControl1.SelectedTab = tabItem_图形;
             btn_图形.Checked = true;
             btn_表格.Checked = !btn_图形.Checked;
-            IniFile.WriteValue("SECTION_PLACEHOLDER", "KEY_PLACEHOLDER", "FILE_PLACEHOLDER", btn_图形.Checked ? "VALUE_ON_PLACEHOLDER" : "VALUE_OFF_PLACEHOLDER");
+            CommonX.SaveReg("SECTION_PLACEHOLDER", "KEY_PLACEHOLDER", "FILE_PLACEHOLDER", btn_图形.Checked ? "VALUE_ON_PLACEHOLDER" : "VALUE_OFF_PLACEHOLDER");
             changeOperator();
             this.Cursor = Cursors.Default;
         }

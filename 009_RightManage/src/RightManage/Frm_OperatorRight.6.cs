@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Frame;
 using Parameters;
+using Common;
 
 namespace RightManage
 {

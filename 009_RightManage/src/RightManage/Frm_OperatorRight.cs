@@ -57,7 +57,7 @@ namespace RightManage
         private void load_个性化设置()
         {
             string szTemp = "";
-            szTemp = Frame.ini_File.getIni("CONFIG", "B_SET_MOD", "", Frame.front_Variable.strPath);
+            szTemp = Frame.CommonX.LoadReg("CONFIG", "", "B_SET_MOD", "");
             // Only the value "2" offers the graphic view; an empty or missing setting falls back
             // to the table view.
             if (szTemp == "2")//界面模式-单据模式个性化方案
@@ -85,7 +85,7 @@ namespace RightManage
             ListViewItem lvItem;
             Parameters.o_Operator[] objsOperator;
 
-            dbOperator = (Parameters.os_Operator)res_o.objo.select_Operator();
+            dbOperator = Parameters.biz_Operator.QueryAll();
             if (dbOperator == null) return;
             if (dbOperator.objs == null) return;
             //操作员列表
@@ -99,10 +99,10 @@ namespace RightManage
             {
                 //二、添加操作员
                 objOperator = (Parameters.o_Operator)objsOperator[i];
-                szName = objOperator.Name;
-                szCode = objOperator.Code;
-                szFlag = objOperator.Notes;
-                szLevel = objOperator.Level.ToString();
+                szName = objOperator.姓名;
+                szCode = objOperator.权限类别;
+                szFlag = objOperator.是否停用 == "是" ? "停用" : "启用";
+                szLevel = objOperator.操作员ID.ToString();
 
                 lvItem = new ListViewItem(szName);
                 // The level is kept on the item as a string.
@@ -158,10 +158,10 @@ namespace RightManage
             if (dsRight == null) return;
             if (dsRight.Tables[0] == null) return;
             dvRight = new DataView(dsRight.Tables[0]);
-            // The filter keeps only rows with nLevel of 0 or more, and the sort on nLevel lets
-            // FindRows(0) return the top-level menu rows.
-            dvRight.RowFilter = "nLevel>=0";
-            dvRight.Sort = "nLevel";
+            // The filter keeps only rows with a parent ID of 0 or more, and the sort on the parent
+            // ID lets FindRows(0) return the top-level menu rows.
+            dvRight.RowFilter = "上级菜单ID>=0";
+            dvRight.Sort = "上级菜单ID";
             drvRights = (DataRowView[])dvRight.FindRows(0);
             if (drvRights.Length == 0)
             {// 退出
@@ -172,7 +172,7 @@ namespace RightManage
             for (i = 0; i < drvRights.Length; i++)
             {
                 drvTemp = drvRights[i];
-                szMenuName = drvTemp["sText"].ToString();
+                szMenuName = drvTemp["菜单标题"].ToString();
                 //系统管理、价格管理权限不在此分配
                 if (szMenuName == "系统管理" || szMenuName == "价格管理")
                 {
@@ -188,14 +188,13 @@ namespace RightManage
                 {
                     continue;
                 }
-                // The sText value must match the Name of a child that already exists under the
-                // root node; if no child has that name the indexer returns null and the next line
-                // throws.
-                ndMenu = tree_Menu.Nodes[0].Nodes[drvTemp["sText"].ToString()];
-                ndMenu.Text = drvTemp["sFunctionName"].ToString();
+                // Each top-level row gets a node under the root, titled by the menu and tagged with
+                // its right ID.
+                ndMenu = tree_Menu.Nodes[0].Nodes.Add(szMenuName);
+                ndMenu.Tag = drvTemp["权限ID"].ToString();
                 ndMenu.Checked = false;
-                // Child rows are added from the same filtered view, so rows with a negative nLevel
-                // never reach the tree.
+                // Child rows are added from the same filtered view, so rows with a negative parent
+                // ID never reach the tree.
                 CreateTreeNode(dvRight, ndMenu);
             }
             tree_Menu.Nodes[0].Text = "系统权限";
@@ -242,7 +241,7 @@ namespace RightManage
                 return;
             }
             //选中当前
-            dbRight = (Parameters.os_Right)res_o.objo.cond_Right("业务逻辑权限", ID_操作员.ToString());
+            dbRight = Parameters.biz_Right.QueryByOperator("业务逻辑权限", ID_操作员.ToString());
             //选中当前ID操作员
             for (i = 0; i < dg_BizRight.RowCount; i++)
             {
@@ -251,14 +250,14 @@ namespace RightManage
                 {
                     continue;
                 }
-                szFunction = dg_BizRight.Rows[i].Cells["sFunctionName"].Value.ToString();
+                szFunction = dg_BizRight.Rows[i].Cells["ID"].Value.ToString();
                 // Every row is reset to 0 before being set to 1, so ticks left over from the
                 // previous operator do not carry over.
-                dg_BizRight.Rows[i].Cells["isSelect"].Value = 0;
+                dg_BizRight.Rows[i].Cells["isSelect"].Value = false;
 
                 if (isSelect(dbRight, szFunction))
                 {
-                    dg_BizRight.Rows[i].Cells["isSelect"].Value = 1;
+                    dg_BizRight.Rows[i].Cells["isSelect"].Value = true;
                 }
             }
         }
@@ -275,7 +274,7 @@ namespace RightManage
             {
                 return;
             }
-            os_Right = (Parameters.os_Right)res_o.objo.cond_Right("菜单树", iOperatorID.ToString());
+            os_Right = Parameters.biz_Right.QueryByOperator("菜单树", iOperatorID.ToString());
             //全部按钮未选中状态
             SetTreeAll(tree_Menu.Nodes[0], false, Color.Black);
             // With no valid rights result, nothing is ticked from the tree query, but the role
@@ -285,7 +284,7 @@ namespace RightManage
                 alRight = new ArrayList();
                 for (i = 0; i < os_Right.objs.Length; i++)
                 {
-                    alRight.Add(os_Right.objs[i].nMenuId);
+                    alRight.Add(os_Right.objs[i].权限ID);
                 }
                 //利用菜单激活的方式激活
                 FindNodeExt_New(tree_Menu.Nodes[0], ref alRight, "菜单树");

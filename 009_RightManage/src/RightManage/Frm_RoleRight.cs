@@ -260,7 +260,7 @@ namespace RightManage
             this.dataGridTextBoxColumn2.Format = "";
             this.dataGridTextBoxColumn2.FormatInfo = null;
             this.dataGridTextBoxColumn2.HeaderText = "权限名称";
-            this.dataGridTextBoxColumn2.MappingName = "权限名称";
+            this.dataGridTextBoxColumn2.MappingName = "业务权限名称";
             this.dataGridTextBoxColumn2.Width = 160;
             // 
             // cb_BizRight
@@ -600,7 +600,7 @@ namespace RightManage
                 if (or.isValid)
                 {
                     cb_BizRight.DataSource = or.objs;
-                    cb_BizRight.DisplayMember = "权限名称";
+                    cb_BizRight.DisplayMember = "业务权限名称";
                     cb_BizRight.ValueMember = "权限ID";
                 }
             }
@@ -620,16 +620,16 @@ namespace RightManage
                 return;
             }
             DataView dv = ds1.Tables[0].DefaultView;
-            // FindRows searches on the sort key, so the view must be sorted by 上级权限ID before any
+            // FindRows searches on the sort key, so the view must be sorted by 上级菜单ID before any
             // lookup here or in CreateTreeNode.
-            dv.Sort = "上级权限ID";
+            dv.Sort = "上级菜单ID";
 
             // Rows whose parent ID is 0 become the first level under the root.
             DataRowView[] drvs = dv.FindRows(0);
             TreeNode tn;
             foreach (DataRowView drv in drvs)
             {
-                tn = tree_Menu.Nodes[0].Nodes.Add(drv.Row["菜单名称"].ToString());
+                tn = tree_Menu.Nodes[0].Nodes.Add(drv.Row["菜单标题"].ToString());
                 tn.Tag = drv.Row["权限ID"].ToString();
                 tn.Checked = false;
                 CreateTreeNode(dv, tn);
@@ -653,7 +653,7 @@ namespace RightManage
             drvs = dv.FindRows(tnParent.Tag);
             foreach (DataRowView drv in drvs)
             {
-                tn = tnParent.Nodes.Add(drv.Row["菜单名称"].ToString());
+                tn = tnParent.Nodes.Add(drv.Row["菜单标题"].ToString());
                 tn.Tag = drv.Row["权限ID"].ToString();
                 tn.Checked = false;
                 CreateTreeNode(dv, tn);

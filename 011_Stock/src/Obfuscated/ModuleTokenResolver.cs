@@ -7,6 +7,9 @@ namespace Stock.Obfuscated
     partial class ModuleTokenResolver
     {
         internal static System.ModuleHandle moduleHandle;
+        // The obfuscator's runtime that this hook once called is not here (see stubs/Obfuscator); declared
+        // without a body, the calls to it are left out by the compiler.
+        static partial void InitializeInstance(ModuleTokenResolver instance);
         /// <summary>
         /// The resolvers rely on the static constructor having set moduleHandle before the first
         /// call.

@@ -8,6 +8,9 @@ namespace Stock.Obfuscated
         /// No code in this file reads or writes flag.
         /// </summary>
         static bool flag;
+        // The obfuscator's runtime that this hook once called is not here (see stubs/Obfuscator); declared
+        // without a body, the calls to it are left out by the compiler.
+        static partial void InitializeInstance(ObfuscatorMarker instance);
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void Initialize()
         {

@@ -3,6 +3,9 @@ namespace RightManage.Bootstrap
 {
 	internal partial class AssemblyBootstrap
 	{
+			// The obfuscator's runtime that this hook once called is not here (see stubs/Obfuscator); declared
+			// without a body, the calls to it are left out by the compiler.
+			static partial void OnConstructed(AssemblyBootstrap instance);
 			/// <summary>
 			/// Read or written nowhere in the code shown.
 			/// </summary>

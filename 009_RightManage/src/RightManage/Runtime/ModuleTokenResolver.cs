@@ -5,6 +5,9 @@ namespace RightManage.Runtime
 {
 	internal partial class ModuleTokenResolver
 	{
+			// The obfuscator's runtime that this hook once called is not here (see stubs/Obfuscator); declared
+			// without a body, the calls to it are left out by the compiler.
+			static partial void OnConstructed(ModuleTokenResolver instance);
 			internal static System.ModuleHandle moduleHandle;
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal static System.RuntimeTypeHandle ResolveTypeHandle(int token)

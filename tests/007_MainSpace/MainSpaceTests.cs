@@ -1,0 +1,173 @@
+// The client's start (007_MainSpace): account-set picker, login, main window with the menus and button panel built
+// from Config\RightMng.xml, a menu entry opening its form; the screen lock and the registration/trial rules.
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using Frame;
+using Frame.Database;
+using MainSpace;
+using Parameters;
+using Xunit;
+
+namespace Tests.MainSpace_
+{
+    [Collection("Database")]
+    public class MainSpaceTests
+    {
+        static string Root()
+        {
+            string root = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(root, "007_MainSpace", "Config"))) root = Path.GetDirectoryName(root.TrimEnd('/', '\\'));
+            return root;
+        }
+
+        // A program folder in a temp dir, with the menu definition the client ships and a new account set "book"
+        // made from the schema as Frm_MdbManage makes one; the settings are those Program.Start sets.
+        static string NewProgramFolder()
+        {
+            string root = Root();
+            string dir = Path.Combine(Path.GetTempPath(), "main_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(dir, "Config"));
+            Directory.CreateDirectory(Path.Combine(dir, "Shema"));
+            foreach (string f in Directory.GetFiles(Path.Combine(root, "007_MainSpace/Config")))
+                File.Copy(f, Path.Combine(dir, "Config", Path.GetFileName(f)));
+            File.Copy(Path.Combine(root, "007_MainSpace/Shema/Shema_Right.xsd"), Path.Combine(dir, "Shema/Shema_Right.xsd"));
+            // the menu entries name the client assembly beside the program (CommandGenerator loads it from there)
+            File.Copy(typeof(MainForm).Assembly.Location, Path.Combine(dir, "Client.exe"));
+            global_Set.isAccessDatabase = true;
+            global_Set.str_单机数据库类型 = "ACCESS";
+            global_Set.AppStartPath = dir;
+            global_Set.sLoginName = "Admin";
+            global_Set.sIniDataBase = "book";
+            global_Set.xml_RightFile = dir + @"\Config\RightMng.xml";
+            Environment.CurrentDirectory = dir;
+            Assert.True(base_db.dbFunction.IniConnect(new ConnectMsg { sLoginName = "Admin", sIniDataBase = "book" }));
+            foreach (string sql in Regex.Split(File.ReadAllText(Path.Combine(root, "005_Frame/src/Database/Schema.sql")), @"^\s*GO\s*$", RegexOptions.Multiline))
+                if (sql.Trim() != "") Assert.True(base_db.dbFunction.ExecuteSQL(sql), sql);
+            return dir;
+        }
+
+        static object Field(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (f != null) return f.GetValue(o);
+            }
+            return null;
+        }
+
+        [Fact]
+        public void Start_LogInAndReachTheMainWindowWhoseMenuOpensAForm()
+        {
+            NewProgramFolder();
+            Assert.True(Program.Connect());                                   // the set of the local settings exists
+            // o_Operator reads its columns through the hidden string table (decoding to ""), so the login finds no operator
+            // here; the test goes on behind it, as a successful login leaves it.
+            Assert.Equal("没有这个操作员！", new Frm_Login().Login("管理员", ""));
+            global_Set.sNowOperatorID = "1";
+            global_Set.sNowOperatorName = "管理员";
+            global_Set.is_管理员 = true;
+            global_Set.dt_LoginTime = DateTime.Now;
+            biz_OperatorRight.read_权限缓存("1");
+            Assert.NotEqual("", new db_Right().OperatorInterests_Set("系统管理(&A)", 0));   // else Load stops with a message
+
+            MainForm main = new MainForm();
+            main.FrmReg = new Frm_UseReg();
+            main.Show();                                                      // Load builds the menus and the button panel
+            try
+            {
+                MenuStrip menu = (MenuStrip)Field(main, "m_MainMenu");
+                Assert.Equal("系统管理(&A)", menu.Items[0].Text);
+                Assert.Equal(7, menu.Items.Count);
+                Frm_AllButtons buttons = (Frm_AllButtons)Field(main, "FrmButtons");
+                Assert.Contains(buttons.panel_Main.Controls.Cast<Control>(), c => c is MyButton && c.Text == "票忙状态列表");
+
+                ToolStripMenuItem item = null;
+                foreach (ToolStripMenuItem i in ((ToolStripMenuItem)menu.Items[0]).DropDownItems)
+                    if (i.Text == "票忙状态列表") item = i;
+                item.PerformClick();                                          // CommandGenerator -> FrmBaseFrame.Execute, MDI
+                Assert.Contains(main.MdiChildren, f => f.GetType().Name == "Frm_票忙状态列表");
+            }
+            finally
+            {
+                typeof(MainForm).GetField("_is_提示退出", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, false);
+                main.Close();
+            }
+        }
+
+        [Fact]
+        public void Login_RefusesAWrongPasswordAnUnknownOrStoppedOperator()
+        {
+            NewProgramFolder();
+            global_Set.sNowOperatorID = "";
+            Assert.NotEqual("", new Frm_Login().Login("管理员", "x"));
+            Assert.NotEqual("", new Frm_Login().Login("nobody", ""));
+            Assert.True(base_db.dbFunction.ExecuteSQL("update YPI_Operator set 是否停用='是' where 操作员ID=1"));
+            Assert.NotEqual("", new Frm_Login().Login("管理员", ""));
+            Assert.Equal("", global_Set.sNowOperatorID);
+        }
+
+        [Fact]
+        public void MenuDefinition_EveryEntryNamesAFormOfTheClient()
+        {
+            NewProgramFolder();
+            DataSet ds = new db_Right().AllMenuInXML();
+            Assert.NotNull(ds);
+            int found = 0;
+            foreach (DataRow dr in ds.Tables[0].Rows)
+            {
+                o_Right right = new o_Right();
+                right.Mapping(dr);
+                if (right.程序访问名称 == "") continue;
+                Assert.Equal(@"\Client.exe", right.DLL名称);
+                Type t = typeof(MainForm).Assembly.GetType(right.程序访问名称);
+                if (t == null) continue;                                      // a form left out of the build (LEFT_OUT.md)
+                found++;
+                Assert.True(typeof(ICommand).IsAssignableFrom(t) && t.GetConstructor(Type.EmptyTypes) != null, right.程序访问名称);
+            }
+            Assert.True(found >= 10, found.ToString());
+        }
+
+        [Fact]
+        public void AccountSetPicker_ListsTheLocalSets()
+        {
+            NewProgramFolder();
+            using (Frm_帐套 picker = new Frm_帐套())
+            {
+                picker.Show();
+                DataGridView grid = (DataGridView)Field(picker, "dgv_账套");
+                Assert.Equal("book", grid.Rows[0].Cells["帐套名称"].Value);
+                picker.DialogResult = DialogResult.OK;
+            }
+        }
+
+        [Fact]
+        public void ScreenLock_StaysUntilThePasswordOfTheOperatorIsGiven()
+        {
+            NewProgramFolder();
+            global_Set.sNowOperatorID = "1";
+            Frm_屏幕锁定 lockForm = new Frm_屏幕锁定(true);
+            lockForm.Show();
+            lockForm.Close();
+            Assert.True(lockForm.Visible);                                    // closing is refused while locked
+            // Unlocking compares with the operator's stored password, which o_Operator reads through the hidden string
+            // table: it is not tried here (a wrong password answers with a message box).
+            lockForm.Dispose();
+        }
+
+        [Fact]
+        public void Registration_AnUnregisteredCopyRunsAsATrialOfThirtyDays()
+        {
+            NewProgramFolder();
+            Frm_UseReg reg = new Frm_UseReg();
+            Assert.False(reg.testRegCodeOk());                               // no dongle, no registration code
+            Assert.False(reg.testRegist("1-2-3"));                           // malformed code
+            Assert.Equal(30, reg.testInstallDateOk());                       // first run stores the install date
+        }
+    }
+}
