@@ -25,7 +25,18 @@ namespace DevComponents.DotNetBar
 
         public string Name { get; set; } = "";
         public string Text { get { return _text; } set { _text = value ?? ""; Owner?.Relayout(); } }
-        public bool Visible { get { return _visible; } set { _visible = value; Owner?.Relayout(); } }
+        /// <summary>Hiding the selected tab selects the first visible one, as DotNetBar does.</summary>
+        public bool Visible
+        {
+            get { return _visible; }
+            set
+            {
+                _visible = value;
+                if (!value && Owner != null && Owner.SelectedTab == this)
+                    foreach (TabItem t in Owner.Tabs) if (t.Visible) { Owner.SelectedTab = t; break; }
+                Owner?.Relayout();
+            }
+        }
         Control _attached;
         public Control AttachedControl { get { return _attached; } set { _attached = value; Owner?.ShowAttached(); } }
         public Image Image { get; set; }
