@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Windows.Forms;
 using Frame;
 using Parameters;
@@ -6,7 +7,7 @@ using Parameters;
 namespace MainSpace
 {
     /// <summary>
-    /// 登录 (原窗体缺失): 选操作员、输入密码, 按屏幕锁定的办法核对密码(MD5 后与操作员的密码比较);
+    /// 登录 (原窗体缺失): 选操作员(停用的不列出)、输入密码, 按屏幕锁定的办法核对密码(MD5 后与操作员的密码比较);
     /// 通过后记下当前操作员并读入其权限
     /// </summary>
     public class Frm_Login : FrmBaseDialog
@@ -15,7 +16,7 @@ namespace MainSpace
         private Label label2;
         private ComboBox cb_Operator;
         private TextBox txt_Password;
-        private os_Operator _osOperator;
+        private DataTable _dtOperator;
 
         public Frm_Login()
         {
@@ -24,18 +25,18 @@ namespace MainSpace
 
         private void Frm_Login_Load(object sender, EventArgs e)
         {
-            _osOperator = biz_Operator.QueryAll();
-            if (_osOperator == null || !_osOperator.isValid)
+            _dtOperator = Read_操作员();
+            if (_dtOperator == null)
             {
                 return;
             }
-            foreach (o_Operator model in _osOperator.objs)
+            foreach (DataRow dr in _dtOperator.Rows)
             {
-                if (model.是否停用 == "是")
+                if (dr[db_TableFieldStr.tb_Operator_是否停用].ToString() == "是")
                 {
                     continue;
                 }
-                cb_Operator.Items.Add(model.姓名);
+                cb_Operator.Items.Add(dr[db_TableFieldStr.tb_Operator_姓名].ToString());
             }
             cb_Operator.Text = global_Set.lastOperator;
             if (cb_Operator.SelectedIndex < 0 && cb_Operator.Items.Count > 0)
@@ -43,6 +44,15 @@ namespace MainSpace
                 cb_Operator.SelectedIndex = 0;
             }
             txt_Password.Select();
+        }
+
+        /// <summary>
+        /// 全部操作员 (db_Operator.SelectAll 的行), 按 db_TableFieldStr 的列名读取
+        /// </summary>
+        private static DataTable Read_操作员()
+        {
+            DataSet ds = new db_Operator().SelectAll();
+            return ds == null || ds.Tables.Count == 0 ? null : ds.Tables[0];
         }
 
         private void btn_Ok_Click(object sender, EventArgs e)
@@ -64,15 +74,15 @@ namespace MainSpace
         /// </summary>
         public string Login(string sName, string sPassword)
         {
-            o_Operator oOperator = null;
-            os_Operator osOperator = _osOperator ?? biz_Operator.QueryAll();
-            if (osOperator != null && osOperator.isValid)
+            DataRow oOperator = null;
+            DataTable dtOperator = _dtOperator ?? Read_操作员();
+            if (dtOperator != null)
             {
-                foreach (o_Operator model in osOperator.objs)
+                foreach (DataRow dr in dtOperator.Rows)
                 {
-                    if (model.姓名 == sName && model.是否停用 != "是")
+                    if (dr[db_TableFieldStr.tb_Operator_姓名].ToString() == sName && dr[db_TableFieldStr.tb_Operator_是否停用].ToString() != "是")
                     {
-                        oOperator = model;
+                        oOperator = dr;
                         break;
                     }
                 }
@@ -81,15 +91,15 @@ namespace MainSpace
             {
                 return "没有这个操作员！";
             }
-            if (SymmetryCrypt.MD5_Encrypt(sPassword) != oOperator.密码)
+            if (SymmetryCrypt.MD5_Encrypt(sPassword) != oOperator[db_TableFieldStr.tb_Operator_密码].ToString())
             {
                 return "密码错误，请重新输入！";
             }
-            global_Set.sNowOperatorID = oOperator.操作员ID.ToString();
-            global_Set.sNowOperatorName = oOperator.姓名;
-            global_Set.sNowOfficeID = oOperator.科室ID.ToString();
-            global_Set.is_管理员 = oOperator.权限类别 == "管理员";
-            global_Set.lastOperator = oOperator.姓名;
+            global_Set.sNowOperatorID = oOperator[db_TableFieldStr.tb_Operator_操作员ID].ToString();
+            global_Set.sNowOperatorName = sName;
+            global_Set.sNowOfficeID = oOperator[db_TableFieldStr.tb_Operator_科室ID].ToString();
+            global_Set.is_管理员 = oOperator[db_TableFieldStr.tb_Operator_权限类别].ToString() == "管理员";
+            global_Set.lastOperator = sName;
             global_Set.dt_LoginTime = DateTime.Now;
             biz_OperatorRight.read_权限缓存(global_Set.sNowOperatorID);
             return "";

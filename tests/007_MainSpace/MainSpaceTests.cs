@@ -66,14 +66,19 @@ namespace Tests.MainSpace_
         {
             NewProgramFolder();
             Assert.True(Program.Connect());                                   // the set of the local settings exists
-            // o_Operator reads its columns through the hidden string table (decoding to ""), so the login finds no operator
-            // here; the test goes on behind it, as a successful login leaves it.
-            Assert.Equal("没有这个操作员！", new Frm_Login().Login("管理员", ""));
-            global_Set.sNowOperatorID = "1";
-            global_Set.sNowOperatorName = "管理员";
-            global_Set.is_管理员 = true;
-            global_Set.dt_LoginTime = DateTime.Now;
-            biz_OperatorRight.read_权限缓存("1");
+            global_Set.sNowOperatorID = "";
+            Assert.Equal("密码错误，请重新输入！", new Frm_Login().Login("管理员", "x"));
+            Assert.Equal("", global_Set.sNowOperatorID);
+            using (Frm_Login login = new Frm_Login())
+            {
+                login.Show();                                                 // Load lists the operators
+                Assert.Equal("管理员", ((ComboBox)Field(login, "cb_Operator")).Text);
+                ((TextBox)Field(login, "txt_Password")).Text = "";
+                typeof(Frm_Login).GetMethod("btn_Ok_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(login, new object[] { null, EventArgs.Empty });
+                Assert.Equal(DialogResult.OK, login.DialogResult);
+            }
+            Assert.Equal("1", global_Set.sNowOperatorID);
+            Assert.True(global_Set.is_管理员);
             Assert.NotEqual("", new db_Right().OperatorInterests_Set("系统管理(&A)", 0));   // else Load stops with a message
 
             MainForm main = new MainForm();
@@ -109,6 +114,11 @@ namespace Tests.MainSpace_
             Assert.NotEqual("", new Frm_Login().Login("nobody", ""));
             Assert.True(base_db.dbFunction.ExecuteSQL("update YPI_Operator set 是否停用='是' where 操作员ID=1"));
             Assert.NotEqual("", new Frm_Login().Login("管理员", ""));
+            using (Frm_Login login = new Frm_Login())
+            {
+                login.Show();
+                Assert.Empty(((ComboBox)Field(login, "cb_Operator")).Items);   // a stopped operator is not offered
+            }
             Assert.Equal("", global_Set.sNowOperatorID);
         }
 
@@ -168,6 +178,9 @@ namespace Tests.MainSpace_
             Assert.False(reg.testRegCodeOk());                               // no dongle, no registration code
             Assert.False(reg.testRegist("1-2-3"));                           // malformed code
             Assert.Equal(30, reg.testInstallDateOk());                       // first run stores the install date
+            // the trial also ends after 200 stock-in lines: the count sees a line that is entered
+            Assert.True(base_db.dbFunction.ExecuteSQL("insert into [供应商资料]([供应商ID],[名称]) values (7,'s'); insert into [商品基础档案]([商品ID],[品名]) values (9,'g'); insert into [入库票]([入库票ID],[供应商ID]) values (5,7); insert into [device_Zhang_In]([入库票ID],[商品ID],[数量]) values (5,9,2)"));
+            Assert.Equal(1, new db_Piao_In().GetCountLines());
         }
     }
 }

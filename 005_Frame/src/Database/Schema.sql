@@ -877,6 +877,25 @@ SELECT z.*, z.[入库帐ID] AS [入库ID], z.[入库票ID] AS [所属票ID], z.[
 FROM [device_Zhang_In] z;
 GO
 
+-- the supplier, goods, unit and goods-extra tables under the names db_Piao_In's stock-in line count reads (the trial
+-- check counts them): 企业单位.电子编码 is the supplier's ID, a goods item's 电子编码 the supplier of its latest stock-in,
+-- and each goods item has one unit, its basic unit
+CREATE VIEW [企业单位] AS
+SELECT s.*, s.[供应商ID] AS [电子编码] FROM [供应商资料] s;
+GO
+CREATE VIEW [商品] AS
+SELECT g.*, g.[品名] AS [名称], g.[商品ID] AS [单位ID],
+   (SELECT p.[供应商ID] FROM [device_Zhang_In] z JOIN [入库票] p ON p.[入库票ID] = z.[入库票ID]
+     WHERE z.[商品ID] = g.[商品ID] ORDER BY p.[入库票ID] DESC LIMIT 1) AS [电子编码]
+FROM [商品基础档案] g;
+GO
+CREATE VIEW [单位] AS
+SELECT g.[商品ID] AS [单位ID], 1 AS [基本单位], g.[单位] AS [原始单位], g.[单位] AS [名称] FROM [商品基础档案] g;
+GO
+CREATE VIEW [辅助信息] AS
+SELECT g.[商品ID] FROM [商品基础档案] g;
+GO
+
 
 -- goods categories under the names db_Goods reads (分类名称)
 CREATE VIEW [商品类别基础档案] AS
