@@ -7,7 +7,7 @@ using Frame;
 
 namespace Common
 {
-    public class Frm_ActionForm : Form
+    public partial class Frm_ActionForm : Form
     {
         #region 变量定义
         private System.ComponentModel.IContainer components;

@@ -21,6 +21,22 @@ namespace Common
         /// 是否显示打印按钮
         /// </summary>
         public bool _IsShowButton = true;
+        /// <summary>
+        /// POS小票打印(直接打印时不弹出打印对话框)
+        /// </summary>
+        public bool IsPOSPrint = false;
+        /// <summary>
+        /// 是否已打印
+        /// </summary>
+        public bool _IsPrint = false;
+
+        /// <summary>
+        /// 是否用设计过的打印样式(程序目录下 Config.ini 的 [Print] PrintedDesign=1)
+        /// </summary>
+        public static bool PrintedDesign
+        {
+            get { return new IniFiles(Path.Combine(Application.StartupPath, "Config.ini")).ReadString("Print", "PrintedDesign", "0") == "1"; }
+        }
 
         readonly grproLib.GridppReport _GridppReport = new grproLib.GridppReportClass();
         readonly string _ReportFile;
@@ -33,6 +49,10 @@ namespace Common
         /// 静态框文字
         /// </summary>
         readonly Dictionary<string, string> _StaticFieldTables = new Dictionary<string, string>();
+        /// <summary>
+        /// 控件是否显示
+        /// </summary>
+        readonly Dictionary<string, bool> _Visibles = new Dictionary<string, bool>();
         DataTable _ReportDetailGridData;
 
         private ToolStrip tool_打印;
@@ -137,6 +157,69 @@ namespace Common
         }
 
         /// <summary>
+        /// 设置报表中控件是否显示
+        /// </summary>
+        public void SetVisible(string str_控件名称, bool is_显示)
+        {
+            _Visibles[str_控件名称] = is_显示;
+        }
+
+        /// <summary>
+        /// 设置报表选项(布尔参数)是否启用
+        /// </summary>
+        public void SetEnabled(string str_选项名称, bool is_启用)
+        {
+            SetPara(str_选项名称, is_启用);
+        }
+
+        /// <summary>
+        /// 单据条码(报表中名为 Barcode 的控件)
+        /// </summary>
+        public void Set_Barcode(string str_条码)
+        {
+            set_控件赋值("Barcode", str_条码);
+            SetPara("Barcode", str_条码);
+        }
+
+        /// <summary>
+        /// 明细数据：str_明细表名为明细的表名，str_脚注设为参数"足部说明"；
+        /// SQL为空时取明细表(str_明细来源)中单据ID为 str_模板或单据ID 的行
+        /// </summary>
+        public DataSet SetGridDataTable(string str_明细表名, string str_模板或单据ID, string str_脚注或明细来源, string SQL)
+        {
+            if (SQL == "")
+            {
+                SQL = "select * from " + str_脚注或明细来源 + " where 单据ID = " + DataType.int_from_obj(str_模板或单据ID).ToString();
+            }
+            else
+            {
+                SetPara("足部说明", str_脚注或明细来源);
+            }
+            DataSet ds = fill_From_SQL(SQL);
+            if (_ReportDetailGridData != null)
+            {
+                _ReportDetailGridData.TableName = str_明细表名;
+            }
+            return ds;
+        }
+
+        /// <summary>
+        /// 明细数据的SQL子句(from ...)
+        /// </summary>
+        public string sclause
+        {
+            get { return _GridppReport.DetailGrid.Recordset.QuerySQL; }
+            set
+            {
+                if (string.IsNullOrEmpty(value))
+                {
+                    return;
+                }
+                fill_From_SQL("select * " + value);
+            }
+        }
+
+        /// <summary>
         /// 明细数据
         /// </summary>
         public void fill_From_DataTable(DataTable dataTable)
@@ -149,6 +232,7 @@ namespace Common
         /// </summary>
         public DataSet fill_From_SQL(string SQL)
         {
+            _GridppReport.DetailGrid.Recordset.QuerySQL = SQL;
             DataSet ds = base_db.dbFunction.GetDataSet(SQL);
             _ReportDetailGridData = ds == null ? null : ds.Tables[0];
             return ds;
@@ -168,6 +252,10 @@ namespace Common
             {
                 _GridppReport.ControlByName(s.Key).AsStaticBox.Text = s.Value;
             }
+            foreach (KeyValuePair<string, bool> v in _Visibles)
+            {
+                _GridppReport.ControlByName(v.Key).Visible = v.Value;
+            }
             return is_模板存在;
         }
 
@@ -180,6 +268,7 @@ namespace Common
             if (_printType == printType.直接打印)
             {
                 _GridppReport.Print(false);
+                _IsPrint = true;
                 this.DialogResult = DialogResult.OK;
                 this.BeginInvoke(new MethodInvoker(this.Close));
                 return;
@@ -197,7 +286,12 @@ namespace Common
 
         private void btn_打印_Click(object sender, EventArgs e)
         {
-            _GridppReport.Print(true);
+            _GridppReport.Print(!IsPOSPrint);
+            _IsPrint = true;
+            if (this.Modal)
+            {
+                this.DialogResult = DialogResult.OK;
+            }
         }
     }
 }

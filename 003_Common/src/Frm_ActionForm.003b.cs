@@ -1,0 +1,10 @@
+namespace Common
+{
+    public partial class Frm_ActionForm
+    {
+        public Frm_ActionForm()
+        {
+            InitializeComponent();
+        }
+    }
+}
