@@ -35,13 +35,13 @@ namespace Common
             if (txt_条码.Text.Trim() != "")
             {
                 str条码 = "";
-                if (Operator.GetBarCodeMode() == 1)
+                if (Frame.global_Set.i启用多条码功能 == 1)
                 {
                     str条码 = "";
                     aStr = txt_条码.Text.Trim().Split(new Char[] { ',' });
                     // On edit, the product's own row is left out so that its current barcodes do
                     // not count as duplicates.
-                    strExclude = _strOperatorType == "修改" ? " AND ID_GOODS<>" + _oGoods.ID_Goods : "";
+                    strExclude = _strOperatorType == "修改" ? " AND 商品ID<>" + _oGoods.商品ID : "";
 
                     foreach (var barCode in aStr)
                     {
@@ -50,7 +50,7 @@ namespace Common
                         // commas, so "12" matches ",12," inside ",11,12,13," but not "123". Quotes
                         // are doubled to keep the literal intact.
                         sWhere = "','+条码+',' LIKE '%," + barCode.Replace("'", "''") + ",%'" + strExclude;
-                        mo_Goods = biz_Goods.Query(sWhere);
+                        mo_Goods = biz_Goods.Query_oByCond(sWhere);
                         if (mo_Goods != null)
                             str条码 = str条码 + barCode + ",";
                     }
@@ -63,11 +63,11 @@ namespace Common
                     str条码 = "";
                     sWhere = "条码='" + txt_条码.Text.Trim().Replace("'", "''") + "'";
                     if (_strOperatorType == "修改")
-                        sWhere = sWhere + " AND ID_GOODS<>" + _oGoods.ID_Goods;
+                        sWhere = sWhere + " AND 商品ID<>" + _oGoods.商品ID;
                     // Only one match is shown, so a stable order makes the lookup return the
                     // lowest ID each time.
-                    sWhere = sWhere + " ORDER BY ID_GOODS";
-                    mo_Goods = biz_Goods.Query(sWhere);
+                    sWhere = sWhere + " ORDER BY 商品ID";
+                    mo_Goods = biz_Goods.Query_oByCond(sWhere);
                     if (mo_Goods != null)
                         str条码 = txt_条码.Text.Trim();
                 }
@@ -85,11 +85,11 @@ namespace Common
             }
 
             //检查是否存在相同品名、规格、单位的商品
-            sWhere = "商品名称='" + txt_品名.Text.Replace("'", "''") + "' AND 商品规格='" + txt_规格.Text.Replace("'", "''") +
-                "' AND 基本单位='" + cb_单位.Text.Replace("'", "''") + "'";
+            sWhere = "品名='" + txt_品名.Text.Replace("'", "''") + "' AND 规格='" + txt_规格.Text.Replace("'", "''") +
+                "' AND 单位='" + cb_单位.Text.Replace("'", "''") + "'";
             if (_strOperatorType == "修改")
-                sWhere = sWhere + " AND ID_GOODS<>" + _oGoods.ID_Goods;
-            mo_Goods = biz_Goods.Query(sWhere);
+                sWhere = sWhere + " AND 商品ID<>" + _oGoods.商品ID;
+            mo_Goods = biz_Goods.Query_oByCond(sWhere);
             if (mo_Goods != null)
             {
                 // Same name, spec and unit is a warning as well, but a repeated merchant code
@@ -99,7 +99,7 @@ namespace Common
             }
 
             //商品折扣检查
-            if (Operator.GetSysTypeName() == "商品" && txt_商品折扣.Text.Length != 0)
+            if (Frame.global_Set.g_Str_软件类型 == "商品" && txt_商品折扣.Text.Length != 0)
             {
                 // A value that does not parse throws here, outside the try block below, so no
                 // field-specific message is shown for it.
@@ -124,7 +124,7 @@ namespace Common
                     strField = "商品ID";
                     // When editing, the stored ID text is parsed back; an empty ID becomes
                     // int.MinValue, so the stock lookup and update below match no existing row.
-                    _oGoods.ID_Goods = int.Parse(_ID_商品 == "" ? int.MinValue.ToString() : _ID_商品);
+                    _oGoods.商品ID = int.Parse(_ID_商品 == "" ? int.MinValue.ToString() : _ID_商品);
                 }
 
                 //更改序列号启用状态时检查库存
@@ -133,7 +133,7 @@ namespace Common
                     // The serial-number switch may only change while stock is exactly zero. On a
                     // new product the ID is still 0 or int.MinValue, so this lookup runs against a
                     // product that does not exist yet.
-                    decStock = new db_NowLib().GetStockQuantity(_oGoods.ID_Goods.ToString());
+                    decStock = new db_NowLib().SelectByID_库存数量(_oGoods.商品ID.ToString());
                     if (decStock != 0)
                     {
                         MessageBox.Show("该商品还有库存，不能更改序列号启用状态！");
@@ -143,71 +143,71 @@ namespace Common
                 }
 
                 strField = "商品类型";
-                _oGoods.GDProperty39 = _GoodsTypeNumber;
+                _oGoods.分类编号 = _GoodsTypeNumber;
 
                 // An empty pinyin code is filled in from the name and written back to the textbox,
                 // which changes what the user sees even if a later step stops the save.
                 if (txt_拼音码.Text == "")
                 {
-                    sTxt11 = GetCurPYMHZ(txt_品名.Text);
+                    sTxt11 = Frame.My_数据转换.ShuRuMa(txt_品名.Text);
                     txt_拼音码.Text = sTxt11.ToUpper();
                 }
                 strField = "拼音码";
-                _oGoods.GDProperty18 = this.txt_拼音码.Text;
+                _oGoods.拼音码 = this.txt_拼音码.Text;
                 strField = "条码";
                 _oGoods.条码 = this.txt_条码.Text;
                 strField = "品名";
-                _oGoods.GDProperty4 = this.txt_品名.Text;
+                _oGoods.品名 = this.txt_品名.Text;
                 strField = "规格";
-                _oGoods.GDProperty31 = this.txt_规格.Text;
+                _oGoods.规格 = this.txt_规格.Text;
                 strField = "单位";
-                _oGoods.GDProperty19 = this.cb_单位.Text;
+                _oGoods.单位 = this.cb_单位.Text;
                 strField = "副单位";
-                _oGoods.GDProperty36 = this.cb_副单位.Text;
+                _oGoods.副单位 = this.cb_副单位.Text;
                 strField = "零售价";
-                _oGoods.Zhe = decimal.Parse(this.txt_零售价.Text);
+                _oGoods.零售价 = decimal.Parse(this.txt_零售价.Text);
                 strField = "参考售价";
-                _oGoods.GDProperty16 = decimal.Parse(this.txt_参考售价.Text);
+                _oGoods.参考售价 = decimal.Parse(this.txt_参考售价.Text);
                 strField = "特价";
                 _oGoods.特价 = decimal.Parse(this.txt_特价.Text);
                 strField = "进价";
-                _oGoods.LowestPrice = decimal.Parse(this.txt_默认进价.Text);
+                _oGoods.默认进价 = decimal.Parse(this.txt_默认进价.Text);
                 strField = "最低限价";
-                _oGoods.GDProperty21 = decimal.Parse(this.txt_最低限价.Text);
+                _oGoods.最低限价 = decimal.Parse(this.txt_最低限价.Text);
                 strField = "普通限价";
-                _oGoods.LowSellProse = decimal.Parse(this.txt_普通限价.Text);
+                _oGoods.普通限价 = decimal.Parse(this.txt_普通限价.Text);
                 strField = "预警下限";
-                _oGoods.trait1 = decimal.Parse(this.txt_预警下限.Text);
+                _oGoods.预警下限 = decimal.Parse(this.txt_预警下限.Text);
                 strField = "是否特价商品";
-                _oGoods.GDProperty33 = chk_是否特价商品.Checked ? 1 : 0;
+                _oGoods.是否特价商品 = chk_是否特价商品.Checked ? 1 : 0;
                 strField = "品牌";
-                _oGoods.GDProperty2 = cb_品牌.Text;
+                _oGoods.品牌 = cb_品牌.Text;
                 strField = "状态";
-                _oGoods.GDProperty1 = chk_已停用.Checked ? 1 : 0;
+                _oGoods.已停用 = chk_已停用.Checked ? 1 : 0;
                 strField = "备注";
-                _oGoods.GDProperty32 = txt_商品备注.Text;
+                _oGoods.商品备注 = txt_商品备注.Text;
                 strField = "副单位比率";
-                _oGoods.GDProperty37 = decimal.Parse(this.txt_副单位比率.Text);
+                _oGoods.副单位比率 = decimal.Parse(this.txt_副单位比率.Text);
                 strField = "不计算库存";
-                _oGoods.GDProperty35 = this.chk_不计算库存.Checked ? 1 : 0;
+                _oGoods.不计算库存 = this.chk_不计算库存.Checked ? 1 : 0;
                 strField = "参考价";
                 // GDProperty16 is assigned from the same textbox a second time.
-                _oGoods.GDProperty16 = decimal.Parse(this.txt_参考售价.Text);
+                _oGoods.参考售价 = decimal.Parse(this.txt_参考售价.Text);
                 strField = "商品折扣";
                 // This parse runs even when the discount check above was skipped, so an empty
                 // discount box makes the save fail here.
-                _oGoods.GDProperty10 = decimal.Parse(this.txt_商品折扣.Text);
+                _oGoods.商品折扣 = decimal.Parse(this.txt_商品折扣.Text);
                 strField = "参考售价2";
-                _oGoods.GDProperty17 = decimal.Parse(this.txt_参考售价2.Text);
+                _oGoods.参考价2 = decimal.Parse(this.txt_参考售价2.Text);
                 strField = "参考售价3";
-                _oGoods.参考售价3 = decimal.Parse(this.txt_参考售价3.Text);
+                _oGoods.参考价3 = decimal.Parse(this.txt_参考售价3.Text);
                 // No strField update comes before this line, so a parse error here is reported
                 // under "参考售价3".
-                _oGoods.GDProperty15 = decimal.Parse(this.txt_积分金额.Text);
+                _oGoods.积分金额 = decimal.Parse(this.txt_积分金额.Text);
                 strField = "商家编码";
                 _oGoods.商家编码 = this.txt_商家编码.Text;
                 strField = "启用序列号";
-                _oGoods.Szhi2 = chk_启用序列号.Checked ? 1 : 0;
+                _oGoods.启用序列号 = chk_启用序列号.Checked ? 1 : 0;
             }
             catch
             {
@@ -219,10 +219,10 @@ namespace Common
             if (_strOperatorType == "修改")
             {
                 //更改不计算库存设置时检查业务记录
-                if (default不计算库存 != _oGoods.GDProperty35)
+                if (default不计算库存 != _oGoods.不计算库存)
                 {
                     Parameters.os_NowLib oGoodsInfo_仓库;
-                    oGoodsInfo_仓库 = Parameters.biz_NowLib.Query("ID_GOODS=" + _oGoods.ID_Goods.ToString());
+                    oGoodsInfo_仓库 = Parameters.biz_NowLib.Query_osByCond("商品ID=" + _oGoods.商品ID.ToString());
                     if (oGoodsInfo_仓库 != null && oGoodsInfo_仓库.objs != null && oGoodsInfo_仓库.objs.Length > 0)
                     {
                         MessageBox.Show("该商品已有库存记录，不能更改不计算库存设置！");
@@ -230,7 +230,7 @@ namespace Common
                     }
 
                     Parameters.os_Zhang_Out oGoodsInfo_单规出库单;
-                    oGoodsInfo_单规出库单 = Parameters.biz_Zhang_Out.Query("ID_GOODS=" + _oGoods.ID_Goods.ToString());
+                    oGoodsInfo_单规出库单 = Parameters.biz_Zhang_Out.Query_osByCond("商品ID=" + _oGoods.商品ID.ToString());
                     if (oGoodsInfo_单规出库单 != null && oGoodsInfo_单规出库单.objs != null && oGoodsInfo_单规出库单.objs.Length > 0)
                     {
                         MessageBox.Show("该商品已有出库记录，不能更改不计算库存设置！");
@@ -238,15 +238,15 @@ namespace Common
                     }
 
                     Parameters.os_Zhang_In oGoodsInfo_单规入库单;
-                    oGoodsInfo_单规入库单 = Parameters.biz_Zhang_In.Query("ID_GOODS=" + _oGoods.ID_Goods.ToString());
+                    oGoodsInfo_单规入库单 = Parameters.biz_Zhang_In.Query_osByCond("商品ID=" + _oGoods.商品ID.ToString());
                     if (oGoodsInfo_单规入库单 != null && oGoodsInfo_单规入库单.objs != null && oGoodsInfo_单规入库单.objs.Length > 0)
                     {
                         MessageBox.Show("该商品已有入库记录，不能更改不计算库存设置！");
                         return false;
                     }
 
-                    Parameters.o_Zhang_Change oGoodsInfo_单品转换数量调整单;
-                    oGoodsInfo_单品转换数量调整单 = Parameters.biz_Zhang_Change.Query("商品ID=" + _oGoods.ID_Goods.ToString());
+                    Parameters.os_Zhang_Change oGoodsInfo_单品转换数量调整单;
+                    oGoodsInfo_单品转换数量调整单 = Parameters.biz_Zhang_Change.Query_osByCond(" and 商品ID=" + _oGoods.商品ID.ToString());
                     if (oGoodsInfo_单品转换数量调整单 != null)
                     {
                         MessageBox.Show("该商品已有数量调整记录，不能更改不计算库存设置！");
@@ -258,15 +258,15 @@ namespace Common
                 {
                     // When editing, the product's own row is left out; for a new product, any
                     // existing match blocks the save.
-                    if (biz_Goods.Query("商家编码='" + txt_商家编码.Text.Trim().Replace("'", "''") + "' AND ID_GOODS<>" + _oGoods.ID_Goods.ToString()) != null)
+                    if (biz_Goods.Query_oByCond("商家编码='" + txt_商家编码.Text.Trim().Replace("'", "''") + "' AND 商品ID<>" + _oGoods.商品ID.ToString()) != null)
                     {
                         MessageBox.Show("档案系统已存在商家编码" + txt_商家编码.Text + "，请用其它编码");
                         return false;
                     }
                 }
 
-                strUpdateTable = "商品资料";
-                if (!biz_Goods.Update(_oGoods, strUpdateTable))
+                strUpdateTable = "分类编号,拼音码,条码,品名,规格,单位,副单位,零售价,参考售价,特价,默认进价,最低限价,普通限价,预警下限,是否特价商品,品牌,已停用,商品备注,副单位比率,不计算库存,商品折扣,参考价2,参考价3,积分金额,商家编码,启用序列号";
+                if (!biz_Goods.Modify(_oGoods, strUpdateTable))
                 {
                     MessageBox.Show("修改商品资料出错！");
                     return false;
@@ -276,7 +276,7 @@ namespace Common
             {
                 if (txt_商家编码.Text.Trim() != "")
                 {
-                    if (biz_Goods.Query("商家编码='" + txt_商家编码.Text.Trim().Replace("'", "''") + "'") != null)
+                    if (biz_Goods.Query_oByCond("商家编码='" + txt_商家编码.Text.Trim().Replace("'", "''") + "'") != null)
                     {
                         MessageBox.Show("档案系统已存在商家编码" + txt_商家编码.Text + "，请用其它编码");
                         return false;
@@ -292,7 +292,7 @@ namespace Common
                     MessageBox.Show("保存商品资料出错！");
                     return false;
                 }
-                _oGoods.ID_Goods = intID;
+                _oGoods.商品ID = intID;
             }
 
             //保存图片

@@ -29,10 +29,10 @@ namespace Common
             if (txt_拼音码.Text == "")
             {
                 sText = txt_品名.Text;
-                txt_拼音码.Text = WordToPinyin.GetPYString(sText);
+                txt_拼音码.Text = My_数据转换.ShuRuMa(sText);
             }
 
-            txt_品名.Text = Frame.WordToPinyin.GetPYString(txt_品名.Text);
+            txt_品名.Text = CommonBiz.To_过滤特殊字符(txt_品名.Text);
         }
 
         private void cb_单位_TextChanged(object sender, EventArgs e)
@@ -45,11 +45,11 @@ namespace Common
             string sText = "";
 
             sText = txt_品名.Text ;
-            txt_拼音码.Text  = WordToPinyin.GetPYString(sText);
+            txt_拼音码.Text  = My_数据转换.ShuRuMa(sText);
             // The generated code is cut to the text box MaxLength, since assigning Text in code
             // does not enforce that limit.
             txt_拼音码.Text  = ( txt_拼音码.Text .Length > txt_拼音码.MaxLength) ? txt_拼音码.Text .Substring(0, txt_拼音码.MaxLength) : txt_拼音码.Text ;
-            txt_品名.Text  = WordToPinyin.GetPYString(txt_品名.Text );
+            txt_品名.Text  = CommonBiz.To_过滤特殊字符(txt_品名.Text );
         }
 
         private void btn_多条码_Click(object sender, EventArgs e)
@@ -82,8 +82,8 @@ namespace Common
 
             // Field 1 of the category is its name and field 0 its number; both are kept for
             // saving.
-            txt_商品分类.Text=_GoodsTypeName = (string)oGoodsType.FieldList[1].Value;
-            _GoodsTypeNumber = (string )oGoodsType.FieldList[0].Value;
+            txt_商品分类.Text=_GoodsTypeName = oGoodsType.名称;
+            _GoodsTypeNumber = oGoodsType.分类编号;
         }
 
         private string set_条码()
@@ -109,7 +109,7 @@ namespace Common
 
             db_Goods dbGoods = new db_Goods();
 
-            dsReturn = (DataSet)dbGoods.Get_新条码(sWhere);
+            dsReturn = dbGoods.QueryBy条码(sWhere);
 
             // No barcode issued today under this rule, so numbering starts at 1.
             if (dsReturn == null)
@@ -122,9 +122,9 @@ namespace Common
                 }
 
                 // Chain headquarters wraps the generated code in the rule wildcard on both sides.
-                if ( TestOperator.get_连锁总部() == 1)
+                if ( Frame.global_Set.is_连锁模式)
                 {
-                    sBarcodes = PubParameter.Con_P_Str商品条码规则通配符 + sBarcodes + PubParameter.Con_P_Str商品条码规则通配符;
+                    sBarcodes = Biz_Goods条码规则.通配符 + sBarcodes + Biz_Goods条码规则.通配符;
                 }
 
                 txt_条码.Text  = sBarcodes;
@@ -152,9 +152,9 @@ namespace Common
                 return "";
             }
 
-            if ( TestOperator.get_连锁总部() == 1)
+            if ( Frame.global_Set.is_连锁模式)
             {
-                sNewBarcodes = PubParameter.Con_P_Str商品条码规则通配符 + sNewBarcodes + PubParameter.Con_P_Str商品条码规则通配符;
+                sNewBarcodes = Biz_Goods条码规则.通配符 + sNewBarcodes + Biz_Goods条码规则.通配符;
             }
 
             txt_条码.Text  = sNewBarcodes;
@@ -187,7 +187,7 @@ namespace Common
             // so their normalised values are in place before validation and saving.
             btn_Ok.Focus();
 
-            if (PubParameter.G_b_验证超市版)
+            if (Frame.global_Set.is_商品条码生成)
             {
                 // A non-empty return is a message; the user may still choose OK to continue saving
                 // without a new barcode.
@@ -228,7 +228,7 @@ namespace Common
             // values.
             if (_is_切换过_多单位分页)
             {
-                if (save_多单位设置(_oGoods.get_商品编号(), (string)_oGoods.FieldList[11].Value) == false)
+                if (save_多单位设置(_oGoods.商品ID, _oGoods.品名) == false)
                 {
                     return;
                 }
@@ -238,7 +238,7 @@ namespace Common
             // and stops, leaving the dialog open.
             if (chk_设置上级商品.Checked || chk_设置下级商品.Checked)
             {
-                sReturen_下级_品名 = Update_上级商品品名(_oGoods.get_商品编号(), (string)_oGoods.FieldList[11].Value);
+                sReturen_下级_品名 = Update_上级商品品名(_oGoods.商品ID, _oGoods.品名);
 
                 if (sReturen_下级_品名 != "")
                 {
@@ -246,7 +246,7 @@ namespace Common
                     return;
                 }
 
-                sReturen_下级_品名 = Update_下级商品品名(_oGoods.get_商品编号(), (string)_oGoods.FieldList[11].Value);
+                sReturen_下级_品名 = Update_下级商品品名(_oGoods.商品ID, _oGoods.品名);
 
                 if (sReturen_下级_品名 != "")
                 {
@@ -268,9 +268,9 @@ namespace Common
 
             // When an existing picture is found, later saving updates that record instead of
             // adding a second one.
-            if (_strOperatorType == "新增")
+            if (_strOperatorType == "修改")
             {
-                os_Picture_Table = (os_Picture)os_Picture.Get_图片(PubMainInterface.g_c_表名_商品图片, _oGoods.get_商品编号().ToString());
+                os_Picture_Table = os_Picture.Get_图片("商品图片", _oGoods.商品ID.ToString());
 
                 if (os_Picture_Table == null)
                 {
@@ -278,12 +278,12 @@ namespace Common
                 }
                 else
                 {
-                    pic_商品.Image = ((o_Picture)os_Picture_Table.objs[0]).Up_Image;
+                    pic_商品.Image = os_Picture_Table.objs[0].数据;
                     _Is_新增or修改图片 = "修改";
                 }
             }
 
-            if (_strOperatorType == PubMainInterface.g_c_运算_UPDATE)
+            if (_Is_新增or修改图片 != "修改")
             {
                 _Is_新增or修改图片 = "新增";
             }
@@ -314,14 +314,14 @@ namespace Common
             {
                 o_Picture_object = new o_Picture();
 
-                o_Picture_object.Set_表名(PubMainInterface.g_c_表名_商品图片);
-                o_Picture_object.Set_图片路径(_oGoods.get_商品编号().ToString());
-                o_Picture_object.Set_图片名称("");
-                o_Picture_object.Set_备注("");
-                o_Picture_object.Set_上传图片((Bitmap)pic_商品.Image);
-                o_Picture_object.Set_图片类型(_sPicType);
+                o_Picture_object.分组 = "商品图片";
+                o_Picture_object.名称 = _oGoods.商品ID.ToString();
+                o_Picture_object.状态 = "";
+                o_Picture_object.备注 = "";
+                o_Picture_object.数据 = (Bitmap)pic_商品.Image;
+                o_Picture_object.图片格式 = _sPicType;
 
-                if (o_Picture_object.AddDs_ReturnBool())
+                if (new db_Picture().Insert(o_Picture_object))
                 {
                     return true;
                 }
@@ -334,7 +334,7 @@ namespace Common
             {
                 // The stored picture record is reloaded and its image and type replaced; a missing
                 // record counts as a save failure.
-                os_Picture_Table = (os_Picture)os_Picture.Get_图片(PubMainInterface.g_c_表名_商品图片, _oGoods.get_商品编号().ToString());
+                os_Picture_Table = os_Picture.Get_图片("商品图片", _oGoods.商品ID.ToString());
 
                 if (os_Picture_Table == null)
                 {
@@ -342,10 +342,10 @@ namespace Common
                     return false;
                 }
 
-                ((o_Picture)os_Picture_Table.objs[0]).Set_上传图片((Bitmap)pic_商品.Image);
-                ((o_Picture)os_Picture_Table.objs[0]).Set_图片类型(_sPicType);
+                os_Picture_Table.objs[0].数据 = (Bitmap)pic_商品.Image;
+                os_Picture_Table.objs[0].图片格式 = _sPicType;
 
-                if (((o_Picture)os_Picture_Table.objs[0]).EditToDB_Picture_AndPictureRecd())
+                if (new db_Picture().Update(os_Picture_Table.objs[0]))
                 {
                     return true;
                 }
@@ -382,7 +382,7 @@ namespace Common
                 // thumbnail is what ends up displayed and saved.
                 _HBB_Image = Image.FromFile(_strPicFile);
 
-                _sPicType = PubFunction.GetFileName(openFileDialog1.FileName, 3).ToString();
+                _sPicType = System.IO.Path.GetExtension(openFileDialog1.FileName);
 
                 // The image is reduced to a 640-pixel thumbnail before display and upload.
                 _HBB_Image = PubFunction.GetThumbnail(_HBB_Image, 640);

@@ -85,22 +85,22 @@ namespace Common
                 return;
             }
 
-            int iGoods_ID = CommOP.GetValueInt(_oGoods.oDetail.rowID);
+            int iGoods_ID = _oGoods.商品ID;
             // The stored picture is looked up by the category "商品图片" and the goods row ID as text.
             // A null result means another session already removed it.
-            os_Picture op = SpecialTools.oTool.find_Picture("商品图片", iGoods_ID.ToString());
+            os_Picture op = os_Picture.Get_图片("商品图片", iGoods_ID.ToString());
             if (op == null)
             {
-                MsgBox.ShowError("该商品的图片资料已被删除！");
+                MessageBox.Show("该商品的图片资料已被删除！");
                 return;
             }
 
             // The first field of the found record is taken as the picture ID passed to
             // delete_Picture.
-            int iPicture_ID = CommOP.GetValueInt(op.objs[0]);
-            if (!SpecialTools.oTool.delete_Picture(iPicture_ID.ToString()))
+            int iPicture_ID = op.objs[0].PIC_ID;
+            if (!new db_Picture().Delete(iPicture_ID.ToString()))
             {
-                MsgBox.ShowError("该商品的图片资料已被更新！");
+                MessageBox.Show("该商品的图片资料已被更新！");
                 return;
             }
 
@@ -116,7 +116,7 @@ namespace Common
             string sHelpText = @"零售开单默认价格为【零售价】，批发开单默认价格为【批发价】
 会员开单默认价格为【会员价】，重点顾客开单默认显示【重点顾客价】
 采购开单默认价格为【采购价】";
-            MsgBox.ShowError(sHelpText);
+            MessageBox.Show(sHelpText);
         }
 
         private void tabControl1_SelectedTabChanged(object sender, TabStripTabChangedEventArgs e)
@@ -166,20 +166,20 @@ namespace Common
             }
 
             int iGoods_ID = Convert.ToInt32(cb_选择上级商品.SelectedValue);
-            Parameters.o_Goods o_Goods = SpecialTools.oTool.find_Goods(iGoods_ID.ToString());
+            Parameters.o_Goods o_Goods = biz_Goods.Query_oByID(iGoods_ID.ToString());
             if (o_Goods == null)
             {
                 return;
             }
 
-            lb_规格_上级商品.Text = o_Goods.oDetail.str规格;
-            lb_单位_上级商品.Text = o_Goods.oDetail.str单位1;
+            lb_规格_上级商品.Text = o_Goods.规格;
+            lb_单位_上级商品.Text = o_Goods.单位;
             // The price shown is the retail price with two decimals, for example 12.5 shows as
             // "12.50".
-            lb_售价_上级商品.Text = o_Goods.oDetail.decimal零售价.ToString("0.00");
+            lb_售价_上级商品.Text = o_Goods.零售价.ToString("0.00");
             // The conversion text ends after "= 1 " and holds no quantity or second unit.
-            lb_换算说明_上级商品.Text = "1 " + o_Goods.oDetail.str单位1 + " = 1 ";
-            cb_单位_上级商品.Text = o_Goods.oDetail.str单位1;
+            lb_换算说明_上级商品.Text = "1 " + o_Goods.单位 + " = 1 ";
+            cb_单位_上级商品.Text = o_Goods.单位;
         }
 
         private void cb_选择下级商品_SelectedIndexChanged(object sender, EventArgs e)
@@ -204,19 +204,19 @@ namespace Common
             }
 
             int iGoods_ID = Convert.ToInt32(cb_选择下级商品.SelectedValue);
-            Parameters.o_Goods o_Goods = SpecialTools.oTool.find_Goods(iGoods_ID.ToString());
+            Parameters.o_Goods o_Goods = biz_Goods.Query_oByID(iGoods_ID.ToString());
             if (o_Goods == null)
             {
                 return;
             }
 
-            lb_规格_下级商品.Text = o_Goods.oDetail.str规格;
-            lb_单位_下级商品.Text = o_Goods.oDetail.str单位1;
-            lb_售价_下级商品.Text = o_Goods.oDetail.decimal零售价.ToString("0.00");
+            lb_规格_下级商品.Text = o_Goods.规格;
+            lb_单位_下级商品.Text = o_Goods.单位;
+            lb_售价_下级商品.Text = o_Goods.零售价.ToString("0.00");
             // For the lower-level item the conversion text starts from the current goods unit, not
             // the lower item's unit, unlike the upper-level case.
             lb_换算说明_下级商品.Text = "1 " + lb_单位_当前商品.Text + " = 1 ";
-            cb_单位_下级商品.Text = o_Goods.oDetail.str单位1;
+            cb_单位_下级商品.Text = o_Goods.单位;
         }
 
         private void cb_单位_上级商品_SelectedIndexChanged(object sender, EventArgs e)
@@ -274,7 +274,7 @@ namespace Common
             }
             else
             {
-                iGoods_ID = CommOP.GetValueInt(_oGoods.oDetail.rowID);
+                iGoods_ID = _oGoods.商品ID;
             }
 
             // The list is loaded only the first time, so rechecking the box keeps the earlier
@@ -304,7 +304,7 @@ namespace Common
             }
             else
             {
-                iGoods_ID = CommOP.GetValueInt(_oGoods.oDetail.rowID);
+                iGoods_ID = _oGoods.商品ID;
             }
 
             // As with the upper list, loading happens once, while the list is still empty.

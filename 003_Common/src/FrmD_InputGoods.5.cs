@@ -29,15 +29,15 @@ namespace Common
 
             if (oGoods == null)
                 return;
-            _oGoodsBili_上级 = (o_GoodsBili)Goods.Instance.GetInfo("searchabout_品名ID" + _oGoods.ID);
+            _oGoodsBili_上级 = biz_GoodsBili.Query_oByCond("下级ID=" + _oGoods.商品ID);
             if (_oGoodsBili_上级 != null)
             {
                 chk_设置上级商品.Checked = true;
-                refresh_上级品名列表((string)oGoods.品名, oGoods.ID);
-                cb_选择上级商品.SelectedValue = _oGoodsBili_上级.品名ID;
+                refresh_上级品名列表((string)oGoods.品名, oGoods.商品ID);
+                cb_选择上级商品.SelectedValue = _oGoodsBili_上级.上级ID;
 
-                int int_上级商品ID = _oGoodsBili_上级.品名ID;
-                o_Goods ojb_上级 = (o_Goods)Goods.Instance.GetInfo_Should(int_上级商品ID.ToString());
+                int int_上级商品ID = _oGoodsBili_上级.上级ID;
+                o_Goods ojb_上级 = biz_Goods.Query_oByID(int_上级商品ID.ToString());
                 if (ojb_上级 != null)
                 {
                     lb_规格_上级商品.Text = ojb_上级.规格;
@@ -46,7 +46,7 @@ namespace Common
                     lb_换算说明_上级商品.Text = "1" + ojb_上级.单位 + "=";
                     // The format "0.######" drops trailing zeros and keeps up to six decimals, so
                     // 12.500 shows as "12.5".
-                    txt_换算比例_上级商品.Text = _oGoodsBili_上级.进货买入价换算比例.ToString("0.######");
+                    txt_换算比例_上级商品.Text = _oGoodsBili_上级.拆分比例.ToString("0.######");
                     cb_单位_上级商品.Text = ojb_上级.单位;
                 }
                 // Once an existing upper link is shown, its unit, spec, price and unit-edit
@@ -54,22 +54,22 @@ namespace Common
                 cb_单位_上级商品.Enabled = txt_规格_上级商品.Enabled = txt_售价_上级商品.Enabled = btn_编辑单位_上级商品.Enabled = false;
             }
 
-            _oGoodsBili_下级 = (o_GoodsBili)Goods.Instance.GetInfo("searchabout_拆分品名ID" + oGoods.ID.ToString());
+            _oGoodsBili_下级 = biz_GoodsBili.Query_oByCond("上级ID=" + oGoods.商品ID.ToString());
             if (_oGoodsBili_下级 != null)
             {
                 chk_设置下级商品.Checked = true;
-                refresh_下级品名列表((string)oGoods.品名, oGoods.ID);
-                cb_选择下级商品.SelectedValue = _oGoodsBili_下级.拆分品名ID;
+                refresh_下级品名列表((string)oGoods.品名, oGoods.商品ID);
+                cb_选择下级商品.SelectedValue = _oGoodsBili_下级.下级ID;
 
-                int int_下级商品ID = _oGoodsBili_下级.拆分品名ID;
-                o_Goods ojb_下级 = (o_Goods)Goods.Instance.GetInfo_Should(int_下级商品ID.ToString());
+                int int_下级商品ID = _oGoodsBili_下级.下级ID;
+                o_Goods ojb_下级 = biz_Goods.Query_oByID(int_下级商品ID.ToString());
                 if (ojb_下级 != null)
                 {
                     lb_规格_下级商品.Text = ojb_下级.规格;
                     lb_单位_下级商品.Text = ojb_下级.单位;
                     lb_售价_下级商品.Text = ojb_下级.零售价.ToString("0.######");
                     lb_换算说明_下级商品.Text = "1" + ojb_下级.单位 + "=";
-                    txt_换算比例_下级商品.Text = _oGoodsBili_下级.进货买入价换算比例.ToString("0.######");
+                    txt_换算比例_下级商品.Text = _oGoodsBili_下级.拆分比例.ToString("0.######");
                     cb_单位_下级商品.Text = ojb_下级.单位;
                 }
                 cb_单位_下级商品.Enabled = txt_规格_下级商品.Enabled = txt_售价_下级商品.Enabled = btn_编辑单位_下级商品.Enabled = false;
@@ -91,7 +91,7 @@ namespace Common
                 // Ratios of 0 or below are rejected.
                 if (txt_换算比例_上级商品.Text.Trim() == "" || Convert.ToDecimal(txt_换算比例_上级商品.Text) <= 0)
                 {
-                    uz_Utilities.Msg.show_error("换算比例必须大于0！");
+                    MessageBox.Show("换算比例必须大于0！");
                     txt_换算比例_上级商品.Focus();
                     return false;
                 }
@@ -103,7 +103,7 @@ namespace Common
                 // compared.
                 if (chk_设置上级商品.Checked == chk_设置下级商品.Checked && int_大单位_品名ID > 0 && int_大单位_品名ID == int_小单位_品名ID)
                 {
-                    uz_Utilities.Msg.show_error("上级商品与下级商品不能相同！");
+                    MessageBox.Show("上级商品与下级商品不能相同！");
                     return false;
                 }
 
@@ -111,14 +111,14 @@ namespace Common
                 {
                     // This finds links where the chosen product is already the smaller unit. Any
                     // hit means it already sits under another larger unit.
-                    os_GoodsBili os_bili = (os_GoodsBili)Goods.Instance.GetInfos_Should("searchabout_拆分品名ID" + int_大单位_品名ID.ToString());
+                    os_GoodsBili os_bili = biz_GoodsBili.Query_osByCond("下级ID=" + int_大单位_品名ID.ToString());
                     if (os_bili != null)
                     {
                         // In these modes any existing link blocks the save, even one that points
                         // back to this goods.
                         if (_strOperatorType == "编辑" || _strOperatorType == "复制为")
                         {
-                            uz_Utilities.Msg.show_error("所选上级商品已设置过多单位！");
+                            MessageBox.Show("所选上级商品已设置过多单位！");
                             tabControl1.SelectedTab = tabItem_设置多单位;
                             cb_选择上级商品.Focus();
                             return false;
@@ -128,9 +128,9 @@ namespace Common
                         {
                             // In the other modes, a link whose smaller unit is this goods itself
                             // is tolerated. Any other link blocks the save.
-                            if (oItem.拆分品名ID == _oGoods.ID) continue;
+                            if (oItem.下级ID == _oGoods.商品ID) continue;
 
-                            uz_Utilities.Msg.show_error("所选上级商品已设置过多单位！");
+                            MessageBox.Show("所选上级商品已设置过多单位！");
                             tabControl1.SelectedTab = tabItem_设置多单位;
                             cb_选择上级商品.Focus();
                             return false;
@@ -143,7 +143,7 @@ namespace Common
             {
                 if (txt_换算比例_下级商品.Text.Trim() == "" || Convert.ToDecimal(txt_换算比例_下级商品.Text) <= 0)
                 {
-                    uz_Utilities.Msg.show_error("换算比例必须大于0！");
+                    MessageBox.Show("换算比例必须大于0！");
                     txt_换算比例_下级商品.Focus();
                     return false;
                 }
@@ -152,7 +152,7 @@ namespace Common
                 int int_小单位_品名ID = Convert.ToInt32(cb_选择下级商品.SelectedValue);
                 if (chk_设置上级商品.Checked == chk_设置下级商品.Checked && int_大单位_品名ID > 0 && int_大单位_品名ID == int_小单位_品名ID)
                 {
-                    uz_Utilities.Msg.show_error("上级商品与下级商品不能相同！");
+                    MessageBox.Show("上级商品与下级商品不能相同！");
                     return false;
                 }
 
@@ -160,12 +160,12 @@ namespace Common
                 {
                     // This is the mirror of the upper check: it finds links where the chosen lower
                     // product is already the larger unit.
-                    os_GoodsBili os_bili = (os_GoodsBili)Goods.Instance.GetInfos_Should("searchabout_品名ID" + int_小单位_品名ID.ToString());
+                    os_GoodsBili os_bili = biz_GoodsBili.Query_osByCond("上级ID=" + int_小单位_品名ID.ToString());
                     if (os_bili != null)
                     {
                         if (_strOperatorType == "编辑" || _strOperatorType == "复制为")
                         {
-                            uz_Utilities.Msg.show_error("所选下级商品已设置过多单位！");
+                            MessageBox.Show("所选下级商品已设置过多单位！");
                             tabControl1.SelectedTab = tabItem_设置多单位;
                             cb_选择下级商品.Focus();
                             return false;
@@ -175,9 +175,9 @@ namespace Common
                         {
                             // Only a link whose larger unit is this goods is skipped here. Any
                             // other link rejects the choice.
-                            if (oItem.品名ID == _oGoods.ID) continue;
+                            if (oItem.上级ID == _oGoods.商品ID) continue;
 
-                            uz_Utilities.Msg.show_error("所选下级商品已设置过多单位！");
+                            MessageBox.Show("所选下级商品已设置过多单位！");
                             tabControl1.SelectedTab = tabItem_设置多单位;
                             cb_选择下级商品.Focus();
                             return false;
@@ -206,20 +206,20 @@ namespace Common
             // 拆分品名ID. Otherwise the ID is shown and nothing is saved.
             if (chk_设置上级商品.Checked == false && _oGoodsBili_上级 != null)
             {
-                int int_上级品名_品名ID = _oGoodsBili_上级.品名ID;
-                if (int_上级品名_品名ID.ToString() != _oGoodsBili_上级.拆分品名ID.ToString())
+                int int_上级品名_品名ID = _oGoodsBili_上级.上级ID;
+                if (int_上级品名_品名ID.ToString() != _oGoodsBili_上级.下级ID.ToString())
                 {
-                    uz_Utilities.Msg.show_error("设置_上级商品品名" + _oGoodsBili_上级.品名ID.ToString());
+                    MessageBox.Show("设置_上级商品品名" + _oGoodsBili_上级.上级ID.ToString());
                     return false;
                 }
             }
 
             if (chk_设置下级商品.Checked == false && _oGoodsBili_下级 != null)
             {
-                int int_下级品名_品名ID = _oGoodsBili_下级.品名ID;
-                if (int_下级品名_品名ID.ToString() != _oGoodsBili_下级.拆分品名ID.ToString())
+                int int_下级品名_品名ID = _oGoodsBili_下级.上级ID;
+                if (int_下级品名_品名ID.ToString() != _oGoodsBili_下级.下级ID.ToString())
                 {
-                    uz_Utilities.Msg.show_error("设置_下级商品品名" + _oGoodsBili_下级.品名ID.ToString());
+                    MessageBox.Show("设置_下级商品品名" + _oGoodsBili_下级.上级ID.ToString());
                     return false;
                 }
             }

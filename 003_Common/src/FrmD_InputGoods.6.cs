@@ -96,40 +96,40 @@ namespace Common
         private bool save_上级商品拆分比例()
         {
             int num = Convert.ToInt32(cb_选择上级商品.SelectedValue);
-            Parameters.o_Goods _o_Goods = Parameters.biz_Goods.ActorGoodsA(num.ToString());
+            Parameters.o_Goods _o_Goods = Parameters.biz_Goods.Query_oByID(num.ToString());
             // If the picked ID finds no product, a new one is built. It copies name, types,
             // barcode and cb_by from the current product and takes unit, specification and price
             // from the larger-package fields.
             if (_o_Goods == null)
             {
                 _o_Goods = new Parameters.o_Goods();
-                _o_Goods.GoodsName = _oGoods.GoodsName;
-                _o_Goods.Type1 = _oGoods.Type1;
-                _o_Goods.Unit = cb_单位_上级商品.Text;
-                _o_Goods.Specification = txt_规格_上级商品.Text;
-                _o_Goods.RTP = Parameters.biz_Goods.ToDecimal(txt_售价_上级商品.Text);
-                _o_Goods.GoodsBarCode = _oGoods.GoodsBarCode;
-                _o_Goods.Type2 = _oGoods.Type2;
-                _o_Goods.cb_by = _oGoods.cb_by;
+                _o_Goods.品名 = _oGoods.品名;
+                _o_Goods.分类1ID = _oGoods.分类1ID;
+                _o_Goods.单位 = cb_单位_上级商品.Text;
+                _o_Goods.规格 = txt_规格_上级商品.Text;
+                _o_Goods.零售价 = Frame.DataType.decimal_from_obj(txt_售价_上级商品.Text);
+                _o_Goods.条码 = _oGoods.条码;
+                _o_Goods.分类2ID = _oGoods.分类2ID;
+                _o_Goods.分类编号 = _oGoods.分类编号;
                 int num4 = 0;
                 // Add reports the new key through num4, and the ratio below is keyed on it.
                 if (!Parameters.biz_Goods.Add(_o_Goods, ref num4))
                 {
-                    Parameters.BaseFuncE.SetErrorMassage("新品名规格已经存在，不能拆分");
+                    MessageBox.Show("新品名规格已经存在，不能拆分");
                     return false;
                 }
-                _o_Goods.GoodsID = num4;
+                _o_Goods.商品ID = num4;
             }
 
             // This looks up an existing ratio whose smaller side is the current product. It is
             // rejected unless that record links a product to itself.
-            _oGoodsBili_上级 = Parameters.biz_GoodsBili.ActorByGoods(string.Format("GoodsID下级={0}", _oGoods.GoodsID));
+            _oGoodsBili_上级 = Parameters.biz_GoodsBili.Query_oByCond(string.Format("下级ID={0}", _oGoods.商品ID));
             if (_oGoodsBili_上级 != null)
             {
-                int int_上级ID = _oGoodsBili_上级.GoodsID上级;
-                if (int_上级ID.ToString() != _oGoodsBili_上级.GoodsID下级.ToString())
+                int int_上级ID = _oGoodsBili_上级.上级ID;
+                if (int_上级ID.ToString() != _oGoodsBili_上级.下级ID.ToString())
                 {
-                    Parameters.BaseFuncE.SetErrorMassage("该商品已经设置过拆分比例");
+                    MessageBox.Show("该商品已经设置过拆分比例");
                     return false;
                 }
             }
@@ -137,67 +137,67 @@ namespace Common
             // The current product is always the smaller side here. The ratio text must parse to a
             // value the save accepts.
             _oGoodsBili_上级 = new Parameters.o_GoodsBili();
-            _oGoodsBili_上级.GoodsID上级 = _o_Goods.GoodsID;
-            _oGoodsBili_上级.GoodsID下级 = _oGoods.GoodsID;
-            _oGoodsBili_上级.BiLi = Parameters.biz_Goods.ToDecimal(txt_换算比例_上级商品.Text);
-            if (Parameters.biz_GoodsBili.Save(_oGoodsBili_上级))
+            _oGoodsBili_上级.上级ID = _o_Goods.商品ID;
+            _oGoodsBili_上级.下级ID = _oGoods.商品ID;
+            _oGoodsBili_上级.拆分比例 = Frame.DataType.decimal_from_obj(txt_换算比例_上级商品.Text);
+            if (Parameters.biz_GoodsBili.Add(_oGoodsBili_上级))
             {
                 return true;
             }
             // A failed save is reported as a non-positive ratio, whatever the cause.
-            Parameters.BaseFuncE.SetErrorMassage("换算比例必须大于0");
+            MessageBox.Show("换算比例必须大于0");
             return false;
         }
 
         private bool save_下级商品拆分比例()
         {
             int num = Convert.ToInt32(cb_选择下级商品.SelectedValue);
-            Parameters.o_Goods _o_Goods = Parameters.biz_Goods.ActorGoodsA(num.ToString());
+            Parameters.o_Goods _o_Goods = Parameters.biz_Goods.Query_oByID(num.ToString());
             // This mirrors the larger-package case, taking unit, specification and price from the
             // smaller-package fields.
             if (_o_Goods == null)
             {
                 _o_Goods = new Parameters.o_Goods();
-                _o_Goods.GoodsName = _oGoods.GoodsName;
-                _o_Goods.Type1 = _oGoods.Type1;
-                _o_Goods.Type2 = _oGoods.Type2;
-                _o_Goods.Unit = cb_单位_下级商品.Text;
-                _o_Goods.Specification = txt_规格_下级商品.Text;
-                _o_Goods.RTP = Parameters.biz_Goods.ToDecimal(txt_售价_下级商品.Text);
-                _o_Goods.GoodsBarCode = _oGoods.GoodsBarCode;
-                _o_Goods.cb_by = _oGoods.cb_by;
+                _o_Goods.品名 = _oGoods.品名;
+                _o_Goods.分类1ID = _oGoods.分类1ID;
+                _o_Goods.分类2ID = _oGoods.分类2ID;
+                _o_Goods.单位 = cb_单位_下级商品.Text;
+                _o_Goods.规格 = txt_规格_下级商品.Text;
+                _o_Goods.零售价 = Frame.DataType.decimal_from_obj(txt_售价_下级商品.Text);
+                _o_Goods.条码 = _oGoods.条码;
+                _o_Goods.分类编号 = _oGoods.分类编号;
                 int num4 = 0;
                 if (!Parameters.biz_Goods.Add(_o_Goods, ref num4))
                 {
-                    Parameters.BaseFuncE.SetErrorMassage("系统不允许，将未定稿的辅料转换为商品");
+                    MessageBox.Show("系统不允许，将未定稿的辅料转换为商品");
                     return false;
                 }
-                _o_Goods.GoodsID = num4;
+                _o_Goods.商品ID = num4;
             }
 
             // This looks up an existing ratio whose larger side is the current product. It is
             // refused unless that record links a product to itself.
-            _oGoodsBili_下级 = Parameters.biz_GoodsBili.ActorByGoods(string.Format("GoodsID上级={0}", _oGoods.GoodsID));
+            _oGoodsBili_下级 = Parameters.biz_GoodsBili.Query_oByCond(string.Format("上级ID={0}", _oGoods.商品ID));
             if (_oGoodsBili_下级 != null)
             {
-                int int_上级ID = _oGoodsBili_下级.GoodsID上级;
-                if (int_上级ID.ToString() != _oGoodsBili_下级.GoodsID下级.ToString())
+                int int_上级ID = _oGoodsBili_下级.上级ID;
+                if (int_上级ID.ToString() != _oGoodsBili_下级.下级ID.ToString())
                 {
-                    Parameters.BaseFuncE.SetErrorMassage("该商品已经设置过拆分比例");
+                    MessageBox.Show("该商品已经设置过拆分比例");
                     return false;
                 }
             }
 
             // The current product is always the larger side here.
             _oGoodsBili_下级 = new Parameters.o_GoodsBili();
-            _oGoodsBili_下级.GoodsID上级 = _oGoods.GoodsID;
-            _oGoodsBili_下级.GoodsID下级 = _o_Goods.GoodsID;
-            _oGoodsBili_下级.BiLi = Parameters.biz_Goods.ToDecimal(txt_换算比例_下级商品.Text);
-            if (Parameters.biz_GoodsBili.Save(_oGoodsBili_下级))
+            _oGoodsBili_下级.上级ID = _oGoods.商品ID;
+            _oGoodsBili_下级.下级ID = _o_Goods.商品ID;
+            _oGoodsBili_下级.拆分比例 = Frame.DataType.decimal_from_obj(txt_换算比例_下级商品.Text);
+            if (Parameters.biz_GoodsBili.Add(_oGoodsBili_下级))
             {
                 return true;
             }
-            Parameters.BaseFuncE.SetErrorMassage("换算比例必须大于0");
+            MessageBox.Show("换算比例必须大于0");
             return false;
         }
         #endregion
@@ -222,9 +222,9 @@ namespace Common
             // A fresh array is bound on every refresh rather than the list returned by the lookup.
             Parameters.o_Goods[] _oNewListGoods = new Parameters.o_Goods[_oListGoods.Length];
             _oListGoods.CopyTo(_oNewListGoods, 0);
-            cb_选择上级商品.DataSource = _oNewListGoods;
             cb_选择上级商品.DisplayMember = "商品信息";
-            cb_选择上级商品.ValueMember = "GoodsID";
+            cb_选择上级商品.ValueMember = "商品ID";
+            cb_选择上级商品.DataSource = _oNewListGoods;
             if (num > 0)
             {
                 cb_选择上级商品.SelectedValue = num;
@@ -244,9 +244,9 @@ namespace Common
             Parameters.o_Goods[] _oListGoods = Parameters.biz_Goods.ActorListGoodsByType1(str_品名, int_商品ID);
             Parameters.o_Goods[] _oNewListGoods = new Parameters.o_Goods[_oListGoods.Length];
             _oListGoods.CopyTo(_oNewListGoods, 0);
-            cb_选择下级商品.DataSource = _oNewListGoods;
             cb_选择下级商品.DisplayMember = "商品信息";
-            cb_选择下级商品.ValueMember = "GoodsID";
+            cb_选择下级商品.ValueMember = "商品ID";
+            cb_选择下级商品.DataSource = _oNewListGoods;
             if (num > 0)
             {
                 cb_选择下级商品.SelectedValue = num;

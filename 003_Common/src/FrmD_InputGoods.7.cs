@@ -27,22 +27,22 @@ namespace Common
             int_递归循环次数++;
             //1：蓝图/设计
             //先查到商品的上级商品ID！上级商品ID-就是[结果]！
-            lo_GoodsBili = (o_GoodsBili)DB.GetObject<o_GoodsBili>("[bili.商品ID=" + int_下级商品ID.ToString());
+            lo_GoodsBili = biz_GoodsBili.Query_oByCond("下级ID=" + int_下级商品ID.ToString());
             if (lo_GoodsBili == null)//商品比例表：找真实的商品！
                 return "";
-            l_上级商品ID = lo_GoodsBili.上级商品ID;
+            l_上级商品ID = lo_GoodsBili.上级ID;
             //2：施工/测量
             //根据【上级商品ID】到商品表中去查：
-            lo_Goods = (o_Goods)DB.GetObject<o_Goods>(l_上级商品ID.ToString());
+            lo_Goods = biz_Goods.Query_oByID(l_上级商品ID.ToString());
             if (lo_Goods == null)
                 return "";
             //3：制度/反馈
-            lo_Goods.商品品名 = str_当前商品品名;
+            lo_Goods.品名 = str_当前商品品名;
             // A failed save stops the walk, and products renamed on earlier steps keep the new
             // name.
-            if (DB.Update(lo_Goods, "商品品名"))
-                return Do_递归更新_上级商品品名(lo_GoodsBili.上级商品ID, str_当前商品品名);
-            return "更新上级商品品名失败，商品ID：" + lo_GoodsBili.上级商品ID.ToString();
+            if (biz_Goods.Modify(lo_Goods, "品名"))
+                return Do_递归更新_上级商品品名(lo_GoodsBili.上级ID, str_当前商品品名);
+            return "更新上级商品品名失败，商品ID：" + lo_GoodsBili.上级ID.ToString();
         }
         /// <summary>
         /// 递归方法：开始位置
@@ -73,21 +73,21 @@ namespace Common
             int_递归循环次数++;
             //1：蓝图/设计
             //先查到商品的下级商品ID！
-            lo_GoodsBili = (o_GoodsBili)DB.GetObject<o_GoodsBili>("[bili.上级商品ID=" + int_下级商品ID.ToString());
+            lo_GoodsBili = biz_GoodsBili.Query_oByCond("上级ID=" + int_下级商品ID.ToString());
             // A missing link or product ends the walk with the same empty string as success.
             if (lo_GoodsBili == null)//商品比例表：找真实的商品！
                 return "";
-            li_当前商品ID = lo_GoodsBili.商品ID;
+            li_当前商品ID = lo_GoodsBili.下级ID;
             //2：施工/测量
             //根据【商品ID】到商品表中去查：
-            lo_Goods = (o_Goods)DB.GetObject<o_Goods>(li_当前商品ID.ToString());
+            lo_Goods = biz_Goods.Query_oByID(li_当前商品ID.ToString());
             if (lo_Goods == null)
                 return "";
             //3：制度/反馈
-            lo_Goods.商品品名 = str_当前商品品名;
-            if (DB.Update(lo_Goods, "商品品名"))
-                return Do_递归更新_下级商品品名(lo_GoodsBili.商品ID, str_当前商品品名);
-            return "更新下级商品品名失败，商品ID：" + lo_GoodsBili.商品ID.ToString();
+            lo_Goods.品名 = str_当前商品品名;
+            if (biz_Goods.Modify(lo_Goods, "品名"))
+                return Do_递归更新_下级商品品名(lo_GoodsBili.下级ID, str_当前商品品名);
+            return "更新下级商品品名失败，商品ID：" + lo_GoodsBili.下级ID.ToString();
         }
         #endregion
     }

@@ -195,6 +195,7 @@ namespace Common
             // txt_零售价
             // 
             this.txt_零售价.Name = "txt_零售价";
+            this.txt_零售价.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             // 
             // lb_参考售价
             // 
@@ -204,6 +205,7 @@ namespace Common
             // txt_参考售价
             // 
             this.txt_参考售价.Name = "txt_参考售价";
+            this.txt_参考售价.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             // 
             // lb_特价
             // 
@@ -213,6 +215,7 @@ namespace Common
             // txt_特价
             // 
             this.txt_特价.Name = "txt_特价";
+            this.txt_特价.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             // 
             // lb_预警下限
             // 
@@ -222,6 +225,7 @@ namespace Common
             // txt_预警下限
             // 
             this.txt_预警下限.Name = "txt_预警下限";
+            this.txt_预警下限.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             // 
             // lb_品牌
             // 
@@ -294,6 +298,7 @@ namespace Common
             // txt_副单位比率
             // 
             this.txt_副单位比率.Name = "txt_副单位比率";
+            this.txt_副单位比率.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             // 
             // panel_副单位
             // 
@@ -339,6 +344,7 @@ namespace Common
             // txt_普通限价
             // 
             this.txt_普通限价.Name = "txt_普通限价";
+            this.txt_普通限价.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             // 
             // label6
             // 
@@ -348,6 +354,7 @@ namespace Common
             // txt_最低限价
             // 
             this.txt_最低限价.Name = "txt_最低限价";
+            this.txt_最低限价.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             // 
             // label5
             // 
@@ -357,6 +364,7 @@ namespace Common
             // txt_默认进价
             // 
             this.txt_默认进价.Name = "txt_默认进价";
+            this.txt_默认进价.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             // 
             // label7
             // 
@@ -412,6 +420,7 @@ namespace Common
             // txt_参考售价2
             // 
             this.txt_参考售价2.Name = "txt_参考售价2";
+            this.txt_参考售价2.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             // 
             // label10
             // 
@@ -421,6 +430,7 @@ namespace Common
             // txt_参考售价3
             // 
             this.txt_参考售价3.Name = "txt_参考售价3";
+            this.txt_参考售价3.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             // 
             // label11
             // 
@@ -435,6 +445,7 @@ namespace Common
             // txt_商品折扣
             // 
             this.txt_商品折扣.Name = "txt_商品折扣";
+            this.txt_商品折扣.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             // 
             // lab商品折扣提示
             // 
@@ -558,6 +569,7 @@ namespace Common
             // txt_换算比例_上级商品
             // 
             this.txt_换算比例_上级商品.Name = "txt_换算比例_上级商品";
+            this.txt_换算比例_上级商品.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             // 
             // txt_单位2_当前商品
             // 
@@ -567,6 +579,7 @@ namespace Common
             // txt_换算比例_下级商品
             // 
             this.txt_换算比例_下级商品.Name = "txt_换算比例_下级商品";
+            this.txt_换算比例_下级商品.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             // 
             // lb_单位2_下级商品
             // 
@@ -586,10 +599,12 @@ namespace Common
             // txt_售价_上级商品
             // 
             this.txt_售价_上级商品.Name = "txt_售价_上级商品";
+            this.txt_售价_上级商品.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             // 
             // txt_售价_下级商品
             // 
             this.txt_售价_下级商品.Name = "txt_售价_下级商品";
+            this.txt_售价_下级商品.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             // 
             // txt_规格_下级商品
             // 
@@ -662,6 +677,7 @@ namespace Common
             // txt_积分金额
             // 
             this.txt_积分金额.Name = "txt_积分金额";
+            this.txt_积分金额.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             // 
             // label13
             // 
@@ -831,6 +847,7 @@ namespace Common
             // FrmD_InputGoods
             // 
             this.Name = "FrmD_InputGoods";
+            this.Load += new System.EventHandler(this.FrmD_InputGoods_Load);
             ((System.ComponentModel.ISupportInitialize)(this.tabControl1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pic_商品)).EndInit();
             this.panel_Main.ResumeLayout(false);

@@ -6,7 +6,7 @@ namespace Parameters
     /// <summary>
     /// 商品操作类,每次调用新建数据库对象
     /// </summary>
-    public class biz_Goods
+    public partial class biz_Goods
     {
         public static bool Add(o_Goods obj1)
         {

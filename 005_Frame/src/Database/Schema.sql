@@ -1009,3 +1009,6 @@ SELECT p.[操作员], p.[付款方式], count(*) AS [票数], sum(p.[销售金�
  FROM [piao_out] p WHERE p.[票状态] = '已审核' AND date(p.[日期]) = date(@日期)
  GROUP BY p.[操作员], p.[付款方式] ORDER BY p.[操作员], p.[付款方式]
 GO
+-- 003a: the goods queries of db_Goods (SelectByCond ...) read a stock reference price: the default purchase price
+ALTER TABLE [商品基础档案] ADD COLUMN [库存参考价] DECIMAL(18,4) GENERATED ALWAYS AS ([默认进价]) VIRTUAL;
+GO
