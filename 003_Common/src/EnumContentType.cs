@@ -24,7 +24,11 @@ namespace Common
         /// <summary>
         /// 付款方式(资金帐户)
         /// </summary>
-        付款方式
+        付款方式,
+        /// <summary>
+        /// 全部顾客类型(顾客类型表)
+        /// </summary>
+        All
     }
 
     /// <summary>

@@ -151,6 +151,17 @@ namespace Common
                     }
                     Fill(dt, _ds_付款方式, "资产分类ID", "名称", null);
                     break;
+                case EnumContentType.All:
+                    ComRefresh_小资料仓库.Refresh_小资料仓库员工("客户类型");
+                    if (ComRefresh_小资料仓库._os_顾客类型 == null)
+                    {
+                        break;
+                    }
+                    foreach (Parameters.o_CustomerType o in ComRefresh_小资料仓库._os_顾客类型.objs)
+                    {
+                        dt.Rows.Add(o.顾客类型ID, o.类型名称);
+                    }
+                    break;
             }
             string str_Text = this.Text;
             this.DataSource = null;

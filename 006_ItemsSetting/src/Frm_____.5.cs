@@ -106,12 +106,6 @@ namespace ItemsSetting
             ((Form)target).ClientSize = value;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetControlName(object target, object value)
-        {
-            ((Control)target).Name = (string)value;
-        }
-
         /// <summary>
         /// Handlers are added with +=, so calling this twice makes the handler run twice.
         /// </summary>

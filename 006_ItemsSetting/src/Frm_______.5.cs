@@ -17,15 +17,6 @@ namespace ItemsSetting
     public partial class Frm_默认进价管理 : Frame.FrmBaseFrame
     {
         /// <summary>
-        /// Accepts only DataSet and DataTable collections such as Tables, Rows or Columns; any
-        /// other object throws InvalidCastException.
-        /// </summary>
-        internal static int GetCollectionCount(object collection)
-        {
-            return ((System.Data.InternalDataCollectionBase)collection).Count;
-        }
-
-        /// <summary>
         /// When the grid lets users add rows, this count includes the blank new row.
         /// </summary>
         internal static int GetRowCount(object rows)
@@ -82,11 +73,6 @@ namespace ItemsSetting
         internal static object GetEditingControl(object grid)
         {
             return ((DataGridView)grid).EditingControl;
-        }
-
-        internal static int GetColumnIndex(object args)
-        {
-            return ((DataGridViewCellEventArgs)args).ColumnIndex;
         }
 
         internal static object GetColumn(object columns, int index)

@@ -140,8 +140,8 @@ namespace ItemsSetting
             this.txt_浮动比例.DecimalPlaces = 4;
             this.txt_浮动比例.FocusHighlightEnabled = true;
             this.txt_浮动比例.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txt_浮动比例.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.数量及金额;
-            this.txt_浮动比例.InputType = Frame.TextNumBox.enumInputType.Number;
+            this.txt_浮动比例.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_浮动比例.InputType = Frame.TextNumBox.enumInputType.小数;
             this.txt_浮动比例.Location = new System.Drawing.Point(158, 23);
             this.txt_浮动比例.MaxLength = 10;
             this.txt_浮动比例.Name = "txt_浮动比例";
