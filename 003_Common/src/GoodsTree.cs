@@ -9,7 +9,7 @@ namespace Common
     /// <summary>
     /// 分类树(商品分类、客户目录)：根节点"全部"，其下按上级ID挂分类，节点Tag为分类对象
     /// </summary>
-    public abstract class TypeTree : TreeView
+    public abstract partial class TypeTree : TreeView
     {
         bool _canEditTree = false;
         /// <summary>

@@ -294,7 +294,7 @@ namespace Parameters
                 return false;
             }
             //检查是否存在相关的分类记录
-            if (biz_GoodsType.Query_osByCond("分类ID = " + goodsType.分类ID) != null)
+            if (biz_GoodsType.Query_osByCond("分类ID = " + goodsType.分类ID) == null)
             {
                 msg = "没有相应的记录";
                 return false;

@@ -1009,3 +1009,7 @@ SELECT p.[操作员], p.[付款方式], count(*) AS [票数], sum(p.[销售金�
  FROM [piao_out] p WHERE p.[票状态] = '已审核' AND date(p.[日期]) = date(@日期)
  GROUP BY p.[操作员], p.[付款方式] ORDER BY p.[操作员], p.[付款方式]
 GO
+
+-- 006: the stock reference price the goods lists select (db_Goods.SelectByCond ...)
+ALTER TABLE [商品基础档案] ADD COLUMN [库存参考价] DECIMAL(18,4) DEFAULT 0;
+GO
