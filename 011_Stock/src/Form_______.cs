@@ -62,7 +62,7 @@ namespace Stock
                 if (System.Windows.Forms.MessageBox.Show("本次运算将覆盖上次运算的结果，是否继续？", "提示", MessageBoxButtons.OKCancel) != System.Windows.Forms.DialogResult.OK)
                     return;
             }
-            dt_最早日期 = new Parameters.db_Piao_Out().Get最早日期();
+            dt_最早日期 = new Parameters.db_Piao_Out().Select_最早销售日期();
             sj2 = DateTime.Now;
             // Start of the sales window, for example 30 days before now. If the earliest sale is
             // later than this, history is short and the result is only a reference.

@@ -1009,3 +1009,6 @@ SELECT p.[操作员], p.[付款方式], count(*) AS [票数], sum(p.[销售金�
  FROM [piao_out] p WHERE p.[票状态] = '已审核' AND date(p.[日期]) = date(@日期)
  GROUP BY p.[操作员], p.[付款方式] ORDER BY p.[操作员], p.[付款方式]
 GO
+-- 011p: the sales bills whose earliest date the smart purchase plan reads (db_Piao_Out.Select_最早销售日期)
+CREATE VIEW [Piao_out_反结账] AS SELECT * FROM [piao_out]
+GO
