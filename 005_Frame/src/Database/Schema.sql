@@ -1031,3 +1031,5 @@ GO
 -- 003a: the goods queries of db_Goods (SelectByCond ...) read a stock reference price: the default purchase price
 ALTER TABLE [商品基础档案] ADD COLUMN [库存参考价] DECIMAL(18,4) GENERATED ALWAYS AS ([默认进价]) VIRTUAL;
 GO
+-- 011p: the sales bills whose earliest date the smart purchase plan reads (db_Piao_Out.Select_最早销售日期)
+CREATE VIEW [Piao_out_反结账] AS SELECT * FROM [piao_out]
