@@ -13,7 +13,7 @@ namespace Common
     /// <summary>
     /// 公共函数：提示、动画、分类树编辑、表格关键字着色、默认字符串(程序目录下 Config.ini)、权限、价签打印
     /// </summary>
-    public static class CommonFunction
+    public static partial class CommonFunction
     {
         /// <summary>
         /// 当前操作员ID
@@ -130,87 +130,6 @@ namespace Common
             }
             return result;
         }
-
-        #region 分类树
-        /// <summary>
-        /// 在选中的分类下添加分类(未选中时加一级分类)，保存后刷新树
-        /// </summary>
-        public static bool TypeTree_AddType(GoodsTree tree)
-        {
-            FrmD_GoodType frm = new FrmD_GoodType();
-            frm._isNew = true;
-            frm._ParentType = tree.SelectedNode == null ? null : tree.SelectedNode.Tag as o_GoodsType;
-            if (frm.ShowDialog() != DialogResult.OK)
-            {
-                return false;
-            }
-            if (!biz_GoodsType.Add(frm._oGoodsType))
-            {
-                return false;
-            }
-            tree.Refresh_Tree();
-            return true;
-        }
-
-        /// <summary>
-        /// 修改选中的分类
-        /// </summary>
-        public static bool TypeTree_EditType(GoodsTree tree)
-        {
-            o_GoodsType o = tree.SelectedNode == null ? null : tree.SelectedNode.Tag as o_GoodsType;
-            if (o == null)
-            {
-                MyMessageBox.Show("请选择要修改的分类！");
-                return false;
-            }
-            FrmD_GoodType frm = new FrmD_GoodType();
-            frm._isNew = false;
-            frm._EditTypeID = o.分类ID;
-            if (frm.ShowDialog() != DialogResult.OK)
-            {
-                return false;
-            }
-            if (!biz_GoodsType.Modify(frm._oGoodsType))
-            {
-                return false;
-            }
-            tree.Refresh_Tree();
-            return true;
-        }
-
-        /// <summary>
-        /// 删除选中的分类：有下级分类或有商品的分类不能删除
-        /// </summary>
-        public static bool TypeTree_DeleteType(GoodsTree tree)
-        {
-            o_GoodsType o = tree.SelectedNode == null ? null : tree.SelectedNode.Tag as o_GoodsType;
-            if (o == null)
-            {
-                MyMessageBox.Show("请选择要删除的分类！");
-                return false;
-            }
-            if (tree.SelectedNode.Nodes.Count > 0)
-            {
-                MyMessageBox.Show("该分类有下级分类，不能删除！");
-                return false;
-            }
-            if (biz_Goods.Query_oByCond("分类编号 = '" + (o.分类编号 ?? "").Replace("'", "''") + "'") != null)
-            {
-                MyMessageBox.Show("该分类下有商品，不能删除！");
-                return false;
-            }
-            if (System.Windows.Forms.MessageBox.Show("确定删除分类[" + o.名称 + "]吗？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
-            {
-                return false;
-            }
-            if (!biz_GoodsType.Delete(o.分类ID.ToString()))
-            {
-                return false;
-            }
-            tree.Refresh_Tree();
-            return true;
-        }
-        #endregion
 
         #region 表格关键字着色
         /// <summary>

@@ -1033,3 +1033,4 @@ ALTER TABLE [商品基础档案] ADD COLUMN [库存参考价] DECIMAL(18,4) GENE
 GO
 -- 011p: the sales bills whose earliest date the smart purchase plan reads (db_Piao_Out.Select_最早销售日期)
 CREATE VIEW [Piao_out_反结账] AS SELECT * FROM [piao_out]
+GO
