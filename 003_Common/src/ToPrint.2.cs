@@ -25,7 +25,7 @@ namespace Common
             if (IsPOSPrint)
                 six = Frame.global_Set.sReportStyle;
             string srcstr = six;
-            string rptFileName = GetFrameBase.GetPrintFileName(Service1.Web1.enum_FunType.Sell, srcstr);
+            string rptFileName = (IsPOSPrint ? "POS小票_" : "销售单_") + srcstr;
             Frm_PrintBase prn = new Frm_PrintBase(rptFileName, "", IsDirectPrint ? printType.直接打印 : printType.prType_预览_打印);
 
             string SQLStr = "SELECT * FROM view_Int_Piao_Out WITH(Nolock) WHERE {0} ";
@@ -33,65 +33,63 @@ namespace Common
             SQLStr = SQLStr.Replace("{0}", "PiaoOutID=" + PiaoOutID.ToString());
             // Access does not accept the SQL Server NOLOCK hint syntax, so the query is converted
             // first.
-            if (Frame.global_Set.isAccessDatabase)
-                SQLStr = dtBase.ToAccessSql(SQLStr);
-            prn.SetSQL(SQLStr);
+            prn.fill_From_SQL(SQLStr);
 
             // If the voucher row is missing, no fields are filled, yet the preview still opens
             // with only the SQL-bound data, and the print count is not raised.
-            Parameters.o_Piao_Out o_Piao_Out = (Parameters.o_Piao_Out)EntityHelper.GetEntityFirst(PiaoOutID.ToString());
+            Parameters.o_Piao_Out o_Piao_Out = Parameters.biz_Piao_Out.Query_oByID(PiaoOutID.ToString());
             if (o_Piao_Out != null)
             {
                 //金额
-                decimal fAmount = o_Piao_Out.fTol_Je + o_Piao_Out.fOther_Je;
+                decimal fAmount = o_Piao_Out.销售金额 + (-o_Piao_Out.优惠额);
                 string r = fAmount.ToString("0.00");
-                string sHuoKuan = o_Piao_Out.fTol_Je.ToString("0.00");
-                string sQiTa = o_Piao_Out.fOther_Je.ToString("0.00");
+                string sHuoKuan = o_Piao_Out.销售金额.ToString("0.00");
+                string sQiTa = (-o_Piao_Out.优惠额).ToString("0.00");
                 // In words mode all three amounts are spelled out, replacing the two-decimal
                 // figures such as 1234.50.
                 if (IsPrintAmountInWords)
                 {
                     r = PrintString.funFormartMoney(fAmount, false);
-                    sHuoKuan = PrintString.funFormartMoney(o_Piao_Out.fTol_Je, false);
-                    sQiTa = PrintString.funFormartMoney(o_Piao_Out.fOther_Je, false);
+                    sHuoKuan = PrintString.funFormartMoney(o_Piao_Out.销售金额, false);
+                    sQiTa = PrintString.funFormartMoney((-o_Piao_Out.优惠额), false);
                 }
                 prn.SetPara("hejidaxie", r);
 
                 //取头的信息
-                prn.SetPara("hui_danhao", o_Piao_Out.sPiaoHao);
-                prn.SetPara("hui_riqi", o_Piao_Out.dRiQi.ToString("yyyy-MM-dd"));
-                prn.SetPara("hui_shijian", o_Piao_Out.dLuRuShiJian.ToString("yyyy-MM-dd HH:mm"));
-                prn.SetPara("hui_jingshouren", o_Piao_Out.sJingShouRen);
-                prn.SetPara("hui_beizhu", o_Piao_Out.fzrCode);
-                prn.SetPara("hui_kejianshouji", o_Piao_Out.sShouJi);
-                prn.SetPara("hui_jianshu", o_Piao_Out.iJianShu.ToString("0"));
-                prn.SetPara("Memo", o_Piao_Out.sBeiZhu);
+                prn.SetPara("hui_danhao", o_Piao_Out.票号);
+                prn.SetPara("hui_riqi", o_Piao_Out.日期.ToString("yyyy-MM-dd"));
+                prn.SetPara("hui_shijian", o_Piao_Out.时间.ToString("yyyy-MM-dd HH:mm"));
+                prn.SetPara("hui_jingshouren", o_Piao_Out.操作员);
+                prn.SetPara("hui_beizhu", o_Piao_Out.业务员);
+                prn.SetPara("hui_kejianshouji", o_Piao_Out.付款说明);
+                prn.SetPara("hui_jianshu", o_Piao_Out.品种数.ToString("0"));
+                prn.SetPara("Memo", o_Piao_Out.备注);
                 // Notes are split on '|' into Memo1, Memo2 and so on; "a|b" fills Memo1="a" and
                 // Memo2="b", and a note without '|' fills only Memo1.
-                string[] arrMemo = o_Piao_Out.sBeiZhu.Split(new char[] { '|' });
+                string[] arrMemo = o_Piao_Out.备注.Split(new char[] { '|' });
                 for (int p = 0; p < arrMemo.Length; p++)
                     prn.SetPara("Memo" + (p + 1), arrMemo[p]);
 
-                Parameters.o_Customer o_Customer = (Parameters.o_Customer)CustomerHelper.GetEntityFirst(o_Piao_Out.iKeHu_id.ToString());
+                Parameters.o_Customer o_Customer = Parameters.biz_Customer.Query_oByID(o_Piao_Out.顾客ID.ToString());
                 // A missing customer is replaced by an empty one so the contact fields below can
                 // be read without null checks.
                 if (o_Customer == null)
                     o_Customer = new Parameters.o_Customer();
 
-                prn.SetPara("hui_kejiantel", o_Customer.sTel);
-                prn.SetPara("hui_kejianrenpname", o_Customer.ContactName);
-                prn.SetPara("hui_kejianaddress", o_Customer.Address);
-                prn.SetPara("hui_kejianphone", o_Customer.Phone1);
+                prn.SetPara("hui_kejiantel", o_Customer.联系电话);
+                prn.SetPara("hui_kejianrenpname", o_Customer.联系人);
+                prn.SetPara("hui_kejianaddress", o_Customer.顾客地址);
+                prn.SetPara("hui_kejianphone", o_Customer.联系方式2);
                 prn.SetPara("hui_kezhekou", o_Customer.fZheKou.ToString("0"));
-                prn.SetPara("hui_kexinyong", o_Customer.fXinYongEDu.ToString("0.00") + " 元");
-                prn.SetPara("hui_yr_keregionname", o_Customer.Region);
-                prn.SetPara("hui_chcdname", o_Customer.CustomerName);
-                prn.SetPara("hui_keidname", o_Customer.MnemonicCode);
+                prn.SetPara("hui_kexinyong", o_Customer.欠款限额.ToString("0.00") + " 元");
+                prn.SetPara("hui_yr_keregionname", o_Customer.所属区域);
+                prn.SetPara("hui_chcdname", o_Customer.顾客名称);
+                prn.SetPara("hui_keidname", o_Customer.拼音码);
                 // The field and its caption are shown only for a non-zero value; layout model12
                 // appends the yuan unit.
-                if (o_Customer.fincome != 0)
+                if (o_Customer.储值金额 != 0)
                 {
-                    prn.SetPara("hui_yw_kebizhong", srcstr != "model12" ? o_Customer.fincome.ToString("0") : o_Customer.fincome.ToString("0") + " 元");
+                    prn.SetPara("hui_yw_kebizhong", srcstr != "model12" ? o_Customer.储值金额.ToString("0") : o_Customer.储值金额.ToString("0") + " 元");
                     prn.SetVisible("hui_yw_kebizhong", true);
                     prn.SetVisible("hui_yw_kebizhongbt", true);
                 }
@@ -108,11 +106,11 @@ namespace Common
                 Parameters.o_Employee o_Employee = null;
                 // Only a non-empty salesperson code is looked up; quotes are doubled so the code
                 // stays inside the SQL string literal.
-                if (o_Piao_Out.fzrCode != "")
+                if (o_Piao_Out.业务员 != "")
                 {
-                    o_Employee = (Parameters.o_Employee)Common.PWEntityHelper.GetEntityFirst("where EmployeeID='" + o_Piao_Out.fzrCode.Replace("'", "''") + "'");
+                    o_Employee = Parameters.biz_Employee.Query_oBy姓名(o_Piao_Out.业务员);
                     if (o_Employee != null)
-                        prn.SetPara("hui_User", o_Employee.EmployeeName);
+                        prn.SetPara("hui_User", o_Employee.姓名);
                 }
 
                 decimal fBalance;
@@ -121,31 +119,31 @@ namespace Common
                 // balance.
                 if (srcstr == "model12" || srcstr == "model7" || srcstr == "model19" || srcstr == "model16")
                 {
-                    prn.SetPara("hui_bianhao", "No." + o_Piao_Out.sBianHao);
-                    string bk = o_Piao_Out.fYiShou_Je.ToString("0.00") + "(" + PrintString.funFormartMoney(o_Piao_Out.fYiShou_Je, false) + ")";
+                    prn.SetPara("hui_bianhao", "No." + o_Piao_Out.单据号);
+                    string bk = o_Piao_Out.收款额.ToString("0.00") + "(" + PrintString.funFormartMoney(o_Piao_Out.收款额, false) + ")";
                     prn.SetPara("hui_shishou", bk);
                     prn.SetPara("hui_qita", sQiTa + "元");
                     prn.SetPara("hui_huokuan", sHuoKuan + "元");
-                    prn.SetPara("hui_songhuodizhi", o_Piao_Out.sSongHuoDiZhi);
+                    prn.SetPara("hui_songhuodizhi", o_Customer.顾客地址);
 
                     string bl = "";
                     string bm = "";
                     // Debt takes precedence over change; when both are zero the settlement label
                     // and amount stay empty.
-                    if (o_Piao_Out.fFinAmt_Debt > 0)
+                    if (o_Piao_Out.欠款额 > 0)
                     {
                         bl = "欠款：";
-                        bm = o_Piao_Out.fFinAmt_Debt.ToString("0.00") + "元";
+                        bm = o_Piao_Out.欠款额.ToString("0.00") + "元";
                     }
-                    else if (o_Piao_Out.fZhaoLing > 0)
+                    else if ((o_Piao_Out.收银 - o_Piao_Out.收款额) > 0)
                     {
                         bl = "找零：";
-                        bm = o_Piao_Out.fZhaoLing.ToString("0.00") + "元";
+                        bm = (o_Piao_Out.收银 - o_Piao_Out.收款额).ToString("0.00") + "元";
                     }
                     prn.SetPara("hui_jiesuanbt", bl);
                     prn.SetPara("hui_jiesuanje", bm);
 
-                    fBalance = new Parameters.db_YingSF_rec().GetBalance(o_Piao_Out.iPiao_id.ToString());
+                    fBalance = new Parameters.db_YingSF_rec().GetBalance(o_Piao_Out.销售票ID.ToString());
                     // A zero prior balance blanks both the label and the value, so the layout
                     // shows no empty balance line.
                     if (fBalance != 0)
@@ -160,19 +158,19 @@ namespace Common
                 }
                 else
                 {
-                    prn.SetPara("hui_bianhao", "【" + o_Piao_Out.sBianHao + "】");
-                    prn.SetPara("hui_shishou", o_Piao_Out.fYiShou_Je.ToString("0.00"));
+                    prn.SetPara("hui_bianhao", "【" + o_Piao_Out.单据号 + "】");
+                    prn.SetPara("hui_shishou", o_Piao_Out.收款额.ToString("0.00"));
                     prn.SetPara("hui_qita", sQiTa);
-                    prn.SetPara("hui_qiankuan", o_Piao_Out.fFinAmt_Debt.ToString("0.00"));
-                    prn.SetPara("hui_zhaoling", o_Piao_Out.fZhaoLing.ToString("0.00"));
+                    prn.SetPara("hui_qiankuan", o_Piao_Out.欠款额.ToString("0.00"));
+                    prn.SetPara("hui_zhaoling", (o_Piao_Out.收银 - o_Piao_Out.收款额).ToString("0.00"));
                     prn.SetPara("hui_huokuan", sHuoKuan);
-                    fBalance = new Parameters.db_YingSF_rec().GetBalance(o_Piao_Out.iPiao_id.ToString());
+                    fBalance = new Parameters.db_YingSF_rec().GetBalance(o_Piao_Out.销售票ID.ToString());
                     prn.SetPara("hui_qianqian", fBalance.ToString("0.00"));
                 }
 
                 //标题及脚注
                 if (sReportTitle1.Trim() == "")
-                    prn.SetPara("hui_title1", o_Piao_Out.sXiaoShouLeiBie == "退货" ? Frame.global_Set.CompanyName + "退货单" : Frame.global_Set.CompanyName + "销售单");
+                    prn.SetPara("hui_title1", o_Piao_Out.销售方式.Contains("退") ? Frame.global_Set.CompanyName + "退货单" : Frame.global_Set.CompanyName + "销售单");
                 else
                     prn.SetPara("hui_title1", sReportTitle1);
                 if (sReportTitle2 != "")
@@ -192,8 +190,8 @@ namespace Common
             // so a preview that is closed without printing leaves it unchanged.
             if (prn.ShowDialog() == DialogResult.OK && prn._IsPrint && o_Piao_Out != null)
             {
-                o_Piao_Out.iPrintCount = o_Piao_Out.iPrintCount + 1;
-                EntityHelper.UpdateEntity(o_Piao_Out, "iPrintCount");
+                o_Piao_Out.打印次数 = o_Piao_Out.打印次数 + 1;
+                Parameters.biz_Piao_Out.Modify(o_Piao_Out, "打印次数");
             }
 
             // The form may already be disposed after the dialog closes, so disposal is guarded.

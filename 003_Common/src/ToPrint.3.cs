@@ -59,25 +59,25 @@ namespace Common
 
                 // SQL Server and Access keep the header in differently named tables, so the table
                 // name must match the branch that built strCondition.
-                PiaoInOrder = (Parameters.o_Piao_In_Order)sqlconn_Helper.select_Table_1(strCondition, RightModeDefaSql.tb_AlleLix_PiaoIn_Order);
+                PiaoInOrder = Parameters.biz_Piao_In_Order.Query_oByCond(strCondition);
 
             }
             else
             {
-                PiaoInOrder = (Parameters.o_Piao_In_Order)sqlconn_Helper.select_Table_2(strCondition, RightModeDefaSql.tbPiaoInOrder);
+                PiaoInOrder = Parameters.biz_Piao_In_Order.Query_oByCond(strCondition);
 
             }
 
             /*查找当前供应商信息，包括供应商编号，供应商名称*/
-            Parameters.o_Supplier Supplier = (Parameters.o_Supplier)SuppliersHelper.GetCacheSupplierID(PiaoInOrder.SupplierID.ToString());
+            Parameters.o_Supplier Supplier = Parameters.biz_Supplier.Query_oByID(PiaoInOrder.供应商ID.ToString());
           
             /*查找当前经办人信息及编号等*/
             Parameters.o_Employee Employee;
             // Employee is looked up here but the printed handler name is taken from
-            // PiaoInOrder.EmployeeName.
-            Employee = (Parameters.o_Employee)Employees.GetCacheEmployeeID(PiaoInOrder.EmployeeID.ToString());
+            // PiaoInOrder.经办人.
+            Employee = Parameters.biz_Employee.Query_oBy姓名(PiaoInOrder.经办人);
 
-            int LibID = PiaoInOrder.LibID;
+            int LibID = PiaoInOrder.仓库ID;
 
             string strWhere = "";
 
@@ -86,13 +86,11 @@ namespace Common
             // column is compared and every warehouse's lines are included.
             if (LibID > 0)
             {
-                // The "(+)" suffix is appended to the right side of the validity comparison in
-                // both branches.
-                strWhere = RightModeDefaSql.LibID + " in ( " + LibID.ToString() + ") and " + RightModeDefaSql.left(RightModeDefaSql.state_有效性, 3) + " = " + RightModeDefaSql.deblanking(RightModeDefaSql.state_有效) + "(+)";
+                strWhere = RightModeDefaSql.LibID + " in ( " + LibID.ToString() + ") and " + RightModeDefaSql.left(RightModeDefaSql.state_有效性, 3) + " = " + RightModeDefaSql.deblanking(RightModeDefaSql.state_有效);
             }
             else
             {
-                strWhere = RightModeDefaSql.state_有效性 + " = " + RightModeDefaSql.deblanking(RightModeDefaSql.state_有效) + "(+)";
+                strWhere = RightModeDefaSql.state_有效性 + " = " + RightModeDefaSql.deblanking(RightModeDefaSql.state_有效);
             }
 
             fm = new Frm_PrintBase(PJD采购订单, "采购订单_专业版", printType.prType_预览_打印);
@@ -101,25 +99,25 @@ namespace Common
             // and returns.
             if (Frm_PrintBase.PrintedDesign)
             {
-                fm.SetPara("供应商编号", Supplier != null ? Supplier.SupplierNum : "");
-                fm.SetPara("供应商名称", Supplier != null ? Supplier.SupplierName : "");
-                fm.SetPara("供应商地址", Supplier != null ? Supplier.SupplierAddress : "");
-                fm.SetPara("供应商联系人", Supplier != null ? Supplier.SupplierConnectMan : "");
+                fm.SetPara("供应商编号", Supplier != null ? Supplier.供应商ID.ToString() : "");
+                fm.SetPara("供应商名称", Supplier != null ? Supplier.名称 : "");
+                fm.SetPara("供应商地址", Supplier != null ? Supplier.地址 : "");
+                fm.SetPara("供应商联系人", Supplier != null ? Supplier.联系人 : "");
                 // The warehouse name parameter is set only when the cache returns a non-empty
                 // name.
-                if (Parameters.Libraries.GetCacheLibraryID(PiaoInOrder.LibID.ToString()) != "")
+                if (biz_Lib.Query_仓库名称(PiaoInOrder.仓库ID.ToString()) != "")
                 {
-                    fm.SetPara("仓库名称", Parameters.Libraries.GetCacheLibraryID(PiaoInOrder.LibID.ToString()));
+                    fm.SetPara("仓库名称", biz_Lib.Query_仓库名称(PiaoInOrder.仓库ID.ToString()));
                 }
                // These null checks come after PiaoInOrder has already been dereferenced above, so
                // an order that is not found fails before reaching them.
-               fm.SetPara("经办人", PiaoInOrder != null ? PiaoInOrder.EmployeeName : "" );
+               fm.SetPara("经办人", PiaoInOrder != null ? PiaoInOrder.经办人 : "" );
              
-                fm.SetPara("单据日期", PiaoInOrder != null ? PiaoInOrder.PiaoInOrderDate.ToString("yyyy-MM-dd") : "");
-                fm.SetPara("单据编号", PiaoInOrder != null ? PiaoInOrder.PiaoInOrderNum : "");
+                fm.SetPara("单据日期", PiaoInOrder != null ? PiaoInOrder.录入日期.ToString("yyyy-MM-dd") : "");
+                fm.SetPara("单据编号", PiaoInOrder != null ? PiaoInOrder.票号 : "");
                 // The remarks field on the print is filled from the order's State value.
-                fm.SetPara("单据备注", PiaoInOrder != null ? PiaoInOrder.State : "");
-                fm.SetPara("制表人", global_LoginEmployee.sEmployeeName);
+                fm.SetPara("单据备注", PiaoInOrder != null ? PiaoInOrder.状态 : "");
+                fm.SetPara("制表人", global_Set.sNowOperatorName);
                 // In this branch the detail rows are read from the SQL Server detail table name,
                 // while the branch below uses tbPiaoInOrderDetail.
                 fm.SetGridDataTable("销售退货单_明细表", "采购订单_专业版", str足部说明, "select * from " + RightModeDefaSql.tb_AlleLix_PiaoIn_Order_Detail + " Where " + strCondition + " and " + strWhere);
@@ -128,29 +126,29 @@ namespace Common
                 // preview opens.
                 SetReportFooterAuto(fm);
                 setToPrintBackgroundImage(fm);
-                fm.ShowPreviewDialog();
+                fm.ShowDialog();
                 return;
             }
 
             fm = new Frm_PrintBase( "采购订单", "采购订单_专业版", printType.prType_预览_打印);
-            fm.SetPara("供应商编号", Supplier != null ? Supplier.SupplierNum : "" );
-            fm.SetPara("供应商名称", Supplier != null ? Supplier.SupplierName : "");
-            if (Parameters.Libraries.GetCacheLibraryID(PiaoInOrder.LibID.ToString()) != "")
+            fm.SetPara("供应商编号", Supplier != null ? Supplier.供应商ID.ToString() : "" );
+            fm.SetPara("供应商名称", Supplier != null ? Supplier.名称 : "");
+            if (biz_Lib.Query_仓库名称(PiaoInOrder.仓库ID.ToString()) != "")
             {
-                fm.SetPara("仓库名称", Parameters.Libraries.GetCacheLibraryID(PiaoInOrder.LibID.ToString()));
+                fm.SetPara("仓库名称", biz_Lib.Query_仓库名称(PiaoInOrder.仓库ID.ToString()));
             }
-            fm.SetPara("经办人", PiaoInOrder != null ? PiaoInOrder.EmployeeName : "");
+            fm.SetPara("经办人", PiaoInOrder != null ? PiaoInOrder.经办人 : "");
           
            
-            fm.SetPara("单据日期", PiaoInOrder != null ? PiaoInOrder.PiaoInOrderDate.ToString("yyyy-MM-dd") : "");
-            fm.SetPara("单据编号", PiaoInOrder != null ? PiaoInOrder.PiaoInOrderNum : "");
-            fm.SetPara("单据备注", PiaoInOrder != null ? PiaoInOrder.State : "");
-            fm.SetPara("制表人", global_LoginEmployee.sEmployeeName);
+            fm.SetPara("单据日期", PiaoInOrder != null ? PiaoInOrder.录入日期.ToString("yyyy-MM-dd") : "");
+            fm.SetPara("单据编号", PiaoInOrder != null ? PiaoInOrder.票号 : "");
+            fm.SetPara("单据备注", PiaoInOrder != null ? PiaoInOrder.状态 : "");
+            fm.SetPara("制表人", global_Set.sNowOperatorName);
             fm.SetGridDataTable("采购订单_明细表", "采购订单_专业版", str足部说明, "select * from " + RightModeDefaSql.tbPiaoInOrderDetail + " Where " + strCondition + " and " + strWhere);
             fm.Is_显示工具条 = true;
             SetReportFooterAuto(fm);
             setToPrintBackgroundImage(fm);
-            fm.ShowPreviewDialog();
+            fm.ShowDialog();
 
         }
 
@@ -199,17 +197,17 @@ namespace Common
             o_Piao_Out_Order PiaoOutOrder;
             if (!global_Set.isAccessDatabase)
             {
-                PiaoOutOrder = (Parameters.o_Piao_Out_Order)sqlconn_Helper.select_Table_1(strCondition, RightModeDefaSql.tb_AlleLix_PiaoOut_Order);
+                PiaoOutOrder = Parameters.biz_Piao_Out_Order.Query_oByCond(strCondition);
             }
             else
             {
-                PiaoOutOrder = (Parameters.o_Piao_Out_Order)sqlconn_Helper.select_Table_2(strCondition, RightModeDefaSql.tbPiaoOutOrder);
+                PiaoOutOrder = Parameters.biz_Piao_Out_Order.Query_oByCond(strCondition);
             }
 
 
             /*查找当前客户信息，包括客户编号，客户名称*/
-            Parameters.o_Customer Customer = (Parameters.o_Customer)CustomerHelper.GetCacheCustomerID(PiaoOutOrder.CustomerID.ToString());
-            int LibID = PiaoOutOrder.LibID;
+            Parameters.o_Customer Customer = Parameters.biz_Customer.Query_oByID(PiaoOutOrder.顾客ID.ToString());
+            int LibID = PiaoOutOrder.强制仓库ID;
 
 
             string strWhere = "";
@@ -230,51 +228,51 @@ namespace Common
             // from tbPiaoOutOrderDetail.
             if (Frm_PrintBase.PrintedDesign)
             {
-                fm.SetPara("客户编号", Customer != null ? Customer.CustomerNum : "" );
-                fm.SetPara("客户名称", Customer != null ? Customer.CustomerName : "");
-                fm.SetPara("客户地址", Customer != null ? Customer.CustomerAddress : "");
-                fm.SetPara("客户联系人", Customer != null ? Customer.CustomerInfoConnectMan : "" );
-                if (Parameters.Libraries.GetCacheLibraryID(PiaoOutOrder.LibID.ToString()) != "")
+                fm.SetPara("客户编号", Customer != null ? Customer.顾客ID.ToString() : "" );
+                fm.SetPara("客户名称", Customer != null ? Customer.顾客名称 : "");
+                fm.SetPara("客户地址", Customer != null ? Customer.顾客地址 : "");
+                fm.SetPara("客户联系人", Customer != null ? Customer.联系人 : "" );
+                if (biz_Lib.Query_仓库名称(PiaoOutOrder.强制仓库ID.ToString()) != "")
                 {
-                    fm.SetPara("仓库名称", Parameters.Libraries.GetCacheLibraryID(PiaoOutOrder.LibID.ToString()));
+                    fm.SetPara("仓库名称", biz_Lib.Query_仓库名称(PiaoOutOrder.强制仓库ID.ToString()));
                 }
 
-                fm.SetPara("经办人", PiaoOutOrder != null ? PiaoOutOrder.EmployeeName : "" );
+                fm.SetPara("经办人", PiaoOutOrder != null ? PiaoOutOrder.经办人 : "" );
               
                 
-                fm.SetPara("单据日期", PiaoOutOrder != null ? PiaoOutOrder.PiaoOutOrderDate.ToString("yyyy-MM-dd") : "");
-                fm.SetPara("单据编号", PiaoOutOrder != null ? PiaoOutOrder.PiaoOutOrderNum : "");
-                fm.SetPara("单据备注", PiaoOutOrder != null ? PiaoOutOrder.State : "");
-                fm.SetPara("制表人", global_LoginEmployee.sEmployeeName);
+                fm.SetPara("单据日期", PiaoOutOrder != null ? PiaoOutOrder.录入日期.ToString("yyyy-MM-dd") : "");
+                fm.SetPara("单据编号", PiaoOutOrder != null ? PiaoOutOrder.票号 : "");
+                fm.SetPara("单据备注", PiaoOutOrder != null ? PiaoOutOrder.状态 : "");
+                fm.SetPara("制表人", global_Set.sNowOperatorName);
                 fm.SetGridDataTable("销售订单_明细表", "销售订单_专业版", strFoot1, "select * from " + RightModeDefaSql.tbPiaoOutOrderDetail + " Where " + strCondition + strWhere);
                 fm.Is_显示工具条 = true;
                 SetReportFooterAuto(fm);
                 setToPrintBackgroundImage(fm);
-                fm.ShowPreviewDialog();
+                fm.ShowDialog();
                 return;
             }
             fm = new Frm_PrintBase(PJD销售订单, "销售订单_专业版", printType.prType_预览_打印);
 
-            fm.SetPara("客户编号", Customer != null ? Customer.CustomerNum : "");
-            fm.SetPara("客户名称", Customer != null ? Customer.CustomerName : "");
-            if (Parameters.Libraries.GetCacheLibraryID(PiaoOutOrder.LibID.ToString()) != "")
+            fm.SetPara("客户编号", Customer != null ? Customer.顾客ID.ToString() : "");
+            fm.SetPara("客户名称", Customer != null ? Customer.顾客名称 : "");
+            if (biz_Lib.Query_仓库名称(PiaoOutOrder.强制仓库ID.ToString()) != "")
             {
-                fm.SetPara("仓库名称", Parameters.Libraries.GetCacheLibraryID(PiaoOutOrder.LibID.ToString()));
+                fm.SetPara("仓库名称", biz_Lib.Query_仓库名称(PiaoOutOrder.强制仓库ID.ToString()));
             }
 
-            fm.SetPara("经办人", PiaoOutOrder != null ? PiaoOutOrder.EmployeeName : "");
+            fm.SetPara("经办人", PiaoOutOrder != null ? PiaoOutOrder.经办人 : "");
           
          
-            fm.SetPara("单据日期", PiaoOutOrder != null ? PiaoOutOrder.PiaoOutOrderDate.ToString("yyyy-MM-dd") : "");
-            fm.SetPara("单据编号", PiaoOutOrder != null ? PiaoOutOrder.PiaoOutOrderNum : "");
-            fm.SetPara("单据备注", PiaoOutOrder != null ? PiaoOutOrder.State : "");
-            fm.SetPara("制表人", global_LoginEmployee.sEmployeeName);
+            fm.SetPara("单据日期", PiaoOutOrder != null ? PiaoOutOrder.录入日期.ToString("yyyy-MM-dd") : "");
+            fm.SetPara("单据编号", PiaoOutOrder != null ? PiaoOutOrder.票号 : "");
+            fm.SetPara("单据备注", PiaoOutOrder != null ? PiaoOutOrder.状态 : "");
+            fm.SetPara("制表人", global_Set.sNowOperatorName);
             fm.SetGridDataTable("销售订单_明细表", "销售订单_专业版", strFoot1, "select * from " + RightModeDefaSql.tbPiaoOutOrderDetail + " Where " + strCondition + strWhere);
 
             fm.Is_显示工具条 = true;
             SetReportFooterAuto(fm);
             setToPrintBackgroundImage(fm);
-            fm.ShowPreviewDialog();
+            fm.ShowDialog();
         }
 
         /// <summary>
@@ -304,22 +302,22 @@ namespace Common
             string strCondition = "";
             // GetStrCondition builds the key condition for tbPiaoTo from the ID, replacing the
             // manual Access/SQL Server branching used in the order methods.
-            strCondition = RightMode_Sql.GetStrCondition(PiaoToID.ToString(), RightModeDefaSql.PiaoToID, RightModeDefaSql.tbPiaoTo);
+            strCondition = RightModeDefaSql.PiaoToID + " = " + PiaoToID.ToString();
 
             Parameters.o_Piao_To PiaoTo;
-            PiaoTo = (Parameters.o_Piao_To)RightMode_Sql.select_Table(strCondition, RightModeDefaSql.tbPiaoTo);
+            PiaoTo = Parameters.biz_Piao_To.Query_oByID(PiaoToID.ToString());
 
             // The cached employee lookup result is passed straight through as the entry person's
             // name.
-            fm.SetPara("录入人姓名", Employees.GetCacheEmployeeID(PiaoTo.EmployeeID.ToString()));
-            fm.SetPara("录入日期", PiaoTo.PiaoToDate.ToString("yyyy-MM-dd HH:mm:ss"));
-            fm.SetPara("单据编号", PiaoTo.PiaoToNum);
-            fm.SetPara("单据备注", PiaoTo.State);
-            fm.SetPara("制表人", global_LoginEmployee.sEmployeeName);
+            fm.SetPara("录入人姓名", PiaoTo.操作员);
+            fm.SetPara("录入日期", PiaoTo.时间.ToString("yyyy-MM-dd HH:mm:ss"));
+            fm.SetPara("单据编号", PiaoTo.票号);
+            fm.SetPara("单据备注", PiaoTo.票状态);
+            fm.SetPara("制表人", global_Set.sNowOperatorName);
 
             // The total is the stored header amount, not a sum of detail lines; "c2" formats it as
             // currency with two decimals in the current culture.
-            decimal sum = PiaoTo.PiaoToPrice;
+            decimal sum = PiaoTo.调库金额;
             fm.SetPara("合计金额", sum.ToString("c2"));
 
             // This overload takes the ID and the detail table name rather than a full SQL
@@ -328,7 +326,7 @@ namespace Common
             fm.Is_显示工具条 = true;
             SetReportFooterAuto(fm);
             setToPrintBackgroundImage(fm);
-            fm.ShowPreviewDialog();
+            fm.ShowDialog();
         }
 
         /// <summary>
@@ -341,13 +339,13 @@ namespace Common
             // type does nothing.
             if (PanDianType == "盘点调整")
             {
-                Print_盘点(PanDianPiID, LibID, PanDianType, "");
+                print_盘点单(PanDianPiID, LibID, PanDianType, "");
                 return;
 
             }
             if (PanDianType == "整体差异")
             {
-                Print_盘点(PanDianPiID, LibID, PanDianType, "");
+                print_盘点单(PanDianPiID, LibID, PanDianType, "");
             }
         }
 

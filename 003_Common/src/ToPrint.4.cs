@@ -89,20 +89,20 @@ namespace Common
             frmPrint.sclause = sqlComd;
 
             /*获取该盘点批次的相关信息*/
-            o_PanDianPi pp = (o_PanDianPi)db_PanDianPi.Get(PanDianPiID.ToString());
+            o_PanDianPi pp = biz_PanDianPi.Query_oByID(PanDianPiID.ToString());
             // If the batch is not found, the date and batch-name expressions are left unset.
             if (pp != null)
             {
-                DateTime dt = pp.pa_CreateTime;
+                DateTime dt = pp.开始时间;
                 // An unset batch time falls back to the parent count's creation time. If that
                 // count is missing, DateTime.MinValue is printed.
                 if (dt == DateTime.MinValue)
                 {
-                    o_PanDian pd = (o_PanDian)db_PanDian.Get(pp.op_PanDianID.ToString());
-                    if (pd != null) dt = pd.pa_CreateTime;
+                    o_PanDian pd = biz_PanDian.Query_oByID(pp.盘点ID.ToString());
+                    if (pd != null) dt = pd.开始日期;
                 }
                 frmPrint.SetPara("盘点日期", dt.ToString());
-                frmPrint.SetPara("盘点批次", pp.pa_Name);
+                frmPrint.SetPara("盘点批次", pp.批名称);
             }
 
             frmPrint.Is_显示工具条 = true;

@@ -18,23 +18,23 @@ namespace Common
                 return;
             // Ids below 1 mean no party is attached; returning here skips the lookup by id and the
             // print.
-            if (oRec.Cusid < 1)
+            if (oRec.单位ID < 1)
                 return;
 
             string strkehu = "", strClientTel = "", stradd = "", strfuwu = "", strlinkman = "", strcsadd = "", stt = "";
             decimal dje = 0;
             string strtype = "";
-            string T_Object = oRec.Class;
+            string T_Object = oRec.收款或付款 == "付款" ? "2" : "1";
             // Class "2" is a supplier; the balance, phone and manufacturer address then come from
             // the supplier record, while the address, service phone and contact stay empty.
             if (T_Object == "2")
             {
                 stt = "付款单";
-                o_Supplier osup = (o_Supplier)Supp.Supplier.GetSupplierById(oRec.Cusid.ToString());
-                strkehu = osup.Matter;
-                dje = osup.Position;
-                strClientTel = osup.Roomnum;
-                strcsadd = osup.Fromobj;
+                o_Supplier osup = biz_Supplier.Query_oByID(oRec.单位ID.ToString());
+                strkehu = osup.名称;
+                dje = osup.应付额;
+                strClientTel = osup.联系电话;
+                strcsadd = osup.地址;
                 strtype = "供应商";
             }
             else
@@ -42,33 +42,33 @@ namespace Common
                 // Any Class other than "1" or "2" still looks up a customer but is titled as a
                 // payment voucher.
                 stt = T_Object == "1" ? "收款单" : "付款单";
-                o_Customer ocus = (o_Customer)Cust.Customer.GetCustomerById(oRec.Cusid.ToString());
-                strkehu = ocus.Matter;
-                dje = ocus.Position;
-                strClientTel = ocus.Address_mail;
+                o_Customer ocus = biz_Customer.Query_oByID(oRec.单位ID.ToString());
+                strkehu = ocus.顾客名称;
+                dje = ocus.应收额;
+                strClientTel = ocus.联系电话;
                 strtype = "客户";
-                stradd = ocus.Fromobj;
-                strfuwu = ocus.Zfcode;
-                strlinkman = ocus.Linkman;
+                stradd = ocus.顾客地址;
+                strfuwu = ocus.联系方式2;
+                strlinkman = ocus.联系人;
             }
 
             Frm_PrintBase oPrint = new Frm_PrintBase("收付款", stt, printtype);
             oPrint.SetPara("客户名称", strkehu);
-            oPrint.SetPara("单号", oRec.Lsh);
+            oPrint.SetPara("单号", oRec.单据号);
             // Date is fixed to yyyy-MM-dd so the printout does not follow the machine's regional
             // format.
-            oPrint.SetPara("日期", oRec.Dtime.ToString("yyyy-MM-dd"));
-            oPrint.SetPara("账户", oRec.Zhanghu);
-            oPrint.SetPara("结算方式", oRec.Jsfs);
-            oPrint.SetPara("优惠金额", oRec.Yhje.ToString("N2"));
-            oPrint.SetPara("发票号", oRec.Fph);
-            oPrint.SetPara("本单合计", oRec.Amount.ToString("N2"));
+            oPrint.SetPara("日期", oRec.日期.ToString("yyyy-MM-dd"));
+            oPrint.SetPara("账户", oRec.付款方式);
+            oPrint.SetPara("结算方式", oRec.付款方式);
+            oPrint.SetPara("优惠金额", oRec.优惠额.ToString("N2"));
+            oPrint.SetPara("发票号", oRec.单据号);
+            oPrint.SetPara("本单合计", oRec.金额.ToString("N2"));
             oPrint.SetPara("客户余额", dje.ToString("N2"));
             // The amount in words is computed from the same unrounded amount as the figures, so
             // both agree.
-            oPrint.SetPara("金额大写", GetUpperCN(oRec.Amount, false));
-            oPrint.SetPara("备注", oRec.Note);
-            oPrint.SetPara("操作员", oRec.Czy);
+            oPrint.SetPara("金额大写", PrintString.funFormartMoney(oRec.金额, false));
+            oPrint.SetPara("备注", oRec.备注);
+            oPrint.SetPara("操作员", oRec.操作员);
             oPrint.SetPara("地址", stradd);
             oPrint.SetPara("服务电话", strfuwu);
             oPrint.SetPara("联系人员", strlinkman);
@@ -95,22 +95,22 @@ namespace Common
 
             System.Data.DataRow nRow = dt.NewRow();
             nRow["客户"] = strkehu;
-            nRow["单据编号"] = oRec.Lsh;
-            nRow["单据日期"] = oRec.Dtime.ToString("yyyy-MM-dd");
-            nRow["收付账户"] = oRec.Zhanghu;
-            nRow["收付方式"] = oRec.Jsfs;
-            nRow["发票号码"] = oRec.Fph;
+            nRow["单据编号"] = oRec.单据号;
+            nRow["单据日期"] = oRec.日期.ToString("yyyy-MM-dd");
+            nRow["收付账户"] = oRec.付款方式;
+            nRow["收付方式"] = oRec.付款方式;
+            nRow["发票号码"] = oRec.单据号;
             // The table keeps the raw amount while the "本单合计" parameter above holds the "N2" text,
             // so the report can format either.
-            nRow["金额"] = oRec.Amount;
+            nRow["金额"] = oRec.金额;
             nRow["余额"] = dje;
             // The column is typed decimal, so this "N2" text is parsed back into a number by the
             // table under the current culture.
-            nRow["优惠"] = oRec.Yhje.ToString("N2");
-            nRow["大写金额"] = GetUpperCN(oRec.Amount, false);
-            nRow["摘要"] = oRec.Note;
+            nRow["优惠"] = oRec.优惠额.ToString("N2");
+            nRow["大写金额"] = PrintString.funFormartMoney(oRec.金额, false);
+            nRow["摘要"] = oRec.备注;
             nRow["客户电话"] = strClientTel;
-            nRow["经手人"] = oRec.Czy;
+            nRow["经手人"] = oRec.操作员;
             nRow["厂商地址"] = strcsadd;
             nRow["类别"] = strtype;
             nRow["客户地址"] = stradd;
@@ -118,8 +118,8 @@ namespace Common
             nRow["联系人"] = strlinkman;
             dt.Rows.Add(nRow);
 
-            oPrint.AddTable_Normal(dt);
-            oPrint.ShowWindow();
+            oPrint.fill_From_DataTable(dt);
+            oPrint.ShowDialog();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -127,33 +127,33 @@ namespace Common
         {
             if (oPiaoOut == null)
                 return;
-            if (oPiaoOut.Cusid < 1)
+            if (oPiaoOut.顾客ID < 1)
                 return;
 
             // The receipt's account and settlement method exist only on the payment record, not on
             // the cheque.
-            Parameters.o_YingSF_rec oyeRec = (o_YingSF_rec)YingSF_rec.GetyingsfrecById(oPiaoOut.Id.ToString());
+            Parameters.o_YingSF_rec oyeRec = biz_YingSF_rec.Query_oBy关联票ID(oPiaoOut.销售票ID.ToString());
             if (oyeRec == null)
                 return;
 
             string strkehu = "";
-            Parameters.o_Customer ocus = (Parameters.o_Customer)Cust.Customer.GetCustomerById(oPiaoOut.Cusid.ToString());
-            strkehu = ocus.Matter;
+            Parameters.o_Customer ocus = biz_Customer.Query_oByID(oPiaoOut.顾客ID.ToString());
+            strkehu = ocus.顾客名称;
 
             Frm_PrintBase oPrint = new Frm_PrintBase("收付款", "收款单", printtype);
             oPrint.SetPara("客户名称", strkehu);
-            oPrint.SetPara("单号", oPiaoOut.Lsh);
-            oPrint.SetPara("日期", oPiaoOut.Dtime.ToString("yyyy-MM-dd"));
-            oPrint.SetPara("账户", oyeRec.Zhanghu);
-            oPrint.SetPara("结算方式", oyeRec.Jsfs);
-            oPrint.SetPara("发票号", oPiaoOut.Piaohao);
-            oPrint.SetPara("本单合计", oPiaoOut.Amount.ToString("N2"));
-            oPrint.SetPara("客户余额", ocus.Position.ToString("N2"));
-            oPrint.SetPara("金额大写", GetUpperCN(oPiaoOut.Amount, false));
+            oPrint.SetPara("单号", oPiaoOut.票号);
+            oPrint.SetPara("日期", oPiaoOut.日期.ToString("yyyy-MM-dd"));
+            oPrint.SetPara("账户", oyeRec.付款方式);
+            oPrint.SetPara("结算方式", oyeRec.付款方式);
+            oPrint.SetPara("发票号", oPiaoOut.单据号);
+            oPrint.SetPara("本单合计", oPiaoOut.收款额.ToString("N2"));
+            oPrint.SetPara("客户余额", ocus.应收额.ToString("N2"));
+            oPrint.SetPara("金额大写", PrintString.funFormartMoney(oPiaoOut.收款额, false));
             // Memo and bank are joined with no separator, e.g. "货款" and "工行" print as "货款工行".
-            oPrint.SetPara("备注", string.Concat(oPiaoOut.Memo, oPiaoOut.Bank));
-            oPrint.SetPara("操作员", oPiaoOut.Czy);
-            oPrint.SetPara("收款备注", oyeRec.Note);
+            oPrint.SetPara("备注", string.Concat(oPiaoOut.备注, oPiaoOut.付款说明));
+            oPrint.SetPara("操作员", oPiaoOut.操作员);
+            oPrint.SetPara("收款备注", oyeRec.备注);
 
             // Only "类别" is bound here; every other field reaches the layout through the parameters
             // set above.
@@ -163,8 +163,8 @@ namespace Common
             nRow["类别"] = "客户";
             dt.Rows.Add(nRow);
 
-            oPrint.AddTable_Normal(dt);
-            oPrint.ShowWindow();
+            oPrint.fill_From_DataTable(dt);
+            oPrint.ShowDialog();
         }
     }
 }

@@ -56,7 +56,7 @@ namespace Common
             " left join o_Order_Item_Supplier i on o.Order_ID=i.Order_ID left join k_Store store on i.Store_ID=store.Store_ID left join o_Piao_Deliver_Prop Deliver_Prop" +
             " on o.Deliver_Prop_ID=Deliver_Prop.Deliver_Prop_ID left join tu_Goods goods on i.Goods_ID=goods.Goods_ID left join t_Unit1 Unit1 on goods.Unit_ID1=Unit1.Unit1_ID" +
             " left join t_Unit2 Unit2 on goods.Unit_ID2=Unit2.Unit2_ID left join t_Unit3 Unit3 on goods.Unit_ID3=Unit3.Unit3_ID" +
-            " left join t_unit4 Unit4 on goods.Unit_ID4=Unit4.Unit4_ID left join t_unit5 Unit5 on goods.Unit_ID5=Unit5.Unit5_ID left join o_Order_Item_Supplier orderi on i.Order_Barcode=orderi.Order_Barcode left join Tu_Piao_Order_Supplier ep on o.Order_ID=ep.Order_ID ) as k where Order_ID=" + Frame.tmpPrintIDs +" order by k.Order_ID desc,Order_Barcode";
+            " left join t_unit4 Unit4 on goods.Unit_ID4=Unit4.Unit4_ID left join t_unit5 Unit5 on goods.Unit_ID5=Unit5.Unit5_ID left join o_Order_Item_Supplier orderi on i.Order_Barcode=orderi.Order_Barcode left join Tu_Piao_Order_Supplier ep on o.Order_ID=ep.Order_ID ) as k where Order_ID=" + strInition +" order by k.Order_ID desc,Order_Barcode";
 
 
             // The ids are joined with commas, for example [5, 7, 9] gives "5,7,9". Duplicates are
@@ -67,9 +67,9 @@ namespace Common
                 nameStr += id.ToString() + ",";
             }
             nameStr = nameStr.TrimEnd(new char[] { ',' });
-            // Every occurrence of Frame.strInition in the query is replaced with the id list, so
+            // Every occurrence of strInition in the query is replaced with the id list, so
             // that placeholder text must not appear anywhere else in the SQL.
-            s = s.Replace(Frame.strInition, nameStr);
+            s = s.Replace(strInition, nameStr);
 
             // The report uses the "采购入库单" class with an empty list name and always opens in
             // preview/print mode.
@@ -91,13 +91,14 @@ namespace Common
             {
                 return;
             }
-            Parameters.o_Piao_In p = (o_Piao_In)ToPrint.FillFromSql_1Row(PiaoInID.ToString());
+            Parameters.o_Piao_In p = biz_Piao_In.Query_oByID(PiaoInID.ToString());
             // A null header row also ends the method without showing anything, so every caller
             // must cope with a print that silently does nothing.
             if (p == null)
             {
                 return;
             }
+            o_Supplier s = biz_Supplier.Query_oByID(p.供应商ID.ToString()) ?? new o_Supplier();
 
             String tbl_List = "";
 
@@ -111,42 +112,42 @@ namespace Common
                 DataTable tb1 = SQLString.GetDataTable(sql_caption, null);
                 if (tb1.Rows.Count > 0)
                 {
-                    tbl_List = (tb1.Rows[0]["Caption"]==DBNull.Value?p.Inc_Caption:tb1.Rows[0]["Caption"].ToString());
+                    tbl_List = (tb1.Rows[0]["Caption"]==DBNull.Value?p.入库方式:tb1.Rows[0]["Caption"].ToString());
                 }
             }
             else
             {
-                tbl_List = p.Inc_Caption;
+                tbl_List = p.入库方式;
             }
             // The report class depends on the flag. The list name is ListLeftJoin + ".列表[新" +
             // caption + "]"; for example, with a caption of "A" it becomes
             // "<ListLeftJoin>.列表[新A]".
-            Frm_PrintBase pb = new Frm_PrintBase(Is_新商品入库 ? Frame.global_Set.GetGoodsPiao采购印制类名称 : Frame.global_Set.GetInStockPiaoPrintClassName, p.ListLeftJoin + ".列表[新" + tbl_List + "]", printtype);
-            pb.SetPara("制单日期", p.Date);
-            pb.SetPara("入库日", p.fDate);
-            pb.SetPara("供应商", (p != null) ? p.OrgCom_LinkName : "");
-            pb.SetPara("部门", (p != null) ? p.Caption : "");
-            pb.SetPara("入库单号", p.ID);
-            pb.SetPara("单据类型", p.Piao_Type);
-            pb.SetPara("合计数量", p.Piao_Num);
-            pb.SetPara("合计金额", p.fJinHuoJiaTotal);
-            pb.SetPara("合计金额大写", p.fJinHuoJiaTotal);
+            Frm_PrintBase pb = new Frm_PrintBase(Is_新商品入库 ? Frame.global_Set.GetGoodsPiao采购印制类名称 : Frame.global_Set.GetInStockPiaoPrintClassName, Frame.global_Set.GetInStockPiaoPrintClassName + ".列表[新" + tbl_List + "]", printtype);
+            pb.SetPara("制单日期", p.日期);
+            pb.SetPara("入库日", p.时间);
+            pb.SetPara("供应商", (p != null) ? s.名称 : "");
+            pb.SetPara("部门", (p != null) ? p.采购员 : "");
+            pb.SetPara("入库单号", p.入库票ID);
+            pb.SetPara("单据类型", p.入库方式);
+            pb.SetPara("合计数量", p.品种数);
+            pb.SetPara("合计金额", p.入库金额);
+            pb.SetPara("合计金额大写", p.入库金额);
 
-            pb.SetPara("制单人", p.I_ID);
+            pb.SetPara("制单人", p.操作员);
             pb.SetPara("摘要1", sReportFootnote1);
 
             pb.SetPara(ParaTitle.S制单人性别, my.isMe女性()==true?"女": "男");
             pb.SetPara(ParaTitle.S制单人亲昵称呼, my.g_UserAjunctName);
-            pb.SetPara("厂家ID", p.Com_ID);
-            pb.SetPara("厂家名称", p.Com_LinkName);
-            pb.SetPara("厂家法人", p.Com_FaRen);
-            pb.SetPara("厂家法人代表", p.Com_FaRen_ID);
-            pb.SetPara("厂家法人电话", p.Com_Tel);
-            pb.SetPara("厂家地址", p.Com_Address);
-            pb.SetPara("厂家传真", p.Com_Fax);
-            pb.SetPara("采购供应商联系人", p.OrgCom_LinkName);
-            pb.SetPara("采购供应商联系人地址", p.OrgCom_Address);
-            pb.SetPara("采购供应商联系人电话", p.OrgCom_LinkTel);
+            pb.SetPara("厂家ID", p.供应商ID);
+            pb.SetPara("厂家名称", s.联系人);
+            pb.SetPara("厂家法人", s.联系人);
+            pb.SetPara("厂家法人代表", s.税号);
+            pb.SetPara("厂家法人电话", s.联系电话);
+            pb.SetPara("厂家地址", s.地址);
+            pb.SetPara("厂家传真", s.联系电话2);
+            pb.SetPara("采购供应商联系人", s.名称);
+            pb.SetPara("采购供应商联系人地址", s.地址);
+            pb.SetPara("采购供应商联系人电话", s.联系电话);
             pb.fill_From_SQL(strSQL);
 
 
@@ -177,11 +178,12 @@ namespace Common
             {
                 return;
             }
-            Parameters.o_Piao_In p = (o_Piao_In)ToPrint.FillFromSql_1Row(PiaoInID.ToString());
+            Parameters.o_Piao_In p = biz_Piao_In.Query_oByID(PiaoInID.ToString());
             if (p == null)
             {
                 return;
             }
+            o_Supplier s = biz_Supplier.Query_oByID(p.供应商ID.ToString()) ?? new o_Supplier();
 
             // The caption is looked up as in print_采购打印, but it is never used here, because the
             // report names come from spName.
@@ -194,44 +196,44 @@ namespace Common
                 DataTable tb1 = SQLString.GetDataTable(sql_caption, null);
                 if (tb1.Rows.Count > 0)
                 {
-                    tbl_List = (tb1.Rows[0]["Caption"] == DBNull.Value ? p.Inc_Caption : tb1.Rows[0]["Caption"].ToString());
+                    tbl_List = (tb1.Rows[0]["Caption"] == DBNull.Value ? p.入库方式 : tb1.Rows[0]["Caption"].ToString());
                 }
             }
             else
             {
-                tbl_List = p.Inc_Caption;
+                tbl_List = p.入库方式;
             }
             // The report class is spName and the list name is spName + "_列表", giving
             // "_库存初始化打印_方式B_列表".
             String spName = "_库存初始化打印_方式B";
             Frm_PrintBase pb = new Frm_PrintBase(spName,spName + "_列表" , printtype);
-            pb.SetPara("制单日期", p.Date);
-            pb.SetPara("入库日", p.fDate);
-            pb.SetPara("供应商", (p != null) ? p.OrgCom_LinkName : "");
-            pb.SetPara("部门", (p != null) ? p.Caption : "");
-            pb.SetPara("入库单号", p.ID);
-            pb.SetPara("单据类型", p.Piao_Type);
-            pb.SetPara("合计数量", p.Piao_Num);
-            pb.SetPara("合计金额", p.fJinHuoJiaTotal);
-            pb.SetPara("合计金额大写", p.fJinHuoJiaTotal);
+            pb.SetPara("制单日期", p.日期);
+            pb.SetPara("入库日", p.时间);
+            pb.SetPara("供应商", (p != null) ? s.名称 : "");
+            pb.SetPara("部门", (p != null) ? p.采购员 : "");
+            pb.SetPara("入库单号", p.入库票ID);
+            pb.SetPara("单据类型", p.入库方式);
+            pb.SetPara("合计数量", p.品种数);
+            pb.SetPara("合计金额", p.入库金额);
+            pb.SetPara("合计金额大写", p.入库金额);
 
-            pb.SetPara("制单人", p.I_ID);
+            pb.SetPara("制单人", p.操作员);
             // The footnote here comes from global settings rather than a parameter.
             pb.SetPara("摘要1", Frame.global_Set.sReportFootnote1);
 
             pb.SetPara(ParaTitle.S制单人性别, my.isMe女性() == true ? "女" : "男");
             pb.SetPara(ParaTitle.S制单人亲昵称呼, my.g_UserAjunctName);
 
-            pb.SetPara("厂家ID", p.Com_ID);
-            pb.SetPara("厂家名称", p.Com_LinkName);
-            pb.SetPara("厂家法人", p.Com_FaRen);
-            pb.SetPara("厂家法人代表", p.Com_FaRen_ID);
-            pb.SetPara("厂家法人电话", p.Com_Tel);
-            pb.SetPara("厂家地址", p.Com_Address);
-            pb.SetPara("厂家传真", p.Com_Fax);
-            pb.SetPara("采购供应商联系人", p.OrgCom_LinkName);
-            pb.SetPara("采购供应商联系人地址", p.OrgCom_Address);
-            pb.SetPara("采购供应商联系人电话", p.OrgCom_LinkTel);
+            pb.SetPara("厂家ID", p.供应商ID);
+            pb.SetPara("厂家名称", s.联系人);
+            pb.SetPara("厂家法人", s.联系人);
+            pb.SetPara("厂家法人代表", s.税号);
+            pb.SetPara("厂家法人电话", s.联系电话);
+            pb.SetPara("厂家地址", s.地址);
+            pb.SetPara("厂家传真", s.联系电话2);
+            pb.SetPara("采购供应商联系人", s.名称);
+            pb.SetPara("采购供应商联系人地址", s.地址);
+            pb.SetPara("采购供应商联系人电话", s.联系电话);
             pb.fill_From_SQL(strSQL);
 
 
@@ -266,14 +268,14 @@ namespace Common
            " left join tu_Goods goods on i.Goods_ID=goods.Goods_ID left join t_Unit1 Unit1 on goods.Unit_ID1=Unit1.Unit1_ID left join t_Unit2 Unit2 on goods.Unit_ID2=Unit2.Unit2_ID" +
            " left join t_Unit3 Unit3 on goods.Unit_ID3=Unit3.Unit3_ID left join t_unit4 Unit4 on goods.Unit_ID4=Unit4.Unit4_ID left join t_unit5 Unit5 on goods.Unit_ID5=Unit5.Unit5_ID" +
            " left join t_Maker Place_Maker on goods.Maker_ID=Place_Maker.Maker_ID left join t_Source Place_Source on goods.Source_ID=Place_Source.Source_ID left join t_Year Place_Year on goods.Year_ID=Place_Year.Year_ID) as k where" +
-            "  Order_ID in (" + Frame.strInition + ")  order by k.Order_ID desc,Order_Barcode";
+            "  Order_ID in (" + strInition + ")  order by k.Order_ID desc,Order_Barcode";
             String nameStr = "";
             foreach (int id in ids)
             {
                 nameStr += id.ToString() + ",";
             }
             nameStr = nameStr.TrimEnd(new char[] { ',' });
-            s = s.Replace(Frame.strInition, nameStr);
+            s = s.Replace(strInition, nameStr);
 
             // This uses the same report class name as the purchase reprint.
             Frm_PrintBase p = new Frm_PrintBase("采购入库单", "", printType.prType_预览_打印);
@@ -297,7 +299,7 @@ namespace Common
             // The second argument is false, which marks this as a sales document rather than a POS
             // receipt. The amount is not printed in words and the document is previewed rather
             // than sent straight to the printer. PiaoType is not passed on.
-            ToPrint.print_销售单_打印(PiaoOutID, false,
+            ToPrint.print_销售打印(PiaoOutID, false,
                 Frame.global_Set.sReportTitle1, Frame.global_Set.sReportTitle2, Frame.global_Set.sReportFootnote1, Frame.global_Set.sReportFootnote2, false, false);
 
         }
@@ -309,7 +311,7 @@ namespace Common
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void print_销售单_直接打印(int PiaoOutID, String PiaoType)
         {
-            ToPrint.print_销售单_打印(PiaoOutID, false,
+            ToPrint.print_销售打印(PiaoOutID, false,
                 Frame.global_Set.sReportTitle1, Frame.global_Set.sReportTitle2, Frame.global_Set.sReportFootnote1, Frame.global_Set.sReportFootnote2, false, true);
 
         }
@@ -330,7 +332,7 @@ namespace Common
             // This passes true as the second argument, which is the only thing separating a POS
             // receipt from the sales-order path. The titles, footnotes and flags come from the
             // caller, not from global settings.
-            ToPrint.print_销售单_打印(PiaoOutID, true, sReportTitle1, sReportTitle2, sReportFootnote1, sReportFootnote2, IsPrintAmountInWords, IsDirectPrint);
+            ToPrint.print_销售打印(PiaoOutID, true, sReportTitle1, sReportTitle2, sReportFootnote1, sReportFootnote2, IsPrintAmountInWords, IsDirectPrint);
         }
 
 

@@ -6,7 +6,7 @@ namespace Parameters
     /// <summary>
     /// 员工操作类,每次调用新建数据库对象
     /// </summary>
-    public class biz_Employee
+    public partial class biz_Employee
     {
         public static bool Add(o_Employee obj1)
         {

@@ -6,7 +6,7 @@ namespace Parameters
     /// <summary>
     /// 仓库操作类,每次调用新建数据库对象
     /// </summary>
-    public class biz_Lib
+    public partial class biz_Lib
     {
         public static bool Add(o_Lib obj1)
         {

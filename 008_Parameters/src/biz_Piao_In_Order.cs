@@ -6,7 +6,7 @@ namespace Parameters
     /// <summary>
     /// 采购订单票操作类,每次调用新建数据库对象
     /// </summary>
-    public class biz_Piao_In_Order
+    public partial class biz_Piao_In_Order
     {
         public static bool Add(o_Piao_In_Order obj1)
         {

@@ -6,7 +6,7 @@ namespace Parameters
     /// <summary>
     /// 收付款记录操作类,每次调用新建数据库对象
     /// </summary>
-    public class biz_YingSF_rec
+    public partial class biz_YingSF_rec
     {
         public static bool Add(o_YingSF_rec obj1)
         {

@@ -7,7 +7,7 @@ using Frame;
 
 namespace Parameters
 {
-    public class db_YingSF_rec : base_db
+    public partial class db_YingSF_rec : base_db
     {
 		//----------------------自定义的函数-------------------
 

@@ -1009,3 +1009,34 @@ SELECT p.[操作员], p.[付款方式], count(*) AS [票数], sum(p.[销售金�
  FROM [piao_out] p WHERE p.[票状态] = '已审核' AND date(p.[日期]) = date(@日期)
  GROUP BY p.[操作员], p.[付款方式] ORDER BY p.[操作员], p.[付款方式]
 GO
+-- 003b: the lines the bill prints read (ToPrint, RightModeDefaSql).
+-- view_Int_Piao_Out: a sales ticket's lines with the goods (print_销售打印 reads them by PiaoOutID).
+CREATE VIEW [view_Int_Piao_Out] AS
+SELECT z.*, z.[销售票ID] AS [PiaoOutID], g.[品名], g.[规格], g.[单位], g.[条码], p.[票号], p.[日期]
+FROM [销售帐] z LEFT JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID] LEFT JOIN [piao_out] p ON p.[销售票ID] = z.[销售票ID];
+GO
+-- vw_Piao_In_Stock_Print: a stock-in ticket's lines with ticket and supplier (print_采购打印, Result1 '采' for stock in, '退' for returns).
+CREATE VIEW [vw_Piao_In_Stock_Print] AS
+SELECT z.*, p.[入库票ID] AS [I_ID], p.[日期] AS [Piao_Date], p.[时间] AS [I_Date], p.[票号] AS [I_AutoCode],
+   s.[名称] AS [Com_LinkName], s.[联系人] AS [Com_FaRen], s.[税号] AS [Com_FaRen_ID], s.[联系电话2] AS [Com_LinkShouJi],
+   s.[联系电话] AS [Com_Tel], s.[联系电话] AS [gTel], s.[联系电话] AS [tel], p.[采购员] AS [Place_Maker_Name], p.[操作员] AS [Keeper_Name],
+   z.[品名] || ' ' || z.[规格] || ' ' || z.[数量] || z.[单位] || ' x ' || z.[进价] || ' = ' || z.[金额] AS [偏信息],
+   CASE WHEN p.[入库方式] LIKE '%退%' THEN '退' ELSE '采' END AS [Result1]
+FROM [入_账_主] z JOIN [入库票] p ON p.[入库票ID] = z.[入库票ID] LEFT JOIN [供应商资料] s ON s.[供应商ID] = p.[供应商ID];
+GO
+-- v_采购订单明细 / v_销售订单明细: an order's lines with the goods, the order's warehouse and whether it is valid (有效/作废).
+CREATE VIEW [v_采购订单明细] AS
+SELECT z.*, g.[品名], g.[规格], g.[单位], g.[条码], z.[数量] * z.[进价] AS [金额], o.[仓库ID],
+   CASE WHEN o.[状态] LIKE '%作废%' THEN '作废' ELSE '有效' END AS [有效性]
+FROM [Zhang_In_Order] z JOIN [t_Piao_In_Order] o ON o.[订单票ID] = z.[订单票ID] LEFT JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID];
+GO
+CREATE VIEW [v_销售订单明细] AS
+SELECT z.*, g.[品名], g.[规格], g.[单位], g.[条码], z.[数量] * z.[单价] AS [金额], o.[强制仓库ID] AS [仓库ID],
+   CASE WHEN o.[状态] LIKE '%作废%' THEN '作废' ELSE '有效' END AS [有效性]
+FROM [订单明细表] z JOIN [订单票表] o ON o.[订单票ID] = z.[订单票ID] LEFT JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID];
+GO
+-- v_调库明细: a transfer's lines with the goods; 单据ID is the transfer ticket.
+CREATE VIEW [v_调库明细] AS
+SELECT z.*, z.[调库票ID] AS [单据ID], g.[品名], g.[规格], g.[单位], g.[条码]
+FROM [T_Inventory_To] z LEFT JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID];
+GO
