@@ -197,11 +197,11 @@ namespace Common
             o_Piao_Out_Order PiaoOutOrder;
             if (!global_Set.isAccessDatabase)
             {
-                PiaoOutOrder = Parameters.biz_Piao_Out_Order.Query_oByCond(strCondition);
+                PiaoOutOrder = Parameters.biz_Piao_Out_Order.Query_oByCond(" and " + strCondition);
             }
             else
             {
-                PiaoOutOrder = Parameters.biz_Piao_Out_Order.Query_oByCond(strCondition);
+                PiaoOutOrder = Parameters.biz_Piao_Out_Order.Query_oByCond(" and " + strCondition);
             }
 
 

@@ -28,7 +28,14 @@ namespace Common
         /// </summary>
         public static bool is_ExitTable(string str_表名)
         {
-            return base_db.dbFunction.GetDataSet("select * from " + str_表名 + " where 1=0", "", false) != null;
+            try
+            {
+                return base_db.dbFunction.GetDataSet("select * from " + str_表名 + " where 1=0", "", false) != null;
+            }
+            catch (System.Exception)
+            {
+                return false;
+            }
         }
 
         /// <summary>

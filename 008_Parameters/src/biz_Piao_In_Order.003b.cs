@@ -1,3 +1,5 @@
+using Frame.Database;
+
 namespace Parameters
 {
     public partial class biz_Piao_In_Order
@@ -7,9 +9,8 @@ namespace Parameters
         /// </summary>
         public static o_Piao_In_Order Query_oByCond(string cond)
         {
-            db_Piao_In_Order db = new db_Piao_In_Order();
             os_Piao_In_Order os = new os_Piao_In_Order();
-            if (!os.Mapping(db.SelectByCond(cond)))
+            if (!os.Mapping(base_db.dbFunction.GetDataSet("select * from t_Piao_In_Order where " + cond)))
             {
                 return null;
             }

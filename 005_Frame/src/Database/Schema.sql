@@ -1040,3 +1040,7 @@ CREATE VIEW [v_调库明细] AS
 SELECT z.*, z.[调库票ID] AS [单据ID], g.[品名], g.[规格], g.[单位], g.[条码]
 FROM [T_Inventory_To] z LEFT JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID];
 GO
+-- 盘点批ST: the stock-count batches under the name db_PanDianPi.SelectByID reads (店铺ID is the warehouse).
+CREATE VIEW [盘点批ST] AS
+SELECT t.*, t.[仓库ID] AS [店铺ID], 0 AS [扫盲标识] FROM [tb_PanDianPi] t;
+GO
