@@ -40,17 +40,17 @@ namespace Common
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void Refresh_票账信息()
         {
-            txt_日期.Text = gcf_GetFormat.F_日期(_票账信息);
+            txt_日期.Text = _票账信息._日期;
 
             // An empty or null warehouse name shows a placeholder instead of a blank.
-            lb_仓库信息.Text = "来自仓库：" + (string.IsNullOrEmpty((string)_票账信息.仓库名) ? "未指定仓库" : (string)_票账信息.仓库名);
+            lb_仓库信息.Text = "来自仓库：" + (string.IsNullOrEmpty((string)_票账信息._仓库信息) ? "未指定仓库" : (string)_票账信息._仓库信息);
 
-            txt_备注信息.Text = _票账信息.备注;
+            txt_备注信息.Text = _票账信息._备注信息;
 
             // Only these four slip types change columns and labels. Any other type keeps whatever
             // visibility and captions were set for the previous slip, because the same instance is
             // reused through Show_票账信息.
-            switch (_票账信息.F类型名称)
+            switch (_票账信息._票账类型)
             {
                 case enum_浮窗显示票账类型.采购退货票:
                 case enum_浮窗显示票账类型.采购票:
@@ -91,26 +91,26 @@ namespace Common
 
             // The window title, the caption bar and the heading all show the slip type's enum
             // name.
-            Text = _票账信息.F类型名称.ToString();
-            lb_Caption.Text = _票账信息.F类型名称.ToString();
-            lb_标题.Text = _票账信息.F类型名称.ToString();
+            Text = _票账信息._票账类型.ToString();
+            lb_Caption.Text = _票账信息._票账类型.ToString();
+            lb_标题.Text = _票账信息._票账类型.ToString();
 
-            txt_票号.Text = _票账信息.票号;
-            txt_票ID.Text = _票账信息.ID.ToString();
-            txt_客户或供应商.Text = _票账信息.客户;
-            txt_单据号.Text = _票账信息.合同号;
-            txt_采购员或业务员.Text = (string)_票账信息.业务员;
+            txt_票号.Text = _票账信息._票号;
+            txt_票ID.Text = _票账信息._票ID;
+            txt_客户或供应商.Text = _票账信息._客户或供应商;
+            txt_单据号.Text = _票账信息._单据号;
+            txt_采购员或业务员.Text = _票账信息._采购员或业务员;
             // The delivery date is formatted with the shared detailed date format, even for types
             // that hide this field.
-            txt_交货日期.Text = _票账信息.交货日期.ToString(gc_Frame.F日期格式_详细);
+            txt_交货日期.Text = _票账信息._交货日期;
 
-            txt_合计品种.Text = _票账信息.合计品种数.ToString();
-            txt_合计数量.Text = _票账信息.合计总数量;
+            txt_合计品种.Text = _票账信息._合计品种;
+            txt_合计数量.Text = _票账信息._合计数量;
 
-            txt_合计金额.Text = _票账信息.合计总金额;    
+            txt_合计金额.Text = _票账信息._合计金额;    
 
             // The grid is bound last, after column visibility has been set for the slip type.
-            dgv_Main.DataSource = _票账信息.F详细票账;
+            dgv_Main.DataSource = _票账信息._账明细数据;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void FrmD_浮窗显示票账信息_DoubleClick(object sender, EventArgs e)
@@ -161,16 +161,16 @@ namespace Common
                 return false;
             // Writes stop at the first failure, so keys after a failed one keep their earlier
             // values.
-            if (!Parameters.ParameterCom1.fcReg(_groupName, gc_Frame.F窗口高, "Numeric", this.Size.Height))
+            if (!CommonX.SaveReg(_groupName, gc_Frame.F窗口高, "Numeric", this.Size.Height))
                 return false;
-            if (!Parameters.ParameterCom1.fcReg(_groupName, gc_Frame.F窗口宽, "Numeric", this.Size.Width))
+            if (!CommonX.SaveReg(_groupName, gc_Frame.F窗口宽, "Numeric", this.Size.Width))
                 return false;
-            if (!Parameters.ParameterCom1.fcReg(_groupName, gc_Frame.F窗口位置X键, "Numeric", Location.X))
+            if (!CommonX.SaveReg(_groupName, gc_Frame.F窗口位置X键, "Numeric", Location.X))
                 return false;
-            if (!Parameters.ParameterCom1.fcReg(_groupName, gc_Frame.F窗口位置Y键, "Numeric", Location.Y))
+            if (!CommonX.SaveReg(_groupName, gc_Frame.F窗口位置Y键, "Numeric", Location.Y))
                 return false;
             // Opacity is stored as an integer in tenths, so 0.85 is saved as 8.
-            if (!Parameters.ParameterCom1.fcReg(_groupName, gc_Frame.F窗口透明度, "Numeric", (int)(this.Opacity * 10)))
+            if (!CommonX.SaveReg(_groupName, gc_Frame.F窗口透明度, "Numeric", (int)(this.Opacity * 10)))
                 return false;
             return true;
         }
@@ -180,9 +180,9 @@ namespace Common
         {
             // The current size is the default, so a missing key leaves the designer size
             // unchanged.
-            this.Width = Parameters.ParameterCom1.fcReadRegStringWithDefault(_groupName, gc_Frame.F窗口宽, "Numeric", this.Size.Width);
-            this.Height = Parameters.ParameterCom1.fcReadRegStringWithDefault(_groupName, gc_Frame.F窗口高, "Numeric", this.Size.Height);
-            Parameters.ParameterCom1.fcReadRegStringWithDefault(_groupName, gc_Frame.F窗口透明度, "Numeric", (int)(this.Opacity * 10));
+            this.Width = CommonX.LoadReg(_groupName, gc_Frame.F窗口宽, "Numeric", this.Size.Width);
+            this.Height = CommonX.LoadReg(_groupName, gc_Frame.F窗口高, "Numeric", this.Size.Height);
+            CommonX.LoadReg(_groupName, gc_Frame.F窗口透明度, "Numeric", (int)(this.Opacity * 10));
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void FrmD_商品图片_FormClosing(object sender, FormClosingEventArgs e)
