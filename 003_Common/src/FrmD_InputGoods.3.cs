@@ -270,7 +270,7 @@ namespace Common
             // adding a second one.
             if (_strOperatorType == "修改")
             {
-                os_Picture_Table = os_Picture.Get_图片("商品图片", _oGoods.商品ID.ToString());
+                os_Picture_Table = biz_Picture.Query_osByGroupAndName("商品图片", _oGoods.商品ID.ToString());
 
                 if (os_Picture_Table == null)
                 {
@@ -334,7 +334,7 @@ namespace Common
             {
                 // The stored picture record is reloaded and its image and type replaced; a missing
                 // record counts as a save failure.
-                os_Picture_Table = os_Picture.Get_图片("商品图片", _oGoods.商品ID.ToString());
+                os_Picture_Table = biz_Picture.Query_osByGroupAndName("商品图片", _oGoods.商品ID.ToString());
 
                 if (os_Picture_Table == null)
                 {

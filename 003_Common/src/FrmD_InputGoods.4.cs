@@ -88,7 +88,7 @@ namespace Common
             int iGoods_ID = _oGoods.商品ID;
             // The stored picture is looked up by the category "商品图片" and the goods row ID as text.
             // A null result means another session already removed it.
-            os_Picture op = os_Picture.Get_图片("商品图片", iGoods_ID.ToString());
+            os_Picture op = biz_Picture.Query_osByGroupAndName("商品图片", iGoods_ID.ToString());
             if (op == null)
             {
                 MessageBox.Show("该商品的图片资料已被删除！");

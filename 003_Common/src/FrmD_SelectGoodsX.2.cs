@@ -40,7 +40,7 @@ namespace Common
             if (_rule.int_条件库ID > 0)
             {
                 //获取选择商品的条件库
-                _oLib = Glo.Get_条件库(_rule.int_条件库ID.ToString());
+                _oLib = biz_Lib.Query_oByID(_rule.int_条件库ID.ToString());
                 if (_oLib == null)
                 {
                     MessageBox.Show("" + _rule.int_条件库ID.ToString());
@@ -49,7 +49,7 @@ namespace Common
             }
             #endregion
             rb_按编码.Text = "";
-            string str_编码名称 = Glo.Read_配置("", "", "", "");
+            string str_编码名称 = CommonFunction.Fuc_默认字符串("", "", "", "");
             if (str_编码名称 != "" && str_编码名称 != "")
             {
                 rb_按编码.Text = str_编码名称 + "";
@@ -58,23 +58,23 @@ namespace Common
             // just before the one explicit refresh at the end.
             _Is_允许刷新Dgv数据 = false;
             //权限                
-            _IsHave_修改销售价权 = Glo.Is_有操作权限(Glo.Get_操作员权限(), "操作名称", "修改销售价");
-            _IsHave_低于进价销售权 = Glo.Is_有操作权限(Glo.Get_操作员权限(), "操作名称", "低于进价销售");
-            _IsHave_进价利润查看权 = Glo.Is_有操作权限(Glo.Get_操作员权限(), "操作名称", "采购计价");
+            _IsHave_修改销售价权 = biz_Right.os_NowOperatorRights.HaveRight("操作名称", "修改销售价");
+            _IsHave_低于进价销售权 = biz_Right.os_NowOperatorRights.HaveRight("操作名称", "低于进价销售");
+            _IsHave_进价利润查看权 = biz_Right.os_NowOperatorRights.HaveRight("操作名称", "采购计价");
             lb_提示.Visible = _IsHave_进价利润查看权;
             dgv_NowLib.Columns[""].Visible = _IsHave_进价利润查看权;
             //查看图片
             MenuItem_显示商品图片.Visible = (Frame.global_Set.en_版本名称 != Frame.en_软件版本.进销存);
             // With no current user, or in the sales and inventory edition, the split and merge
             // items are always hidden.
-            if (Glo.str_当前用户() == "" || Frame.global_Set.en_版本名称 == Frame.en_软件版本.进销存)
+            if (Frame.global_Set.sNowOperatorName == "" || Frame.global_Set.en_版本名称 == Frame.en_软件版本.进销存)
             {
                 //进销存不能分拆，因为生产单要选择毛货，进销存必须料色相同
                 this.MenuItem_拆分商品.Visible = this.MenuItem_合并商品.Visible = false;
             }
             else
             {
-                this.MenuItem_拆分商品.Visible = this.MenuItem_合并商品.Visible = Glo.Is_有操作权限(Glo.Get_操作员权限(), "", "");
+                this.MenuItem_拆分商品.Visible = this.MenuItem_合并商品.Visible = biz_Right.os_NowOperatorRights.HaveRight("", "");
             }
             MenuItem_查看数量.Enabled = !Frame.global_Set.is_显示虚拟库存;
             dgv_NowLib.Columns[""].Visible = Frame.global_Set.is_显示虚拟库存 && Frame.global_Set.type_显示虚拟库存方式 == "按库级";
@@ -85,7 +85,7 @@ namespace Common
                 dgv_Goods.Columns[""].Visible = dgv_NowLib.Columns[""].Visible = false;
                 dgvToolButton_采购查询.Text = dgvToolButton_采购查询.Text + "";
             }
-            dgv_NowLib.Columns[""].Visible = Glo.Is_显示库存列();
+            dgv_NowLib.Columns[""].Visible = biz_Right.os_NowOperatorRights.HaveRight("", "");
             // Batch adding is offered only when there is a type string, a main grid and the rule
             // allows it. Otherwise it is also unchecked, so a saved checked state cannot apply
             // while the box is hidden.
@@ -99,7 +99,7 @@ namespace Common
                 chk_批量添加商品.Visible = false;
             }
             dgv_NowLib.Columns[""].Visible = (_strType == "设置促销活动" || _strType == "");
-            lb_仓库.Text = (_oLib != null ? "仓库范围：" + _oLib.str_库名 : "仓库范围：全库");
+            lb_仓库.Text = (_oLib != null ? "仓库范围：" + _oLib.仓库名称 : "仓库范围：全库");
             // The initial code is cut to the text box's maximum length so the assignment below
             // keeps the whole value that is stored.
             if (_IniCode.Length > txt_编码.MaxLength)
@@ -140,7 +140,7 @@ namespace Common
             {
                 Tree_Goods.SelectedNode.EnsureVisible();
             }
-            cb_数量显示类型.SelectedIndex = Glo.Read_配置Int("", "", "", 0);
+            cb_数量显示类型.SelectedIndex = Frame.DataType.strToInt(CommonFunction.Fuc_默认字符串("", "", "", "0"));
             _Is_允许刷新Dgv数据 = true;
             Refresh_商品资料列表();
             if (is_商品选择窗口启用红色匹配渲染)
@@ -169,7 +169,7 @@ namespace Common
             _IsHave_低于进价销售权 = false;
             _IsHave_修改销售价权 = false;
             _IsHave_进价利润查看权 = false;
-            chk_批量添加商品.Checked = Convert.ToBoolean(Glo.Read_配置("", "", "", ""));
+            chk_批量添加商品.Checked = Convert.ToBoolean(CommonFunction.Fuc_默认字符串("", "", "", ""));
             _Dgv_当前选中 = null;
             _商品ID = 0;
             _dgv_Main = null;
@@ -197,9 +197,9 @@ namespace Common
                         str_Sql = str_Sql + "" + str_编码 + "";
                         str_Sql = str_Sql + "" + str_编码 + "";
                         str_Sql = str_Sql + "";
-                        if (Glo.int_商品匹配方式() == 1)
+                        if (Frame.global_Set.i启用多条码功能 == 1)
                         {
-                            if (Glo.Is_模糊匹配())
+                            if (CommonFunction.Fuc_默认字符串("select", "frmD_SelectGoods", "模糊匹配", "1") == "1")
                             {
                                 str_Sql = str_Sql + "" + str_编码.ToUpper() + "";
                             }
@@ -210,7 +210,7 @@ namespace Common
                         }
                         else
                         {
-                            if (Glo.Is_模糊匹配())
+                            if (CommonFunction.Fuc_默认字符串("select", "frmD_SelectGoods", "模糊匹配", "1") == "1")
                             {
                                 str_Sql = str_Sql + "" + str_编码.ToUpper() + "";
                             }
@@ -240,7 +240,7 @@ namespace Common
                 if (rb_按分类树.Checked && Tree_Goods.SelectedNode != null && Tree_Goods.SelectedNode.Level != 0 && Tree_Goods.SelectedNode.Tag != null)
                 {
                     o_GoodsType goodstype = (o_GoodsType)Tree_Goods.SelectedNode.Tag;
-                    str_Sql = str_Sql + "" + goodstype.int_ID + "";
+                    str_Sql = str_Sql + "" + goodstype.分类ID + "";
                 }
                 str_Sql = str_Sql + "";
                 return str_Sql;

@@ -31,7 +31,7 @@ namespace Common
             bool is_LineWidth加粗 = panel_Goods.Style.Border == DevComponents.DotNetBar.eBorderType.SingleLine ? true : false;
 
             if (is_商品选择窗口启用红色匹配渲染)
-                this.txt_编码.set_txt_MatchSales(is_LineWidth加粗);
+                this.Set编码框红色匹配(this.txt_编码, is_LineWidth加粗);
             else
                 CommonFunction.Search_KeyWords_取消(ref dgv_Goods);
 
@@ -42,13 +42,13 @@ namespace Common
 
             string _是否包含条件 = _rule.是否包含条件();//获得公共从属部分查询条件；
 
-            string _strWhere属性 = get_商品属性条件();//获得属性查询条件
+            string _strWhere属性 = 商品属性条件;//获得属性查询条件
 
             string _库存库房 = "";
             // The store filter is added only when a store object exists and the rule yields a
             // non-empty condition.
             if (_oLib != null && _rule.是否包含条件() != "")
-                _库存库房 = " AND 库存库房 = " + _oLib.库存库房.ToString();
+                _库存库房 = " AND 库存库房 = " + _oLib.仓库ID.ToString();
 
             string _选择类型 = "";
 
@@ -68,7 +68,7 @@ namespace Common
 
                 // The pending product id is handed to the grid before it is reset to 0, so it is
                 // used for one refresh only.
-                dgv_Goods._绑定_当DataTable变化后变化Var("_商品id", _商品ID.ToString());
+                Set选中行(dgv_Goods, "_商品id", _商品ID.ToString());
 
                 _商品ID = 0;
             }
@@ -98,7 +98,7 @@ namespace Common
             string _strWhere = " AND 主列_商品id = " + _SelectRow_index.ToString();
 
             if (_oLib != null)
-                _strWhere = _strWhere + " AND 库存库房_库存 = " + _oLib.库存库房.ToString();
+                _strWhere = _strWhere + " AND 库存库房_库存 = " + _oLib.仓库ID.ToString();
 
             string _是否包含条件 = _rule.是否包含条件();
 
@@ -209,7 +209,7 @@ namespace Common
             if (dgv_Goods.CurrentRow.Cells["_商品id"] == null)
                 return false;
 
-            _oGoods = (Parameters.o_Goods)set_o_Base(dgv_Goods.CurrentRow.Cells["_商品id"].Value.ToString());
+            _oGoods = Parameters.biz_Goods.Query_oByID(dgv_Goods.CurrentRow.Cells["_商品id"].Value.ToString());
 
             if (_oGoods == null) //如果产品为空的话
             {
@@ -218,11 +218,11 @@ namespace Common
             }
 
             // When 销售价格 is 1 the split-sale price is used, otherwise fnPrice.
-            _产品的成本价 = _oGoods.销售价格 == 1 ? _oGoods._拆零销售价格 : _oGoods.fnPrice;
+            _产品的成本价 = _oGoods.默认进价;
 
             // setCurrentValue_Lib is called with the right's name, and its result is read as a
             // decimal value.
-            _有权限的成本价 = Convert.ToDecimal(setCurrentValue_Lib(sql_right_其他权限.修改销售价.ToString())); //获取权限  中允许修改的进价值！
+            _有权限的成本价 = Convert.ToDecimal(setCurrentValue_Lib("修改销售价")); //获取权限  中允许修改的进价值！
 
             if (check_修改销售价权(_有权限的成本价, _产品的成本价) == false)//且判断权限中是否含有修改销售价权！
             {
@@ -290,15 +290,15 @@ namespace Common
             if (!check_检查价格())
                 return;
 
-            _oGoods = (Parameters.o_Goods)set_o_Base(dgv_Goods.CurrentRow.Cells["_商品id"].Value.ToString());
+            _oGoods = Parameters.biz_Goods.Query_oByID(dgv_Goods.CurrentRow.Cells["_商品id"].Value.ToString());
 
             // A stock lot is required unless the rule treats the product as an in-process product
             // or its 商品属性 is non-zero; in those cases _oNowLib is null.
             if (dgv_NowLib.CurrentRow != null)
             {
-                _oNowLib = (Parameters.o_NowLib)set_o_Base(dgv_NowLib.CurrentRow.Cells["_id"].Value.ToString());
+                _oNowLib = Parameters.biz_NowLib.Query_oByID(dgv_NowLib.CurrentRow.Cells["_id"].Value.ToString());
             }
-            else if (_rule.Is_过程商品() || _oGoods.商品属性 != 0)
+            else if (_rule.Is_过程商品() || _oGoods.不计算库存 != 0)
             {
                 _oNowLib = null;
             }

@@ -207,7 +207,7 @@ namespace Common
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void _Refresh_商品树()
         {
-            this.Load商品树(this.Tree_Goods);
+            this.Tree_Goods.Refresh_Tree();
             // Assumes the reloaded tree has at least one root node; Nodes[0] throws on an empty
             // tree before the null check is reached.
             this.Tree_Goods.SelectedNode = this.Tree_Goods.Nodes[0];

@@ -34,7 +34,7 @@ namespace Common
 
             // Only the first grid row is read, not the selected one; both reads assume the column
             // values are non-null.
-            GoodsId = dgv_Goods.Rows[0].Cells[GoodsColumns.GoodsId.ToString()].Value.ToString();
+            GoodsId = dgv_Goods.Rows[0].Cells["_商品id"].Value.ToString();
             _数量 = Convert.ToDecimal(dgv_Goods.Rows[0].Cells["库存数量"].Value);
 
             string strHouse_卫材 = "";
@@ -44,8 +44,8 @@ namespace Common
             // library id.
             if (_oLib != null && _rule.Is_允许有效日期窗口显示 == "0")
             {
-                strHouse_卫材 = " and house_id=" + _oLib.Lib_id.ToString();
-                strHouse_成品 = " and lib_id=" + _oLib.Lib_id.ToString();
+                strHouse_卫材 = " and house_id=" + _oLib.仓库ID.ToString();
+                strHouse_成品 = " and lib_id=" + _oLib.仓库ID.ToString();
             }
 
             // The extra quantity comes from db_Piao_In for this goods id, filtered to the current
@@ -152,7 +152,7 @@ namespace Common
                 return;
             }
 
-            object value = row.Cells[DateColumns.有效期.ToString()].Value;
+            object value = row.Cells["有效期"].Value;
             if (value == null || value == DBNull.Value)
             {
                 return;
@@ -220,13 +220,13 @@ namespace Common
         private void MenuItem_新增商品_Click(object sender, EventArgs e)
         {
             // Adding goods needs the "新增商品" right for the current operator.
-            if (!CommonFunction.Is_有权限(CommonFunction._operId, "CSLXK", "新增商品"))
+            if (!biz_Right.os_NowOperatorRights.HaveRight("CSLXK", "新增商品"))
             {
                 MessageBox.Show("新商品库非此系列门店，请联系系统管理员再分配！");
                 return;
             }
             FrmD_InputGoods input = new FrmD_InputGoods();
-            input._strOperatorType = "new";
+            input._strOperatorType = "新增";
             // Any result except Cancel refreshes the list, so a newly added item appears.
             if (System.Windows.Forms.DialogResult.Cancel != input.ShowDialog())
             {

@@ -2,17 +2,13 @@ namespace Common
 {
     partial class FrmD_SelectGoodsX
     {
-        private System.Windows.Forms.FlowLayoutPanel flow_Main;
-
         /// <summary>
-        /// 设计器部分缺失：最简单的布局，代码用到的控件依次排列
+        /// 设计器部分缺失：最简单的布局（上：查询方式和编码；左：分类树；中：商品列表；下：库存列表），
+        /// 表格列用代码读的列名（商品列表的 _商品id、Goods_ID商品ID，库存列表的 _id、nl_库存ID、_库存数量_R ……）
         /// </summary>
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this._Dgv_当前选中 = new DevComponents.DotNetBar.Controls.DataGridViewX();
-            this._dgv_Main = new System.Windows.Forms.DataGridView();
-            this._FrmD_商品图片 = new Common.FrmD_商品图片();
             this.panel_Cond = new System.Windows.Forms.Panel();
             this.dgv_Goods = new DevComponents.DotNetBar.Controls.DataGridViewX();
             this.txt_历史价 = new Frame.MyControls.LableLine();
@@ -38,40 +34,6 @@ namespace Common
             this.dgvToolButton_采购查询 = new Frame.MyControls.dgvToolButton();
             this.label6 = new System.Windows.Forms.Label();
             this.cb_数量显示类型 = new Common.MyComboBox();
-            this.库存ID = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.仓库ID = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.供应商ID = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.仓库名称 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.进价 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.数量 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.虚拟库存数量_库存 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.单位_1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.批号 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.供应商 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.有效期 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.序列号 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.入库日期 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.商品ID = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.标识 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.商家编码 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.品名 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.规格 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.品牌 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.总数量 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.虚拟库存数量 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.单位 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.默认进价 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.零售价 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.参考售价 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.参考价2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.参考价3 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.特价 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.普通限价 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.最低限价 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.拼音码 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.条码 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.分类 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.备注 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.MenuItem_修改商品信息 = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuItem_复制新增商品 = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuItem_显示商品图片 = new System.Windows.Forms.ToolStripMenuItem();
@@ -79,282 +41,395 @@ namespace Common
             this.MenuItem_合并商品 = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuItem_查看数量 = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuItem_刷新商品分类树 = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuItem_新增商品 = new System.Windows.Forms.ToolStripMenuItem();
             this.ci_前100名 = new DevComponents.Editors.ComboItem();
             this.ci_前1000名 = new DevComponents.Editors.ComboItem();
             this.ci_全部显示 = new DevComponents.Editors.ComboItem();
-            this.MenuItem_新增商品 = new System.Windows.Forms.ToolStripMenuItem();
             this.panel_Main.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this._Dgv_当前选中)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this._dgv_Main)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgv_Goods)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgv_NowLib)).BeginInit();
             this.SuspendLayout();
             // 
-            // _Dgv_当前选中
-            // 
-            this._Dgv_当前选中.Name = "_Dgv_当前选中";
-            this._Dgv_当前选中.Columns.Add(this.库存ID);
-            this._Dgv_当前选中.Columns.Add(this.仓库ID);
-            this._Dgv_当前选中.Columns.Add(this.供应商ID);
-            this._Dgv_当前选中.Columns.Add(this.仓库名称);
-            this._Dgv_当前选中.Columns.Add(this.进价);
-            this._Dgv_当前选中.Columns.Add(this.数量);
-            this._Dgv_当前选中.Columns.Add(this.虚拟库存数量_库存);
-            this._Dgv_当前选中.Columns.Add(this.单位_1);
-            this._Dgv_当前选中.Columns.Add(this.批号);
-            this._Dgv_当前选中.Columns.Add(this.供应商);
-            this._Dgv_当前选中.Columns.Add(this.有效期);
-            this._Dgv_当前选中.Columns.Add(this.序列号);
-            this._Dgv_当前选中.Columns.Add(this.入库日期);
-            this._Dgv_当前选中.Columns.Add(this.商品ID);
-            this._Dgv_当前选中.Columns.Add(this.标识);
-            this._Dgv_当前选中.Columns.Add(this.商家编码);
-            this._Dgv_当前选中.Columns.Add(this.品名);
-            this._Dgv_当前选中.Columns.Add(this.规格);
-            this._Dgv_当前选中.Columns.Add(this.品牌);
-            this._Dgv_当前选中.Columns.Add(this.总数量);
-            this._Dgv_当前选中.Columns.Add(this.虚拟库存数量);
-            this._Dgv_当前选中.Columns.Add(this.单位);
-            this._Dgv_当前选中.Columns.Add(this.默认进价);
-            this._Dgv_当前选中.Columns.Add(this.零售价);
-            this._Dgv_当前选中.Columns.Add(this.参考售价);
-            this._Dgv_当前选中.Columns.Add(this.参考价2);
-            this._Dgv_当前选中.Columns.Add(this.参考价3);
-            this._Dgv_当前选中.Columns.Add(this.特价);
-            this._Dgv_当前选中.Columns.Add(this.普通限价);
-            this._Dgv_当前选中.Columns.Add(this.最低限价);
-            this._Dgv_当前选中.Columns.Add(this.拼音码);
-            this._Dgv_当前选中.Columns.Add(this.条码);
-            this._Dgv_当前选中.Columns.Add(this.分类);
-            this._Dgv_当前选中.Columns.Add(this.备注);
-            // 
-            // _dgv_Main
-            // 
-            this._dgv_Main.Name = "_dgv_Main";
-            this._dgv_Main.Columns.Add(this.库存ID);
-            this._dgv_Main.Columns.Add(this.仓库ID);
-            this._dgv_Main.Columns.Add(this.供应商ID);
-            this._dgv_Main.Columns.Add(this.仓库名称);
-            this._dgv_Main.Columns.Add(this.进价);
-            this._dgv_Main.Columns.Add(this.数量);
-            this._dgv_Main.Columns.Add(this.虚拟库存数量_库存);
-            this._dgv_Main.Columns.Add(this.单位_1);
-            this._dgv_Main.Columns.Add(this.批号);
-            this._dgv_Main.Columns.Add(this.供应商);
-            this._dgv_Main.Columns.Add(this.有效期);
-            this._dgv_Main.Columns.Add(this.序列号);
-            this._dgv_Main.Columns.Add(this.入库日期);
-            this._dgv_Main.Columns.Add(this.商品ID);
-            this._dgv_Main.Columns.Add(this.标识);
-            this._dgv_Main.Columns.Add(this.商家编码);
-            this._dgv_Main.Columns.Add(this.品名);
-            this._dgv_Main.Columns.Add(this.规格);
-            this._dgv_Main.Columns.Add(this.品牌);
-            this._dgv_Main.Columns.Add(this.总数量);
-            this._dgv_Main.Columns.Add(this.虚拟库存数量);
-            this._dgv_Main.Columns.Add(this.单位);
-            this._dgv_Main.Columns.Add(this.默认进价);
-            this._dgv_Main.Columns.Add(this.零售价);
-            this._dgv_Main.Columns.Add(this.参考售价);
-            this._dgv_Main.Columns.Add(this.参考价2);
-            this._dgv_Main.Columns.Add(this.参考价3);
-            this._dgv_Main.Columns.Add(this.特价);
-            this._dgv_Main.Columns.Add(this.普通限价);
-            this._dgv_Main.Columns.Add(this.最低限价);
-            this._dgv_Main.Columns.Add(this.拼音码);
-            this._dgv_Main.Columns.Add(this.条码);
-            this._dgv_Main.Columns.Add(this.分类);
-            this._dgv_Main.Columns.Add(this.备注);
-            // 
-            // _FrmD_商品图片
-            // 
-            this._FrmD_商品图片.Name = "_FrmD_商品图片";
-            // 
-            // panel_Cond
-            // 
-            this.panel_Cond.Name = "panel_Cond";
-            // 
             // dgv_Goods
             // 
             this.dgv_Goods.Name = "dgv_Goods";
-            this.dgv_Goods.Columns.Add(this.库存ID);
-            this.dgv_Goods.Columns.Add(this.仓库ID);
-            this.dgv_Goods.Columns.Add(this.供应商ID);
-            this.dgv_Goods.Columns.Add(this.仓库名称);
-            this.dgv_Goods.Columns.Add(this.进价);
-            this.dgv_Goods.Columns.Add(this.数量);
-            this.dgv_Goods.Columns.Add(this.虚拟库存数量_库存);
-            this.dgv_Goods.Columns.Add(this.单位_1);
-            this.dgv_Goods.Columns.Add(this.批号);
-            this.dgv_Goods.Columns.Add(this.供应商);
-            this.dgv_Goods.Columns.Add(this.有效期);
-            this.dgv_Goods.Columns.Add(this.序列号);
-            this.dgv_Goods.Columns.Add(this.入库日期);
+            this.dgv_Goods.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dgv_Goods.AllowUserToAddRows = false;
+            this.dgv_Goods.AllowUserToDeleteRows = false;
+            this.dgv_Goods.ReadOnly = true;
+            this.dgv_Goods.MultiSelect = false;
+            this.dgv_Goods.RowHeadersVisible = false;
+            this.dgv_Goods.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            System.Windows.Forms.DataGridViewTextBoxColumn col_g_0 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_g_0.Name = "_商品id";
+            col_g_0.HeaderText = "_商品id";
+            col_g_0.DataPropertyName = "_商品id";
+            col_g_0.Visible = false;
+            this.dgv_Goods.Columns.Add(col_g_0);
+            System.Windows.Forms.DataGridViewTextBoxColumn col_g_1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_g_1.Name = "Goods_ID商品ID";
+            col_g_1.HeaderText = "Goods_ID商品ID";
+            col_g_1.DataPropertyName = "Goods_ID商品ID";
+            col_g_1.Visible = false;
+            this.dgv_Goods.Columns.Add(col_g_1);
+            this.商品ID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.商品ID.Name = "商品ID";
+            this.商品ID.HeaderText = "商品ID";
+            this.商品ID.DataPropertyName = "商品ID";
             this.dgv_Goods.Columns.Add(this.商品ID);
+            this.标识 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.标识.Name = "标识";
+            this.标识.HeaderText = "标识";
+            this.标识.DataPropertyName = "标识";
             this.dgv_Goods.Columns.Add(this.标识);
+            this.商家编码 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.商家编码.Name = "商家编码";
+            this.商家编码.HeaderText = "商家编码";
+            this.商家编码.DataPropertyName = "商家编码";
             this.dgv_Goods.Columns.Add(this.商家编码);
+            this.品名 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.品名.Name = "品名";
+            this.品名.HeaderText = "品名";
+            this.品名.DataPropertyName = "品名";
             this.dgv_Goods.Columns.Add(this.品名);
+            this.规格 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.规格.Name = "规格";
+            this.规格.HeaderText = "规格";
+            this.规格.DataPropertyName = "规格";
             this.dgv_Goods.Columns.Add(this.规格);
+            this.品牌 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.品牌.Name = "品牌";
+            this.品牌.HeaderText = "品牌";
+            this.品牌.DataPropertyName = "品牌";
             this.dgv_Goods.Columns.Add(this.品牌);
+            this.总数量 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.总数量.Name = "总数量";
+            this.总数量.HeaderText = "总数量";
+            this.总数量.DataPropertyName = "总数量";
             this.dgv_Goods.Columns.Add(this.总数量);
+            System.Windows.Forms.DataGridViewTextBoxColumn col_g_9 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_g_9.Name = "库存数量";
+            col_g_9.HeaderText = "库存数量";
+            col_g_9.DataPropertyName = "库存数量";
+            col_g_9.Visible = false;
+            this.dgv_Goods.Columns.Add(col_g_9);
+            this.虚拟库存数量 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.虚拟库存数量.Name = "虚拟库存数量";
+            this.虚拟库存数量.HeaderText = "虚拟库存数量";
+            this.虚拟库存数量.DataPropertyName = "虚拟库存数量";
             this.dgv_Goods.Columns.Add(this.虚拟库存数量);
+            this.单位 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.单位.Name = "单位";
+            this.单位.HeaderText = "单位";
+            this.单位.DataPropertyName = "单位";
             this.dgv_Goods.Columns.Add(this.单位);
+            this.默认进价 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.默认进价.Name = "默认进价";
+            this.默认进价.HeaderText = "默认进价";
+            this.默认进价.DataPropertyName = "默认进价";
             this.dgv_Goods.Columns.Add(this.默认进价);
+            this.零售价 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.零售价.Name = "零售价";
+            this.零售价.HeaderText = "零售价";
+            this.零售价.DataPropertyName = "零售价";
             this.dgv_Goods.Columns.Add(this.零售价);
+            this.参考售价 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.参考售价.Name = "参考售价";
+            this.参考售价.HeaderText = "参考售价";
+            this.参考售价.DataPropertyName = "参考售价";
             this.dgv_Goods.Columns.Add(this.参考售价);
+            this.参考价2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.参考价2.Name = "参考价2";
+            this.参考价2.HeaderText = "参考价2";
+            this.参考价2.DataPropertyName = "参考价2";
             this.dgv_Goods.Columns.Add(this.参考价2);
+            this.参考价3 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.参考价3.Name = "参考价3";
+            this.参考价3.HeaderText = "参考价3";
+            this.参考价3.DataPropertyName = "参考价3";
             this.dgv_Goods.Columns.Add(this.参考价3);
+            this.特价 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.特价.Name = "特价";
+            this.特价.HeaderText = "特价";
+            this.特价.DataPropertyName = "特价";
             this.dgv_Goods.Columns.Add(this.特价);
+            this.普通限价 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.普通限价.Name = "普通限价";
+            this.普通限价.HeaderText = "普通限价";
+            this.普通限价.DataPropertyName = "普通限价";
             this.dgv_Goods.Columns.Add(this.普通限价);
+            this.最低限价 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.最低限价.Name = "最低限价";
+            this.最低限价.HeaderText = "最低限价";
+            this.最低限价.DataPropertyName = "最低限价";
             this.dgv_Goods.Columns.Add(this.最低限价);
+            this.拼音码 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.拼音码.Name = "拼音码";
+            this.拼音码.HeaderText = "拼音码";
+            this.拼音码.DataPropertyName = "拼音码";
             this.dgv_Goods.Columns.Add(this.拼音码);
+            this.条码 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.条码.Name = "条码";
+            this.条码.HeaderText = "条码";
+            this.条码.DataPropertyName = "条码";
             this.dgv_Goods.Columns.Add(this.条码);
+            this.分类 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.分类.Name = "分类";
+            this.分类.HeaderText = "分类";
+            this.分类.DataPropertyName = "分类";
             this.dgv_Goods.Columns.Add(this.分类);
+            this.备注 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.备注.Name = "备注";
+            this.备注.HeaderText = "备注";
+            this.备注.DataPropertyName = "备注";
             this.dgv_Goods.Columns.Add(this.备注);
-            // 
-            // txt_历史价
-            // 
-            this.txt_历史价.Name = "txt_历史价";
-            this.txt_历史价.Text = "历史价";
-            // 
-            // Tree_Goods
-            // 
-            this.Tree_Goods.Name = "Tree_Goods";
-            // 
-            // panel_History
-            // 
-            this.panel_History.Name = "panel_History";
-            // 
-            // lb_仓库
-            // 
-            this.lb_仓库.Name = "lb_仓库";
-            this.lb_仓库.Text = "仓库";
+            System.Windows.Forms.DataGridViewTextBoxColumn col_g_24 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_g_24.Name = "Goods_废品率";
+            col_g_24.HeaderText = "Goods_废品率";
+            col_g_24.DataPropertyName = "Goods_废品率";
+            col_g_24.Visible = false;
+            this.dgv_Goods.Columns.Add(col_g_24);
+            System.Windows.Forms.DataGridViewTextBoxColumn col_g_25 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_g_25.Name = "采购价查询";
+            col_g_25.HeaderText = "采购价查询";
+            col_g_25.Visible = false;
+            this.dgv_Goods.Columns.Add(col_g_25);
+            System.Windows.Forms.DataGridViewTextBoxColumn col_g_26 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_g_26.Name = "";
+            col_g_26.HeaderText = "";
+            col_g_26.DataPropertyName = "_商品id";
+            col_g_26.Visible = false;
+            this.dgv_Goods.Columns.Add(col_g_26);
             // 
             // dgv_NowLib
             // 
             this.dgv_NowLib.Name = "dgv_NowLib";
+            this.dgv_NowLib.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dgv_NowLib.AllowUserToAddRows = false;
+            this.dgv_NowLib.AllowUserToDeleteRows = false;
+            this.dgv_NowLib.ReadOnly = true;
+            this.dgv_NowLib.MultiSelect = false;
+            this.dgv_NowLib.RowHeadersVisible = false;
+            this.dgv_NowLib.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            System.Windows.Forms.DataGridViewTextBoxColumn col_n_0 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_n_0.Name = "_id";
+            col_n_0.HeaderText = "_id";
+            col_n_0.DataPropertyName = "_id";
+            col_n_0.Visible = false;
+            this.dgv_NowLib.Columns.Add(col_n_0);
+            System.Windows.Forms.DataGridViewTextBoxColumn col_n_1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_n_1.Name = "nl_库存ID";
+            col_n_1.HeaderText = "nl_库存ID";
+            col_n_1.DataPropertyName = "nl_库存ID";
+            col_n_1.Visible = false;
+            this.dgv_NowLib.Columns.Add(col_n_1);
+            this.库存ID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.库存ID.Name = "库存ID";
+            this.库存ID.HeaderText = "库存ID";
+            this.库存ID.DataPropertyName = "库存ID";
             this.dgv_NowLib.Columns.Add(this.库存ID);
+            this.仓库ID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.仓库ID.Name = "仓库ID";
+            this.仓库ID.HeaderText = "仓库ID";
+            this.仓库ID.DataPropertyName = "仓库ID";
+            this.仓库ID.Visible = false;
             this.dgv_NowLib.Columns.Add(this.仓库ID);
+            this.供应商ID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.供应商ID.Name = "供应商ID";
+            this.供应商ID.HeaderText = "供应商ID";
+            this.供应商ID.DataPropertyName = "供应商ID";
+            this.供应商ID.Visible = false;
             this.dgv_NowLib.Columns.Add(this.供应商ID);
+            this.仓库名称 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.仓库名称.Name = "仓库名称";
+            this.仓库名称.HeaderText = "仓库名称";
+            this.仓库名称.DataPropertyName = "仓库名称";
             this.dgv_NowLib.Columns.Add(this.仓库名称);
+            this.进价 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.进价.Name = "进价";
+            this.进价.HeaderText = "进价";
+            this.进价.DataPropertyName = "进价";
             this.dgv_NowLib.Columns.Add(this.进价);
+            this.数量 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.数量.Name = "数量";
+            this.数量.HeaderText = "数量";
+            this.数量.DataPropertyName = "数量";
             this.dgv_NowLib.Columns.Add(this.数量);
+            System.Windows.Forms.DataGridViewTextBoxColumn col_n_8 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_n_8.Name = "_库存数量_R";
+            col_n_8.HeaderText = "_库存数量_R";
+            col_n_8.DataPropertyName = "_库存数量_R";
+            col_n_8.Visible = false;
+            this.dgv_NowLib.Columns.Add(col_n_8);
+            this.虚拟库存数量_库存 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.虚拟库存数量_库存.Name = "虚拟库存数量_库存";
+            this.虚拟库存数量_库存.HeaderText = "虚拟库存数量_库存";
+            this.虚拟库存数量_库存.DataPropertyName = "虚拟库存数量_库存";
             this.dgv_NowLib.Columns.Add(this.虚拟库存数量_库存);
+            this.单位_1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.单位_1.Name = "单位_1";
+            this.单位_1.HeaderText = "单位_1";
+            this.单位_1.DataPropertyName = "单位_1";
             this.dgv_NowLib.Columns.Add(this.单位_1);
+            this.批号 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.批号.Name = "批号";
+            this.批号.HeaderText = "批号";
+            this.批号.DataPropertyName = "批号";
             this.dgv_NowLib.Columns.Add(this.批号);
+            this.供应商 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.供应商.Name = "供应商";
+            this.供应商.HeaderText = "供应商";
+            this.供应商.DataPropertyName = "供应商";
             this.dgv_NowLib.Columns.Add(this.供应商);
+            this.有效期 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.有效期.Name = "有效期";
+            this.有效期.HeaderText = "有效期";
+            this.有效期.DataPropertyName = "有效期";
             this.dgv_NowLib.Columns.Add(this.有效期);
+            this.序列号 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.序列号.Name = "序列号";
+            this.序列号.HeaderText = "序列号";
+            this.序列号.DataPropertyName = "序列号";
             this.dgv_NowLib.Columns.Add(this.序列号);
+            this.入库日期 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.入库日期.Name = "入库日期";
+            this.入库日期.HeaderText = "入库日期";
+            this.入库日期.DataPropertyName = "入库日期";
             this.dgv_NowLib.Columns.Add(this.入库日期);
-            this.dgv_NowLib.Columns.Add(this.商品ID);
-            this.dgv_NowLib.Columns.Add(this.标识);
-            this.dgv_NowLib.Columns.Add(this.商家编码);
-            this.dgv_NowLib.Columns.Add(this.品名);
-            this.dgv_NowLib.Columns.Add(this.规格);
-            this.dgv_NowLib.Columns.Add(this.品牌);
-            this.dgv_NowLib.Columns.Add(this.总数量);
-            this.dgv_NowLib.Columns.Add(this.虚拟库存数量);
-            this.dgv_NowLib.Columns.Add(this.单位);
-            this.dgv_NowLib.Columns.Add(this.默认进价);
-            this.dgv_NowLib.Columns.Add(this.零售价);
-            this.dgv_NowLib.Columns.Add(this.参考售价);
-            this.dgv_NowLib.Columns.Add(this.参考价2);
-            this.dgv_NowLib.Columns.Add(this.参考价3);
-            this.dgv_NowLib.Columns.Add(this.特价);
-            this.dgv_NowLib.Columns.Add(this.普通限价);
-            this.dgv_NowLib.Columns.Add(this.最低限价);
-            this.dgv_NowLib.Columns.Add(this.拼音码);
-            this.dgv_NowLib.Columns.Add(this.条码);
-            this.dgv_NowLib.Columns.Add(this.分类);
-            this.dgv_NowLib.Columns.Add(this.备注);
+            System.Windows.Forms.DataGridViewTextBoxColumn col_n_16 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            col_n_16.Name = "";
+            col_n_16.HeaderText = "";
+            col_n_16.DataPropertyName = "_id";
+            col_n_16.Visible = false;
+            this.dgv_NowLib.Columns.Add(col_n_16);
+            this.dgv_Goods.ContextMenuStrip = this.Menu_商品菜单;
+            this.dgv_Goods.CurrentCellChanged += new System.EventHandler(this.dgv_Goods_CurrentCellChanged);
+            this.dgv_Goods.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgv_CellDoubleClick);
+            this.dgv_NowLib.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgv_CellDoubleClick);
             this.dgv_NowLib.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(this.dgv_NowLib_RowPostPaint);
             // 
-            // rb_按分类树
+            // panel_Cond: 查询方式、编码、数量显示、批量添加
             // 
-            this.rb_按分类树.Name = "rb_按分类树";
-            this.rb_按分类树.Text = "按分类树";
-            this.rb_按分类树.CheckedChanged += new System.EventHandler(this.rb_按分类树_CheckedChanged);
-            // 
-            // txt_编码
-            // 
+            this.panel_Cond.Name = "panel_Cond";
+            this.panel_Cond.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panel_Cond.Height = 32;
+            this.rb_按编码.Name = "rb_按编码";
+            this.rb_按编码.Text = "按编码(&P)";
+            this.rb_按编码.Location = new System.Drawing.Point(4, 6);
+            this.rb_按编码.Size = new System.Drawing.Size(90, 20);
+            this.rb_按编码.CheckedChanged += new System.EventHandler(this.rb_按分类树_CheckedChanged);
             this.txt_编码.Name = "txt_编码";
+            this.txt_编码.MaxLength = 50;
+            this.txt_编码.Location = new System.Drawing.Point(96, 5);
+            this.txt_编码.Size = new System.Drawing.Size(160, 21);
             this.txt_编码.TextChanged += new System.EventHandler(this.txt_编码_TextChanged);
             this.txt_编码.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_编码_KeyDown);
+            this.rb_按分类树.Name = "rb_按分类树";
+            this.rb_按分类树.Text = "按分类树(&T)";
+            this.rb_按分类树.Location = new System.Drawing.Point(262, 6);
+            this.rb_按分类树.Size = new System.Drawing.Size(100, 20);
+            this.rb_按分类树.CheckedChanged += new System.EventHandler(this.rb_按分类树_CheckedChanged);
+            this.btn_设置.Name = "btn_设置";
+            this.btn_设置.Text = "设置";
+            this.btn_设置.Location = new System.Drawing.Point(366, 4);
+            this.btn_设置.Size = new System.Drawing.Size(50, 23);
+            this.btn_设置.Click += new System.EventHandler(this.btn_设置_Click);
+            this.label6.Name = "label6";
+            this.label6.Text = "显示：";
+            this.label6.Location = new System.Drawing.Point(422, 8);
+            this.label6.Size = new System.Drawing.Size(40, 18);
+            this.ci_前100名.Text = "前100名";
+            this.ci_前1000名.Text = "前1000名";
+            this.ci_全部显示.Text = "全部显示";
+            this.cb_数量显示类型.Name = "cb_数量显示类型";
+            this.cb_数量显示类型.DisplayMember = "Text";
+            this.cb_数量显示类型.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cb_数量显示类型.Items.AddRange(new object[] { this.ci_前100名, this.ci_前1000名, this.ci_全部显示 });
+            this.cb_数量显示类型.Location = new System.Drawing.Point(464, 5);
+            this.cb_数量显示类型.Size = new System.Drawing.Size(90, 21);
+            this.cb_数量显示类型.SelectedIndexChanged += new System.EventHandler(this.cb_数量显示类型_SelectedIndexChanged);
+            this.chk_批量添加商品.Name = "chk_批量添加商品";
+            this.chk_批量添加商品.Text = "批量添加";
+            this.chk_批量添加商品.Location = new System.Drawing.Point(560, 6);
+            this.chk_批量添加商品.Size = new System.Drawing.Size(80, 20);
+            this.lb_仓库.Name = "lb_仓库";
+            this.lb_仓库.Location = new System.Drawing.Point(644, 8);
+            this.lb_仓库.Size = new System.Drawing.Size(150, 18);
+            this.panel_Cond.Controls.Add(this.rb_按编码);
+            this.panel_Cond.Controls.Add(this.txt_编码);
+            this.panel_Cond.Controls.Add(this.rb_按分类树);
+            this.panel_Cond.Controls.Add(this.btn_设置);
+            this.panel_Cond.Controls.Add(this.label6);
+            this.panel_Cond.Controls.Add(this.cb_数量显示类型);
+            this.panel_Cond.Controls.Add(this.chk_批量添加商品);
+            this.panel_Cond.Controls.Add(this.lb_仓库);
             // 
-            // rb_按编码
-            // 
-            this.rb_按编码.Name = "rb_按编码";
-            this.rb_按编码.Text = "按编码";
-            // 
-            // panel_Dgv
-            // 
-            this.panel_Dgv.Name = "panel_Dgv";
-            // 
-            // panel_Tree
+            // panel_Tree: 商品分类树
             // 
             this.panel_Tree.Name = "panel_Tree";
+            this.panel_Tree.Dock = System.Windows.Forms.DockStyle.Left;
+            this.panel_Tree.Width = 180;
+            this.Tree_Goods.Name = "Tree_Goods";
+            this.Tree_Goods.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.Tree_Goods.HideSelection = false;
+            this.Tree_Goods.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.Tree_Goods_AfterSelect);
+            this.panel_Tree.Controls.Add(this.Tree_Goods);
+            this.splitter1.Name = "splitter1";
+            this.splitter1.Dock = System.Windows.Forms.DockStyle.Left;
             // 
-            // panel_NowLib
-            // 
-            this.panel_NowLib.Name = "panel_NowLib";
-            // 
-            // panel_Goods
+            // panel_Goods / panel_NowLib: 商品列表、库存列表
             // 
             this.panel_Goods.Name = "panel_Goods";
+            this.panel_Goods.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panel_Goods.Controls.Add(this.dgv_Goods);
+            this.dgvToolButton_采购查询.Name = "dgvToolButton_采购查询";
+            this.dgvToolButton_采购查询.Location = new System.Drawing.Point(0, 0);
+            this.dgvToolButton_采购查询.Size = new System.Drawing.Size(80, 20);
+            this.panel_Goods.Controls.Add(this.dgvToolButton_采购查询);
+            this.panel_NowLib.Name = "panel_NowLib";
+            this.panel_NowLib.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.panel_NowLib.Height = 130;
+            this.panel_NowLib.Controls.Add(this.dgv_NowLib);
             // 
-            // chk_批量添加商品
+            // panel_History: 历史价、进价、提示、商品菜单
             // 
-            this.chk_批量添加商品.Name = "chk_批量添加商品";
-            this.chk_批量添加商品.Text = "批量添加商品";
-            // 
-            // splitter1
-            // 
-            this.splitter1.Name = "splitter1";
-            // 
-            // panel_显示区域
-            // 
-            this.panel_显示区域.Name = "panel_显示区域";
-            // 
-            // lb_进价
-            // 
+            this.panel_History.Name = "panel_History";
+            this.panel_History.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.panel_History.Height = 26;
+            this.txt_历史价.Name = "txt_历史价";
+            this.txt_历史价.Location = new System.Drawing.Point(4, 4);
+            this.txt_历史价.Size = new System.Drawing.Size(260, 18);
             this.lb_进价.Name = "lb_进价";
-            this.lb_进价.Text = "进价";
-            // 
-            // lb_提示
-            // 
+            this.lb_进价.Location = new System.Drawing.Point(270, 4);
+            this.lb_进价.Size = new System.Drawing.Size(120, 18);
             this.lb_提示.Name = "lb_提示";
-            this.lb_提示.Text = "提示";
+            this.lb_提示.Location = new System.Drawing.Point(396, 4);
+            this.lb_提示.Size = new System.Drawing.Size(200, 18);
+            this.btn_商品菜单.Name = "btn_商品菜单";
+            this.btn_商品菜单.Text = "商品菜单";
+            this.btn_商品菜单.Location = new System.Drawing.Point(600, 1);
+            this.btn_商品菜单.Size = new System.Drawing.Size(75, 23);
+            this.btn_商品菜单.Click += new System.EventHandler(this.btn_商品菜单_Click);
+            this.panel_History.Controls.Add(this.txt_历史价);
+            this.panel_History.Controls.Add(this.lb_进价);
+            this.panel_History.Controls.Add(this.lb_提示);
+            this.panel_History.Controls.Add(this.btn_商品菜单);
+            this.panel_显示区域.Name = "panel_显示区域";
+            this.panel_显示区域.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panel_显示区域.Controls.Add(this.panel_Goods);
+            this.panel_显示区域.Controls.Add(this.panel_NowLib);
+            this.panel_Dgv.Name = "panel_Dgv";
+            this.panel_Dgv.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panel_Dgv.Controls.Add(this.panel_显示区域);
+            this.panel_Dgv.Controls.Add(this.splitter1);
+            this.panel_Dgv.Controls.Add(this.panel_Tree);
+            this.panel_Main.Controls.Add(this.panel_Dgv);
+            this.panel_Main.Controls.Add(this.panel_History);
+            this.panel_Main.Controls.Add(this.panel_Cond);
             // 
             // Menu_商品菜单
             // 
             this.Menu_商品菜单.Name = "Menu_商品菜单";
-            // 
-            // btn_商品菜单
-            // 
-            this.btn_商品菜单.Name = "btn_商品菜单";
-            this.btn_商品菜单.Text = "商品菜单";
-            this.btn_商品菜单.Click += new System.EventHandler(this.btn_商品菜单_Click);
-            // 
-            // btn_设置
-            // 
-            this.btn_设置.Name = "btn_设置";
-            this.btn_设置.Text = "设置";
-            this.btn_设置.Click += new System.EventHandler(this.btn_设置_Click);
-            // 
-            // dgvToolButton_采购查询
-            // 
-            this.dgvToolButton_采购查询.Name = "dgvToolButton_采购查询";
-            this.dgvToolButton_采购查询.Text = "采购查询";
-            // 
-            // label6
-            // 
-            this.label6.Name = "label6";
-            this.label6.Text = "label6";
-            // 
-            // cb_数量显示类型
-            // 
-            this.cb_数量显示类型.Name = "cb_数量显示类型";
-            this.cb_数量显示类型.SelectedIndexChanged += new System.EventHandler(this.cb_数量显示类型_SelectedIndexChanged);
             this.MenuItem_修改商品信息.Text = "修改商品信息";
             this.MenuItem_复制新增商品.Text = "复制新增商品";
             this.MenuItem_显示商品图片.Text = "显示商品图片";
@@ -362,145 +437,7 @@ namespace Common
             this.MenuItem_合并商品.Text = "合并商品";
             this.MenuItem_查看数量.Text = "查看数量";
             this.MenuItem_刷新商品分类树.Text = "刷新商品分类树";
-            this.ci_前100名.Text = "前100名";
-            this.ci_前1000名.Text = "前1000名";
-            this.ci_全部显示.Text = "全部显示";
             this.MenuItem_新增商品.Text = "新增商品";
-            this.库存ID.Name = "库存ID";
-            this.库存ID.HeaderText = "库存ID";
-            this.库存ID.DataPropertyName = "库存ID";
-            this.仓库ID.Name = "仓库ID";
-            this.仓库ID.HeaderText = "仓库ID";
-            this.仓库ID.DataPropertyName = "仓库ID";
-            this.供应商ID.Name = "供应商ID";
-            this.供应商ID.HeaderText = "供应商ID";
-            this.供应商ID.DataPropertyName = "供应商ID";
-            this.仓库名称.Name = "仓库名称";
-            this.仓库名称.HeaderText = "仓库名称";
-            this.仓库名称.DataPropertyName = "仓库名称";
-            this.进价.Name = "进价";
-            this.进价.HeaderText = "进价";
-            this.进价.DataPropertyName = "进价";
-            this.数量.Name = "数量";
-            this.数量.HeaderText = "数量";
-            this.数量.DataPropertyName = "数量";
-            this.虚拟库存数量_库存.Name = "虚拟库存数量_库存";
-            this.虚拟库存数量_库存.HeaderText = "虚拟库存数量_库存";
-            this.虚拟库存数量_库存.DataPropertyName = "虚拟库存数量_库存";
-            this.单位_1.Name = "单位_1";
-            this.单位_1.HeaderText = "单位_1";
-            this.单位_1.DataPropertyName = "单位_1";
-            this.批号.Name = "批号";
-            this.批号.HeaderText = "批号";
-            this.批号.DataPropertyName = "批号";
-            this.供应商.Name = "供应商";
-            this.供应商.HeaderText = "供应商";
-            this.供应商.DataPropertyName = "供应商";
-            this.有效期.Name = "有效期";
-            this.有效期.HeaderText = "有效期";
-            this.有效期.DataPropertyName = "有效期";
-            this.序列号.Name = "序列号";
-            this.序列号.HeaderText = "序列号";
-            this.序列号.DataPropertyName = "序列号";
-            this.入库日期.Name = "入库日期";
-            this.入库日期.HeaderText = "入库日期";
-            this.入库日期.DataPropertyName = "入库日期";
-            this.商品ID.Name = "商品ID";
-            this.商品ID.HeaderText = "商品ID";
-            this.商品ID.DataPropertyName = "商品ID";
-            this.标识.Name = "标识";
-            this.标识.HeaderText = "标识";
-            this.标识.DataPropertyName = "标识";
-            this.商家编码.Name = "商家编码";
-            this.商家编码.HeaderText = "商家编码";
-            this.商家编码.DataPropertyName = "商家编码";
-            this.品名.Name = "品名";
-            this.品名.HeaderText = "品名";
-            this.品名.DataPropertyName = "品名";
-            this.规格.Name = "规格";
-            this.规格.HeaderText = "规格";
-            this.规格.DataPropertyName = "规格";
-            this.品牌.Name = "品牌";
-            this.品牌.HeaderText = "品牌";
-            this.品牌.DataPropertyName = "品牌";
-            this.总数量.Name = "总数量";
-            this.总数量.HeaderText = "总数量";
-            this.总数量.DataPropertyName = "总数量";
-            this.虚拟库存数量.Name = "虚拟库存数量";
-            this.虚拟库存数量.HeaderText = "虚拟库存数量";
-            this.虚拟库存数量.DataPropertyName = "虚拟库存数量";
-            this.单位.Name = "单位";
-            this.单位.HeaderText = "单位";
-            this.单位.DataPropertyName = "单位";
-            this.默认进价.Name = "默认进价";
-            this.默认进价.HeaderText = "默认进价";
-            this.默认进价.DataPropertyName = "默认进价";
-            this.零售价.Name = "零售价";
-            this.零售价.HeaderText = "零售价";
-            this.零售价.DataPropertyName = "零售价";
-            this.参考售价.Name = "参考售价";
-            this.参考售价.HeaderText = "参考售价";
-            this.参考售价.DataPropertyName = "参考售价";
-            this.参考价2.Name = "参考价2";
-            this.参考价2.HeaderText = "参考价2";
-            this.参考价2.DataPropertyName = "参考价2";
-            this.参考价3.Name = "参考价3";
-            this.参考价3.HeaderText = "参考价3";
-            this.参考价3.DataPropertyName = "参考价3";
-            this.特价.Name = "特价";
-            this.特价.HeaderText = "特价";
-            this.特价.DataPropertyName = "特价";
-            this.普通限价.Name = "普通限价";
-            this.普通限价.HeaderText = "普通限价";
-            this.普通限价.DataPropertyName = "普通限价";
-            this.最低限价.Name = "最低限价";
-            this.最低限价.HeaderText = "最低限价";
-            this.最低限价.DataPropertyName = "最低限价";
-            this.拼音码.Name = "拼音码";
-            this.拼音码.HeaderText = "拼音码";
-            this.拼音码.DataPropertyName = "拼音码";
-            this.条码.Name = "条码";
-            this.条码.HeaderText = "条码";
-            this.条码.DataPropertyName = "条码";
-            this.分类.Name = "分类";
-            this.分类.HeaderText = "分类";
-            this.分类.DataPropertyName = "分类";
-            this.备注.Name = "备注";
-            this.备注.HeaderText = "备注";
-            this.备注.DataPropertyName = "备注";
-            // 
-            // flow_Main
-            // 
-            this.flow_Main = new System.Windows.Forms.FlowLayoutPanel();
-            this.flow_Main.AutoScroll = true;
-            this.flow_Main.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.flow_Main.Controls.Add(this._Dgv_当前选中);
-            this.flow_Main.Controls.Add(this._dgv_Main);
-            this.flow_Main.Controls.Add(this._FrmD_商品图片);
-            this.flow_Main.Controls.Add(this.panel_Cond);
-            this.flow_Main.Controls.Add(this.dgv_Goods);
-            this.flow_Main.Controls.Add(this.txt_历史价);
-            this.flow_Main.Controls.Add(this.Tree_Goods);
-            this.flow_Main.Controls.Add(this.panel_History);
-            this.flow_Main.Controls.Add(this.lb_仓库);
-            this.flow_Main.Controls.Add(this.dgv_NowLib);
-            this.flow_Main.Controls.Add(this.rb_按分类树);
-            this.flow_Main.Controls.Add(this.txt_编码);
-            this.flow_Main.Controls.Add(this.rb_按编码);
-            this.flow_Main.Controls.Add(this.panel_Dgv);
-            this.flow_Main.Controls.Add(this.panel_Tree);
-            this.flow_Main.Controls.Add(this.panel_NowLib);
-            this.flow_Main.Controls.Add(this.panel_Goods);
-            this.flow_Main.Controls.Add(this.chk_批量添加商品);
-            this.flow_Main.Controls.Add(this.splitter1);
-            this.flow_Main.Controls.Add(this.panel_显示区域);
-            this.flow_Main.Controls.Add(this.lb_进价);
-            this.flow_Main.Controls.Add(this.lb_提示);
-            this.flow_Main.Controls.Add(this.btn_商品菜单);
-            this.flow_Main.Controls.Add(this.btn_设置);
-            this.flow_Main.Controls.Add(this.dgvToolButton_采购查询);
-            this.flow_Main.Controls.Add(this.label6);
-            this.flow_Main.Controls.Add(this.cb_数量显示类型);
             this.Menu_商品菜单.Items.Add(this.MenuItem_修改商品信息);
             this.Menu_商品菜单.Items.Add(this.MenuItem_复制新增商品);
             this.Menu_商品菜单.Items.Add(this.MenuItem_显示商品图片);
@@ -509,8 +446,6 @@ namespace Common
             this.Menu_商品菜单.Items.Add(this.MenuItem_查看数量);
             this.Menu_商品菜单.Items.Add(this.MenuItem_刷新商品分类树);
             this.Menu_商品菜单.Items.Add(this.MenuItem_新增商品);
-            this.panel_Main.Controls.Add(this.flow_Main);
-            this.btn_Ok.Click += new System.EventHandler(this.btn_Ok_Click);
             this.MenuItem_修改商品信息.Click += new System.EventHandler(this.MenuItem_修改商品信息_Click);
             this.MenuItem_复制新增商品.Click += new System.EventHandler(this.MenuItem_复制新增商品_Click);
             this.MenuItem_显示商品图片.Click += new System.EventHandler(this.MenuItem_显示商品图片_Click);
@@ -520,14 +455,20 @@ namespace Common
             this.MenuItem_刷新商品分类树.Click += new System.EventHandler(this.刷新商品分类树ToolStripMenuItem_Click);
             this.MenuItem_新增商品.Click += new System.EventHandler(this.MenuItem_新增商品_Click);
             // 
+            // btn_Ok
+            // 
+            this.btn_Ok.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.btn_Ok.Click += new System.EventHandler(this.btn_Ok_Click);
+            // 
             // FrmD_SelectGoodsX
             // 
+            this.lb_Caption.Text = "选择商品";
+            this.ClientSize = new System.Drawing.Size(860, 560);
             this.Name = "FrmD_SelectGoodsX";
+            this.Text = "选择商品";
             this.Load += new System.EventHandler(this.FrmD_SelectGoodsX_Load);
             this.Shown += new System.EventHandler(this.FrmD_SelectGoodsX_Shown);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmD_SelectGoodsX_FormClosing);
-            ((System.ComponentModel.ISupportInitialize)(this._Dgv_当前选中)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this._dgv_Main)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgv_Goods)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgv_NowLib)).EndInit();
             this.panel_Main.ResumeLayout(false);

@@ -230,10 +230,10 @@ namespace Common
 
             // Query style defaults to 0 (code fuzzy match) when no saved setting exists; 1 adds
             // name and brand, 2 adds category as well.
-            _queryStyle = Frame.global_Set.GetInt(this.Name, sDataGridView.Name, Frame.sDataGridView.sqlb_商品选择窗口模式, 0);
+            _queryStyle = Frame.DataType.strToInt(CommonFunction.Fuc_默认字符串("select", "frmD_SelectGoods", "商品选择窗口模式", "0"));
 
             //匹配红色状态
-            is_商品选择窗口启用红色匹配渲染 = Frame.global_Set.GetString(this.Name, sDataGridView.Name, Frame.ColumnSet_GoodsSelect.sColumn_商品列表_红色选中商品, "True") == "True";
+            is_商品选择窗口启用红色匹配渲染 = CommonFunction.Fuc_默认字符串("select", "frmD_SelectGoods", "is_右键菜单启用红色匹配渲染", "1") == "1";
 
             //按分类树查询时，商品树获得焦点
             if (Frame.global_Set.type_商品选择模式 == Type_商品选择方式.按商品树.ToString())
@@ -246,7 +246,7 @@ namespace Common
             // For the transfer document the three price columns are hidden and the purchase button
             // text gains "/" and "价"; any other caller has every "价" stripped from it, so the Load
             // text "采购价查询" becomes "采购查询".
-            if (Lib_Common.Str_判断窗口ID() == "frm_商品库调拨单")
+            if (Frame.global_Set.sCurrentWindowName == "frm_商品库调拨单")
             {
                 dgv_Goods.Columns["默认进价"].Visible = false;
                 dgv_Goods.Columns["零售价"].Visible = false;
@@ -309,7 +309,7 @@ namespace Common
             {
                 // The picture window is released and the field cleared so a later close does not
                 // try to dispose it again.
-                Lib_ControlHelp.Dispose_俩者(_FrmD_商品图片);
+                _FrmD_商品图片.Dispose();
                 _FrmD_商品图片 = null;
             }
         }
@@ -339,7 +339,7 @@ namespace Common
             // A warehouse ID of zero or below leaves _oLib unchanged, so a previously loaded stock
             // object is kept rather than cleared.
             if (_rule.int_仓库ID > 0)
-                _oLib = (o_Lib)Lib_SQL.Get_Object(typeof(o_Lib), "*", "ID=" + _rule.int_仓库ID + "");
+                _oLib = biz_Lib.Query_oByID(_rule.int_仓库ID.ToString());
         }
 
         public void set_顾客ID(int int_顾客ID)

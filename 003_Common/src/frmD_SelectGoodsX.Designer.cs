@@ -110,7 +110,7 @@ namespace Common
         #region void MenuItem_修改商品信息_Click(object sender, EventArgs e)
         void MenuItem_修改商品信息_Click(object sender, EventArgs e)
         {
-            if (!RightManage.RightManage.Check_Operator_Right(this.Frm_like_Group.Name, "Frm_like_B_商品资料_InputDLG"))
+            if (!biz_Right.os_NowOperatorRights.HaveRight(this.Frm_like_Group.Name, "Frm_like_B_商品资料_InputDLG"))
             {
                 return;
             }
@@ -119,20 +119,20 @@ namespace Common
                 return;
             }
             string GoodID = this.dgv_Goods.CurrentRow.Cells["Goods_ID商品ID"].Value.ToString();
-            o_Goods N_goods = (o_Goods)Frame.ClassInit.GetParameter("o_Goods", GoodID);
+            o_Goods N_goods = biz_Goods.Query_oByID(GoodID);
             if (N_goods == null)
             {
-                Frame.FrmMsg.Show("未找到对应商品项，商品ID=" + GoodID);
+                MessageBox.Show("未找到对应商品项，商品ID=" + GoodID);
                 return;
             }
             FrmD_InputGoods FrmD = new FrmD_InputGoods();
             FrmD._strOperatorType = "修改";
             FrmD._oGoods = N_goods; //商品资料
-            FrmD._GoodsTypeNumber = N_goods._GoodsTypeNumber;
-            o_GoodsType o_gt = (o_GoodsType)Frame.ClassInit.GetParameter("o_GoodsType", "where BarCodeHead='" + (N_goods._GoodsTypeNumber ?? "").Replace("'", "''") + "'"); ;
+            FrmD._GoodsTypeNumber = N_goods.分类编号;
+            o_GoodsType o_gt = biz_GoodsType.Query_oByCond("分类编号='" + (N_goods.分类编号 ?? "").Replace("'", "''") + "'"); ;
             if (o_gt != null)
             {
-                FrmD._GoodsTypeName = o_gt._Name;
+                FrmD._GoodsTypeName = o_gt.名称;
             }
             else
             {
@@ -155,7 +155,7 @@ namespace Common
         #region private void MenuItem_复制新增商品_Click(object sender, EventArgs e)
         private void MenuItem_复制新增商品_Click(object sender, EventArgs e)
         {
-            if (!RightManage.RightManage.Check_Operator_Right(this.Frm_like_Group.Name, "Frm_like_B_商品资料_InputDLG"))
+            if (!biz_Right.os_NowOperatorRights.HaveRight(this.Frm_like_Group.Name, "Frm_like_B_商品资料_InputDLG"))
             {
                 return;
             }
@@ -164,20 +164,20 @@ namespace Common
                 return;
             }
             string GoodID = this.dgv_Goods.CurrentRow.Cells["Goods_ID商品ID"].Value.ToString();
-            o_Goods N_goods = (o_Goods)Frame.ClassInit.GetParameter("o_Goods", GoodID);
+            o_Goods N_goods = biz_Goods.Query_oByID(GoodID);
             if (N_goods == null)
             {
-                Frame.FrmMsg.Show("未找到对应商品项，商品ID=" + GoodID);
+                MessageBox.Show("未找到对应商品项，商品ID=" + GoodID);
                 return;
             }
             FrmD_InputGoods FrmD = new FrmD_InputGoods();
             FrmD._strOperatorType = "新增";
             FrmD._oGoods = N_goods; //商品资料
-            FrmD._GoodsTypeNumber = N_goods._GoodsTypeNumber;
-            o_GoodsType o_gtType = (o_GoodsType)Frame.ClassInit.GetParameter("o_GoodsType", "where BarCodeHead='" + (N_goods._GoodsTypeNumber ?? "").Replace("'", "''") + "'");
+            FrmD._GoodsTypeNumber = N_goods.分类编号;
+            o_GoodsType o_gtType = biz_GoodsType.Query_oByCond("分类编号='" + (N_goods.分类编号 ?? "").Replace("'", "''") + "'");
             if (o_gtType != null)
             {
-                FrmD._GoodsTypeName = o_gtType._Name;
+                FrmD._GoodsTypeName = o_gtType.名称;
             }
             else
             {
@@ -209,7 +209,7 @@ namespace Common
                 Show_商品图片();
             }
             catch (Exception ex)
-            { FrmMsg.Show(ex.ToString()); }
+            { MessageBox.Show(ex.ToString()); }
         }
         #endregion
 
@@ -224,11 +224,11 @@ namespace Common
             _FrmD_商品图片 = new FrmD_商品图片();
 
             _FrmD_商品图片._groupName = (this.Frm_like_Group.GetType().FullName);
-            this.addSubformulaPage(_FrmD_商品图片);
+            this.AddOwnedForm(_FrmD_商品图片);
 
-            _FrmD_商品图片._商品编号 = this.dgv_Goods.CurrentRow == null ? "" : this.dgv_Goods.CurrentRow.Cells["Goods_ID商品ID"].Value.ToString();
-            _FrmD_商品图片.Set_和主窗体的关系_IsSon(true);
-            _FrmD_商品图片.Ext_show();
+            _FrmD_商品图片.Show_图片(this.dgv_Goods.CurrentRow == null ? "" : this.dgv_Goods.CurrentRow.Cells["Goods_ID商品ID"].Value.ToString());
+            _FrmD_商品图片.Owner = this;
+            _FrmD_商品图片.Show();
             this.Activate();
             reset_返回上级焦点();
         }
@@ -246,16 +246,16 @@ namespace Common
 
             if (ID商品ID < 1)
             {
-                Frame.FrmMsg.Show("该商品无法拆分");
+                MessageBox.Show("该商品无法拆分");
                 return;
             }
             int iTmp;
             decimal dTmp;
-            iTmp=Fun.StrToInt(this.dgv_Goods.CurrentRow.Cells["Goods_ID商品ID"].Value.ToString());
-            o_Goods o_goods = (o_Goods)ClassInit.GetParameter("o_Goods", iTmp.ToString());
+            iTmp=Frame.DataType.strToInt(this.dgv_Goods.CurrentRow.Cells["Goods_ID商品ID"].Value.ToString());
+            o_Goods o_goods = biz_Goods.Query_oByID(iTmp.ToString());
             if (o_goods == null)
             {
-                Frame.FrmMsg.Show(string.Concat("未找到对应商品ID[", ID商品ID.ToString(), "]！请重试或联系系统开发商。"));
+                MessageBox.Show(string.Concat("未找到对应商品ID[", ID商品ID.ToString(), "]！请重试或联系系统开发商。"));
                 return;
             }
 
@@ -266,12 +266,12 @@ namespace Common
             o_NowLib o_nl;
             if (_oLib!=null)
             {
-                o_nl = (o_NowLib)ClassInit.GetParameter("o_NowLib", this.dgv_NowLib.CurrentRow.Cells["nl_库存ID"].Value.ToString());
+                o_nl = biz_NowLib.Query_oByID(this.dgv_NowLib.CurrentRow.Cells["nl_库存ID"].Value.ToString());
             
                 if (o_nl==null)
                 {
                     
-                    Frame.FrmMsg.Show("未找到对应库存ID["+this.dgv_NowLib.CurrentRow.Cells["nl_库存ID"].Value.ToString()+"]！请重试或联系系统开发商。");
+                    MessageBox.Show("未找到对应库存ID["+this.dgv_NowLib.CurrentRow.Cells["nl_库存ID"].Value.ToString()+"]！请重试或联系系统开发商。");
                     return;
                 }
                 FrmD.nowLib = o_nl;
@@ -283,10 +283,10 @@ namespace Common
             }
             Refresh_商品资料列表();
 
-            dTmp = Fun.CTypeSqlStr_Decimal(this.dgv_Goods.CurrentRow.Cells["Goods_废品率"].Value);
+            dTmp = Frame.DataType.decimal_from_obj(this.dgv_Goods.CurrentRow.Cells["Goods_废品率"].Value);
             if (dTmp!=0)
             {
-                Frame.FrmMsg.Show("如果商品内部保质期不为空，系统根据时间，自动更新【过期报废率】！点击对应商品的【修改商品信息】，并“保存”后，【过期报废率】将重新计算。");
+                MessageBox.Show("如果商品内部保质期不为空，系统根据时间，自动更新【过期报废率】！点击对应商品的【修改商品信息】，并“保存”后，【过期报废率】将重新计算。");
             }
         }
         #endregion
@@ -301,16 +301,16 @@ namespace Common
 
             if (ID商品ID < 1)
             {
-                Frame.FrmMsg.Show("该商品无法合并");
+                MessageBox.Show("该商品无法合并");
                 return;
             }
             int iTmp;
             decimal dTmp;
-            iTmp = Fun.StrToInt(this.dgv_Goods.CurrentRow.Cells["Goods_ID商品ID"].Value.ToString());
-            o_Goods o_goods = (o_Goods)ClassInit.GetParameter("o_Goods", iTmp.ToString());
+            iTmp = Frame.DataType.strToInt(this.dgv_Goods.CurrentRow.Cells["Goods_ID商品ID"].Value.ToString());
+            o_Goods o_goods = biz_Goods.Query_oByID(iTmp.ToString());
             if (o_goods == null)
             {
-                Frame.FrmMsg.Show(string.Concat("未找到对应商品ID[", ID商品ID.ToString(), "]！请重试或联系系统开发商。"));
+                MessageBox.Show(string.Concat("未找到对应商品ID[", ID商品ID.ToString(), "]！请重试或联系系统开发商。"));
                 return;
             }
 
@@ -321,12 +321,12 @@ namespace Common
             o_NowLib o_nl;
             if (_oLib != null)
             {
-                o_nl = (o_NowLib)ClassInit.GetParameter("o_NowLib", this.dgv_NowLib.CurrentRow.Cells["nl_库存ID"].Value.ToString());
+                o_nl = biz_NowLib.Query_oByID(this.dgv_NowLib.CurrentRow.Cells["nl_库存ID"].Value.ToString());
 
                 if (o_nl == null)
                 {
 
-                    Frame.FrmMsg.Show("未找到对应库存ID[" + this.dgv_NowLib.CurrentRow.Cells["nl_库存ID"].Value.ToString() + "]！请重试或联系系统开发商。");
+                    MessageBox.Show("未找到对应库存ID[" + this.dgv_NowLib.CurrentRow.Cells["nl_库存ID"].Value.ToString() + "]！请重试或联系系统开发商。");
                     return;
                 }
                 FrmD.nowLib = o_nl;

@@ -3,7 +3,7 @@ using System.Data;
 
 namespace Parameters
 {
-    public partial class os_Picture
+    public class os_Picture
     {
         public o_Picture[] objs;
         public bool isValid;

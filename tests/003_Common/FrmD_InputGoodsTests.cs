@@ -77,8 +77,8 @@ namespace Tests.Common_
 
                 Assert.Equal(DialogResult.OK, d.DialogResult);
                 Assert.Equal(4m, biz_Goods.Query_oByID(id.ToString()).零售价);
-                Assert.Equal(1, biz_Goods.QueryAll().objs.Length);
-                os_Picture pic = os_Picture.Get_图片("商品图片", id.ToString());
+                Assert.Single(biz_Goods.QueryAll().objs);
+                os_Picture pic = biz_Picture.Query_osByGroupAndName("商品图片", id.ToString());
                 Assert.NotNull(pic);
                 Assert.Equal(8, pic.objs[0].数据.Width);
             }

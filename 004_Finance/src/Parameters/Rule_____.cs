@@ -5,7 +5,7 @@ namespace Parameters
     /// Holds the payment dialog rules for one record type; the constructor fills every field from
     /// the type passed in.
     /// </summary>
-    public class Rule_公共付款
+    public partial class Rule_公共付款
     {
         public Rule_公共付款(enumFinanceRec IniPayType)
         {
