@@ -235,7 +235,7 @@ namespace Common
 
             string v_where = Biz_Goods条码规则.getTodaySqlWhere(Biz_Goods条码规则.get_商品规则());
 
-            DataSet v_ds = new db_Goods().SelectByCond(v_where);
+            DataSet v_ds = new db_Goods().QueryBy条码(v_where);
 
             if (v_ds == null || v_ds.Tables.Count == 0 || v_ds.Tables[0].Rows.Count == 0)
             {
