@@ -39,5 +39,15 @@ namespace Common
         {
             dgv.DefaultCellStyle.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
         }
+
+        /// <summary>播放一段交互动画（库存增加、出库减少……），显示提示文字</summary>
+        public static void PlayAction(string str_动画类型, string str_提示)
+        {
+            Frm_ActionForm frm = new Frm_ActionForm();
+            frm._ActionKind = str_动画类型;
+            frm.lb_提示.Text = str_提示;
+            frm.Show();
+            frm.PlayAction();
+        }
     }
 }

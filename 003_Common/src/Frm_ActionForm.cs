@@ -57,6 +57,11 @@ namespace Common
             base.Dispose(disposing);
         }
 
+        public Frm_ActionForm()
+        {
+            InitializeComponent();
+        }
+
         //初始化动画模拟界面//
         private void InitializeComponent()
         {
