@@ -22,17 +22,17 @@ namespace ItemsSetting
             int id = Convert.ToInt32(dgv_售价.CurrentRow.Cells[Goods_DId.int_商品ID].Value.ToString());
             string tjfs = dgv_售价.CurrentRow.Cells[Goods_DId.int_特价方式].Value.ToString();
             if (id < 1) return;
-            Parameters.o_Goods goods = (Parameters.o_Goods)Goods_Fun.FunGetGoodsInfoByID(id.ToString());
+            Parameters.o_Goods goods = Parameters.biz_Goods.Query_oByID(id.ToString());
             if (goods != null)
             {
                 // Any value other than 1 becomes 1, and 1 becomes 0, so repeated clicks alternate
                 // between the two states.
-                if (goods.int_特价方式 != 1)
-                    goods.int_特价方式 = 1;
+                if (goods.是否特价商品 != 1)
+                    goods.是否特价商品 = 1;
                 else
-                    goods.int_特价方式 = 0;
+                    goods.是否特价商品 = 0;
                 // Only the special-price mode field is passed for the update.
-                if (Goods_Fun.FunUpdateGoods(goods, Goods_DId.int_特价方式))
+                if (Parameters.biz_Goods.Modify(goods, Goods_DId.int_特价方式))
                 {
                     RefreshData();
                 }

@@ -75,24 +75,24 @@ namespace ItemsSetting
                 dgv_售价.Columns["参考售价1"].Visible = false;
                 dgv_售价.Columns["参考售价2"].Visible = false;
                 dgv_售价.Columns["参考售价3"].Visible = false;
-                dgvToolButton3.不显示列 = dgvToolButton3.不显示列 + ",参考售价1,参考售价2,参考售价3";
+                dgvToolButton3.NoShowColumns = dgvToolButton3.NoShowColumns + ",参考售价1,参考售价2,参考售价3";
             }
             if (WSY.UserType == "营业员")
             {
                 dgv_售价.Columns["折扣"].Visible = false;
-                dgvToolButton3.不显示列 = dgvToolButton3.不显示列 + ",折扣";
+                dgvToolButton3.NoShowColumns = dgvToolButton3.NoShowColumns + ",折扣";
             }
             #endregion
 
             #region 窗体设置
             cb_是否特价.Text = "全部";
-            Tree_售价.LoadTree();
+            Tree_售价.Refresh_Tree();
             #endregion
 
             RefreshData();
 
             #region ———  Query事件  ———
-            Query_查询.Init();
+            Query_查询.refresh_Dgv所有列();
             #endregion
         }
 
@@ -164,8 +164,8 @@ namespace ItemsSetting
             if (Tree_售价.SelectedNode != null && Tree_售价.SelectedNode.Level != 0 && Tree_售价.SelectedNode.Tag != null)
             {
                 Parameters.o_GoodsType goodsType = (Parameters.o_GoodsType)(Tree_售价.SelectedNode.Tag);
-                if (goodsType.ID > 0)
-                    where = where + " and goods.类型 = '" + goodsType.编码 + "'";
+                if (goodsType.分类ID > 0)
+                    where = where + " and goods.类型 = '" + goodsType.分类编号 + "'";
             }
 
             if (txt_品名.Text.Trim() != "")
@@ -188,7 +188,7 @@ namespace ItemsSetting
             if (cb_是否特价.Text == "否")
                 where = where + " and 是否特价商品 = '0'";
 
-            where = where + " and " + Query_查询.GetWhere();
+            where = where + " and " + Query_查询.getWhere();
             where = where + " order by goods.商品名";
 
             DataSet dataSet = new Parameters.db_Goods().HQGoodsLoad(where);
@@ -223,32 +223,32 @@ namespace ItemsSetting
             foreach (DataGridViewRow dr in dgv_售价.Rows)
             {
                 if (dr.Cells["是否修改"].Value.ToString() != "1") continue;
-                int id = MyDB.NewConvert.ToInt_Err0(dr.Cells["商品ID"].Value);
+                int id = Frame.DataType.int_from_obj(dr.Cells["商品ID"].Value);
                 if (id < 1) continue;
 
                 #region 编辑
-                Parameters.o_Goods goods = Parameters.db_Goods.GetGoodsByID(id.ToString());
+                Parameters.o_Goods goods = Parameters.biz_Goods.Query_oByID(id.ToString());
                 if (goods == null) continue;
                 #endregion
 
-                goods.统一售价 = MyDB.NewConvert.ToDecimal_Err0(dr.Cells["售价"].Value);
-                goods.限价 = MyDB.NewConvert.ToDecimal_Err0(dr.Cells["最低限价"].Value);
-                goods.普通限价 = MyDB.NewConvert.ToDecimal_Err0(dr.Cells["普通限价"].Value);
+                goods.零售价 = Frame.DataType.decimal_from_obj(dr.Cells["售价"].Value);
+                goods.最低限价 = Frame.DataType.decimal_from_obj(dr.Cells["最低限价"].Value);
+                goods.普通限价 = Frame.DataType.decimal_from_obj(dr.Cells["普通限价"].Value);
 
-                goods.特价 = MyDB.NewConvert.ToDecimal_Err0(dr.Cells["商品特价"].Value);
-                goods.折扣率 = MyDB.NewConvert.ToDecimal_Err0(dr.Cells["折扣"].Value);
+                goods.特价 = Frame.DataType.decimal_from_obj(dr.Cells["商品特价"].Value);
+                goods.商品折扣 = Frame.DataType.decimal_from_obj(dr.Cells["折扣"].Value);
 
-                goods.参考售价1 = MyDB.NewConvert.ToDecimal_Err0(dr.Cells["参考售价1"].Value);
-                goods.参考售价2 = MyDB.NewConvert.ToDecimal_Err0(dr.Cells["参考售价2"].Value);
-                goods.参考售价3 = MyDB.NewConvert.ToDecimal_Err0(dr.Cells["参考售价3"].Value);
+                goods.参考售价 = Frame.DataType.decimal_from_obj(dr.Cells["参考售价1"].Value);
+                goods.参考价2 = Frame.DataType.decimal_from_obj(dr.Cells["参考售价2"].Value);
+                goods.参考价3 = Frame.DataType.decimal_from_obj(dr.Cells["参考售价3"].Value);
 
-                if (!goods.Update("售价管理修改商品价格"))
+                if (!Parameters.biz_Goods.Modify(goods))
                 {
-                    Messagebox.show("更新失败，商品ID：" + id.ToString());
+                    MessageBox.Show("更新失败，商品ID：" + id.ToString());
                 }
             }
 
-            Messagebox.show("保存成功");
+            MessageBox.Show("保存成功");
             _dt_售价 = null;
             RefreshData();
         } 

@@ -14,32 +14,32 @@ namespace ItemsSetting
 
         private void Frm_售价管理_Load(object sender, EventArgs e)
         {
-            dgv_售价.XReadOnly(false);
+            dgv_售价.ReadOnly = false;
 
-            if (运行模式.版本类型 == "通用版")
+            if (Frame.global_Set.is_售价方案 == "通用版")
             {
                 dgv_售价.Columns.Remove("颜色");
                 dgv_售价.Columns.Remove("长度");
                 dgv_售价.Columns.Remove("套数");
             }
 
-            if (运行模式.版本类型 == "型材版")
+            if (Frame.global_Set.is_售价方案 == "型材版")
             {
                 dgv_售价.Columns.Remove("进费");
             }
 
-            cb_是否特价.xSet_Text("0－正常售价|1－特卖");
+            cb_是否特价.Text = "全部";
 
-            Tree_售价.LoadData();
+            Tree_售价.Refresh_Tree();
 
-            Query_查询.LoadQuerySet();
+            Query_查询.refresh_Dgv所有列();
 
             Refresh_dgv();
         }
 
         private void Frm_售价管理_Shown(object sender, EventArgs e)
         {
-            txt_品名.X_Focus();
+            txt_品名.Focus();
         }
 
         private void Frm_售价管理_FormClosing(object sender, FormClosingEventArgs e)
@@ -48,7 +48,7 @@ namespace ItemsSetting
             {
                 // When the user cancels, the method returns without setting e.Cancel, so the form
                 // still closes and the edits are not saved.
-                if (@"数据已变更，确认退出？".ShowMsg("", System.Windows.Forms.MessageBoxButtons.OKCancel) != DialogResult.OK)
+                if (MessageBox.Show(@"数据已变更，确认退出？", "", System.Windows.Forms.MessageBoxButtons.OKCancel) != DialogResult.OK)
                 {
                     return;
                 }
@@ -100,7 +100,7 @@ namespace ItemsSetting
             // discarded by the rebind.
             if (isDgv_数据修改了())
             {
-                if (@"数据已变更，确认退出？".ShowMsg("", System.Windows.Forms.MessageBoxButtons.OKCancel) == DialogResult.OK)
+                if (MessageBox.Show(@"数据已变更，确认退出？", "", System.Windows.Forms.MessageBoxButtons.OKCancel) == DialogResult.OK)
                 {
                     btn_保存售价.PerformClick();
                 }
@@ -114,22 +114,22 @@ namespace ItemsSetting
             {
                 o_GoodsType cc = (o_GoodsType)Tree_售价.SelectedNode.Tag;
 
-                if (cc.ToInt() > 0)
+                if (cc.分类ID > 0)
                 {
-                    return_value = return_value + " and 分类ID='" + cc.Code + "'";
+                    return_value = return_value + " and 分类ID='" + cc.分类编号 + "'";
                 }
             }
 
-            if (txt_品名.Text.X_Trim() != "")
+            if (txt_品名.Text.Trim() != "")
             {
                 // Single quotes are doubled so that typed names stay inside the SQL string
                 // literal. Both 品名 and 拼音码 are matched.
-                return_value = return_value + " and (品名 like '%" + txt_品名.Text.X_Trim().Replace("'", "''") + "%' or 拼音码 like '%" + txt_品名.Text.X_Trim().Replace("'", "''") + "%')";
+                return_value = return_value + " and (品名 like '%" + txt_品名.Text.Trim().Replace("'", "''") + "%' or 拼音码 like '%" + txt_品名.Text.Trim().Replace("'", "''") + "%')";
             }
 
-            if (txt_条码.Text.X_Trim() != "")
+            if (txt_条码.Text.Trim() != "")
             {
-                return_value = return_value + " " + cPub.条码查询条件(txt_条码.Text);
+                return_value = return_value + " " + Common.CommonFunction.sBianMa_Cond(txt_条码.Text);
             }
             // Any text other than the two listed options adds no special-price filter.
             if (cb_是否特价.Text == "1－特卖")
@@ -143,7 +143,7 @@ namespace ItemsSetting
 
             // The saved-query condition is appended as it stands, so it must begin with its own
             // "and".
-            return_value = return_value + " " + Query_查询.cur_Query_where;
+            return_value = return_value + " " + " and " + Query_查询.getWhere();
 
             return_value = return_value + " order by 品名";
 
@@ -160,15 +160,15 @@ namespace ItemsSetting
 
             if (_dt_售价 != null)
             {
-                dgv_售价.dgv_dataBind(_dt_售价);
+                dgv_售价.DataSource = _dt_售价;
 
                 // The label shows the number of loaded rows.
-                txt_合计售价.xSet_Text("合计售价：" + _dt_售价.Rows.Count.ToString());
+                txt_合计售价.Text = "合计售价：" + _dt_售价.Rows.Count.ToString();
             }
             else
             {
-                dgv_售价.dgv_dataBind(_dt_售价);
-                txt_合计售价.xSet_Text("");
+                dgv_售价.DataSource = _dt_售价;
+                txt_合计售价.Text = "";
             }
         }
 
@@ -181,7 +181,7 @@ namespace ItemsSetting
 
             if (isDgv_数据修改了() == false)
             {
-                "数据没有修改".ShowMsg("提示");
+                MessageBox.Show("数据没有修改", "提示");
                 return;
             }
 
@@ -191,21 +191,21 @@ namespace ItemsSetting
                 // whose 记录ID is below 1 are skipped.
                 if (Convert.ToString(dr.Cells["是否特价"].Value) != "1") { continue; }
 
-                int y = cPub.ToInt(dr.Cells["记录ID"].Value.ToString());
+                int y = Frame.DataType.strToInt(dr.Cells["记录ID"].Value.ToString());
 
                 if (y < 1) { continue; }
 
-                o_Goods x = new o_Goods(y.ToString());
+                o_Goods x = biz_Goods.Query_oByID(y.ToString());
                 if (x == null) { continue; }
 
-                x.采购价 = cPub.ToDouble(dr.Cells["采购价"].Value);
+                x.默认进价 = Frame.DataType.decimal_from_obj(dr.Cells["采购价"].Value);
 
-                if (x.Update("采购价")) { continue; }
+                if (biz_Goods.Modify(x, "默认进价")) { continue; }
 
-                ("保存失败，记录ID：" + y.ToString()).ShowMsg();
+                MessageBox.Show("保存失败，记录ID：" + y.ToString());
             }
 
-            "保存成功".ShowMsg();
+            MessageBox.Show("保存成功");
 
             // Clearing the table first makes Refresh_dgv see no pending changes. Without this, it
             // would ask to save the rows again.
@@ -220,14 +220,14 @@ namespace ItemsSetting
         /// </summary>
         private void dgv_售价_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
-            "输入的数字错误！！！".ShowMsg();
+            MessageBox.Show("输入的数字错误！！！");
 
             if (this.dgv_售价.EditingControl != null)
             {
-                this.dgv_售价.EditingControl.xSet_Text("");
+                this.dgv_售价.EditingControl.Text = "";
             }
 
-            dgv_售价.X_Focus();
+            dgv_售价.Focus();
         }
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)

@@ -35,7 +35,7 @@ namespace ItemsSetting
 
                             // Every ticked row receives the same single price entered in the
                             // dialog.
-                            d.Cells["本次进价"].Value = price;
+                            d.Cells["采购价"].Value = price;
 
                         }
 

@@ -1013,3 +1013,10 @@ GO
 -- 006: the stock reference price the goods lists select (db_Goods.SelectByCond ...)
 ALTER TABLE [商品基础档案] ADD COLUMN [库存参考价] DECIMAL(18,4) DEFAULT 0;
 GO
+-- 006: goods with their default purchase price as 默认进价管理 lists them (X_销售价格管理: 记录ID, 分类ID = category code, 采购价)
+CREATE VIEW [X_销售价格管理] AS
+SELECT g.[商品ID] AS [记录ID], g.[商品ID], t.[名称] AS [分类], g.[分类编号] AS [分类ID], g.[品名], g.[规格], g.[单位],
+   g.[默认进价] AS [采购价], g.[零售价], g.[参考售价], g.[参考价2], g.[参考价3], g.[特价] AS [商品特价], g.[商品折扣] AS [折扣],
+   g.[最低限价], g.[普通限价], g.[是否特价商品], g.[是否特价商品] AS [是否特价], g.[品牌], g.[拼音码], g.[条码], g.[商家编码], g.[商品备注]
+FROM [商品基础档案] g LEFT JOIN [商品的分类] t ON t.[分类编号] = g.[分类编号];
+GO
