@@ -18,7 +18,7 @@ namespace ItemsSetting
         {
             // The message is shown, the error text is cleared and the edit is cancelled, so the
             // cell returns to its previous value.
-            Common.Comm.ShowInfoMsgDialog(e.Exception.Message);
+            Common.CommonFunction.MessageBox(e.Exception.Message);
             if (dgv_Main.CurrentCell != null)
             {
                 dgv_Main.CurrentCell.ErrorText = "";
@@ -33,14 +33,14 @@ namespace ItemsSetting
             if (e.RowIndex < 0)
                 return;
             string s_列名 = (string)dgv_Main.Columns[e.ColumnIndex].Name;
-            if (s_列名 == this.col_提成.Name)
+            if (s_列名 == this.修改标记.Name)
                 return;
             // Only a row still flagged "0" is switched to "" and marks the grid changed; edits to
             // the flag column itself are ignored above, so setting it here cannot loop back into
             // this handler.
-            if (getCellText(dgv_Main.Rows[e.RowIndex].Cells[col_提成.Name]) != "0")
+            if (getCellText(dgv_Main.Rows[e.RowIndex].Cells[修改标记.Name]) != "0")
                 return;
-            dgv_Main.Rows[e.RowIndex].Cells[col_提成.Name].Value = "";
+            dgv_Main.Rows[e.RowIndex].Cells[修改标记.Name].Value = "";
             this.bl_是否修改 = true;
 
         }
@@ -93,8 +93,8 @@ namespace ItemsSetting
             this.dgv_业务员.CellValueChanged -= new DataGridViewCellEventHandler(dgv_业务员_CellValueChanged);
             string s_where = "";
             if (txt_姓名.Text != "")
-                s_where += " and 姓名@='" + txt_姓名.Text.Trim().Replace("'", "''") + "'";
-            DataSet ds = new Parameters.db_Employee().GetBySQL(s_where);
+                s_where += " and 姓名='" + txt_姓名.Text.Trim().Replace("'", "''") + "'";
+            DataSet ds = new Parameters.db_Employee().SelectByCond("1=1" + s_where);
             dgv_业务员.Rows.Clear();
             if (ds != null)
             {
@@ -102,14 +102,14 @@ namespace ItemsSetting
                 {
                     dgv_业务员.Rows.Add();
                     DataGridViewRow rw = dgv_业务员.Rows[dgv_业务员.RowCount - 1];
-                    rw.Cells["自定义代码"].Value = ds.Tables[0].Rows[i]["自定义代码"];
+                    rw.Cells["员工ID"].Value = ds.Tables[0].Rows[i]["员工ID"];
                     rw.Cells["姓名"].Value = ds.Tables[0].Rows[i]["姓名"];
-                    rw.Cells["在岗"].Value = ds.Tables[0].Rows[i]["在岗"];
-                    rw.Cells["部门"].Value = ds.Tables[0].Rows[i]["部门"];
-                    rw.Cells["提成"].Value = ds.Tables[0].Rows[i]["提成"];
+                    rw.Cells["性别"].Value = ds.Tables[0].Rows[i]["性别"];
+                    rw.Cells["职务"].Value = ds.Tables[0].Rows[i]["职务"];
+                    rw.Cells["提成比例"].Value = ds.Tables[0].Rows[i]["提成比例"];
                     // The hidden flag column starts at "0" for every loaded row; an empty string
                     // later means the row was edited and must be saved.
-                    rw.Cells[this.col_提成_业务员.Name].Value = "0";
+                    rw.Cells[this.修改标记_业务员.Name].Value = "0";
                 }
                 this.txt_业务员合计.Text = "可用商品" + ds.Tables[0].Rows.Count.ToString() + "个";
             }
@@ -125,20 +125,20 @@ namespace ItemsSetting
             if (e.RowIndex < 0)
                 return;
             string s_列名 = (string)dgv_业务员.Columns[e.ColumnIndex].Name;
-            if (s_列名 == this.col_提成_业务员.Name)
+            if (s_列名 == this.修改标记_业务员.Name)
                 return;
             // Same marking rule as the product grid: any edit outside the flag column clears a "0"
             // flag to "" and sets the unsaved-changes flag.
-            if (getCellText(dgv_业务员.Rows[e.RowIndex].Cells[col_提成_业务员.Name]) != "0")
+            if (getCellText(dgv_业务员.Rows[e.RowIndex].Cells[修改标记_业务员.Name]) != "0")
                 return;
-            dgv_业务员.Rows[e.RowIndex].Cells[col_提成_业务员.Name].Value = "";
+            dgv_业务员.Rows[e.RowIndex].Cells[修改标记_业务员.Name].Value = "";
             this.bl_修改业务员提成 = true;
             
             
         }
         private void dgv_业务员_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
-            Common.Comm.ShowInfoMsgDialog(e.Exception.Message);
+            Common.CommonFunction.MessageBox(e.Exception.Message);
             if (dgv_业务员.CurrentCell != null)
             {
                 dgv_业务员.CurrentCell.ErrorText = "";
@@ -155,35 +155,35 @@ namespace ItemsSetting
             {
                 // Rows whose flag is still "0" were not edited and are skipped; any other flag
                 // value, including "", is saved.
-                if (rw.Cells[this.col_提成_业务员.Name].Value.ToString() == "0")
+                if (rw.Cells[this.修改标记_业务员.Name].Value.ToString() == "0")
                     continue;
-                o_员 = new Parameters.o_Employee(rw.Cells["自定义代码"].Value.ToString());
+                o_员 = Parameters.biz_Employee.Query_oByID(rw.Cells["员工ID"].Value.ToString());
                 if (o_员 == null)
                 {
                     s_message += rw.Cells["姓名"].Value.ToString() + "员工不存在\r\n";
                 }
                 else
                 {
-                    o_员.提成 = Convert.ToDecimal(rw.Cells["提成"].Value);
-                    if (!o_员.修改("提成"))
+                    o_员.提成比例 = Frame.DataType.decimal_from_obj(rw.Cells["提成比例"].Value);
+                    if (!Parameters.biz_Employee.Modify(o_员, "提成比例"))
                         s_message += rw.Cells["姓名"].Value.ToString() + "修改失败\r\n";
                 }
                 // The flag is reset after each attempt, whether it succeeded or failed, so a
                 // second save does not write the same row again.
-                rw.Cells[this.col_提成_业务员.Name].Value = "0";
+                rw.Cells[this.修改标记_业务员.Name].Value = "0";
             }
             // The summary depends only on the unsaved-changes flag, so rows written while that
             // flag is false are reported as "no change".
             if (this.bl_修改业务员提成)
             {
                 if (s_message == "")
-                    Comm.ShowInfoMsgDialog("保存成功");
+                    CommonFunction.MessageBox("保存成功");
                 else
-                    Common.Comm.ShowInfoMsgDialog(s_message);
+                    Common.CommonFunction.MessageBox(s_message);
             }
             else
             {
-                Comm.ShowInfoMsgDialog("本次没有修改员工提成");
+                CommonFunction.MessageBox("本次没有修改员工提成");
             }
             this.bl_修改业务员提成 = false;
 
@@ -198,15 +198,15 @@ namespace ItemsSetting
         {
             if (is_允许排列用户录入值)
             {
-                this.dgv_Main.Columns["col_提成比例"].SortMode = DataGridViewColumnSortMode.Automatic;
-                this.dgv_Main.Columns["col_提成金额"].SortMode = DataGridViewColumnSortMode.Automatic;
-                this.dgv_Main.Columns[this.col_零售价_加.Name].SortMode = DataGridViewColumnSortMode.Automatic;
+                this.dgv_Main.Columns["百分比提成"].SortMode = DataGridViewColumnSortMode.Automatic;
+                this.dgv_Main.Columns["单品提成"].SortMode = DataGridViewColumnSortMode.Automatic;
+                this.dgv_Main.Columns[this.备注.Name].SortMode = DataGridViewColumnSortMode.Automatic;
             }
             else
             {
-                this.dgv_Main.Columns["col_提成比例"].SortMode = DataGridViewColumnSortMode.NotSortable;
-                this.dgv_Main.Columns["col_提成金额"].SortMode = DataGridViewColumnSortMode.NotSortable;
-                this.dgv_Main.Columns[this.col_零售价_加.Name].SortMode = DataGridViewColumnSortMode.NotSortable;
+                this.dgv_Main.Columns["百分比提成"].SortMode = DataGridViewColumnSortMode.NotSortable;
+                this.dgv_Main.Columns["单品提成"].SortMode = DataGridViewColumnSortMode.NotSortable;
+                this.dgv_Main.Columns[this.备注.Name].SortMode = DataGridViewColumnSortMode.NotSortable;
             }
         }
         #endregion

@@ -17,21 +17,21 @@ namespace ItemsSetting
 
         private void Frm_提成设置_Load(object sender, EventArgs e)
         {
-            this.dgv_Main.Columns["GoodsTID"].ValueType = typeof(int);
-            this.dgv_Main.Columns["GoodsTitle"].ValueType = typeof(string);
-            this.dgv_Main.Columns["数量"].ValueType = typeof(string);
-            this.dgv_Main.Columns["固定额"].ValueType = typeof(string);
-            this.dgv_Main.Columns["来客数提成"].ValueType = typeof(string);
-            this.dgv_Main.Columns["业务提成率"].ValueType = typeof(decimal);
-            this.dgv_Main.Columns["特殊差率"].ValueType = typeof(decimal);
-            this.dgv_Main.Columns["基础提成率"].ValueType = typeof(decimal);
-            this.dgv_Main.Columns["无底价"].ValueType = typeof(string);
-            this.dgv_Main.Columns["是否添加"].ValueType = typeof(string);
+            this.dgv_Main.Columns["商品ID"].ValueType = typeof(int);
+            this.dgv_Main.Columns["品名"].ValueType = typeof(string);
+            this.dgv_Main.Columns["规格"].ValueType = typeof(string);
+            this.dgv_Main.Columns["单位"].ValueType = typeof(string);
+            this.dgv_Main.Columns["品牌"].ValueType = typeof(string);
+            this.dgv_Main.Columns["百分比提成"].ValueType = typeof(decimal);
+            this.dgv_Main.Columns["单品提成"].ValueType = typeof(decimal);
+            this.dgv_Main.Columns["售价"].ValueType = typeof(decimal);
+            this.dgv_Main.Columns["备注"].ValueType = typeof(string);
+            this.dgv_Main.Columns["修改标记"].ValueType = typeof(string);
 
             this.dgv_Main.AllowUserToAddRows = false;
             this.dgv_业务员.AllowUserToAddRows = false;
 
-            this.GoodsTypeTree.loadTree();
+            this.GoodsTypeTree.Refresh_Tree();
 
             Common.FrmPub.setBtn_ThemeStyle(this.btn_查询);
 
@@ -72,9 +72,9 @@ namespace ItemsSetting
                     // A selected category filters only when it is below the root and has a
                     // positive Col_ID; the root or an untagged node leaves all categories in the
                     // list.
-                    if (goodsType.Col_ID > 0)
+                    if (goodsType.分类ID > 0)
                     {
-                        whereStr += string.Format(" and GoodsType='{0}' ", goodsType.Col_GTID);
+                        whereStr += string.Format(" and 分类编号='{0}' ", goodsType.分类编号);
                     }
                 }
             }
@@ -83,28 +83,28 @@ namespace ItemsSetting
             {
                 // Single quotes are doubled so a name containing an apostrophe still forms a valid
                 // LIKE literal, e.g. O'Neil becomes O''Neil.
-                whereStr += string.Format(" and GoodsTitle like '%{0}%' ", this.txt_品名.Text.Trim().Replace("'", "''"));
+                whereStr += string.Format(" and 品名 like '%{0}%' ", this.txt_品名.Text.Trim().Replace("'", "''"));
             }
             if (this.txt_拼音码.Text.Trim() != "")
             {
-                whereStr += string.Format(" and PinYin like '%{0}%' ", this.txt_拼音码.Text.Trim().Replace("'", "''"));
+                whereStr += string.Format(" and 拼音码 like '%{0}%' ", this.txt_拼音码.Text.Trim().Replace("'", "''"));
             }
             if (this.txt_条码.Text.Trim() != "")
             {
-                whereStr += string.Format(" and BarID like '%{0}%' ", this.txt_条码.Text.Trim().Replace("'", "''"));
+                whereStr += string.Format(" and 条码 like '%{0}%' ", this.txt_条码.Text.Trim().Replace("'", "''"));
             }
 
             // The query-rights condition is always appended, so this button's
             // ShowRightControlCondition must yield a valid SQL predicate even when no other filter
             // is set.
-            whereStr += " and " + this.btn_查询.ShowRightControlCondition;
+            whereStr += " and " + this.btn_查询.getWhere();
 
             if (this.chk_仅显示设置商品.Checked)
             {
-                whereStr += " and GoodsTID in (select GoodsTID from TiCheng_Setting) ";
+                whereStr += " and 商品ID in (select 商品ID from TiCheng_Setting) ";
             }
 
-            System.Data.DataSet ds = new Parameters.db_TiCheng_Setting().Query(whereStr);
+            System.Data.DataSet ds = new Parameters.db_TiCheng_Setting().Select_商品提成信息(whereStr);
 
             dgv_Main.Rows.Clear();
 
@@ -120,21 +120,21 @@ namespace ItemsSetting
                     dgv_Main.Rows.Add();
                     DataGridViewRow row = dgv_Main.Rows[dgv_Main.RowCount - 1];
 
-                    row.Cells["GoodsTID"].Value = ds.Tables[0].Rows[i]["GoodsTID"];
-                    row.Cells["BarID"].Value = ds.Tables[0].Rows[i]["BarID"];
-                    row.Cells["GoodsTitle"].Value = ds.Tables[0].Rows[i]["GoodsTitle"];
-                    row.Cells["数量"].Value = ds.Tables[0].Rows[i]["数量"];
-                    row.Cells["固定额"].Value = ds.Tables[0].Rows[i]["固定额"];
+                    row.Cells["商品ID"].Value = ds.Tables[0].Rows[i]["商品ID"];
+                    row.Cells["条码"].Value = ds.Tables[0].Rows[i]["条码"];
+                    row.Cells["品名"].Value = ds.Tables[0].Rows[i]["品名"];
+                    row.Cells["规格"].Value = ds.Tables[0].Rows[i]["规格"];
+                    row.Cells["单位"].Value = ds.Tables[0].Rows[i]["单位"];
                     // The grid column 业务提成率 is filled from the dataset column 业务提成额, and the names
                     // differ.
-                    row.Cells["业务提成率"].Value = ds.Tables[0].Rows[i]["业务提成额"];
-                    row.Cells["特殊差率"].Value = ds.Tables[0].Rows[i]["特殊差率"];
-                    row.Cells["基础提成率"].Value = ds.Tables[0].Rows[i]["基础提成率"];
-                    row.Cells["来客数提成"].Value = ds.Tables[0].Rows[i]["来客数提成"];
-                    row.Cells["无底价"].Value = ds.Tables[0].Rows[i]["无底价"];
+                    row.Cells["百分比提成"].Value = ds.Tables[0].Rows[i]["百分比提成"];
+                    row.Cells["单品提成"].Value = ds.Tables[0].Rows[i]["单品提成"];
+                    row.Cells["售价"].Value = ds.Tables[0].Rows[i]["售价"];
+                    row.Cells["品牌"].Value = ds.Tables[0].Rows[i]["品牌"];
+                    row.Cells["备注"].Value = ds.Tables[0].Rows[i]["备注"];
                     // "0" marks the row as unchanged; save skips these rows, so only rows whose
                     // flag was set to something else get written.
-                    row.Cells["是否添加"].Value = "0";
+                    row.Cells["修改标记"].Value = "0";
                 }
 
                 this.txt_合计.Text = "合计(当前分类):" + dgv_Main.RowCount + " 笔";
@@ -160,7 +160,7 @@ namespace ItemsSetting
             {
                 // Every row's flag must be non-null here, because ToString is called on it; rows
                 // loaded by refresh_Dgv always set it.
-                if (dr.Cells["是否添加"].Value.ToString() == "0")
+                if (dr.Cells["修改标记"].Value.ToString() == "0")
                 {
                     continue;
                 }
@@ -169,43 +169,43 @@ namespace ItemsSetting
                 // save" from a save attempt.
                 bl_是否修改 = true;
 
-                goodsTID = dr.Cells["GoodsTID"].Value.ToString();
-                oo = (Parameters.o_TiCheng_Setting)Parameters.db_TiCheng_Setting.GetModel(goodsTID);
+                goodsTID = dr.Cells["商品ID"].Value.ToString();
+                oo = Parameters.biz_TiCheng_Setting.Query_oByID(goodsTID);
 
                 // No existing setting for this product means it is inserted; otherwise the stored
                 // record is updated by GoodsTID.
                 if (oo == null)
                 {
                     oo = new Parameters.o_TiCheng_Setting();
-                    oo.Col_GoodsTID = Convert.ToInt32(goodsTID);
-                    oo.Col_基础提成率 = Convert.ToDecimal(dr.Cells["基础提成率"].Value);
-                    oo.Col_有无底价 = Convert.ToInt32(dr.Cells["无底价"].Value);
-                    oo.Col_特殊差率 = Convert.ToDecimal(dr.Cells["特殊差率"].Value);
+                    oo.商品ID = Convert.ToInt32(goodsTID);
+                    oo.百分比提成 = Frame.DataType.decimal_from_obj(dr.Cells["百分比提成"].Value);
+                    oo.备注 = Frame.DataType.string_from_obj(dr.Cells["备注"].Value);
+                    oo.单品提成 = Frame.DataType.decimal_from_obj(dr.Cells["单品提成"].Value);
 
-                    if (!oo.Insert())
+                    if (!Parameters.biz_TiCheng_Setting.Add(oo))
                     {
                         // Failed titles collect as a comma-led quoted list, e.g. ,'A','B', and
                         // that list is shown in place of the success message.
-                        temp_GoodsTID += ",'" + dr.Cells["GoodsTitle"].Value.ToString() + "'";
+                        temp_GoodsTID += ",'" + dr.Cells["品名"].Value.ToString() + "'";
                     }
                 }
                 else
                 {
-                    oo.Col_基础提成率 = Convert.ToDecimal(dr.Cells["基础提成率"].Value);
-                    oo.Col_有无底价 = Convert.ToInt32(dr.Cells["无底价"].Value);
-                    oo.Col_特殊差率 = Convert.ToDecimal(dr.Cells["特殊差率"].Value);
+                    oo.百分比提成 = Frame.DataType.decimal_from_obj(dr.Cells["百分比提成"].Value);
+                    oo.备注 = Frame.DataType.string_from_obj(dr.Cells["备注"].Value);
+                    oo.单品提成 = Frame.DataType.decimal_from_obj(dr.Cells["单品提成"].Value);
 
                     #region 更新数据库中原始数据
-                    if (!oo.Update("GoodsTID"))
+                    if (!Parameters.biz_TiCheng_Setting.Modify(oo, "单品提成,百分比提成,备注"))
                     {
-                        temp_GoodsTID += ",'" + dr.Cells["GoodsTitle"].Value.ToString() + "'";
+                        temp_GoodsTID += ",'" + dr.Cells["品名"].Value.ToString() + "'";
                     }
                     #endregion
                 }
 
                 // The flag is cleared even when the write failed, so a failed row is not retried
                 // on the next save.
-                dr.Cells["是否添加"].Value = "0";
+                dr.Cells["修改标记"].Value = "0";
             }
 
             if (bl_是否修改)

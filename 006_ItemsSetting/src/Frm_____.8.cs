@@ -15,7 +15,7 @@ namespace ItemsSetting
 		{
 			if(is选择记录() == false)
 			{
-				Common.Logic.MyMessageBox.ShowERROR("请先选择要批量修改的商品记录");
+				Common.CommonFunction.MessageBox("请先选择要批量修改的商品记录");
 				return;
 			}
 
@@ -29,17 +29,17 @@ namespace ItemsSetting
 				foreach(DataGridViewRow row in dgv_Main.SelectedRows)
 				{
 					// Same skip rule as is选择记录, so the earlier check matches the rows written.
-					if(row.Cells["商品名称"].Value == null) continue;
-					if(row.Cells["商品名称"].Value.ToString() == "合计") continue;
+					if(row.Cells["品名"].Value == null) continue;
+					if(row.Cells["品名"].Value.ToString() == "合计") continue;
 						
 					// Null leaves that column unchanged, so either commission can be set alone.
 					if(dec_百分批提成 != null)
 					{
-						row.Cells["设备百分批提成"].Value = dec_百分批提成;
+						row.Cells["百分比提成"].Value = dec_百分批提成;
 					}
 						
 					if(dec_单品提成 != null)  
-						row.Cells["设备单品提成"].Value = dec_单品提成;
+						row.Cells["单品提成"].Value = dec_单品提成;
 				}
 			}
 		}
@@ -52,8 +52,8 @@ namespace ItemsSetting
 			bool o = false;
 			foreach(DataGridViewRow row in dgv_Main.SelectedRows)
 			{
-				if(row.Cells["商品名称"].Value == null) continue;
-				if(row.Cells["商品名称"].Value.ToString()=="合计") continue;
+				if(row.Cells["品名"].Value == null) continue;
+				if(row.Cells["品名"].Value.ToString()=="合计") continue;
 				o = true;
 				return o;
 			}

@@ -8,7 +8,7 @@ namespace Parameters
     /// <summary>
     /// 提成设置数据库类
     /// </summary>
-    public class db_TiCheng_Setting : base_db
+    public partial class db_TiCheng_Setting : base_db
     {
         public db_TiCheng_Setting()
         {
