@@ -10,7 +10,7 @@ using Parameters;
 
 namespace Common
 {
-    public class FrmD_SelectGoodsType : FrmBaseDialog
+    public partial class FrmD_SelectGoodsType : FrmBaseDialog
     {
         private System.ComponentModel.IContainer components = null;
 

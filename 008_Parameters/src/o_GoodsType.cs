@@ -6,7 +6,7 @@ namespace Parameters
     /// <summary>
     /// 商品的分类实体
     /// </summary>
-    public class o_GoodsType
+    public partial class o_GoodsType
     {
         private int _分类ID;
         private int _上级ID;

@@ -7,7 +7,7 @@ namespace Parameters
     /// in the constructor, and Mapping overwrites only the fields it finds in a row, so a partially
     /// filled row leaves the rest at those defaults.
     /// </summary>
-    public class o_Zhang_InNew
+    public partial class o_Zhang_InNew
     {
         private int _入库帐ID;
         private int _入库票ID;

@@ -3,7 +3,7 @@ using System.Data;
 
 namespace Parameters
 {
-    public class os_GoodsType
+    public partial class os_GoodsType
     {
         public o_GoodsType[] objs;
         public bool isValid;

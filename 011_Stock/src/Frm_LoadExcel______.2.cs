@@ -10,9 +10,8 @@ namespace Stock
     {
 
         /// <summary>
-        /// Returns true only for text with a fractional part. Whole numbers, positive or negative,
-        /// match one of the first three patterns and return false before the decimal pattern is
-        /// tried.
+        /// True for a number: whole numbers, positive or negative, match one of the first three
+        /// patterns; a number with a fractional part matches the decimal pattern.
         /// </summary>
         bool IsNumber(string strNumber)
         {
@@ -34,7 +33,7 @@ namespace Stock
             if (rNumberfs.IsMatch(strNumber) ||
                 rNumberf.IsMatch(strNumber) ||
                 rNumberff.IsMatch(strNumber))
-                return false;
+                return true;
             return rNumberd.IsMatch(strNumber);
         }
 
@@ -110,7 +109,7 @@ namespace Stock
         {
             string strCondition = "";
             Parameters.os_GoodsType osGoodsType_名称 = new Parameters.os_GoodsType(strCondition);
-            Parameters.os_GoodsType osGoodsType_编号 = new Parameters.os_GoodsType();
+            Parameters.os_GoodsType osGoodsType_编号 = new Parameters.os_GoodsType(strCondition);
             Parameters.o_GoodsType oGoodsType = null;
             // For each row, the category number is tried first and the name second. A row matched
             // by neither has its number and name cleared and its type set to -1.
@@ -121,8 +120,8 @@ namespace Stock
                     oGoodsType = get_oGoodsType_分类编号(osGoodsType_编号, dgv_Main.Rows[r].Cells["分类编号"].Value.ToString());
                     if (oGoodsType != null)
                     {
-                        dgv_Main.Rows[r].Cells["小类"].Value = oGoodsType.name;
-                        dgv_Main.Rows[r].Cells["类型"].Value = oGoodsType.ID;
+                        dgv_Main.Rows[r].Cells["小类"].Value = oGoodsType.名称;
+                        dgv_Main.Rows[r].Cells["类型"].Value = oGoodsType.分类ID;
                         // A number match overwrites the name cell from the category, so a name
                         // typed in the sheet is replaced.
                         continue;
@@ -133,10 +132,10 @@ namespace Stock
                     oGoodsType = get_oGoodsType_分类名称(osGoodsType_名称, dgv_Main.Rows[r].Cells["小类"].Value.ToString());
                     if (oGoodsType != null)
                     {
-                        dgv_Main.Rows[r].Cells["类型"].Value = oGoodsType.ID;
+                        dgv_Main.Rows[r].Cells["类型"].Value = oGoodsType.分类ID;
                         // A name match fills the number cell with the category's ToString(), the
                         // same text the number lookup searches.
-                        dgv_Main.Rows[r].Cells["分类编号"].Value = oGoodsType.ToString();
+                        dgv_Main.Rows[r].Cells["分类编号"].Value = oGoodsType.分类编号;
                         continue;
                     }
                 }
@@ -157,7 +156,7 @@ namespace Stock
             // to it, so the order of objs decides which category a partial number picks.
             for (int i = 0; i < osGoodsType_分类编号.objs.Length; i++)
             {
-                if (osGoodsType_分类编号.objs[i].ToString().Contains(TypeNumber))
+                if (osGoodsType_分类编号.objs[i].分类编号.Contains(TypeNumber))
                 {
                     return osGoodsType_分类编号.objs[i];
                 }
@@ -178,7 +177,7 @@ namespace Stock
             List<Parameters.o_GoodsType> l = new List<Parameters.o_GoodsType>();
             for (int i = 0; i < osGoodsType_分类名称.objs.Length; i++)
             {
-                if (osGoodsType_分类名称.objs[i].name.Contains(TypeName))
+                if (osGoodsType_分类名称.objs[i].名称.Contains(TypeName))
                 {
                     l.Add(osGoodsType_分类名称.objs[i]);
                 }

@@ -39,19 +39,19 @@ namespace Stock
             //检查数据
             for (i = 0; i < dgv_Main.Rows.Count; i++)
             {
-                if (check_Cell长度(dgv_Main.Rows[i].Cells["商品编码"], 60, false))
+                if (check_Cell长度(dgv_Main.Rows[i].Cells["商品编码"], 60, true))
                 {
                     isHave = true;
                 }
-                if (check_Cell长度(dgv_Main.Rows[i].Cells["商品名称"], 100, false))
+                if (check_Cell长度(dgv_Main.Rows[i].Cells["商品名称"], 100, true))
                 {
                     isHave = true;
                 }
-                if (check_Cell长度(dgv_Main.Rows[i].Cells["门店编码"], 12, false))
+                if (check_Cell长度(dgv_Main.Rows[i].Cells["门店编码"], 12, true))
                 {
                     isHave = true;
                 }
-                if (check_Cell长度(dgv_Main.Rows[i].Cells["大区"], 20, false))
+                if (check_Cell长度(dgv_Main.Rows[i].Cells["大区"], 20, true))
                 {
                     isHave = true;
                 }
@@ -63,7 +63,7 @@ namespace Stock
                 {
                     isHave = true;
                 }
-                if (check_Cell长度(dgv_Main.Rows[i].Cells["规格"], 40, false))
+                if (check_Cell长度(dgv_Main.Rows[i].Cells["规格"], 40, true))
                 {
                     isHave = true;
                 }
@@ -114,13 +114,14 @@ namespace Stock
                 return;
             }
 
-            DialogResult dialogResult = message1.frmShowError("是否导入正确数据？", "导入数据产生数据", MessageBoxButtons.OKCancel);
+            DialogResult dialogResult = MessageBox.Show("是否导入正确数据？", "导入数据产生数据", MessageBoxButtons.OKCancel);
             if (dialogResult != DialogResult.OK)
             {
                 return;
             }
 
             _frm_进度条 = new Frame.Frm_进度条();
+            _frm_进度条._str_标题 = "正在导入，请稍侯...";
             _frm_进度条.Show();
             _frm_进度条.Refresh();
 
@@ -132,17 +133,17 @@ namespace Stock
                 {
                     // Spaces are removed from text fields, including inner ones, so "AB 12"
                     // becomes "AB12".
-                    oZhangInNew.ProductBarcode = dgv_Main.Rows[i].Cells["商品编码"].Value.ToString().Replace(" ", "");
+                    oZhangInNew.条码 = dgv_Main.Rows[i].Cells["商品编码"].Value.ToString().Replace(" ", "");
                 }
                 // BatchNo starts empty so it is never null when the 批号 cell has no value.
-                oZhangInNew.BatchNo = "";
+                oZhangInNew.批号 = "";
                 if (dgv_Main.Rows[i].Cells["备注"].Value != null)
                 {
-                    oZhangInNew.Remark = dgv_Main.Rows[i].Cells["备注"].Value.ToString().Replace(" ", "");
+                    oZhangInNew.备注 = dgv_Main.Rows[i].Cells["备注"].Value.ToString().Replace(" ", "");
                 }
                 if (dgv_Main.Rows[i].Cells["单位"].Value != null)
                 {
-                    oZhangInNew.Unit = dgv_Main.Rows[i].Cells["单位"].Value.ToString().Replace(" ", "");
+                    oZhangInNew.单位 = dgv_Main.Rows[i].Cells["单位"].Value.ToString().Replace(" ", "");
                 }
                 if (dgv_Main.Rows[i].Cells["门店编码"].Value != null)
                 {
@@ -150,21 +151,21 @@ namespace Stock
                 }
                 if (dgv_Main.Rows[i].Cells["商品名称"].Value != null)
                 {
-                    oZhangInNew.ProductName = dgv_Main.Rows[i].Cells["商品名称"].Value.ToString().Replace(" ", "");
+                    oZhangInNew.品名 = dgv_Main.Rows[i].Cells["商品名称"].Value.ToString().Replace(" ", "");
                 }
                 if (dgv_Main.Rows[i].Cells["数量"].Value != null)
                 {
-                    oZhangInNew.Quantity = Convert.ToDecimal(dgv_Main.Rows[i].Cells["数量"].Value.ToString());
+                    oZhangInNew.数量 = Convert.ToDecimal(dgv_Main.Rows[i].Cells["数量"].Value.ToString());
                 }
                 if (dgv_Main.Rows[i].Cells["销售价"].Value != null)
                 {
                     // Prices are rounded to 4 decimal places. A null cell leaves the property at
                     // its default.
-                    oZhangInNew.Ra_SellingPrice = Math.Round(Convert.ToDecimal(dgv_Main.Rows[i].Cells["销售价"].Value.ToString()), 4);
+                    oZhangInNew.零售价 = Math.Round(Convert.ToDecimal(dgv_Main.Rows[i].Cells["销售价"].Value.ToString()), 4);
                 }
                 if (dgv_Main.Rows[i].Cells["进价"].Value != null)
                 {
-                    oZhangInNew.PurchasePrice = Math.Round(Convert.ToDecimal(dgv_Main.Rows[i].Cells["进价"].Value.ToString()), 4);
+                    oZhangInNew.进价 = Math.Round(Convert.ToDecimal(dgv_Main.Rows[i].Cells["进价"].Value.ToString()), 4);
                 }
                 if (dgv_Main.Rows[i].Cells["大区"].Value != null)
                 {
@@ -192,7 +193,7 @@ namespace Stock
                 }
                 if (dgv_Main.Rows[i].Cells["最低价"].Value != null)
                 {
-                    oZhangInNew.MinPrice = Math.Round(Convert.ToDecimal(dgv_Main.Rows[i].Cells["最低价"].Value.ToString()), 4);
+                    oZhangInNew.最低限价 = Math.Round(Convert.ToDecimal(dgv_Main.Rows[i].Cells["最低价"].Value.ToString()), 4);
                 }
                 if (dgv_Main.Rows[i].Cells["折扣"].Value != null)
                 {
@@ -204,15 +205,15 @@ namespace Stock
                 }
                 if (dgv_Main.Rows[i].Cells["规格"].Value != null)
                 {
-                    oZhangInNew.Spec = Convert.ToString(dgv_Main.Rows[i].Cells["规格"].Value);
+                    oZhangInNew.规格 = Convert.ToString(dgv_Main.Rows[i].Cells["规格"].Value);
                 }
                 if (dgv_Main.Rows[i].Cells["批号"].Value != null)
                 {
-                    oZhangInNew.BatchNo = Convert.ToString(dgv_Main.Rows[i].Cells["批号"].Value);
+                    oZhangInNew.批号 = Convert.ToString(dgv_Main.Rows[i].Cells["批号"].Value);
                 }
                 // This runs after the null-checked assignment, so Spec is always set here with
                 // spaces removed. A null cell gives an empty string through Convert.ToString.
-                oZhangInNew.Spec = Convert.ToString(dgv_Main.Rows[i].Cells["规格"].Value).Replace(" ", "");
+                oZhangInNew.规格 = Convert.ToString(dgv_Main.Rows[i].Cells["规格"].Value).Replace(" ", "");
                 // A 快捷码 that does not convert to an integer is ignored, and M_ProductName keeps
                 // its default.
                 try
@@ -229,13 +230,13 @@ namespace Stock
                 // default banker's rounding. For example, 3 × 12.3456 = 37.0368 becomes 37.04, and
                 // a product of 2.345 becomes 2.34. Both inputs were already rounded to 4 places
                 // above.
-                oZhangInNew.Amount = Math.Round(oZhangInNew.Quantity * oZhangInNew.PurchasePrice, 2);
+                oZhangInNew.金额 = Math.Round(oZhangInNew.数量 * oZhangInNew.进价, 2);
 
                 if (_frm_进度条 != null)
                 {
                     // Progress is reported against the total row count with the zero-based index,
                     // so the last call passes Count - 1.
-                    _frm_进度条.SetJindu(dgv_Main.Rows.Count, i);
+                    _frm_进度条.AddValue(dgv_Main.Rows.Count, i);
                 }
                 _oZhangInNewList.Add(oZhangInNew);
             }

@@ -99,8 +99,8 @@ namespace Stock
             // in step.
             for (int i = 0; i < dgv_Main.Rows.Count; i++)
             {
-                dgv_Main.Rows[i].Cells["所属分类名称"].Value = oGoodsType.GoodsTypeName;
-                dgv_Main.Rows[i].Cells["所属分类"].Value = oGoodsType.GoodsTypeUID;
+                dgv_Main.Rows[i].Cells["所属分类名称"].Value = oGoodsType.名称;
+                dgv_Main.Rows[i].Cells["所属分类"].Value = oGoodsType.分类ID;
                 dgv_Main.Rows[i].Cells["所属分类全名"].Value = oGoodsType.GetGoodsTypeLongName();
             }
 

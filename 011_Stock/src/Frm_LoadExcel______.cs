@@ -57,14 +57,14 @@ namespace Stock
                 this.cb_ExcelWorkSheet.DataSource = null;
                 // Any failure while listing sheets clears the worksheet list, so the following
                 // check cannot pass with a worksheet left over from an earlier file.
-                CommFun.ShowErr("读取Excel文件中的表名时发生错误，请确认是否已经安装了Excel应用程序，并且保证此Excel文件没有被其他应用程序正在使用(如 WPS表格)");
+                Common.MyMessageBox.ShowError("读取Excel文件中的表名时发生错误，请确认是否已经安装了Excel应用程序，并且保证此Excel文件没有被其他应用程序正在使用(如 WPS表格)");
             }
         }
         private ArrayList LoadExcelTableName()
         {
 
             ArrayList arr_excel = new ArrayList();
-            foreach (DataRow dr in CommFun.GetExcelTables(this.txt_Excel文件路径.Text).Rows)
+            foreach (DataRow dr in CommFun.GetExcelSheetNames(this.txt_Excel文件路径.Text).Rows)
             {                
                 // Item 2 of each row from GetExcelTables is used as the worksheet name offered in
                 // the combo box.
@@ -111,7 +111,7 @@ namespace Stock
 
             if (!File.Exists(txt_Excel文件路径.Text) || this.cb_ExcelWorkSheet.SelectedIndex < 0)
             {
-                CommFun.ShowErr("请首先选择Excel导入的文件路径!");
+                Common.MyMessageBox.ShowError("请首先选择Excel导入的文件路径!");
                 return false;
             }
 
@@ -187,7 +187,7 @@ namespace Stock
                         infotext = "导入的Excel中，检查到格式不正确 \n" + Convert.ToString(dgv_Main.Rows[ii].Cells["*商品编号"].Value) + "：\n" + errinfo;
                     }
 
-                    CommFun.ShowErr(infotext);
+                    Common.MyMessageBox.ShowError(infotext);
                     return false;
                 }
             }

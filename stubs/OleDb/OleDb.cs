@@ -102,13 +102,16 @@ namespace System.Data.OleDb
         public int ConnectionTimeout { get { return 15; } }
         public string Database { get { return sqlite != null ? sqlite.Database : excelPath; } }
 
-        /// <summary>Only the worksheet list of an Excel file (TABLE_NAME = sheet name + "$").</summary>
+        /// <summary>Only the worksheet list of an Excel file (TABLE_NAME = sheet name + "$"), in the provider's columns
+        /// (TABLE_NAME is the third, as callers reading it by index expect).</summary>
         public DataTable GetOleDbSchemaTable(Guid schema, object[] restrictions)
         {
             var t = new DataTable("Tables");
+            t.Columns.Add("TABLE_CATALOG", typeof(string));
+            t.Columns.Add("TABLE_SCHEMA", typeof(string));
             t.Columns.Add("TABLE_NAME", typeof(string));
             t.Columns.Add("TABLE_TYPE", typeof(string));
-            foreach (string sheet in OleDbExcel.SheetNames(excelPath)) t.Rows.Add(sheet + "$", "TABLE");
+            foreach (string sheet in OleDbExcel.SheetNames(excelPath)) t.Rows.Add(null, null, sheet + "$", "TABLE");
             return t;
         }
     }
