@@ -24,3 +24,18 @@ namespace Frame
         }
     }
 }
+namespace Frame
+{
+    public partial class CommFun
+    {
+        /// <summary>the bill editors' grid look: no row headers, centred plain headers, banded rows, whole-row selection colour</summary>
+        public void _New_DgvStyle(System.Windows.Forms.DataGridView dgv)
+        {
+            dgv.RowHeadersVisible = false;
+            dgv.EnableHeadersVisualStyles = false;
+            dgv.ColumnHeadersDefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+            dgv.AlternatingRowsDefaultCellStyle.BackColor = System.Drawing.Color.FromArgb(240, 245, 252);
+            dgv.DefaultCellStyle.SelectionForeColor = System.Drawing.Color.Black;
+        }
+    }
+}

@@ -6,7 +6,7 @@ namespace Parameters
     /// <summary>
     /// 入库票操作类,每次调用新建数据库对象
     /// </summary>
-    public class biz_Piao_In
+    public partial class biz_Piao_In
     {
         public static bool Add(o_Piao_In obj1)
         {

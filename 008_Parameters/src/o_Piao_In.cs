@@ -7,7 +7,7 @@ namespace Parameters
     /// Plain data holder for one goods-receipt voucher; every property is a bare field wrapper with
     /// no validation, so callers may set any value, including negative amounts or nulls.
     /// </summary>
-    public class o_Piao_In
+    public partial class o_Piao_In
     {
         private int _入库票ID;
         private int _供应商ID;

@@ -28,23 +28,22 @@ namespace Stock
             int id = 0;
             Parameters.o_Zhang_In oZhang_In = new Parameters.o_Zhang_In();
 
-            // Empty or null cells become "", and Convert.ToInt32("") throws FormatException, so an
-            // unsaved row without a zhang_id fails here before any add or update is attempted.
-            oZhang_In.zhang_id = Convert.ToInt32(getCellText(row.Cells["zhang_id"]));
-            oZhang_In.shdwid = Convert.ToInt32(getCellText(row.Cells["shdwid"]));
-            oZhang_In.fj_PlanID = Convert.ToInt32(getCellText(row.Cells["fj_PlanID"]));
-            oZhang_In.k_M = Convert.ToDecimal(row.Cells["k_M"].Value);
-            oZhang_In.z_M = Convert.ToDecimal(row.Cells["z_M"].Value);
+            // An unsaved row has no 入库帐ID yet: it reads as 0 and is added below.
+            oZhang_In.入库帐ID = Frame.DataType.int_from_obj(row.Cells["入库帐ID"].Value);
+            oZhang_In.入库票ID = Convert.ToInt32(getCellText(row.Cells["入库票ID"]));
+            oZhang_In.商品ID = Convert.ToInt32(getCellText(row.Cells["商品ID"]));
+            oZhang_In.数量 = Convert.ToDecimal(row.Cells["数量"].Value);
+            oZhang_In.进价 = Convert.ToDecimal(row.Cells["进价"].Value);
             // Amount is quantity times price rounded to two decimals, e.g. 3 × 1.235 = 3.705,
             // stored as 3.71 under the default banker's rounding only when the third digit is
             // followed by nonzero digits; exact midpoints like 3.705 go to the even digit, 3.70.
-            oZhang_In.hkje = Math.Round(oZhang_In.k_M * oZhang_In.z_M, 2);
-            oZhang_In.fee_M = Convert.ToDecimal(row.Cells["fee_M"].Value);
-            oZhang_In.fjr_ID = Convert.ToInt32(getCellText(row.Cells["fjr_ID"]));
-            oZhang_In.yysj = DateTime.Now;
-            oZhang_In.lrr_S = getCellText(row.Cells["lrr_S"]);
+            oZhang_In.金额 = Math.Round(oZhang_In.数量 * oZhang_In.进价, 2);
+            oZhang_In.副数量 = Convert.ToDecimal(row.Cells["副数量"].Value);
+            oZhang_In.序号 = Convert.ToInt32(getCellText(row.Cells["序号"]));
+            oZhang_In.时间 = DateTime.Now;
+            oZhang_In.帐备注 = getCellText(row.Cells["备注"]);
 
-            Console.WriteLine(oZhang_In.zhang_id + "," + oZhang_In.hkje);
+            Console.WriteLine(oZhang_In.入库帐ID + "," + oZhang_In.金额);
 
             if (editType == "Add_ZhangKu")//新增记录
             {
@@ -53,7 +52,7 @@ namespace Stock
 
                 // The new id is written back before the success check, so a failed add still
                 // overwrites the row's zhang_id with whatever id holds.
-                row.Cells["zhang_id"].Value = id;
+                row.Cells["入库帐ID"].Value = id;
 
                 if (!succeed)
                     return "未知错误";
@@ -64,10 +63,10 @@ namespace Stock
             if (editType == "Update")//修改记录
             {
                 // The Update result is not checked, so a failed update still reports success.
-                succeed = Parameters.biz_Zhang_In.Update(oZhang_In);
+                succeed = Parameters.biz_Zhang_In.Modify(oZhang_In);
             }
 
-            row.Cells["zt_S"].Value = "已保存";
+            row.Cells["要保存吗"].Value = "已保存";
 
             return "";
         }
@@ -105,23 +104,23 @@ namespace Stock
             if (dgv_Main.CurrentRow.IsNewRow)
             {
                 this.dgv_Main.Rows.Add();
-                dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.RowCount - 2].Cells["fj_PlanCode"];
+                dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.RowCount - 2].Cells["商家编码"];
             }
 
-            dgv_Main.CurrentRow.Cells["fj_PlanID"].Value = oGoods.FJ_PlanID;
-            dgv_Main.CurrentRow.Cells["fj_PlanCode"].Value = oGoods.FJ_PlanCode;
-            dgv_Main.CurrentRow.Cells["fj_ID"].Value = oGoods.FJ_ID;
-            dgv_Main.CurrentRow.Cells["fj_S"].Value = oGoods.FJ_S;
-            dgv_Main.CurrentRow.Cells["fj_M"].Value = oGoods.FJ_M;
-            dgv_Main.CurrentRow.Cells["ffid"].Value = oGoods.FFID;
-            dgv_Main.CurrentRow.Cells["ffjj"].Value = oGoods.FFJJ;
-            dgv_Main.CurrentRow.Cells["ff_M"].Value = oGoods.FF_M;
-            dgv_Main.CurrentRow.Cells["ff_D"].Value = oGoods.FF_D;
-            dgv_Main.CurrentRow.Cells["ff_S"].Value = oGoods.FF_S;
-            dgv_Main.CurrentRow.Cells["stockcode"].Value = "";
+            dgv_Main.CurrentRow.Cells["商品ID"].Value = oGoods.商品ID;
+            dgv_Main.CurrentRow.Cells["商家编码"].Value = oGoods.商家编码;
+            dgv_Main.CurrentRow.Cells["品名"].Value = oGoods.品名;
+            dgv_Main.CurrentRow.Cells["规格"].Value = oGoods.规格;
+            dgv_Main.CurrentRow.Cells["单位"].Value = oGoods.单位;
+            dgv_Main.CurrentRow.Cells["条码"].Value = oGoods.条码;
+            dgv_Main.CurrentRow.Cells["进价"].Value = oGoods.默认进价;
+            dgv_Main.CurrentRow.Cells["品牌"].Value = oGoods.品牌;
+            dgv_Main.CurrentRow.Cells["副单位"].Value = oGoods.副单位;
+            dgv_Main.CurrentRow.Cells["商品备注"].Value = oGoods.商品备注;
+            dgv_Main.CurrentRow.Cells["要保存吗"].Value = "修改";
 
             // Single quotes are doubled because the id is spliced into a quoted filter string.
-            Parameters.o_GoodsType oGoodsType = (Parameters.o_GoodsType)Parameters.biz_GoodsType.GetModel("GoodsType_ID='" + (oGoods.GoodsType_ID ?? "").Replace("'", "''") + "'");
+            Parameters.o_GoodsType oGoodsType = (Parameters.o_GoodsType)Parameters.biz_GoodsType.Query_oByCond("分类编号='" + (oGoods.分类编号 ?? "").Replace("'", "''") + "'");
             if (oGoodsType == null)
             {
                 // With no matching category, the goods details stay filled but goodstype_S is left
@@ -129,7 +128,7 @@ namespace Stock
                 return;
             }
 
-            dgv_Main.CurrentRow.Cells["goodstype_S"].Value = oGoodsType.GoodsType_S;
+            dgv_Main.CurrentRow.Cells["分类"].Value = oGoodsType.名称;
         }
         #endregion
 

@@ -30,35 +30,35 @@ namespace Stock
         /// </summary>
         private void ReLoad()
         {
-            if (_WindowState == "modified" || _WindowState == "view")//非开单时，自动读取单据
+            if (_WindowState == "修改" || _WindowState == "查看")//非开单时，自动读取单据
             {
-                // Both edit and view states load the receipt by _PiaoInID; only "added" skips the
+                // Both edit and view states load the receipt by _PiaoInID; only "新增" skips the
                 // read.
-                this._oPiaoIn = (Parameters.o_Piao_In)Stock.o_Piao_In.GetPiaoData(this._PiaoInID);
+                this._oPiaoIn = (Parameters.o_Piao_In)Parameters.biz_Piao_In.Query_oByID(this._PiaoInID);
                 if (this._oPiaoIn == null)
                     MessageBox.Show("对不起，单据数据读取失败，请检查数据连接！", "系统提示!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
 
             // Runs after the load attempt so a failed read (null) still leaves a usable empty
             // receipt instead of a null reference for the rest of ReLoad.
-            if (this._WindowState == "added" || this._oPiaoIn == null)
+            if (this._WindowState == "新增" || this._oPiaoIn == null)
             {
                 this._oPiaoIn = new Parameters.o_Piao_In();
-                this._oPiaoIn.单据类型 = "采购入库";
+                this._oPiaoIn.入库方式 = "采购入库";
             }
 
             if (Frame.global_Set.s_开单模式 == "0")
             {
-                this.dgv_Main.Columns["Column进价金额"].Visible = false;
-                this.dgv_Main.Columns["Column利润"].Visible = false;
+                this.dgv_Main.Columns["金额"].Visible = false;
+                this.dgv_Main.Columns["进价"].Visible = false;
             }
 
             if (Frame.global_Set.en_版本名称 == Frame.en_软件版本.餐饮管理专业版)
                 this.ToolStripMenuItem_显示图片.Visible = false;
 
-            _IsHave_进价利润查看权 = PubControl.GetRight(PersonTag.GetTag(), "采购入库", "v进价利润查看");
-            _IsHave_日期修改权 = PubControl.GetRight(PersonTag.GetTag(), "采购入库", "v日期修改");
-            _IsHave_单据审核权 = PubControl.GetRight(PersonTag.GetTag(), "采购入库", "v审核权");
+            _IsHave_进价利润查看权 = CommonFunction.Is_有权限(Frame.global_Set.sNowOperatorID, "采购入库", "v进价利润查看");
+            _IsHave_日期修改权 = CommonFunction.Is_有权限(Frame.global_Set.sNowOperatorID, "采购入库", "v日期修改");
+            _IsHave_单据审核权 = CommonFunction.Is_有权限(Frame.global_Set.sNowOperatorID, "采购入库", "v审核权");
 
             // Auditing is disabled here, but setControlsEdit later enables btn_审核入库
             // unconditionally, so calling it brings the button back whatever this right says.
@@ -67,15 +67,15 @@ namespace Stock
 
             if (!Frame.kankan_Code._testOk)
             {
-                this.dgv_Main.Columns["ColumnID"].ReadOnly = true;
-                this.dgv_Main.Columns["Column进价"].ReadOnly = true;
+                this.dgv_Main.Columns["商品ID"].ReadOnly = true;
+                this.dgv_Main.Columns["进价"].ReadOnly = true;
             }
 
             this.Init初始化通用外观();
 
             // Must follow Init初始化通用外观, which sets dtp_日期.Enabled from the date right and fills the
             // date; setControlsReadOnly then overrides Enabled and copies that date into txt_日期.
-            if (this._WindowState == "view")
+            if (this._WindowState == "查看")
                 this.setControlsReadOnly();
 
             // Set last, so handlers that test _Is_InitOk ignore the control events raised while
@@ -95,23 +95,23 @@ namespace Stock
             this.dgv_Main.AllowUserToAddRows = false;
 
             /*****数据绑定******/
-            this.Read_Zhang_To_Dgv(Stock.o_Piao_In.GetMemberId(this._oPiaoIn));
+            this.Read_Zhang_To_Dgv(this._oPiaoIn.入库票ID);
             this.set_刷新合计();
 
             if (this._PiaoType == "采购" || this._PiaoType == "自制")
                 this.cb_备注.LoadHistory("采购入库备注");
 
             /*****外观显示******/
-            if (this._WindowState == "modified" || this._WindowState == "view")
+            if (this._WindowState == "修改" || this._WindowState == "查看")
                 this.refresh_票显示();
 
-            if (this._WindowState == "added")
+            if (this._WindowState == "新增")
             {
                 this.dtp_日期.Value = DateTime.Now.Date;//程序开始时间比实际时间慢了好多 
                 txt_票号.Text = String.Format("请选择({0})", DateTime.Now.ToString("yyyyMMdd"));//重新获取票号
                 // The default warehouse applies only when it is enabled and its id is non-zero.
-                if (ClientParameters.i_开单_默认仓库 != 0 && ClientParameters.b_开单_启用默认仓库)
-                    this.cb_仓库.SelectedValue = ClientParameters.i_开单_默认仓库;
+                if (Frame.DataType.int_from_obj(Frame.global_Set.s默认仓库) != 0)
+                    this.cb_仓库.SelectedValue = Frame.DataType.int_from_obj(Frame.global_Set.s默认仓库);
                 // Copies the combo text, which stays empty when no default warehouse was chosen.
                 this.txt_仓库.Text = this.cb_仓库.Text;
                 this.cb_备注.Text = "";
@@ -120,15 +120,15 @@ namespace Stock
 
             // Purchase price lock: the grey tint added here is what setControlsEdit uses to keep
             // the column read-only.
-            if (this._PiaoType == "采购" && ClientParameters.b_开单_进价_不允许直接修改)
+            if (this._PiaoType == "采购" && Frame.global_Set.s_开单模式 == "1")
             {
-                this.dgv_Main.Columns["Column进价"].ReadOnly = true;
-                this.dgv_Main.Columns["Column进价"].DefaultCellStyle.BackColor = Color.FromArgb(224, 224, 224);
+                this.dgv_Main.Columns["进价"].ReadOnly = true;
+                this.dgv_Main.Columns["进价"].DefaultCellStyle.BackColor = Color.FromArgb(224, 224, 224);
             }
 
-            this.dgvToolButton_表格设置.ToolTipText = "表格设置";
+            this.dgvToolButton_表格设置.Tooltip = "表格设置";
             if (Frame.global_Set.s_开单模式 == "1")
-                this.dgvToolButton_表格设置.ToolTipText = this.dgvToolButton_表格设置.ToolTipText + "\r\n注:进价对应的单元为灰色属性不能直接修改，请点击表格设置进行启用";
+                this.dgvToolButton_表格设置.Tooltip = this.dgvToolButton_表格设置.Tooltip + "\r\n注:进价对应的单元为灰色属性不能直接修改，请点击表格设置进行启用";
         }
         /// <summary>
         /// 显示单据信息
@@ -139,30 +139,30 @@ namespace Stock
                 return;
             // Re-reads the receipt by its member id and replaces _oPiaoIn; if the read returns
             // null, the fields keep their previous values.
-            int id = Stock.o_Piao_In.GetMemberId(_oPiaoIn);
-            Parameters.o_Piao_In piao = (Parameters.o_Piao_In)Stock.o_Piao_In.GetPiaoData(id.ToString());
+            int id = _oPiaoIn.入库票ID;
+            Parameters.o_Piao_In piao = (Parameters.o_Piao_In)Parameters.biz_Piao_In.Query_oByID(id.ToString());
             if (piao == null)
                 return;
             this._oPiaoIn = piao;
 
-            this.txt_票号.Text = Stock.o_Piao_In.GetPiaoRefNum(_oPiaoIn);
-            this.dtp_日期.Value = Stock.o_Piao_In.GetDate(_oPiaoIn);
-            this.txt_单据号.Text = Stock.o_Piao_In.GetDoc_Code(this._oPiaoIn);
+            this.txt_票号.Text = _oPiaoIn.票号;
+            this.dtp_日期.Value = _oPiaoIn.日期;
+            this.txt_单据号.Text = this._oPiaoIn.单据号;
             // A warehouse id of 0 or less means no warehouse, so the combo is cleared rather than
             // given an invalid value.
-            if (Stock.o_Piao_In.Get仓库Id(_oPiaoIn) > 0)
+            if (_oPiaoIn.仓库ID > 0)
             {
-                this.cb_仓库.SelectedValue = Stock.o_Piao_In.Get仓库Id(this._oPiaoIn);
+                this.cb_仓库.SelectedValue = this._oPiaoIn.仓库ID;
                 this.txt_仓库.Text = this.cb_仓库.Text;
             }
             else
                 this.cb_仓库.SelectedIndex = -1;
 
-            this.cb_备注.Text = Stock.o_Piao_In.Get备注(this._oPiaoIn);
-            this.txt_备注.Text = Stock.o_Piao_In.Get备注(this._oPiaoIn);
+            this.cb_备注.Text = this._oPiaoIn.备注;
+            this.txt_备注.Text = this._oPiaoIn.备注;
         }
         //设置控件状态 -- 不可修改
-        void setControlsReadOnly()
+        bool setControlsReadOnly()
         {
             //票据数据禁止修改
             this.cb_仓库.Enabled = false;//仓库必须确认(不提供下拉与新增按钮功能)
@@ -181,9 +181,10 @@ namespace Stock
 
             //表格置为禁止编辑
             this.dgv_Main.ReadOnly = true;
-            this.dgv_Main.Columns["Column删除"].Visible = false;
+            this.dgv_Main.Columns["btn_删除行"].Visible = false;
             this.dgvToolButton_表格设置.Visible = false;
             this.dgv_Main.AllowUserToDeleteRows = false;
+            return true;
         }
         //设置控件状态 -- 可修改
         void setControlsEdit()
@@ -202,7 +203,7 @@ namespace Stock
 
             //表格设置
             this.dgv_Main.ReadOnly = false;
-            this.dgv_Main.Columns["Column删除"].Visible = true;
+            this.dgv_Main.Columns["btn_删除行"].Visible = true;
             this.dgvToolButton_表格设置.Visible = true;
             this.dgv_Main.AllowUserToDeleteRows = true;
 
@@ -219,13 +220,13 @@ namespace Stock
         private void SetFirstFocus()
         {
             this.dgv_Main.Focus();
-            if (this._WindowState == "modified")
+            if (this._WindowState == "修改")
             {
                 this.dgv_Main.ClearSelection();
                 // With no rows there is no current cell to set; otherwise the cursor goes to the
                 // item-code cell of the last row.
                 if (this.dgv_Main.Rows.Count != 0)
-                    this.dgv_Main.CurrentCell = this.dgv_Main.Rows[this.dgv_Main.Rows.Count - 1].Cells["Column商品编码"];
+                    this.dgv_Main.CurrentCell = this.dgv_Main.Rows[this.dgv_Main.Rows.Count - 1].Cells["商家编码"];
             }
         }
     }

@@ -22,7 +22,7 @@ namespace Stock
                 case WindowState.Update:
                     // Reloads the document from storage so the print uses saved data, then treats
                     // the form as checked so printing is not blocked by the save result.
-                    _oPiaoIn = biz_Piao_In.Query_oByID(_oPiaoIn.I_PiaoIn_ID.ToString());
+                    _oPiaoIn = biz_Piao_In.Query_oByID(_oPiaoIn.入库票ID.ToString());
                     _WindowState = WindowState.Check;
                     break;
                 case WindowState.Check:
@@ -41,8 +41,7 @@ namespace Stock
             string returnMsg = this.SavePiaoZhangData();
             if (WindowState.Check.Equals(_WindowState) || string.IsNullOrEmpty(returnMsg))
             {
-                Frm_Piao frm = new Frm_Piao(_PiaoInID, printType.PrintMaxSetup);
-                frm.ShowDialog();
+                ToPrint.print_库存初始化方式B(Convert.ToInt32(_PiaoInID), printType.prType_预览_打印);
             }
             else
             {
@@ -69,11 +68,11 @@ namespace Stock
                     // If goods data for this document already exists in stock, deletion is refused
                     // either way; IfSaveStP and IfLogStP only decide whether save_Stock_p runs and
                     // whether its result is logged.
-                    if (!string.IsNullOrEmpty(new Q_Lib().getIfInLibData(_oPiaoIn.PiaoId_In)))
+                    if (!string.IsNullOrEmpty(new Q_Lib().getIfInLibData(_oPiaoIn.入库票ID)))
                     {
                         if (this.IfSaveStP())
                         {
-                            string reString = new Q_Lib().save_Stock_p(_oPiaoIn.PiaoId_In.ToString());
+                            string reString = new Q_Lib().save_Stock_p(_oPiaoIn.入库票ID.ToString());
                             if (this.IfLogStP())
                             {
                                 Frame.SaveLog.Write_App(reString);
@@ -162,7 +161,7 @@ namespace Stock
                         //入库单据审核
                         string check = this.SavePiaoZhangData();
                         DataQuery.Q_Piao_In sd = new DataQuery.Q_Piao_In();
-                        string o = sd.checkPiao(check, _oPiaoIn.I_PiaoIn_ID.ToString());
+                        string o = sd.checkPiao(check, _oPiaoIn.入库票ID.ToString());
 
                         if (string.IsNullOrEmpty(o))
                         {
@@ -197,14 +196,14 @@ namespace Stock
                     break;
             }
             //过帐
-            CheckDZGuoZhang(_PiaoType, _oPiaoIn.I_PiaoIn_ID, _oPiaoIn.I_PiaoIn_ID);
+            CheckDZGuoZhang(_PiaoType, _oPiaoIn.入库票ID, _oPiaoIn.入库票ID);
         }
 
 
         private bool checkGoods(int piaoId)
         {
             o_Zhang_In zhang_In = new o_Zhang_In();
-            zhang_In.I_piao_In_ID = piaoId;
+            zhang_In.入库票ID = piaoId;
 
             return this.IfHaveInBillGoods(zhang_In);
         }
@@ -218,7 +217,7 @@ namespace Stock
             {
                 if (dgv_Main.Focused || dgv_Main.IsCurrentCellInEditMode)
                 {
-                    this.dgv_Main.EditSelectCell(-1, false);
+                    this.EditSelectCell(-1, false);
                     return true;
                 }
             }
@@ -226,7 +225,7 @@ namespace Stock
             {
                 if (dgv_Main.Focused || dgv_Main.IsCurrentCellInEditMode)
                 {
-                    this.dgv_Main.EditSelectCell(1, false);
+                    this.EditSelectCell(1, false);
                     return true;
                 }
             }
@@ -246,7 +245,7 @@ namespace Stock
                 }
                 else if (dgv_Main.Focused || dgv_Main.IsCurrentCellInEditMode)
                 {
-                    this.dgv_Main.EditSelectCell(1, true);
+                    this.EditSelectCell(1, true);
                     return true;
                 }
                 else

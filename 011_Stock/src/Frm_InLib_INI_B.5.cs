@@ -28,7 +28,7 @@ namespace Stock
                 // as a zero row.
                 if (dr.IsNewRow)
                     continue;
-                if (dr.Cells["数量"].Value.ToDecimal() == 0 || dr.Cells["单价"].Value.ToDecimal() == 0)
+                if (dr.Cells["数量"].Value.ToDecimal() == 0 || dr.Cells["进价"].Value.ToDecimal() == 0)
                     count_Zero_Count++;
             }
             // One row with a zero quantity or a zero unit price is enough to block the slip. The
@@ -60,14 +60,14 @@ namespace Stock
             decimal c = f.returnText.ToDecimal();
             if (c == 0)
             {
-                App.ShowMsg("数量为0,不能按金额计算");
+                MessageBox.Show("数量为0,不能按金额计算");
                 return;
             }
             // Both guards above keep this division safe: a zero quantity returns early and a zero
             // amount is rejected. Example: quantity 4 and amount 10 give a unit price of 2.5. The
             // entered amount is stored as is, not recomputed from the price.
             decimal 单价 = c / 数量;
-            dgv_Main.CurrentRow.Cells["单价"].Value = 单价;
+            dgv_Main.CurrentRow.Cells["进价"].Value = 单价;
             dgv_Main.CurrentRow.Cells["金额"].Value = c;
             set_刷新合计();
         }
@@ -89,7 +89,7 @@ namespace Stock
             }
             // Passes an empty code when there is no current row, so the picture window can still
             // open.
-            _FrmD_商品图片.ShowDialog(dgv_Main.CurrentRow == null ? "" : dgv_Main.CurrentRow.Cells["商品编码"].getCellText());
+            _FrmD_商品图片.Show_图片(dgv_Main.CurrentRow == null ? "" : getCellText(dgv_Main.CurrentRow.Cells["商品ID"])); _FrmD_商品图片.Show();
             // Keeps the picture window above the form, then gives focus back here so that entry in
             // the grid can go on.
             _FrmD_商品图片.TopMost = true;
@@ -112,7 +112,7 @@ namespace Stock
             if (PiaoType == "订单录入")
             {
 
-                AngelaBox_Dgv.AngelaBox_Dgv_MsgBox("700");
+                CommonFunction.PlayAction("700", "");
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]  //SavePiaoZhangData
@@ -124,9 +124,9 @@ namespace Stock
                 return "操作方式错误";
             if (_WindowState == "修改")
             {
-                o_Piao_In x = (o_Piao_In)DataDS.Get_Record_By_ID("o_Piao_In", _oPiaoIn.ID.ToString());
+                o_Piao_In x = (o_Piao_In)biz_Piao_In.Query_oByID(_oPiaoIn.入库票ID.ToString());
                 if (x == null)
-                    return "未找到[ID=" + _oPiaoIn.ID.ToString() + "]的记录";
+                    return "未找到[ID=" + _oPiaoIn.入库票ID.ToString() + "]的记录";
                 // Only a slip still in the unaudited state may be overwritten.
                 if (x.状态 != "未审核")
                     return "单据状态为" + x.状态 + ",不能修改";
@@ -134,12 +134,12 @@ namespace Stock
             _oPiaoIn.日期 = dtp_日期.Value.Date;
             _oPiaoIn.备注 = cb_备注.Text;
             // Without a selected store, or with an empty store text, the store ID is 0.
-            _oPiaoIn.仓库id = cb_仓库.SelectedItem == null || txt_仓库.Text == "" ? 0 : cb_仓库.SelectedItem.ToString().ToInt();
+            _oPiaoIn.仓库ID = cb_仓库.SelectedItem == null || txt_仓库.Text == "" ? 0 : cb_仓库.SelectedInt;
             _oPiaoIn.项目id = QueryData.DallaRen_项目.GetProjectID();
-            _oPiaoIn.修改人 = App.UserName;
-            _oPiaoIn.序号 = dgv_Main.Rows.Count - 1;
-            _oPiaoIn.合计金额 = get_列合计(dgv_Main, "金额", "");
-            _oPiaoIn.票种 = _PiaoType;
+            _oPiaoIn.操作员 = Frame.global_Set.sNowOperatorName;
+            _oPiaoIn.品种数 = dgv_Main.Rows.Count - 1;
+            _oPiaoIn.入库金额 = get_列合计(dgv_Main, "金额", "");
+            _oPiaoIn.入库方式 = _PiaoType ?? _oPiaoIn.入库方式;
             _oPiaoIn.单据号 = txt_单据号.Text;
             string 保存结果;
             保存结果 = Save_PiaoZhang_采购入库(_oPiaoIn, _WindowState);
@@ -147,7 +147,7 @@ namespace Stock
                 return 保存结果;
             // The ID is taken after the save, so that in add mode the refresh below works on the
             // slip that was just written.
-            _PiaoInID = _oPiaoIn.ID.ToString();
+            _PiaoInID = _oPiaoIn.入库票ID.ToString();
             refresh_票显示();
             return "";
         }

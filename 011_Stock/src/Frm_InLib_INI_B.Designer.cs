@@ -191,7 +191,7 @@ namespace Stock
             this.dgvToolButton_表格设置.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.dgvToolButton_表格设置.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.dgvToolButton_表格设置.ColorTable = DevComponents.DotNetBar.eButtonColor.BlueWithBackground;
-            this.dgvToolButton_表格设置.Dgv = this.dgv_Main;
+            this.dgvToolButton_表格设置.dgv_Using = this.dgv_Main;
             this.dgvToolButton_表格设置.Location = new System.Drawing.Point(842, 21);
             this.dgvToolButton_表格设置.Name = "dgvToolButton_表格设置";
             this.dgvToolButton_表格设置.Size = new System.Drawing.Size(105, 23);
@@ -631,7 +631,7 @@ namespace Stock
             this.txt_单据号.Border.Class = "TextBoxBorder";
             this.txt_单据号.FocusHighlightEnabled = true;
             this.txt_单据号.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.txt_单据号.InputType = Frame.TextNumBox.enumInputType.HZ_ZM_NUM_LOWER;
+            this.txt_单据号.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_单据号.Location = new System.Drawing.Point(65, 36);
             this.txt_单据号.MaxLength = 20;
             this.txt_单据号.Name = "txt_单据号";
@@ -751,7 +751,7 @@ namespace Stock
             // cb_仓库
             // 
             this.cb_仓库.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.cb_仓库.ContentType = Common.EnumContentType.BotMark;
+            this.cb_仓库.ContentType = Common.EnumContentType.仓库;
             this.cb_仓库.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.cb_仓库.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cb_仓库.FormattingEnabled = true;
@@ -879,7 +879,7 @@ namespace Stock
             // cb_备注
             // 
             this.cb_备注.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
-            this.cb_备注.ContentType = Common.EnumContentType.None;
+            this.cb_备注.ContentType = Common.EnumContentType.none;
             this.cb_备注.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.cb_备注.FormattingEnabled = true;
             this.cb_备注.ItemHeight = 17;

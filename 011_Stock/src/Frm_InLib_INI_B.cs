@@ -154,15 +154,15 @@ namespace Stock
                 {
                     // Inside this branch the condition is always true, so a new receipt always
                     // takes the logged-in user as operator.
-                    oPiaoIn.Operator = (SaveState == "新增") ? Program._LoginInfo._UserName : oPiaoIn.Operator;
+                    oPiaoIn.操作员 = (SaveState == "新增") ? Frame.global_Set.sNowOperatorName : oPiaoIn.操作员;
 
                     Piao_In_ID = 0;
                     if (!biz_Piao_In.Add(oPiaoIn, ref Piao_In_ID))
                     {
                         throw new Exception("存采购入库票失败");
                     }
-                    oPiaoIn.PiaoInID = Piao_In_ID;
-                    if (!Parameters.biz_Piao_In.Change_BusyState(_myBusyState, _oPiaoIn.PiaoInID))
+                    oPiaoIn.入库票ID = Piao_In_ID;
+                    if (!Parameters.My_System.忙状态控制.SetBusy_票(_myBusyState, _oPiaoIn.入库票ID))
                     { throw new Exception("存采购入库票的BusyState片失败"); }
                 }
                 #endregion
@@ -190,7 +190,7 @@ namespace Stock
 
                     // This runs before any skip, so every line, numbered or not, carries the
                     // receipt ID.
-                    dgvR.Cells["入库票ID"].Value = oPiaoIn.PiaoInID;
+                    dgvR.Cells["入库票ID"].Value = oPiaoIn.入库票ID;
 
                     // A row with no 序号 still uses up a number, leaving a gap, and is neither
                     // renumbered nor flagged.
@@ -201,7 +201,7 @@ namespace Stock
                     }
                     // Only rows whose number moved are touched. For example, stored numbers 1, 3,
                     // 4 become 1, 2, 3, and the last two rows are flagged for saving.
-                    if (Frame.Class.CustomFuncation.ObjToInt(dgvR.Cells["序号"].Value) != PaiXu)
+                    if (Frame.DataType.int_from_obj(dgvR.Cells["序号"].Value) != PaiXu)
                     {
                         dgvR.Cells["序号"].Value = PaiXu++;
                         // A row with no mark is renumbered in the grid, but it is not flagged and
@@ -236,7 +236,7 @@ namespace Stock
 
                 // Recomputes the receipt's header figures from its stored lines; an empty string
                 // means it succeeded.
-                rt = (string)objpayouttablebase.SmallDoc_RefreshPiaoKShu_VIPNo_XiaoJi_ListString(oPiaoIn.PiaoInID);
+                rt = (string)objpayouttablebase.do_更新入库票_品种数_入库金额(oPiaoIn.入库票ID);
 
                 if (rt != "")
                 {
@@ -277,7 +277,7 @@ namespace Stock
                     if (SaveState == "修改")
                     {
                         string rt;
-                        rt = saveRow(dgvR, "修改");
+                        rt = saveRow(dgvR, getCellText(dgvR.Cells["入库帐ID"]) == "" ? "Add_ZhangKu" : "Update");
                         if (rt != "")
                         {
                             throw new Exception("行帐失败，" + rt);

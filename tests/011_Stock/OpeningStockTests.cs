@@ -1,0 +1,96 @@
+using System;
+using System.Windows.Forms;
+using Frame;
+using Parameters;
+using Parameters.KuCun;
+using Stock;
+using Tests.Finance004;
+using Xunit;
+using static Tests.Stock_.PurchaseSet;
+
+namespace Tests.Stock_
+{
+    // Job: opening stock (Frm_InLib_INI_B, menu 期初库存). The bill of the goods chosen for it (FrmD_InLib_INI_ChooseGoods
+    // makes it with SQL kept in the hidden string table, so here the test makes it as that would: one line a goods, none
+    // counted yet) is opened for editing; the counted quantities and costs are typed in and 审核入库 saves and audits
+    // it: the goods go into stock at that cost.
+    [Collection("Database")]
+    public class OpeningStockTests
+    {
+        // An opening-stock bill in warehouse 1 with one uncounted line of a new goods A.
+        static int NewBill(out int goodsID)
+        {
+            NewAccountSet();
+            goodsID = 0;
+            Assert.True(biz_Goods.Add(new o_Goods { 品名 = "A", 零售价 = 5 }, ref goodsID));
+            int piaoID = 0;
+            Assert.True(biz_Piao_In.Add(new o_Piao_In { 仓库ID = 1, 日期 = DateTime.Today, 时间 = DateTime.Now, 操作员 = "管理员", 新商品标志 = 12 }, ref piaoID));
+            Assert.True(biz_Zhang_In.Add(new o_Zhang_In { 入库票ID = piaoID, 商品ID = goodsID, 序号 = 1, 时间 = DateTime.Now }));
+            return piaoID;
+        }
+
+        static Frm_InLib_INI_B OpenBill(int piaoID)
+        {
+            var frm = new Frm_InLib_INI_B { _WindowState = "修改", _PiaoInID = piaoID.ToString() };
+            frm.Execute(null, new ControlParameters { FunctionName = "期初库存", Caption = "" });
+            return frm;
+        }
+
+        static void Type(Frm_InLib_INI_B frm, DataGridView dgv, int row, string column, object value)
+        {
+            dgv.Rows[row].Cells[column].Value = value;
+            Call(frm, "dgv_Main_CellEndEdit", dgv, new DataGridViewCellEventArgs(dgv.Columns[column].Index, row));
+        }
+
+        static decimal Stock(int goodsID, out decimal cost)
+        {
+            o_NowLib o = 库存管理.Select_NowLib(new o_NowLib { 商品ID = goodsID, 仓库ID = 1 });
+            cost = o == null ? 0 : o.进价;
+            return o == null ? 0 : o.数量;
+        }
+
+        [Fact]
+        public void Audit_SavesTheCountedLinesAndPutsThemIntoStockAtTheirCost()
+        {
+            int goodsID;
+            int piaoID = NewBill(out goodsID);
+            Frm_InLib_INI_B frm = OpenBill(piaoID);
+            DataGridView dgv = Get<DataGridView>(frm, "dgv_Main");
+            Assert.Equal(1, dgv.Rows.Count);
+            Assert.Equal("A", dgv.Rows[0].Cells["品名"].Value);
+            Assert.Equal("仓库", Get<Control>(frm, "txt_仓库").Text);
+
+            Type(frm, dgv, 0, "数量", 10m);
+            Type(frm, dgv, 0, "进价", 3m);
+            Assert.Equal(30m, dgv.Rows[0].Cells["金额"].Value);
+            Assert.Equal("修改", dgv.Rows[0].Cells["要保存吗"].Value);
+
+            FormDriver.AnswerOk(() => Click(frm, "btn_审核入库_Click"));   // 是否要审核当前单据？ OK
+            Assert.True(frm.IsDisposed);                                     // audited: the window closes
+
+            o_Zhang_In line = biz_Zhang_In.Query_oByCond("入库票ID=" + piaoID);
+            Assert.Equal(10m, line.数量);
+            Assert.Equal(30m, line.金额);
+            Assert.Equal(30m, biz_Piao_In.Query_oByID(piaoID.ToString()).入库金额);
+            decimal cost;
+            Assert.Equal(10m, Stock(goodsID, out cost));
+            Assert.Equal(3m, cost);
+        }
+
+        [Fact]
+        public void Audit_RefusesABillWithoutWarehouse_NothingGoesIntoStock()
+        {
+            int goodsID;
+            int piaoID = NewBill(out goodsID);
+            Sql("update [入库票] set [仓库ID] = 0 where [入库票ID] = " + piaoID);
+            Frm_InLib_INI_B frm = OpenBill(piaoID);
+            DataGridView dgv = Get<DataGridView>(frm, "dgv_Main");
+            Type(frm, dgv, 0, "数量", 10m);
+            FormDriver.AnswerOk(() => Click(frm, "btn_审核入库_Click"));   // 仓库,为空.未处理.
+            Assert.False(frm.IsDisposed);
+            decimal cost;
+            Assert.Equal(0m, Stock(goodsID, out cost));
+            frm.Dispose();
+        }
+    }
+}
