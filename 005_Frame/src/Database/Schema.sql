@@ -1030,10 +1030,7 @@ SELECT p.[操作员], p.[付款方式], count(*) AS [票数], sum(p.[销售金�
 GO
 -- 003a: the goods queries of db_Goods (SelectByCond ...) read a stock reference price: the default purchase price
 ALTER TABLE [商品基础档案] ADD COLUMN [库存参考价] DECIMAL(18,4) GENERATED ALWAYS AS ([默认进价]) VIRTUAL;
-GO
--- 011p: the sales bills whose earliest date the smart purchase plan reads (db_Piao_Out.Select_最早销售日期)
-CREATE VIEW [Piao_out_反结账] AS SELECT * FROM [piao_out]
-GO
+=======
 -- 003b: the lines the bill prints read (ToPrint, RightModeDefaSql).
 -- view_Int_Piao_Out: a sales ticket's lines with the goods (print_销售打印 reads them by PiaoOutID).
 CREATE VIEW [view_Int_Piao_Out] AS
@@ -1075,4 +1072,11 @@ SELECT g.[商品ID] AS [记录ID], g.[商品ID], t.[名称] AS [分类], g.[分�
    g.[默认进价] AS [采购价], g.[零售价], g.[参考售价], g.[参考价2], g.[参考价3], g.[特价] AS [商品特价], g.[商品折扣] AS [折扣],
    g.[最低限价], g.[普通限价], g.[是否特价商品], g.[是否特价商品] AS [是否特价], g.[品牌], g.[拼音码], g.[条码], g.[商家编码], g.[商品备注]
 FROM [商品基础档案] g LEFT JOIN [商品的分类] t ON t.[分类编号] = g.[分类编号];
+GO
+-- 盘点批ST: the stock-count batches under the name db_PanDianPi.SelectByID reads (店铺ID is the warehouse).
+CREATE VIEW [盘点批ST] AS
+SELECT t.*, t.[仓库ID] AS [店铺ID], 0 AS [扫盲标识] FROM [tb_PanDianPi] t;
+GO
+-- 011p: the sales bills whose earliest date the smart purchase plan reads (db_Piao_Out.Select_最早销售日期)
+CREATE VIEW [Piao_out_反结账] AS SELECT * FROM [piao_out]
 GO
