@@ -32,7 +32,7 @@ namespace Finance
             frm._int_名称_小数位数 = 2;
 
             // A zero or unparsable amount opens the input box empty instead of showing 0.
-            if (IF.str_V_Decimal(this.txt_进预收款.Text) != 0)
+            if (DataType.strToDecimal(this.txt_进预收款.Text) != 0)
             {
                 frm.Value_名称 = this.txt_进预收款.Text;
             }
@@ -53,10 +53,10 @@ namespace Finance
 
             // The money available for prepayment is what is already booked plus the current
             // change. Example: 30.00 booked and 20.00 change allow up to 50.00.
-            d进预收款 = IF.str_V_Decimal(this.txt_进预收款.Text);
-            d找零 = IF.str_V_Decimal(this.txt_找零.Text);
+            d进预收款 = DataType.strToDecimal(this.txt_进预收款.Text);
+            d找零 = DataType.strToDecimal(this.txt_找零.Text);
             d可用预收款 = d进预收款 + d找零;
-            d新预收款 = IF.str_V_Decimal(frm.Value_名称);
+            d新预收款 = DataType.strToDecimal(frm.Value_名称);
 
             // A new amount above the available money is refused and neither field changes.
             // Lowering the amount gives the difference back to change.
@@ -311,7 +311,7 @@ namespace Finance
             decimal d欠款;
             decimal d找零;
 
-            d优惠金额 = IF.str_V_Decimal(this.txt_优惠.Text);
+            d优惠金额 = DataType.strToDecimal(this.txt_优惠.Text);
 
             // The discount is capped by the operator's limit.
             if (d优惠金额 > this._YouHuiJinE_Operator)
@@ -347,7 +347,7 @@ namespace Finance
                     return false;
                 }
 
-                if (_oCustomer._Decimal_预收款余额 < d使用预收款)
+                if (_oCustomer.预收款 < d使用预收款)
                 {
                     M_ShowTopInfo("使用的预收款大于顾客的预收款余额。");
 
@@ -359,9 +359,9 @@ namespace Finance
 
             // _oCustomer is dereferenced here without a null check. For a nonzero debt this needs
             // a customer to be set.
-            if (d欠款 != 0 && _oCustomer._Char_可欠款 != 1)
+            if (d欠款 != 0 && _oCustomer.是否允许欠款 != 1)
             {
-                M_ShowTopInfo(_oCustomer._Name + " 不允许欠款。");
+                M_ShowTopInfo(_oCustomer.顾客名称 + " 不允许欠款。");
 
                 return false;
             }
@@ -388,11 +388,11 @@ namespace Finance
             // change is checked.
             if (lb_找零.Text == this._str_找零文本)
             {
-                d找零 = IF.str_V_Decimal(this.txt_找零.Text);
+                d找零 = DataType.strToDecimal(this.txt_找零.Text);
 
                 if (Frame.global_Set.is_找零自动变成预收款)
                 {
-                    d找零 = d找零 + IF.str_V_Decimal(this.txt_进预收款.Text);
+                    d找零 = d找零 + DataType.strToDecimal(this.txt_进预收款.Text);
                 }
             }
 

@@ -7,19 +7,6 @@ namespace Finance
         /// </summary>
         private System.ComponentModel.IContainer components = null;
         
-        /// <summary>
-        /// 清理所有正在使用的资源。
-        /// </summary>
-        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
         #region Windows 窗体设计器生成的代码
 
         /// <summary>
@@ -212,17 +199,17 @@ namespace Finance
             // 
             // txt_收款1
             // 
-            this.txt_收款1.AllowEnter = true;
+            this.txt_收款1.allowEnter = true;
             this.txt_收款1.AllowSelectAll = true;
             this.txt_收款1.AllowSpace = false;
             this.txt_收款1.AutoTrim = false;
             this.txt_收款1.Border.Class = "TextBoxBorder";
             this.txt_收款1.DecimalPlaces = 2;
-            this.txt_收款1.EnterToTab = true;
+            this.txt_收款1.allowEnter = true;
             this.txt_收款1.Font = new System.Drawing.Font("微软雅黑", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.txt_收款1.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txt_收款1.InputCharControl = Frame.TextNumBox.enum_字符输入控制.全部;
-            this.txt_收款1.InputType = Frame.TextNumBox.enumInputType.Decimal;
+            this.txt_收款1.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_收款1.InputType = Frame.TextNumBox.enumInputType.小数;
             this.txt_收款1.Location = new System.Drawing.Point(129, 39);
             this.txt_收款1.Name = "txt_收款1";
             this.txt_收款1.Size = new System.Drawing.Size(130, 30);
@@ -232,11 +219,11 @@ namespace Finance
             // 
             // cb_收款方式1
             // 
-            this.cb_收款方式1.AllowEmpty = false;
+            this.cb_收款方式1.Add_Space = false;
             this.cb_收款方式1.AutoDropDown = true;
             this.cb_收款方式1.AutoLoad = true;
             this.cb_收款方式1.AutoSelect = true;
-            this.cb_收款方式1.ContentType = Common.EnumContentType.Default;
+            this.cb_收款方式1.ContentType = Common.EnumContentType.none;
             this.cb_收款方式1.DisplayMember = "Text";
             this.cb_收款方式1.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.cb_收款方式1.DropDownHeight = 220;
@@ -327,17 +314,17 @@ namespace Finance
             // 
             // txt_收款3
             // 
-            this.txt_收款3.AllowEnter = true;
+            this.txt_收款3.allowEnter = true;
             this.txt_收款3.AllowSelectAll = true;
             this.txt_收款3.AllowSpace = false;
             this.txt_收款3.AutoTrim = true;
             this.txt_收款3.Border.Class = "TextBoxBorder";
             this.txt_收款3.DecimalPlaces = 2;
-            this.txt_收款3.EnterToTab = true;
+            this.txt_收款3.allowEnter = true;
             this.txt_收款3.Font = new System.Drawing.Font("微软雅黑", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.txt_收款3.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txt_收款3.InputCharControl = Frame.TextNumBox.enum_字符输入控制.全部;
-            this.txt_收款3.InputType = Frame.TextNumBox.enumInputType.Decimal;
+            this.txt_收款3.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_收款3.InputType = Frame.TextNumBox.enumInputType.小数;
             this.txt_收款3.Location = new System.Drawing.Point(129, 2);
             this.txt_收款3.Name = "txt_收款3";
             this.txt_收款3.Size = new System.Drawing.Size(130, 30);
@@ -347,11 +334,11 @@ namespace Finance
             // 
             // cb_收款方式3
             // 
-            this.cb_收款方式3.AllowEmpty = false;
+            this.cb_收款方式3.Add_Space = false;
             this.cb_收款方式3.AutoDropDown = true;
             this.cb_收款方式3.AutoLoad = true;
             this.cb_收款方式3.AutoSelect = true;
-            this.cb_收款方式3.ContentType = Common.EnumContentType.Default;
+            this.cb_收款方式3.ContentType = Common.EnumContentType.none;
             this.cb_收款方式3.DisplayMember = "Text";
             this.cb_收款方式3.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.cb_收款方式3.DropDownHeight = 220;
@@ -406,17 +393,17 @@ namespace Finance
             // 
             // txt_收款2
             // 
-            this.txt_收款2.AllowEnter = true;
+            this.txt_收款2.allowEnter = true;
             this.txt_收款2.AllowSelectAll = true;
             this.txt_收款2.AllowSpace = false;
             this.txt_收款2.AutoTrim = true;
             this.txt_收款2.Border.Class = "TextBoxBorder";
             this.txt_收款2.DecimalPlaces = 2;
-            this.txt_收款2.EnterToTab = true;
+            this.txt_收款2.allowEnter = true;
             this.txt_收款2.Font = new System.Drawing.Font("微软雅黑", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.txt_收款2.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txt_收款2.InputCharControl = Frame.TextNumBox.enum_字符输入控制.全部;
-            this.txt_收款2.InputType = Frame.TextNumBox.enumInputType.Decimal;
+            this.txt_收款2.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_收款2.InputType = Frame.TextNumBox.enumInputType.小数;
             this.txt_收款2.Location = new System.Drawing.Point(129, 2);
             this.txt_收款2.Name = "txt_收款2";
             this.txt_收款2.Size = new System.Drawing.Size(130, 30);
@@ -426,11 +413,11 @@ namespace Finance
             // 
             // cb_收款方式2
             // 
-            this.cb_收款方式2.AllowEmpty = false;
+            this.cb_收款方式2.Add_Space = false;
             this.cb_收款方式2.AutoDropDown = true;
             this.cb_收款方式2.AutoLoad = true;
             this.cb_收款方式2.AutoSelect = true;
-            this.cb_收款方式2.ContentType = Common.EnumContentType.Default;
+            this.cb_收款方式2.ContentType = Common.EnumContentType.none;
             this.cb_收款方式2.DisplayMember = "Text";
             this.cb_收款方式2.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.cb_收款方式2.DropDownHeight = 220;
@@ -553,17 +540,17 @@ namespace Finance
             // 
             // txt_付款人
             // 
-            this.txt_付款人.AllowEnter = true;
+            this.txt_付款人.allowEnter = true;
             this.txt_付款人.AllowSelectAll = true;
             this.txt_付款人.AllowSpace = false;
             this.txt_付款人.AutoTrim = true;
             this.txt_付款人.Border.Class = "TextBoxBorder";
             this.txt_付款人.DecimalPlaces = 0;
-            this.txt_付款人.EnterToTab = true;
+            this.txt_付款人.allowEnter = true;
             this.txt_付款人.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.txt_付款人.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.txt_付款人.InputCharControl = Frame.TextNumBox.enum_字符输入控制.全部;
-            this.txt_付款人.InputType = Frame.TextNumBox.enumInputType.Default;
+            this.txt_付款人.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_付款人.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_付款人.Location = new System.Drawing.Point(130, 80);
             this.txt_付款人.Name = "txt_付款人";
             this.txt_付款人.Size = new System.Drawing.Size(130, 26);
@@ -582,17 +569,17 @@ namespace Finance
             // 
             // txt_收款人
             // 
-            this.txt_收款人.AllowEnter = true;
+            this.txt_收款人.allowEnter = true;
             this.txt_收款人.AllowSelectAll = true;
             this.txt_收款人.AllowSpace = false;
             this.txt_收款人.AutoTrim = true;
             this.txt_收款人.Border.Class = "TextBoxBorder";
             this.txt_收款人.DecimalPlaces = 0;
-            this.txt_收款人.EnterToTab = true;
+            this.txt_收款人.allowEnter = true;
             this.txt_收款人.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.txt_收款人.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.txt_收款人.InputCharControl = Frame.TextNumBox.enum_字符输入控制.全部;
-            this.txt_收款人.InputType = Frame.TextNumBox.enumInputType.Default;
+            this.txt_收款人.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_收款人.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_收款人.Location = new System.Drawing.Point(130, 112);
             this.txt_收款人.Name = "txt_收款人";
             this.txt_收款人.Size = new System.Drawing.Size(130, 26);
@@ -600,17 +587,17 @@ namespace Finance
             // 
             // txt_备注
             // 
-            this.txt_备注.AllowEnter = false;
+            this.txt_备注.allowEnter = false;
             this.txt_备注.AllowSelectAll = false;
             this.txt_备注.AllowSpace = false;
             this.txt_备注.AutoTrim = true;
             this.txt_备注.Border.Class = "TextBoxBorder";
             this.txt_备注.DecimalPlaces = 0;
-            this.txt_备注.EnterToTab = true;
+            this.txt_备注.allowEnter = true;
             this.txt_备注.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.txt_备注.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.txt_备注.InputCharControl = Frame.TextNumBox.enum_字符输入控制.全部;
-            this.txt_备注.InputType = Frame.TextNumBox.enumInputType.Default;
+            this.txt_备注.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_备注.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_备注.Location = new System.Drawing.Point(130, 144);
             this.txt_备注.Name = "txt_备注";
             this.txt_备注.Size = new System.Drawing.Size(321, 26);

@@ -180,7 +180,7 @@ namespace Finance
                 // Points needed are the redeemed amount times the ratio, e.g. 15 at a ratio of 100
                 // needs 1500 points, and it must not exceed the member's balance.
                 decimal deci_所需积分 = deci_积分折现 * global_Set.积分折现比例.cDec();
-                if (deci_所需积分 > _oCustomer._积分值)
+                if (deci_所需积分 > _oCustomer.积分)
                 {
                     MessageBox.Show("会员积分不足!");
                     return;
@@ -217,16 +217,16 @@ namespace Finance
                 return;
 
             if (_PiaoType == "零售单" || _PiaoType == "销售单")
-                stru_销售收款.财务记录类型 = enumFinanceRec.frt_收银机收款正常;
+                stru_销售收款.财务记录类型 = enumFinanceRec.顾客_销售;
             else
-                stru_销售收款.财务记录类型 = enumFinanceRec.frt_非收银机收款正常;
+                stru_销售收款.财务记录类型 = enumFinanceRec.顾客_销售;
 
             stru_销售收款.日期 = _日期;
             stru_销售收款.S收款人 = txt_收款人.Text;
             stru_销售收款.S付款人 = txt_付款人.Text;
             stru_销售收款.str_备注 = txt_备注.Text;
-            stru_销售收款.顾客ID = _oCustomer.f顾客ID;
-            stru_销售收款.S顾客 = _oCustomer.s顾客姓名;
+            stru_销售收款.顾客ID = _oCustomer.顾客ID;
+            stru_销售收款.S顾客 = _oCustomer.顾客名称;
             stru_销售收款.Int_票ID = _票ID;
             stru_销售收款.deci_优惠额 = deci_优惠;
             stru_销售收款.deci_收银 = deci_收银;

@@ -34,8 +34,8 @@ namespace Finance
 
         private void FrmD_POS_Pay_Load(object sender, EventArgs e)
         {
-            _YouHuiJinE_Operator = SQL.Get_操作员优惠金额(Frame.global_Set.sNowOperatorID);
-            _ID_经营分类 = SQL.Get_标准进销款经营分类ID(Common.Type_JingYing.内运销E);
+            _YouHuiJinE_Operator = biz_Operator.GetMaxYouHuiJinE(Frame.global_Set.sNowOperatorID);
+            _ID_经营分类 = Common.CommonBiz.get_经营分类ID(Common.Type_JingYing.收入_销售收入);
 
             if (_PiaoType.Equals("POS") || _PiaoType.Equals("大众版"))
             {
@@ -52,36 +52,36 @@ namespace Finance
             lb_预收款.Text = "";
             if (_oCustomer != null)
             {
-                if (_oCustomer.mon_预收款余额 != 0)
+                if (_oCustomer.预收款 != 0)
                 {
-                    lb_预收款.Text = "预收款：" + _oCustomer.mon_预收款余额.ToString("0.##");
+                    lb_预收款.Text = "预收款：" + _oCustomer.预收款.ToString("0.##");
                 }
-                if (_oCustomer.mon_欠款余额 != 0)
+                if (_oCustomer.应收额 != 0)
                 {
                     if (lb_预收款.Text != "")
                     {
                         lb_预收款.Text = lb_预收款.Text + "，";
                     }
-                    lb_预收款.Text = lb_预收款.Text + "欠款：" + _oCustomer.mon_欠款余额.ToString("0.##");
+                    lb_预收款.Text = lb_预收款.Text + "欠款：" + _oCustomer.应收额.ToString("0.##");
                 }
 
                 decimal _dec可折现 = 0;
                 if (Frame.global_Set.int_积分折现比例 != 0)
                 {
-                    decimal _decTotalScore = _oCustomer.Inte_积分余额;
+                    decimal _decTotalScore = _oCustomer.积分;
                     // The score is rounded to two decimals before dividing, so with a ratio of
                     // 100, a balance of 700 gives 7 yuan of cash value. A ratio of 0 skips the
                     // division and shows 0.
                     _dec可折现 = Convert.ToDecimal(_decTotalScore.ToString("0.##")) / Convert.ToDecimal(Frame.global_Set.int_积分折现比例);
                 }
-                this.lb_积分余额.Text = "积分余额: " + _oCustomer.Inte_积分余额.ToString("0.##") + "，可折现" + _dec可折现.ToString("0.##") + "元";
+                this.lb_积分余额.Text = "积分余额: " + _oCustomer.积分.ToString("0.##") + "，可折现" + _dec可折现.ToString("0.##") + "元";
             }
 
             lb_付款人.Visible = lb_收款人.Visible = txt_收款人.Visible = txt_付款人.Visible = !_IS_POS销售;
 
             if (_oCustomer != null)
             {
-                cb_收款方式1.SelectedValue = _oCustomer.默认付款方式;
+                cb_收款方式1.SelectedValue = _oCustomer.默认资产分类ID;
                 // If the customer's default method is not in the list, the combo box text stays
                 // empty and falls back to cash.
                 if (cb_收款方式1.Text == "")

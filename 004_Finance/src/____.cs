@@ -267,7 +267,7 @@ namespace Finance
             }
             // The check is on total debt after this sale, e.g. 800 owed + 300 now = 1100 against a
             // limit of 1000 fails.
-            decimal deci_欠款 = _oCustomer.欠款总额 + deci_本次欠款;
+            decimal deci_欠款 = _oCustomer.应收额 + deci_本次欠款;
             if ((deci_欠款 > _oCustomer.欠款限额))
             {
                 var str = new string[5];
@@ -318,17 +318,17 @@ namespace Finance
             }
             try
             {
-                Frame.Class.peripheral.PoleDisplayHelper.ShowStr(str_显示内容, PoleDisplayType._8位VFD顾客显屏_启凯G07B, Frame.global_Set.sCustomerDisplayPort, Frame.global_Set.sCustomerDisplayPortBit);
+                Frame.PoleDisplayer.Display(str_显示内容, PoleDisplayType._8位VFD顾客显屏_启凯G07B, Frame.global_Set.sCustomerDisplayPort, Frame.global_Set.sCustomerDisplayPortBit);
             }
             catch (Exception err)
             {
-                Frame.Class.MsgBox.ShowException(err.Message, "悬浮显示");
+                MessageBox.Show(err.Message, "悬浮显示");
             }
         }
         void Refresh_cb付款方式_and_欠款额(MyComboBox cb_付款方式, bool allow_微信支付, bool allow_支付宝支付)
         {
             string s_where = "b_停用 = 0";
-            if (global_Set.payment.czWeChat && allow_微信支付)
+            if (global_Set.payment.wx_启用微信支付 && allow_微信支付)
             {
                 // WeChat and Alipay accounts are added with OR only on sale and wholesale tickets,
                 // so they are offered even if disabled.
@@ -337,7 +337,7 @@ namespace Finance
                     s_where = s_where + " or s_类型 = '" + global_Set.s_微信支付类型 + "'";
                 }
             }
-            if (global_Set.payment.czAlipay && allow_支付宝支付)
+            if (global_Set.payment.ali_启用支付宝支付 && allow_支付宝支付)
             {
                 if (((this._PiaoType == "销售业务") || (this._PiaoType == "批发业务")))
                 {
@@ -355,7 +355,7 @@ namespace Finance
             s_where = "(" + s_where + ")";
             DataSet ds =
                 new db_Finance_ZiChan().Query(s_where, true);
-            cb_付款方式.TableSource = (ds.Tables[0]);
+            cb_付款方式.DataSource = (ds.Tables[0]);
             cb_付款方式.DisplayMember = "s_类型";
             cb_付款方式.ValueMember = "资产分类ID";
         }

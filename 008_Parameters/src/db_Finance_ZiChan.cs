@@ -8,7 +8,7 @@ namespace Parameters
     /// <summary>
     /// 资产分类数据库类
     /// </summary>
-    public class db_Finance_ZiChan : base_db
+    public partial class db_Finance_ZiChan : base_db
     {
         public db_Finance_ZiChan()
         {

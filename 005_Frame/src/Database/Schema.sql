@@ -1009,3 +1009,18 @@ SELECT p.[操作员], p.[付款方式], count(*) AS [票数], sum(p.[销售金�
  FROM [piao_out] p WHERE p.[票状态] = '已审核' AND date(p.[日期]) = date(@日期)
  GROUP BY p.[操作员], p.[付款方式] ORDER BY p.[操作员], p.[付款方式]
 GO
+-- 004: the payment method list of the checkout (FrmD_销售_Pay, db_Finance_ZiChan.Query) names the accounts'
+-- columns s_类型 (名称), b_停用 (停用) and a credit line f_额度; the sales-income category is found by its stable code
+-- (CommonBiz.get_经营分类ID).
+ALTER TABLE [Finance_ZiChan] ADD COLUMN [s_类型] TEXT COLLATE NOCASE GENERATED ALWAYS AS ([名称]) VIRTUAL;
+GO
+ALTER TABLE [Finance_ZiChan] ADD COLUMN [b_停用] INTEGER GENERATED ALWAYS AS ([停用]) VIRTUAL;
+GO
+ALTER TABLE [Finance_ZiChan] ADD COLUMN [f_额度] DECIMAL(18,4) DEFAULT 0;
+GO
+ALTER TABLE [Finance_JingYing] ADD COLUMN [stable_code] TEXT COLLATE NOCASE DEFAULT '';
+GO
+UPDATE [Finance_JingYing] SET [stable_code] = 'QiTa_QiTa' WHERE [名称] = '销售收入';
+GO
+UPDATE [Finance_JingYing] SET [stable_code] = 'TingCaiKun_TingCaiKun' WHERE [名称] = '采购支出';
+GO

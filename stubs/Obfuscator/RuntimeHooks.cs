@@ -1,0 +1,23 @@
+// Stand-in for the constructor hooks that the obfuscator wove into its two leftover runtime classes
+// (004_Finance/src/RuntimeHandles/ModuleHandleResolver.cs, RuntimeSupport/RuntimeStub.cs). They had only the
+// obfuscator's own runtime to start, which is not here, so like its other hooks they do nothing.
+
+namespace RuntimeHandles
+{
+    internal partial class ModuleHandleResolver
+    {
+        static void OoaURhPNdQsgHaDPcp1t(object instance)
+        {
+        }
+    }
+}
+
+namespace RuntimeSupport
+{
+    internal partial class RuntimeStub
+    {
+        static void sxj2KlPNadQZjdmDTnQp(object instance)
+        {
+        }
+    }
+}
