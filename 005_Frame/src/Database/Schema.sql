@@ -1031,6 +1031,22 @@ GO
 -- 003a: the goods queries of db_Goods (SelectByCond ...) read a stock reference price: the default purchase price
 ALTER TABLE [商品基础档案] ADD COLUMN [库存参考价] DECIMAL(18,4) GENERATED ALWAYS AS ([默认进价]) VIRTUAL;
 =======
+-- 004: the payment method list of the checkout (FrmD_销售_Pay, db_Finance_ZiChan.Query) names the accounts'
+-- columns s_类型 (名称), b_停用 (停用) and a credit line f_额度; the sales-income category is found by its stable code
+-- (CommonBiz.get_经营分类ID).
+ALTER TABLE [Finance_ZiChan] ADD COLUMN [s_类型] TEXT COLLATE NOCASE GENERATED ALWAYS AS ([名称]) VIRTUAL;
+GO
+ALTER TABLE [Finance_ZiChan] ADD COLUMN [b_停用] INTEGER GENERATED ALWAYS AS ([停用]) VIRTUAL;
+GO
+ALTER TABLE [Finance_ZiChan] ADD COLUMN [f_额度] DECIMAL(18,4) DEFAULT 0;
+GO
+ALTER TABLE [Finance_JingYing] ADD COLUMN [stable_code] TEXT COLLATE NOCASE DEFAULT '';
+GO
+UPDATE [Finance_JingYing] SET [stable_code] = 'QiTa_QiTa' WHERE [名称] = '销售收入';
+GO
+UPDATE [Finance_JingYing] SET [stable_code] = 'TingCaiKun_TingCaiKun' WHERE [名称] = '采购支出';
+GO
+
 -- 003b: the lines the bill prints read (ToPrint, RightModeDefaSql).
 -- view_Int_Piao_Out: a sales ticket's lines with the goods (print_销售打印 reads them by PiaoOutID).
 CREATE VIEW [view_Int_Piao_Out] AS
