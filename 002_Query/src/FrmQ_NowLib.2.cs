@@ -23,7 +23,7 @@ namespace DataQuery
             // "全部" means all warehouses, so no warehouse filter is added.
             if (this.cb_仓库.Text != "全部")
             {
-                condition += " and ckName='" + Convert.ToInt32(this.cb_仓库.SelectedValue) + "'";
+                condition += " and ckID='" + Convert.ToInt32(this.cb_仓库.SelectedValue) + "'";
             }
             DataSet ds = new Parameters.db_NowLib().Query(condition);
 
@@ -40,7 +40,7 @@ namespace DataQuery
                 this.txt_合计积压.Text = "共" + this.dgv_积压商品.Rows.Count + "条  库存合计:" + this.dgv_积压商品.GetSum("StockNum", "").ToString("0.00");
                 // Amount totals are appended only for users with the view-amount right; everyone
                 // else sees quantities only.
-                if (Common.User.CurrentUser.HasRight("库存查询", "查看金额"))
+                if (RightManage.RightCheck.IsHaveRight("库存查询", "查看金额"))
                 {
                     string col = "AVSP";
                     this.txt_合计积压.Text = this.txt_合计积压.Text + "  总计合计(含赠品):" + this.dgv_积压商品.GetSum(col, "").ToString("0.00") + "元";
@@ -48,7 +48,7 @@ namespace DataQuery
             }
             // Runs after the totals text is built, because the export takes that text as its
             // caption.
-            this.btn_工具积压.Click_Export(this.txt_合计积压.Text);
+            this.btn_工具积压.ExcelCaption = this.txt_合计积压.Text;
 
         }
         private void btn_序列号_Click(object sender, EventArgs e)
@@ -102,7 +102,7 @@ namespace DataQuery
                         o = objs[i];
                         // Each id is prefixed with a comma, so ids 5 and 7 give ",5,7", with a
                         // leading comma.
-                        str_流水号 += ("," + o.RecordID);
+                        str_流水号 += ("," + o.序列号);
                     }
                 }
             }
@@ -120,10 +120,10 @@ namespace DataQuery
 
             // A storekeeper without the all-warehouse right is limited to their own warehouse. A
             // warehouse id of 0 means none is assigned and leaves the query unfiltered.
-            if (!this._ISHave_全仓库查询权 && Common.User.IsStoreKeeper() && Common.User.GetCurrentWarehouseID() != 0)
+            if (!this._ISHave_全仓库查询权 && Frame.global_Set.LimitLibID != 0)
             {
-                strDealerSQL = strDealerSQL + " where ckID=" + Common.User.GetCurrentWarehouseID().ToString();
-                strCustomerSQL = strCustomerSQL + " where ckID=" + Common.User.GetCurrentWarehouseID().ToString();
+                strDealerSQL = strDealerSQL + " where ckID=" + Frame.global_Set.LimitLibID.ToString();
+                strCustomerSQL = strCustomerSQL + " where ckID=" + Frame.global_Set.LimitLibID.ToString();
             }
 
             DataSet ds = null;
@@ -132,7 +132,7 @@ namespace DataQuery
             // Any other grouping value leaves dt null, so the grid and totals are cleared.
             if (this.cb_分组.SelectedValue.ToString() == "客户名称")
             {//查客户经
-                dt = Common.Query_DB.GetDataTable(strCustomerSQL);
+                ds = new Parameters.db_NowLib().QuerySQL(strCustomerSQL); dt = ds == null ? null : ds.Tables[0];
             }
             else if (this.cb_分组.SelectedValue.ToString() == "供应商")
             {//查供应商
@@ -152,7 +152,7 @@ namespace DataQuery
             {
                 this.dgv_分组统计.DataSource = dt;
                 this.txt_合计分组.Text = this.dgv_分组统计.RowCount.ToString() + "条  合计:" + this.dgv_分组统计.GetSum("AVB", "").ToString("0.00");
-                if (Common.User.CurrentUser.HasRight("库存查询", "查看金额"))
+                if (RightManage.RightCheck.IsHaveRight("库存查询", "查看金额"))
                 {
                     this.txt_合计分组.Text = this.txt_合计分组.Text + "  金额合计:" + this.dgv_分组统计.GetSum("AVSP", "").ToString("0.00") + "元";
                 }
@@ -160,7 +160,7 @@ namespace DataQuery
                 // table is set.
                 this.dgv_分组统计.FormatColumn("AVB");
             }
-            this.btn_工具.Click_Export(this.txt_合计分组.Text);
+            this.btn_工具.ExcelCaption = this.txt_合计分组.Text;
         }
         private void cb_分组_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -228,7 +228,7 @@ namespace DataQuery
 
             // With no current row, an empty code is passed to the picture window.
             string str_productCode = this.radio_汇总查询.Checked == true ? (this.dgv_汇总.CurrentRow == null ? "" : this.dgv_汇总.CurrentRow.Cells["code"].Value.ToString()) : (this.dgv_明细.CurrentRow == null ? "" : this.dgv_明细.CurrentRow.Cells["code"].Value.ToString());
-            _FrmD_商品图片.Show(str_productCode);
+            _FrmD_商品图片.Show_图片(str_productCode);
             _FrmD_商品图片.Visible = true;
             Frame.PublicFrm.allForgrondWindow(this);
         }

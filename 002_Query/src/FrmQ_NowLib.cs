@@ -28,12 +28,12 @@ namespace DataQuery
             cb_数量显示类型.SelectedIndex = 0;
             cb_商品停用.SelectedIndex = 0;
 
-            tree_Goods.InitTree();
+            tree_Goods.Refresh_Tree();
 
             // These rights are read before the column removals below, which depend on them, and
             // before InitLibItems.
-            _IsHave_进价利润查看权 = RightManage.RightManage.Singleton.IsHaveKey("权限查询", "进价利润信息查看权");
-            _ISHave_全仓库查询权 = RightManage.RightManage.Singleton.IsHaveKey("权限查询", "全仓库查询权");
+            _IsHave_进价利润查看权 = RightManage.RightCheck.IsHaveRight("权限查询", "进价利润信息查看权");
+            _ISHave_全仓库查询权 = RightManage.RightCheck.IsHaveRight("权限查询", "全仓库查询权");
 
             // Columns are removed before RefreshData so the grids never show restricted data.
             if (Frame.global_Set.str_库存查询模式 != "0")
@@ -77,10 +77,10 @@ namespace DataQuery
             }
 
             InitLibItems();
-            this.dgvToolButton_汇总.Init();
+            this.dgvToolButton_汇总.Read_RegSetting();
             RefreshData();
-            Query_汇总.InitQuery();
-            Query_明细.InitQuery();
+            Query_汇总.refresh_Dgv所有列();
+            Query_明细.refresh_Dgv所有列();
             this.btn_序列号.Enabled = true;
         }
 
@@ -91,9 +91,9 @@ namespace DataQuery
             // A per-warehouse category file is used only for users without all-warehouse rights,
             // with per-warehouse categories on and a nonzero current warehouse; otherwise "@ID"
             // stays in the name.
-            if (!_ISHave_全仓库查询权 && Frame.global_Set.is_分仓库存分类 && IDValue.current_WarehouseID != 0)
+            if (!_ISHave_全仓库查询权 && Frame.global_Set.is_分仓库存分类 && Frame.global_Set.LimitLibID != 0)
             {
-                SerializationName = SerializationName.Replace("@ID", IDValue.current_WarehouseID.ToString());
+                SerializationName = SerializationName.Replace("@ID", Frame.global_Set.LimitLibID.ToString());
             }
 
             System.Drawing.Image.GetThumbnailImageAbort myCallback = new System.Drawing.Image.GetThumbnailImageAbort(ThumbnailCallback);
@@ -126,12 +126,12 @@ namespace DataQuery
             foreach (Parameters.o_Lib lib0 in os_Libs.objs)
             {
                 TabItem tab = new TabItem();
-                Image img = (Image)ImageHelper.GetImage(lib0.ImageName);
+                Image img = (Image)ImageHelper.GetImage(lib0.图片编号);
                 if (img != null)
                 {
                     tab.Image = img.GetThumbnailImage(30, 30, myCallback, IntPtr.Zero);
                 }
-                tab.Text = lib0.LibName;
+                tab.Text = lib0.仓库名称;
                 tab.Tag = lib0;
                 tabS_Libs.Tabs.Add(tab);
             }
@@ -140,7 +140,7 @@ namespace DataQuery
             // branch always runs: the warehouse box is fixed to the current warehouse and hidden.
             if (SerializationName != "./Libs/仓库库存分类@ID")
             {
-                cb_仓库.SelectedValue = IDValue.current_WarehouseID;
+                cb_仓库.SelectedValue = Frame.global_Set.LimitLibID;
                 cb_仓库.Visible = false;
             }
             else
@@ -168,7 +168,7 @@ namespace DataQuery
             {
                 return tempstr;
             }
-            tempstr = "Having " + Query_汇总.HavingWhere;
+            tempstr = "Having " + Query_汇总.getHaving();
             if (txt_数量.Text.Trim() != "")
             {
                 obj = tempstr;

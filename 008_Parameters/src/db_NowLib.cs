@@ -5,7 +5,7 @@ using Frame.Database;
 
 namespace Parameters
 {
-    public class db_NowLib : base_db
+    public partial class db_NowLib : base_db
     {
         private static string IdLiteral(string id)
         {

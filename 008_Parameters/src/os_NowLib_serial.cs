@@ -10,7 +10,7 @@ namespace Parameters
 	/// <summary>
 	/// 对象类:os_NowLib_serial
 	/// </summary>
-	public class os_NowLib_serial
+	public partial class os_NowLib_serial
 	{
 		#region Constructor
 		/// <summary>

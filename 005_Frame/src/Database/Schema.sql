@@ -1009,3 +1009,38 @@ SELECT p.[操作员], p.[付款方式], count(*) AS [票数], sum(p.[销售金�
  FROM [piao_out] p WHERE p.[票状态] = '已审核' AND date(p.[日期]) = date(@日期)
  GROUP BY p.[操作员], p.[付款方式] ORDER BY p.[操作员], p.[付款方式]
 GO
+
+-- 002: the views the reports of 002_Query read (over the stock, goods and bill tables)
+-- the current stock, one row a stock batch (商品库存表) with its goods, warehouse and supplier, under the
+-- names the stock query (FrmQ_NowLib) reads: RecordID the batch, StockNum/Stock its quantity, RukuDate its
+-- stock-in time, ckID/ckName its warehouse, AVSP its amount at cost; the serial lookup reads 买出流水号 as the
+-- goods and code as the batch
+CREATE VIEW [NowStockView] AS
+SELECT k.[库存ID] AS [RecordID], k.[库存ID] AS [code], k.[商品ID] AS [买出流水号], k.[商品ID], k.[仓库ID],
+  k.[仓库ID] AS [ckID], ifnull(w.[仓库名称], '') AS [ckName], k.[供应商ID], ifnull(s.[名称], '') AS [供应商],
+  ifnull(g.[条码], '') AS [条码], ifnull(g.[品名], '') AS [品名], ifnull(g.[规格], '') AS [规格], ifnull(g.[单位], '') AS [单位],
+  ifnull(g.[副单位], '') AS [副单位], ifnull(g.[分类编号], '') AS [分类编号], ifnull(g.[品牌], '') AS [品牌],
+  ifnull(g.[零售价], 0) AS [零售价], ifnull(g.[已停用], 0) AS [已停用],
+  k.[批号], k.[序列号], k.[有效期], k.[备注], k.[进价], k.[数量], k.[副数量],
+  k.[数量] AS [StockNum], k.[数量] AS [Stock], strftime('%Y-%m-%d %H:%M:%S', k.[入库日期]) AS [RukuDate],
+  k.[数量] * k.[进价] AS [AVSP], k.[数量] * ifnull(g.[零售价], 0) AS [零售金额]
+FROM [商品库存表] k
+  LEFT JOIN [商品基础档案] g ON g.[商品ID] = k.[商品ID]
+  LEFT JOIN [仓库] w ON w.[仓库ID] = k.[仓库ID]
+  LEFT JOIN [供应商资料] s ON s.[供应商ID] = k.[供应商ID];
+GO
+-- the current stock by supplier and warehouse: AVB the quantity, AVSP the amount at cost
+CREATE VIEW [DealerQuery] AS
+SELECT v.[供应商] AS [名称], v.[供应商ID], v.[ckID], sum(v.[StockNum]) AS [AVB], sum(v.[AVSP]) AS [AVSP],
+  CASE WHEN sum(v.[StockNum]) = 0 THEN 0 ELSE sum(v.[AVSP]) / sum(v.[StockNum]) END AS [平均进价]
+FROM [NowStockView] v GROUP BY v.[供应商], v.[供应商ID], v.[ckID];
+GO
+-- the audited sales by customer and warehouse: AVB the quantity sold, AVSP the sales amount
+CREATE VIEW [CustomerAndSaleQuery] AS
+SELECT ifnull(c.[顾客名称], '') AS [名称], p.[顾客ID], p.[仓库ID] AS [ckID], sum(z.[数量]) AS [AVB], sum(z.[销售金额]) AS [AVSP],
+  CASE WHEN sum(z.[数量]) = 0 THEN 0 ELSE sum(z.[成本金额]) / sum(z.[数量]) END AS [平均进价]
+FROM [销售帐] z JOIN [piao_out] p ON p.[销售票ID] = z.[销售票ID]
+  LEFT JOIN [Customer（顾客资料表）] c ON c.[顾客ID] = p.[顾客ID]
+WHERE p.[票状态] = '已审核'
+GROUP BY c.[顾客名称], p.[顾客ID], p.[仓库ID];
+GO

@@ -8,7 +8,7 @@ namespace Frame
     /// <summary>
     /// 查询表格: 列合计、合并列头标签、隔行颜色
     /// </summary>
-    public class DataGridViewEx : DataGridViewX
+    public partial class DataGridViewEx : DataGridViewX
     {
         /// <summary>隔行(偶数行)的背景色</summary>
         public Color A_ColorDown
