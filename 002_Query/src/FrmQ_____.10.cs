@@ -23,8 +23,7 @@ namespace DataQuery
             dgv_明细.AutoGenerateColumns = false;
             dgv_全部明细.AutoGenerateColumns = false;
 
-            A_Help.Sys.OutBillSet ObjOutBillSet = new A_Help.Sys.OutBillSet();
-            _IsHave_进价利润查看权 = ObjOutBillSet.Get_Role(CommonDB.CommonDB.Role_Group_User, base.MenuName, A_Help.Enum.Role_EditState.进价展开);
+            _IsHave_进价利润查看权 = RightManage.RightCheck.IsHaveRight("调库查询", "进价利润查看权");
 
             if (!_IsHave_进价利润查看权)
             {
@@ -35,7 +34,7 @@ namespace DataQuery
                 dgv_全部明细.Columns.Remove("利润");
             }
 
-            if (!"管理员".Equals(CommonDB.CommonDB.User))
+            if (!"管理员".Equals(global_Set.sNowOperatorName))
             {
                 dgv_明细.Columns.Remove("是否用户关联订单");
                 dgv_明细.Columns.Remove("关联单据号");
@@ -55,16 +54,16 @@ namespace DataQuery
                 cb_票状态_调库明细.Visible = false;
             }
 
-            dtp_日期_调库单.StartDate = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd") + " 00:00:00");
-            dtp_日期_调库单.EndDate = DateTime.Now;
-            dtp_日期_调库明细.StartDate = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd") + " 00:00:00");
-            dtp_日期_调库明细.EndDate = DateTime.Now;
+            dtp_日期_调库单._BeginDate = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd") + " 00:00:00");
+            dtp_日期_调库单._EndDate = DateTime.Now;
+            dtp_日期_调库明细._BeginDate = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd") + " 00:00:00");
+            dtp_日期_调库明细._EndDate = DateTime.Now;
 
             RefreshData_Piao();
             RefreshData_AllMingXi();
 
-            Query_调库单.InitQuery();
-            Query_调库明细.InitQuery();
+            Query_调库单.refresh_Dgv所有列();
+            Query_调库明细.refresh_Dgv所有列();
         }
 
         string getPiaoCond()
@@ -74,9 +73,9 @@ namespace DataQuery
 
             string[] ss = new string[5];
             ss[0] = "日期>=#";
-            ss[1] = dtp_日期_调库单.StartDate.ToString("yyyy-MM-dd");
+            ss[1] = dtp_日期_调库单._BeginDate.ToString("yyyy-MM-dd");
             ss[2] = "# and 日期<=#";
-            ss[3] = dtp_日期_调库单.EndDate.ToString("yyyy-MM-dd");
+            ss[3] = dtp_日期_调库单._EndDate.ToString("yyyy-MM-dd");
             ss[4] = "#";
             sr = String.Concat(ss);
 
@@ -110,7 +109,7 @@ namespace DataQuery
             }
 
             //调库单用的-------------------------------
-            sr = string.Concat(sr, " AND ", Query_调库单.Text);
+            sr = string.Concat(sr, " AND ", Query_调库单.getWhere());
             return sr;
         }
 
@@ -130,18 +129,18 @@ namespace DataQuery
             {
                 dgv_票.DataSource = ds.Tables[0];
 
-                this.txt_票合计.Text = "调库单 总票数=" + dgv_票.RowCount.ToString() + "  总实出金额=" + dgv_票.getDecimalColSum("实出金额", "").ToString();
+                this.txt_票合计.Text = "调库单 总票数=" + dgv_票.RowCount.ToString() + "  总实出金额=" + dgv_票.GetSum("实出金额", "").ToString();
 
                 if (_IsHave_进价利润查看权)
                 {
-                    this.txt_票合计.Text = String.Concat(this.txt_票合计.Text, "  总利润=", dgv_票.getDecimalColSum("利润", "").ToString("0.00"), "元");
+                    this.txt_票合计.Text = String.Concat(this.txt_票合计.Text, "  总利润=", dgv_票.GetSum("利润", "").ToString("0.00"), "元");
                 }
             }
 
-            string title = "日期：" + dtp_日期_调库单.StartDate.ToString("yyyy-MM-dd") + " 至 " + dtp_日期_调库单.EndDate.ToString("yyyy-MM-dd");
+            string title = "日期：" + dtp_日期_调库单._BeginDate.ToString("yyyy-MM-dd") + " 至 " + dtp_日期_调库单._EndDate.ToString("yyyy-MM-dd");
 
-            dgvToolButton_调库单.PrintTitle = title;
-            dgvToolButton_调库单.PrintFoot = txt_票合计.Text;
+            dgvToolButton_调库单.TheHeaderText = title;
+            dgvToolButton_调库单.TheEndText = txt_票合计.Text;
         }
 
         string getMingXiCond()
@@ -149,9 +148,9 @@ namespace DataQuery
             string sr = "";
             string[] ss = new string[5];
             ss[0] = "日期>=#";
-            ss[1] = dtp_日期_调库明细.StartDate.ToString("yyyy-MM-dd");
+            ss[1] = dtp_日期_调库明细._BeginDate.ToString("yyyy-MM-dd");
             ss[2] = "# and 日期<=#";
-            ss[3] = dtp_日期_调库明细.EndDate.ToString("yyyy-MM-dd");
+            ss[3] = dtp_日期_调库明细._EndDate.ToString("yyyy-MM-dd");
             ss[4] = "#";
 
             sr = String.Concat(ss);
@@ -189,7 +188,7 @@ namespace DataQuery
                 sr = String.Concat(sr, " and 拼音码 like '%", txt_拼音码_明细.Text.Trim().Replace("'", "''"), "%'");
 
             //调库明细用的-------------------------
-            sr = string.Concat(sr, " AND ", Query_调库明细.Text);
+            sr = string.Concat(sr, " AND ", Query_调库明细.getWhere());
 
             return sr;
         }

@@ -8,7 +8,7 @@ namespace Parameters
     /// <summary>
     /// 调库帐数据库类
     /// </summary>
-    public class db_Zhang_To : base_db
+    public partial class db_Zhang_To : base_db
     {
         public db_Zhang_To()
         {
