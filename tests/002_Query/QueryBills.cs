@@ -30,6 +30,7 @@ namespace Tests.Query_
             foreach (string sql in Regex.Split(File.ReadAllText(Path.Combine(root, "005_Frame/src/Database/Schema.sql")), @"^\s*GO\s*$", RegexOptions.Multiline))
                 if (sql.Trim() != "") Assert.True(base_db.dbFunction.ExecuteSQL(sql), sql);
             biz_Right.os_NowOperatorRights = new os_Right();
+            Common.ComRefresh_小资料仓库.Refresh_小资料仓库员工("仓库");
         }
 
         internal static int Goods(string name, decimal price)
@@ -84,11 +85,12 @@ namespace Tests.Query_
             return piaoID;
         }
 
-        // A second warehouse (a new account set starts with warehouse 1).
+        // Another warehouse (a new account set starts with warehouse 1).
         internal static int Warehouse(string name)
         {
             int id = 0;
             Assert.True(biz_Lib.Add(new o_Lib { 仓库名称 = name }, ref id));
+            Common.ComRefresh_小资料仓库.Refresh_小资料仓库员工("仓库");     // as the warehouse dialog does after saving
             return id;
         }
 
