@@ -30,11 +30,11 @@ namespace DataQuery
 			cb_仓库_单.Text=cb_仓库_明细.Text="全部";
 			cb_查询方式_单.Text="按日期";
 			cb_查询方式_明细.Text="按日期";
-			bool allPos=Common.currentParam.CheckRight("报损报溢查询","全部仓库");
-			if(!allPos&&Common.IsPosUser()&&Common.GetUserPosID()!=0)
+			bool allPos=RightManage.RightCheck.IsHaveRight("报损报溢查询","全部仓库");
+			if(!allPos&&Frame.global_Set.LimitLibID!=0)
 			{
 				cb_仓库_单.Enabled=cb_仓库_明细.Enabled=false;
-				cb_仓库_单.SelectedValue=cb_仓库_明细.SelectedValue=Common.GetUserPosID();
+				cb_仓库_单.SelectedValue=cb_仓库_明细.SelectedValue=Frame.global_Set.LimitLibID;
 			}
 			if(_cb_类型=="报溢")
 			{
@@ -46,17 +46,17 @@ namespace DataQuery
 				cb_查询方式_单.Text="生产领料";
 				cb_查询方式_明细.Text="生产领料";
 			}
-			dgv_票.IsEdit=false;
-			dgv_明细.IsEdit=false;
-			dgv_全部明细.IsEdit=false;
-			dtp_明细.Date1=Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("d")+" 00:00:00");
-			dtp_明细.Date2=DateTime.Now;
-			dtp_单.Date1=Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("d")+" 00:00:00");
-			dtp_单.Date2=DateTime.Now;
+			dgv_票.ReadOnly=true;
+			dgv_明细.ReadOnly=true;
+			dgv_全部明细.ReadOnly=true;
+			dtp_明细._BeginDate=Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("d")+" 00:00:00");
+			dtp_明细._EndDate=DateTime.Now;
+			dtp_单._BeginDate=Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("d")+" 00:00:00");
+			dtp_单._EndDate=DateTime.Now;
 			RefreshData_Piao();
 			RefreshData_AllMingXi();
-			Query_票.init();
-			Query_全部明细.init();
+			Query_票.refresh_Dgv所有列();
+			Query_全部明细.refresh_Dgv所有列();
 		}
 
 		private string getCond_票()
@@ -64,9 +64,9 @@ namespace DataQuery
 			string cond="";
 			string[] piao_Cond=new string[5];
 			piao_Cond[0]=" and D_RiQi between '";
-			piao_Cond[1]=dtp_单.Date1.ToString("d");
+			piao_Cond[1]=dtp_单._BeginDate.ToString("yyyy-MM-dd");
 			piao_Cond[2]="' and '";
-			piao_Cond[3]=dtp_单.Date2.ToString("d");
+			piao_Cond[3]=dtp_单._EndDate.ToString("yyyy-MM-dd");
 			piao_Cond[4]="'";
 			cond=string.Concat(piao_Cond);
 			if(txt_票号_单.Text.Trim()!="")
@@ -79,7 +79,7 @@ namespace DataQuery
 				cond+=" and 1=2";
 			if(cb_仓库_单.Text.Trim()!="全部")
 				cond+=" and I_iPos_Zhang ="+Convert.ToInt32(cb_仓库_单.SelectedValue);
-			cond+=" and "+Query_票._condition;
+			cond+=" and "+Query_票.getWhere();
 			return cond;
 		}
 
@@ -88,9 +88,9 @@ namespace DataQuery
 			string cond="";
 			string[] piao_Cond=new string[5];
 			piao_Cond[0]=" and D_RiQi between '";
-			piao_Cond[1]=dtp_明细.Date1.ToString("d");
+			piao_Cond[1]=dtp_明细._BeginDate.ToString("yyyy-MM-dd");
 			piao_Cond[2]="' and '";
-			piao_Cond[3]=dtp_明细.Date2.ToString("d");
+			piao_Cond[3]=dtp_明细._EndDate.ToString("yyyy-MM-dd");
 			piao_Cond[4]="'";
 			cond=string.Concat(piao_Cond);
 			if(txt_票号_明细.Text.Trim()!="")
@@ -109,7 +109,7 @@ namespace DataQuery
 				cond+=" and Ck_iName like '%"+txt_品名_明细.Text.Trim().Replace("'","''")+"%'";
 			if(txt_输入码_明细.Text.Trim()!="")
 				cond+=" and Nr_Shm2 like '"+txt_输入码_明细.Text.Trim().Replace("'","''")+"%'";
-			cond+=" and "+Query_全部明细._condition;
+			cond+=" and "+Query_全部明细.getWhere();
 			return cond;
 		}
 
@@ -117,13 +117,13 @@ namespace DataQuery
 		{
 			System.Data.DataSet ds=null;
 			string sql = "select * from viw_dbbypiao where type ='T_B_BaoYi T_F_FaSheng T_B_XiaoShou T_B_RuKu T_B_LiRun'  "+
-				" and D_RiQi  between '"+dtp_单.Date1.ToString("d")+"' and '"+dtp_单.Date2.ToString("d");
+				" and D_RiQi  between '"+dtp_单._BeginDate.ToString("d")+"' and '"+dtp_单._EndDate.ToString("d");
 			Parameters.db_Piao_In db_Piao_In=new Parameters.db_Piao_In();
 			ds=db_Piao_In.Select_db_Piao(getCond_票());
 			if(ds!=null)
 			{
 				dgv_票.DataSource=ds.Tables[0];
-				txt_票合计.Text="票数:"+dgv_票.Rows.Count+"  金额:"+Common.GetSumForOption(dgv_票,"D_SumPrice","")+"  品项:"+Common.GetSumForOption(dgv_票,"f_ck_sl1","").ToString("N4");
+				txt_票合计.Text="票数:"+dgv_票.Rows.Count+"  金额:"+dgv_票.GetSum("D_SumPrice","")+"  品项:"+dgv_票.GetSum("f_ck_sl1","").ToString("N4");
 			}
 			else
 			{
@@ -131,8 +131,8 @@ namespace DataQuery
 				dgv_明细.DataSource=null;
 				txt_票合计.Text="";
 			}
-			dgvToolButton2.PiCi=sql;
-			dgvToolButton2.CaoGuan_SQL=txt_票合计.Text;
+			dgvToolButton2.TheHeaderText=sql;
+			dgvToolButton2.TheEndText=txt_票合计.Text;
 		}
 
 		private void RefreshData_MingXi()

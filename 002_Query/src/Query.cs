@@ -7,7 +7,7 @@ namespace DataQuery
     /// <summary>
     /// 按整句SQL读取库存对象
     /// </summary>
-    public static class Query
+    public static partial class Query
     {
         public static os_NowLib GetObjs(string sql)
         {

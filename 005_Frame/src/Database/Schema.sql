@@ -1044,3 +1044,21 @@ FROM [销售帐] z JOIN [piao_out] p ON p.[销售票ID] = z.[销售票ID]
 WHERE p.[票状态] = '已审核'
 GROUP BY c.[顾客名称], p.[顾客ID], p.[仓库ID];
 GO
+-- 002: loss and overflow bills (入库票 whose 入库方式 is 报损 or 报溢) and their lines, under the names the
+-- loss/overflow query (FrmQ_报损报溢查询) reads: I_Dan the bill number, D_RiQi the date (yyyy-MM-dd),
+-- I_iPos_Zhang the warehouse, D_SumPrice the amount, f_ck_sl1 the line count, b_status -1 for a void bill
+-- (D_Xie1 its void date; none here); lines with D_BarCode, Ck_iName, Nr_Shm2 (barcode, name, pinyin code)
+CREATE VIEW [报损报溢票] AS
+SELECT p.[入库票ID], p.[票号] AS [I_Dan], date(p.[日期]) AS [D_RiQi], p.[入库方式] AS [类型], p.[仓库ID] AS [I_iPos_Zhang],
+  ifnull(w.[仓库名称], '') AS [仓库名称], p.[入库金额] AS [D_SumPrice], p.[品种数] AS [f_ck_sl1], p.[操作员], p.[票状态], p.[备注],
+  NULL AS [D_Xie1], CASE WHEN p.[票状态] = '作废' THEN -1 ELSE 0 END AS [b_status]
+FROM [入库票] p LEFT JOIN [仓库] w ON w.[仓库ID] = p.[仓库ID]
+WHERE p.[入库方式] IN ('报损', '报溢');
+GO
+CREATE VIEW [报损报溢明细] AS
+SELECT z.[入库帐ID], p.*, z.[商品ID], ifnull(g.[条码], '') AS [D_BarCode], ifnull(g.[品名], '') AS [Ck_iName],
+  ifnull(g.[拼音码], '') AS [Nr_Shm2], ifnull(g.[规格], '') AS [规格], ifnull(g.[单位], '') AS [单位],
+  z.[数量], z.[进价], z.[金额], z.[批号]
+FROM [device_Zhang_In] z JOIN [报损报溢票] p ON p.[入库票ID] = z.[入库票ID]
+  LEFT JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID];
+GO
