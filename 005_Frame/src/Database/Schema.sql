@@ -1096,3 +1096,56 @@ GO
 -- 011p: the sales bills whose earliest date the smart purchase plan reads (db_Piao_Out.Select_最早销售日期)
 CREATE VIEW [Piao_out_反结账] AS SELECT * FROM [piao_out]
 GO
+
+-- 002: the views the reports of 002_Query read (over the stock, goods and bill tables)
+-- the current stock, one row a stock batch (商品库存表) with its goods, warehouse and supplier, under the
+-- names the stock query (FrmQ_NowLib) reads: RecordID the batch, StockNum/Stock its quantity, RukuDate its
+-- stock-in time, ckID/ckName its warehouse, AVSP its amount at cost; the serial lookup reads 买出流水号 as the
+-- goods and code as the batch
+CREATE VIEW [NowStockView] AS
+SELECT k.[库存ID] AS [RecordID], k.[库存ID] AS [code], k.[商品ID] AS [买出流水号], k.[商品ID], k.[仓库ID],
+  k.[仓库ID] AS [ckID], ifnull(w.[仓库名称], '') AS [ckName], k.[供应商ID], ifnull(s.[名称], '') AS [供应商],
+  ifnull(g.[条码], '') AS [条码], ifnull(g.[品名], '') AS [品名], ifnull(g.[规格], '') AS [规格], ifnull(g.[单位], '') AS [单位],
+  ifnull(g.[副单位], '') AS [副单位], ifnull(g.[分类编号], '') AS [分类编号], ifnull(g.[品牌], '') AS [品牌],
+  ifnull(g.[零售价], 0) AS [零售价], ifnull(g.[已停用], 0) AS [已停用],
+  k.[批号], k.[序列号], k.[有效期], k.[备注], k.[进价], k.[数量], k.[副数量],
+  k.[数量] AS [StockNum], k.[数量] AS [Stock], strftime('%Y-%m-%d %H:%M:%S', k.[入库日期]) AS [RukuDate],
+  k.[数量] * k.[进价] AS [AVSP], k.[数量] * ifnull(g.[零售价], 0) AS [零售金额]
+FROM [商品库存表] k
+  LEFT JOIN [商品基础档案] g ON g.[商品ID] = k.[商品ID]
+  LEFT JOIN [仓库] w ON w.[仓库ID] = k.[仓库ID]
+  LEFT JOIN [供应商资料] s ON s.[供应商ID] = k.[供应商ID];
+GO
+-- the current stock by supplier and warehouse: AVB the quantity, AVSP the amount at cost
+CREATE VIEW [DealerQuery] AS
+SELECT v.[供应商] AS [名称], v.[供应商ID], v.[ckID], sum(v.[StockNum]) AS [AVB], sum(v.[AVSP]) AS [AVSP],
+  CASE WHEN sum(v.[StockNum]) = 0 THEN 0 ELSE sum(v.[AVSP]) / sum(v.[StockNum]) END AS [平均进价]
+FROM [NowStockView] v GROUP BY v.[供应商], v.[供应商ID], v.[ckID];
+GO
+-- the audited sales by customer and warehouse: AVB the quantity sold, AVSP the sales amount
+CREATE VIEW [CustomerAndSaleQuery] AS
+SELECT ifnull(c.[顾客名称], '') AS [名称], p.[顾客ID], p.[仓库ID] AS [ckID], sum(z.[数量]) AS [AVB], sum(z.[销售金额]) AS [AVSP],
+  CASE WHEN sum(z.[数量]) = 0 THEN 0 ELSE sum(z.[成本金额]) / sum(z.[数量]) END AS [平均进价]
+FROM [销售帐] z JOIN [piao_out] p ON p.[销售票ID] = z.[销售票ID]
+  LEFT JOIN [Customer（顾客资料表）] c ON c.[顾客ID] = p.[顾客ID]
+WHERE p.[票状态] = '已审核'
+GROUP BY c.[顾客名称], p.[顾客ID], p.[仓库ID];
+GO
+-- 002: loss and overflow bills (入库票 whose 入库方式 is 报损 or 报溢) and their lines, under the names the
+-- loss/overflow query (FrmQ_报损报溢查询) reads: I_Dan the bill number, D_RiQi the date (yyyy-MM-dd),
+-- I_iPos_Zhang the warehouse, D_SumPrice the amount, f_ck_sl1 the line count, b_status -1 for a void bill
+-- (D_Xie1 its void date; none here); lines with D_BarCode, Ck_iName, Nr_Shm2 (barcode, name, pinyin code)
+CREATE VIEW [报损报溢票] AS
+SELECT p.[入库票ID], p.[票号] AS [I_Dan], date(p.[日期]) AS [D_RiQi], p.[入库方式] AS [类型], p.[仓库ID] AS [I_iPos_Zhang],
+  ifnull(w.[仓库名称], '') AS [仓库名称], p.[入库金额] AS [D_SumPrice], p.[品种数] AS [f_ck_sl1], p.[操作员], p.[票状态], p.[备注],
+  NULL AS [D_Xie1], CASE WHEN p.[票状态] = '作废' THEN -1 ELSE 0 END AS [b_status]
+FROM [入库票] p LEFT JOIN [仓库] w ON w.[仓库ID] = p.[仓库ID]
+WHERE p.[入库方式] IN ('报损', '报溢');
+GO
+CREATE VIEW [报损报溢明细] AS
+SELECT z.[入库帐ID], p.*, z.[商品ID], ifnull(g.[条码], '') AS [D_BarCode], ifnull(g.[品名], '') AS [Ck_iName],
+  ifnull(g.[拼音码], '') AS [Nr_Shm2], ifnull(g.[规格], '') AS [规格], ifnull(g.[单位], '') AS [单位],
+  z.[数量], z.[进价], z.[金额], z.[批号]
+FROM [device_Zhang_In] z JOIN [报损报溢票] p ON p.[入库票ID] = z.[入库票ID]
+  LEFT JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID];
+GO
