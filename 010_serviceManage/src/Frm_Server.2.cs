@@ -69,6 +69,9 @@ namespace service_Manage
             // The flag is set before Application.Exit so close handling can tell a real exit from
             // hiding to the tray.
             _IsExit = true;
+            // The tray icon is taken down before the exit: left shown, it is removed by its finalizer at shutdown
+            // (Mono does not add a NotifyIcon to the form's components), whose X11 call hangs the process.
+            NotifyIcon_托盘.Visible = false;
             Application.Exit();
         }
 

@@ -221,6 +221,7 @@ namespace service_Manage
             {
                 MessageBox.Show(str_err);
                 btn_手工下载备份.Enabled = true;
+                panel_下载进度.Visible = false;
                 return;
             }
 
@@ -244,9 +245,9 @@ namespace service_Manage
             else
             {
                 MessageBox.Show("下载备份文件完成!");
-                panel_下载进度.Visible = false;
             }
 
+            panel_下载进度.Visible = false;
             btn_手工下载备份.Enabled = true;
         }
 
@@ -255,7 +256,8 @@ namespace service_Manage
         {
             // Visibility of the download panel follows this button's Enabled state, and
             // panel_下载进度_VisibleChanged in turn disables the whole tab control. Disabling the
-            // button therefore locks the dialog.
+            // button therefore locks the dialog; re-enabling it alone does not unlock it (the
+            // disabled tabs keep it disabled), so every end of a download hides the panel too.
             panel_下载进度.Visible = !btn_手工下载备份.Enabled;
         }
 
@@ -331,6 +333,7 @@ namespace service_Manage
             }
 
             btn_从互联网还原.Enabled = true;
+            panel_下载进度.Visible = false;
         }
 
         //还原
@@ -349,7 +352,7 @@ namespace service_Manage
         private void btn_从互联网还原_EnabledChanged(object sender, EventArgs e)
         {
             // Only shows the panel. The panel is hidden again by _backWorker_还原_RunWorkerCompleted
-            // or by the early return in the click handler.
+            // or at either end of the click handler.
             if (!btn_从互联网还原.Enabled) panel_下载进度.Visible = true;
         }
 

@@ -180,6 +180,7 @@ namespace service_Manage
             {
                 MessageBox.Show(str_错误);
                 btn_手工下载备份.Enabled = true;
+                panel_下载进度.Visible = false;
                 return;
             }
             // The button stays disabled, which keeps the progress panel visible, until the
@@ -200,15 +201,16 @@ namespace service_Manage
             else
             {
                 MessageBox.Show("下载对于本地互联网备份文件成功。");
-                panel_下载进度.Visible = false;
             }
+            panel_下载进度.Visible = false;
             btn_手工下载备份.Enabled = true;
         }
         private void btn_手工下载备份_EnabledChanged(object sender, EventArgs e)
         {
             // The chain runs from this button's enabled state to the panel's visibility (here) and
             // on to the tab control's enabled state (panel_下载进度_VisibleChanged). The tabs are
-            // locked while a download is shown.
+            // locked while a download is shown; re-enabling this button alone does not unlock them
+            // (the disabled tabs keep it disabled), so every end of a download hides the panel too.
             panel_下载进度.Visible = !btn_手工下载备份.Enabled;
         }
         #endregion
@@ -273,6 +275,7 @@ namespace service_Manage
             else
                 MessageBox.Show("还原成功。");
             btn_从互联网还原.Enabled = true;
+            panel_下载进度.Visible = false;
         }
         private void _backWorker_还原_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
@@ -286,8 +289,8 @@ namespace service_Manage
         {
             if (!btn_从互联网还原.Enabled)
             {
-                // Only shows the panel. It is hidden by the worker's completed handler or by the
-                // error path in the click handler.
+                // Only shows the panel. It is hidden by the worker's completed handler or at either
+                // end of the click handler.
                 panel_下载进度.Visible = true;
             }
 

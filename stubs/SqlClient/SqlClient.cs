@@ -1,6 +1,8 @@
 // Stands in for System.Data.SqlClient as the server manager (010) uses it. There is no SQL Server here: a connection goes
 // to the account sets of the client's single-machine mode, SQLite files named <Initial Catalog>.mdb in the folder that the
-// Data Source names (the current folder when the Data Source is not a folder), through the OleDb stand-in. The server
+// Data Source names (the current folder when the Data Source is not a folder), through the OleDb stand-in. A connection to
+// an account set that has no file fails as SQL Server's does (SqlException 4060) and creates nothing; master, the
+// server's own database, always opens (an empty in-memory database: it holds no account set). The server
 // statements the server manager sends are done on those files: BACKUP DATABASE copies the account set's file, RESTORE
 // DATABASE puts a copy back, sp_databases lists the account sets, sysprocesses is empty (nothing holds a file open between
 // calls) and the connection-killing batch has nothing to kill.
@@ -30,14 +32,26 @@ namespace System.Data.SqlClient
                 string source = b.ContainsKey("Data Source") ? b["Data Source"].ToString() : "";
                 folder = Directory.Exists(source) ? source : Directory.GetCurrentDirectory();
                 catalog = b.ContainsKey("Initial Catalog") ? b["Initial Catalog"].ToString() : "";
-                inner = new OleDbConnection("Data Source=" + FileOf(catalog));
+                user = b.ContainsKey("User ID") ? b["User ID"].ToString() : "";
+                inner = new OleDbConnection("Data Source=" + (IsMaster ? ":memory:" : FileOf(catalog)));
             }
         }
 
         internal string FileOf(string db) { return Path.Combine(folder, db + ".mdb"); }
 
+        string user = "";
+        // No Initial Catalog: the login's default database, master.
+        bool IsMaster { get { return catalog == "" || catalog.Equals("master", StringComparison.OrdinalIgnoreCase); } }
+
+        /// <summary>Before the connection opens: the account set must be there, as SQL Server refuses a missing database.</summary>
+        internal void CheckExists()
+        {
+            if (IsMaster || File.Exists(FileOf(catalog))) return;
+            throw new SqlException(4060, "Cannot open database \"" + catalog + "\" requested by the login. The login failed.\r\nLogin failed for user '" + user + "'.");
+        }
+
         public ConnectionState State { get { return inner == null ? ConnectionState.Closed : inner.State; } }
-        public void Open() { inner.Open(); }
+        public void Open() { CheckExists(); inner.Open(); }
         public void Close() { if (inner != null) inner.Close(); }
         public void Dispose() { Close(); }
         public IDbTransaction BeginTransaction() { return inner.BeginTransaction(); }
@@ -94,6 +108,7 @@ namespace System.Data.SqlClient
 
         internal OleDbCommand Inner()
         {
+            if (Connection.State != ConnectionState.Open) Connection.CheckExists();
             var c = new OleDbCommand(CommandText, Connection.inner) { CommandTimeout = CommandTimeout, Transaction = (OleDbTransaction)Transaction };
             foreach (SqlParameter p in parameters) c.Parameters.Add(new OleDbParameter { ParameterName = p.ParameterName, Value = p.Value });
             return c;
@@ -141,6 +156,7 @@ namespace System.Data.SqlClient
         public override int Fill(DataSet dataSet)
         {
             string sql = SelectCommand.CommandText.Trim();
+            if (SelectCommand.Connection.State != ConnectionState.Open) SelectCommand.Connection.CheckExists();
             if (sql.Equals("sp_databases", StringComparison.OrdinalIgnoreCase))
             {
                 var t = dataSet.Tables.Add("Table");
@@ -167,6 +183,13 @@ namespace System.Data.SqlClient
             if (built) new OleDbCommandBuilder(a);
             return a.Update(dataTable);
         }
+    }
+
+    /// <summary>The error SQL Server sends back (its number and message).</summary>
+    public sealed class SqlException : DbException
+    {
+        internal SqlException(int number, string message) : base(message) { Number = number; }
+        public int Number { get; private set; }
     }
 
     public sealed class SqlCommandBuilder : IDisposable

@@ -91,6 +91,31 @@ namespace Tests.ServerManager
         }
 
         [Fact]
+        public void CardOfDigitsGivesAKeyAndTheCardTestReachesTheService()
+        {
+            Assert.Matches("^[0-9]+$", S.KeyManage.CreateKey("20481"));
+            using (var frm = new S.FrmD_编辑卡号())
+            {
+                frm.txt_新海卡号.Text = "20481";
+                frm.txt_新海密码.Text = "pwd";
+                Call(frm, "btn_测试_Click", null, EventArgs.Empty);
+                // The key is made and the service is called: its stand-in's refusal is what the test shows.
+                Assert.Equal("开始测试卡号：<连接服务器>　失败：无法连接到远程服务器！", Field<TextBox>(frm, "txt_卡号测试").Text);
+                Assert.False(Field<Button>(frm, "btn_确定").Enabled);
+            }
+        }
+
+        [Fact]
+        public void BackupOfAMissingAccountSetFailsAndCreatesNothing()
+        {
+            string bak = Path.Combine(_dir, "none.bak");
+            string err = S.CommonX.Do_从数据库导出备份文件(_dir, "sa", "", "none", bak);
+            Assert.Equal("Cannot open database \"none\" requested by the login. The login failed.\r\nLogin failed for user 'sa'.", err);
+            Assert.False(File.Exists(Path.Combine(_dir, "none.mdb")));
+            Assert.False(File.Exists(bak));
+        }
+
+        [Fact]
         public void AutostartSettingIsWrittenToConfigIni()
         {
             using (var frm = new S.Frm_Server())
@@ -170,6 +195,7 @@ namespace Tests.ServerManager
                     Call(frm, "btn_刷新数据库名称列表_Click", null, EventArgs.Empty);
                     var list = (DataTable)frm.cb_数据库名称.DataSource;
                     Assert.Contains(list.Rows.Cast<DataRow>(), r => (string)r["DATABASE_NAME"] == "book1");
+                    Assert.False(File.Exists(Path.Combine(_dir, "master.mdb")));
                 }
             }
             finally
