@@ -14,10 +14,9 @@ namespace Frame
             InitializeComponent();
         }
 
-        public string _str_标题;
+        public string _str_标题 = "";
         private void Frm_进度条_Load(object sender, EventArgs e)
         {
-            // Throws if _str_标题 is still null when the form loads.
             if (_str_标题.Trim() != "")
             {
                 lb_Caption.Text = _str_标题;

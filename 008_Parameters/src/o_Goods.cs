@@ -11,7 +11,7 @@ namespace Parameters
     /// fields whose columns are present and non-null in a row, so the same object can be filled
     /// from partial rows such as joins or lookups.
     /// </summary>
-    public class o_Goods
+    public partial class o_Goods
     {
         /// <summary>
         /// Strings start as "" rather than null, so properties read before Mapping, or after a row

@@ -7,7 +7,7 @@ namespace Parameters
     /// One outgoing sales ledger line. The fields are plain get/set pairs with no validation, so
     /// amounts such as 利润 are stored as given and are not derived from quantity and prices here.
     /// </summary>
-    public class o_Zhang_Out
+    public partial class o_Zhang_Out
     {
         #region 字段
 

@@ -108,7 +108,7 @@ namespace Stock
         ArrayList LoadExcelTableName()
         {
             ArrayList arraylist = new ArrayList();
-            foreach (DataRow dr in CommFun.Get_ExcelSheetNames(txt_Excel文件路径.Text.Trim()).Rows)//循环datatable对象
+            foreach (DataRow dr in CommFun.GetExcelSheetNames(txt_Excel文件路径.Text.Trim()).Rows)//循环datatable对象
             {
                 // Each schema row gives one sheet name in TABLE_NAME, in the order the reader
                 // returns them.
@@ -322,7 +322,7 @@ namespace Stock
                         continue;
                     }
 
-                    o_Goods tempO商品 = (o_Goods)a00_商品资料.GetOneObject(int_ID.ToString());
+                    o_Goods tempO商品 = (o_Goods)biz_Goods.Query_oByID(int_ID.ToString());
 
                     // If the lookup returns no goods object, the row is silently left out of the
                     // result.
@@ -331,17 +331,17 @@ namespace Stock
                         o_Zhang_Out_Order tempO = new o_Zhang_Out_Order();
 
 
-                        tempO.o商品 = tempO商品;
+                        tempO.商品ID = tempO商品.商品ID;
 
                         //读取数据
-                        tempO.ZO_num_quantity = GlobalMiscFun.DgvZhuanPowerFloat(dgv_Main, "数量", i);
-                        tempO.ZO_money_price = GlobalMiscFun.DgvZhuanPowerFloat(dgv_Main, "单价", i);
+                        tempO.数量 = GlobalMiscFun.DgvZhuanPowerFloat(dgv_Main, "数量", i);
+                        tempO.售价 = GlobalMiscFun.DgvZhuanPowerFloat(dgv_Main, "单价", i);
 
                         if (_frm_进度条 != null)
                         {
                             // The progress bar only moves on rows that produce an order line, with
                             // position i out of all grid rows, so it can jump past skipped rows.
-                            _frm_进度条.ShowProcessBar(dgv_Main.RowCount, i);
+                            _frm_进度条.AddValue(dgv_Main.RowCount, i);
                         }
 
                         list.Add(tempO);

@@ -42,34 +42,34 @@ namespace Stock
                 if (int_商品ID < 1)
                 { continue; }
 
-                o_Goods oGoods = (o_Goods)Q_Goods.Search_Goods_ById(int_商品ID.ToString());
+                o_Goods oGoods = (o_Goods)biz_Goods.Query_oByID(int_商品ID.ToString());
                 if (oGoods == null)
                 { continue; }
 
                 o_Zhang_Out oZhangOut = new o_Zhang_Out();
-                oZhangOut.sku_Id = oGoods.sku_Id;
-                oZhangOut.Lib = Convert.ToInt32(_仓库ID);
+                oZhangOut.商品ID = oGoods.商品ID;
+                oZhangOut.仓库ID = Convert.ToInt32(_仓库ID);
 
                 if (dgv_Main["m_商品单价", int_行数].Value != null)
                 {
-                    oZhangOut.Price = Math.Round(Convert.ToDecimal(dgv_Main["m_商品单价", int_行数].Value), 4);
+                    oZhangOut.卖价 = Math.Round(Convert.ToDecimal(dgv_Main["m_商品单价", int_行数].Value), 4);
                 }
 
                 if (dgv_Main["m_备注", int_行数].Value != null)
                 {
-                    oZhangOut.Memo = dgv_Main["m_备注", int_行数].Value.ToString();
+                    oZhangOut.帐备注 = dgv_Main["m_备注", int_行数].Value.ToString();
                 }
 
-                oZhangOut.Num = Math.Round(Convert.ToDecimal(dgv_Main["m_商品数量", int_行数].Value), 4);
+                oZhangOut.数量 = Math.Round(Convert.ToDecimal(dgv_Main["m_商品数量", int_行数].Value), 4);
                 // Amount is quantity times price rounded to 2 places, e.g. 3 × 12.3456 = 37.0368
                 // gives 37.04. A row with an empty price cell keeps the default price, so its
                 // amount is that default times quantity.
-                oZhangOut.SaleCost = Math.Round(oZhangOut.Num * oZhangOut.Price, 2);
+                oZhangOut.销售金额 = Math.Round(oZhangOut.数量 * oZhangOut.卖价, 2);
                 oZhangOut.gsp_HuoHao = Convert.ToString(dgv_Main["m_货号", int_行数].Value);
 
                 // Batch handling applies only when matching by batch number and the product's
                 // gsp_PriceBatch is 0; otherwise price_Batch is left unset on the outbound line.
-                if (_匹配方式 == "批号" && oGoods.gsp_PriceBatch == 0)
+                if (_匹配方式 == "批号" && oGoods.不计算库存 == 0)
                 {
                     string str_批号 = Convert.ToString(dgv_Main["批号", int_行数].Value);
                     // An empty batch cell falls back to the batch of the first current-stock
@@ -77,19 +77,19 @@ namespace Stock
                     // stays empty.
                     if (str_批号 == "")
                     {
-                        string str_条件 = "sku_Id=" + oZhangOut.sku_Id + " and Lib=" + oZhangOut.Lib;
-                        o_NowLib oNowLib = (o_NowLib)Q_NowLib.Search_NowLib(str_条件);
+                        string str_条件 = "商品ID=" + oZhangOut.商品ID + " and 仓库ID=" + oZhangOut.仓库ID;
+                        o_NowLib oNowLib = (o_NowLib)biz_NowLib.Query_oByCond(str_条件);
                         if (oNowLib != null)
                         {
-                            str_批号 = oNowLib.price_Batch;
+                            str_批号 = oNowLib.批号;
                         }
                     }
-                    oZhangOut.price_Batch = str_批号;
+                    oZhangOut.批号 = str_批号;
                 }
 
                 if (_frm_进度条 != null)
                 {
-                    _frm_进度条.Next(dgv_Main.Rows.Count, int_行数);
+                    _frm_进度条.AddValue(dgv_Main.Rows.Count, int_行数);
                 }
 
                 list_Zhang_Outs.Add(oZhangOut);
@@ -136,7 +136,7 @@ namespace Stock
 
             // After the dialog closes, the matching method is re-read from the ini file, which the
             // dialog is expected to have written.
-            txt_匹配方式.Text = IniConfig.ReadValue("销售出库商品导入", "匹配方式", "匹配方式", "");
+            txt_匹配方式.Text = CommonX.LoadReg("商品匹配", "匹配方式", "匹配方式", "");
         }
 
         private void btn_开始匹配_Click(object sender, EventArgs e)

@@ -1,0 +1,11 @@
+namespace Parameters
+{
+    public partial class o_Goods
+    {
+        // 商品基础档案的列名，Excel 导入按这些列名读表格和工作表
+        public const string const_Str_Id = "商品ID";
+        public const string const_Str_barcode = "条码";
+        public const string const_Str_code = "商家编码";
+        public const string const_Str_name = "品名";
+    }
+}
