@@ -1030,7 +1030,10 @@ SELECT p.[操作员], p.[付款方式], count(*) AS [票数], sum(p.[销售金�
 GO
 -- 003a: the goods queries of db_Goods (SelectByCond ...) read a stock reference price: the default purchase price
 ALTER TABLE [商品基础档案] ADD COLUMN [库存参考价] DECIMAL(18,4) GENERATED ALWAYS AS ([默认进价]) VIRTUAL;
-=======
+GO
+-- 011p: the sales bills whose earliest date the smart purchase plan reads (db_Piao_Out.Select_最早销售日期)
+CREATE VIEW [Piao_out_反结账] AS SELECT * FROM [piao_out]
+GO
 -- 004: the payment method list of the checkout (FrmD_销售_Pay, db_Finance_ZiChan.Query) names the accounts'
 -- columns s_类型 (名称), b_停用 (停用) and a credit line f_额度; the sales-income category is found by its stable code
 -- (CommonBiz.get_经营分类ID).
@@ -1089,14 +1092,6 @@ SELECT g.[商品ID] AS [记录ID], g.[商品ID], t.[名称] AS [分类], g.[分�
    g.[最低限价], g.[普通限价], g.[是否特价商品], g.[是否特价商品] AS [是否特价], g.[品牌], g.[拼音码], g.[条码], g.[商家编码], g.[商品备注]
 FROM [商品基础档案] g LEFT JOIN [商品的分类] t ON t.[分类编号] = g.[分类编号];
 GO
--- 盘点批ST: the stock-count batches under the name db_PanDianPi.SelectByID reads (店铺ID is the warehouse).
-CREATE VIEW [盘点批ST] AS
-SELECT t.*, t.[仓库ID] AS [店铺ID], 0 AS [扫盲标识] FROM [tb_PanDianPi] t;
-GO
--- 011p: the sales bills whose earliest date the smart purchase plan reads (db_Piao_Out.Select_最早销售日期)
-CREATE VIEW [Piao_out_反结账] AS SELECT * FROM [piao_out]
-GO
-
 -- 002: the views the reports of 002_Query read (over the stock, goods and bill tables)
 -- the current stock, one row a stock batch (商品库存表) with its goods, warehouse and supplier, under the
 -- names the stock query (FrmQ_NowLib) reads: RecordID the batch, StockNum/Stock its quantity, RukuDate its
