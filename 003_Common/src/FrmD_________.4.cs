@@ -22,7 +22,7 @@ namespace Common
         #region 构造函数与变量定义
         public FrmD_选择网络报表样式()
         {
-            Frame.Modal.Common.FormStyle.setStyle(this);
+            new Frame.FormSetting().ApplayForm(this);
 
             InitializeComponent();
         }

@@ -626,6 +626,30 @@ namespace Common
         #endregion << Private Methods >>
 
         #region << Events >>
+        /// <summary>
+        /// 读自定义报表的模板(ReportPath + FileID + ".repx")，报表的初始化、取数交给报表事件，显示报表
+        /// </summary>
+        private void Frm_EditReport_Load(object sender, EventArgs e)
+        {
+            if (_oCustomReport == null)
+            {
+                return;
+            }
+            _TagName = _oCustomReport.报表名称;
+            this.Text = _TagName;
+            this.lb_Caption.Text = _TagName;
+            _ReportFile = Frame.global_Set.ReportPath + _oCustomReport.FileID + ".repx";
+            _GridppReport.LoadFromFile(_ReportFile);
+            _GridppReport.Initialize += new grproLib._IGridppReportEvents_InitializeEventHandler(gReport_Initialize);
+            _GridppReport.FetchRecord += new grproLib._IGridppReportEvents_FetchRecordEventHandler(ReportFetchRecord);
+            btn_打印.Visible = _IsShowButton;
+            btn_设计报表.Visible = Is_显示工具条;
+            magicQuery1.GridppReport_Using = _GridppReport;
+            magicQuery1.DisplayViewer_Using = grid_view;
+            grid_view.Report = _GridppReport;
+            grid_view.Start();
+        }
+
         private void magicQuery1_MagicQuery查询事件()
         {
             grid_view.Refresh();

@@ -21,7 +21,7 @@ namespace AxgrproLib
 
     public delegate void _IGRDisplayViewerEvents_MouseUpEventHandler(object sender, _IGRDisplayViewerEvents_MouseUpEvent e);
 
-    public class AxGRDisplayViewer : Control, ISupportInitialize
+    public partial class AxGRDisplayViewer : Control, ISupportInitialize
     {
         /// <summary>Designer state of the ActiveX control (kept, not interpreted).</summary>
         public AxHost.State OcxState;

@@ -19,7 +19,7 @@ namespace grproLib
     }
 
     /// <summary>The report object. Controls, columns, fields and parameters are kept by name as the code asks for them.</summary>
-    public class GridppReport : IGridppReport
+    public partial class GridppReport : IGridppReport
     {
         private readonly Dictionary<string, IGRControl> _controls = new Dictionary<string, IGRControl>();
         private readonly Dictionary<string, IGRField> _fields = new Dictionary<string, IGRField>();
@@ -199,7 +199,7 @@ namespace grproLib
         public readonly IGRColumns Columns = new IGRColumns();
     }
 
-    public class IGRRecordset
+    public partial class IGRRecordset
     {
         public string ConnectionString = "";
         public string QuerySQL = "";
