@@ -1,19 +1,17 @@
 using System;
 using System.Data;
 using System.Diagnostics;
-using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using DevComponents.DotNetBar.Controls;
 using Frame;
 using Parameters;
 
 namespace Common
 {
     /// <summary>
-    /// 公共函数：提示、动画、分类树编辑、表格关键字着色、默认字符串(程序目录下 Config.ini)、权限、价签打印
+    /// 公共函数：提示、打开文件夹、编号条件、行列转换、权限、价签打印
     /// </summary>
-    public static class CommonFunction
+    public static partial class CommonFunction
     {
         /// <summary>
         /// 当前操作员ID
@@ -21,22 +19,6 @@ namespace Common
         public static string _operId
         {
             get { return global_Set.sNowOperatorID; }
-        }
-
-        /// <summary>
-        /// 启用有效期时，选择商品窗口给临近有效期的库存着色
-        /// </summary>
-        public static bool Is_有效期提醒
-        {
-            get { return global_Set.Is_启用有效期; }
-        }
-
-        /// <summary>
-        /// 有效日期在今天之后这么多天内的库存为临期(默认字符串 "有效期"/"提醒天数"，缺省30天)
-        /// </summary>
-        public static int 不纳入盘点的有效日期之前的天数
-        {
-            get { return DataType.int_from_obj(Fuc_默认字符串("common", "有效期", "提醒天数", "30")); }
         }
 
         /// <summary>
@@ -63,28 +45,6 @@ namespace Common
             catch (Exception ex)
             {
                 MyMessageBox.Show(ex.Message);
-            }
-        }
-
-        /// <summary>
-        /// 在主界面播放业务动画(出库减少、现金增加混淆模型…)，显示文字
-        /// </summary>
-        public static void PlayAction(string str_动画类型, string str_显示文字)
-        {
-            Frm_ActionForm frm = new Frm_ActionForm();
-            frm._ActionKind = str_动画类型;
-            frm._lst_ActionType = new System.Collections.Generic.List<string>();
-            frm._lst_ShowText = new System.Collections.Generic.List<string>();
-            frm.lb_提示.Text = str_显示文字;
-            try
-            {
-                frm.Show();
-                frm.PlayAction();
-            }
-            catch (Exception)
-            {
-                // 主界面的库存、现金等位置控件未设置时不播放
-                if (!frm.IsDisposed) frm.Dispose();
             }
         }
 
@@ -130,165 +90,6 @@ namespace Common
             }
             return result;
         }
-
-        #region 分类树
-        /// <summary>
-        /// 在选中的分类下添加分类(未选中时加一级分类)，保存后刷新树
-        /// </summary>
-        public static bool TypeTree_AddType(GoodsTree tree)
-        {
-            FrmD_GoodType frm = new FrmD_GoodType();
-            frm._isNew = true;
-            frm._ParentType = tree.SelectedNode == null ? null : tree.SelectedNode.Tag as o_GoodsType;
-            if (frm.ShowDialog() != DialogResult.OK)
-            {
-                return false;
-            }
-            if (!biz_GoodsType.Add(frm._oGoodsType))
-            {
-                return false;
-            }
-            tree.Refresh_Tree();
-            return true;
-        }
-
-        /// <summary>
-        /// 修改选中的分类
-        /// </summary>
-        public static bool TypeTree_EditType(GoodsTree tree)
-        {
-            o_GoodsType o = tree.SelectedNode == null ? null : tree.SelectedNode.Tag as o_GoodsType;
-            if (o == null)
-            {
-                MyMessageBox.Show("请选择要修改的分类！");
-                return false;
-            }
-            FrmD_GoodType frm = new FrmD_GoodType();
-            frm._isNew = false;
-            frm._EditTypeID = o.分类ID;
-            if (frm.ShowDialog() != DialogResult.OK)
-            {
-                return false;
-            }
-            if (!biz_GoodsType.Modify(frm._oGoodsType))
-            {
-                return false;
-            }
-            tree.Refresh_Tree();
-            return true;
-        }
-
-        /// <summary>
-        /// 删除选中的分类：有下级分类或有商品的分类不能删除
-        /// </summary>
-        public static bool TypeTree_DeleteType(GoodsTree tree)
-        {
-            o_GoodsType o = tree.SelectedNode == null ? null : tree.SelectedNode.Tag as o_GoodsType;
-            if (o == null)
-            {
-                MyMessageBox.Show("请选择要删除的分类！");
-                return false;
-            }
-            if (tree.SelectedNode.Nodes.Count > 0)
-            {
-                MyMessageBox.Show("该分类有下级分类，不能删除！");
-                return false;
-            }
-            if (biz_Goods.Query_oByCond("分类编号 = '" + (o.分类编号 ?? "").Replace("'", "''") + "'") != null)
-            {
-                MyMessageBox.Show("该分类下有商品，不能删除！");
-                return false;
-            }
-            if (System.Windows.Forms.MessageBox.Show("确定删除分类[" + o.名称 + "]吗？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
-            {
-                return false;
-            }
-            if (!biz_GoodsType.Delete(o.分类ID.ToString()))
-            {
-                return false;
-            }
-            tree.Refresh_Tree();
-            return true;
-        }
-        #endregion
-
-        #region 表格关键字着色
-        /// <summary>
-        /// 表格中与查询框(窗口上的 txt_编码)内容相同的文字用红色画出
-        /// </summary>
-        public static void Search_KeyWords(ref DataGridViewX dgv, Font font)
-        {
-            Search_KeyWords_取消(ref dgv);
-            dgv.Tag = font;
-            dgv.CellPainting += dgv_KeyWords_CellPainting;
-            dgv.Invalidate();
-        }
-
-        /// <summary>
-        /// 取消关键字着色
-        /// </summary>
-        public static void Search_KeyWords_取消(ref DataGridViewX dgv)
-        {
-            dgv.CellPainting -= dgv_KeyWords_CellPainting;
-            dgv.Invalidate();
-        }
-
-        private static void dgv_KeyWords_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
-        {
-            DataGridView dgv = (DataGridView)sender;
-            if (e.RowIndex < 0 || e.ColumnIndex < 0 || e.Value == null)
-            {
-                return;
-            }
-            Form form = dgv.FindForm();
-            Control[] found = form == null ? new Control[0] : form.Controls.Find("txt_编码", true);
-            string key = found.Length > 0 ? found[0].Text.Trim() : "";
-            string text = e.FormattedValue == null ? "" : e.FormattedValue.ToString();
-            int pos = key == "" ? -1 : text.IndexOf(key, StringComparison.OrdinalIgnoreCase);
-            if (pos < 0)
-            {
-                return;
-            }
-            Font font = dgv.Tag as Font ?? e.CellStyle.Font;
-            e.Paint(e.CellBounds, DataGridViewPaintParts.All & ~DataGridViewPaintParts.ContentForeground);
-            bool selected = (e.State & DataGridViewElementStates.Selected) != 0;
-            Color fore = selected ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor;
-            TextFormatFlags flags = TextFormatFlags.VerticalCenter | TextFormatFlags.NoPadding | TextFormatFlags.SingleLine;
-            Rectangle rect = e.CellBounds;
-            rect.X += 2;
-            string[] parts = new string[] { text.Substring(0, pos), text.Substring(pos, key.Length), text.Substring(pos + key.Length) };
-            for (int i = 0; i < parts.Length; i++)
-            {
-                if (parts[i] == "") continue;
-                TextRenderer.DrawText(e.Graphics, parts[i], font, rect, i == 1 ? Color.Red : fore, flags);
-                rect.X += TextRenderer.MeasureText(e.Graphics, parts[i], font, rect.Size, flags).Width;
-            }
-            e.Handled = true;
-        }
-        #endregion
-
-        #region 默认字符串
-        private static IniFiles Ini
-        {
-            get { return new IniFiles(Path.Combine(Application.StartupPath, "Config.ini")); }
-        }
-
-        /// <summary>
-        /// 读窗口的默认字符串(节为窗口名，键为 功能.名称)，没有时返回缺省值
-        /// </summary>
-        public static string Fuc_默认字符串(string str_功能, string str_窗口, string str_名称, string str_缺省值)
-        {
-            return Ini.ReadString(str_窗口, str_功能 + "." + str_名称, str_缺省值);
-        }
-
-        /// <summary>
-        /// 保存窗口的默认字符串
-        /// </summary>
-        public static bool Fuc_保存默认字符串(string str_功能, string str_窗口, string str_名称, string str_值)
-        {
-            return Ini.WriteString(str_窗口, str_功能 + "." + str_名称, str_值);
-        }
-        #endregion
 
         /// <summary>
         /// 操作员是否有此权限(权限类别、业务权限名称)
