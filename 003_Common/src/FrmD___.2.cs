@@ -17,10 +17,10 @@ namespace Common
         private bool is_通过单位规格检查()
         {
             Parameters.o_Goods oG下级商品 = null;
-            Parameters.o_GoodsBili oGB = FrmMain.dbLib.ExecuteDataRow<o_GoodsBili>("Select * from GoodsBili where 上级ID = " + _oGoods_当前商品.int_Id.ToString()) as o_GoodsBili;
+            Parameters.o_GoodsBili oGB = biz_GoodsBili.Query_oByCond("上级ID = " + _oGoods_当前商品.商品ID.ToString());
             if (oGB != null)
             {
-                oG下级商品 = FrmMain.dbLib.ExecuteDataRow<o_Goods>("Select * from Goods where ID = " + oGB._int_下级ID.ToString()) as o_Goods;
+                oG下级商品 = biz_Goods.Query_oByID(oGB.下级ID.ToString());
             }
             string str合并消息 = "";
             if (lb_规格_当前商品.Text.Trim() == lb_规格_下级商品.Text.Trim() && lb_规格_下级商品.Text != "")
@@ -45,11 +45,11 @@ namespace Common
             str合并消息 = "";
             // Stage two compares the stored sub-goods record with the spec and unit entered for
             // the sub-goods.
-            if (oG下级商品.cDWGG.Trim() == lb_规格_下级商品.Text.Trim() && lb_规格_下级商品.Text != "")
+            if (oG下级商品.规格.Trim() == lb_规格_下级商品.Text.Trim() && lb_规格_下级商品.Text != "")
             {
                 str合并消息 += "当前商品规格与拆分的下级商品规格相同！\r\n";
             }
-            if (oG下级商品.cKCDW.Trim() == lb_单位_下级商品.Text.Trim() && lb_单位_下级商品.Text != "")
+            if (oG下级商品.单位.Trim() == lb_单位_下级商品.Text.Trim() && lb_单位_下级商品.Text != "")
             {
                 str合并消息 += "当前商品单位与拆分的下级商品单位相同！\r\n";
             }
@@ -97,12 +97,12 @@ namespace Common
                 return "";
             // Reads the ratio rows where the chosen sub-goods is the parent. Every such row must
             // point back to the current goods. When no rows are found, the check passes.
-            os_GoodsBili osGB = (os_GoodsBili)FrmMain.dbLib.ExecuteDataset<o_GoodsBili>("Select * from GoodsBili where 上级ID = " + int下级商品ID.ToString());
+            os_GoodsBili osGB = biz_GoodsBili.Query_osByCond("上级ID = " + int下级商品ID.ToString());
             if (osGB == null)
                 return "";
             foreach (o_GoodsBili oGB in osGB.objs)
             {
-                if (oGB._int_下级ID != _oGoods_当前商品.int_Id)
+                if (oGB.下级ID != _oGoods_当前商品.商品ID)
                 {
                     cb_选择下级商品.Focus();
                     return "拆分的下级商品ID与当前商品对应的下级商品ID不符，请重新选取拆分的下级商品！";
@@ -160,7 +160,7 @@ namespace Common
                 MessageBox.Show(strErr);
                 return;
             }
-            strErr = db_NowLib.save_拆分(intIn_仓库ID, _oGoods_当前商品.int_Id, deci拆分数量, intStoreID);
+            strErr = db_NowLib.save_拆分(intIn_仓库ID, _oGoods_当前商品.商品ID, deci拆分数量, intStoreID);
             if (strErr != "")
             {
                 MessageBox.Show(strErr);
@@ -175,7 +175,7 @@ namespace Common
             int intIn_仓库ID = Convert.ToInt32(cb_仓库_当前商品.SelectedValue);
             // Shows the available quantity for the chosen warehouse with three decimals. For
             // example, 12.5 is shown as "12.500", the same text that check_转换条件 parses back.
-            decimal deci可用数量 = new db_NowLib().deci_可用数量(_oGoods_当前商品.int_Id, intIn_仓库ID);
+            decimal deci可用数量 = new db_NowLib().SelectByID_库存数量(_oGoods_当前商品.商品ID, intIn_仓库ID);
             txt_数量_当前商品.Text = deci可用数量.ToString("#0.000");
         }
 
@@ -197,19 +197,19 @@ namespace Common
         /// </summary>
         string check_拆分的商品是否启用了序列号管理()
         {
-            int i上级商品ID = _oGoods_当前商品.int_Id;
-            o_Goods o上级商品 = FrmMain.dbLib.ExecuteDataRow<o_Goods>("Select * from Goods where ID = " + i上级商品ID.ToString()) as o_Goods;
+            int i上级商品ID = _oGoods_当前商品.商品ID;
+            o_Goods o上级商品 = biz_Goods.Query_oByID(i上级商品ID.ToString());
             if (o上级商品 == null)
                 return "当前商品不存在，无法拆分！";
-            if (o上级商品.int_启用序列号管理 == 1)
+            if (o上级商品.启用序列号 == 1)
                 return "当前商品启用了序列号管理，无法拆分！";
             if (_oGoods_下级商品 == null)
                 return "";
-            int i = _oGoods_下级商品.int_Id;
-            o_Goods oM_下级商品 = FrmMain.dbLib.ExecuteDataRow<o_Goods>("Select * from Goods where ID = " + i.ToString()) as o_Goods;
+            int i = _oGoods_下级商品.商品ID;
+            o_Goods oM_下级商品 = biz_Goods.Query_oByID(i.ToString());
             if (oM_下级商品 == null)
                 return "拆分的下级商品不存在，无法拆分！";
-            if (oM_下级商品.int_启用序列号管理 == 1)
+            if (oM_下级商品.启用序列号 == 1)
                 return "拆分的下级商品启用了序列号管理，无法拆分！";
             return "";
         }

@@ -95,13 +95,13 @@ namespace Common
             if (nowLib != null)
                 chk_指定批次.Checked = true;
 
-            _IsHave_进价利润查看权 = Frame.Biz_UserRMT.CheckFunctionRight(SystemVar.UserID, "1101", "3403");
+            _IsHave_进价利润查看权 = biz_Right.os_NowOperatorRights.HaveRight("操作名称", "采购计价");
 
-            lb_品名_当前商品.Text = _oGoods_当前商品.GoodsName;
-            lb_规格_当前商品.Text = _oGoods_当前商品.GoodsStyle;
-            lb_单位_当前商品.Text = _oGoods_当前商品.UnitName;
-            lb_售价_当前商品.Text = _oGoods_当前商品.SalePrice.ToString("###0.00#");
-            lb_换算说明_下级商品.Text = "1 " + _oGoods_当前商品.UnitName + " = ";
+            lb_品名_当前商品.Text = _oGoods_当前商品.品名;
+            lb_规格_当前商品.Text = _oGoods_当前商品.规格;
+            lb_单位_当前商品.Text = _oGoods_当前商品.单位;
+            lb_售价_当前商品.Text = _oGoods_当前商品.零售价.ToString("###0.00#");
+            lb_换算说明_下级商品.Text = "1 " + _oGoods_当前商品.单位 + " = ";
 
             #endregion
 
@@ -109,15 +109,15 @@ namespace Common
 
             // A locked system warehouse takes precedence over the passed-in one; both disable the
             // combo so the stock shown matches the warehouse used.
-            if (SystemVar.LibID != 0 && SystemVar.IsLockLib)
+            if (Frame.global_Set.LimitLibID != 0)
             {
-                cb_仓库_当前商品.SelectedValue = SystemVar.LibID;
+                cb_仓库_当前商品.SelectedValue = Frame.global_Set.LimitLibID;
                 txt_仓库_当前商品.Text = cb_仓库_当前商品.Text;
                 cb_仓库_当前商品.Enabled = false;
             }
             else if (_oLib != null)
             {
-                cb_仓库_当前商品.SelectedValue = _oLib.LibID;
+                cb_仓库_当前商品.SelectedValue = _oLib.仓库ID;
                 txt_仓库_当前商品.Text = cb_仓库_当前商品.Text;
                 cb_仓库_当前商品.Enabled = false;
             }
@@ -128,16 +128,16 @@ namespace Common
             #endregion
 
             db_NowLib db = new db_NowLib();
-            decimal decQty = db.Get_Qty_NowLib_ID_GoodsID(_oGoods_当前商品.GoodsID, LibID);
+            decimal decQty = db.SelectByID_库存数量(_oGoods_当前商品.商品ID, LibID);
 
             txt_数量_当前商品.Text = decQty.ToString("###0.#");
 
             #region 下级商品信息
 
-            o_Goods[] oGoods_下级数组 = (o_Goods[])biz_GoodsBili.GetUnderGoods(_oGoods_当前商品.GoodsName, _oGoods_当前商品.GoodsID);
+            o_Goods[] oGoods_下级数组 = biz_Goods.ActorListGoodsByType1(_oGoods_当前商品.品名, _oGoods_当前商品.商品ID);
+            cb_选择下级商品.DisplayMember = "商品信息";
+            cb_选择下级商品.ValueMember = "商品ID";
             cb_选择下级商品.DataSource = oGoods_下级数组;
-            cb_选择下级商品.DisplayMember = "GoodsName";
-            cb_选择下级商品.ValueMember = "GoodsID";
             // Defaults to the last entry of the list returned for this product.
             cb_选择下级商品.SelectedIndex = cb_选择下级商品.Items.Count - 1;
 
@@ -146,14 +146,14 @@ namespace Common
 
             // An existing relationship where this product is GoodsID_Under fixes the lower product
             // and ratio, so both are locked until the edit button reopens them.
-            _oGoodsBili_下级 = (Parameters.o_GoodsBili)Parameters.biz_GoodsBili.Get("Where GoodsID_Under = " + _oGoods_当前商品.GoodsID.ToString());
+            _oGoodsBili_下级 = Parameters.biz_GoodsBili.Query_oByCond("上级ID = " + _oGoods_当前商品.商品ID.ToString());
 
             if (_oGoodsBili_下级 != null)
             {
                 // Setting the text fires the ratio TextChanged handler, which copies it to the
                 // ratio label and recomputes the split quantity.
-                txt_拆分比例.Text = _oGoodsBili_下级.Ratio.ToString("###0.00#");
-                cb_选择下级商品.SelectedValue = _oGoodsBili_下级.GoodsID;
+                txt_拆分比例.Text = _oGoodsBili_下级.拆分比例.ToString("###0.00#");
+                cb_选择下级商品.SelectedValue = _oGoodsBili_下级.下级ID;
 
                 lb_说明_选择下级商品.Enabled =
                 cb_选择下级商品.Enabled =
@@ -198,19 +198,19 @@ namespace Common
             if (!isEnable)
             {
                 int GoodsID = Convert.ToInt32(cb_选择下级商品.SelectedValue);
-                _oGoods_下级商品 = (Parameters.o_Goods)Parameters.biz_Goods.Get(GoodsID.ToString());
+                _oGoods_下级商品 = Parameters.biz_Goods.Query_oByID(GoodsID.ToString());
 
                 if (_oGoods_下级商品 != null)
                 {
-                    lb_规格_下级商品.Text = _oGoods_下级商品.GoodsStyle;
+                    lb_规格_下级商品.Text = _oGoods_下级商品.规格;
                     lb_换算说明_下级单位.Text =
 
-                    lb_单位_下级商品.Text = _oGoods_下级商品.UnitName;
-                    lb_售价_下级商品.Text = _oGoods_下级商品.SalePrice.ToString("###0.00#");
+                    lb_单位_下级商品.Text = _oGoods_下级商品.单位;
+                    lb_售价_下级商品.Text = _oGoods_下级商品.零售价.ToString("###0.00#");
                     // Reassigning the same value leaves the index unchanged, so the selection
                     // handler is not expected to fire again here.
-                    cb_选择下级商品.SelectedValue = _oGoods_下级商品.GoodsID;
-                    cb_单位_下级商品.Text = _oGoods_下级商品.UnitName;
+                    cb_选择下级商品.SelectedValue = _oGoods_下级商品.商品ID;
+                    cb_单位_下级商品.Text = _oGoods_下级商品.单位;
                 }
             }
 
@@ -284,31 +284,31 @@ namespace Common
             #region 保存下级商品
 
             GoodsID = Convert.ToInt32(cb_选择下级商品.SelectedValue);
-            oGoods_下级商品 = (Parameters.o_Goods)Parameters.biz_Goods.Get(GoodsID.ToString());
+            oGoods_下级商品 = Parameters.biz_Goods.Query_oByID(GoodsID.ToString());
 
             // No stored product for the selected id means a new one is built from the typed
             // fields, inheriting name, class and brand from the current product.
             if (oGoods_下级商品 == null)
             {
                 oGoods_下级商品 = new Parameters.o_Goods();
-                oGoods_下级商品.GoodsName = _oGoods_当前商品.GoodsName;
-                oGoods_下级商品.UnitName = cb_单位_下级商品.Text;
-                oGoods_下级商品.GoodsStyle = txt_规格_下级商品.Text;
+                oGoods_下级商品.品名 = _oGoods_当前商品.品名;
+                oGoods_下级商品.单位 = cb_单位_下级商品.Text;
+                oGoods_下级商品.规格 = txt_规格_下级商品.Text;
                 // Throws on empty or non-numeric price text.
-                oGoods_下级商品.SalePrice = Convert.ToDecimal(txt_售价_下级商品.Text);
-                oGoods_下级商品.ClassID = _oGoods_当前商品.ClassID;
-                oGoods_下级商品.BrandID = _oGoods_当前商品.BrandID;
+                oGoods_下级商品.零售价 = Convert.ToDecimal(txt_售价_下级商品.Text);
+                oGoods_下级商品.分类编号 = _oGoods_当前商品.分类编号;
+                oGoods_下级商品.品牌 = _oGoods_当前商品.品牌;
 
-                GoodsCode = SystemVar.GetSpell(_oGoods_当前商品.GoodsName);
+                GoodsCode = _oGoods_当前商品.拼音码;
                 // The code is generated from the spelling of the name, passed through GetCodeAuto.
-                oGoods_下级商品.GoodsCode = Parameters.biz_Goods.GetCodeAuto(GoodsCode);
+                oGoods_下级商品.拼音码 = GoodsCode;
 
                 Qty = 0;
                 // Add reports the new id through the ref argument, which becomes the lower
                 // product's id.
                 if (Parameters.biz_Goods.Add(oGoods_下级商品, ref Qty))
                 {
-                    oGoods_下级商品.GoodsID = Qty;
+                    oGoods_下级商品.商品ID = Qty;
                 }
                 else
                 {
@@ -320,15 +320,22 @@ namespace Common
 
             #region 保存比率关系
 
-            osGoodsBili = (Parameters.os_GoodsBili)Parameters.biz_GoodsBili.Gets("Where GoodsID_Under = " + _oGoods_当前商品.GoodsID.ToString());
+            osGoodsBili = Parameters.biz_GoodsBili.Query_osByCond("上级ID = " + _oGoods_当前商品.商品ID.ToString());
 
             if (osGoodsBili != null)
             {
                 foreach (Parameters.o_GoodsBili oGoodsBili in osGoodsBili.objs)
                 {
+                    // The relation already stands for the chosen lower product (a later split of the same
+                    // goods): its ratio is kept up to date and nothing new is added.
+                    if (oGoodsBili.下级ID == oGoods_下级商品.商品ID)
+                    {
+                        oGoodsBili.拆分比例 = Convert.ToDecimal(txt_拆分比例.Text.Trim());
+                        return Parameters.biz_GoodsBili.Modify(oGoodsBili) ? "" : "拆分比例保存出错！";
+                    }
                     // Only rows whose two ids differ count as an existing split; rows pointing at
                     // the product itself do not block a new relationship.
-                    if (oGoodsBili.GoodsID_Under.ToString() != oGoodsBili.GoodsID.ToString())
+                    if (oGoodsBili.上级ID.ToString() != oGoodsBili.下级ID.ToString())
                         return "拆分关系已存在！";
                 }
             }
@@ -339,10 +346,10 @@ namespace Common
 
             // The current product is stored as GoodsID_Under and the lower product as GoodsID, the
             // same orientation queried on load.
-            oGoodsBili_new.GoodsID_Under = _oGoods_当前商品.GoodsID;
-            oGoodsBili_new.GoodsID = oGoods_下级商品.GoodsID;
+            oGoodsBili_new.上级ID = _oGoods_当前商品.商品ID;
+            oGoodsBili_new.下级ID = oGoods_下级商品.商品ID;
 
-            oGoodsBili_new.Ratio = Convert.ToDecimal(txt_拆分比例.Text.Trim());
+            oGoodsBili_new.拆分比例 = Convert.ToDecimal(txt_拆分比例.Text.Trim());
             #endregion
 
             if (!Parameters.biz_GoodsBili.Add(oGoodsBili_new))

@@ -61,11 +61,14 @@ namespace Common
             // cb_单位_下级商品
             // 
             this.cb_单位_下级商品.Name = "cb_单位_下级商品";
+            this.cb_单位_下级商品.option = "单位";
+            this.cb_单位_下级商品.ContentType = Common.EnumContentType.小资料;
             this.cb_单位_下级商品.SelectedIndexChanged += new System.EventHandler(this.cb_单位_下级商品_SelectedIndexChanged);
             // 
             // txt_售价_下级商品
             // 
             this.txt_售价_下级商品.Name = "txt_售价_下级商品";
+            this.txt_售价_下级商品.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             // 
             // txt_规格_下级商品
             // 
@@ -168,6 +171,7 @@ namespace Common
             // txt_拆分数量
             // 
             this.txt_拆分数量.Name = "txt_拆分数量";
+            this.txt_拆分数量.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             this.txt_拆分数量.TextChanged += new System.EventHandler(this.txt_拆分数量_TextChanged);
             // 
             // lb_箭头标志
@@ -216,6 +220,7 @@ namespace Common
             // cb_仓库_当前商品
             // 
             this.cb_仓库_当前商品.Name = "cb_仓库_当前商品";
+            this.cb_仓库_当前商品.ContentType = Common.EnumContentType.仓库;
             this.cb_仓库_当前商品.SelectedIndexChanged += new System.EventHandler(this.cb_仓库_当前商品_SelectedIndexChanged);
             // 
             // lb_说明_选择下级商品
@@ -247,6 +252,7 @@ namespace Common
             // txt_拆分比例
             // 
             this.txt_拆分比例.Name = "txt_拆分比例";
+            this.txt_拆分比例.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             this.txt_拆分比例.TextChanged += new System.EventHandler(this.txt_拆分比例_TextChanged);
             // 
             // flow_Main

@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 
 namespace Parameters
@@ -34,6 +35,66 @@ namespace Parameters
                 + " left join 供应商资料 p on p.供应商ID = n.供应商ID"
                 + ") x where 1=1 " + str_条件 + str_是否包含条件 + " order by 入库日期, _id";
             return dbFunction.GetDataSet(sql);
+        }
+
+        /// <summary>
+        /// 拆分：从仓库里取出 数量 个商品（指定了库存ID时只取那一批，否则按入库先后），按商品比例表里它的拆分比例
+        /// 换成下级商品入同一仓库（数量乘比例，进价除以比例，批号、供应商、有效期照旧）。成功返回空字符串。
+        /// </summary>
+        public static string save_拆分(int int_仓库ID, int int_商品ID, decimal deci_数量, int int_库存ID)
+        {
+            o_GoodsBili oBili = biz_GoodsBili.Query_oByCond("上级ID=" + int_商品ID);
+            if (oBili == null || oBili.拆分比例 <= 0 || oBili.下级ID == int_商品ID)
+            {
+                return "商品没有设置拆分比例！";
+            }
+            string cond = "商品ID=" + int_商品ID + " AND 仓库ID=" + int_仓库ID + " AND 数量>0"
+                + (int_库存ID > 0 ? " AND 库存ID=" + int_库存ID : "") + " ORDER BY 入库日期, 库存ID";
+            os_NowLib os = biz_NowLib.Query_osByCond(cond);
+            decimal deci_库存 = 0;
+            if (os != null)
+            {
+                foreach (o_NowLib o in os.objs) deci_库存 += o.数量;
+            }
+            if (deci_数量 <= 0 || deci_库存 < deci_数量)
+            {
+                return "库存数量不足，无法拆分！";
+            }
+
+            db_NowLib db = new db_NowLib();
+            dbFunction.BeginTransaction();
+            try
+            {
+                decimal deci_剩余 = deci_数量;
+                foreach (o_NowLib o in os.objs)
+                {
+                    if (deci_剩余 <= 0) break;
+                    decimal deci_取 = Math.Min(o.数量, deci_剩余);
+                    deci_剩余 -= deci_取;
+                    o.数量 -= deci_取;
+                    if (!db.Update(o)) throw new Exception("修改库存出错！");
+
+                    o_NowLib o下级 = new o_NowLib();
+                    o下级.商品ID = oBili.下级ID;
+                    o下级.仓库ID = o.仓库ID;
+                    o下级.供应商ID = o.供应商ID;
+                    o下级.批号 = o.批号;
+                    o下级.有效期 = o.有效期;
+                    o下级.销完日期 = o.销完日期;
+                    o下级.入库日期 = DateTime.Now;
+                    o下级.数量 = deci_取 * oBili.拆分比例;
+                    o下级.进价 = o.进价 / oBili.拆分比例;
+                    o下级.备注 = "拆分";
+                    if (!db.Insert(o下级)) throw new Exception("增加下级商品库存出错！");
+                }
+                dbFunction.Commit();
+                return "";
+            }
+            catch (Exception ex)
+            {
+                dbFunction.RollBack(ex);
+                return ex.Message;
+            }
         }
     }
 }
