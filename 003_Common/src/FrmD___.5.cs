@@ -29,35 +29,35 @@ namespace Common
             {
                 chk_指定批次.Checked = true;//批次合并大小商品
             }
-            _IsHave_进价利润查看权 = new Frame.BLL.BLLUserPower().HavePower(AppSet.CurrUser, IDPowerRight.进价利润查看权.ToString(), IDPowerRight.进价利润查看权.ToString());
-            lb_品名_当前商品.Text = _oGoods_当前商品.商品名;
+            _IsHave_进价利润查看权 = biz_Right.os_NowOperatorRights.HaveRight("操作名称", "采购计价");
+            lb_品名_当前商品.Text = _oGoods_当前商品.品名;
             lb_规格_当前商品.Text=_oGoods_当前商品.规格;
             lb_单位_当前商品.Text = _oGoods_当前商品.单位;
-            lb_售价_当前商品.Text = _oGoods_当前商品.售价.ToString("0");
+            lb_售价_当前商品.Text = _oGoods_当前商品.零售价.ToString("0");
             // A nonzero current warehouse with the lock setting on takes priority over the
             // warehouse passed in, and either path disables the selector.
-            if (Biz_Lib.GetLibInventoryNow() != 0 && AppSet.IsLockLib)
+            if (Frame.global_Set.LimitLibID != 0)
             {
-                cb_仓库_当前商品.SelectedValue = Biz_Lib.GetLibInventoryNow();
+                cb_仓库_当前商品.SelectedValue = Frame.global_Set.LimitLibID;
                 txt_仓库_当前商品.Text = cb_仓库_当前商品.Text;
                 cb_仓库_当前商品.Enabled = false;
             }
             else if (_oLib != null)
             {
-                cb_仓库_当前商品.SelectedValue = _oLib.库ID;
+                cb_仓库_当前商品.SelectedValue = _oLib.仓库ID;
                 txt_仓库_当前商品.Text = cb_仓库_当前商品.Text;
                 cb_仓库_当前商品.Enabled = false;
             }
             // The stock quantity is read only after the warehouse has been fixed, so it reflects
             // the locked or passed-in warehouse.
             int libId = Convert.ToInt32(cb_仓库_当前商品.SelectedValue);
-            decimal fac = new db_NowLib().GetqtyNow(_oGoods_当前商品.商品ID, libId);
+            decimal fac = new db_NowLib().SelectByID_库存数量(_oGoods_当前商品.商品ID, libId);
             txt_数量_当前商品.Text = fac.ToString("0");
             //重新取商品
-            o_Goods[] goodss = (o_Goods[])biz_Goods.GetItems(_oGoods_当前商品.商品名, _oGoods_当前商品.商品ID);
-            cb_选择上级商品.DataSource = goodss;
+            o_Goods[] goodss = biz_Goods.ActorListGoodsByType1(_oGoods_当前商品.品名, _oGoods_当前商品.商品ID);
             cb_选择上级商品.DisplayMember = "规格";
             cb_选择上级商品.ValueMember = "商品ID";
+            cb_选择上级商品.DataSource = goodss;
             // The last candidate is preselected by default; an existing ratio below overrides this
             // with its saved larger product.
             cb_选择上级商品.SelectedIndex = cb_选择上级商品.Items.Count - 1;
@@ -65,13 +65,13 @@ namespace Common
             {
                 cb_单位_上级商品.SelectedIndex = cb_单位_上级商品.Items.Count - 1;
             }
-            _oGoodsBili = (o_GoodsBili)biz_GoodsBili.GetItem("商品ID=" + _oGoods_当前商品.商品ID.ToString());
+            _oGoodsBili = biz_GoodsBili.Query_oByCond("下级ID=" + _oGoods_当前商品.商品ID.ToString());
             // With an existing ratio the larger product and ratio are locked read-only until the
             // edit button unlocks them.
             if (_oGoodsBili != null)
             {
-                txt_拆分比例.Text = _oGoodsBili.合并比例.ToString("0");
-                cb_选择上级商品.SelectedValue = _oGoodsBili.合并上级商品ID;
+                txt_拆分比例.Text = _oGoodsBili.拆分比例.ToString("0");
+                cb_选择上级商品.SelectedValue = _oGoodsBili.上级ID;
                 cb_选择上级商品.Enabled = false;
                 lb_说明_选择上级商品.Enabled = false;
                 txt_拆分比例.Enabled = false;
@@ -94,7 +94,7 @@ namespace Common
         /// </summary>
         private void FrmD_合并_Shown(object sender, EventArgs e)
         {
-            Frame.FrmTool.setActictControl(txt_合并数量);
+            txt_合并数量.Focus();
         }
         /// <summary>
         /// refresh_上级商品信息.
@@ -107,12 +107,12 @@ namespace Common
             if (!isNew)
             {
                 int goodsId = Convert.ToInt32(cb_选择上级商品.SelectedValue);
-                _oGoods_上级商品 = (o_Goods)biz_Goods.GetItem(goodsId.ToString());
+                _oGoods_上级商品 = biz_Goods.Query_oByID(goodsId.ToString());
                 if (_oGoods_上级商品 != null)
                 {
                     lb_规格_上级商品.Text = _oGoods_上级商品.规格;
                     lb_单位_上级商品.Text = _oGoods_上级商品.单位;
-                    lb_售价_上级商品.Text = _oGoods_上级商品.售价.ToString("0");
+                    lb_售价_上级商品.Text = _oGoods_上级商品.零售价.ToString("0");
                     cb_选择上级商品.SelectedValue = _oGoods_上级商品.商品ID;
                     cb_单位_上级商品.Text = _oGoods_上级商品.单位;
                     lb_换算说明_上级商品.Text = string.Format("合并为 1{0}", _oGoods_上级商品.单位);
@@ -162,13 +162,13 @@ namespace Common
             {
                 return;
             }
-            bili = txt_拆分比例.Text.ToDecimal();
+            bili = Frame.DataType.decimal_from_obj(txt_拆分比例.Text);
             // A zero ratio returns early, which also keeps the division below from throwing.
             if (bili == 0)
             {
                 return;
             }
-            num = txt_合并数量.Text.Trim().ToDecimal();
+            num = Frame.DataType.decimal_from_obj(txt_合并数量.Text.Trim());
             // The ratio counts small units per one large unit, so 100 small units at a ratio of 10
             // give 10 large units; the result is rounded to a whole number for display, so 105 at
             // 10 shows 11.
@@ -187,21 +187,21 @@ namespace Common
             i自动取的上级商品ID = Convert.ToInt32(cb_选择上级商品.SelectedValue);
             // A lookup that returns no product means the user chose to create one, built below
             // from the entered unit, spec and price.
-            goods_上级商品 = (o_Goods)biz_Goods.GetItem(i自动取的上级商品ID.ToString());//最后的上级商品
+            goods_上级商品 = biz_Goods.Query_oByID(i自动取的上级商品ID.ToString());//最后的上级商品
             if (goods_上级商品 == null)
             {
                 //需要新建
                 goods_上级商品 = new o_Goods();
-                goods_上级商品.商品名 = _oGoods_当前商品.商品名;
+                goods_上级商品.品名 = _oGoods_当前商品.品名;
                 goods_上级商品.单位 = cb_单位_上级商品.Text;
                 goods_上级商品.规格 = txt_规格_上级商品.Text;
-                goods_上级商品.售价 = txt_售价_上级商品.Text.ToDecimal();
+                goods_上级商品.零售价 = Frame.DataType.decimal_from_obj(txt_售价_上级商品.Text);
                 // The new product copies the limit price and cost price from the current item, and
                 // its short code is the uppercased pinyin of the shared name.
-                goods_上级商品.限价 = _oGoods_当前商品.限价;
-                goods_上级商品.进价 = _oGoods_当前商品.进价;
-                string 简码 = FrmTool.GetPinYin(_oGoods_当前商品.商品名);
-                goods_上级商品.简码 = 简码.ToUpper();
+                goods_上级商品.普通限价 = _oGoods_当前商品.普通限价;
+                goods_上级商品.默认进价 = _oGoods_当前商品.默认进价;
+                string 简码 = _oGoods_当前商品.拼音码;
+                goods_上级商品.拼音码 = 简码.ToUpper();
                 int f = 0;
                 if (biz_Goods.Add(goods_上级商品, ref f))
                 {
@@ -217,7 +217,7 @@ namespace Common
             }
             o_GoodsBili bili;
             o_GoodsBili[] objs;
-            os_GoodsBili bilis = (os_GoodsBili)biz_GoodsBili.GetItems("商品ID=" + _oGoods_当前商品.商品ID.ToString());
+            os_GoodsBili bilis = biz_GoodsBili.Query_osByCond("下级ID=" + _oGoods_当前商品.商品ID.ToString());
             if (bilis != null)
             {
                 objs = bilis.objs;
@@ -226,7 +226,7 @@ namespace Common
                 for (int i = 0; i < objs.Length; i++)
                 {
                     bili = objs[i];
-                    if (bili.合并上级商品ID.ToString() != bili.商品ID.ToString())
+                    if (bili.上级ID.ToString() != bili.下级ID.ToString())
                     {
                         resultStr = "该商品已存在合并比例";
                         return resultStr;
@@ -235,9 +235,9 @@ namespace Common
             }
             //添加新数据.
             o_GoodsBili GoodsBili = new o_GoodsBili();
-            GoodsBili.合并上级商品ID = goods_上级商品.商品ID;
-            GoodsBili.商品ID = _oGoods_当前商品.商品ID;
-            GoodsBili.合并比例 = txt_拆分比例.Text.ToDecimal();
+            GoodsBili.上级ID = goods_上级商品.商品ID;
+            GoodsBili.下级ID = _oGoods_当前商品.商品ID;
+            GoodsBili.拆分比例 = Frame.DataType.decimal_from_obj(txt_拆分比例.Text);
             bool result = biz_GoodsBili.Add(GoodsBili);
             // An empty string means success; any other value is the message for the user.
             resultStr = result == true ? "" : "入库失败，请检查参数";

@@ -24,11 +24,11 @@ namespace Common
             Parameters.o_Goods _o_上级商品 = null;
             // The ratio lookup key is "201" followed by the product ID; the same prefix is used
             // for the parent lookup in check_转换条件, so both must change together.
-            Parameters.o_GoodsBili _o_商品比例 = Common.DbToClasss2.un_o_GoodsBili("201" + _oGoods_当前商品.nws_int_商品ID.ToString());//获取当前商品的换算数量
+            Parameters.o_GoodsBili _o_商品比例 = biz_GoodsBili.Query_oByCond("下级ID=" + _oGoods_当前商品.商品ID.ToString());//获取当前商品的换算数量
             if (_o_商品比例 != null)
             {
-                Int32 上级ID = _o_商品比例.nws_int_商品ID;
-                _o_上级商品 = Common.DbToClasss2.un_o_Goods(上级ID.ToString());
+                Int32 上级ID = _o_商品比例.上级ID;
+                _o_上级商品 = biz_Goods.Query_oByID(上级ID.ToString());
             }
 
             string msg = "";
@@ -70,14 +70,14 @@ namespace Common
 
             // Second pass compares the labels against the parent product already linked by a saved
             // ratio, rather than against the current product's labels.
-            if (_o_上级商品.nws_str_规格.ToUpper() == lb_规格_上级商品.Text.Trim().ToUpper())
+            if (_o_上级商品.规格.ToUpper() == lb_规格_上级商品.Text.Trim().ToUpper())
             {
                 if (lb_规格_上级商品.Text.Trim() != "")
                 {
                     msg += "转换前后规格一致，";
                 }
             }
-            if (_o_上级商品.nws_str_包装.ToUpper() == lb_单位_上级商品.Text.Trim().ToUpper())
+            if (_o_上级商品.单位.ToUpper() == lb_单位_上级商品.Text.Trim().ToUpper())
             {
                 if (lb_单位_上级商品.Text.Trim() != "")
                 {
@@ -103,19 +103,19 @@ namespace Common
         private string check_转换条件()
         {
             Int32 库房ID = cb_仓库_当前商品.SelectedInt;
-            decimal deci合并数量 = txt_合并数量.Text_To_decimal();
+            decimal deci合并数量 = Frame.DataType.decimal_from_obj(txt_合并数量.Text);
             if (库房ID < 1)
             {
                 return "请选择仓库！";
             }
 
-            if (txt_拆分比例.Text.Trim() == "" || txt_拆分比例.Text_To_decimal() == 0)
+            if (txt_拆分比例.Text.Trim() == "" || Frame.DataType.decimal_from_obj(txt_拆分比例.Text) == 0)
             {
                 txt_拆分比例.Select();
                 return "转换比列不能0";
             }
 
-            if (txt_合并数量.Text.Trim() == "" || txt_合并数量.Text_To_decimal() == 0)
+            if (txt_合并数量.Text.Trim() == "" || Frame.DataType.decimal_from_obj(txt_合并数量.Text) == 0)
             {
                 txt_合并数量.Focus();
                 txt_合并数量.Select();
@@ -124,10 +124,10 @@ namespace Common
 
             // Stock is read back from the text box filled with the "n3" format by the warehouse
             // handler, not queried again here.
-            decimal deci库存 = txt_数量_当前商品.Text_To_decimal();
+            decimal deci库存 = Frame.DataType.decimal_from_obj(txt_数量_当前商品.Text);
             // Stock is only checked when negative stock is not allowed; otherwise any merge
             // quantity passes.
-            if (!Function.b_允许负库存)
+            if (!Frame.global_Set.is_允许负库存销售)
             {
                 if (deci库存 <= 0)
                 {
@@ -149,7 +149,7 @@ namespace Common
                 return "";
             }
 
-            var objs = Common.DbToClasss2.un_os_GoodsBili("201" + int_上级商品ID.ToString ());
+            var objs = biz_GoodsBili.Query_osByCond("上级ID=" + int_上级商品ID.ToString ());
             if (objs != null)
             {
                 // Every existing ratio row keyed to the chosen parent is checked; a row whose
@@ -160,7 +160,7 @@ namespace Common
                 {
                     // Int32.Parse throws on an empty or non-numeric child ID in a stored ratio
                     // row.
-                    if (Int32.Parse(o.nws_str_下一级商品ID) != _oGoods_当前商品.nws_int_商品ID)
+                    if (o.下级ID != _oGoods_当前商品.商品ID)
                     {
                         cb_选择上级商品.Select();
                         return "该换算商品已经添加！不用再添加！";
@@ -174,20 +174,20 @@ namespace Common
         void btn_Ok_Click(object sender, EventArgs e)
         {
             int int_库房ID = cb_仓库_当前商品.SelectedInt;
-            decimal 数量 = txt_合并数量.Text_To_decimal();
+            decimal 数量 = Frame.DataType.decimal_from_obj(txt_合并数量.Text);
 
             //检查合并的商品是否启用了 序列号管理
             string msg = check_合并的商品是否启用了序列号管理();
             if (msg != "")
             {
-                Function.ShowMessageBoxOK(msg);
+                MessageBox.Show(msg);
                 return;
             }
 
             msg = check_转换条件();
             if (msg != "")
             {
-                Function.ShowMessageBoxOK(msg);
+                MessageBox.Show(msg);
                 return;
             }
 
@@ -200,14 +200,14 @@ namespace Common
             // Compares the text exactly, so a value shown as "0.000" is not caught here.
             if (txt_合并后数量.Text == "0")
             {
-                Function.ShowMessageBoxOK("合并后数量不能为0！");
+                MessageBox.Show("合并后数量不能为0！");
                 return;
             }
 
             // 0 means no batch was chosen and is passed on as is to the batch stock check.
             int int_批次库存ID = 0;
             //指定批次
-            if (chk_指定批次.IsChecked())
+            if (chk_指定批次.Checked)
             {
                 FrmD_选择批次 frm = new FrmD_选择批次();
                 frm.goods = _oGoods_当前商品;
@@ -238,19 +238,19 @@ namespace Common
             msg = save_合并比例();
             if (msg != "")
             {
-                Function.ShowMessageBoxOK(msg);
+                MessageBox.Show(msg);
                 return;
             }
 
-            msg = 工作分析器.查询库存表_分批(int_库房ID, _oGoods_当前商品.nws_int_商品ID, 数量, int_批次库存ID);
+            msg = db_NowLib.save_合并(int_库房ID, _oGoods_当前商品.商品ID, 数量, int_批次库存ID);
             if (msg != "")
             {
-                Function.ShowMessageBoxOK(msg);
+                MessageBox.Show(msg);
                 return;
             }
 
             DialogResult = DialogResult.OK;
-            WindowsControls.UnityClass.Close(this);
+            this.Close();
         }
  
 
@@ -259,7 +259,7 @@ namespace Common
             int int_库ID = cb_仓库_当前商品.SelectedInt;
             // Refreshes the stock shown for the newly chosen warehouse, which check_转换条件 later
             // compares against the merge quantity.
-            decimal 库存 = new Parameters.db_NowLib().un_DecimalNum(_oGoods_当前商品.nws_int_商品ID, int_库ID);
+            decimal 库存 = new Parameters.db_NowLib().SelectByID_库存数量(_oGoods_当前商品.商品ID, int_库ID);
 
             txt_数量_当前商品.Text = 库存.ToString("n3");
         }
@@ -285,7 +285,7 @@ namespace Common
             lb_单位_上级商品.Text = cb_单位_上级商品.Text ;
             //自动换算行
             lb_换算说明_上级商品.Text = "__" + lb_单位_上级商品.Text + "相当于";
-            lb_当前商品_单位.Text = _oGoods_当前商品.nws_str_包装;
+            lb_当前商品_单位.Text = _oGoods_当前商品.单位;
         }
 
 
@@ -296,15 +296,15 @@ namespace Common
         /// <returns></returns>
         private string check_合并的商品是否启用了序列号管理()
         {
-            int int_当前商品ID = _oGoods_当前商品.nws_int_商品ID;
-            Parameters.o_Goods _O_当前 = Common.DbToClasss2.un_o_Goods(int_当前商品ID.ToString());
+            int int_当前商品ID = _oGoods_当前商品.商品ID;
+            Parameters.o_Goods _O_当前 = biz_Goods.Query_oByID(int_当前商品ID.ToString());
             if (_O_当前 == null)
             {
                 return "当前商品不存在！";
             }
             // A result of 1 means serial-number management is on; products with serial numbers
             // cannot be merged.
-            if (common_all.Extend.OE_o_GoodsExtend(_O_当前) == 1)
+            if (_O_当前.启用序列号 == 1)
             {
                 return "当前商品启用了序列号管理，不能合并！";
             }
@@ -313,15 +313,15 @@ namespace Common
             {
                 return "";
             }
-            int int_目标商品ID = _oGoods_上级商品.nws_int_商品ID;
+            int int_目标商品ID = _oGoods_上级商品.商品ID;
             //转换商品为空
-            Parameters.o_Goods _o转换 = Common.DbToClasss2.un_o_Goods(int_目标商品ID.ToString());
+            Parameters.o_Goods _o转换 = biz_Goods.Query_oByID(int_目标商品ID.ToString());
             if (_o转换 == null)
             {
                 return "目标商品不存在！";
             }
             //目标商品启用了序列号
-            if (common_all.Extend.OE_o_GoodsExtend(_o转换) == 1)
+            if (_o转换.启用序列号 == 1)
             {
                 return "目标商品启用了序列号管理，不能合并！";
             }

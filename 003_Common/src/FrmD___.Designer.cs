@@ -301,6 +301,7 @@ namespace Common
             // 
             this.cb_单位_上级商品.ContentType = EnumContentType.小资料;
             this.cb_单位_上级商品.DisplayMember = "Text";
+            this.cb_单位_上级商品.option = "单位";
             this.cb_单位_上级商品.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.cb_单位_上级商品.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cb_单位_上级商品.FormattingEnabled = true;

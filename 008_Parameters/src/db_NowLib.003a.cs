@@ -96,5 +96,65 @@ namespace Parameters
                 return ex.Message;
             }
         }
+
+        /// <summary>
+        /// 合并：从仓库里取出 数量 个商品（指定了库存ID时只取那一批，否则按入库先后），按商品比例表里它作为下级商品的比例
+        /// 换成上级商品入同一仓库（数量除以比例，进价乘以比例，批号、供应商、有效期照旧）。成功返回空字符串。
+        /// </summary>
+        public static string save_合并(int int_仓库ID, int int_商品ID, decimal deci_数量, int int_库存ID)
+        {
+            o_GoodsBili oBili = biz_GoodsBili.Query_oByCond("下级ID=" + int_商品ID);
+            if (oBili == null || oBili.拆分比例 <= 0 || oBili.上级ID == int_商品ID)
+            {
+                return "商品没有设置合并比例！";
+            }
+            string cond = "商品ID=" + int_商品ID + " AND 仓库ID=" + int_仓库ID + " AND 数量>0"
+                + (int_库存ID > 0 ? " AND 库存ID=" + int_库存ID : "") + " ORDER BY 入库日期, 库存ID";
+            os_NowLib os = biz_NowLib.Query_osByCond(cond);
+            decimal deci_库存 = 0;
+            if (os != null)
+            {
+                foreach (o_NowLib o in os.objs) deci_库存 += o.数量;
+            }
+            if (deci_数量 <= 0 || deci_库存 < deci_数量)
+            {
+                return "库存数量不足，无法合并！";
+            }
+
+            db_NowLib db = new db_NowLib();
+            dbFunction.BeginTransaction();
+            try
+            {
+                decimal deci_剩余 = deci_数量;
+                foreach (o_NowLib o in os.objs)
+                {
+                    if (deci_剩余 <= 0) break;
+                    decimal deci_取 = Math.Min(o.数量, deci_剩余);
+                    deci_剩余 -= deci_取;
+                    o.数量 -= deci_取;
+                    if (!db.Update(o)) throw new Exception("修改库存出错！");
+
+                    o_NowLib o上级 = new o_NowLib();
+                    o上级.商品ID = oBili.上级ID;
+                    o上级.仓库ID = o.仓库ID;
+                    o上级.供应商ID = o.供应商ID;
+                    o上级.批号 = o.批号;
+                    o上级.有效期 = o.有效期;
+                    o上级.销完日期 = o.销完日期;
+                    o上级.入库日期 = DateTime.Now;
+                    o上级.数量 = deci_取 / oBili.拆分比例;
+                    o上级.进价 = o.进价 * oBili.拆分比例;
+                    o上级.备注 = "合并";
+                    if (!db.Insert(o上级)) throw new Exception("增加上级商品库存出错！");
+                }
+                dbFunction.Commit();
+                return "";
+            }
+            catch (Exception ex)
+            {
+                dbFunction.RollBack(ex);
+                return ex.Message;
+            }
+        }
     }
 }

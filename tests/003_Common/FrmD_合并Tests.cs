@@ -1,0 +1,52 @@
+// The merge dialog of 003_Common (FrmD_合并), opened the way the goods picker's 合并商品 opens it (the current goods),
+// on a fresh account set.
+using System;
+using System.Windows.Forms;
+using Common;
+using Parameters;
+using Xunit;
+using static Tests.ItemsSetting006.Items;
+
+namespace Tests.Common_
+{
+    [Collection("Database")]
+    public class FrmD_合并Tests
+    {
+        static void Set(Form d, string name, string text) { d.Controls.Find(name, true)[0].Text = text; }
+
+        // 24 bottles of cola merged into a new upper goods (boxes of 12): the ratio is kept, the bottles leave warehouse
+        // 1 and 2 boxes come in at twelve times the cost.
+        [Fact]
+        public void MergeMakesTheUpperGoodsAndMovesTheStock()
+        {
+            NewAccountSet();
+            biz_Right.os_NowOperatorRights = new os_Right();
+            int bottle = 0;
+            Assert.True(biz_Goods.Add(new o_Goods { 品名 = "可乐", 单位 = "瓶", 规格 = "500ml", 零售价 = 3 }, ref bottle));
+            Assert.True(biz_NowLib.Add(new o_NowLib { 商品ID = bottle, 仓库ID = 1, 数量 = 30, 进价 = 2, 入库日期 = DateTime.Today }));
+            using (FrmD_合并 d = new FrmD_合并())
+            {
+                d._oGoods_当前商品 = biz_Goods.Query_oByID(bottle.ToString());
+                d._oLib = biz_Lib.Query_oByID("1");
+                Call(d, "FrmD_合并数量_Load", null, EventArgs.Empty);
+                Assert.Equal(0, Convert.ToInt32(Field<ComboBox>(d, "cb_选择上级商品").SelectedValue));   // 新商品
+                Set(d, "cb_单位_上级商品", "箱");
+                Set(d, "txt_规格_上级商品", "12瓶");
+                Set(d, "txt_售价_上级商品", "36");
+                Set(d, "txt_拆分比例", "12");
+                Set(d, "txt_合并数量", "24");
+                Tests.Finance004.FormDriver.AnswerOk(() => Call(d, "btn_Ok_Click", null, EventArgs.Empty));
+                Assert.Equal(DialogResult.OK, d.DialogResult);
+            }
+
+            o_GoodsBili bili = biz_GoodsBili.Query_oByCond("下级ID=" + bottle);
+            Assert.Equal(12m, bili.拆分比例);
+            o_Goods box = biz_Goods.Query_oByID(bili.上级ID.ToString());
+            Assert.Equal("可乐", box.品名);
+            Assert.Equal("箱", box.单位);
+            Assert.Equal(6m, new db_NowLib().SelectByID_库存数量(bottle, 1));
+            Assert.Equal(2m, new db_NowLib().SelectByID_库存数量(box.商品ID, 1));
+            Assert.Equal(24m, biz_NowLib.Query_osByCond("商品ID=" + box.商品ID).objs[0].进价);
+        }
+    }
+}
