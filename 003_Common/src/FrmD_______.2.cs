@@ -33,27 +33,27 @@ namespace Common
 
             if (dgv_Main.Columns.Contains("typename"))
             {
-                o_GoodsType oGT = (o_GoodsType)INParameters.GetGoodsTypeByID(Convert.ToString(oGoods.m_GoodsType));
+                o_GoodsType oGT = biz_GoodsType.Query_oByCond("分类编号='" + Convert.ToString(oGoods.分类编号) + "'");
                 if (oGT != null)
-                    row.Cells["typename"].Value = oGT.m_Name;
+                    row.Cells["typename"].Value = oGT.名称;
             }
 
-            row.Cells["gid"].Value = oGoods.m_GoodsID;
-            row.Cells["units"].Value = oGoods.m_Units;
-            row.Cells["chgsunits"].Value = oGoods.m_ChgsUnits;
-            row.Cells["barcode"].Value = oGoods.m_BarCode;
-            row.Cells["code"].Value = oGoods.m_Code;
-            row.Cells["bigunits"].Value = oGoods.m_BigUnits;
-            row.Cells["description"].Value = oGoods.m_Description;
-            row.Cells["basenum"].Value = oGoods.m_BaseNum;
-            row.Cells["goodsname"].Value = oGoods.m_GoodsName;
-            row.Cells["price1"].Value = oGoods.m_Price1;
-            row.Cells["changenum"].Value = oGoods.m_ChangeNum;
-            row.Cells["isnouse"].Value = oGoods.m_IsNouse;
+            row.Cells["gid"].Value = oGoods.商品ID;
+            row.Cells["units"].Value = oGoods.单位;
+            row.Cells["chgsunits"].Value = oGoods.副单位;
+            row.Cells["barcode"].Value = oGoods.条码;
+            row.Cells["code"].Value = oGoods.拼音码;
+            row.Cells["bigunits"].Value = oGoods.副单位;
+            row.Cells["description"].Value = oGoods.商品备注;
+            row.Cells["basenum"].Value = oGoods.副单位比率;
+            row.Cells["goodsname"].Value = oGoods.品名;
+            row.Cells["price1"].Value = oGoods.零售价;
+            row.Cells["changenum"].Value = oGoods.副单位比率;
+            row.Cells["isnouse"].Value = oGoods.已停用;
 
             // Discount is sale price over list price, e.g. 8 / 10 = 0.8; a zero list price yields
             // 1 so the division never runs.
-            row.Cells["discount"].Value = oGoods.m_Price1 == 0 ? 1 : (deci_卖价 / oGoods.m_Price1);
+            row.Cells["discount"].Value = oGoods.零售价 == 0 ? 1 : (deci_卖价 / oGoods.零售价);
             row.Cells["saleprice"].Value = deci_卖价;
             row.Cells["num"].Value = deci_数量;
             row.Cells["saleamount"].Value = Convert.ToDecimal(deci_卖价 * deci_数量);
@@ -61,7 +61,7 @@ namespace Common
             // Goods with change type 1 carry no stock line, so cost, producer and warehouse are
             // zeroed or blank and oNowLib is not read; every other type reads oNowLib, so it must
             // not be null then.
-            if (oGoods.m_ChangeType == 1)
+            if (oGoods.不计算库存 == 1)
             {
                 row.Cells["producer"].Value = "";
                 row.Cells["price"].Value = 0;
@@ -70,23 +70,23 @@ namespace Common
             }
             else
             {
-                row.Cells["costamount"].Value = oNowLib.m_Price * deci_数量;
-                row.Cells["producer"].Value = oNowLib.m_Producer;
-                row.Cells["price"].Value = oNowLib.m_Price;
-                row.Cells["ccvsid"].Value = oNowLib.m_CCVSID;
-                row.Cells["stocknum"].Value = oNowLib.m_Surplus;
+                row.Cells["costamount"].Value = oNowLib.进价 * deci_数量;
+                row.Cells["producer"].Value = oNowLib.供应商ID;
+                row.Cells["price"].Value = oNowLib.进价;
+                row.Cells["ccvsid"].Value = oNowLib.仓库ID;
+                row.Cells["stocknum"].Value = oNowLib.数量;
 
                 // DateTime.MinValue marks a missing production date; the cell is left empty rather
                 // than showing that value.
-                if (dgv_Main.Columns.Contains("producedate") && oNowLib.m_ProductDate != DateTime.MinValue)
-                    row.Cells["producedate"].Value = oNowLib.m_ProductDate;
+                if (dgv_Main.Columns.Contains("producedate") && oNowLib.入库日期 != DateTime.MinValue)
+                    row.Cells["producedate"].Value = oNowLib.入库日期;
 
                 // The warehouse name is looked up from the CCVSID; if no warehouse matches,
                 // libname stays empty.
-                Int32 int_LibID = oNowLib.m_CCVSID;
-                o_Lib oLib = (o_Lib)INParameters.GetLibByID(int_LibID.ToString());
+                Int32 int_LibID = oNowLib.仓库ID;
+                o_Lib oLib = biz_Lib.Query_oByID(int_LibID.ToString());
                 if (oLib != null)
-                    row.Cells["libname"].Value = oLib.m_LibName;
+                    row.Cells["libname"].Value = oLib.仓库名称;
             }
 
             // Gift rows override the price, amount and discount set above, so they must come after
@@ -110,7 +110,7 @@ namespace Common
 
             // Stock transfer refuses change type 1 goods outright with a message, since they have
             // no stock line to move.
-            if (oGoods.m_ChangeType == 1)
+            if (oGoods.不计算库存 == 1)
             {
                 MessageBox.Show("此品牌不允许录入！");
                 return;
@@ -121,27 +121,27 @@ namespace Common
 
             if (dgv_Main.Columns.Contains("typename"))
             {
-                o_GoodsType oGT = (o_GoodsType)INParameters.GetGoodsTypeByID(Convert.ToString(oGoods.m_GoodsType));
+                o_GoodsType oGT = biz_GoodsType.Query_oByCond("分类编号='" + Convert.ToString(oGoods.分类编号) + "'");
                 if (oGT != null)
-                    row.Cells["typename"].Value = oGT.m_Name;
+                    row.Cells["typename"].Value = oGT.名称;
             }
 
-            row.Cells["gid"].Value = oGoods.m_GoodsID;
-            row.Cells["units"].Value = oGoods.m_Units;
-            row.Cells["chgsunits"].Value = oGoods.m_ChgsUnits;
-            row.Cells["barcode"].Value = oGoods.m_BarCode;
-            row.Cells["code"].Value = oGoods.m_Code;
-            row.Cells["goodsname"].Value = oGoods.m_GoodsName;
-            row.Cells["bigunits"].Value = oGoods.m_BigUnits;
-            row.Cells["description"].Value = oGoods.m_Description;
-            row.Cells["price"].Value = oNowLib.m_Price;
+            row.Cells["gid"].Value = oGoods.商品ID;
+            row.Cells["units"].Value = oGoods.单位;
+            row.Cells["chgsunits"].Value = oGoods.副单位;
+            row.Cells["barcode"].Value = oGoods.条码;
+            row.Cells["code"].Value = oGoods.拼音码;
+            row.Cells["goodsname"].Value = oGoods.品名;
+            row.Cells["bigunits"].Value = oGoods.副单位;
+            row.Cells["description"].Value = oGoods.商品备注;
+            row.Cells["price"].Value = oNowLib.进价;
             row.Cells["num"].Value = deci_数量;
             // Transfer amount uses the stock price, e.g. 2.5 × 4 = 10.
-            row.Cells["amount"].Value = oNowLib.m_Price * deci_数量;
+            row.Cells["amount"].Value = oNowLib.进价 * deci_数量;
 
-            row.Cells["producer"].Value = oNowLib.m_Producer;
-            row.Cells["ccvsid"].Value = oNowLib.m_CCVSID;
-            row.Cells["stocknum"].Value = oNowLib.m_Surplus;
+            row.Cells["producer"].Value = oNowLib.供应商ID;
+            row.Cells["ccvsid"].Value = oNowLib.仓库ID;
+            row.Cells["stocknum"].Value = oNowLib.数量;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -155,27 +155,27 @@ namespace Common
             // Same placeholder rule as the sales grid: the new row is second from last.
             row = dgv_Main.Rows[dgv_Main.Rows.Count - 2];
                 
-            row.Cells["gid"].Value = oGoods.m_GoodsID;
-            row.Cells["barcode"].Value = oGoods.m_BarCode;
-            row.Cells["code"].Value = oGoods.m_Code;
-            row.Cells["description"].Value = oGoods.m_Description;
-            row.Cells["units"].Value = oGoods.m_Units;
+            row.Cells["gid"].Value = oGoods.商品ID;
+            row.Cells["barcode"].Value = oGoods.条码;
+            row.Cells["code"].Value = oGoods.拼音码;
+            row.Cells["description"].Value = oGoods.商品备注;
+            row.Cells["units"].Value = oGoods.单位;
             row.Cells["price"].Value = deci_进价;
             // Purchase amount is entered cost times quantity, e.g. 3 × 5 = 15; both are decimal,
             // so no float rounding.
             row.Cells["amount"].Value = Convert.ToDecimal(deci_进价 * deci_数量);
             row.Cells["num"].Value = deci_数量;
-            row.Cells["bigunits"].Value = oGoods.m_BigUnits;
-            row.Cells["chgsunits"].Value = oGoods.m_ChgsUnits;
-            row.Cells["basenum"].Value = oGoods.m_BaseNum;
+            row.Cells["bigunits"].Value = oGoods.副单位;
+            row.Cells["chgsunits"].Value = oGoods.副单位;
+            row.Cells["basenum"].Value = oGoods.副单位比率;
 
             if (dgv_Main.Columns.Contains("typename"))
             {
-                o_GoodsType oGT = (o_GoodsType)INParameters.GetGoodsTypeByID(Convert.ToString(oGoods.m_GoodsType));
+                o_GoodsType oGT = biz_GoodsType.Query_oByCond("分类编号='" + Convert.ToString(oGoods.分类编号) + "'");
                 if (oGT != null)
-                    row.Cells["typename"].Value = oGT.m_Name;
+                    row.Cells["typename"].Value = oGT.名称;
             }
-            row.Cells["goodsname"].Value = oGoods.m_GoodsName;
+            row.Cells["goodsname"].Value = oGoods.品名;
         }
     }
 }

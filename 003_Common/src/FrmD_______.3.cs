@@ -24,24 +24,24 @@ namespace Common
 
             if (dgv_Main.Columns.Contains("col_类型"))
             {
-                o_GoodsType oType = new o_GoodsType(" where ID='" + oGoods.I_GoodsType_ID + "'");
+                o_GoodsType oType = biz_GoodsType.Query_oByCond("分类编号='" + oGoods.分类编号 + "'");
                 if (oType != null)
-                    row.Cells["col_类型"].Value = oType.S_Name;
+                    row.Cells["col_类型"].Value = oType.名称;
             }
 
-            row.Cells["col_编码"].Value = oGoods.S_GoodsCode;
-            row.Cells["col_规格"].Value = oGoods.S_StandardOut;
-            row.Cells["col_货号"].Value = oGoods.S_GoodsUid;
-            row.Cells["col_商品ID"].Value = oGoods.I_ID;
+            row.Cells["col_编码"].Value = oGoods.拼音码;
+            row.Cells["col_规格"].Value = oGoods.规格;
+            row.Cells["col_货号"].Value = oGoods.商家编码;
+            row.Cells["col_商品ID"].Value = oGoods.商品ID;
             row.Cells["col_产地"].Value = oGoods.S_ProducingArea;
-            row.Cells["col_名称"].Value = oGoods.S_GoodsFullName;
-            row.Cells["col_型号"].Value = oGoods.S_Model;
-            row.Cells["col_单位"].Value = oGoods.S_Unit;
-            row.Cells["col_品牌"].Value = oGoods.S_Brand;
+            row.Cells["col_名称"].Value = oGoods.品名;
+            row.Cells["col_型号"].Value = oGoods.规格;
+            row.Cells["col_单位"].Value = oGoods.单位;
+            row.Cells["col_品牌"].Value = oGoods.品牌;
             // Discount is the ratio of the given sale price to the list price, e.g. 45 / 50 = 0.9;
             // a zero list price gives 1 rather than dividing by zero.
-            row.Cells["col_折扣"].Value = oGoods.F_OutPrice == 0 ? 1 : deci_卖价 / oGoods.F_OutPrice;
-            row.Cells["col_售价"].Value = oGoods.F_OutPrice.ToString("#0.00");
+            row.Cells["col_折扣"].Value = oGoods.零售价 == 0 ? 1 : deci_卖价 / oGoods.零售价;
+            row.Cells["col_售价"].Value = oGoods.零售价.ToString("#0.00");
             row.Cells["col_重量"].Value = oGoods.F_Weight.ToString("#0.00");
             row.Cells["col_体积"].Value = oGoods.F_Volume.ToString("#0.00");
             row.Cells["col_单价"].Value = deci_卖价;
@@ -50,7 +50,7 @@ namespace Common
 
             // The cost column is filled from the stock-price calculation for this goods ID, not
             // from the oNowLib argument.
-            decimal OutPrice = new db_NowLib().GetOutPrice_PriceInCalculate(" where GoodsID=" + oGoods.I_ID.ToString());
+            decimal OutPrice = new db_NowLib().GetOutPrice_PriceInCalculate(" where GoodsID=" + oGoods.商品ID.ToString());
             row.Cells["col_进价"].Value = OutPrice;
         }
 
@@ -76,10 +76,10 @@ namespace Common
             {
                 // Matching compares the ID column as text against I_ID, one row at a time; the
                 // first match stops the scan.
-                if (!string.Equals(row.Cells["ID" + str_原料或产品].Value.ToString(), oGoods.I_ID.ToString()))
+                if (!string.Equals(row.Cells["ID" + str_原料或产品].Value.ToString(), oGoods.商品ID.ToString()))
                     continue;
 
-                MessageBox.Show(oGoods.S_GoodsFullName + "已经存在！");
+                MessageBox.Show(oGoods.品名 + "已经存在！");
                 return false;
             }
             return true;
@@ -88,10 +88,10 @@ namespace Common
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void Add_新行(DataGridViewRow row, Parameters.o_Goods oGoods, string str_原料或产品, o_NowLib oNowLib, decimal deci_原料数量)
         {
-            row.Cells["ID" + str_原料或产品].Value = oGoods.I_ID;
-            row.Cells["名称" + str_原料或产品].Value = oGoods.S_GoodsFullName;
-            row.Cells["规格" + str_原料或产品].Value = oGoods.S_StandardOut;
-            row.Cells["型号" + str_原料或产品].Value = oGoods.S_Model;
+            row.Cells["ID" + str_原料或产品].Value = oGoods.商品ID;
+            row.Cells["名称" + str_原料或产品].Value = oGoods.品名;
+            row.Cells["规格" + str_原料或产品].Value = oGoods.规格;
+            row.Cells["型号" + str_原料或产品].Value = oGoods.规格;
 
             // Storage location and quantity are filled only for raw-material rows; other kinds get
             // only ID, name, spec, model and unit.
@@ -102,19 +102,19 @@ namespace Common
 
                 if (oNowLib != null)
                 {
-                    LibID = oNowLib.I_LibID;
-                    o_Lib oLib = new o_Lib(oNowLib.I_LibID.ToString());
+                    LibID = oNowLib.仓库ID;
+                    o_Lib oLib = biz_Lib.Query_oByID(oNowLib.仓库ID.ToString());
                     if (oLib != null)
-                        str_LibName = oLib.S_Name;
+                        str_LibName = oLib.仓库名称;
                 }
                 else
                 {
-                    os_Lib oLibs = new os_Lib();
+                    os_Lib oLibs = biz_Lib.QueryAll();
                     if (oLibs != null)
                     {
                         o_Lib oLib = oLibs.objs[0];
-                        LibID = oLib.I_ID;
-                        str_LibName = oLib.S_Name;
+                        LibID = oLib.仓库ID;
+                        str_LibName = oLib.仓库名称;
                     }
                 }
 
@@ -123,7 +123,7 @@ namespace Common
                 row.Cells["col_数量"].Value = deci_原料数量;
             }
 
-            row.Cells["单位" + str_原料或产品].Value = oGoods.S_Unit;
+            row.Cells["单位" + str_原料或产品].Value = oGoods.单位;
         }
 
         #endregion
@@ -150,7 +150,7 @@ namespace Common
             decimal Price_销售价 = Convert.ToDecimal(txt_单价_出库.Text);
             // Cost falls back to 0 when there is no stock record, so any non-negative sale price
             // passes the below-cost check.
-            decimal Price_进价 = this._oNowLib != null ? this._oNowLib.F_InPrice : new decimal(0);
+            decimal Price_进价 = this._oNowLib != null ? this._oNowLib.进价 : new decimal(0);
 
             if (check_修改销售价权(Price_进价, Price_销售价) == false)
                 return false;

@@ -20,11 +20,11 @@ namespace Common
             #region 读取数量
             if (_strType == FrmD_批量添加商品.en_操作类型.采购入库 || _strType == FrmD_批量添加商品.en_操作类型.采购退货
                 || _strType == FrmD_批量添加商品.en_操作类型.报溢 || _strType == FrmD_批量添加商品.en_操作类型.报损)
-                dec_num = Function.Fun_Get入库商品数量(txt_数量_入库.Text);
+                dec_num = Frame.DataType.decimal_from_obj(txt_数量_入库.Text);
             else if (_strType == FrmD_批量添加商品.en_操作类型.销售出库 || _strType == FrmD_批量添加商品.en_操作类型.销售退货)
-                dec_num = Function.Fun_Get入库商品数量(txt_数量_出库.Text);
+                dec_num = Frame.DataType.decimal_from_obj(txt_数量_出库.Text);
             else if (_strType == FrmD_批量添加商品.en_操作类型.调库)
-                dec_num = Function.Fun_Get入库商品数量(txt_数量_调库.Text);
+                dec_num = Frame.DataType.decimal_from_obj(txt_数量_调库.Text);
             #endregion
 
             #region 采购退货, 报损

@@ -20,7 +20,7 @@ namespace Common
         {
             if (_oGoods == null)
             {
-                Function.ShowMessageBoxError("系统里无此商品！");
+                MessageBox.Show("系统里无此商品！");
                 return false;
             }
 
@@ -68,7 +68,7 @@ namespace Common
                 // through Parse_Decimal, so it is compared only after the empty check has already
                 // added its own message.
                 if (!_IsHave_低于进价销售权 && _oNowLib != null && !rb_赠品销售.Checked
-                    && _oNowLib.fPurchasePrice > Function.Parse_Decimal(txt_单价_出库.Text))
+                    && _oNowLib.进价 > Frame.DataType.decimal_from_obj(txt_单价_出库.Text))
                 {
                     strSql += "新添加商品：销售价格低于进价！\r\n";
                     txt_单价_出库.Focus();
@@ -76,11 +76,11 @@ namespace Common
                 // The stock check applies only to sales out, when negative stock is not allowed
                 // and iType is below 1; returns and gift sales are not excluded. A batch with 5 in
                 // stock and 6 entered is rejected.
-                if (strType == en_操作类型.销售出库 && !ClassLogin._b_允许负库存 && _oGoods.iType < 1
-                    && _oNowLib != null && _oNowLib._Inventory < Function.Parse_Decimal(txt_数量_出库.Text))
+                if (strType == en_操作类型.销售出库 && !Frame.global_Set.is_允许负库存销售 && _oGoods.不计算库存 < 1
+                    && _oNowLib != null && _oNowLib.数量 < Frame.DataType.decimal_from_obj(txt_数量_出库.Text))
                 {
-                    strSql += "新添加商品：出库数量" + Function.Parse_Decimal(txt_数量_出库.Text).ToString("0.##")
-                        + "，批号库存数量" + _oNowLib._Inventory.ToString("0.##")
+                    strSql += "新添加商品：出库数量" + Frame.DataType.decimal_from_obj(txt_数量_出库.Text).ToString("0.##")
+                        + "，批号库存数量" + _oNowLib.数量.ToString("0.##")
                         + "，批号库存数量不足！\r\n";
                     txt_数量_出库.Focus();
                 }
@@ -98,7 +98,7 @@ namespace Common
             //综合所有验证错误
             if (strSql != "")
             {
-                Function.ShowMessageBoxError("新添加商品数据有误：\r\n" + strSql);
+                MessageBox.Show("新添加商品数据有误：\r\n" + strSql);
                 return false;
             }
             return true;
@@ -156,24 +156,24 @@ namespace Common
                 case en_操作类型.采购退货:
                 case en_操作类型.报溢:
                 case en_操作类型.报损:
-                    deci_进价 = Function.Parse_Decimal(txt_进价_入库.Text);
-                    deci_数量 = Function.Parse_Decimal(txt_数量_入库.Text);
+                    deci_进价 = Frame.DataType.decimal_from_obj(txt_进价_入库.Text);
+                    deci_数量 = Frame.DataType.decimal_from_obj(txt_数量_入库.Text);
                     deci_批号 = txt_批号_入库.Text;
                     Add_NewRow_采购_报损报溢(ref _dgv_Main,
                             _oGoods, deci_进价, deci_数量, deci_批号, _oNowLib);
 
                     break;
                 case en_操作类型.调库:
-                    deci_数量 = Function.Parse_Decimal(txt_数量_调库.Text);
+                    deci_数量 = Frame.DataType.decimal_from_obj(txt_数量_调库.Text);
                     Add_NewRow_调库(ref _dgv_Main, _oGoods, _oNowLib, deci_数量);
                     break;
                 case en_操作类型.销售出库:
                 case en_操作类型.销售退货:
 
-                    deci_售价 = Function.Parse_Decimal(txt_单价_出库.Text);
+                    deci_售价 = Frame.DataType.decimal_from_obj(txt_单价_出库.Text);
                     // The sale quantity is read into deci_毛利 and passed in the quantity position
                     // of Add_NewRow_销售.
-                    deci_毛利 = Function.Parse_Decimal(txt_数量_出库.Text);
+                    deci_毛利 = Frame.DataType.decimal_from_obj(txt_数量_出库.Text);
                     Add_NewRow_销售(ref _dgv_Main, _oGoods, _oNowLib, deci_售价, deci_毛利, rb_赠品销售.Checked);
                     #region 数据改动事件
                     // The change callback runs only for the two sales cases, after the row is
@@ -183,17 +183,17 @@ namespace Common
                     #endregion
                     break;
                 case en_操作类型.加工模板:
-                    deci_数量 = Function.Parse_Decimal(txt_数量_调库.Text);
+                    deci_数量 = Frame.DataType.decimal_from_obj(txt_数量_调库.Text);
                     Add_NewRow_加工模板(ref _dgv_Main, _oGoods, _oNowLib, deci_数量);
                     break;
                 case en_操作类型.采购订单:
-                    deci_价格 = Function.Parse_Decimal(txt_价格_订单.Text);
-                    deci_订单数量 = Function.Parse_Decimal(txt_数量_订单.Text);
+                    deci_价格 = Frame.DataType.decimal_from_obj(txt_价格_订单.Text);
+                    deci_订单数量 = Frame.DataType.decimal_from_obj(txt_数量_订单.Text);
                     Add_NewRow_采购订单(ref _dgv_Main, _oGoods, deci_价格, deci_订单数量);
                     break;
                 case en_操作类型.销售订单:
-                    deci_价格 = Function.Parse_Decimal(txt_价格_订单.Text);
-                    deci_订单数量 = Function.Parse_Decimal(txt_数量_订单.Text);
+                    deci_价格 = Frame.DataType.decimal_from_obj(txt_价格_订单.Text);
+                    deci_订单数量 = Frame.DataType.decimal_from_obj(txt_数量_订单.Text);
                     Add_NewRow_销售订单(ref _dgv_Main, _oGoods, _oNowLib, deci_价格, deci_订单数量);
                     break;
             }
@@ -221,22 +221,22 @@ namespace Common
             // several document layouts.
             if (dgv_Main.Columns.Contains("colGoodsType"))
             {
-                o_GoodsType GoodsType = Data_1_def.GetGoodsType("iID = '" + oGoods.iGoodsTypeID + "'");
+                o_GoodsType GoodsType = biz_GoodsType.Query_oByCond("分类编号 = '" + oGoods.分类编号 + "'");
                 if (GoodsType != null)
-                    dr.Cells["colGoodsType"].Value = GoodsType.sPathName;
+                    dr.Cells["colGoodsType"].Value = GoodsType.名称;
             }
-            dr.Cells["colGoodsID"].Value = oGoods.iID;
+            dr.Cells["colGoodsID"].Value = oGoods.商品ID;
             if (dgv_Main.Columns.Contains("colPromotionPrice"))
-                dr.Cells["colPromotionPrice"].Value = oGoods.fPromotionPrice;
+                dr.Cells["colPromotionPrice"].Value = oGoods.特价;
             if (dgv_Main.Columns.Contains("colGoodsTypeID"))
-                dr.Cells["colGoodsTypeID"].Value = oGoods.iGoodsTypeID;
-            dr.Cells["colGoodsCode"].Value = oGoods.sCode;
-            dr.Cells["colGoodsName"].Value = oGoods.sName;
-            dr.Cells["colGoodsRemark"].Value = oGoods.sRemark;
-            dr.Cells["colUnit"].Value = oGoods.sUnit;
+                dr.Cells["colGoodsTypeID"].Value = oGoods.分类编号;
+            dr.Cells["colGoodsCode"].Value = oGoods.拼音码;
+            dr.Cells["colGoodsName"].Value = oGoods.品名;
+            dr.Cells["colGoodsRemark"].Value = oGoods.商品备注;
+            dr.Cells["colUnit"].Value = oGoods.单位;
             dr.Cells["colCreateDate"].Value = oGoods.sCreateDate;
-            dr.Cells["colSalesPrice"].Value = oGoods.fSalesPrice;
-            dr.Cells["colBatchSalePrice"].Value = oGoods.fBatchSalePrice;
+            dr.Cells["colSalesPrice"].Value = oGoods.零售价;
+            dr.Cells["colBatchSalePrice"].Value = oGoods.参考售价;
             dr.Cells["colPurchasePrice"].Value = deci_进价;
             dr.Cells["colQuantity"].Value = deci_数量;
             dr.Cells["colNumber"].Value = deci_批号;
@@ -245,7 +245,7 @@ namespace Common
 
             // The batch ID is stored only when a batch is selected and the column exists.
             if (oNowlib != null && dgv_Main.Columns.Contains("colNowLibID"))
-                dr.Cells["colNowLibID"].Value = oNowlib.iID;
+                dr.Cells["colNowLibID"].Value = oNowlib.库存ID;
         }
 	}
 }

@@ -34,7 +34,7 @@ namespace Common
         private void FrmD_批量添加商品_Load(object sender, EventArgs e)
         {
             //初始化权限
-            if (Options.HaveQx((Parameters.o_UserLogin)Frame.LoginInfos.UserInfo, "B002", "010"))
+            if (biz_Right.os_NowOperatorRights.HaveRight("操作名称", "赠品销售"))
                 this._IsHave_赠品销售权 = true;
             //
             this.tab_Main.Size = new Size(1, 1);
@@ -60,16 +60,16 @@ namespace Common
                 {
                     // Purchase receipts read _oGoods without a null check, so this page needs
                     // _oGoods set before Load.
-                    this.txt_进价_入库.Text = this._oGoods.进价.ToString("0.00");
+                    this.txt_进价_入库.Text = this._oGoods.默认进价.ToString("0.00");
                     // The discount applies only when SysVersion matches this setting and dec_折扣 is
                     // positive; it multiplies the formatted purchase price, e.g. 12.50 × 0.8 =
                     // 10.00.
-                    if ((Options.SysVersion == "<unreadable setting>") && (this.dec_折扣 > 0M))
+                    if ((Frame.global_Set.sSoftVersion == "<unreadable setting>") && (this.dec_折扣 > 0M))
                         this.txt_进价_入库.Text = (this.dec_折扣 * Convert.ToDecimal(this.txt_进价_入库.Text)).ToString("0.00");
                 }
                 else if (this._oNowLib != null)
                 {
-                    this.txt_进价_入库.Text = this._oNowLib.单价.ToString("0.00");
+                    this.txt_进价_入库.Text = this._oNowLib.进价.ToString("0.00");
                 }
                 //
                 if (this._strType == en_操作类型.报损)
@@ -90,9 +90,9 @@ namespace Common
                 this.txt_数量_入库.Focus();
                 // This runs after the discount, so a locked purchase price overwrites any
                 // discounted value with the raw 进价, unformatted, and disables editing.
-                if ((this._strType == en_操作类型.采购入库) && Options.IsLock进价())
+                if ((this._strType == en_操作类型.采购入库) && CommonFunction.Fuc_默认字符串("select", "FrmD_批量添加商品", "锁定进价", "0") == "1")
                 {
-                    this.txt_进价_入库.Text = this._oGoods.进价.ToString();
+                    this.txt_进价_入库.Text = this._oGoods.默认进价.ToString();
                     this.txt_进价_入库.Enabled = false;
                 }
             }
@@ -107,9 +107,9 @@ namespace Common
                 // A customer-specific last price wins only when both IDs are non-empty; otherwise
                 // the goods' sale price is used, and with no goods the price stays 0.
                 if ((this._sCustomerID != "") && (__ProductID != ""))
-                    _dec = Options.GetOldWorkPrice(this._sCustomerID, __ProductID);
+                    _dec = Get上次售价(this._sCustomerID, __ProductID);
                 else if (this._oGoods != null)
-                    _dec = this._oGoods.销售价;
+                    _dec = this._oGoods.零售价;
                 // Convert.ToDecimal on an empty string throws FormatException, so when no positive
                 // price is found (for example a zero or missing last price) this line fails
                 // instead of leaving the field blank; the order page below uses the blank-string
@@ -133,15 +133,15 @@ namespace Common
             {
                 // Purchase orders also read _oGoods unchecked.
                 if (this._strType == en_操作类型.采购订单)
-                    this.txt_价格_订单.Text = this._oGoods.进价.ToString("0.00");
+                    this.txt_价格_订单.Text = this._oGoods.默认进价.ToString("0.00");
                 if (this._strType == en_操作类型.销售订单)
                 {
                     __ProductID = (this._oGoods != null) ? this._oGoods.商品ID.ToString() : "";
                     _dec = new decimal(0);
                     if ((this._sCustomerID != "") && (__ProductID != ""))
-                        _dec = Options.GetOldWorkPrice(this._sCustomerID, __ProductID);
+                        _dec = Get上次售价(this._sCustomerID, __ProductID);
                     else if (this._oGoods != null)
-                        _dec = this._oGoods.销售价;
+                        _dec = this._oGoods.零售价;
                     // Sale orders fill both price boxes, leaving them empty when no positive price
                     // exists.
                     this.txt_单价_出库.Text = (_dec > 0M) ? _dec.ToString("0.00") : "";

@@ -156,5 +156,16 @@ namespace Parameters
                 return ex.Message;
             }
         }
+
+        /// <summary>
+        /// 库存的加权平均进价（条件里 GoodsID 是商品ID，如 " where GoodsID=5"）；没有库存时为 0
+        /// </summary>
+        public decimal GetOutPrice_PriceInCalculate(string str_条件)
+        {
+            DataSet ds = dbFunction.GetDataSet("select isnull(sum(进价*数量),0) as 金额, isnull(sum(数量),0) as 数量 from (select 商品ID as GoodsID, 仓库ID, 进价, 数量 from 商品库存表) x " + str_条件);
+            if (ds == null || ds.Tables.Count == 0 || ds.Tables[0].Rows.Count == 0) return 0;
+            decimal deci_数量 = Frame.DataType.decimal_from_obj(ds.Tables[0].Rows[0]["数量"]);
+            return deci_数量 == 0 ? 0 : Frame.DataType.decimal_from_obj(ds.Tables[0].Rows[0]["金额"]) / deci_数量;
+        }
     }
 }
