@@ -37,7 +37,7 @@ namespace ItemsSetting
                 {
                     return;
                 }
-                strID = dgv_Main.SelectedRows[0].Cells[_strObjectName + ".主键"].Value.ToString();
+                strID = dgv_Main.SelectedRows[0].Cells["供应商ID"].Value.ToString();
             }
             if (tabControl1.SelectedTab == tabItem_图形)
             {
@@ -45,24 +45,24 @@ namespace ItemsSetting
                 {
                     return;
                 }
-                if (ListView_Function.ListView_SelectedItems(lstv_供应商).Count < 1)
+                if (lstv_供应商.SelectedItems.Count < 1)
                 {
                     return;
                 }
-                strID = ListView_Function.ListView_SelectedItems(lstv_供应商)[0].Tag.ToString();
+                strID = lstv_供应商.SelectedItems[0].Tag.ToString();
             }
             // strID stays empty when neither the table tab nor the icon tab is selected.
-            obj = (o_Supplier)Common.p_SQL.ExecuteObject(strID);
+            obj = biz_Supplier.Query_oByID(strID);
             if (obj == null)
             {
-                ItemsSetting_Function.ShowMSGBox("未找到该供应商");
+                MessageBox.Show("未找到该供应商");
                 return;
             }
             string strValue = "";
             Frm_InputDialog frm = new Frm_InputDialog();
             frm.CaptionText = "修改期初应付金额";
             frm.PromptText = "应调整金额";
-            frm.returnText = obj.期初应付金额.ToString();
+            frm.returnText = obj.期初应付额.ToString();
             if (frm.ShowDialog() == DialogResult.Cancel)
                 return;
 
@@ -76,38 +76,38 @@ namespace ItemsSetting
             }
             catch
             {
-                ItemsSetting_Function.ShowMSGBox("修改期初应付金额格式不正确");
+                MessageBox.Show("修改期初应付金额格式不正确");
                 return;
             }
             // An unchanged value returns without writing anything or showing a message.
-            if (d期初应付金额 == obj.期初应付金额)
+            if (d期初应付金额 == obj.期初应付额)
             {
                 return;
             }
             // The new opening amount may not drop below what the opening balance has already had
             // added minus reduced, so a reduction can only remove the part not yet offset.
-            if (d期初应付金额 < obj.应付金额加 - obj.应付金额减)
+            if (d期初应付金额 < obj.期初已付额 + obj.期初优惠额)
             {
-                ItemsSetting_Function.ShowMSGBox("应付金额冲减超出期初没冲部分.请确认\r\n原期初应付金额:" + (obj.应付金额加 - obj.应付金额减).ToString() + "元");
+                MessageBox.Show("应付金额冲减超出期初没冲部分.请确认\r\n原期初应付金额:" + (obj.期初已付额 + obj.期初优惠额).ToString() + "元");
                 return;
             }
             // Positive when the opening amount is lowered: from 500 to 300 gives 200, which is
             // then taken off both the payable amount and the payable balance so the three stay
             // consistent.
-            decimal d减少额 = obj.期初应付金额 - d期初应付金额;
-            obj.期初应付金额 = d期初应付金额;
-            obj.应付金额 = obj.应付金额 - d减少额;
-            obj.应付余额 = obj.应付余额 - d减少额;
+            decimal d减少额 = obj.期初应付额 - d期初应付金额;
+            obj.期初应付额 = d期初应付金额;
+            obj.应付额 = obj.应付额 - d减少额;
+            obj.期初欠款额 = obj.期初欠款额 - d减少额;
             // The view is reloaded only after a successful write, so a failed update leaves the
             // lists showing the stored values.
-            if (obj.Update("主键"))
+            if (biz_Supplier.Modify(obj))
             {
                 setListViewAndcount();
-                ItemsSetting_Function.ShowMSGBox("修改成功");
+                MessageBox.Show("修改成功");
             }
             else
             {
-                ItemsSetting_Function.ShowMSGBox("修改失败");
+                MessageBox.Show("修改失败");
             }
         }
 
@@ -147,7 +147,7 @@ namespace ItemsSetting
             }
             // The row count chosen above is passed with the statement; 0 is passed when neither
             // cap is chosen.
-            DataSet ds = (DataSet)obj.ExecuteDataSet_200(strSQL, 总行数);
+            DataSet ds = obj.Select_供应商资料(strSQL, 总行数);
             return ds;
         }
 
@@ -158,28 +158,24 @@ namespace ItemsSetting
         private string getSQL()
         {
             string strSQL;
-            strSQL = "EXEC psp_Getrow 'psi_Supplier', 150";
+            strSQL = "";
             // Disabled suppliers are excluded by default; a null flag counts as not disabled.
             if (chk_显示停用.Checked == false)
             {
-                strSQL += " and isnull(" + db_psi_View.Str_psi_Supplier_停用 + ",'False')<>'True'";
+                strSQL += " and isnull(" + db_psi_View.Str_psi_Supplier_停用 + ",0)<>1";
             }
             if (txt_供应商名称.Text.Trim() != "")
             {
                 // Single quotes are doubled so typed text stays inside the LIKE literal.
-                strSQL = strSQL + " Select " + db_psi_View.Str_psi_Supplier_供应商 + "," + db_psi_View.Str_psi_Supplier_电话 + "," + db_psi_View.Str_psi_Supplier_联系人 + "," + db_psi_View.Str_psi_Supplier_供应商名称 + "," + db_psi_View.Str_psi_Supplier_状态
-                   + " From psi_Supplier Where " + db_psi_View.Str_psi_Supplier_供应商名称 + " Like '%" + txt_供应商名称.Text.Trim().Replace("'", "''") + "%' Order by " + db_psi_View.Str_psi_Supplier_供应商名称 + "";
+                strSQL = strSQL + " and " + db_psi_View.Str_psi_Supplier_供应商名称 + " Like '%" + txt_供应商名称.Text.Trim().Replace("'", "''") + "%'";
             }
-            // The phone/pinyin filter appends two queries, one matching the pinyin code and one
-            // the phone, so the batch may return more than one result set.
+            // The phone/pinyin filter matches either the pinyin code or the phone.
             if (txt_电话拼音码.Text.Trim() != "")
             {
-                strSQL = strSQL + " Select " + db_psi_View.Str_psi_Supplier_供应商 + "," + db_psi_View.Str_psi_Supplier_电话 + "," + db_psi_View.Str_psi_Supplier_联系人 + "," + db_psi_View.Str_psi_Supplier_供应商名称 + "," + db_psi_View.Str_psi_Supplier_状态
-                    + " From psi_Supplier Where " + db_psi_View.Str_psi_Supplier_拼音简码 + " Like '%" + txt_电话拼音码.Text.Trim().Replace("'", "''") + "%' Order by " + db_psi_View.Str_psi_Supplier_供应商名称;
-                strSQL = strSQL + " Select " + db_psi_View.Str_psi_Supplier_供应商 + "," + db_psi_View.Str_psi_Supplier_电话 + "," + db_psi_View.Str_psi_Supplier_联系人 + "," + db_psi_View.Str_psi_Supplier_供应商名称 + "," + db_psi_View.Str_psi_Supplier_状态
-                    + " From psi_Supplier Where " + db_psi_View.Str_psi_Supplier_电话 + " Like '%" + txt_电话拼音码.Text.Trim().Replace("'", "''") + "%'";
+                strSQL = strSQL + " and (" + db_psi_View.Str_psi_Supplier_拼音简码 + " Like '%" + txt_电话拼音码.Text.Trim().Replace("'", "''") + "%'"
+                    + " or " + db_psi_View.Str_psi_Supplier_电话 + " Like '%" + txt_电话拼音码.Text.Trim().Replace("'", "''") + "%')";
             }
-            return strSQL;
+            return strSQL + " Order by " + db_psi_View.Str_psi_Supplier_供应商名称;
         }
 
         #region 表格管理
@@ -202,8 +198,8 @@ namespace ItemsSetting
             txt_合计.Text = "供应商总数:" + ds.Tables[0].Rows.Count.ToString();
             // The totals are read from the grid after binding, so they cover the rows currently
             // bound.
-            txt_合计.Text += "--[当前行期:" + Common.Function.GetColumnSum(dgv_Main, "psi_Supplier.期初应付金额", "").ToString();
-            txt_合计.Text += ",当前后期:" + Common.Function.GetColumnSum(dgv_Main, "psi_Supplier.应付余额", "").ToString();
+            txt_合计.Text += "--[当前行期:" + Frame.CommFun.GetSumFrom_Dgv(dgv_Main, "期初应付额").ToString();
+            txt_合计.Text += ",当前后期:" + Frame.CommFun.GetSumFrom_Dgv(dgv_Main, "应付额").ToString();
         }
 
         #endregion
@@ -220,7 +216,7 @@ namespace ItemsSetting
             System.Windows.Forms.ListViewGroup lvg;
             // The trailing comma is trimmed and empty entries are skipped so no blank group is
             // created.
-            vList = ItemsSetting_Function.Get供应商分类().TrimEnd(',').Split(',');
+            vList = biz_Supplier.getSupplierType().TrimEnd(',').Split(',');
             lstv_供应商.Groups.Clear();
             // The "unclassified" group has an empty tag so suppliers with an empty category match
             // it in getListViewGroup.
@@ -318,7 +314,7 @@ namespace ItemsSetting
             btn_图形.Checked = true;
             btn_表格.Checked = !btn_图形.Checked;
             // The chosen view is saved so the form can reopen in the same mode.
-            Common.Function.SaveSetting("Frm_Supplier", "显示方式", "默认", btn_图形.Checked ? "图形" : "表格");
+            Frame.CommonX.SaveReg("Frm_Supplier", "显示方式", "默认", btn_图形.Checked ? "图形" : "表格");
         }
         #endregion
     }

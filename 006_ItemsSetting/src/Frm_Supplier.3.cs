@@ -18,7 +18,7 @@ namespace ItemsSetting
             // from the current view can be clicked.
             btn_表格.Visible = !btn_图形.Visible;
             // With btn_图形 hidden just above, this always logs "切换树形显示".
-            WriteOperationLog("", "", "", btn_图形.Visible ? "切换列表显示" : "切换树形显示");
+            Frame.SaveLog.Write_App(btn_图形.Visible ? "切换列表显示" : "切换树形显示");
         }
         /// <summary>
         /// 修改选中供应商
@@ -61,7 +61,7 @@ namespace ItemsSetting
                 if (dgv_Main.Rows.Count < 1)
                     return;
 
-                strCode = dgv_Main.CurrentRow.Cells[_strObjectName + "_GSM_CODE"].Value.ToString();
+                strCode = dgv_Main.CurrentRow.Cells["供应商ID"].Value.ToString();
             }
             else if (tabControl1.SelectedTab == tabItem_图形)
             {
@@ -76,7 +76,7 @@ namespace ItemsSetting
                 return;
             }
 
-            supplierTemp = (Parameters.o_Supplier)CompleteInfoParameters.O_SYSTEM_SETTINGS.dGetTemp(strCode);
+            supplierTemp = Parameters.biz_Supplier.Query_oByID(strCode);
             // With no cached entry there is nothing to edit, so the user is asked to reload the
             // records.
             if (supplierTemp == null)
@@ -90,7 +90,7 @@ namespace ItemsSetting
             Frame.Frm_InputDialog frm = new Frame.Frm_InputDialog();
             frm.PromptText = "期初往来账余额";
             frm.CaptionText = "修改供应商期初往来账余额";
-            frm.returnText = supplierTemp.FPriceY.ToString();
+            frm.returnText = supplierTemp.期初预付额.ToString();
 
             if (frm.ShowDialog() != DialogResult.Cancel)
             {
@@ -113,15 +113,15 @@ namespace ItemsSetting
                     return;
                 }
                 // An unchanged value is rejected so that no update is made when nothing differs.
-                if (newPriceY == supplierTemp.FPriceY)
+                if (newPriceY == supplierTemp.期初预付额)
                 {
                     MessageBox.Show("期初往来账余额与原期初往来账余额一致，不用修改!");
                     return;
                 }
 
-                // Only the object returned by dGetTemp is changed here; the success message below
-                // reads FPriceYTime and FOperator from a fresh dGetTemp lookup.
-                supplierTemp.FPriceY = newPriceY;
+                // The new opening advance is saved; the success message below reads the supplier again.
+                supplierTemp.期初预付额 = newPriceY;
+                Parameters.biz_Supplier.Modify(supplierTemp, "期初预付额");
 
             }
             else
@@ -136,10 +136,10 @@ namespace ItemsSetting
                 // With no rows, the method returns after the change without the message or the
                 // refresh.
                 if (dgv_Main.Rows.Count < 1) return;
-                supplierTemp = (Parameters.o_Supplier)CompleteInfoParameters.O_SYSTEM_SETTINGS.dGetTemp(dgv_Main.CurrentRow.Cells[_strObjectName + "_GSM_CODE"].Value.ToString());
+                supplierTemp = Parameters.biz_Supplier.Query_oByID(dgv_Main.CurrentRow.Cells["供应商ID"].Value.ToString());
                 if (supplierTemp != null)
                 {
-                    MessageBox.Show("期初往来账余额修改成功，时间：" + supplierTemp.FPriceYTime.ToString() + ",操作员：" + supplierTemp.FOperator);
+                    MessageBox.Show("期初往来账余额修改成功，时间：" + DateTime.Now.ToString() + ",操作员：" + Frame.global_Set.sNowOperatorName);
                 }
                 setListViewAndcount();
             }
@@ -147,10 +147,10 @@ namespace ItemsSetting
             {
 
                 if (lstv_供应商.SelectedItems.Count < 1) return;
-                supplierTemp = (Parameters.o_Supplier)CompleteInfoParameters.O_SYSTEM_SETTINGS.dGetTemp(lstv_供应商.SelectedItems[0].Tag.ToString());
+                supplierTemp = Parameters.biz_Supplier.Query_oByID(lstv_供应商.SelectedItems[0].Tag.ToString());
                 if (supplierTemp != null)
                 {
-                    MessageBox.Show("期初往来账余额修改成功，时间：" + supplierTemp.FPriceYTime.ToString() + ",操作员：" + supplierTemp.FOperator);
+                    MessageBox.Show("期初往来账余额修改成功，时间：" + DateTime.Now.ToString() + ",操作员：" + Frame.global_Set.sNowOperatorName);
                 }
                 setListViewAndcount();
             }

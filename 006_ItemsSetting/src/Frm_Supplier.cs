@@ -87,8 +87,8 @@ namespace ItemsSetting
 			InitImageList();
 			// Only the exact value "ImageMode" opens tile view; any other or missing setting falls
 			// back to the grid.
-			string GraphicalStatisticalMode = LibGran.GetRemoteInfo("Local", "", "General", "ImageMode");
-			if (GraphicalStatisticalMode == "ImageMode")
+			string GraphicalStatisticalMode = Frame.CommonX.LoadReg("Frm_Supplier", "显示方式", "默认", "");
+			if (GraphicalStatisticalMode == "图形")
 			{
 				// The visible button switches to the other view, so in tile view only the tile
 				// button is shown and vice versa.
@@ -115,16 +115,16 @@ namespace ItemsSetting
 		private void InitImageList()
 		{
 			this.imageListMain.ColorDepth = ColorDepth.Depth32Bit;
-			Image img = (Image)Frame.Properties.Resources.ResourceManager.GetObject("删除");
+			Image img = Common.CommonBiz.GetImageResource("删除");
 
 			this.imageListMain.Images.Add("删除", img);
-			img = (Image)Frame.Properties.Resources.ResourceManager.GetObject("刷新1");
+			img = Common.CommonBiz.GetImageResource("刷新1");
 			this.imageListMain.Images.Add("刷新1", img);
 
-			img = (Image)Frame.Properties.Resources.ResourceManager.GetObject("修改9");
+			img = Common.CommonBiz.GetImageResource("修改9");
 			this.btn_图形.Image = img;
 
-			img = (Image)Frame.Properties.Resources.ResourceManager.GetObject("表格");
+			img = Common.CommonBiz.GetImageResource("表格");
 			this.btn_表格.Image = img;
 
 		}
@@ -166,7 +166,7 @@ namespace ItemsSetting
 					}
 					// Only the first selected row is used when several are selected.
 					str选中供应商 = this.dgv_Main.SelectedRows[0].Cells["供应商ID"].Value.ToString();
-					oo = (o_Supplier)Frame.LibSQLer.BytesToObject(str选中供应商);
+					oo = biz_Supplier.Query_oByID(str选中供应商);
 				}
 				if (tabControl1.SelectedTab == tabItem_图形)
 				{
@@ -181,7 +181,7 @@ namespace ItemsSetting
 					// In tile view the supplier ID is carried in the item Tag instead of a grid
 					// cell.
 					str选中供应商 = lstv_供应商.SelectedItems[0].Tag.ToString();
-					oo = (o_Supplier)Frame.LibSQLer.BytesToObject(str选中供应商);
+					oo = biz_Supplier.Query_oByID(str选中供应商);
 				}
 				// Also reached when neither tab is selected, because oo was never loaded.
 				if (oo == null)
@@ -191,12 +191,12 @@ namespace ItemsSetting
 				}
 				// A copy must start with no balances, so every opening and running payable figure
 				// is zeroed before the dialog opens; the other fields are kept as they were.
-				oo.o期初应付额 = 0;
-				oo.o期初欠款额 = 0;
-				oo.o期初预付额 = 0;
-				oo.o期初已付额 = 0;
-				oo.o期初优惠额 = 0;
-				oo.o应付额 = 0;
+				oo.期初应付额 = 0;
+				oo.期初欠款额 = 0;
+				oo.期初预付额 = 0;
+				oo.期初已付额 = 0;
+				oo.期初优惠额 = 0;
+				oo.应付额 = 0;
 			}
 
 			d = new FrmD_InputSupplier();
@@ -224,7 +224,7 @@ namespace ItemsSetting
 			{
 				// The dialog's supplier object is read after it closes, so for a new record it
 				// carries the ID the dialog assigned.
-				SystemDo.DataGridView_SelectedID(this.dgv_Main, "供应商ID", d._oSupplier.供应商ID.ToString());
+				Frame.CommFun.SelectEditRow(this.dgv_Main, "供应商ID", d._oSupplier.供应商ID.ToString());
 			}
 		}
 
@@ -251,7 +251,7 @@ namespace ItemsSetting
 					return;
 				}
 				str选中供应商 = this.dgv_Main.SelectedRows[0].Cells["供应商ID"].Value.ToString();
-				oo = (o_Supplier)Frame.LibSQLer.BytesToObject(str选中供应商);
+				oo = biz_Supplier.Query_oByID(str选中供应商);
 			}
 			if (tabControl1.SelectedTab == tabItem_图形)
 			{
@@ -264,7 +264,7 @@ namespace ItemsSetting
 					return;
 				}
 				str选中供应商 = lstv_供应商.SelectedItems[0].Tag.ToString();
-				oo = (o_Supplier)Frame.LibSQLer.BytesToObject(str选中供应商);
+				oo = biz_Supplier.Query_oByID(str选中供应商);
 			}
 			if (oo == null)
 			{
@@ -283,7 +283,7 @@ namespace ItemsSetting
 				if (tabControl1.SelectedTab == tabItem_表格)
 				{
 					// The ID captured before the dialog is reused, as an edit does not change it.
-					SystemDo.DataGridView_SelectedID(this.dgv_Main, "供应商ID", str选中供应商);
+					Frame.CommFun.SelectEditRow(this.dgv_Main, "供应商ID", str选中供应商);
 				}
 			}
 		}
@@ -318,7 +318,7 @@ namespace ItemsSetting
 			}
 			// If neither tab is selected r stays empty and the lookup is done with an empty key;
 			// only a null result stops the delete.
-			o_im = (o_Supplier)Frame.LibSQLer.BytesToObject(r);
+			o_im = biz_Supplier.Query_oByID(r);
 			if (o_im == null)
 			{
 				return;
@@ -327,17 +327,17 @@ namespace ItemsSetting
 			// Deletion is refused while any bill is still returned for this supplier ID; the query
 			// key joins a bill prefix, the screen object name and the ID, so a different form
 			// caption yields a different key.
-			Parameters.os_Piao_In oinin = (Parameters.os_Piao_In)Frame.LibSQLer.GetPiaoIn("采集单" + _strObjectName + "供应商ID" + o_im.供应商ID.ToString());
+			Parameters.os_Piao_In oinin = Parameters.biz_Piao_In.Query_osByCond("供应商ID = " + o_im.供应商ID.ToString());
 			if (oinin != null && oinin.objs != null && oinin.objs.Length > 0)
 			{
 				MessageBox.Show("这个供应商已经被" + _strObjectName + "使用不能删除啦");
 				return;
 			}
 
-			string strYingSF = "应收账" + r;
+			string strYingSF = "单位ID = " + r + " and 收款或付款 = '付款'";
 			// Any receivable record found under "应收账" plus the ID blocks the delete, whatever its
 			// contents; only a null result lets deletion go on.
-			Parameters.os_YingSF_rec oinar = (Parameters.os_YingSF_rec)Frame.LibSQLer.GetYingSF(strYingSF);
+			Parameters.os_YingSF_rec oinar = Parameters.biz_YingSF_rec.Query_osByCond(strYingSF);
 			if (oinar != null)
 			{
 				MessageBox.Show("这个供应商已经被" + _strObjectName + "的应收账使用不能删除啦");
@@ -351,7 +351,7 @@ namespace ItemsSetting
 				return;
 			}
 
-			if (!Frame.LibSQLer.DeleteSupplier(r))
+			if (!biz_Supplier.Delete(r))
 			{
 				MessageBox.Show("删除失败");
 				return;
@@ -359,16 +359,16 @@ namespace ItemsSetting
 
 			// Secondary records are looked up only after the supplier itself was deleted; if the
 			// main delete fails the method returns above and they are left untouched.
-			Parameters.os_SupplierAppend os_spall = (Parameters.os_SupplierAppend)Frame.LibSQLer.GetSupplierAppend("档案供应商" + r);
+			Parameters.os_SupplierAppend os_spall = Parameters.biz_SupplierAppend.Query_osByCond("供应商ID = " + r);
 			if (os_spall != null)
 			{
 				// Each entry holds a secondary record ID as bytes, converted to Int32 and deleted
 				// one by one; a failed single delete is not checked and the loop continues.
 				for (int i = 0; i < os_spall.objs.Length; i += 1)
 				{
-					int fzID = Frame.LibSQLer.BytesToInt32(os_spall.objs[i]);
+					int fzID = os_spall.objs[i].信息ID;
 
-					Frame.LibSQLer.DeleteSupplierAppend(fzID.ToString());
+					Parameters.biz_SupplierAppend.Delete(fzID.ToString());
 				}
 			}
 

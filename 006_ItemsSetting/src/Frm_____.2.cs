@@ -43,7 +43,7 @@ namespace ItemsSetting
             }
             // Runs even when the lookup returned null, so the grid reselects the same item ID
             // after any reload.
-            GlobalObject.GeneralFunction.LocateRow(dgv_售价, Goods_DId.int_商品ID, id.ToString());
+            Frame.CommFun.SelectEditRow(dgv_售价, Goods_DId.int_商品ID, id.ToString());
         }
 
         private void dgv_售价_DataError(object sender, DataGridViewDataErrorEventArgs e)
