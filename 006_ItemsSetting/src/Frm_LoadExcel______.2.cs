@@ -48,37 +48,29 @@ namespace ItemsSetting
             {
                 DataRow dr = ((DataRowView)dgv_Main.Rows[i].DataBoundItem).Row;
                 o_Supplier o_供应商 = new o_Supplier();
-                o_供应商.GYSMC = dr[c_Colume.Colume.供应商名称].ToString().Trim();
-                o_供应商.GYSBH = dr[c_Colume.Colume.供应商编号].ToString().Trim();
-                o_供应商.LXR = dr[c_Colume.Colume.联系人].ToString().Trim();
-                o_供应商.LXDH = dr[c_Colume.Colume.联系电话].ToString().Trim();
-                o_供应商.JC = dr[c_Colume.Colume.简称].ToString().Trim();
-                o_供应商.DZ = dr[c_Colume.Colume.地址].ToString().Trim();
-                o_供应商.CZ = dr[c_Colume.Colume.传真].ToString().Trim();
-                o_供应商.YX = dr[c_Colume.Colume.邮箱].ToString().Trim();
-                o_供应商.BZ = dr[c_Colume.Colume.备注].ToString().Trim();
-                // The checkbox cell is compared as text, so only "True" gives 1.
-                o_供应商.Selected = dr[c_Colume.Colume.选中].ToString() == "True" ? 1 : 0;
+                o_供应商.名称 = dr[c_Colume.Colume.供应商名称].ToString().Trim();
+                o_供应商.联系人 = dr[c_Colume.Colume.联系人].ToString().Trim();
+                o_供应商.联系电话 = dr[c_Colume.Colume.联系电话].ToString().Trim();
+                o_供应商.地址 = dr[c_Colume.Colume.地址].ToString().Trim();
+                o_供应商.联系电话2 = dr[c_Colume.Colume.传真].ToString().Trim();
+                o_供应商.供应商备注 = dr[c_Colume.Colume.备注].ToString().Trim();
 
                 // A mnemonic given in the sheet is kept as is. Only when it is blank is one built
                 // from the trimmed name's first letters.
                 if (dr[c_Colume.Colume.助记码] != null && dr[c_Colume.Colume.助记码].ToString() != "")
                 {
-                    o_供应商.ZJM = dr[c_Colume.Colume.助记码].ToString();
+                    o_供应商.拼音码 = dr[c_Colume.Colume.助记码].ToString();
                 }
                 else if (dr[c_Colume.Colume.供应商名称] != null)
                 {
-                    o_供应商.ZJM = PinYin.GetFirstSpell(dr[c_Colume.Colume.供应商名称].ToString().Trim());
+                    o_供应商.拼音码 = Frame.My_数据转换.ShuRuMa(dr[c_Colume.Colume.供应商名称].ToString().Trim());
                 }
 
-                // The one category value is stored as the number, the id and the classification id
-                // alike.
-                o_供应商.LBBH = o_供应商.LBID = o_供应商.FLID = SafeConvert.SafeToDecimal(dr[c_Colume.Colume.类别]);
-                o_供应商.DQBH = o_供应商.DQID = SafeConvert.SafeToDecimal(dr[c_Colume.Colume.地区]);
+                o_供应商.供应商分类 = dr[c_Colume.Colume.类别].ToString().Trim();
 
                 if (_frm_进度条 != null)
                 {
-                    _frm_进度条.Change_Process(dgv_Main.Rows.Count, i);
+                    _frm_进度条.AddValue(dgv_Main.Rows.Count, i);
                 }
 
                 list_供应商.Add(o_供应商);
@@ -113,7 +105,6 @@ namespace ItemsSetting
             string str_名称重复 = "";
             string str_名称已存在 = "";
             string str_类别为空 = "";
-            string str_地区为空 = "";
             for (int i = 0; i < dgv_Main.Rows.Count; i++)
             {
                 DataRow dr = ((DataRowView)dgv_Main.Rows[i].DataBoundItem).Row;
@@ -121,24 +112,16 @@ namespace ItemsSetting
 
                 // Single quotes are doubled so a name such as O'Brien still matches itself in the
                 // condition. One lookup runs for every row.
-                o_Supplier o_检查_名称 = 供应商.Load_供应商信息_by_条件(" where GYSMC='" + mc.Replace("'", "''") + "'");
+                o_Supplier o_检查_名称 = biz_Supplier.Query_oByCond("名称='" + mc.Replace("'", "''") + "'");
                 if (o_检查_名称 != null)
                 {
                     str_名称已存在 = str_名称已存在 + "\n" + "序号为 " + (i + 1) + " ：" + mc + "；";
                 }
 
-                decimal dec_地区 = SafeConvert.SafeToDecimal(dr[c_Colume.Colume.地区]);
-                decimal dec_类别 = SafeConvert.SafeToDecimal(dr[c_Colume.Colume.类别]);
-                // A category or region that converts to 0 counts as empty, whether it is missing
-                // or literally 0.
-                if (dec_类别 == 0)
+                // A blank category counts as empty.
+                if (dr[c_Colume.Colume.类别].ToString().Trim() == "")
                 {
                     str_类别为空 = str_类别为空 + "\n" + "序号为 " + (i + 1) + " ：" + mc + "；";
-                }
-
-                if (dec_地区 == 0)
-                {
-                    str_地区为空 = str_地区为空 + "\n" + "序号为 " + (i + 1) + " ：" + mc + "；";
                 }
 
                 // Each row is compared only with the rows after it, so every duplicate pair is
@@ -174,11 +157,6 @@ namespace ItemsSetting
             if (str_类别为空 != "")
             {
                 MessageBoxMessage = MessageBoxMessage + "\n以下供应商类别为空：" + str_类别为空;
-            }
-
-            if (str_地区为空 != "")
-            {
-                MessageBoxMessage = MessageBoxMessage + "\n以下供应商地区为空：" + str_地区为空;
             }
 
             // Any single finding blocks the whole import. Nothing is saved until every row passes.

@@ -61,7 +61,7 @@ namespace ItemsSetting
         {
             // With no new-row placeholder, RowCount equals the number of data rows, and the loop
             // in Check_ExcelFile never reads an empty template row.
-            Frame.CommFun.Set_dgvCanUserAddRow(dgv_Main, false);
+            dgv_Main.AllowUserToAddRows = false;
         }
 
         private void btn_选择Excel文件位置_Click(object sender, EventArgs e)
@@ -97,7 +97,7 @@ namespace ItemsSetting
                     _dt_XmlDataTable = null;
                 }
                 this.cb_ExcelWorkSheet.DataSource = null;
-                CommFun.MsgHint("所选择的文件不是有效的Excel文件");
+                MessageBox.Show("所选择的文件不是有效的Excel文件");
             }
         }
 
@@ -108,7 +108,7 @@ namespace ItemsSetting
         private ArrayList LoadExcelTableName()
         {
             ArrayList ar = new ArrayList();
-            foreach (DataRow row in new CommFun().ExecuteDataSet("Excel连接", txt_Excel文件路径.Text).Tables[0].Rows)
+            foreach (DataRow row in CommFun.GetExcelSheetNames(txt_Excel文件路径.Text).Rows)
             {
                 // The third column of each returned row is used as the sheet name in the combo
                 // box.
@@ -155,13 +155,13 @@ namespace ItemsSetting
 
             if (string.IsNullOrEmpty(txt_Excel文件路径.Text))
             {
-                CommFun.MsgHint("请选择Excel文件的位置");
+                MessageBox.Show("请选择Excel文件的位置");
                 return false;
             }
 
             if (this.cb_ExcelWorkSheet.SelectedIndex < 0)
             {
-                CommFun.MsgHint("请选择Excel文件的位置");
+                MessageBox.Show("请选择Excel文件的位置");
                 return false;
             }
 
@@ -193,18 +193,18 @@ namespace ItemsSetting
                 // An empty value is accepted here. Only a non-empty value has to be numeric.
                 if (dgv_Main.Rows[i].Cells["供应商ID"].Value != null && dgv_Main.Rows[i].Cells["供应商ID"].Value.ToString().Trim() != "")
                 {
-                    if (!CommFun.IsNumeric(dgv_Main.Rows[i].Cells["供应商ID"].Value.ToString().Trim()))
+                    if (!CommFun.isMatch(@"^-?\d+(\.\d+)?$", dgv_Main.Rows[i].Cells["供应商ID"].Value.ToString().Trim()))
                         str_所缺少列名 = str_所缺少列名 + " 供应商ID";
                 }
                 if (dgv_Main.Rows[i].Cells["库存数量"].Value != null && dgv_Main.Rows[i].Cells["库存数量"].Value.ToString().Trim() != "")
                 {
-                    if (!CommFun.IsNumeric(dgv_Main.Rows[i].Cells["库存数量"].Value.ToString().Trim()))
+                    if (!CommFun.isMatch(@"^-?\d+(\.\d+)?$", dgv_Main.Rows[i].Cells["库存数量"].Value.ToString().Trim()))
                         str_所缺少列名 = str_所缺少列名 + " 库存数量";
                 }
 
                 if (str_所缺少列名 != "")
                 {
-                    CommFun.MsgHint("以下列" + str_所缺少列名 + "  数据格式错误，请检查是否选择正确,或检查是否有空列值");
+                    MessageBox.Show("以下列" + str_所缺少列名 + "  数据格式错误，请检查是否选择正确,或检查是否有空列值");
                     return false;
                 }
             }

@@ -39,7 +39,7 @@ if (ds == null || i >= ds.Tables[0].Rows.Count)
     {
         break;
     }
-sStr = sStr + "," + ds.Tables[0].Rows[i]["名称"].ToString();
+sStr = sStr + "," + ds.Tables[0].Rows[i]["供应商分类"].ToString();
 
 i++;
  }

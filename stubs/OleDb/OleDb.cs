@@ -106,9 +106,11 @@ namespace System.Data.OleDb
         public DataTable GetOleDbSchemaTable(Guid schema, object[] restrictions)
         {
             var t = new DataTable("Tables");
+            t.Columns.Add("TABLE_CATALOG", typeof(string));
+            t.Columns.Add("TABLE_SCHEMA", typeof(string));
             t.Columns.Add("TABLE_NAME", typeof(string));
             t.Columns.Add("TABLE_TYPE", typeof(string));
-            foreach (string sheet in OleDbExcel.SheetNames(excelPath)) t.Rows.Add(sheet + "$", "TABLE");
+            foreach (string sheet in OleDbExcel.SheetNames(excelPath)) t.Rows.Add(null, null, sheet + "$", "TABLE");
             return t;
         }
     }

@@ -1,0 +1,104 @@
+// Suppliers (Frm_Supplier) and their Excel import (Frm_LoadExcel_供应商资料), through the forms as the menu opens
+// them, on a fresh account set.
+using System;
+using System.Collections;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using ItemsSetting;
+using Parameters;
+using Xunit;
+using static Tests.ItemsSetting006.Items;
+
+namespace Tests.ItemsSetting006
+{
+    [Collection("Database")]
+    public class SupplierTests
+    {
+        static Frm_Supplier Open()
+        {
+            Frm_Supplier f = new Frm_Supplier();
+            Call(f, "FrmQ_Supplier_Load", null, EventArgs.Empty);
+            Call(f, "Frm_Supplier_Shown", null, EventArgs.Empty);
+            return f;
+        }
+
+        // 新增 opens FrmD_InputSupplier; the saved supplier appears in the list, found by name.
+        [Fact]
+        public void Suppliers_AddShowsTheNewSupplierInTheList()
+        {
+            NewAccountSet();
+            using (Frm_Supplier f = Open())
+            {
+                DataGridView dgv = Field<DataGridView>(f, "dgv_Main");
+                Answer("FrmD_InputSupplier", d => { d.Controls.Find("txt_名称", true)[0].Text = "华联批发"; Click(d, "btn_Ok"); });
+                Call(f, "btn_新增_Click", null, EventArgs.Empty);
+                Assert.Contains("华联批发", Column(dgv, "名称"));
+
+                Field<TextBox>(f, "txt_供应商名称").Text = "华联";
+                Call(f, "btn_查询_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "华联批发" }, Column(dgv, "名称"));
+            }
+            Assert.NotNull(biz_Supplier.Query_oByCond("名称='华联批发'"));
+        }
+
+        // 删除: a supplier a stock-in bill names is refused; an unused one is deleted once confirmed.
+        [Fact]
+        public void Suppliers_DeleteRefusesOneWithBills()
+        {
+            NewAccountSet();
+            int used = 0, unused = 0;
+            Assert.True(biz_Supplier.Add(new o_Supplier { 名称 = "甲供应商" }, ref used));
+            Assert.True(biz_Supplier.Add(new o_Supplier { 名称 = "乙供应商" }, ref unused));
+            Assert.True(biz_Piao_In.Add(new o_Piao_In { 供应商ID = used }));
+            using (Frm_Supplier f = Open())
+            {
+                DataGridView dgv = Field<DataGridView>(f, "dgv_Main");
+                foreach (int id in new[] { used, unused })
+                {
+                    dgv.ClearSelection();
+                    dgv.Rows[Array.IndexOf(Column(dgv, "供应商ID"), id.ToString())].Selected = true;
+                    Answer("MessageBoxForm", m => m.DialogResult = DialogResult.OK);
+                    Call(f, "btn_删除_Click", null, EventArgs.Empty);
+                }
+            }
+            Assert.NotNull(biz_Supplier.Query_oByID(used.ToString()));
+            Assert.Null(biz_Supplier.Query_oByID(unused.ToString()));
+        }
+
+        // Import: the sheet's rows are checked (下一步) and saved (导入数据) as suppliers; a name that already exists
+        // stops the import. (The sheets carry their pinyin codes: ShuRuMa, which makes missing ones, reads hidden strings.)
+        [Fact]
+        public void SupplierImport_SavesTheSheetRows()
+        {
+            string dir = NewAccountSet();
+            Assert.True(biz_Supplier.Add(new o_Supplier { 名称 = "已有供应商" }));
+            string[] header = { "名称", "供应商分类", "联系人", "联系电话", "地址", "拼音码", "供应商备注", "联系电话2", "供应商ID", "库存数量" };
+            string ok = Path.Combine(dir, "ok.xlsx"), dup = Path.Combine(dir, "dup.xlsx");
+            ExcelFile.Write(ok, "Sheet1", new[] { "供应商资料" }, header,
+                new[] { "东方食品", "食品", "王五", "13800000001", "东街1号", "dfsp", "", "", "", "" },
+                new[] { "西部饮料", "饮料", "赵六", "13800000002", "西街2号", "xbyl", "月结", "", "", "" });
+            ExcelFile.Write(dup, "Sheet1", new[] { "供应商资料" }, header,
+                new[] { "已有供应商", "食品", "", "", "", "yygys", "", "", "", "" });
+
+            foreach (string file in new[] { dup, ok })
+                using (Frm_LoadExcel_供应商资料 f = new Frm_LoadExcel_供应商资料())
+                {
+                    Call(f, "Frm_LoadExcel_供应商资料_Load", null, EventArgs.Empty);
+                    Field<Control>(f, "txt_Excel文件路径").Text = file;
+                    ComboBox cb = Field<ComboBox>(f, "cb_ExcelWorkSheet");
+                    cb.DataSource = (ArrayList)Call(f, "LoadExcelTableName");
+                    Call(f, "btn_下一步_Click", null, EventArgs.Empty);
+                    Assert.Equal(file == ok ? 2 : 1, Field<DataGridView>(f, "dgv_Main").Rows.Count);
+                    Answer("MessageBoxForm", m => m.DialogResult = DialogResult.OK);
+                    Call(f, "btn_导入数据_Click", null, EventArgs.Empty);
+                    Assert.Equal(file == ok ? DialogResult.OK : DialogResult.None, f.DialogResult);
+                }
+            o_Supplier east = biz_Supplier.Query_oByCond("名称='东方食品'");
+            Assert.Equal("食品", east.供应商分类);
+            Assert.Equal("13800000001", east.联系电话);
+            Assert.Equal("月结", biz_Supplier.Query_oByCond("名称='西部饮料'").供应商备注);
+            Assert.Equal("xbyl", biz_Supplier.Query_oByCond("名称='西部饮料'").拼音码);
+        }
+    }
+}
