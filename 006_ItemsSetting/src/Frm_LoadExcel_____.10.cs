@@ -28,7 +28,7 @@ namespace ItemsSetting
 
         private void Frm_LoadExcel_顾客资料_Load(object sender, EventArgs e)
         {
-            QxKz(dgv_Main, false);
+            dgv_Main.AllowUserToAddRows = false;
         }
 
         #endregion
@@ -86,7 +86,7 @@ namespace ItemsSetting
         private ArrayList LoadExcelTableName()
         {
             ArrayList c_AL = new ArrayList();
-            foreach (DataRow val in 获取全部工作簿Sheet(txt_Excel文件路径.Text).Rows)
+            foreach (DataRow val in CommFun.GetExcelSheetNames(txt_Excel文件路径.Text).Rows)
             {
                 c_AL.Add(val[2]);
             }
@@ -116,9 +116,9 @@ namespace ItemsSetting
                 dt.Add("客户价格", typeof(System.Double));
                 dt.Add("第4列", typeof(System.Double));
 
-                // Only A1:D5000 is read, so rows past 5000 and columns past D are ignored. The
+                // Only A1:AZ5000 is read, so rows past 5000 and columns past AZ are ignored. The
                 // sheet name comes from the combo text.
-                _ds = CommFun.GetExcelSheetContent("select * from [" + cb_ExcelWorkSheet.Text + "$A1:D5000]", txt_Excel文件路径.Text, dt);
+                _ds = CommFun.GetExcelSheetContent("select * from [" + cb_ExcelWorkSheet.Text + "$A1:AZ5000]", txt_Excel文件路径.Text, dt);
             }
             catch (Exception)
             {

@@ -141,7 +141,7 @@ namespace ItemsSetting
             DataRow[] drArr_名称, drArr_代码;
             string[] str_检查结果项;
 
-            ds_顾客 = new db_Customer().GetList();
+            ds_顾客 = new db_Customer().SelectAll();
             if (ds_顾客 != null)
             {
                 dataTable_Right = ds_顾客.Tables[0];
@@ -161,7 +161,7 @@ namespace ItemsSetting
             for (int j = 0; j < dgv_Main.Rows.Count; j++)
             {
                 str_顾客名称 = dgv_Main.Rows[j].Cells["顾客名称"].Value.ToString().Trim();
-                str_顾客代码 = dgv_Main.Rows[j].Cells["顾客代码"].Value.ToString();
+                str_顾客代码 = dgv_Main.Rows[j].Cells["条码"].Value.ToString();
                 //检查顾客名称重复
                 if (dataTable_Right != null)
                 {
@@ -194,7 +194,7 @@ namespace ItemsSetting
                 //检查顾客代码是否已存在于数据库
                 if (dataTable_Right != null)
                 {
-                    drArr_代码 = dataTable_Right.Select("顾客代码='" + str_顾客代码.Replace("'", "''") + "'");
+                    drArr_代码 = dataTable_Right.Select("条码='" + str_顾客代码.Replace("'", "''") + "'");
                     if (drArr_代码 != null && drArr_代码.Length != 0)
                     {
                         str_检查结果项 = new string[6];
@@ -218,7 +218,7 @@ namespace ItemsSetting
 
                 if (_frm_进度条 != null)
                 {
-                    _frm_进度条.UpdateProgressValue(dgv_Main.Rows.Count, j);
+                    _frm_进度条.AddValue(dgv_Main.Rows.Count, j);
                 }
             }
             if (_frm_进度条 != null)
@@ -240,13 +240,13 @@ namespace ItemsSetting
             }
             if (str_提示 != "")
             {
-                MessageBox.Show(str_提示, msg_Tittle.Msg, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(str_提示, FrmBaseFrame.CommonMsgCaption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return false;
             }
             if (num_名称重复 == 0)
                 return true;
             // Cancel stops the import; OK continues despite duplicate names.
-            if (MessageBox.Show("有 " + num_名称重复.ToString() + " 个顾客名称重复，是否继续录入?", msg_Tittle.Question, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel)
+            if (MessageBox.Show("有 " + num_名称重复.ToString() + " 个顾客名称重复，是否继续录入?", FrmBaseFrame.CommonMsgCaption, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel)
                 return false;
             return true;
         }

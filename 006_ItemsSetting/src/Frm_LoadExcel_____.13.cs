@@ -20,7 +20,7 @@ namespace ItemsSetting
         {
             // The category list is rebuilt on every call, and both lookups below read this
             // instance.
-            _osCustomerTree = new Parameters.os_CustomerTree();
+            _osCustomerTree = Parameters.biz_CustomerTree.QueryAll() ?? new Parameters.os_CustomerTree { objs = new Parameters.o_CustomerTree[0] };
             Parameters.o_CustomerTree o客户分类;
             for (int i = 0; i < this.dgv_Main.RowCount; i++)
             {
@@ -42,8 +42,8 @@ namespace ItemsSetting
                                 // Name matched exactly one category, so its 顾客编号 and 编号 are
                                 // written back; 备注 already holds the name. continue skips the
                                 // unmatched reset below.
-                                this.dgv_Main[(int)Enum_Module_Custmenr.顾客资料DgMiain.顾客编号, i].Value = o客户分类名称[0].顾客编号;
-                                this.dgv_Main[(int)Enum_Module_Custmenr.顾客资料DgMiain.分类编号, i].Value = o客户分类名称[0].编号;
+                                this.dgv_Main[(int)Enum_Module_Custmenr.顾客资料DgMiain.顾客编号, i].Value = o客户分类名称[0].分类ID;
+                                this.dgv_Main[(int)Enum_Module_Custmenr.顾客资料DgMiain.分类编号, i].Value = o客户分类名称[0].分类编号;
                                 continue;
                             }
                         }
@@ -60,7 +60,7 @@ namespace ItemsSetting
                 {
                     // Code matched: the name in 备注 is overwritten by the category's own name.
                     this.dgv_Main[(int)Enum_Module_Custmenr.顾客资料DgMiain.备注, i].Value = o客户分类.名称;
-                    this.dgv_Main[(int)Enum_Module_Custmenr.顾客资料DgMiain.顾客编号, i].Value = o客户分类.顾客编号;
+                    this.dgv_Main[(int)Enum_Module_Custmenr.顾客资料DgMiain.顾客编号, i].Value = o客户分类.分类ID;
                 }
 
 
@@ -77,7 +77,7 @@ namespace ItemsSetting
             {
                 // The first category with an equal code wins; codes are compared by exact string
                 // equality.
-                if (_osCustomerTree.objs[i].编号 == TypeNumber)
+                if (_osCustomerTree.objs[i].分类编号 == TypeNumber)
                     return _osCustomerTree.objs[i];
             }
             return null;
