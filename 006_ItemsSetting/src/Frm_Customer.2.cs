@@ -37,10 +37,10 @@ namespace ItemsSetting
       }
       dgv_Main.DataSource = ds.Tables[0];
       txt_合计.Text = "" + ds.Tables[0].Rows.Count.ToString();
-      txt_合计.Text = txt_合计.Text + "" + Common.DgvHelper.SumColumn(dgv_Main, "", "").ToString();
-      txt_合计.Text = txt_合计.Text + "" + Common.DgvHelper.SumColumn(dgv_Main, "", "").ToString();
-      txt_合计.Text = txt_合计.Text + "" + Common.DgvHelper.SumColumn(dgv_Main, "", "").ToString();
-      txt_合计.Text = txt_合计.Text + "" + Common.DgvHelper.SumColumn(dgv_Main, "", "").ToString();
+      txt_合计.Text = txt_合计.Text + "" + Frame.CommFun.GetSumFrom_Dgv(dgv_Main, "").ToString();
+      txt_合计.Text = txt_合计.Text + "" + Frame.CommFun.GetSumFrom_Dgv(dgv_Main, "").ToString();
+      txt_合计.Text = txt_合计.Text + "" + Frame.CommFun.GetSumFrom_Dgv(dgv_Main, "").ToString();
+      txt_合计.Text = txt_合计.Text + "" + Frame.CommFun.GetSumFrom_Dgv(dgv_Main, "").ToString();
     }
 
     private string getSQL()
@@ -52,12 +52,12 @@ namespace ItemsSetting
         && custTree.SelectedNode.Tag != null)
       {
         o_CustomerTree tree = (o_CustomerTree)custTree.SelectedNode.Tag;
-        if (tree.ID > 0)
+        if (tree.分类ID > 0)
         {
-          strSQL = strSQL + "" + tree.TreeCode + "";
+          strSQL = strSQL + "" + tree.分类编号 + "";
         }
       }
-      strSQL = strSQL + "" + Query_销售单.WhereSQL;
+      strSQL = strSQL + "" + Query_销售单.getWhere();
 
       string strName = txt_顾客名称.Text.Trim().Replace("'", "''");
       if (strName != "")
@@ -123,7 +123,7 @@ namespace ItemsSetting
         strID = lstv_顾客.SelectedItems[0].Tag.ToString();
       }
 
-      cust = o_Customer.getObject(strID);
+      cust = biz_Customer.Query_oByID(strID);
       if (cust == null)
       {
         MessageBox.Show("");
@@ -133,7 +133,7 @@ namespace ItemsSetting
       Frame.Frm_InputDialog dlg = new Frame.Frm_InputDialog();
       dlg.CaptionText = "";
       dlg.PromptText = "";
-      dlg.returnText = cust.期初应收.ToString();
+      dlg.returnText = cust.期初应收额.ToString();
       if (dlg.ShowDialog() == DialogResult.Cancel)
       {
         return;
@@ -150,21 +150,21 @@ namespace ItemsSetting
         MessageBox.Show("");
         return;
       }
-      if (dec新值 == cust.期初应收)
+      if (dec新值 == cust.期初应收额)
       {
         return;
       }
-      if (dec新值 < cust.已收款 + cust.已优惠)
+      if (dec新值 < cust.期初已收额 + cust.期初优惠额)
       {
-        MessageBox.Show("" + (cust.已收款 + cust.已优惠).ToString() + "");
+        MessageBox.Show("" + (cust.期初已收额 + cust.期初优惠额).ToString() + "");
         return;
       }
 
-      decimal dec差额 = cust.期初应收 - dec新值;
-      cust.期初应收 = dec新值;
-      cust.应收余额 = cust.应收余额 - dec差额;
-      cust.欠款 = cust.欠款 - dec差额;
-      if (!cust.Update(""))
+      decimal dec差额 = cust.期初应收额 - dec新值;
+      cust.期初应收额 = dec新值;
+      cust.应收额 = cust.应收额 - dec差额;
+      cust.期初欠款额 = cust.期初欠款额 - dec差额;
+      if (!biz_Customer.Modify(cust, ""))
       {
         MessageBox.Show("");
         return;
@@ -177,19 +177,19 @@ namespace ItemsSetting
     private void InitImageList()
     {
       imageListMain.ColorDepth = ColorDepth.Depth32Bit;
-      System.Drawing.Image img = Common.ImageHelper.getImage("");
+      System.Drawing.Image img = Common.CommonBiz.GetImageResource("");
       imageListMain.Images.Add("", img);
-      img = Common.ImageHelper.getImage("");
+      img = Common.CommonBiz.GetImageResource("");
       imageListMain.Images.Add("", img);
-      img = Common.ImageHelper.getImage("");
+      img = Common.CommonBiz.GetImageResource("");
       tabItem_图形.Image = img;
-      img = Common.ImageHelper.getImage("");
+      img = Common.CommonBiz.GetImageResource("");
       tabItem_表格.Image = img;
     }
 
     private void refresh_顾客类型列表()
     {
-      os_CustomerType types = os_CustomerType.getAll();
+      os_CustomerType types = biz_CustomerType.QueryAll();
       lstv_顾客.Groups.Clear();
       if (types == null)
       {
@@ -205,9 +205,9 @@ namespace ItemsSetting
       foreach (o_CustomerType type in types.objs)
       {
         group = new ListViewGroup("", HorizontalAlignment.Left);
-        group.Name = type.Name;
-        group.Header = "" + type.Name;
-        group.Tag = type.ID;
+        group.Name = type.类型名称;
+        group.Header = "" + type.类型名称;
+        group.Tag = type.顾客类型ID;
         lstv_顾客.Groups.AddRange(new ListViewGroup[] { group });
       }
     }
@@ -227,13 +227,13 @@ namespace ItemsSetting
     private void btn_表格_Click(object sender, EventArgs e)
     {
       tabControl1.SelectedTab = tabItem_表格;
-      Common.UserSetting.Save("", "", "", "");
+      Frame.CommonX.SaveReg("", "", "", "");
     }
 
     private void btn_图形_Click(object sender, EventArgs e)
     {
       tabControl1.SelectedTab = tabItem_图形;
-      Common.UserSetting.Save("", "", "", "");
+      Frame.CommonX.SaveReg("", "", "", "");
     }
   }
 }

@@ -45,7 +45,7 @@ namespace ItemsSetting
                 // SelectedRows[0] would then throw.
                 if (dgv_Main.Rows.Count < 1 || dgv_Main.SelectedRows.Count < 1)
                 {
-                    jxfgFrgUJro3l9OxeosQ(GetString(113140));
+                    Common.CommonFunction.MessageBox((string)GetString(113140));
                     return;
                 }
                 // Only the first selected row is used. The cell is read by a column name built
@@ -59,18 +59,18 @@ namespace ItemsSetting
                 // needs at least one selected item.
                 if (lstv_顾客.Items.Count < 1 || lstv_顾客.SelectedItems.Count < 1)
                 {
-                    jxfgFrgUJro3l9OxeosQ(GetString(113140));
+                    Common.CommonFunction.MessageBox((string)GetString(113140));
                     return;
                 }
-                str顾客 = DTkJb2gUa8pLUUarGVSM(lstv_顾客.SelectedItems[0]).ToString();
+                str顾客 = lstv_顾客.SelectedItems[0].Tag.ToString();
             }
 
             // The key read from the grid or list is looked up again, so a customer that no longer
             // resolves is reported instead of edited.
-            o顾客 = (o_Customer)HjOe0XgUHccs7QLi7lis(str顾客);
+            o顾客 = biz_Customer.Query_oByID(str顾客);
             if (o顾客 == null)
             {
-                jxfgFrgUJro3l9OxeosQ(GetString(113154));
+                Common.CommonFunction.MessageBox((string)GetString(113154));
                 return;
             }
 
@@ -79,7 +79,7 @@ namespace ItemsSetting
             dialog.PromptText = (string)GetString(113544);
             // The dialog opens prefilled with the customer's current value, so pressing OK without
             // editing falls into the unchanged case below.
-            dialog.returnText = TS90NegKsJy5FtraFnJO(o顾客).ToString();
+            dialog.returnText = GetOpeningAdvance(o顾客).ToString();
             // Only Cancel aborts. Any other dialog result goes on to read returnText.
             if (dialog.ShowDialog() == DialogResult.Cancel)
             {
@@ -92,15 +92,15 @@ namespace ItemsSetting
             // number, is caught. The user then gets a message and nothing is changed.
             try
             {
-                num期初预收 = XjR7rOgQXmCEdn0wb7UO(str);
+                num期初预收 = Convert.ToDecimal(str);
             }
             catch
             {
-                jxfgFrgUJro3l9OxeosQ(GetString(1296));
+                Common.CommonFunction.MessageBox((string)GetString(1296));
                 return;
             }
             // An unchanged value ends here quietly, with no save and no message.
-            if (num期初预收 == TS90NegKsJy5FtraFnJO(o顾客))
+            if (num期初预收 == GetOpeningAdvance(o顾客))
             {
                 return;
             }
@@ -108,38 +108,38 @@ namespace ItemsSetting
             // The difference is the stored value minus the entered one, so raising the figure
             // gives a negative difference and lowers nothing. For example, stored 500 and entered
             // 300 gives a difference of 200, and the second value must then be at least 200.
-            decimal num差额 = TS90NegKsJy5FtraFnJO(o顾客) - num期初预收;
-            // The change is refused when subtracting the difference would push the value read by
-            // pPE7I8gKXJDVUrkjxl9o below zero. Zero itself is allowed, and nothing has been
+            decimal num差额 = GetOpeningAdvance(o顾客) - num期初预收;
+            // The change is refused when subtracting the difference would push the advance receipt
+            // (预收款) below zero. Zero itself is allowed, and nothing has been
             // written to the customer at this point.
-            if (pPE7I8gKXJDVUrkjxl9o(o顾客) - num差额 < new decimal(0))
+            if (GetAdvanceReceipt(o顾客) - num差额 < new decimal(0))
             {
-                jxfgFrgUJro3l9OxeosQ(GetString(1452) + pPE7I8gKXJDVUrkjxl9o(o顾客).ToString() + GetString(1466));
+                Common.CommonFunction.MessageBox((string)GetString(1452) + GetAdvanceReceipt(o顾客).ToString() + GetString(1466));
                 return;
             }
 
             // Both setters must run before the save call below. The second one reads
-            // pPE7I8gKXJDVUrkjxl9o again, and it must still see the value from before this change,
+            // the advance receipt (预收款) again, and it must still see the value from before this change,
             // so keep the difference computed above rather than recomputing it after the first
             // setter.
-            nRiyNggKqBZBN9UqPW7n(o顾客, num期初预收);
+            SetOpeningAdvance(o顾客, num期初预收);
             // This shifts the second value by the same difference applied to the first, so the two
             // move together. Stored 500, entered 300 and second value 800 leaves 600.
-            xGgnuigUVXl9mLbc6Stw(o顾客, pPE7I8gKXJDVUrkjxl9o(o顾客) - num差额);
+            SetAdvanceReceipt(o顾客, GetAdvanceReceipt(o顾客) - num差额);
             // The customer object is changed in memory before this call. If the save fails, only
             // the message below is shown and the object keeps the new values without being
             // reloaded.
-            if (ODMFtwgQKqReTHCWy7qF(o顾客, GetString(113564)))
+            if (ModifyCustomer(o顾客, (string)GetString(113564)))
             {
                 // The grid is rebuilt from a fresh data set only after a successful save, so the
                 // totals shown match what was stored.
                 DataSet ds = getCustomerDataSet();
                 Refresh_dgv_并计算合计(ds);
-                jxfgFrgUJro3l9OxeosQ(GetString(1420));
+                Common.CommonFunction.MessageBox((string)GetString(1420));
             }
             else
             {
-                jxfgFrgUJro3l9OxeosQ(GetString(113586));
+                Common.CommonFunction.MessageBox((string)GetString(113586));
             }
         }
 
@@ -166,7 +166,7 @@ namespace ItemsSetting
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void DisposeObject(object e) { ((System.IDisposable)e).Dispose(); }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void DisposeFrame(object e, bool o) { ((Frame.FrmBaseFrame)e).Dispose(o); }
+        internal static void DisposeFrame(object e, bool o) { ((Frm_Customer)e).Dispose(o); }
         /// <summary>
         /// Returns a constant, and the result never depends on any input.
         /// </summary>

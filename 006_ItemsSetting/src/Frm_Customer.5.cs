@@ -293,7 +293,7 @@ namespace ItemsSetting
 
         internal static object SelectCollectionAccounts(db_Finance_ZiChan finance, string condition, bool flag)
         {
-            return finance.SelectByCond_销售收款对话框(condition, flag);
+            return finance.SelectByCond(condition);
         }
 
         internal static void SetComboDataSource(ComboBox comboBox, object dataSource)

@@ -19,18 +19,18 @@ namespace ItemsSetting
         private void FrmQ_Customer_Load(object sender, EventArgs e)
         {
             #region 省略
-            this.dgv_Main.setDgv();
+            this.dgv_Main.AutoGenerateColumns = false;
 
-            if( !SharedUser.IsAdmin )
+            if( !Frame.global_Set.IsAdminUser )
             {
                 this.dgv_Main.Columns.Remove( "成本价" );
             }
 
-            Query_销售单.setQuery();
+            Query_销售单.refresh_Dgv所有列();
 
             InitImageList();
 
-            string _strQuery = (string)Parameters.P_Query.getValue( "Setting", "Frm_Customer", "tabControl1", "顾客_Query" );
+            string _strQuery = Frame.CommonX.LoadReg( "Setting", "Frm_Customer", "tabControl1", "顾客_Query" );
             if( _strQuery == "顾客_Query" )
             {
                 this.tabControl1.SelectedTab = this.tabItem_图形; 
@@ -40,7 +40,7 @@ namespace ItemsSetting
                 this.tabControl1.SelectedTab = this.tabItem_表格;
             }
 
-            cb_数量显示类型.setUi(0);
+            cb_数量显示类型.SelectedIndex = 0;
 
             _IsInitOk = true;
 
@@ -50,7 +50,7 @@ namespace ItemsSetting
 
         public void setControls_售价方案()
         {
-            if( GlobalUnit.g_顾客价格方式 == "售价方案" )
+            if( Frame.global_Set.is_售价方案 == "售价方案" )
             {
                 if( !dgvToolButton1.is_保存 )
                 {
@@ -72,7 +72,7 @@ namespace ItemsSetting
 
         private void Frm_Customer_Shown(object sender, EventArgs e)
         {
-            custTree.INITIALIZETREE( );
+            custTree.Refresh_Tree();
 
             refresh_列表和头像_并合计(); 
         }
@@ -105,10 +105,10 @@ namespace ItemsSetting
                 _strNumber = lstv_顾客.SelectedItems[0].Text;
             }
             _o_Customer =
-                  (o_Customer)MotherClass.getCustomerForKey( _strNumber );
+                  biz_Customer.Query_oByID( _strNumber );
             if (_o_Customer == null)
             {
-                SharedControl.showMsg( "该" + _strObjectName + "已被别的用户删除，请刷新列表!" );
+                MessageBox.Show( "该" + _strObjectName + "已被别的用户删除，请刷新列表!" );
                 return;
             }
 
@@ -116,22 +116,22 @@ namespace ItemsSetting
             FrmD_InputCustomer _frm = new FrmD_InputCustomer();
             _frm._oCustomer = _o_Customer;
             _frm._strOperatorType = "修改";
-            _frm._CustomerTreeNumber = _o_Customer.类型编号;
+            _frm._CustomerTreeNumber = _o_Customer.分类编号;
 
             o_CustomerTree _customerTree;
             _customerTree =
-                (o_CustomerTree)MotherClass.getCustomerTreeForWhere(
-                "编号='" + _o_Customer.类型编号 + "'"
+                biz_CustomerTree.Query_oByCond(
+                "where 分类编号='" + _o_Customer.分类编号.Replace("'", "''") + "'"
             );
 
-            _frm._CustomerTreeText = _customerTree == null ? "" : _customerTree.Tostring( );
+            _frm._CustomerTreeText = _customerTree == null ? "" : _customerTree.名称;
             if (_frm.ShowDialog() == DialogResult.Cancel) return;
             #endregion
 
             refresh_列表和头像_并合计();
 
             if (tabControl1.SelectedTab != tabItem_表格) return;
-            SharedControl.setDgvCurrentRow( dgv_Main, "顾客编号", _strNumber );
+            Frame.CommFun.SelectEditRow( dgv_Main, "顾客编号", _strNumber );
         }
 
         private void btn_删除_Click(object sender, EventArgs e)
@@ -152,38 +152,38 @@ namespace ItemsSetting
                 if (lstv_顾客.SelectedItems.Count < 1) return;
                 _strNumber = lstv_顾客.SelectedItems[0].Text;
             }
-            _o = (o_Customer)MotherClass.getCustomerForKey( _strNumber );
+            _o = biz_Customer.Query_oByID( _strNumber );
             if (_o == null) return;
 
-            string _strMsg = (string)_o.getDeleteMsg( );
+            string _strMsg = biz_Customer.is允许删除顾客( _o );
             if (_strMsg != "")
             {
-                SharedControl.showMsg( _strMsg );
+                MessageBox.Show( _strMsg );
                 return;
             }
 
             if (MessageBox.Show(
-                "确定要删除" + _strObjectName + _o.Name + "吗？",
+                "确定要删除" + _strObjectName + _o.顾客名称 + "吗？",
                 "删除",
                 MessageBoxButtons.OKCancel )
                 == DialogResult.Cancel) return;
             #endregion
 
-            if( !MotherClass.DeleteCustomer( _strNumber ) )
+            if( !biz_Customer.Delete( _strNumber ) )
             {
-                SharedControl.showMsg( "删除失败！" );
+                MessageBox.Show( "删除失败！" );
                 return;
             }
 
             #region 级联
             os_CustomerAppend _osAppend;
-            _osAppend = (os_CustomerAppend)MotherClass.getCustomerAppends( "顾客编号=" + _strNumber );
+            _osAppend = biz_CustomerAppend.Query_osByCond( "顾客ID=" + _strNumber );
             if( _osAppend != null )
             {
                 for( int i = 0; i < _osAppend.objs.Length; i++ )
                 {
-                    int _iId = Convert.ToInt32( _osAppend.objs[i] );
-                    MotherClass.DeleteCustomerAppend( _iId.ToString() );
+                    int _iId = _osAppend.objs[i].信息ID;
+                    biz_CustomerAppend.Delete( _iId.ToString() );
                 }
             }
             #endregion
@@ -201,10 +201,10 @@ namespace ItemsSetting
             FrmD_InputCustomer _frm = new FrmD_InputCustomer( );
             if( IsCopyNew == false )
             {
-                if( custTree.currentNode != null && custTree.currentNode.Level > 0 )
+                if( custTree.SelectedNode != null && custTree.SelectedNode.Level > 0 )
                 {
-                    _frm._CustomerTreeNumber = (string)((o_CustomerTree)custTree.currentNode.Tag).编号;
-                    _frm._CustomerTreeText = (string)custTree.getNodeText( custTree.currentNode );
+                    _frm._CustomerTreeNumber = ((o_CustomerTree)custTree.SelectedNode.Tag).分类编号;
+                    _frm._CustomerTreeText = custTree.getFullPathName( custTree.SelectedNode );
                 }
                 _frm._strOperatorType = "新增";
                 _frm._oCustomer = null;
@@ -216,35 +216,35 @@ namespace ItemsSetting
                     if (this.dgv_Main.Rows.Count < 1) return;
                     if (this.dgv_Main.SelectedRows.Count < 1) return;
                     _strNumber = this.dgv_Main.SelectedRows[0].Cells[_strObjectName + "编号"].Value.ToString( );
-                    _o = (o_Customer)MotherClass.getCustomerForKey( _strNumber );
+                    _o = biz_Customer.Query_oByID( _strNumber );
                 }
                 else if (tabControl1.SelectedTab == tabItem_图形)
                 {
                     if (lstv_顾客.Items.Count < 1) return;
                     if (lstv_顾客.SelectedItems.Count < 1) return;
                     _strNumber = lstv_顾客.SelectedItems[0].Text.ToString( );
-                    _o = (o_Customer)MotherClass.getCustomerForKey( _strNumber );
+                    _o = biz_Customer.Query_oByID( _strNumber );
                 }
                 if( _o == null )
                 {
-                    SharedControl.showMsg( "该" + _strObjectName + "已被别的用户删除，请刷新列表!" );
+                    MessageBox.Show( "该" + _strObjectName + "已被别的用户删除，请刷新列表!" );
                     return;
                 }
-                _o.iOrder = 0;
-                _o.AvPayableInit = 0;
-                _o.AvReceivableInit = 0;
-                _o.fYingShou = 0;
-                _o.fYingFu = 0;
-                _o.fYuShou = 0;
-                _o.fYuFu = 0;
-                _o.fJiFen = 0;
-                _o.fLeiJi = 0;
-                _o.fYuE = 0;
-                _frm._CustomerTreeNumber = _o.类型编号;
+                _o.是否默认顾客 = 0;
+                _o.期初已收额 = 0;
+                _o.期初应收额 = 0;
+                _o.应收额 = 0;
+                _o.期初欠款额 = 0;
+                _o.预收款 = 0;
+                _o.期初预收额 = 0;
+                _o.积分 = 0;
+                _o.累计积分 = 0;
+                _o.储值金额 = 0;
+                _frm._CustomerTreeNumber = _o.分类编号;
 
                 o_CustomerTree _customerTree =
-                      (o_CustomerTree)MotherClass.getCustomerTreeForWhere( "编号='" + _o.类型编号 + "'" );
-                _frm._CustomerTreeText = _customerTree == null ? "" : _customerTree.Tostring( );
+                      biz_CustomerTree.Query_oByCond( "where 分类编号='" + _o.分类编号.Replace("'", "''") + "'" );
+                _frm._CustomerTreeText = _customerTree == null ? "" : _customerTree.名称;
                 _frm._strOperatorType = "复制新增";
                 _frm._oCustomer = _o;
             }
@@ -260,7 +260,7 @@ namespace ItemsSetting
             if (tabControl1.SelectedTab != tabItem_表格) return;
             #endregion
 
-            SharedControl.setDgvCurrentRow( dgv_Main, "顾客编号", _frm._oCustomer.Number.ToString( ) );
+            Frame.CommFun.SelectEditRow( dgv_Main, "顾客编号", _frm._oCustomer.顾客ID.ToString( ) );
         }
         #endregion
 

@@ -89,7 +89,7 @@ namespace Parameters
             }
 
             //检查应收款流水表,看是否有记录用到了要删除的顾客
-            os_YingSF_rec osyingsf = (os_YingSF_rec)biz_YingSF_rec.Query_osByCond("顾客ID=" + oCustomer.顾客ID);
+            os_YingSF_rec osyingsf = (os_YingSF_rec)biz_YingSF_rec.Query_osByCond("单位ID=" + oCustomer.顾客ID + " and 收款或付款='收款'");
             // For receivables any mapped result blocks deletion, without looking at how many rows
             // it holds.
             if (osyingsf != null)

@@ -11,7 +11,7 @@ namespace Parameters
 /// <summary>
 /// 表：Customer（顾客资料表） 的数据库访问对象基类
 /// </summary>
-   public class db_Customer : base_db
+   public partial class db_Customer : base_db
     {
        /// <summary>
 	   /// 通过对象，插入数据库

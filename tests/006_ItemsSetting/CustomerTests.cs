@@ -1,0 +1,92 @@
+// Customers (Frm_Customer) with the bulk customer-type dialogs, through the form as the menu opens it, on a fresh
+// account set. (Its search conditions are hidden strings, so the list shows every customer.)
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Common;
+using ItemsSetting;
+using Parameters;
+using Xunit;
+using static Tests.ItemsSetting006.Items;
+
+namespace Tests.ItemsSetting006
+{
+    [Collection("Database")]
+    public class CustomerTests
+    {
+        static Frm_Customer Open()
+        {
+            biz_Right.os_NowOperatorRights = new os_Right();                // an operator without rights is logged in
+            Frm_Customer f = new Frm_Customer();
+            Call(f, "FrmQ_Customer_Load", null, EventArgs.Empty);
+            Call(f, "Frm_Customer_Shown", null, EventArgs.Empty);
+            return f;
+        }
+
+        static void Select(DataGridView dgv, params int[] ids)
+        {
+            dgv.ClearSelection();
+            foreach (int id in ids) dgv.Rows[Array.IndexOf(Column(dgv, "顾客编号"), id.ToString())].Selected = true;
+        }
+
+        // The list shows the set's customers; 新增 opens FrmD_InputCustomer and the saved one appears.
+        [Fact]
+        public void Customers_AddShowsTheNewCustomerInTheList()
+        {
+            NewAccountSet();
+            using (Frm_Customer f = Open())
+            {
+                DataGridView dgv = Field<DataGridView>(f, "dgv_Main");
+                Assert.Equal(((os_Customer)biz_Customer.QueryAll()).objs.Select(o => o.顾客名称).OrderBy(x => x), Column(dgv, "顾客名称").OrderBy(x => x));
+                Answer("FrmD_InputCustomer", d => { d.Controls.Find("txt_顾客名称", true)[0].Text = "陈七"; d.Controls.Find("txt_拼音码", true)[0].Text = "CQ"; Click(d, "btn_Ok"); });
+                Call(f, "btn_新增_Click", null, EventArgs.Empty);
+                Assert.Contains("陈七", Column(dgv, "顾客名称"));
+            }
+        }
+
+        // 删除: the default (walk-in) customer is refused; an ordinary one is deleted once confirmed.
+        [Fact]
+        public void Customers_DeleteRefusesTheDefaultCustomer()
+        {
+            NewAccountSet();
+            int walkIn = biz_Customer.GetDefaultCustomer().顾客ID, other = 0;
+            Assert.True(biz_Customer.Add(new o_Customer { 顾客名称 = "陈七" }, ref other));
+            using (Frm_Customer f = Open())
+            {
+                Call(f, "btn_表格_Click", null, EventArgs.Empty);
+                DataGridView dgv = Field<DataGridView>(f, "dgv_Main");
+                foreach (int id in new[] { walkIn, other })
+                {
+                    Select(dgv, id);
+                    Answer("MessageBoxForm", m => m.DialogResult = DialogResult.OK);
+                    Call(f, "btn_删除_Click", null, EventArgs.Empty);
+                }
+            }
+            Assert.NotNull(biz_Customer.Query_oByID(walkIn.ToString()));
+            Assert.Null(biz_Customer.Query_oByID(other.ToString()));
+        }
+
+        // 设定顾客类型 (FrmD_选择类型 -> FrmD_选择顾客类型) gives the selected customers the chosen type.
+        [Fact]
+        public void Customers_BulkCustomerType()
+        {
+            NewAccountSet();
+            int a = 0, b = 0, c = 0;
+            Assert.True(biz_Customer.Add(new o_Customer { 顾客名称 = "甲" }, ref a));
+            Assert.True(biz_Customer.Add(new o_Customer { 顾客名称 = "乙" }, ref b));
+            Assert.True(biz_Customer.Add(new o_Customer { 顾客名称 = "丙" }, ref c));
+            Assert.True(biz_CustomerType.Add(new o_CustomerType { 类型名称 = "批发", 折扣 = 0.9m }));
+            int type = biz_CustomerType.Query_oByCond("类型名称='批发'").顾客类型ID;
+            using (Frm_Customer f = Open())
+            {
+                Call(f, "btn_表格_Click", null, EventArgs.Empty);
+                Select(Field<DataGridView>(f, "dgv_Main"), a, c);
+                Answer("FrmD_选择顾客类型", d => { ((ComboBox)d.Controls.Find("cb_顾客类型", true)[0]).SelectedValue = type; Click(d, "btn_Ok"); });
+                Call(f, "设定顾客类型ToolStripMenuItem_Click", Field<ToolStripMenuItem>(f, "设定顾客类型ToolStripMenuItem"), EventArgs.Empty);
+            }
+            Assert.Equal(type, biz_Customer.Query_oByID(a.ToString()).顾客类型ID);
+            Assert.Equal(type, biz_Customer.Query_oByID(c.ToString()).顾客类型ID);
+            Assert.NotEqual(type, biz_Customer.Query_oByID(b.ToString()).顾客类型ID);
+        }
+    }
+}
