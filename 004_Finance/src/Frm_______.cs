@@ -751,7 +751,7 @@ namespace Finance
             {
                 // Single quotes are doubled because the text is spliced straight into the SQL
                 // condition; removing the Replace breaks names containing a quote.
-                SQL = SQL + " and 名称 like '%" + this.txt_名称.Text.Trim().Replace("'", "''") + "%'";
+                SQL = SQL + " and 顾客名称 like '%" + this.txt_名称.Text.Trim().Replace("'", "''") + "%'";
             }
 
             if (this.txt_拼音码.Text.Trim() != "")
@@ -792,7 +792,7 @@ namespace Finance
             }
 
             Qry = new db_Customer();
-            ds = Qry.SelectCustomerByCond(SQL, Top);
+            ds = Qry.query_Customer(" where 1 = 1" + SQL, Top);
 
             // On an empty result the history panel is reset to customer 0 here, because clearing
             // the grid alone may not raise SelectionChanged to do it.

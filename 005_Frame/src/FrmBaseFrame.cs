@@ -113,6 +113,8 @@ namespace Frame
             this.DoubleBuffered = true;
             this.SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.DoubleBuffer, true);
             this._PropertyInfo = this.GetType().GetProperty(MF.smethod_0(6806), BindingFlags.Instance | BindingFlags.NonPublic);
+            // The property's name is a hidden string (it reads "" here): with no such property there is nothing to set.
+            if (this._PropertyInfo == null) return;
             // The property is set on every nested control, not only on direct children. The
             // recursion continues through SearchControl.
             foreach (Control control in this.Controls)
