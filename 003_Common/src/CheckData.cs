@@ -6,7 +6,7 @@ using Frame;
 
 namespace Common
 {
-    public static class CheckData
+    public static partial class CheckData
     {
         /// <summary>
         /// 获取当前商品库存

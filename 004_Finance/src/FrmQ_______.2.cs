@@ -185,7 +185,7 @@ namespace Finance
                   if(CheckData.Check_应付_By付款记录(this._dt_供应商应付.Rows[i]["供应商ID"].ToString(),
                                              Convert.ToDecimal(this._dt_供应商应付.Rows[i]["结余金额"]),
                                              Convert.ToDecimal(this._dt_供应商应付.Rows[i]["生成应付额"]),
-                                             out deci_统计应付额) == false)
+                                             ref deci_统计应付额) == false)
                 {
                     Add_异常应付(i, deci_统计应付额);
                 }

@@ -1060,3 +1060,9 @@ GO
 CREATE VIEW [盘点批ST] AS
 SELECT t.*, t.[仓库ID] AS [店铺ID], 0 AS [扫盲标识] FROM [tb_PanDianPi] t;
 GO
+-- 004: the payable of each supplier as its audited stock-in bills still owe it (CheckData.Check_应付_By付款记录 reads it
+-- through db_YingSF_rec.Select_供应商应付额 to find the suppliers whose booked payable differs: FrmQ_查询异常应付).
+CREATE VIEW [AP_Creditors] AS
+SELECT s.[供应商ID], ifnull((SELECT sum(p.[欠款额]) FROM [入库票] p WHERE p.[供应商ID] = s.[供应商ID] AND p.[票状态] = '已审核'), 0) AS [应付额]
+FROM [供应商资料] s;
+GO
