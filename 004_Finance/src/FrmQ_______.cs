@@ -53,7 +53,7 @@ namespace Finance
             }
             else
             {
-                MyMessageBox.ShowBox_Exclamation("必须选定检索顾客");
+                MyMessageBox.Show("必须选定检索顾客");
                 return;
             }
         }
@@ -255,7 +255,7 @@ namespace Finance
             }
             else
             {
-                MyMessageBox.ShowBox_Exclamation("必须选定检索顾客");
+                MyMessageBox.Show("必须选定检索顾客");
                 return;
             }
         }

@@ -23,5 +23,33 @@ namespace Parameters
                 + ") ORDER BY [序] = 0 DESC, [日期], [序]";
             return dbFunction.GetDataSet(sql);
         }
+            /// <summary>
+        /// 全部顾客的账上金额（异常应收检索）：1 应收（hj_sr_s 应收额，hj_sw_s 期初欠款额），2 预存（预收款，期初预收额）；
+        /// 列 customer_id source_num（顾客名称） deal_time（开户日期） hj_sr_s hj_sw_s，按顾客ID
+        /// </summary>
+        public DataSet db_select_By_All(int int_类型)
+        {
+            string sql = int_类型 == 2
+                ? "SELECT [顾客ID] AS [customer_id], [顾客名称] AS [source_num], [开户日期] AS [deal_time], [预收款] AS [hj_sr_s], [期初预收额] AS [hj_sw_s] FROM [Customer（顾客资料表）] ORDER BY [顾客ID]"
+                : "SELECT [顾客ID] AS [customer_id], [顾客名称] AS [source_num], [开户日期] AS [deal_time], [应收额] AS [hj_sr_s], [期初欠款额] AS [hj_sw_s] FROM [Customer（顾客资料表）] ORDER BY [顾客ID]";
+            return dbFunction.GetDataSet(sql);
+        }
+
+        /// <summary>
+        /// 一个顾客的应收往来，按日期：期初欠款（hj_sr_s）、审核过的销售票的欠款（hj_sr_num）、未红冲的收款记录（hj_sw_s 金额，hj_sw_num 优惠）；
+        /// balance 由调用者逐行累计
+        /// </summary>
+        public DataSet db_select_By_customerId(string str_顾客ID)
+        {
+            int id = DataType.strToInt(str_顾客ID);
+            string sql =
+                "SELECT * FROM ("
+                + " SELECT c.[顾客ID] AS [customer_id], '期初' AS [source_num], NULL AS [deal_time], c.[期初欠款额] AS [hj_sr_s], 0 AS [hj_sr_num], 0 AS [hj_sw_s], 0 AS [hj_sw_num], 0.0 AS [balance], 0 AS [序]"
+                + " FROM [Customer（顾客资料表）] c WHERE c.[顾客ID] = " + id
+                + " UNION ALL SELECT p.[顾客ID], '销售 ' || p.[票号], p.[日期], 0, p.[销售金额], p.[收款额], p.[优惠额], 0.0, 1"
+                + " FROM [piao_out] p WHERE p.[顾客ID] = " + id + " AND p.[票状态] = '已审核' AND p.[欠款额] <> 0"
+                + ") ORDER BY [序] = 0 DESC, [deal_time], [序]";
+            return dbFunction.GetDataSet(sql);
+        }
     }
 }

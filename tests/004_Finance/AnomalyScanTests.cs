@@ -41,5 +41,30 @@ namespace Tests.Finance004
                 Assert.Equal(40m, System.Convert.ToDecimal(ledger.Rows[1].Cells["结余金额"].Value));
             }
         }
+            [Fact]
+        public void ReceivableScan_AfterACheckoutOnCredit_TheCustomerAgrees_ABookedReceivableWithoutBillsIsListed()
+        {
+            CashBookTests.NewAccountSet();
+            int good = 0, bad = 0;
+            Assert.True(biz_Customer.Add(new o_Customer { 顾客名称 = "赊账", 是否允许欠款 = 1 }, ref good));
+            Assert.True(biz_Customer.Add(new o_Customer { 顾客名称 = "错账", 应收额 = 8 }, ref bad));
+            // a sale of 15 paid 10 in cash: the audit books 5 owed on the bill and on the customer
+            int piaoID = CheckoutDialogTests.NewSale(15, good);
+            var pay = new Parameters.XiaoShou.stru_销售收款参数集 { Int_票ID = piaoID, 顾客ID = good, 日期 = System.DateTime.Today, 财务记录类型 = enumFinanceRec.顾客_销售, deci_收款额 = 10, deci_收银 = 10, deci_欠款额 = 5,
+                stru_收款方式 = new[] { new Parameters.XiaoShou.stru_销售一种收款信息 { 付款方式 = "现金", 资产分类ID = 1, 金额 = 10 } } };
+            Assert.Equal("", Parameters.XiaoShou.销售出库.Auditing_Trans_销售审核(pay));
+            Assert.Equal(5, biz_Customer.Query_oByID(good.ToString()).应收额);
+
+            using (var frm = new FrmQ_查询异常应收())
+            {
+                frm.Show();
+                FormDriver.Field<Control>(frm, "txt_顾客ID").Text = "1";
+                Button go = FormDriver.Field<Button>(frm, "btn_控制进度条");
+                go.PerformClick();
+                Assert.Equal("停止检索", go.Text);
+                DataGridView diff = FormDriver.Field<DataGridView>(frm, "dgv_应收差异");
+                Assert.Equal(new[] { bad.ToString() }, diff.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["customer_id"].Value.ToString()).ToArray());
+            }
+        }
     }
 }

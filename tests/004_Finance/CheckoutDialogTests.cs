@@ -20,7 +20,7 @@ namespace Tests.Finance004
             return new FrmD_销售_Pay { _YingShouFuJinE = due, _oCustomer = biz_Customer.Query_oByID(customerID.ToString()), _PiaoType = "零售", _IS_POS销售 = true, _日期 = DateTime.Today };
         }
 
-        static int NewSale(decimal amount, int customerID = 1)
+        internal static int NewSale(decimal amount, int customerID = 1)
         {
             int goodsID = 0, piaoID = 0;
             Assert.True(biz_Goods.Add(new o_Goods { 品名 = "A", 零售价 = amount }, ref goodsID));

@@ -1066,3 +1066,9 @@ CREATE VIEW [AP_Creditors] AS
 SELECT s.[供应商ID], ifnull((SELECT sum(p.[欠款额]) FROM [入库票] p WHERE p.[供应商ID] = s.[供应商ID] AND p.[票状态] = '已审核'), 0) AS [应付额]
 FROM [供应商资料] s;
 GO
+-- 004: the receivable of each customer as its audited sales bills still owe it (CheckData.Check_应收_By收款记录 reads it
+-- through db_YingSF_rec.Select_顾客应收额: FrmQ_查询异常应收).
+CREATE VIEW [AR_Debtors] AS
+SELECT c.[顾客ID], ifnull((SELECT sum(p.[欠款额]) FROM [piao_out] p WHERE p.[顾客ID] = c.[顾客ID] AND p.[票状态] = '已审核'), 0) AS [应收额]
+FROM [Customer（顾客资料表）] c;
+GO

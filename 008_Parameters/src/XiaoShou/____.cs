@@ -400,7 +400,7 @@ namespace Parameters.XiaoShou
 			//修改顾客欠款
 			if (((stru_销售收款参数集)stru_销售收款).deci_欠款额 != 0)
 			{
-				if (false == biz_Customer.Update_顾客("欠款额=欠款额+" + ((stru_销售收款参数集)stru_销售收款).deci_欠款额.ToString(),
+				if (false == biz_Customer.Update_顾客("应收额=应收额+" + ((stru_销售收款参数集)stru_销售收款).deci_欠款额.ToString(),
 					((stru_销售收款参数集)stru_销售收款).顾客ID.ToString()))
 				{
 					return "更新顾客信息时出错.";
@@ -738,7 +738,7 @@ namespace Parameters.XiaoShou
 			}
 			if (deci_欠款额 != 0)
 			{
-				if (false == biz_Customer.Update_顾客("欠款额=欠款额-" + deci_欠款额.ToString(), (string)str_顾客ID))
+				if (false == biz_Customer.Update_顾客("应收额=应收额-" + deci_欠款额.ToString(), (string)str_顾客ID))
 				{
 					return "更新顾客信息时出错.";
 				}
