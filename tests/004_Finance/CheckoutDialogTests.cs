@@ -96,5 +96,33 @@ namespace Tests.Finance004
                 Assert.Equal(0.5m, pay.stru_收款方式[0].优惠额);
             }
         }
+            [Fact]
+        public void SplitTender_CashAndDebt_TheAuditRaisesTheCustomersReceivableAndTheCashAccount()
+        {
+            CashBookTests.NewAccountSet();
+            int customerID = 0;
+            Assert.True(biz_Customer.Add(new o_Customer { 顾客名称 = "赊账", 是否允许欠款 = 1 }, ref customerID));
+            int piaoID = NewSale(30, customerID);
+            stru_销售收款参数集 pay;
+            using (var frm = Checkout(30, customerID))
+            {
+                frm._票ID = piaoID;
+                frm.Show();
+                FormDriver.Field<Control>(frm, "btn_增加付款方式").Focus();
+                ((Button)FormDriver.Field<Control>(frm, "btn_增加付款方式")).PerformClick();   // a second payment line
+                FormDriver.Field<TextBox>(frm, "txt_收款1").Text = "20";
+                ComboBox cb2 = FormDriver.Field<ComboBox>(frm, "cb_收款方式2");
+                cb2.SelectedIndex = cb2.FindStringExact("欠款");
+                FormDriver.Field<TextBox>(frm, "txt_收款2").Text = "10";
+                FormDriver.AnswerOk(() => FormDriver.OkButton(frm).PerformClick());
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+                pay = frm.stru_销售收款;
+            }
+            Assert.Equal(10, pay.deci_欠款额);
+            Assert.Equal(20, pay.deci_收款额);
+            Assert.Equal("", 销售出库.Auditing_Trans_销售审核(pay));
+            Assert.Equal(10, biz_Customer.Query_oByID(customerID.ToString()).应收额);
+            Assert.Equal(20, CashBookTests.Balance(1));
+        }
     }
 }
