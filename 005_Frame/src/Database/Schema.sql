@@ -1144,3 +1144,15 @@ SELECT z.[入库帐ID], p.*, z.[商品ID], ifnull(g.[条码], '') AS [D_BarCode]
 FROM [device_Zhang_In] z JOIN [报损报溢票] p ON p.[入库票ID] = z.[入库票ID]
   LEFT JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID];
 GO
+-- 004: the payable of each supplier as its audited stock-in bills still owe it (CheckData.Check_应付_By付款记录 reads it
+-- through db_YingSF_rec.Select_供应商应付额 to find the suppliers whose booked payable differs: FrmQ_查询异常应付).
+CREATE VIEW [AP_Creditors] AS
+SELECT s.[供应商ID], ifnull((SELECT sum(p.[欠款额]) FROM [入库票] p WHERE p.[供应商ID] = s.[供应商ID] AND p.[票状态] = '已审核'), 0) AS [应付额]
+FROM [供应商资料] s;
+GO
+-- 004: the receivable of each customer as its audited sales bills still owe it (CheckData.Check_应收_By收款记录 reads it
+-- through db_YingSF_rec.Select_顾客应收额: FrmQ_查询异常应收).
+CREATE VIEW [AR_Debtors] AS
+SELECT c.[顾客ID], ifnull((SELECT sum(p.[欠款额]) FROM [piao_out] p WHERE p.[顾客ID] = c.[顾客ID] AND p.[票状态] = '已审核'), 0) AS [应收额]
+FROM [Customer（顾客资料表）] c;
+GO
