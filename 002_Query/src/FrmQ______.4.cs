@@ -26,9 +26,9 @@ namespace DataQuery
             this.dgv_Main.ReadOnly = this.dgv_序列号流通.ReadOnly = false;
             this.cb_数量显示类型.SelectedIndex = 0;
 
-            Query_采购单.SelectYesNo();
+            Query_采购单.refresh_Dgv所有列();
 
-            this._IsHave_进价利润查看权 = UserRight.IsHaveRight("进价利润查看权");
+            this._IsHave_进价利润查看权 = RightManage.RightCheck.IsHaveRight("序列号管理", "进价利润查看权");
             if (!this._IsHave_进价利润查看权)
             {
                 // The purchase-price column is removed rather than hidden when the user lacks the
@@ -36,7 +36,7 @@ namespace DataQuery
                 this.dgv_Main.Columns.Remove("数字_进价_ks002");
             }
 
-            Tree_Goods.InitTree_GoodsType();
+            Tree_Goods.Refresh_Tree();
             this.refresh();
         }
 
@@ -72,12 +72,12 @@ namespace DataQuery
             if (this.Tree_Goods.SelectedNode != null && this.Tree_Goods.SelectedNode.Level != 0 && this.Tree_Goods.SelectedNode.Tag != null)
             {
                 o_GoodsType = (Parameters.o_GoodsType)this.Tree_Goods.SelectedNode.Tag;
-                if (o_GoodsType.GoodsType_ID > 0)
+                if (o_GoodsType.分类ID > 0)
                 {
                     // Category codes are prefix-matched, so a parent category also pulls in every
                     // sub-category whose code begins with its code; the root level, an untagged
                     // node and an ID of zero or less apply no category filter.
-                    o_sql_查询条件 += " and GoodsType_Code like '" + o_GoodsType.GoodsType_Code + "%'";
+                    o_sql_查询条件 += " and GoodsType_Code like '" + o_GoodsType.分类编号 + "%'";
                 }
             }
             #endregion
@@ -212,7 +212,7 @@ namespace DataQuery
                 return;
             }
 
-            int pk出产表 = o_来往账.PK出产表_km000;
+            int pk出产表 = o_来往账.商品ID;
             // The goods record is found by the production-table key taken from the circulation
             // row.
             Parameters.o_Goods og = OP_序列号管理.Get序列号商品信息_条码(pk出产表.ToString());
@@ -223,9 +223,9 @@ namespace DataQuery
                 return;
             }
 
-            this.txt_商品规格.Text = og.goodsinfo_Spec;
-            this.txt_商品名称.Text = og.goodsinfo_Name;
-            this.txt_商品品牌.Text = og.goodsinfo_Brand;
+            this.txt_商品规格.Text = og.规格;
+            this.txt_商品名称.Text = og.品名;
+            this.txt_商品品牌.Text = og.品牌;
 
             // The history query uses the trimmed serial, while the lookup above used the untrimmed
             // text.

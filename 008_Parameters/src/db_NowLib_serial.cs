@@ -5,7 +5,7 @@ using Frame.Database;
 
 namespace Parameters
 {
-	public class db_NowLib_serial : base_db
+	public partial class db_NowLib_serial : base_db
 	{
 		#region 扩充
 		public DataSet query_序列号管理(string top,string cond)

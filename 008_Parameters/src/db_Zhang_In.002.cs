@@ -20,5 +20,13 @@ namespace Parameters
         {
             return (dbFunction as DBConnect).GetDataSet("select * from 报损报溢明细 where 1=1 " + cond + " order by D_RiQi, 入库票ID, 入库帐ID");
         }
+
+        /// <summary>
+        /// 一个序列号的流通记录(视图 序列号流通):带这个序列号(帐的序列号以逗号分隔)的入库和销售帐,按日期
+        /// </summary>
+        public DataSet Get序列号流通(string str_序列号)
+        {
+            return (dbFunction as DBConnect).GetDataSet("select * from 序列号流通 where ',' || Serial_No || ',' like '%," + str_序列号.Replace("'", "''") + ",%' order by 日期, 类型");
+        }
     }
 }

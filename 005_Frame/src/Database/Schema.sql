@@ -1062,3 +1062,27 @@ SELECT z.[入库帐ID], p.*, z.[商品ID], ifnull(g.[条码], '') AS [D_BarCode]
 FROM [device_Zhang_In] z JOIN [报损报溢票] p ON p.[入库票ID] = z.[入库票ID]
   LEFT JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID];
 GO
+-- 002: the serial numbers in stock (序列号表) with their goods and the purchase bill they came in on, under the
+-- names the serial-number form (FrmQ_序列号管理) reads; the serials issued on sales lines (当前流通表_已出的部分, a
+-- line under the names of a stock-in line, o_Zhang_In);
+-- and the history of a serial (序列号流通): the stock-in and sales lines that carry it
+CREATE VIEW [序列号库存明细] AS
+SELECT s.[序列号] AS [Serial_No], s.[序列号], s.[商品ID], s.[仓库ID], ifnull(w.[仓库名称], '') AS [仓库名称], s.[状态], s.[进价], s.[备注],
+  ifnull(g.[品名], '') AS [Goods_Name], ifnull(g.[规格], '') AS [Goods_Spec], ifnull(g.[品牌], '') AS [Goods_Brand],
+  ifnull(g.[分类编号], '') AS [GoodsType_Code],
+  ifnull((SELECT p.[票号] FROM [device_Zhang_In] z JOIN [入库票] p ON p.[入库票ID] = z.[入库票ID]
+    WHERE z.[商品ID] = s.[商品ID] AND ',' || z.[序列号] || ',' LIKE '%,' || s.[序列号] || ',%' ORDER BY z.[入库帐ID] DESC LIMIT 1), '') AS [Doc_PurchaseBill]
+FROM [序列号表] s LEFT JOIN [商品基础档案] g ON g.[商品ID] = s.[商品ID] LEFT JOIN [仓库] w ON w.[仓库ID] = s.[仓库ID];
+GO
+CREATE VIEW [当前流通表_已出的部分] AS
+SELECT z.[销售帐ID] AS [入库帐ID], z.[销售票ID] AS [入库票ID], z.[商品ID], z.[序号], z.[时间], z.[数量], z.[进价], z.[销售金额] AS [金额],
+  z.[批号], z.[副数量], z.[序列号], z.[有效期], z.[帐备注], z.[帐供应商ID], z.[序列号] AS [Serial_No]
+FROM [销售帐] z WHERE ifnull(z.[序列号], '') <> '';
+GO
+CREATE VIEW [序列号流通] AS
+SELECT z.[序列号] AS [Serial_No], date(p.[日期]) AS [日期], '入库' AS [类型], p.[票号], p.[入库方式] AS [方式], z.[商品ID], z.[数量], z.[进价] AS [价格]
+FROM [device_Zhang_In] z JOIN [入库票] p ON p.[入库票ID] = z.[入库票ID] WHERE ifnull(z.[序列号], '') <> ''
+UNION ALL
+SELECT z.[序列号], date(p.[日期]), '销售', p.[票号], p.[销售方式], z.[商品ID], z.[数量], z.[卖价]
+FROM [销售帐] z JOIN [piao_out] p ON p.[销售票ID] = z.[销售票ID] WHERE ifnull(z.[序列号], '') <> '';
+GO
