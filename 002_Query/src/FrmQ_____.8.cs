@@ -11,8 +11,8 @@ namespace DataQuery
 
         private void FrmQ_销售查询_Load(object sender, EventArgs e)
         {
-            dtp_日期1.StartDate = dtp_日期_采购明细.StartDate = DateTime.Parse(DateTime.Now.ToString(Sys.formatStr_date) + " 0:00:00");
-            dtp_日期1.EndDate = dtp_日期_采购明细.EndDate = DateTime.Now;
+            dtp_日期1._BeginDate = dtp_日期_采购明细._BeginDate = DateTime.Parse(DateTime.Now.ToString(Sys.formatStr_date) + " 0:00:00");
+            dtp_日期1._EndDate = dtp_日期_采购明细._EndDate = DateTime.Now;
 
             this.cb_票状态.SelectedIndex = 0;
             this.cb_票明细状态.SelectedIndex = 0;
@@ -30,8 +30,8 @@ namespace DataQuery
                 this.dgv_全部明细.Columns.Remove("仓库");
             }
 
-            _IsHave_进价利润查看权 = Sys.HaveProgrammability(Sys.Programmability_GUID_登录成功后的菜单权限, "控制_采购价利润查看");
-            _ISHave_全仓库查询权 = Sys.HaveProgrammability(Sys.Programmability_GUID_登录成功后的菜单权限, "控制_销售查询跨仓库查询");
+            _IsHave_进价利润查看权 = RightManage.RightCheck.IsHaveRight("网店销售查询", "控制_采购价利润查看");
+            _ISHave_全仓库查询权 = RightManage.RightCheck.IsHaveRight("网店销售查询", "控制_销售查询跨仓库查询");
 
             myInit();
         }
@@ -55,15 +55,15 @@ namespace DataQuery
 
             this.cb_按赠品查询.SelectedIndex = 0;
 
-            dtp_日期1.StartDate = dtp_日期_采购明细.StartDate = DateTime.Parse(DateTime.Now.ToString(Sys.formatStr_date) + " 0:00:00");
-            dtp_日期1.EndDate = dtp_日期_采购明细.EndDate = DateTime.Now;
+            dtp_日期1._BeginDate = dtp_日期_采购明细._BeginDate = DateTime.Parse(DateTime.Now.ToString(Sys.formatStr_date) + " 0:00:00");
+            dtp_日期1._EndDate = dtp_日期_采购明细._EndDate = DateTime.Now;
 
             RefreshData_Piao();
 
             RefreshData_AllMingXi();
 
-            Query_销售单.myInit();
-            Query_销售明细.myInit();
+            Query_销售单.refresh_Dgv所有列();
+            Query_销售明细.refresh_Dgv所有列();
         }
 
  
@@ -77,16 +77,16 @@ namespace DataQuery
             {
                 dgv_票.DataSource = ds.Tables[0];
                 txt_票合计.Text = "数量:" + dgv_票.Rows.Count
-                    + "\t件数:" + dgv_票.HeJi_返回合计("数量", "").ToString()
-                    + "\t金额:" + dgv_票.HeJi_返回合计("金额", "").ToString(Sys.formatStr_int)
-                    + "\t折扣:" + dgv_票.HeJi_返回合计("折扣额", "").ToString(Sys.formatStr_int)
-                    + "\t抵用券:" + dgv_票.HeJi_返回合计("抵用额", "").ToString(Sys.formatStr_int)
-                    + "\t实收:" + dgv_票.HeJi_返回合计("实收", "").ToString(Sys.formatStr_int)
+                    + "\t件数:" + dgv_票.GetSum("数量", "").ToString()
+                    + "\t金额:" + dgv_票.GetSum("金额", "").ToString(Sys.formatStr_int)
+                    + "\t折扣:" + dgv_票.GetSum("折扣额", "").ToString(Sys.formatStr_int)
+                    + "\t抵用券:" + dgv_票.GetSum("抵用额", "").ToString(Sys.formatStr_int)
+                    + "\t实收:" + dgv_票.GetSum("实收", "").ToString(Sys.formatStr_int)
                     + "元";
                 if (_IsHave_进价利润查看权)
                 {
-                    txt_票合计.Text += "\t进价:" + dgv_票.HeJi_返回合计("进价和", "").ToString(Sys.formatStr_int) + "元";
-                    txt_票合计.Text += "\t毛利:" + dgv_票.HeJi_返回合计("毛利", "").ToString(Sys.formatStr_int) + "元";
+                    txt_票合计.Text += "\t进价:" + dgv_票.GetSum("进价和", "").ToString(Sys.formatStr_int) + "元";
+                    txt_票合计.Text += "\t毛利:" + dgv_票.GetSum("毛利", "").ToString(Sys.formatStr_int) + "元";
                 }
             }
             else
@@ -96,9 +96,9 @@ namespace DataQuery
                 txt_票合计.Text = "";
             }
             {
-                dgvToolButton_销售单.FileName = "数据明细_小票" + "(" + dtp_日期1.StartDate.ToString(Sys.formatStr_date) + ")-(" + dtp_日期1.EndDate.ToString(Sys.formatStr_date);
+                dgvToolButton_销售单.ExcelCaption = "数据明细_小票" + "(" + dtp_日期1._BeginDate.ToString(Sys.formatStr_date) + ")-(" + dtp_日期1._EndDate.ToString(Sys.formatStr_date);
             }
-            dgvToolButton_销售单.myExpInit(txt_票合计.Text);
+            dgvToolButton_销售单.TheEndText = txt_票合计.Text;
         }
         /// <summary>
         /// 刷新下面的数据
@@ -129,20 +129,20 @@ namespace DataQuery
         #endregion
         string getPiaoCond()
         {
-            string xxx = " 日期 between '" + dtp_日期1.StartDate.ToString(Sys.formatStr_date)
-                + "' and '" + dtp_日期1.EndDate.ToString(Sys.formatStr_date) + "'";
+            string xxx = " 日期 between '" + dtp_日期1._BeginDate.ToString(Sys.formatStr_date)
+                + "' and '" + dtp_日期1._EndDate.ToString(Sys.formatStr_date) + "'";
 
             if (txt_拼音码.Text.Trim() != "")
             {
                 xxx = xxx + Sys.GetPinYinCond(txt_拼音码.Text, "拼音码");
             }
 
-            if (!_ISHave_全仓库查询权 && PubAll.PubAll.GETBOOL控制_仓库名 && Sys.店仓ID != 0)
+            if (!_ISHave_全仓库查询权 && Frame.global_Set.LimitLibID != 0)
             {
-                xxx = xxx + " and 店仓ID=" + Sys.店仓ID.ToString();
+                xxx = xxx + " and 店仓ID=" + Frame.global_Set.LimitLibID.ToString();
             }
 
-            xxx = xxx + " and " + this.Query_销售单.myGetCondition();
+            xxx = xxx + " and " + this.Query_销售单.getWhere();
 
             if (this.cb_票状态.SelectedItem != null && this.cb_票状态.SelectedItem.ToString() != "全部")
             {
@@ -154,14 +154,14 @@ namespace DataQuery
 
         string getPiaoCond_日期()
         {
-            return " 日期>='" + dtp_日期1.StartDate.ToString(Sys.formatStr_date)
-                + "' and 日期<='" + dtp_日期1.EndDate.ToString(Sys.formatStr_date) + "'";
+            return " 日期>='" + dtp_日期1._BeginDate.ToString(Sys.formatStr_date)
+                + "' and 日期<='" + dtp_日期1._EndDate.ToString(Sys.formatStr_date) + "'";
         }
 
         string getMingXiCond()
         {
-            string xxx = " 单据日期 between '" + dtp_日期_采购明细.StartDate.ToString(Sys.formatStr_date)
-                + "' and '" + dtp_日期_采购明细.EndDate.ToString(Sys.formatStr_date) + "'";
+            string xxx = " 单据日期 between '" + dtp_日期_采购明细._BeginDate.ToString(Sys.formatStr_date)
+                + "' and '" + dtp_日期_采购明细._EndDate.ToString(Sys.formatStr_date) + "'";
 
             if (txt_拼音码_销售明细.Text.Trim() != "")
             {
@@ -179,7 +179,7 @@ namespace DataQuery
                     break;
             }
 
-            xxx = xxx + " and " + this.Query_销售明细.myGetCondition();
+            xxx = xxx + " and " + this.Query_销售明细.getWhere();
 
             if (this.cb_票明细状态.SelectedItem != null && this.cb_票明细状态.SelectedItem.ToString() != "全部")
             {

@@ -6,7 +6,7 @@ using Frame.Database;
 
 namespace Parameters
 {
-    public class db_Piao_Out : base_db
+    public partial class db_Piao_Out : base_db
     {
         private static string To_数值(string s)
         {

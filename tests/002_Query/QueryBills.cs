@@ -67,11 +67,11 @@ namespace Tests.Query_
 
         // An audited sale of qty of one goods at price from warehouse 1, paid in cash, with the cost and profit the sales
         // form writes (the stock's cost); the audit takes the stock.
-        internal static int Sale(int goodsID, decimal qty, decimal price, decimal cost, int customerID = 1, DateTime? date = null)
+        internal static int Sale(int goodsID, decimal qty, decimal price, decimal cost, int customerID = 1, DateTime? date = null, string 销售方式 = "现场零售", string 票号 = "")
         {
             DateTime d = date ?? DateTime.Today;
             int piaoID = 0;
-            Assert.True(biz_Piao_Out.Add(new o_Piao_Out { 顾客ID = customerID, 仓库ID = 1, 日期 = d, 时间 = d, 操作员 = "管理员", 票状态 = "草稿", 销售方式 = "现场零售", 品种数 = 1, 销售金额 = qty * price, 成本金额 = qty * cost, 利润 = qty * (price - cost) }, ref piaoID));
+            Assert.True(biz_Piao_Out.Add(new o_Piao_Out { 顾客ID = customerID, 仓库ID = 1, 日期 = d, 时间 = d, 操作员 = "管理员", 票状态 = "草稿", 销售方式 = 销售方式, 票号 = 票号, 品种数 = 1, 销售金额 = qty * price, 成本金额 = qty * cost, 利润 = qty * (price - cost) }, ref piaoID));
             Assert.True(biz_Zhang_Out.Add(new o_Zhang_Out { 销售票ID = piaoID, 商品ID = goodsID, 仓库ID = 1, 数量 = qty, 卖价 = price, 进价 = cost, 销售金额 = qty * price, 成本金额 = qty * cost, 利润 = qty * (price - cost), 时间 = d, 批号 = "" }));
             stru_销售收款参数集 pay = new stru_销售收款参数集();
             pay.Int_票ID = piaoID;

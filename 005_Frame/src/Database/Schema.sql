@@ -1086,3 +1086,24 @@ UNION ALL
 SELECT z.[序列号], date(p.[日期]), '销售', p.[票号], p.[销售方式], z.[商品ID], z.[数量], z.[卖价]
 FROM [销售帐] z JOIN [piao_out] p ON p.[销售票ID] = z.[销售票ID] WHERE ifnull(z.[序列号], '') <> '';
 GO
+-- 002: the online-store sales (piao_out whose 销售方式 names the online store, 网店) and their lines, under the
+-- names the online-store sales query (FrmQ_网店销售查询) reads: 日期/单据日期 yyyy-MM-dd, 店仓ID the warehouse,
+-- 状态 the bill state, 抵用额 the vouchers (none here), 进价和/毛利 cost and profit; a gift line (赠品标志) has
+-- 参考数量 0
+CREATE VIEW [网店销售单] AS
+SELECT p.[销售票ID], p.[票号], date(p.[日期]) AS [日期], p.[仓库ID] AS [店仓ID], ifnull(w.[仓库名称], '') AS [店仓],
+  ifnull(c.[顾客名称], '') AS [顾客], ifnull(c.[拼音码], '') AS [拼音码], p.[票状态] AS [状态], p.[销售方式],
+  ifnull((SELECT sum(z.[数量]) FROM [销售帐] z WHERE z.[销售票ID] = p.[销售票ID]), 0) AS [数量],
+  p.[销售金额] AS [金额], p.[优惠额] AS [折扣额], 0 AS [抵用额], p.[收款额] AS [实收], p.[成本金额] AS [进价和], p.[利润] AS [毛利],
+  CASE WHEN p.[销售金额] = 0 THEN 0 ELSE p.[利润] / p.[销售金额] END AS [毛利率], p.[操作员], p.[备注]
+FROM [piao_out] p LEFT JOIN [仓库] w ON w.[仓库ID] = p.[仓库ID] LEFT JOIN [Customer（顾客资料表）] c ON c.[顾客ID] = p.[顾客ID]
+WHERE p.[销售方式] LIKE '%网店%';
+GO
+CREATE VIEW [网店销售明细] AS
+SELECT z.[销售帐ID], p.[销售票ID], p.[票号], p.[日期] AS [单据日期], p.[状态], p.[店仓ID], p.[店仓], p.[店仓] AS [仓库], p.[顾客],
+  ifnull(g.[拼音码], '') AS [拼音码], ifnull(g.[条码], '') AS [条码], ifnull(g.[品名], '') AS [品名], ifnull(g.[规格], '') AS [规格],
+  ifnull(g.[单位], '') AS [单位], z.[数量], CASE WHEN z.[赠品标志] = 0 THEN z.[数量] ELSE 0 END AS [参考数量], z.[卖价],
+  z.[销售金额] AS [金额], z.[进价], z.[成本金额] AS [金额_进价], z.[成本金额] AS [进价和], z.[利润] AS [毛利],
+  CASE WHEN z.[销售金额] = 0 THEN 0 ELSE z.[利润] / z.[销售金额] END AS [毛利率], z.[批号]
+FROM [销售帐] z JOIN [网店销售单] p ON p.[销售票ID] = z.[销售票ID] LEFT JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID];
+GO

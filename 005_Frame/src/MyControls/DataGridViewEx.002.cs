@@ -16,5 +16,16 @@ namespace Frame
             this.Columns[columnName].DefaultCellStyle.Format = "0.00";
             this.Columns[columnName].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
         }
+
+        /// <summary>
+        /// 查询表格的初始状态:按设计的列显示(不自动加列),不能添加行;可编辑为假时只读
+        /// </summary>
+        public void myInit_DataGridView(bool is可编辑)
+        {
+            this.AutoGenerateColumns = false;
+            this.AllowUserToAddRows = false;
+            this.AllowUserToDeleteRows = is可编辑;
+            this.ReadOnly = !is可编辑;
+        }
     }
 }
