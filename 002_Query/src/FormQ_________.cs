@@ -101,8 +101,8 @@ namespace DataQuery
             this.dgv_商品列表.AutoGenerateColumns = false;
             this.dgv_Main.AutoGenerateColumns = false;
 
-            this.dtp_日期.date_DateS = System.DateTime.Now.AddMonths(-1).Date;   //起始日期为一个月前
-            this.dtp_日期.date_DateE = System.DateTime.Now.Date;
+            this.dtp_日期._BeginDate = System.DateTime.Now.AddMonths(-1).Date;   //起始日期为一个月前
+            this.dtp_日期._EndDate = System.DateTime.Now.Date;
 
             Tree_Goods_明细.Dock = DockStyle.Fill;
 
@@ -111,13 +111,13 @@ namespace DataQuery
 
         private void FrmQ_商品进销情况报表_Shown(object sender, EventArgs e)
         {
-            Tree_Goods_明细.InitTree();
+            Tree_Goods_明细.Refresh_Tree();
 
             // The right is read on Shown, not in the constructor, and it decides which columns
             // exist for the life of the form.
-            _IsHave_进价利润查看权 = Local.oUserRight.IsHaveRight("商品进销情况报表", "进价利润查看权");
+            _IsHave_进价利润查看权 = RightCheck.IsHaveRight("商品进销情况报表", "进价利润查看权");
 
-            if (Local.oParameter.ReadParameter_Bool("不使用副单位"))
+            if (Frame.global_Set.Is_启用副单位 != "1")
             {
                 this.dgv_Main.Columns.Remove("副单位");
                 this.dgv_Main.Columns.Remove("采购副数量");
@@ -196,9 +196,9 @@ namespace DataQuery
         {
             string[] s_数组 = new string[5];
             s_数组[0] = " and c.单据日期>= '";
-            s_数组[1] = dtp_日期.date_DateS.ToString("yyyy-MM-dd");
+            s_数组[1] = dtp_日期._BeginDate.ToString("yyyy-MM-dd");
             s_数组[2] = "' and c.单据日期<= '";
-            s_数组[3] = dtp_日期.date_DateE.ToString("yyyy-MM-dd");
+            s_数组[3] = dtp_日期._EndDate.ToString("yyyy-MM-dd");
             s_数组[4] = "'";
 
             string s_Cond = string.Concat(s_数组);
@@ -239,7 +239,7 @@ namespace DataQuery
             {
                 // A trailing % makes this a prefix match, so a category also selects all of its
                 // sub-categories. A null 商品种类 becomes an empty prefix, which matches every row.
-                string s_类别Cond = " 商品种类 like '" + (_oGoodsType.商品种类 ?? "").Replace("'", "''") + "%'";
+                string s_类别Cond = " 商品种类 like '" + (_oGoodsType.分类编号 ?? "").Replace("'", "''") + "%'";
 
                 // The temporary goods set is rebuilt on every refresh. When no category is
                 // selected, " 1=1" resets it to all goods, so a filter from an earlier query does

@@ -41,19 +41,19 @@ namespace DataQuery
             this._oGoods = null;
             if (this.rb_商品统计.Checked && this.dgv_商品列表.CurrentRow != null)
             {
-                this._oGoods = (Parameters.o_Goods)Parameters.db_Goods.GetGoods(this.dgv_商品列表.CurrentRow.Cells["iddbl_Commodity"].Value.ToString());
+                this._oGoods = Parameters.biz_Goods.Query_oByID(this.dgv_商品列表.CurrentRow.Cells["iddbl_Commodity"].Value.ToString());
             }
 
             // Only documents strictly before the period end date feed the opening balance, so the
             // end date itself is excluded.
-            string Cond = " djdate < '" + this.dtp_日期.EndDate.ToString("yyyy-MM-dd") + "'";
+            string Cond = " djdate < '" + this.dtp_日期._EndDate.ToString("yyyy-MM-dd") + "'";
             if (this._oGoodsType != null)
             {
-                Cond += " and comid like '" + this._oGoodsType.Id + "%'";
+                Cond += " and comid like '" + this._oGoodsType.分类编号 + "%'";
             }
             if (this._oGoods != null)
             {
-                Cond += " and t_Commodity.Id = " + this._oGoods.Id.ToString();
+                Cond += " and t_Commodity.Id = " + this._oGoods.商品ID.ToString();
             }
 
             System.Data.DataSet ds = new Parameters.db_Goods().Query_进销(Cond);
@@ -92,9 +92,9 @@ namespace DataQuery
                         // Opening balances: quantity is purchases minus sales, sales amount is
                         // sales minus returns, cost amount is purchase cost minus cost of goods
                         // sold. For example, in 100 and out 30 start the quantity at 70.
-                        sum_数量 = Common.Fun.getSum(dv.ToTable(), "in_cnt") - Common.Fun.getSum(dv.ToTable(), "out_cnt");
-                        sum_销售金额 = Common.Fun.getSum(dv.ToTable(), "out_je") - Common.Fun.getSum(dv.ToTable(), "back_je");
-                        sum_进价金额 = Common.Fun.getSum(dv.ToTable(), "in_je") - Common.Fun.getSum(dv.ToTable(), "out_cbje");
+                        sum_数量 = DataTableFunction.Sum_Column(dv.ToTable(), "in_cnt") - DataTableFunction.Sum_Column(dv.ToTable(), "out_cnt");
+                        sum_销售金额 = DataTableFunction.Sum_Column(dv.ToTable(), "out_je") - DataTableFunction.Sum_Column(dv.ToTable(), "back_je");
+                        sum_进价金额 = DataTableFunction.Sum_Column(dv.ToTable(), "in_je") - DataTableFunction.Sum_Column(dv.ToTable(), "out_cbje");
                         dv = null;
                     }
                     else
@@ -120,7 +120,7 @@ namespace DataQuery
                 }
 
                 //销售金额
-                if (RightManage.Right.IsHaveRight(Frame.SysInfo.UserId, "销售价查看权"))
+                if (RightManage.RightCheck.IsHaveRight("商品进销情况报表", "销售价查看权"))
                 {
                     sum_销售金额 = sum_销售金额 + decimal.Parse(row.Cells["out_je"].Value.ToString()) - decimal.Parse(row.Cells["back_je"].Value.ToString());
                     row.Cells["colinscr1"].Value = sum_销售金额.ToString("n2");
@@ -155,9 +155,9 @@ namespace DataQuery
 
             this.Cursor = Cursors.WaitCursor;
 
-            Common.Frm_PrintBase fm = new Common.Frm_PrintBase("Tab_商品销售情况", "", printType.线性打印);
-            fm.DataSourse = this._dt;
-            fm.Add文本项("合计", "合计：" + this.txt_合计.Text);
+            Common.Frm_PrintBase fm = new Common.Frm_PrintBase("Tab_商品销售情况", "", printType.prType_预览_打印);
+            fm.fill_From_DataTable(this._dt);
+            fm.SetPara("合计", "合计：" + this.txt_合计.Text);
 
             fm.Is_显示工具条 = true;
             fm.ShowDialog();

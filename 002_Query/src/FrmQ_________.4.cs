@@ -47,19 +47,19 @@ namespace DataQuery
             if (rb_商品统计.Checked && dgv_商品列表.CurrentRow != null)
             {
                 //商品编号
-                _oGoods = (Parameters.o_Goods)dgv_商品列表.CurrentRow.Cells["商品编号"].Value.ToString();
+                _oGoods = Parameters.biz_Goods.Query_oByID(dgv_商品列表.CurrentRow.Cells["商品编号"].Value.ToString());
             }
 
             #region 取历史进销数据
 
-            tsql = "历史进销数据查询 '" + dtp_日期.DtpStart.Value.ToString(Format_外部.DateTime) + "'";
+            tsql = "历史进销数据查询 '" + dtp_日期._BeginDate.ToString("yyyy-MM-dd") + "'";
             if (_oGoodsType != null)
             {
-                tsql = tsql + " and 商品类别 = '" + _oGoodsType.ToString().Replace("'", "''") + "'";
+                tsql = tsql + " and 商品类别 = '" + _oGoodsType.分类编号.Replace("'", "''") + "'";
             }
             if (_oGoods != null)
             {
-                tsql = tsql + " and 商品编号 = " + ((int)_oGoods).ToString();
+                tsql = tsql + " and 商品编号 = " + _oGoods.商品ID.ToString();
             }
             _dsGoods_历史进销数据统计 = new Parameters.db_Goods().i_InfoTable(tsql);
             #endregion

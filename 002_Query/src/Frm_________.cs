@@ -43,8 +43,8 @@ namespace DataQuery
             }
 
             // 拼址查询语句
-            strSQL_Where += "	AND (a.TheDate >= '" + dtp_日期.BeginValue.ToString("yyyy-MM-dd") + "') ";
-            strSQL_Where += "	AND (a.TheDate <= '" + dtp_日期.EndValue.ToString("yyyy-MM-dd") + "') ";
+            strSQL_Where += "	AND (a.TheDate >= '" + dtp_日期._BeginDate.ToString("yyyy-MM-dd") + "') ";
+            strSQL_Where += "	AND (a.TheDate <= '" + dtp_日期._EndDate.ToString("yyyy-MM-dd") + "') ";
             strSQL_Where += " and a.DetailId = " + dgv_商品列表.CurrentRow.Cells["colId"].Value.ToString();
 
             // 执行查询
@@ -70,13 +70,13 @@ namespace DataQuery
             // 把数据集合中的第一个赋值给页面中的数据表对象
             _dt = odsTemp.Tables[0];
 
-            decimal Qty = sum_列合计(odsTemp.Tables[0], "销售数量");
-            decimal Pcs1 = sum_列合计(odsTemp.Tables[0], "进货数量");
-            decimal Pcs2 = sum_列合计(odsTemp.Tables[0], "进货修改数量");
-            decimal Pcs3 = sum_列合计(odsTemp.Tables[0], "退货数量");
-            decimal Pcs4 = sum_列合计(odsTemp.Tables[0], "退货修改数量");
-            decimal ConvertPcs1 = sum_列合计(odsTemp.Tables[0], "销售换货数量");
-            decimal Stock = sum_列合计(odsTemp.Tables[0], "剩余库存");
+            decimal Qty = DataTableFunction.Sum_Column(odsTemp.Tables[0], "销售数量");
+            decimal Pcs1 = DataTableFunction.Sum_Column(odsTemp.Tables[0], "进货数量");
+            decimal Pcs2 = DataTableFunction.Sum_Column(odsTemp.Tables[0], "进货修改数量");
+            decimal Pcs3 = DataTableFunction.Sum_Column(odsTemp.Tables[0], "退货数量");
+            decimal Pcs4 = DataTableFunction.Sum_Column(odsTemp.Tables[0], "退货修改数量");
+            decimal ConvertPcs1 = DataTableFunction.Sum_Column(odsTemp.Tables[0], "销售换货数量");
+            decimal Stock = DataTableFunction.Sum_Column(odsTemp.Tables[0], "剩余库存");
 
             txt_合计.Text = "销售数量：" + Qty.ToString("0.00");
             txt_合计.Text = txt_合计.Text + "  进货数量：" + Pcs1.ToString("0.00");

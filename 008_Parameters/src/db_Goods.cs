@@ -9,7 +9,7 @@ namespace Parameters
 {
     /* 描    述 :  商品基础档案 - 数据库操作层
     */
-    public class db_Goods : base_db
+    public partial class db_Goods : base_db
     {
         private string 主键;
         private string 表名;

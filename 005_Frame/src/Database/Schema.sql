@@ -1107,3 +1107,31 @@ SELECT z.[销售帐ID], p.[销售票ID], p.[票号], p.[日期] AS [单据日期
   CASE WHEN z.[销售金额] = 0 THEN 0 ELSE z.[利润] / z.[销售金额] END AS [毛利率], z.[批号]
 FROM [销售帐] z JOIN [网店销售单] p ON p.[销售票ID] = z.[销售票ID] LEFT JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID];
 GO
+-- 002: the goods purchase/sales report (FrmQ_商品进销情况报表): the goods under the names it reads (商品编码 the
+-- barcode, 商品种类 the category code, 编号 the goods), and every stock-in line and sales line of a bill that is
+-- not a draft (商品进销流水): 单据日期 yyyy-MM-dd, 采购数量/成本价/成本金额 for stock-in, 销售数量/销售价/销售金额/
+-- 利润/销售成本 for sales
+-- the goods picked for the report (db_Goods.Set_TmpGoods), a work table
+CREATE TABLE [TmpGoods] (
+  [商品ID] INTEGER DEFAULT 0
+);
+GO
+CREATE VIEW [商品档案] AS
+SELECT g.*, g.[条码] AS [商品编码], g.[分类编号] AS [商品种类], g.[商品ID] AS [编号] FROM [商品基础档案] g;
+GO
+CREATE VIEW [商品进销流水] AS
+SELECT 1 AS [类别], z.[入库帐ID] AS [明细ID], date(p.[日期]) AS [单据日期], date(p.[日期]) AS [日期], p.[票号], p.[单据号], p.[操作员],
+  ifnull(s.[名称], '') AS [供应商或顾客], p.[入库方式] AS [摘要], z.[商品ID], ifnull(g.[条码], '') AS [商品编码],
+  z.[数量] AS [采购数量], z.[副数量] AS [采购副数量], z.[进价] AS [成本价], z.[金额] AS [成本金额],
+  0 AS [销售数量], 0 AS [销售副数量], 0 AS [销售价], 0 AS [销售金额], 0 AS [利润], 0 AS [销售成本]
+FROM [device_Zhang_In] z JOIN [入库票] p ON p.[入库票ID] = z.[入库票ID]
+  LEFT JOIN [供应商资料] s ON s.[供应商ID] = p.[供应商ID] LEFT JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID]
+WHERE ifnull(p.[票状态], '') <> '草稿'
+UNION ALL
+SELECT 2, z.[销售帐ID], date(p.[日期]), date(p.[日期]), p.[票号], p.[单据号], p.[操作员],
+  ifnull(c.[顾客名称], ''), p.[销售方式], z.[商品ID], ifnull(g.[条码], ''),
+  0, 0, 0, 0, z.[数量], z.[副数量], z.[卖价], z.[销售金额], z.[利润], z.[成本金额]
+FROM [销售帐] z JOIN [piao_out] p ON p.[销售票ID] = z.[销售票ID]
+  LEFT JOIN [Customer（顾客资料表）] c ON c.[顾客ID] = p.[顾客ID] LEFT JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID]
+WHERE ifnull(p.[票状态], '') <> '草稿';
+GO
