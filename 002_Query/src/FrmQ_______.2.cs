@@ -17,7 +17,7 @@ namespace DataQuery
         {
             // Loads all line items for the detail tab; a null DataSet clears the grid and the
             // summary text.
-            DataSet ds = Db.ExecDataSet(new db_Piao_In_Order(), getMingXiCond());
+            DataSet ds = new db_Piao_In_Order().DoSearch明细(getMingXiCond());
             if (ds != null)
             {
                 dgv_全部明细.DataSource = ds.Tables[0];
@@ -52,13 +52,13 @@ namespace DataQuery
 
             // Date condition handed to the toolbar, built only from the picker's formatted dates;
             // it runs whether or not the query returned data.
-            string conds = " and a.FileDate between '" + dtp_日期_采购明细.DateStart0.ToString("yyyy-MM-dd") + "' and '" +
-                           dtp_日期_采购明细.DateEnd0.ToString("yyyy-MM-dd");
+            string conds = " and a.FileDate between '" + dtp_日期_采购明细._BeginDate.ToString("yyyy-MM-dd") + "' and '" +
+                           dtp_日期_采购明细._EndDate.ToString("yyyy-MM-dd");
 
-            dgvToolButton_采购明细.Join(conds);
+            dgvToolButton_采购明细.TheHeaderText = conds;
 
             // The toolbar gets the text of txt_票合计, not the detail summary just written.
-            dgvToolButton_采购明细.SetSumInfo(txt_票合计.Text);
+            dgvToolButton_采购明细.TheEndText = txt_票合计.Text;
         }
 
 
@@ -79,7 +79,7 @@ namespace DataQuery
 
             _oSupplier_采购单 = fm.oSupplier;
 
-            txt_供应商.Text = _oSupplier_采购单.ToString();
+            txt_供应商.Text = _oSupplier_采购单.名称;
         }
 
         private void dgv_票_SelectionChanged(object sender, EventArgs e)
@@ -103,7 +103,7 @@ namespace DataQuery
 
             _oSupplier_采购明细 = fm.oSupplier;
 
-            txt_供应商_采购明细.Text = _oSupplier_采购明细.ToString();
+            txt_供应商_采购明细.Text = _oSupplier_采购明细.名称;
         }
 
         private void txt_拼音码_TextChanged(object sender, EventArgs e)
@@ -142,8 +142,7 @@ namespace DataQuery
 
             // The order is fetched again so a row whose order no longer exists shows a prompt
             // instead of printing.
-            o_Piao_In_Order o = Parameters.o_Piao_In_Order.Get("oid=" + oid_in_order) as
-                                Parameters.o_Piao_In_Order;
+            o_Piao_In_Order o = Parameters.biz_Piao_In_Order.Query_oByID(oid_in_order.ToString());
 
             if (o == null)
             {

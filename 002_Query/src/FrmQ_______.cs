@@ -128,14 +128,14 @@ namespace DataQuery
             /*模块辅助权：  1、进价利润查看权限  ---此权限的作用主要是查看表格中进价及毛利润的查看权   此处的权限为独立的权限
              *              2、查询全仓库信息及切换仓库查询权  ---此权限 的作用  非管理员权时  系统会默认定位到其当前的仓库
             */
-            _IsHave_进价利润查看权 = XmlOp.Read模块辅助权(SysStaticClass.UserGUID, "权限查看", "模块辅助权限表_进价利润查看");
-            this._ISHave_全仓库查询权 = XmlOp.Read模块辅助权(SysStaticClass.UserGUID, "权限查看", "模块辅助权限表_查询全仓库信息");
+            _IsHave_进价利润查看权 = RightManage.RightCheck.IsHaveRight("权限查看", "模块辅助权限表_进价利润查看");
+            this._ISHave_全仓库查询权 = RightManage.RightCheck.IsHaveRight("权限查看", "模块辅助权限表_查询全仓库信息");
             if (!_IsHave_进价利润查看权)
             {
                 dgv_全部明细.Columns["进价"].Visible = false;
                 // HideColumns is a comma list, and the name is appended before Init runs below so
                 // the tool button picks it up.
-                dgvToolButton_采购明细.HideColumns = dgvToolButton_采购明细.HideColumns + ",进价_采购单明细";
+                dgvToolButton_采购明细.NoShowColumns = dgvToolButton_采购明细.NoShowColumns + ",进价_采购单明细";
                 // The column is only hidden in dgv_全部明细 but removed from dgv_明细. Code that reaches
                 // 进价_采购单明细 in dgv_明细 by name fails for users without the price right.
                 dgv_明细.Columns.Remove("进价_采购单明细");
@@ -146,7 +146,7 @@ namespace DataQuery
             // SelectedItem.ToString() and a null item would throw.
             cb_票状态.SelectedIndex = 0;
             cb_票状态明细.SelectedIndex = 0;
-            dgvToolButton_采购明细.Init();
+            dgvToolButton_采购明细.Read_RegSetting();
             myInit();
         }
 
@@ -161,10 +161,10 @@ namespace DataQuery
             #region 无全仓库查询权时 定位到当前仓库
             // A WarehouseID of 0 leaves the user on "全部" with the combos enabled, even without the
             // all-warehouse right.
-            if (!_ISHave_全仓库查询权 && SysStaticClass.IsMultiWarehouse && SysStaticClass.WarehouseID != 0)
+            if (!_ISHave_全仓库查询权 && Sys.Is多店仓 && Frame.global_Set.LimitLibID != 0)
             {
                 cb_仓库.Enabled = cb_仓库_明细.Enabled = false;
-                cb_仓库.SelectedValue = cb_仓库_明细.SelectedValue = SysStaticClass.WarehouseID;
+                cb_仓库.SelectedValue = cb_仓库_明细.SelectedValue = Frame.global_Set.LimitLibID;
             }
             #endregion
 
@@ -172,13 +172,13 @@ namespace DataQuery
             dgv_明细.AutoGenerateColumns = false;
             dgv_全部明细.AutoGenerateColumns = false;
 
-            System.DateTime dateStart = SysStaticClass.SysDate;
+            System.DateTime dateStart = System.DateTime.Now;
             dateStart = dateStart.AddMonths(-1);
             // The range starts on the first day of the month before SysDate. For example, a
             // SysDate on the 20th of month 5 gives a start on the 1st of month 4.
-            dtp_日期_采购单.DateBegin = dtp_日期_采购明细.DateBegin =
+            dtp_日期_采购单._BeginDate = dtp_日期_采购明细._BeginDate =
                 Convert.ToDateTime(dateStart.ToString("yyyy-MM") + "-01");
-            dtp_日期_采购单.DateEnd = dtp_日期_采购明细.DateEnd = SysStaticClass.SysDate;
+            dtp_日期_采购单._EndDate = dtp_日期_采购明细._EndDate = System.DateTime.Now;
 
             // Both grids are filled before the query controls are told of the conditions.
             RefreshData_Piao();
@@ -207,18 +207,18 @@ namespace DataQuery
                 // follow whatever the grid shows. The angle brackets in the format are literal
                 // characters.
                 txt_票合计.Text = "共计【" + dgv_票.RowCount.ToString() + "】条" +
-                    "   数量合计【" + dgv_票.HSum("数量", "").ToString() + "】" +
-                    "   订单金额合计【" + dgv_票.HSum("订单金额_采购订单", "").ToString("<#,#0.00>") + "】";
+                    "   数量合计【" + dgv_票.GetSum("数量", "").ToString() + "】" +
+                    "   订单金额合计【" + dgv_票.GetSum("订单金额_采购订单", "").ToString("<#,#0.00>") + "】";
             }
 
             //设置标题日期
-            string dateTitle = "日期：" + dtp_日期_采购单.DateBegin.ToString("yyyy-MM") +
-                " 至 " + dtp_日期_采购单.DateEnd.ToString("yyyy-MM");
+            string dateTitle = "日期：" + dtp_日期_采购单._BeginDate.ToString("yyyy-MM") +
+                " 至 " + dtp_日期_采购单._EndDate.ToString("yyyy-MM");
             // The title uses the same month-only range as the filter.
-            dgvToolButton_采购查询.SmallTitle = dateTitle;
+            dgvToolButton_采购查询.TheHeaderText = dateTitle;
             // This is copied after txt_票合计 is set so that printed output carries the same totals
             // as the screen.
-            dgvToolButton_采购查询.BottomTitle = txt_票合计.Text;
+            dgvToolButton_采购查询.TheEndText = txt_票合计.Text;
         }
 
     
@@ -238,9 +238,9 @@ namespace DataQuery
             args[1] = " 录入日期 >= #";
             // Only year and month are written, so the day part of DateBegin and DateEnd never
             // reaches the filter.
-            args[2] = dtp_日期_采购单.DateBegin.ToString("yyyy-MM");
+            args[2] = dtp_日期_采购单._BeginDate.ToString("yyyy-MM");
             args[3] = "# AND 录入日期 <= #";
-            args[4] = dtp_日期_采购单.DateEnd.ToString("yyyy-MM");
+            args[4] = dtp_日期_采购单._EndDate.ToString("yyyy-MM");
             args[5] = "#";
             Cond = string.Concat(args);
             #endregion
@@ -248,10 +248,10 @@ namespace DataQuery
             // The supplier filter applies only when the box is checked and a name is shown; it
             // filters by Id, not by the name text.
             if (chk_供应商.Checked && txt_供应商.Text.Trim() != "")
-                Cond = Cond + " AND 供应商ID = " + _oSupplier_采购单.Id.ToString();
+                Cond = Cond + " AND 供应商ID = " + _oSupplier_采购单.供应商ID.ToString();
 
             if (txt_拼音码.Text.Trim() != "")
-                Cond = Cond + FunctionForC.GetPinYinCond(txt_拼音码.Text, "助记符");
+                Cond = Cond + Sys.GetPinYinCond(txt_拼音码.Text, "助记符");
 
             // SelectedValue is converted to an integer id whenever the text is not "全部".
             if (cb_仓库.Text.Trim() != "全部")
@@ -259,7 +259,7 @@ namespace DataQuery
 
             // SearchCond is always joined with " AND ", so Query_采购单 must yield a non-empty, valid
             // expression or the whole filter breaks.
-            Cond = Cond + " AND " + Query_采购单.SearchCond;
+            Cond = Cond + " AND " + Query_采购单.getWhere();
             return Cond;
         }
 
@@ -273,15 +273,15 @@ namespace DataQuery
             string[] args = new string[6];
             args[0] = Cond;
             args[1] = "录入日期 >= #";
-            args[2] = dtp_日期_采购明细.DateBegin.ToString("yyyy-MM");
+            args[2] = dtp_日期_采购明细._BeginDate.ToString("yyyy-MM");
             args[3] = "# AND 录入日期 <= #";
-            args[4] = dtp_日期_采购明细.DateEnd.ToString("yyyy-MM");
+            args[4] = dtp_日期_采购明细._EndDate.ToString("yyyy-MM");
             args[5] = "#";
             Cond = string.Concat(args);
             #endregion
 
             if (cb_供应商_采购明细.Checked && txt_供应商_采购明细.Text.Trim() != "")
-                Cond = Cond + " AND 供应商ID = " + _oSupplier_采购明细.Id.ToString();
+                Cond = Cond + " AND 供应商ID = " + _oSupplier_采购明细.供应商ID.ToString();
 
             if (txt_拼音码明细.Text.Trim() != "")
                 Cond = Cond + " AND 助记符 Like '%" + txt_拼音码明细.Text.Trim().Replace("'", "''") + "%'";
@@ -290,7 +290,7 @@ namespace DataQuery
                 Cond = Cond + " AND 仓库ID = " + Convert.ToInt32(cb_仓库_明细.SelectedValue);
 
             // As with the ticket filter, Query_采购明细 must supply a non-empty expression.
-            Cond = Cond + " AND " + Query_采购明细.SearchCond;
+            Cond = Cond + " AND " + Query_采购明细.getWhere();
             return Cond;
         }
 
@@ -319,6 +319,9 @@ namespace DataQuery
         #endregion
 
         #region //案件一  点击供应商参照按钮     票头及票体
+#if VFH_供应商参照
+        // The same two handlers as in FrmQ_______.2.cs, written here for another product's supplier reference window
+        // (Common.VFH); the copies in FrmQ_______.2.cs, on the program's FrmD_ChooseSupplier, are the ones built.
 
         private void btn_供应商_Click(object sender, EventArgs e)
         {
@@ -362,6 +365,7 @@ namespace DataQuery
 
 
 
+#endif
         #endregion
 
         #region 条件一变 明天重新刷新数据源
@@ -380,7 +384,7 @@ namespace DataQuery
                 }
             }
             catch (Exception Error)
-            { FunctionForC.MyErrorDeal(this.Name + "---" + Error.Source + "----" + Error.Message); }
+            { DataQuery.Show.msg(this.Name + "---" + Error.Source + "----" + Error.Message); }
         }
 
         private void chk_供应商_明细_CheckedChanged(object sender, EventArgs e)
@@ -394,7 +398,7 @@ namespace DataQuery
                 }
             }
             catch (Exception Error)
-            { FunctionForC.MyErrorDeal(this.Name + "---" + Error.Source + "----" + Error.Message); }
+            { DataQuery.Show.msg(this.Name + "---" + Error.Source + "----" + Error.Message); }
         }
 
 

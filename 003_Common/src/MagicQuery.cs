@@ -11,7 +11,7 @@ namespace Common
     /// <summary>
     /// 气泡查询窗体
     /// </summary>
-    public class MagicQuery : UserControl
+    public partial class MagicQuery : UserControl
     {
         public MagicQuery()
         {

@@ -7,7 +7,7 @@ using Frame.Database;
 
 namespace Parameters
 {
-	public class db_Piao_In_Order : base_db
+	public partial class db_Piao_In_Order : base_db
 	{
         
         

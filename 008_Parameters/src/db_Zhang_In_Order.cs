@@ -8,7 +8,7 @@ namespace Parameters {
     /// db_Zhang_In_Order(订单帐表)操作类，提供最基本的数据管理操作。在进行有关数据操作时，可以利用
     /// 本类；可以以本类为基础进行开发，提供更加符合实际的应用。
     /// </summary>
-    public class db_Zhang_In_Order : Frame.Database.base_db {
+    public partial class db_Zhang_In_Order : Frame.Database.base_db {
 
         #region 公开方法 - Delete
 

@@ -1135,3 +1135,26 @@ FROM [销售帐] z JOIN [piao_out] p ON p.[销售票ID] = z.[销售票ID]
   LEFT JOIN [Customer（顾客资料表）] c ON c.[顾客ID] = p.[顾客ID] LEFT JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID]
 WHERE ifnull(p.[票状态], '') <> '草稿';
 GO
+-- 002: purchase orders (t_Piao_In_Order) and their lines (Zhang_In_Order) under the names the purchase-order query
+-- (FrmQ_采购订单查询) reads: 录入日期 the month (yyyy-MM, the query compares months), 录入日 the day, 审核标志 the
+-- state, 助记符 the supplier's (orders) or the goods' (lines) pinyin code, 已入库/未入库 what the stock-in bills made
+-- from the order (入库票.订单票ID) have taken in of each goods
+CREATE VIEW [采购订单查询] AS
+SELECT o.[订单票ID], o.[订单票ID] AS [oid], o.[票号], o.[单据号], o.[供应商ID], ifnull(s.[名称], '') AS [名称], ifnull(s.[地址], '') AS [地址],
+  ifnull(s.[拼音码], '') AS [助记符], strftime('%Y-%m', o.[录入日期]) AS [录入日期], date(o.[录入日期]) AS [录入日], date(o.[交货日期]) AS [交货日期],
+  o.[品种数], ifnull((SELECT sum(z.[数量]) FROM [Zhang_In_Order] z WHERE z.[订单票ID] = o.[订单票ID]), 0) AS [数量],
+  o.[订单金额], o.[经办人] AS [采购员], o.[操作员], o.[仓库ID], ifnull(w.[仓库名称], '') AS [仓库名称], o.[备注], o.[状态] AS [审核标志]
+FROM [t_Piao_In_Order] o LEFT JOIN [供应商资料] s ON s.[供应商ID] = o.[供应商ID] LEFT JOIN [仓库] w ON w.[仓库ID] = o.[仓库ID];
+GO
+CREATE VIEW [采购订单明细查询] AS
+SELECT z.[订单帐ID], o.[订单票ID], o.[票号], o.[单据号], o.[供应商ID], o.[名称] AS [供应商], o.[地址], o.[录入日期], o.[录入日], o.[交货日期],
+  o.[采购员], o.[操作员], o.[仓库ID], o.[仓库名称] AS [仓库], o.[审核标志], z.[商品ID], ifnull(g.[拼音码], '') AS [助记符],
+  ifnull(g.[品名], '') AS [品名], ifnull(g.[规格], '') AS [规格], ifnull(g.[单位], '') AS [单位], ifnull(g.[副单位], '') AS [副单位],
+  ifnull(g.[条码], '') AS [条码], ifnull(g.[品牌], '') AS [品牌], ifnull(g.[分类编号], '') AS [分类], ifnull(g.[商品备注], '') AS [商品备注],
+  z.[数量], z.[进价], z.[进价] AS [单价], z.[数量] * z.[进价] AS [金额], z.[帐备注] AS [备注],
+  ifnull((SELECT sum(i.[数量]) FROM [device_Zhang_In] i JOIN [入库票] p ON p.[入库票ID] = i.[入库票ID]
+    WHERE p.[订单票ID] = z.[订单票ID] AND i.[商品ID] = z.[商品ID]), 0) AS [已入库],
+  z.[数量] - ifnull((SELECT sum(i.[数量]) FROM [device_Zhang_In] i JOIN [入库票] p ON p.[入库票ID] = i.[入库票ID]
+    WHERE p.[订单票ID] = z.[订单票ID] AND i.[商品ID] = z.[商品ID]), 0) AS [未入库]
+FROM [Zhang_In_Order] z JOIN [采购订单查询] o ON o.[订单票ID] = z.[订单票ID] LEFT JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID];
+GO
