@@ -1156,3 +1156,99 @@ CREATE VIEW [AR_Debtors] AS
 SELECT c.[顾客ID], ifnull((SELECT sum(p.[欠款额]) FROM [piao_out] p WHERE p.[顾客ID] = c.[顾客ID] AND p.[票状态] = '已审核'), 0) AS [应收额]
 FROM [Customer（顾客资料表）] c;
 GO
+-- 002: the serial numbers in stock (序列号表) with their goods and the purchase bill they came in on, under the
+-- names the serial-number form (FrmQ_序列号管理) reads; the serials issued on sales lines (当前流通表_已出的部分, a
+-- line under the names of a stock-in line, o_Zhang_In);
+-- and the history of a serial (序列号流通): the stock-in and sales lines that carry it
+CREATE VIEW [序列号库存明细] AS
+SELECT s.[序列号] AS [Serial_No], s.[序列号], s.[商品ID], s.[仓库ID], ifnull(w.[仓库名称], '') AS [仓库名称], s.[状态], s.[进价], s.[备注],
+  ifnull(g.[品名], '') AS [Goods_Name], ifnull(g.[规格], '') AS [Goods_Spec], ifnull(g.[品牌], '') AS [Goods_Brand],
+  ifnull(g.[分类编号], '') AS [GoodsType_Code],
+  ifnull((SELECT p.[票号] FROM [device_Zhang_In] z JOIN [入库票] p ON p.[入库票ID] = z.[入库票ID]
+    WHERE z.[商品ID] = s.[商品ID] AND ',' || z.[序列号] || ',' LIKE '%,' || s.[序列号] || ',%' ORDER BY z.[入库帐ID] DESC LIMIT 1), '') AS [Doc_PurchaseBill]
+FROM [序列号表] s LEFT JOIN [商品基础档案] g ON g.[商品ID] = s.[商品ID] LEFT JOIN [仓库] w ON w.[仓库ID] = s.[仓库ID];
+GO
+CREATE VIEW [当前流通表_已出的部分] AS
+SELECT z.[销售帐ID] AS [入库帐ID], z.[销售票ID] AS [入库票ID], z.[商品ID], z.[序号], z.[时间], z.[数量], z.[进价], z.[销售金额] AS [金额],
+  z.[批号], z.[副数量], z.[序列号], z.[有效期], z.[帐备注], z.[帐供应商ID], z.[序列号] AS [Serial_No]
+FROM [销售帐] z WHERE ifnull(z.[序列号], '') <> '';
+GO
+CREATE VIEW [序列号流通] AS
+SELECT z.[序列号] AS [Serial_No], date(p.[日期]) AS [日期], '入库' AS [类型], p.[票号], p.[入库方式] AS [方式], z.[商品ID], z.[数量], z.[进价] AS [价格]
+FROM [device_Zhang_In] z JOIN [入库票] p ON p.[入库票ID] = z.[入库票ID] WHERE ifnull(z.[序列号], '') <> ''
+UNION ALL
+SELECT z.[序列号], date(p.[日期]), '销售', p.[票号], p.[销售方式], z.[商品ID], z.[数量], z.[卖价]
+FROM [销售帐] z JOIN [piao_out] p ON p.[销售票ID] = z.[销售票ID] WHERE ifnull(z.[序列号], '') <> '';
+GO
+-- 002: the online-store sales (piao_out whose 销售方式 names the online store, 网店) and their lines, under the
+-- names the online-store sales query (FrmQ_网店销售查询) reads: 日期/单据日期 yyyy-MM-dd, 店仓ID the warehouse,
+-- 状态 the bill state, 抵用额 the vouchers (none here), 进价和/毛利 cost and profit; a gift line (赠品标志) has
+-- 参考数量 0
+CREATE VIEW [网店销售单] AS
+SELECT p.[销售票ID], p.[票号], date(p.[日期]) AS [日期], p.[仓库ID] AS [店仓ID], ifnull(w.[仓库名称], '') AS [店仓],
+  ifnull(c.[顾客名称], '') AS [顾客], ifnull(c.[拼音码], '') AS [拼音码], p.[票状态] AS [状态], p.[销售方式],
+  ifnull((SELECT sum(z.[数量]) FROM [销售帐] z WHERE z.[销售票ID] = p.[销售票ID]), 0) AS [数量],
+  p.[销售金额] AS [金额], p.[优惠额] AS [折扣额], 0 AS [抵用额], p.[收款额] AS [实收], p.[成本金额] AS [进价和], p.[利润] AS [毛利],
+  CASE WHEN p.[销售金额] = 0 THEN 0 ELSE p.[利润] / p.[销售金额] END AS [毛利率], p.[操作员], p.[备注]
+FROM [piao_out] p LEFT JOIN [仓库] w ON w.[仓库ID] = p.[仓库ID] LEFT JOIN [Customer（顾客资料表）] c ON c.[顾客ID] = p.[顾客ID]
+WHERE p.[销售方式] LIKE '%网店%';
+GO
+CREATE VIEW [网店销售明细] AS
+SELECT z.[销售帐ID], p.[销售票ID], p.[票号], p.[日期] AS [单据日期], p.[状态], p.[店仓ID], p.[店仓], p.[店仓] AS [仓库], p.[顾客],
+  ifnull(g.[拼音码], '') AS [拼音码], ifnull(g.[条码], '') AS [条码], ifnull(g.[品名], '') AS [品名], ifnull(g.[规格], '') AS [规格],
+  ifnull(g.[单位], '') AS [单位], z.[数量], CASE WHEN z.[赠品标志] = 0 THEN z.[数量] ELSE 0 END AS [参考数量], z.[卖价],
+  z.[销售金额] AS [金额], z.[进价], z.[成本金额] AS [金额_进价], z.[成本金额] AS [进价和], z.[利润] AS [毛利],
+  CASE WHEN z.[销售金额] = 0 THEN 0 ELSE z.[利润] / z.[销售金额] END AS [毛利率], z.[批号]
+FROM [销售帐] z JOIN [网店销售单] p ON p.[销售票ID] = z.[销售票ID] LEFT JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID];
+GO
+-- 002: the goods purchase/sales report (FrmQ_商品进销情况报表): the goods under the names it reads (商品编码 the
+-- barcode, 商品种类 the category code, 编号 the goods), and every stock-in line and sales line of a bill that is
+-- not a draft (商品进销流水): 单据日期 yyyy-MM-dd, 采购数量/成本价/成本金额 for stock-in, 销售数量/销售价/销售金额/
+-- 利润/销售成本 for sales
+-- the goods picked for the report (db_Goods.Set_TmpGoods), a work table
+CREATE TABLE [TmpGoods] (
+  [商品ID] INTEGER DEFAULT 0
+);
+GO
+CREATE VIEW [商品档案] AS
+SELECT g.*, g.[条码] AS [商品编码], g.[分类编号] AS [商品种类], g.[商品ID] AS [编号] FROM [商品基础档案] g;
+GO
+CREATE VIEW [商品进销流水] AS
+SELECT 1 AS [类别], z.[入库帐ID] AS [明细ID], date(p.[日期]) AS [单据日期], date(p.[日期]) AS [日期], p.[票号], p.[单据号], p.[操作员],
+  ifnull(s.[名称], '') AS [供应商或顾客], p.[入库方式] AS [摘要], z.[商品ID], ifnull(g.[条码], '') AS [商品编码],
+  z.[数量] AS [采购数量], z.[副数量] AS [采购副数量], z.[进价] AS [成本价], z.[金额] AS [成本金额],
+  0 AS [销售数量], 0 AS [销售副数量], 0 AS [销售价], 0 AS [销售金额], 0 AS [利润], 0 AS [销售成本]
+FROM [device_Zhang_In] z JOIN [入库票] p ON p.[入库票ID] = z.[入库票ID]
+  LEFT JOIN [供应商资料] s ON s.[供应商ID] = p.[供应商ID] LEFT JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID]
+WHERE ifnull(p.[票状态], '') <> '草稿'
+UNION ALL
+SELECT 2, z.[销售帐ID], date(p.[日期]), date(p.[日期]), p.[票号], p.[单据号], p.[操作员],
+  ifnull(c.[顾客名称], ''), p.[销售方式], z.[商品ID], ifnull(g.[条码], ''),
+  0, 0, 0, 0, z.[数量], z.[副数量], z.[卖价], z.[销售金额], z.[利润], z.[成本金额]
+FROM [销售帐] z JOIN [piao_out] p ON p.[销售票ID] = z.[销售票ID]
+  LEFT JOIN [Customer（顾客资料表）] c ON c.[顾客ID] = p.[顾客ID] LEFT JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID]
+WHERE ifnull(p.[票状态], '') <> '草稿';
+GO
+-- 002: purchase orders (t_Piao_In_Order) and their lines (Zhang_In_Order) under the names the purchase-order query
+-- (FrmQ_采购订单查询) reads: 录入日期 the month (yyyy-MM, the query compares months), 录入日 the day, 审核标志 the
+-- state, 助记符 the supplier's (orders) or the goods' (lines) pinyin code, 已入库/未入库 what the stock-in bills made
+-- from the order (入库票.订单票ID) have taken in of each goods
+CREATE VIEW [采购订单查询] AS
+SELECT o.[订单票ID], o.[订单票ID] AS [oid], o.[票号], o.[单据号], o.[供应商ID], ifnull(s.[名称], '') AS [名称], ifnull(s.[地址], '') AS [地址],
+  ifnull(s.[拼音码], '') AS [助记符], strftime('%Y-%m', o.[录入日期]) AS [录入日期], date(o.[录入日期]) AS [录入日], date(o.[交货日期]) AS [交货日期],
+  o.[品种数], ifnull((SELECT sum(z.[数量]) FROM [Zhang_In_Order] z WHERE z.[订单票ID] = o.[订单票ID]), 0) AS [数量],
+  o.[订单金额], o.[经办人] AS [采购员], o.[操作员], o.[仓库ID], ifnull(w.[仓库名称], '') AS [仓库名称], o.[备注], o.[状态] AS [审核标志]
+FROM [t_Piao_In_Order] o LEFT JOIN [供应商资料] s ON s.[供应商ID] = o.[供应商ID] LEFT JOIN [仓库] w ON w.[仓库ID] = o.[仓库ID];
+GO
+CREATE VIEW [采购订单明细查询] AS
+SELECT z.[订单帐ID], o.[订单票ID], o.[票号], o.[单据号], o.[供应商ID], o.[名称] AS [供应商], o.[地址], o.[录入日期], o.[录入日], o.[交货日期],
+  o.[采购员], o.[操作员], o.[仓库ID], o.[仓库名称] AS [仓库], o.[审核标志], z.[商品ID], ifnull(g.[拼音码], '') AS [助记符],
+  ifnull(g.[品名], '') AS [品名], ifnull(g.[规格], '') AS [规格], ifnull(g.[单位], '') AS [单位], ifnull(g.[副单位], '') AS [副单位],
+  ifnull(g.[条码], '') AS [条码], ifnull(g.[品牌], '') AS [品牌], ifnull(g.[分类编号], '') AS [分类], ifnull(g.[商品备注], '') AS [商品备注],
+  z.[数量], z.[进价], z.[进价] AS [单价], z.[数量] * z.[进价] AS [金额], z.[帐备注] AS [备注],
+  ifnull((SELECT sum(i.[数量]) FROM [device_Zhang_In] i JOIN [入库票] p ON p.[入库票ID] = i.[入库票ID]
+    WHERE p.[订单票ID] = z.[订单票ID] AND i.[商品ID] = z.[商品ID]), 0) AS [已入库],
+  z.[数量] - ifnull((SELECT sum(i.[数量]) FROM [device_Zhang_In] i JOIN [入库票] p ON p.[入库票ID] = i.[入库票ID]
+    WHERE p.[订单票ID] = z.[订单票ID] AND i.[商品ID] = z.[商品ID]), 0) AS [未入库]
+FROM [Zhang_In_Order] z JOIN [采购订单查询] o ON o.[订单票ID] = z.[订单票ID] LEFT JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID];
+GO
