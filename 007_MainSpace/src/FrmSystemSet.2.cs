@@ -53,7 +53,7 @@ namespace MainSpace
                 if (convertResult == GetString(17446))
                     toConvertOneCode();
                 else if (convertResult == GetString(17462))
-                    Frame.Tools.ConvertBarcodes();
+                    new db_Goods().toConvertMoreCode();
             }
 
             // Compared against the values still held in global settings, which are replaced
@@ -113,7 +113,7 @@ namespace MainSpace
 
             try
             {
-                db.BeginTrans();
+                db.BeginTransaction();
 
                 // Switching from FIFO to weighted average must pass a check first. A non-empty
                 // result aborts the whole save through the catch block.
@@ -121,7 +121,7 @@ namespace MainSpace
                     && Frame.global_Set.type_成本核算方式 == Frame.Type_成本核算.先进先出法.ToString()
                     && cb_成本核算方式.Text == Frame.Type_成本核算.加权平均法.ToString())
                 {
-                    string str3 = Frame.Tools.CheckCostMethodChange();
+                    string str3 = Parameters.ShangPin.成本核算.Convert_个别计价法_To_平均加权(chk_启用供应商区分库存.Checked);
 
                     if (str3 != "")
                         throw new Exception(str3 + GetString(17794));
@@ -134,14 +134,14 @@ namespace MainSpace
                     && Frame.global_Set.type_成本核算方式 == Frame.Type_成本核算.加权平均法.ToString()
                     && cb_成本核算方式.Text == Frame.Type_成本核算.先进先出法.ToString())
                 {
-                    string str4 = Frame.Tools.CheckVendorInventoryChange(chk_启用供应商区分库存.Checked);
+                    string str4 = Parameters.ShangPin.成本核算.Convert_平均加权_To_个别计价法();
 
                     if (str4 != "")
                         throw new Exception(str4 + GetString(17794));
                 }
                 else if (flag5 && !chk_启用供应商区分库存.Checked)
                 {
-                    string str6 = Frame.Tools.CheckCostMethodForVendorInventory(cb_成本核算方式.Text != Frame.Type_成本核算.先进先出法.ToString());
+                    string str6 = Parameters.ShangPin.成本核算.Convert_不区分供应商(cb_成本核算方式.Text != Frame.Type_成本核算.先进先出法.ToString());
 
                     if (str6 != "")
                         throw new Exception(str6 + GetString(17794));
@@ -228,7 +228,7 @@ namespace MainSpace
                 // selection. A null selection throws here, and the save is rolled back.
                 DictionaryEntry dateItem = (DictionaryEntry)cb_日期.SelectedItem;
                 DictionaryEntry digitItem = (DictionaryEntry)cb_数字位数.SelectedItem;
-                Frame.global_Set.sBillNoRule = Frame.Tools.CreateBillNoRule(dateItem.Value.ToString(), txt_固定文字.Text, digitItem.Value.ToString(), chk_日期文字.Checked, chk_固定数字或字母.Checked);
+                Frame.global_Set.str_商品条码生成规则 = Common.Biz_Goods条码规则.create_商品条码规则(dateItem.Value.ToString(), txt_固定文字.Text, digitItem.Value.ToString(), chk_日期文字.Checked, chk_固定数字或字母.Checked);
 
                 Frame.global_Set.isAutoCreateBarCode = cb_商品自动生成条码.Checked;
                 Frame.global_Set.is_找零自动变成预收款 = chk_找零自动变成预收款.Checked;
@@ -248,11 +248,11 @@ namespace MainSpace
                 }
 
                 // The commit happens only after both the database save and the XML save succeed.
-                db.CommitTrans();
+                db.Commit();
             }
             catch (Exception exception)
             {
-                db.RollbackTrans(exception);
+                db.RollBack(exception);
                 MessageBox.Show(exception.Message);
 
                 // After a failed save the program exits rather than continuing with settings that

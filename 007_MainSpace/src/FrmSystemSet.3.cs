@@ -644,7 +644,7 @@ namespace MainSpace
 
         internal static bool ConvertMoreCode()
         {
-            return Parameters.biz_Goods.toConvertMoreCode();
+            return new Parameters.db_Goods().toConvertMoreCode();
         }
 
         internal static bool CheckRemoteLogin()

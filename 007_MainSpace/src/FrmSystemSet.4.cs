@@ -188,7 +188,7 @@ namespace MainSpace
 
         internal static void DisposeBaseFrame(object e, bool o)
         {
-            ((FrmBaseFrame)e).Dispose(o);
+            ((FrmSystemSet)e).Dispose(o);
         }
 
         internal static void SuspendControlLayout(object e)

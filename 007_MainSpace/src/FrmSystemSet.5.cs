@@ -16,6 +16,11 @@ namespace MainSpace
     {
         #region 系统参数设置
 
+        private static string GetString(int id)
+        {
+            return (string)btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id);
+        }
+
         internal static void SetIntegerMinValue(DevComponents.Editors.IntegerInput input, int value)
         {
             input.MinValue = value;

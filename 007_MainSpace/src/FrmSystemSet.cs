@@ -179,7 +179,7 @@ namespace MainSpace
             this.chk_特价商品也计算会员积分.Checked = Frame.global_Set.is_特价商品也计算会员积分;
             this.chk_允许销售产生负库存.Checked = Frame.global_Set.is_允许销售产生负库存;
             this.cb_成本核算方式.Text = Frame.global_Set.sDefaultCostMethod;
-            chk_启用供应商区分库存.Checked = Frame.mySet.sysSet.启用供应商区分库存;
+            chk_启用供应商区分库存.Checked = Frame.global_Set.Is_启用库存区分供应商;
             chk_is_显示期初建账页.Checked = Frame.global_Set.is_显示期初建账窗口;
             chk_显示虚拟库存.Checked = Frame.global_Set.is_显示虚拟库存;
             // Defaults to subtracting orders, then the two checks below override it; any stored
@@ -203,8 +203,8 @@ namespace MainSpace
             this.chk_自动计算主单位数量.Checked = Frame.global_Set.is_自动计算主单位数量;
             // Any barcode type other than 0 counts as multi-barcode enabled, so the check box
             // cannot tell the non-zero types apart.
-            this.chk_启用多条码功能.Checked = (Frame.mySet.sysSet.iBarCodeType == 0) ? false : true;
-            chk_启用条码包含功能.Checked = Frame.mySet.sysSet.is启用条码包含功能;
+            this.chk_启用多条码功能.Checked = (Frame.global_Set.UseMultiCode == 0) ? false : true;
+            chk_启用条码包含功能.Checked = Frame.global_Set.is_启用条码包含功能;
             chk_必须审核后才能打印.Checked = Frame.global_Set.is_必须审核后才能打印;
             this.int_几天后清空0库存.Value = Frame.global_Set.i_几天后清空0库存;
             chk_有效期.Checked = Frame.global_Set.is启用有效期;
@@ -233,7 +233,7 @@ namespace MainSpace
             // designer defaults.
             if (Frame.global_Set.isAccessDatabase == false)
             {
-                this.cb_仓库.Value = Frame.global_Set.sClientSet;
+                this.cb_仓库.SelectedValue = Frame.global_Set.sClientSet;
                 this.chk_连锁模式.Checked = Parameter.msg.Set.连锁模式;
             }
             this.chk_允许销售选择价格.Checked = Frame.global_Set.is允许使用其它价格;
@@ -241,7 +241,7 @@ namespace MainSpace
             this.chk_启用条码识别部分匹配.Checked = Frame.global_Set.is启用条码部分匹配;
             this.txt_条码识别_开始位.Value = Frame.global_Set.i_条码开始位;
             this.txt_条码识别_字符长度.Value = Frame.global_Set.i_条码长度;
-            chk_启用顾客积分自定义.Checked = Frame.mySet.sysSet.启用顾客积分自定义;
+            chk_启用顾客积分自定义.Checked = Frame.global_Set.is_启用顾客积分自定义;
             this.chk_入库窗口禁止修改成本价.Checked = Frame.global_Set.is_禁止修改入库价格;
             cb_入库价格输入方式.Text = Frame.global_Set.sTypeStr_入库价格格式;
             this.cb_四舍五入规则.Text = Frame.global_Set.s四舍五入规则;

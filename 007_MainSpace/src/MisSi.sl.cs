@@ -53,7 +53,7 @@ namespace MainSpace
             string str2 = null;
             // The object built on the line above is replaced here, so only this result is used; a
             // null result means no items are processed.
-            objs = (Parameters.os_Goods)new db_Goods().Get_商品();
+            objs = (Parameters.os_Goods)biz_Goods.QueryAll();
             if (objs != null)
             {
                 while (index < objs.objs.Length)
@@ -118,7 +118,7 @@ namespace MainSpace
             // supplier-split stock flag changes, not only the cost method.
             if ((global_Set.str_成本核算方式 != this.cb_成本核算方式.Text) || (global_Set.is启用供应商区分库存 != this.chk_启用供应商区分库存.Checked))
             {
-                string str2 = global_Fun.Check_成本核算切换条件();
+                string str2 = Biz_Common.Select_PiaoInOutTo_有草稿();
                 if (str2 != "")
                 {
                     MessageBox.Show(str2 + "\r\n\r\n条件不满足，暂不能更改该设置。");
@@ -141,7 +141,7 @@ namespace MainSpace
             // changes.
             if (global_Set.str_重复检测 != this.cb_重复检测.Text)
             {
-                string str3 = new db_Goods().Check_重复检测(this.cb_重复检测.Text);
+                string str3 = new db_Goods().check_切换商品重复规则的下拉框(this.cb_重复检测.Text);
                 if (str3 != "")
                 {
                     MessageBox.Show(str3);
@@ -259,7 +259,7 @@ namespace MainSpace
             // puts the old method back; a null data set lets the change through without asking.
             if ((global_Set.str_成本核算方式 == Type_成本核算.存储过程.ToString()) && (this.cb_成本核算方式.Text == Type_成本核算.加权平均.ToString()))
             {
-                DataSet set = new db_Goods().Get_包含负进价的商品();
+                DataSet set = new db_Goods().Select_负进价及无数量存金额();
                 if (set != null)
                 {
                     FrmQ_负进价及余库存金额 frm = new FrmQ_负进价及余库存金额 { _dt = set.Tables[0] };

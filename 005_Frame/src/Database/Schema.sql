@@ -1009,3 +1009,10 @@ SELECT p.[操作员], p.[付款方式], count(*) AS [票数], sum(p.[销售金�
  FROM [piao_out] p WHERE p.[票状态] = '已审核' AND date(p.[日期]) = date(@日期)
  GROUP BY p.[操作员], p.[付款方式] ORDER BY p.[操作员], p.[付款方式]
 GO
+-- 007: the goods' further barcodes when several barcodes a goods are enabled (系统设置 启用多条码功能; db_GoodsBarCode).
+CREATE TABLE [商品条码] (
+  [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [商品ID] INTEGER DEFAULT 0,
+  [条码] TEXT COLLATE NOCASE DEFAULT ''
+);
+GO
