@@ -2,7 +2,7 @@
 // A shop here is one account set, so its code is the name of the account set the program is connected to.
 namespace Frame
 {
-    public static class Login
+    public static partial class Login
     {
         public class T_Base_Site
         {

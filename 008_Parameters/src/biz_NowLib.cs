@@ -3,7 +3,7 @@ using System.Globalization;
 
 namespace Parameters
 {
-    public class biz_NowLib
+    public partial class biz_NowLib
     {
         public biz_NowLib()
         {

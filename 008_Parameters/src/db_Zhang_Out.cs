@@ -6,7 +6,7 @@ using Frame.Database;
 
 namespace Parameters
 {
-    public class db_Zhang_Out : base_db
+    public partial class db_Zhang_Out : base_db
     {
         public DataSet SelectBy_OutPiaoID(string OutPiaoID)
         {

@@ -8,7 +8,7 @@ namespace Parameters
     /// starts empty and every number starts at zero, so callers may use members without null checks
     /// until a setter assigns null.
     /// </summary>
-    public class o_Customer
+    public partial class o_Customer
     {
         /// <summary>
         /// Fields map one to one onto columns of the same name; Mapping finds each column by that

@@ -3,7 +3,7 @@ using System.Data;
 
 namespace Parameters
 {
-    public class o_Piao_Out
+    public partial class o_Piao_Out
     {
         private int _销售票ID;      //销售票ID
         private int _顾客ID;      //顾客ID

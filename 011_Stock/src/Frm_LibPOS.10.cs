@@ -46,12 +46,12 @@ namespace Stock
             if (!SavePiaoZhang())
                 return;
 
-            if (string.Equals(this._oPiaoOut._b_Piao_kind, ""))
+            if (string.Equals(this._oPiaoOut.销售方式, ""))
                 return;
 
             // The ticket is reloaded by Id after saving, so later checks and the amount due use
             // the stored values, not the in-memory copy.
-            this._oPiaoOut = (o_Piao_Out)Basic.Get_Object("Id=" + this._oPiaoOut._Id.ToString());
+            this._oPiaoOut = (o_Piao_Out)Parameters.biz_Piao_Out.Query_oByID(this._oPiaoOut.销售票ID.ToString());
             if (this._oPiaoOut == null)
             {
                 MessageBox.Show("单据读取失败！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -60,10 +60,10 @@ namespace Stock
 
             // Only a ticket that is neither audited nor posted has its date moved to today. A
             // ticket with either mark keeps its original date.
-            if (this._oPiaoOut._b_审核人 == "" && this._oPiaoOut._b_记帐人 == "" && this._oPiaoOut._日期 != DateTime.Now.Date)
+            if (this._oPiaoOut.票状态 == CommString.PiaoState_草稿 && this._oPiaoOut.收款员 == "" && this._oPiaoOut.日期 != DateTime.Now.Date)
             {
-                this._oPiaoOut._日期 = DateTime.Now.Date;
-                if (!this._oPiaoOut.Update("b_日期"))
+                this._oPiaoOut.日期 = DateTime.Now.Date;
+                if (!Parameters.biz_Piao_Out.Modify(this._oPiaoOut))
                 {
                     MessageBox.Show("单据日期更新失败！");
                     return;
@@ -90,26 +90,26 @@ namespace Stock
 
                     // Rows with no quantity, price or cost are skipped. An empty new-entry row
                     // would otherwise throw on ToString.
-                    if (dr.Cells["c_数量"].Value == null)
+                    if (dr.Cells["数量"].Value == null)
                         continue;
-                    if (dr.Cells["c_单价"].Value == null)
+                    if (dr.Cells["单价"].Value == null)
                         continue;
-                    if (dr.Cells["c_进价"].Value == null)
+                    if (dr.Cells["进价"].Value == null)
                         continue;
 
-                    decimal d单价 = Basic.Change_Dec(dr.Cells["c_单价"].Value.ToString());
-                    decimal d成本 = Basic.Change_Dec(dr.Cells["c_进价"].Value.ToString());
-                    decimal d数量 = Basic.Change_Dec(dr.Cells["c_数量"].Value.ToString());
+                    decimal d单价 = Frame.DataType.strToDecimal(dr.Cells["单价"].Value.ToString());
+                    decimal d成本 = Frame.DataType.strToDecimal(dr.Cells["进价"].Value.ToString());
+                    decimal d数量 = Frame.DataType.strToDecimal(dr.Cells["数量"].Value.ToString());
 
-                    string str_名称 = dr.Cells["c_name"].Value.ToString();
-                    if (dr.Cells["c_规格"].Value.ToString().Trim() != "")
-                        str_名称 = str_名称 + " " + dr.Cells["c_规格"].Value.ToString().Trim() + " ";
+                    string str_名称 = dr.Cells["品名"].Value.ToString();
+                    if (dr.Cells["规格"].Value.ToString().Trim() != "")
+                        str_名称 = str_名称 + " " + dr.Cells["规格"].Value.ToString().Trim() + " ";
 
                     if (d数量 == 0)
                         str_错误 = str_错误 + str_名称 + "：数量不能为0\r\n";
 
                     //检查价格是否低于进价
-                    if (Basic.ObjToInt(dr.Cells["c_赠品"].Value) == 0 && d单价 < d成本 && d单价 > 0)
+                    if (Frame.DataType.int_from_obj(dr.Cells["赠品标志"].Value) == 0 && d单价 < d成本 && d单价 > 0)
                     {
                         if (_IsHave_低于进价销售权)
                             str_低价确认 = str_低价确认 + str_名称 + "：售价低于进价\r\n";
@@ -118,7 +118,7 @@ namespace Stock
                     }
 
                     //检查指定的 是否有负库销售
-                    if (General.StrTo_允许负库存销售())
+                    if (Frame.global_Set.is_允许负库存销售)
                     {
                         string str_数量 = Check_指定行数量超过库存(dr.Index);
                         if (str_数量 != "")
@@ -191,12 +191,12 @@ namespace Stock
 
             // The payment dialog's ticket type follows the same rule as above: an empty status
             // means sale, anything else means return.
-            frm._PiaoType = string.IsNullOrEmpty(Basic.ObjToStr(this.lb_状态.Text)) ? "销售" : "销退";
+            frm._PiaoType = string.IsNullOrEmpty(Frame.DataType.string_from_obj(this.lb_状态.Text)) ? "销售" : "销退";
 
-            frm._YingShouFuJinE = this._oPiaoOut._b_Yingshou;
+            frm._YingShouFuJinE = this._oPiaoOut.销售金额 - this._oPiaoOut.优惠额;
             frm._oCustomer = this._oCustomer;//选中的客户集
-            frm._日期 = this._oPiaoOut._日期.Date;
-            frm._票ID = this._oPiaoOut._Id;
+            frm._日期 = this._oPiaoOut.日期.Date;
+            frm._票ID = this._oPiaoOut.销售票ID;
             frm._IS_POS销售 = true;
 
             if (frm.ShowDialog() == DialogResult.Cancel)
@@ -211,7 +211,7 @@ namespace Stock
                 return;
             }
 
-            if (!My_System.Is_功能可用(My_System.BusyState_功能.结帐))
+            if (!My_System.忙状态控制.ReleaseBusy_票(My_System.BusyState_功能.销售出库))
             {
                 MessageBox.Show("系统正忙，请稍后再试！");
                 return;
@@ -224,7 +224,7 @@ namespace Stock
                 if (Frame.global_Set.iPrintPiaoWithPay == 1)
                 {
 
-                    Print(this._oPiaoOut._Id.ToString(), false);
+                    Print(this._oPiaoOut.销售票ID.ToString(), false);
 
                 }
             }
@@ -259,7 +259,7 @@ namespace Stock
                     // checkout, it skips the customer, serial-number and stock checks.
                     SavePiaoZhang();
 
-                    if (!My_System.Is_功能可用(My_System.BusyState_功能.结帐))
+                    if (!My_System.忙状态控制.ReleaseBusy_票(My_System.BusyState_功能.销售出库))
                     {
                         MessageBox.Show("系统正忙，请稍后再试！");
                         return;

@@ -19,7 +19,7 @@ namespace Stock
             // A null slip makes the next save create a new one.
             this._oPiaoOut = null;
 
-            this._WindowState = "销售出库。。";
+            this._WindowState = "销售保存";
 
             this._oCustomer = (Parameters.o_Customer)GetCustomerByName("零售客户");
 
@@ -27,7 +27,7 @@ namespace Stock
 
             this.txt_单号.SetText(Get流水单号("XS", DateTime.Now));
 
-            this.txt_备注.SetText("");
+            this.txt_备注.Text = "";
 
             // Passing null only clears the grid. Gift rows are recoloured after either path.
             this.showDgv(null);//初始化清空表格。
@@ -42,7 +42,7 @@ namespace Stock
         {
             this.dgv_Main.Rows.Clear();
             if (oPiaoOut != null)
-                this.Read_Zhang_To_Dgv(oPiaoOut.AnID);
+                this.Read_Zhang_To_Dgv(oPiaoOut.销售票ID);
             this.setRedColorRow_赠品();
 
         }
@@ -59,8 +59,8 @@ namespace Stock
             }
             // Quantity shows up to 3 decimals with trailing zeros dropped. The amount always shows
             // 2 decimals.
-            this.txt_总数量.SetText(GetColDecimalSum((System.Windows.Forms.DataGridView)this.dgv_Main, "dgvc_数量", "").ToString("0.###"));
-            this.txt_总金额.SetText(GetColDecimalSum((System.Windows.Forms.DataGridView)this.dgv_Main, "dgvc_金额", "").ToString("0.00"));
+            this.txt_总数量.SetText(GetColDecimalSum((System.Windows.Forms.DataGridView)this.dgv_Main, "数量", "").ToString("0.###"));
+            this.txt_总金额.SetText(GetColDecimalSum((System.Windows.Forms.DataGridView)this.dgv_Main, "金额", "").ToString("0.00"));
         }
         #endregion
         #region 重新计算单行的状态
@@ -75,37 +75,37 @@ namespace Stock
                 return false;
 
             // Gift rows keep their current price and amounts, and count as computed.
-            if (Convert.ToInt32(this.dgv_Main.Rows[iRowIndex].Cells["dgvc_赠品"].Value) == 1)
+            if (Convert.ToInt32(this.dgv_Main.Rows[iRowIndex].Cells["赠品标志"].Value) == 1)
                 return true;
 
-            int iGoodsId = Convert.ToInt32(this.dgv_Main.Rows[iRowIndex].Cells["dgvc_id"].Value);
+            int iGoodsId = Convert.ToInt32(this.dgv_Main.Rows[iRowIndex].Cells["商品ID"].Value);
             if (iGoodsId < 1)
                 return false;
 
-            Parameters.o_Goods oGoods = (Parameters.o_Goods)GetGoods(iGoodsId.ToString());
+            Parameters.o_Goods oGoods = (Parameters.o_Goods)Parameters.biz_Goods.Query_oByID(iGoodsId.ToString());
 
             decimal decHanShui = 0;
             decimal ddd;
             // With no customer, the price is looked up with an empty customer scale.
             if (this._oCustomer == null)
-                ddd = getThePriceByIds("", oGoods.机构规模.ToString());
+                ddd = getThePriceByIds("", oGoods.商品ID.ToString());
             else
-                ddd = getThePriceByIds(this._oCustomer.规模.ToString(), oGoods.机构规模.ToString());
+                ddd = getThePriceByIds(this._oCustomer.顾客ID.ToString(), oGoods.商品ID.ToString());
             decHanShui = Convert3decmal(ddd);
 
 
-            decimal dec数量 = Convert3decmal(this.dgv_Main.Rows[iRowIndex].Cells["dgvc_数量"].Value);
+            decimal dec数量 = Convert3decmal(this.dgv_Main.Rows[iRowIndex].Cells["数量"].Value);
 
-            decimal dec优惠 = Convert3decmal(this.dgv_Main.Rows[iRowIndex].Cells["dgvc_优惠"].Value);
+            decimal dec优惠 = Convert3decmal(this.dgv_Main.Rows[iRowIndex].Cells["优惠"].Value);
 
-            this.dgv_Main.Rows[iRowIndex].Cells["dgvc_单价"].Value = decHanShui;
+            this.dgv_Main.Rows[iRowIndex].Cells["单价"].Value = decHanShui;
 
             // Example: quantity 2.5 at price 3.999 gives 9.9975, stored as 10.00. With a discount
             // of 1, the receivable is 9.00. Math.Round rounds halves to even, so 0.125 becomes
             // 0.12.
-            this.dgv_Main.Rows[iRowIndex].Cells["dgvc_金额"].Value = Math.Round((dec数量 * decHanShui), 2);
+            this.dgv_Main.Rows[iRowIndex].Cells["金额"].Value = Math.Round((dec数量 * decHanShui), 2);
 
-            this.dgv_Main.Rows[iRowIndex].Cells["dgvc_应收"].Value = Math.Round((dec数量 * decHanShui - dec优惠), 2);
+            this.dgv_Main.Rows[iRowIndex].Cells["应收"].Value = Math.Round((dec数量 * decHanShui - dec优惠), 2);
 
             return true;
         }
@@ -124,15 +124,15 @@ namespace Stock
                 return "";
 
             // Non-stock items skip the inventory check.
-            if (Convert.ToInt32(this.dgv_Main.Rows[iCurrentRowIndex].Cells["dgvc_非库存"].Value) == 1)
+            if (Convert.ToInt32(this.dgv_Main.Rows[iCurrentRowIndex].Cells["不计算库存"].Value) == 1)
                 return "";
 
-            return (string)CheckGoodsInventory(this.dgv_Main.Rows[iCurrentRowIndex].Cells["dgvc_id"].Value.ToString(),
+            return (string)CheckGoodsInventory(this.dgv_Main.Rows[iCurrentRowIndex].Cells["商品ID"].Value.ToString(),
                 this.cb_仓库.SelectedValue.ToString(),
-                this.dgv_Main.Rows[iCurrentRowIndex].Cells["dgvc_名称"].Value.ToString(),
-                Convert.ToInt32(this.dgv_Main.Rows[iCurrentRowIndex].Cells["dgvc_单位"].Value).ToString(),
-                Convert.ToDecimal(this.dgv_Main.Rows[iCurrentRowIndex].Cells["dgvc_单价"].Value.ToString()),
-                Convert.ToDecimal(this.dgv_Main.Rows[iCurrentRowIndex].Cells["dgvc_数量"].Value.ToString())
+                this.dgv_Main.Rows[iCurrentRowIndex].Cells["品名"].Value.ToString(),
+                Convert.ToInt32(this.dgv_Main.Rows[iCurrentRowIndex].Cells["仓库ID"].Value).ToString(),
+                Convert.ToDecimal(this.dgv_Main.Rows[iCurrentRowIndex].Cells["单价"].Value.ToString()),
+                Convert.ToDecimal(this.dgv_Main.Rows[iCurrentRowIndex].Cells["数量"].Value.ToString())
             );
         }
         #endregion
@@ -152,33 +152,33 @@ namespace Stock
             if (this._oPiaoOut == null)
             {
                 this._oPiaoOut = new Parameters.o_Piao_Out();
-                this._oPiaoOut.Ad日期 = DateTime.Now.Date;
+                this._oPiaoOut.日期 = DateTime.Now.Date;
             }
-            this._oPiaoOut.As备注 = "";
-            this._oPiaoOut.As经办人 = this.cb_业务员.Text;
-            this._oPiaoOut.As操作人员 = Get操作人员ID();
-            this._oPiaoOut.An客户 = this._oCustomer == null ? 0 : this._oCustomer.规模;
-            this._oPiaoOut.An终端 = Get终端ID();
-            this._oPiaoOut.An数量 = iCount;
-            this._oPiaoOut.An金额 = decJinE;
-            this._oPiaoOut.An优惠 = decYouHui;
+            this._oPiaoOut.备注 = "";
+            this._oPiaoOut.业务员 = this.cb_业务员.Text;
+            this._oPiaoOut.操作员 = Common.Glo.str_当前用户();
+            this._oPiaoOut.顾客ID = this._oCustomer == null ? 0 : this._oCustomer.顾客ID;
+            this._oPiaoOut.班组ID = Get终端ID();
+            this._oPiaoOut.品种数 = iCount;
+            this._oPiaoOut.销售金额 = decJinE;
+            this._oPiaoOut.优惠额 = decYouHui;
             // An empty status label means a normal sale-out slip. Any text in it marks the slip as
             // a return.
             this._oPiaoOut.As状态 = this.lb_状态.Text == "" ? "出库" : "退货";
-            this._oPiaoOut.An应收 = decJinE - decYouHui;
-            this._oPiaoOut.As单据类型 = "销售出库";
-            this._oPiaoOut.As备注 = this.txt_备注.Text;
+            this._oPiaoOut.欠款额 = decJinE - decYouHui;
+            this._oPiaoOut.销售方式 = "销售出库";
+            this._oPiaoOut.备注 = this.txt_备注.Text;
             // A store with a nonzero organisation id books the slip to that organisation and
             // leaves An仓库 untouched. Otherwise the chosen warehouse is both the business
             // organisation and the warehouse.
             if (Get机构ID() != 0 && Is门店())
             {
-                this._oPiaoOut.An业务机构 = Get机构ID();
+                this._oPiaoOut.强制仓库ID = Get机构ID();
             }
             else
             {
-                this._oPiaoOut.An业务机构 = Convert.ToInt32(this.cb_仓库.SelectedValue);
-                this._oPiaoOut.An仓库 = Convert.ToInt32(this.cb_仓库.SelectedValue);
+                this._oPiaoOut.强制仓库ID = Convert.ToInt32(this.cb_仓库.SelectedValue);
+                this._oPiaoOut.仓库ID = Convert.ToInt32(this.cb_仓库.SelectedValue);
             }
 
             string strSaveErr = this.Save_PiaoZhang_销售出库(this._oPiaoOut, this._WindowState);
@@ -190,13 +190,13 @@ namespace Stock
 
             // The state string is passed to the next save, so a second save of the same slip no
             // longer goes in as a new one.
-            this._WindowState = "已保存。。";
+            this._WindowState = "销售修改";
             // The slip is reloaded so the number assigned on save is shown. If the reload gives
             // null, the local object is kept.
-            Parameters.o_Piao_Out oSaved = (Parameters.o_Piao_Out)Get_PiaoOut(this._oPiaoOut.AnID.ToString());
+            Parameters.o_Piao_Out oSaved = (Parameters.o_Piao_Out)Parameters.biz_Piao_Out.Query_oByID(this._oPiaoOut.销售票ID.ToString());
             if (oSaved != null)
                 this._oPiaoOut = oSaved;
-            this.txt_单号.SetText(this._oPiaoOut.As单号);
+            this.txt_单号.SetText(this._oPiaoOut.单据号);
             return true;
         }
         #endregion
@@ -218,9 +218,9 @@ namespace Stock
 
                 // A row without an id, name or quantity is recorded by its 1-based row number and
                 // left out of the count and both sums.
-                if (getCellText(dgr.Cells["dgvc_id"]) == ""
-                    || getCellText(dgr.Cells["dgvc_名称"]) == ""
-                    || getCellText(dgr.Cells["dgvc_数量"]) == "")
+                if (getCellText(dgr.Cells["商品ID"]) == ""
+                    || getCellText(dgr.Cells["品名"]) == ""
+                    || getCellText(dgr.Cells["数量"]) == "")
                 {
                     strErr = strErr + (dgr.Index + 1).ToString() + ";";
                     continue;
@@ -228,9 +228,9 @@ namespace Stock
 
                 count = count + 1;
 
-                sumOutJinE += Convert3decmal(dgr.Cells["dgvc_金额"].Value);
+                sumOutJinE += Convert3decmal(dgr.Cells["金额"].Value);
 
-                sumInJinE += Convert3decmal(dgr.Cells["dgvc_优惠"].Value);
+                sumInJinE += Convert3decmal(dgr.Cells["优惠"].Value);
             }
 
             // This runs before the incomplete-row check. When no row is complete, the grid is

@@ -27,39 +27,39 @@ namespace Stock
             string txt = "";
             bool boo_保存是否成功 = false;
 
-            // Key columns go through getCellText, so an empty cell becomes "" and Convert.ToInt32
-            // throws; a real id value is expected in these cells.
-            oNowLib.ID = Convert.ToInt32(getCellText(row.Cells["ID"]));
-            oNowLib.Bill_ID = Convert.ToInt32(getCellText(row.Cells["Bill_ID"]));
+            // A new line has no 销售帐ID yet (0); the other key columns go through getCellText, so an
+            // empty cell becomes "" and Convert.ToInt32 throws; a real id value is expected in them.
+            oNowLib.销售帐ID = Frame.DataType.int_from_obj(row.Cells["销售帐ID"].Value);
+            oNowLib.销售票ID = Convert.ToInt32(getCellText(row.Cells["销售票ID"]));
             // A row with no bill ID (empty cell becomes 0) is never saved; the caller only sees
             // false.
-            if (oNowLib.Bill_ID < 1)
+            if (oNowLib.销售票ID < 1)
             {
                 return false;
             }
-            oNowLib.Goods_ID = Convert.ToInt32(getCellText(row.Cells["Goods_ID"]));
-            oNowLib.NowLib_ID = Convert.ToInt32(getCellText(row.Cells["NowLib_ID"]));
+            oNowLib.商品ID = Convert.ToInt32(getCellText(row.Cells["商品ID"]));
+            oNowLib.仓库ID = Convert.ToInt32(getCellText(row.Cells["仓库ID"]));
             // Money and mode cells use Convert on the raw value, so a null cell becomes 0 instead
             // of throwing.
-            oNowLib.Off_Money = Convert.ToDecimal(row.Cells["Off_Money"].Value);
-            oNowLib.Off_Price = Convert.ToDecimal(row.Cells["Off_Price"].Value);
-            oNowLib.Pay_Money = Convert.ToDecimal(row.Cells["Pay_Money"].Value);
-            oNowLib.Price = Convert.ToDecimal(row.Cells["Price"].Value);
-            oNowLib.NowLib_No = getCellText(row.Cells["NowLib_No"]);
-            oNowLib.Amount = Convert.ToDecimal(row.Cells["Amount"].Value);
-            oNowLib.Money = Convert.ToDecimal(row.Cells["Money"].Value);
-            oNowLib.Customer_ID = Convert.ToInt32(row.Cells["Customer_ID"].Value);
-            oNowLib.Out_Time = DateTime.Now;
-            oNowLib.NowLib_Mode = Convert.ToInt32(row.Cells["NowLib_Mode"].Value);
+            oNowLib.成本金额 = Convert.ToDecimal(row.Cells["成本金额"].Value);
+            oNowLib.进价 = Convert.ToDecimal(row.Cells["进价"].Value);
+            oNowLib.利润 = Convert.ToDecimal(row.Cells["利润"].Value);
+            oNowLib.卖价 = Convert.ToDecimal(row.Cells["单价"].Value);
+            oNowLib.批号 = getCellText(row.Cells["批号"]);
+            oNowLib.数量 = Convert.ToDecimal(row.Cells["数量"].Value);
+            oNowLib.销售金额 = Convert.ToDecimal(row.Cells["金额"].Value);
+            oNowLib.帐供应商ID = Convert.ToInt32(row.Cells["帐供应商ID"].Value);
+            oNowLib.时间 = DateTime.Now;
+            oNowLib.帐供应商ID = Convert.ToInt32(row.Cells["帐供应商ID"].Value);
 
-            txt = Convert.ToString(row.Cells["Valid_Date"].Value);
+            txt = Convert.ToString(row.Cells["有效期"].Value);
             // An empty date cell leaves Valid_Date unset; only a non-empty value that fails to
             // parse stops the save.
             if (txt != "")
             {
                 try
                 {
-                    oNowLib.Valid_Date = DateTime.Parse(txt);
+                    oNowLib.有效期 = DateTime.Parse(txt);
                 }
                 catch
                 {
@@ -69,25 +69,25 @@ namespace Stock
             }
 
             boo_保存是否成功 = false;
-            if (editType == "新增")
+            if (editType == "销售保存")
             {
                 int id = 0;
                 boo_保存是否成功 = Parameters.biz_Zhang_Out.Add(oNowLib, ref id);
                 // The ID is written back before the success check, so a failed insert leaves the
                 // row holding whatever id the Add call returned.
-                row.Cells["ID"].Value = id;
+                row.Cells["销售帐ID"].Value = id;
                 if (!boo_保存是否成功)
                 {
                     return false;
                 }
             }
-            if (editType == "修改")
+            if (editType == "销售修改")
             {
                 // The result of Update is not checked, so the row is marked saved even when the
                 // update fails.
-                boo_保存是否成功 = Parameters.biz_Zhang_Out.Update(oNowLib);
+                boo_保存是否成功 = Parameters.biz_Zhang_Out.Modify(oNowLib);
             }
-            row.Cells["State"].Value = "已保存";
+            row.Cells["空白"].Value = "销售出库";
             return true;
         }
 
@@ -121,15 +121,15 @@ namespace Stock
             // The new row is made current so later row-level handling works on the item just
             // scanned.
             dgv_Main.Rows.Add();
-            dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.RowCount - 1].Cells["Goods_Name"];
+            dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.RowCount - 1].Cells["品名"];
             DataGridViewRow row = dgv_Main.CurrentRow;
 
-            row.Cells["Goods_ID"].Value = oGoods.Goods_ID;
-            row.Cells["Goods_No"].Value = oGoods.Goods_No;
-            row.Cells["Goods_Name"].Value = oGoods.Goods_Name;
-            row.Cells["BarCode"].Value = oGoods.BarCode;
-            row.Cells["Spec"].Value = oGoods.Spec;
-            row.Cells["Unit"].Value = oGoods.Unit;
+            row.Cells["商品ID"].Value = oGoods.商品ID;
+            row.Cells["拼音码"].Value = oGoods.拼音码;
+            row.Cells["品名"].Value = oGoods.品名;
+            row.Cells["条码"].Value = oGoods.条码;
+            row.Cells["规格"].Value = oGoods.规格;
+            row.Cells["单位"].Value = oGoods.单位;
 
             decimal deci_单价 = 0;
             // A non-zero scale price always takes precedence; zero means "no scale price" and
@@ -140,44 +140,44 @@ namespace Stock
             }
             else
             {
-                int int_价格类型 = _oCustomer.Price_Type;
-                deci_单价 = Convert.ToDecimal(Parameters.biz_Goods.GetCustomerPrice(int_价格类型.ToString(), oGoods.Goods_ID.ToString()));
+                int int_价格类型 = _oCustomer.顾客类型ID;
+                deci_单价 = Convert.ToDecimal(Parameters.biz_Goods.GetCustomerPrice(int_价格类型.ToString(), oGoods.商品ID.ToString()));
             }
 
-            row.Cells["Retail_Price"].Value = oGoods.Retail_Price.ToString("0.00");
-            row.Cells["Price"].Value = deci_单价;
-            row.Cells["Amount"].Value = deci_数量;
-            row.Cells["Money"].Value = Math.Round(deci_单价 * deci_数量, 2);
-            row.Cells["NoNowLib"].Value = oGoods.NoNowLib;
+            row.Cells["零售价"].Value = oGoods.零售价.ToString("0.00");
+            row.Cells["单价"].Value = deci_单价;
+            row.Cells["数量"].Value = deci_数量;
+            row.Cells["金额"].Value = Math.Round(deci_单价 * deci_数量, 2);
+            row.Cells["不计算库存"].Value = oGoods.不计算库存;
 
             // Goods flagged NoNowLib (non-zero) ignore the promotion: all promotion fields are
             // cleared and payable equals the line total.
-            if (oGoods.NoNowLib != 0)
+            if (oGoods.不计算库存 != 0)
             {
-                row.Cells["Off_Price"].Value = 0;
-                row.Cells["NowLib_No"].Value = "";
-                row.Cells["NowLib_ID"].Value = 0;
-                row.Cells["NowLib_Type"].Value = "";
-                row.Cells["NowLib_Mode"].Value = 0;
-                row.Cells["Off_Money"].Value = 0;
+                row.Cells["进价"].Value = 0;
+                row.Cells["批号"].Value = "";
+                row.Cells["仓库ID"].Value = 0;
+                row.Cells["仓库"].Value = "";
+                row.Cells["帐供应商ID"].Value = 0;
+                row.Cells["成本金额"].Value = 0;
                 decimal deci_应付 = Math.Round(deci_单价 * deci_数量, 2);
-                row.Cells["Pay_Money"].Value = deci_应付;
+                row.Cells["利润"].Value = deci_应付;
             }
             else
             {
                 // oNowLib is only read on this path, so it may be null for goods excluded from
                 // promotions.
-                row.Cells["Off_Price"].Value = oNowLib.Off_Price.ToString("0.00");
-                row.Cells["NowLib_No"].Value = oNowLib.NowLib_No;
-                row.Cells["NowLib_ID"].Value = oNowLib.NowLib_ID;
-                row.Cells["NowLib_Type"].Value = Convert.ToString(Parameters.biz_NowLib.GetTypeName(oNowLib.NowLib_ID.ToString()));
-                row.Cells["Off_Money"].Value = Math.Round(oNowLib.Off_Price * deci_数量, 2);
+                row.Cells["进价"].Value = oNowLib.进价.ToString("0.00");
+                row.Cells["批号"].Value = oNowLib.批号;
+                row.Cells["仓库ID"].Value = oNowLib.仓库ID;
+                row.Cells["仓库"].Value = Convert.ToString(Parameters.biz_NowLib.GetTypeName(oNowLib.仓库ID.ToString()));
+                row.Cells["成本金额"].Value = Math.Round(oNowLib.进价 * deci_数量, 2);
                 // Payable is (unit price − promotion off price) × quantity, rounded to 2 places.
                 // Example: price 12.50, off price 1.20, quantity 3 gives 37.50 − 3.60 = 33.90,
                 // with Off_Money 3.60.
-                decimal deci_应付 = Math.Round(deci_单价 * deci_数量 - oNowLib.Off_Price * deci_数量, 2);
-                row.Cells["Pay_Money"].Value = deci_应付;
-                row.Cells["NowLib_Mode"].Value = oNowLib.NowLib_Mode;
+                decimal deci_应付 = Math.Round(deci_单价 * deci_数量 - oNowLib.进价 * deci_数量, 2);
+                row.Cells["利润"].Value = deci_应付;
+                row.Cells["帐供应商ID"].Value = oNowLib.供应商ID;
             }
         }
 

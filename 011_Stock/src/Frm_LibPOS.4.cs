@@ -28,17 +28,17 @@ namespace Stock
 
         private void Frm_POS_Load(object sender, EventArgs e)
         {
-            _IsHave_赠品销售权 = 权限_是否有该权限(Login.Power, "销售管理", "赠品销售权");
+            _IsHave_赠品销售权 = Glo.Is_有操作权限(Glo.Get_操作员权限(), "销售管理", "赠品销售权");
 
-            _IsHave_低于进价销售权 = 权限_是否有该权限(Login.Power, "销售管理", "低于进价销售权");
+            _IsHave_低于进价销售权 = Glo.Is_有操作权限(Glo.Get_操作员权限(), "销售管理", "低于进价销售权");
 
-            _IsHave_低于普通限价销售权 = 权限_是否有该权限(Login.Power, "销售管理", "低于普通限价销售权");
+            _IsHave_低于普通限价销售权 = Glo.Is_有操作权限(Glo.Get_操作员权限(), "销售管理", "低于普通限价销售权");
 
-            _IsHave_修改销售价权 = 权限_是否有该权限(Login.Power, "销售管理", "修改销售价权");
+            _IsHave_修改销售价权 = Glo.Is_有操作权限(Glo.Get_操作员权限(), "销售管理", "修改销售价权");
 
-            _IsHave_反审核权 = 权限_是否有该权限(Login.Power, "销售管理", "销售反审核权");
+            _IsHave_反审核权 = Glo.Is_有操作权限(Glo.Get_操作员权限(), "销售管理", "销售反审核权");
 
-            _IsHave_重复打印 =  权限_是否有该权限(Login.Power, "销售管理", "重复打印销售单");
+            _IsHave_重复打印 =  Glo.Is_有操作权限(Glo.Get_操作员权限(), "销售管理", "重复打印销售单");
 
             // Rights are read before Init初始化通用外观, which uses _IsHave_修改销售价权 to lock the price
             // column.
@@ -47,7 +47,7 @@ namespace Stock
                 btn_反审核.Enabled = false;
             }
             if (!_IsHave_重复打印)  btn_重打.Enabled = false;
-            _oCustomer = (Parameters.o_Customer)GlobalMethod.GetGlobalObject(global_Set._str_台签顾客全局);
+            _oCustomer = (Parameters.o_Customer)Parameters.biz_Customer.GetDefaultCustomer();
 
             this.Init初始化通用外观();
 
@@ -61,7 +61,7 @@ namespace Stock
                 {
                     Parameters.db_Zhang_In zhang = new Parameters.db_Zhang_In();
 
-                    DateTime dt = TimerSetThread.GetServerNowTime();  
+                    DateTime dt = ((Frame.Database.DBConnect)Frame.Database.base_db.dbFunction).GetDateTimeValue("SELECT getdate()");  
 
                     if (zhang.校验日期pos(dt))
                     {
@@ -105,14 +105,14 @@ namespace Stock
 
         private void initKey()
         {
-            _postKey.Load(Frame.global_Set.PosKey);
+            _postKey.initDic(Frame.global_Set.PosKey);
 
             List<ButtonX> list_按钮 = getButtonXList();
             foreach (ButtonX btn in list_按钮)
             {
                 // The button's Tag is a caption template; "{0}" is replaced with the key text, cut
                 // to at most three characters so the caption stays short.
-                string str_键 = _postKey.GetKeyText(btn.Tag.ToString());
+                string str_键 = _postKey.keyConver(_postKey.getKey(btn.Tag.ToString()));
                 if (str_键.Length >= 3)
                 {
                     str_键 = str_键.Substring(0, 3);
@@ -123,13 +123,13 @@ namespace Stock
             Color color_背景 = Color.Empty;
             Color color_字体 = Color.Empty;
 
-            string str_颜色 = 界面设置.Get("POS", "显示设置", "背景色", "");
+            string str_颜色 = Glo.Read_配置("POS", "显示设置", "背景色", "");
             if (str_颜色 != "")
             {
                 color_背景 = Color.FromArgb(getColorInt(str_颜色, "A"), getColorInt(str_颜色, "R"), getColorInt(str_颜色, "G"), getColorInt(str_颜色, "B"));
             }
 
-            str_颜色 = 界面设置.Get("POS", "显示设置", "字体色", "");
+            str_颜色 = Glo.Read_配置("POS", "显示设置", "字体色", "");
             if (str_颜色 != "")
             {
                 color_字体 = Color.FromArgb(getColorInt(str_颜色, "A"), getColorInt(str_颜色, "R"), getColorInt(str_颜色, "G"), getColorInt(str_颜色, "B"));
@@ -160,7 +160,7 @@ namespace Stock
                 }
             }
 
-            string[] arr_隐藏列 = 界面设置.Get("POS", "显示设置", "隐藏列", "").Split(',');
+            string[] arr_隐藏列 = Glo.Read_配置("POS", "显示设置", "隐藏列", "").Split(',');
             foreach (string str_列 in arr_隐藏列)
             {
                 if (dgv_Main.Columns[str_列] != null)
@@ -213,7 +213,7 @@ namespace Stock
 
             this.panel_GoodsList.Visible = false;
 
-            int i_显示提示 = 界面设置.GetInt("系统设置", "显示提示", "POS", 1);
+            int i_显示提示 = Glo.Read_配置Int("系统设置", "显示提示", "POS", 1);
             chk_显示提示.Checked = i_显示提示 == 1;
             this.panel_Buttons.Visible = this.chk_显示提示.Checked;
 
@@ -230,8 +230,8 @@ namespace Stock
             // it.
             if (!_IsHave_修改销售价权)
             {
-                dgv_Main.Columns["销售单价"].ReadOnly = true;
-                dgv_Main.Columns["销售单价"].DefaultCellStyle.BackColor = Color.FromArgb(224, 224, 224);
+                dgv_Main.Columns["单价"].ReadOnly = true;
+                dgv_Main.Columns["单价"].DefaultCellStyle.BackColor = Color.FromArgb(224, 224, 224);
             }
             #endregion
 

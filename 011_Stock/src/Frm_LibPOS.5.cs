@@ -51,7 +51,7 @@ namespace Stock
         bool ChooseCustomer(bool IsReChooseCustomer)
         {
             // Zero stands for "no previous customer", so a first choice always counts as a change.
-            int Last_Customer  = _oCustomer == null ? 0 : _oCustomer.客户ID;
+            int Last_Customer  = _oCustomer == null ? 0 : _oCustomer.顾客ID;
             if (IsReChooseCustomer || _oCustomer == null)
             {
                 Common.FrmD_ChooseCustomer frm25 = new Common.FrmD_ChooseCustomer();
@@ -61,11 +61,11 @@ namespace Stock
             }
             // Passing true only when the customer ID actually changed lets ShowCustomerInf keep a
             // manually chosen salesperson for a customer with no assigned one.
-            ShowCustomerInf(Last_Customer != _oCustomer.客户ID);
+            ShowCustomerInf(Last_Customer != _oCustomer.顾客ID);
 
             // When lb_状态 has text, existing lines are never repriced here.
             if (lb_状态.Text != "") return true;
-            if (Last_Customer == _oCustomer.客户ID) return true;
+            if (Last_Customer == _oCustomer.顾客ID) return true;
 
             #region 切换客户后重新计算
             // Repricing runs only after a real customer change, with lines present and the prompt
@@ -86,10 +86,10 @@ namespace Stock
         {
             if (_oCustomer != null)
             {
-                txt_顾客.Text = _oCustomer.全称;
-                txt_积分.Text = _oCustomer.可用积分.ToString("###,##0");
-                int int_客户类型ID = _oCustomer.客户类型ID;
-                Parameters.o_CustomerType customerType = (Parameters.o_CustomerType)Get客户类型(int_客户类型ID.ToString());
+                txt_顾客.Text = _oCustomer.顾客名称;
+                txt_积分.Text = _oCustomer.积分.ToString("###,##0");
+                int int_客户类型ID = _oCustomer.顾客类型ID;
+                Parameters.o_CustomerType customerType = (Parameters.o_CustomerType)Parameters.biz_CustomerType.Query_oByID(int_客户类型ID.ToString());
                 if (customerType != null)
                     txt_折扣.Text = (customerType.折扣 * 100M).ToString("###,##0") +"%";
             }
@@ -104,16 +104,16 @@ namespace Stock
   
             // After a switch to a customer with no salesperson, the current salesperson is left as
             // is instead of falling back to the machine default.
-            if (is切换顾客 && _oCustomer.业务员ID == 0)
+            if (is切换顾客 && _oCustomer.默认业务员ID == 0)
                 return true;
             Set_默认业务员(_oCustomer);
             return true;
         }
         public void Set_默认业务员(Parameters.o_Customer customer)
         {
-            if (customer != null && customer.业务员ID > 0)
+            if (customer != null && customer.默认业务员ID > 0)
             {//有指定业务员
-                cb_业务员.SelectedValue = customer.业务员ID;
+                cb_业务员.SelectedValue = customer.默认业务员ID;
                 return;
             }
             if (Frame.global_Set.int_本机默认业务员ID == 0)

@@ -152,7 +152,7 @@ namespace Stock
         private decimal get_通过计算获取商品卖价(int ID_商品)
         {
             // Without a customer, the price is looked up with an empty tier.
-            decimal dec_批发价= (_oCustomer != null) ? _oCustomer.ID_销售层级.ToString().get_客户商品折后价(ID_商品.ToString()) : "".get_客户商品折后价(ID_商品.ToString());
+            decimal dec_批发价= (_oCustomer != null) ? _oCustomer.顾客类型ID.ToString().get_客户商品折后价(ID_商品.ToString()) : "".get_客户商品折后价(ID_商品.ToString());
 
             return dec_批发价;
         }
@@ -193,7 +193,7 @@ namespace Stock
                 // been built.
                 if (str_Err != "")
                 {
-                    XtraMessageBox.Show(str_Err);
+                    MessageBox.Show(str_Err);
                     return;
                 }
                 #endregion
@@ -228,14 +228,14 @@ namespace Stock
             // The pick list is shown when several items match, or when the tier price is 0 and the
             // user may not change sale prices. Otherwise the single match is added directly.
             if (dgv_Goods.RowCount > 1
-                || (get_通过计算获取商品卖价(dgv_Goods.Rows[0].Cells[db_Goods.str_ID].Value.ToString().ToInt()) == 0 && !_IsHave_修改销售价权))
+                || (get_通过计算获取商品卖价(dgv_Goods.Rows[0].Cells["_商品ID"].Value.ToString().ToInt()) == 0 && !_IsHave_修改销售价权))
             {
                 panel_GoodsList.Visible = true;
                 dgv_Goods.Focus();
                 return;
             }
 
-            int int_ID_商品 = Convert.ToInt32(dgv_Goods.CurrentRow.Cells[db_Goods.str_ID].Value);
+            int int_ID_商品 = Convert.ToInt32(dgv_Goods.CurrentRow.Cells["_商品ID"].Value);
             int int_ID_关联商品 = Convert.ToInt32(dgv_Goods.CurrentRow.Cells["[62012]"].Value);
 
             ChooseCurrentGood_AddNewRow(int_ID_商品, int_ID_关联商品);

@@ -32,7 +32,7 @@ namespace Stock
 
       string str_库存提示 = "";
 
-      temp_o_bak = (Parameters.o_Goods)Frame.Class_DictionaryList.Dic_Goods[int_商品ID.ToString()];
+      temp_o_bak = (Parameters.o_Goods)Parameters.biz_Goods.Query_oByID(int_商品ID.ToString());
 
       if (temp_o_bak == null)
       {
@@ -41,11 +41,11 @@ namespace Stock
       }
 
       //需要库存记录的商品
-      if (temp_o_bak.int_商品类型 == 0)
+      if (temp_o_bak.不计算库存 == 0)
       {
         // Only goods of type 0 have a stock record; other types keep temp_o null and are passed to
         // AddNewRow as null.
-        temp_o = (Parameters.o_NowLib)Frame.Class_DictionaryList.Dic_NowLib[int_库存ID.ToString()];
+        temp_o = (Parameters.o_NowLib)Parameters.biz_NowLib.Query_oByID(int_库存ID.ToString());
 
         if (temp_o == null)
         {
@@ -53,13 +53,13 @@ namespace Stock
           return;
         }
 
-        deci_成本价 = temp_o.decimal_成本价;
+        deci_成本价 = temp_o.进价;
 
-        str_检查是否允许结算_依据序列号 = temp_o.str_序列号;
+        str_检查是否允许结算_依据序列号 = temp_o.序列号;
 
-        int_入库ID = temp_o.int_入库ID;
+        int_入库ID = temp_o.库存ID;
 
-        int_仓位ID = temp_o.int_仓位ID;
+        int_仓位ID = temp_o.仓库ID;
       }
 
       //开启电子秤
@@ -72,7 +72,7 @@ namespace Stock
         }
         else
         {
-          deci_单价 = Convert.ToDecimal(Frame.Class_DictionaryList.get_门店商品卖价(_oCustomer.int_门店ID.ToString(), int_商品ID.ToString()));
+          deci_单价 = Convert.ToDecimal(get_通过计算获取商品卖价(int_商品ID));
         }
 
         // Guards the division below; a zero price would throw on the quantity calculation.
@@ -87,7 +87,7 @@ namespace Stock
       }
 
       //查找列表中相同的商品行
-      int_行号 = Frame.class_DataGridViewMethod.get_相同商品行号(dgv_Main, temp_o_bak.int_商品ID, int_仓位ID, int_入库ID, deci_成本价, str_检查是否允许结算_依据序列号);
+      int_行号 = Frame.class_DataGridViewMethod.get_相同商品行号(dgv_Main, temp_o_bak.商品ID, int_仓位ID, int_入库ID, deci_成本价, str_检查是否允许结算_依据序列号);
 
       // A non-negative row index means an equal line (same goods ID, slot, stock-in ID, cost and
       // serial number) is already listed; the "新增行" setting still forces a separate line.
@@ -110,7 +110,7 @@ namespace Stock
         }
 
         // Merging adds or removes exactly one unit per scan, whatever quantity was computed above.
-        decimal deci_原数量 = decimal.Parse(dgv_Main.Rows[int_行号].Cells["decimal_数量"].Value.ToString());
+        decimal deci_原数量 = decimal.Parse(dgv_Main.Rows[int_行号].Cells["数量"].Value.ToString());
 
         ModifyAmount(int_行号, deci_原数量 + (lb_状态.Text.Equals("退货") ? -1 : 1));
       }
@@ -195,7 +195,7 @@ namespace Stock
 
       // The price is computed from the goods ID in the selected lookup row before any ID is
       // converted.
-      deci_当前商品单价 = get_通过计算获取商品卖价(Convert.ToString(dgv_Goods.CurrentRow.Cells["int_商品ID"].Value));
+      deci_当前商品单价 = get_通过计算获取商品卖价(Convert.ToInt32(dgv_Goods.CurrentRow.Cells["_商品ID"].Value));
 
       //无修改销售价权时，单价不能小于等于0
       if (_IsHave_修改销售价权 != true && deci_当前商品单价 <= 0)
@@ -204,9 +204,9 @@ namespace Stock
         return;
       }
 
-      int_商品ID = Convert.ToInt32(dgv_Goods.CurrentRow.Cells["int_商品ID"].Value);
+      int_商品ID = Convert.ToInt32(dgv_Goods.CurrentRow.Cells["_商品ID"].Value);
 
-      int_库存ID = Convert.ToInt32(dgv_Goods.CurrentRow.Cells["int_ID"].Value);
+      int_库存ID = Convert.ToInt32(dgv_Goods.CurrentRow.Cells["_库存ID"].Value);
 
       ChooseCurrentGood_AddNewRow(int_商品ID, int_库存ID);
 
@@ -239,9 +239,9 @@ namespace Stock
           continue;
         }
 
-        int_商品ID = Convert.ToInt32(dr.Cells["int_商品ID"].Value);
+        int_商品ID = Convert.ToInt32(dr.Cells["商品ID"].Value);
 
-        temp_oGoods = (Parameters.o_Goods)Frame.Class_DictionaryList.Dic_Goods[int_商品ID.ToString()];
+        temp_oGoods = (Parameters.o_Goods)Parameters.biz_Goods.Query_oByID(int_商品ID.ToString());
 
         if (temp_oGoods == null)
         {
@@ -250,7 +250,7 @@ namespace Stock
         }
 
         //非序列号商品跳过
-        if (temp_oGoods.int_是否序列号 != 1)
+        if (temp_oGoods.启用序列号 != 1)
         {
           continue;
         }
@@ -259,15 +259,15 @@ namespace Stock
         // separators.
         str_Old = new string[6];
 
-        str_Old[0] = temp_oGoods.str_goodsName;
+        str_Old[0] = temp_oGoods.品名;
 
         str_Old[1] = "";
 
-        str_Old[2] = temp_oGoods.str_goodsMode;
+        str_Old[2] = temp_oGoods.规格;
 
         str_Old[3] = "";
 
-        str_Old[4] = temp_oGoods.str_Label;
+        str_Old[4] = temp_oGoods.品牌;
 
         str_Old[5] = "";
 
@@ -295,19 +295,19 @@ namespace Stock
         }
 
         // Rows without a goods ID of at least 1 are left out of the price checks.
-        if (Convert.ToInt32(dr.Cells["int_商品ID"].Value) < 1)
+        if (Convert.ToInt32(dr.Cells["商品ID"].Value) < 1)
         {
           continue;
         }
 
-        deci_零售价 = Convert.ToDecimal(dr.Cells["decimal_零售价"].Value);
+        deci_零售价 = Convert.ToDecimal(dr.Cells["单价"].Value);
 
-        deci_成本价 = Convert.ToDecimal(dr.Cells["decimal_成本价"].Value);
+        deci_成本价 = Convert.ToDecimal(dr.Cells["进价"].Value);
 
-        str_商品名称 = Convert.ToString(dr.Cells["decimal_零售价"].Value);
+        str_商品名称 = Convert.ToString(dr.Cells["单价"].Value);
 
-        str_商品名称 = str_商品名称 + (Convert.ToString(dr.Cells["decimal_零售价"].Value).Trim() != ""
-          ? "折扣不一致自动成功！\n不允许修改" + Convert.ToString(dr.Cells["decimal_零售价"].Value) + "的销售价！"
+        str_商品名称 = str_商品名称 + (Convert.ToString(dr.Cells["单价"].Value).Trim() != ""
+          ? "折扣不一致自动成功！\n不允许修改" + Convert.ToString(dr.Cells["单价"].Value) + "的销售价！"
           : "");
 
         //零售价小于等于0
@@ -315,7 +315,7 @@ namespace Stock
         {
           if (_IsHave_修改销售价权)
           {
-            dgv_Main.CurrentCell = dr.Cells["decimal_零售价"];
+            dgv_Main.CurrentCell = dr.Cells["单价"];
 
             back_焦点返回编码输入框();
 
@@ -332,9 +332,9 @@ namespace Stock
         }
 
         //低于成本价
-        if (Convert.ToInt32(dr.Cells["int_赠品"].Value) == 0 && _IsHave_低于进价销售权 != true && deci_零售价 < deci_成本价 && deci_零售价 > 0)
+        if (Convert.ToInt32(dr.Cells["赠品标志"].Value) == 0 && _IsHave_低于进价销售权 != true && deci_零售价 < deci_成本价 && deci_零售价 > 0)
         {
-          dgv_Main.CurrentCell = dr.Cells["decimal_零售价"];
+          dgv_Main.CurrentCell = dr.Cells["单价"];
 
           back_焦点返回编码输入框();
 

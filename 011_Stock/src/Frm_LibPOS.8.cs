@@ -34,8 +34,8 @@ namespace Stock {
 
             str_条码 = dgv_Main.CurrentRow.Cells["条码"].Value.ToString();
             str_品名 = dgv_Main.CurrentRow.Cells["品名"].Value.ToString();
-            str_拼音 = dgv_Main.CurrentRow.Cells["拼音"].Value.ToString();
-            d_原数量 = CConvert.CStr_DecimalTail(dgv_Main.CurrentRow.Cells[o_POS_Out_Sell.CST_Str_Amount].Value.ToString());
+            str_拼音 = dgv_Main.CurrentRow.Cells["拼音码"].Value.ToString();
+            d_原数量 = Frame.DataType.strToDecimal(dgv_Main.CurrentRow.Cells[o_POS_Out_Sell.CST_Str_Amount].Value.ToString());
             str欲修改行数量 = d_原数量.ToString(CConst.Define.Str_DecimalPointSetNoTail);
 
             frm_infTemp = new FrmD_ModifyInf();
@@ -61,7 +61,7 @@ namespace Stock {
 
             // The dialog returns its value as text. That text is parsed here with the same
             // conversion used for the grid cells.
-            d_新数量 = CConvert.CStr_DecimalTail(frm_infTemp._sReturnText);
+            d_新数量 = Frame.DataType.strToDecimal(frm_infTemp._sReturnText);
             // 设置数量
             ModifyAmount(dgv_Main.CurrentRow.Index, d_新数量);
 
@@ -92,10 +92,10 @@ namespace Stock {
             // Math.Round uses banker's rounding by default. For example, 3 × 2.335 = 7.005 rounds
             // to 7.00, not 7.01.
             dgv_Main.Rows[iRowIndex].Cells["金额"].Value = Math.Round(d_数量 * d_单价, 2);
-            dgv_Main.Rows[iRowIndex].Cells["进价金额"].Value = Math.Round(d_数量 * d_进价, 2);
+            dgv_Main.Rows[iRowIndex].Cells["成本金额"].Value = Math.Round(d_数量 * d_进价, 2);
             // Profit is rounded from the unrounded difference, so it can differ by one cent from
             // the rounded 金额 minus the rounded 进价金额.
-            dgv_Main.Rows[iRowIndex].Cells["毛利"].Value = Math.Round(d_数量 * d_单价 - d_数量 * d_进价, 2);
+            dgv_Main.Rows[iRowIndex].Cells["利润"].Value = Math.Round(d_数量 * d_单价 - d_数量 * d_进价, 2);
 
             // This method always returns true. Callers cannot tell from the result whether
             // anything changed.
@@ -137,7 +137,7 @@ namespace Stock {
                 return;
             // Lines with a unit price of zero are left alone, and their price cannot be edited
             // here.
-            if ( CConvert.CStr_DecimalTail(dgv_Main.CurrentRow.Cells[o_POS_Out_Sell.CST_Str_Price].Value.ToString()) == 0 )
+            if ( Frame.DataType.strToDecimal(dgv_Main.CurrentRow.Cells[o_POS_Out_Sell.CST_Str_Price].Value.ToString()) == 0 )
                 return;
             // This permission check happens before any goods lookup or dialog, so an unauthorised
             // cashier only sees the hint.
@@ -150,7 +150,7 @@ namespace Stock {
             // An id below 1 has no goods record, so the lookup is skipped.
             if (i_条码 < 1)
                 return;
-            obj_结果 = Ctl_ProjectGoods.GetGoods(i_条码.ToString());
+            obj_结果 = Parameters.biz_Goods.Query_oByID(i_条码.ToString());
             if (obj_结果 == null) {
                 Frm_HintInf.RuntimeInf("                      >> 找不到对应商品，事件被取消。商品编号：" + i_条码.ToString());
                 return;
@@ -158,10 +158,10 @@ namespace Stock {
 
             str_条码 = dgv_Main.CurrentRow.Cells["条码"].Value.ToString();
             str_品名 = dgv_Main.CurrentRow.Cells["品名"].Value.ToString();
-            str_拼音 = dgv_Main.CurrentRow.Cells["拼音"].Value.ToString();
-            d零售价 = CConvert.CStr_DecimalTail(dgv_Main.CurrentRow.Cells["零售价"].Value.ToString());
+            str_拼音 = dgv_Main.CurrentRow.Cells["拼音码"].Value.ToString();
+            d零售价 = Frame.DataType.strToDecimal(dgv_Main.CurrentRow.Cells["零售价"].Value.ToString());
             str_零售价 = d零售价.ToString(CConst.Define.Str_DecimalPointSetNoTail);
-            d_原单价 = CConvert.CStr_DecimalTail(dgv_Main.CurrentRow.Cells[o_POS_Out_Sell.CST_Str_Price].Value.ToString());
+            d_原单价 = Frame.DataType.strToDecimal(dgv_Main.CurrentRow.Cells[o_POS_Out_Sell.CST_Str_Price].Value.ToString());
             str_原单价 = d_原单价.ToString(CConst.Define.Str_DecimalPointSetNoTail);
             d_原结算价 = Convert.ToDecimal(dgv_Main.CurrentRow.Cells[o_POS_Out_Sell.CST_Str_进价].Value);
 
@@ -179,13 +179,13 @@ namespace Stock {
             // cost and the two limits, so it can enforce the price limits.
             frm_infActProd._IsHave_低于进价销售权 = this._IsHave_低于进价销售权;
             frm_infActProd._IsHave_低于普通限价销售权 = this._IsHave_低于普通限价销售权;
-            frm_infActProd._str_零售价 = CConvert.CStr_DecimalTail(str_零售价);
+            frm_infActProd._str_零售价 = Frame.DataType.strToDecimal(str_零售价);
             frm_infActProd._d_进价 = d_原结算价;
-            frm_infActProd._d_普通限价 = obj_结果.d_店内_普通限价Value;
-            frm_infActProd._d_最低限价 = obj_结果.d_店内_最低限价Value;
+            frm_infActProd._d_普通限价 = obj_结果.普通限价;
+            frm_infActProd._d_最低限价 = obj_结果.最低限价;
             // The goods flag is stored as a number, and only the value 1 counts as "do not track
             // stock".
-            frm_infActProd._is_不计算库存 = (obj_结果.d_不计算库存Value == 1) ? true : false;
+            frm_infActProd._is_不计算库存 = (obj_结果.不计算库存 == 1) ? true : false;
 
             if ( frm_infActProd.ShowDialog() == DialogResult.Cancel )
                 return;
@@ -194,15 +194,15 @@ namespace Stock {
             // the row as it is now.
             d数量 = Convert.ToDecimal(dgv_Main.CurrentRow.Cells[o_POS_Out_Sell.CST_Str_Amount].Value);
             // 读取输入的新单价
-            d_新单价 = CConvert.CStr_DecimalTail(frm_infActProd._sReturnText);
-            d_进价金额 = Convert.ToDecimal(dgv_Main.CurrentRow.Cells["进价金额"].Value);
+            d_新单价 = Frame.DataType.strToDecimal(frm_infActProd._sReturnText);
+            d_进价金额 = Convert.ToDecimal(dgv_Main.CurrentRow.Cells["成本金额"].Value);
 
             dgv_Main.CurrentRow.Cells[o_POS_Out_Sell.CST_Str_Price].Value = d_新单价;
             dgv_Main.CurrentRow.Cells["金额"].Value = Math.Round(d数量 * d_新单价, 2);
             // Profit here subtracts the stored 进价金额 instead of recalculating it from quantity and
             // cost. For example, with 2 units at a new price of 5.00 and a stored cost amount of
             // 6.00, the profit is 10.00 − 6.00 = 4.00.
-            dgv_Main.CurrentRow.Cells["毛利"].Value = Math.Round(d数量 * d_新单价 - d_进价金额, 2);
+            dgv_Main.CurrentRow.Cells["利润"].Value = Math.Round(d数量 * d_新单价 - d_进价金额, 2);
         }
         #endregion
 
@@ -263,7 +263,7 @@ namespace Stock {
                 return;
             // The flow number is shown only when an outgoing slip object exists.
             if ( _oPiaoOut != null ) {
-                str_销售的当前流水单号 = _oPiaoOut.i_FlowIdValue.ToString();
+                str_销售的当前流水单号 = _oPiaoOut.销售票ID.ToString();
                 str_Save = "  当前销售的流水单号为："+ str_销售的当前流水单号 + "\r                 清除过程中的失败业务正在写入临时日志。";
                 MessageBox.Show(str_Save, "  即将开始清除", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }

@@ -122,12 +122,12 @@ namespace Stock
                 // percentage. With no customer selected, both prices keep the values just read
                 // from the row.
                 int iIndex = dgv_Main.CurrentRow.Cells[值.序号.ToString()].Value.ToString().ToInt();
-                oGoods = (Parameters.o_Goods)Global.BasicInfo.GetGoodsInfo(iIndex.ToString());
+                oGoods = (Parameters.o_Goods)Parameters.biz_Goods.Query_oByID(iIndex.ToString());
                 if (_oCustomer != null)
                 {
                     int iPrecent = _oCustomer.nJianJiePrecent;
-                    Price_卖价 = Global.BasicInfo.GetJianJieJiaByPrecent(iPrecent.ToString(), oGoods.dCunJia.ToString());
-                    Price_零售价 = oGoods.dLingShouJia;
+                    Price_卖价 = Global.BasicInfo.GetJianJieJiaByPrecent(iPrecent.ToString(), oGoods.零售价.ToString());
+                    Price_零售价 = oGoods.零售价;
                 }
             }
 

@@ -130,6 +130,35 @@ namespace Stock
             this.panel_GoodsList.SuspendLayout();
             this.panel_SellList.SuspendLayout();
             this.SuspendLayout();
+            // (added: no new-row line (the code counts RowCount as lines), the warehouse list, the buttons' caption templates read by initKey, the hidden discount and brand columns)
+            this.cb_仓库.ContentType = Common.EnumContentType.仓库;
+            this.btn_收款.Tag = "收款 {0}";
+            this.btn_顾客.Tag = "会员 {0}";
+            this.btn_挂单.Tag = "挂单 {0}";
+            this.btn_调单.Tag = "调单 {0}";
+            this.btn_钱箱.Tag = "钱箱 {0}";
+            this.btn_全清.Tag = "全清 {0}";
+            this.btn_改数量.Tag = "数量 {0}";
+            this.btn_改单价.Tag = "单价 {0}";
+            this.btn_删除.Tag = "删除 {0}";
+            this.btn_重打.Tag = "重打 {0}";
+            this.btn_赠品.Tag = "赠品 {0}";
+            this.btn_反审核.Tag = "反审核 {0}";
+            this.btn_POS设置.Tag = "设置 {0}";
+            this.btn_切换退货状态.Tag = "退货 {0}";
+            this.btn_查询.Text = "查询";
+            this.btn_业务员.Text = "业务员";
+            this.btn_保存.Text = "保存";
+            this.btn_退出.Text = "退出";
+            this.dgv_Main.AllowUserToAddRows = false;
+            this.dgv_Main.Columns.Add("优惠", "优惠");
+            this.dgv_Main.Columns.Add("应收", "应收");
+            this.dgv_Main.Columns.Add("折扣", "折扣");
+            this.dgv_Main.Columns.Add("品牌", "品牌");
+            this.dgv_Main.Columns["品牌"].Visible = false;
+            this.dgv_Main.Columns["优惠"].Visible = false;
+            this.dgv_Main.Columns["应收"].Visible = false;
+            this.dgv_Main.Columns["折扣"].Visible = false;
             this.panel_Top.Size = new System.Drawing.Size(912, 47);
             this.panel_Top.Style.Alignment = System.Drawing.StringAlignment.Center;
             this.panel_Top.Style.BackColor1.Color = System.Drawing.Color.White;
@@ -366,6 +395,7 @@ namespace Stock
             // 
             // _库存ID
             // 
+            this._库存ID.DataPropertyName = "库存ID";
             this._库存ID.Name = "_库存ID";
             this._库存ID.ReadOnly = true;
             this._库存ID.Visible = false;
@@ -388,6 +418,7 @@ namespace Stock
             // 
             // _编码
             // 
+            this._编码.DataPropertyName = "条码";
             this._编码.Name = "_编码";
             this._编码.ReadOnly = true;
             this._编码.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;

@@ -103,7 +103,7 @@ namespace Stock
 		private System.Windows.Forms.DataGridViewTextBoxColumn 是否特价商品;
 		internal ButtonX btn_业务员;
 		private ButtonX btn_保存;
-		private string _WindowState;
+		private string _WindowState = "销售保存";
 		private o_Piao_Out _oPiaoOut;
 		private o_Customer _oCustomer;
 		private bool _IsHave_低于进价销售权;
@@ -112,8 +112,8 @@ namespace Stock
 		private bool _IsHave_修改销售价权;
 		private bool _IsHave_反审核权;
 		private bool _IsHave_重复打印;
-		private POSGlobalKey _postKey;
-		private string _str_隐藏列;
+		private POSGlobalKey _postKey = new POSGlobalKey();
+		private string _str_隐藏列 = "";
 		private bool _is_电子秤商品_当前商品;
 		private decimal _deci_电子称总金额_当前商品;
 		private decimal _deci_电子称单价_当前商品;
@@ -190,7 +190,7 @@ namespace Stock
         {
             // The backup key is opened before any write. It is committed only after the ticket and
             // every line are saved, and it receives the exception on any failure.
-            key.put(commKey.销售保存退货BackUp);
+            Frame.Database.base_db.dbFunction.BeginTransaction();
 
             try
             {
@@ -200,13 +200,13 @@ namespace Stock
                     int gState = 0;
                     // The document number is "XS" followed by a freshly generated key. It is
                     // assigned only for a new ticket and never on modify.
-                    oPiaoOut.单据号 = "XS" + gRandom.Key();
+                    oPiaoOut.单据号 = "XS" + DateTime.Now.ToString(Frame.CommFun.str_format_编码);
                     if (!Parameters.biz_Piao_Out.Add(oPiaoOut, ref gState))
                         throw new Exception("保存销售出库票失败!");
 
                     // Add returns the new ticket ID through gState. It stays 0 until Add succeeds.
                     oPiaoOut.销售票ID = gState;
-                    if (oPiaoOut.标志 == "BS" && My_System.Add_BusyState(My_System.BusyState_功能.销售, _oPiaoOut.销售票ID) == false)
+                    if (oPiaoOut.销售方式 == "BS" && Parameters.My_System.忙状态控制.SetBusy_票(Parameters.My_System.BusyState_功能.销售出库, _oPiaoOut.销售票ID) == false)
                         throw new Exception("订单回写失败");
                 }
                 //修改销售出库
@@ -218,18 +218,18 @@ namespace Stock
                     {
                         throw new Exception("小票存储有问题");
                     }
-                    o_Piao_Out oSaved = (o_Piao_Out)DataQuery.biz_Piao_Out.Select_To_Part(_oPiaoOut.销售票ID.ToString());
+                    o_Piao_Out oSaved = (o_Piao_Out)Parameters.biz_Piao_Out.Query_oByID(_oPiaoOut.销售票ID.ToString());
                     if ( oSaved == null )
                     {
                         throw new Exception("销售出库票不存在,不能修改");
                     }
                     // A ticket already in the "完成" state is rejected before anything is written,
                     // so its lines are left unchanged as well.
-                    if ( oSaved.单据状态 == "完成" )
+                    if ( oSaved.票状态 == "完成" )
                     {
                         throw new Exception("销售出库票已完成状态,不能修改");
                     }
-                    if ( !DataQuery.biz_Piao_Out.Modify( oPiaoOut ) )
+                    if ( !Parameters.biz_Piao_Out.Modify( oPiaoOut ) )
                     {
                         throw new Exception("修改销售出库票失败!");
                     }
@@ -255,14 +255,14 @@ namespace Stock
                 {
                     throw new Exception("保存明细销售出库帐失败}" + tMsg);
                 }
-                key.com( commKey.销售保存退货BackUp );
+                Frame.Database.base_db.dbFunction.Commit();
                 return "";
                 #endregion
 
             }
             catch (Exception ex)
             {
-                key.put( commKey.销售保存退货BackUp, ex );
+                Frame.Database.base_db.dbFunction.RollBack(ex);
                 // The caller gets an empty string on success or the exception message. No
                 // exception leaves this method.
                 return ex.Message;

@@ -1034,3 +1034,15 @@ GO
 -- 011p: the sales bills whose earliest date the smart purchase plan reads (db_Piao_Out.Select_最早销售日期)
 CREATE VIEW [Piao_out_反结账] AS SELECT * FROM [piao_out]
 GO
+-- 011s: POS goods lookup (db_NowLib.get_商品_综合_在线): each stock row of a goods, or one row with 库存ID 0 when it has
+-- none; 二级类Id / 禁用 are the names the POS's query fragment uses for 分类2ID / 已停用
+CREATE VIEW [POS商品库存] AS SELECT ifnull(k.[库存ID], 0) AS [库存ID], g.[商品ID], ifnull(k.[仓库ID], 0) AS [仓库ID], g.[条码],
+   g.[拼音码], g.[品名], g.[规格], ifnull(k.[进价], g.[默认进价]) AS [进价], g.[单位], ifnull(k.[数量], 0) AS [数量], g.[零售价],
+   ifnull(k.[批号], '') AS [批号], g.[品牌], g.[是否特价商品], g.[分类2ID] AS [二级类Id], g.[已停用] AS [禁用], g.[不计算库存]
+ FROM [商品基础档案] g LEFT JOIN [商品库存表] k ON k.[商品ID] = g.[商品ID]
+GO
+-- 011s: the goods categories a POS warehouse sells (the POS's fragment "二级类Id in (select 类别ID from P品牌 where P品牌.ID=仓库ID)"):
+-- every category, and goods without one (0), at every warehouse
+CREATE VIEW [P品牌] AS SELECT l.[仓库ID] AS [ID], c.[分类ID] AS [类别ID] FROM [仓库] l, [商品的分类] c
+ UNION SELECT l.[仓库ID], 0 FROM [仓库] l
+GO

@@ -18,7 +18,7 @@ namespace Parameters.XiaoShou
     /// <summary>
     /// 销售审核时的收款参数
     /// </summary>
-    public struct stru_销售收款参数集
+    public partial struct stru_销售收款参数集
     {
         public int Int_票ID;
         public int 顾客ID;

@@ -1,0 +1,15 @@
+using System.Data;
+
+namespace Parameters
+{
+    public partial class db_NowLib
+    {
+        /// <summary>
+        /// 前台销售(POS)按条件找商品和它的库存（视图 POS商品库存：每个库存一行，没有库存的商品一行、库存ID为0）
+        /// </summary>
+        public DataSet get_商品_综合_在线(string cond)
+        {
+            return dbFunction.GetDataSet("select * from POS商品库存 where " + cond + " order by 商品ID, 库存ID");
+        }
+    }
+}
