@@ -3,7 +3,7 @@ using System.Data;
 
 namespace Parameters
 {
-    public class o_Zhang_In
+    public partial class o_Zhang_In
     {
         private int _入库帐ID;
         public int 入库帐ID

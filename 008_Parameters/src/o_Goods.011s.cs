@@ -7,5 +7,11 @@ namespace Parameters
         public const string const_Str_barcode = "条码";
         public const string const_Str_code = "商家编码";
         public const string const_Str_name = "品名";
+
+        /// <summary>商品显示为品名（Excel 导入的匹配结果里记的是它，按品名再找回商品）</summary>
+        public override string ToString()
+        {
+            return 品名;
+        }
     }
 }

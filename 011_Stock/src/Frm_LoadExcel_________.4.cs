@@ -30,7 +30,7 @@ namespace Stock
 
         private void Frm_LoadExcel_商品资料_Load(object sender, EventArgs e)
         {
-            CommFun.BindGridView(dgv_Main, false);
+            GlobalMiscFun.TableSort(dgv_Main, false);
         }
 
         private void btn_选择Excel文件位置_Click(object sender, EventArgs e)
@@ -52,7 +52,7 @@ namespace Stock
                 catch (Exception)
                 {
                     cb_ExcelWorkSheet.DataSource = null;
-                    MessageDialog.ShowErrorMessage("您选择的文件格式或内容与标准不符,请选择正确格式的文件。");
+                    GlobalMiscFun.ShowWarnMessage("您选择的文件格式或内容与标准不符,请选择正确格式的文件。");
                     return;
                 }
             }
@@ -64,7 +64,7 @@ namespace Stock
         private ArrayList LoadExcelTableName()
         {
             ArrayList list = new ArrayList();
-            foreach (DataRow dr in CommFun.GetExcelSheetTableName(txt_Excel文件路径.Text).Rows)
+            foreach (DataRow dr in CommFun.GetExcelSheetNames(txt_Excel文件路径.Text).Rows)
             {
                 // Column 2 of the schema table returned by GetExcelSheetTableName holds the sheet
                 // name.
@@ -94,6 +94,8 @@ namespace Stock
             }
             cols.Add("入库长度", typeof(decimal));
             cols.Add("箱号", typeof(string));
+            // 进价 is read as a number: the import filters the sheet on it (进价 <= 0 / < 0)
+            cols.Add("进价", typeof(decimal));
 
             // The sheet name from the combo box is placed inside brackets with a trailing $, which
             // is how a worksheet is named as a table in the query.
@@ -115,7 +117,7 @@ namespace Stock
             }
             if (txt_Excel文件路径.Text.IsEmpty())
             {
-                MessageDialog.ShowErrorMessage("您选择的文件中无内容,请选择正确的文件。");
+                GlobalMiscFun.ShowWarnMessage("您选择的文件中无内容,请选择正确的文件。");
                 return false;
             }
             else
@@ -129,7 +131,7 @@ namespace Stock
                 }
                 else
                 {
-                    MessageDialog.ShowErrorMessage("您选择的文件中无内容,请选择正确的文件。");
+                    GlobalMiscFun.ShowWarnMessage("您选择的文件中无内容,请选择正确的文件。");
                     return false;
                 }
             }

@@ -11,7 +11,7 @@ namespace Stock
     public partial class Frm_LoadExcel_采购入库商品导入 : Frame.FrmBaseFrame
     {
         private const string 列_匹配状态 = "匹配状态";
-        private const string 状态_已匹配 = "已匹配";
+        private const string 状态_已匹配 = "成功匹配!";
         private const string 列_商品 = "商品";
         private const string 列_进价 = "进价";
         private const string 列_数量 = "数量";
@@ -78,30 +78,30 @@ namespace Stock
                 {
                     continue;
                 }
-                zhang.une_Goods_ID = goods.une_Goods_ID;
+                zhang.商品ID = goods.商品ID;
                 if (cells[列_进价].Value != null)
                 {
-                    zhang.dec_Zhang_BuyPrice = Math.Round(Convert.ToDecimal(cells[列_进价].Value), 4);
+                    zhang.进价 = Math.Round(Convert.ToDecimal(cells[列_进价].Value), 4);
                 }
-                zhang.dec_Zhang_Quantity = Math.Round(Convert.ToDecimal(cells[列_数量].Value), 4);
+                zhang.数量 = Math.Round(Convert.ToDecimal(cells[列_数量].Value), 4);
                 // Amount is rounded to 2 places after price and quantity are rounded to 4, e.g.
                 // 1.2345 × 3 = 3.7035 gives 3.70. A blank price leaves the line's default price.
-                zhang.dec_Zhang_SumBuyPrice = Math.Round(zhang.dec_Zhang_BuyPrice * zhang.dec_Zhang_Quantity, 2);
-                zhang.str_Ranking对应 = cells[列_对应].Value == null ? "" : cells[列_对应].Value.ToString();
+                zhang.金额 = Math.Round(zhang.进价 * zhang.数量, 2);
+                zhang.帐备注 = cells[列_对应].Value == null ? "" : cells[列_对应].Value.ToString();
                 zhang.une_Goods_UnitID = ConvertIntToGuid(cells[列_单位].Value);
                 // An empty date cell would make Convert.ToDateTime throw on the empty string,
                 // ending the loop.
                 if (cells[列_日期].Value != null && Convert.ToDateTime(cells[列_日期].Value.ToString()) != DateTime.MinValue)
                 {
-                    zhang.dat_Zhang_有效期 = Convert.ToDateTime(cells[列_日期].Value.ToString());
+                    zhang.有效期 = Convert.ToDateTime(cells[列_日期].Value.ToString());
                 }
                 if (cells[列_批号].Value != null && cells[列_批号].Value.ToString() != "")
                 {
-                    zhang.str_Zhang_批号 = cells[列_批号].Value.ToString();
+                    zhang.批号 = cells[列_批号].Value.ToString();
                 }
                 if (_frm_进度条 != null)
                 {
-                    _frm_进度条.SetPross(dgv_Main.Rows.Count, heng);
+                    _frm_进度条.AddValue(dgv_Main.Rows.Count, heng);
                 }
                 listZhang.Add(zhang);
             }
@@ -112,7 +112,7 @@ namespace Stock
             }
             if (_frm_进度条 != null)
             {
-                _frm_进度条.ClosePross();
+                _frm_进度条.Close();
                 _frm_进度条 = null;
             }
             Close();

@@ -161,7 +161,7 @@ namespace Stock
 
                         if (frm_进度条 != null)
                         {
-                            frm_进度条.Perform_SetStep(_dt.Rows.Count, i);
+                            frm_进度条.AddValue(_dt.Rows.Count, i);
                         }
                         #endregion
                     }

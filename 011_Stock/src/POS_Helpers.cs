@@ -99,6 +99,11 @@ namespace Stock
 
     public static class StringExt
     {
+        public static bool IsEmpty(this string str)
+        {
+            return string.IsNullOrEmpty(str) || str.Trim() == "";
+        }
+
         public static int ToInt(this string str)
         {
             return Frame.DataType.strToInt(str);

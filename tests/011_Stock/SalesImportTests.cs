@@ -1,5 +1,5 @@
-// Jobs: import the lines of a sales outbound bill (Frm_LoadExcel_销售出库商品导入) and of a sales order
-// (Frm_LoadExcel_销售订单商品导入) from an Excel sheet, on a fresh account set. The sheet is a small .xlsx
+// Jobs: import the lines of a sales outbound bill (Frm_LoadExcel_销售出库商品导入), of a sales order
+// (Frm_LoadExcel_销售订单商品导入) and of a purchase (Frm_LoadExcel_采购入库商品导入) from an Excel sheet, on a fresh account set. The sheet is a small .xlsx
 // written here: a title row, the column names, then the lines (the layout CommFun.GetExcelSheetContent reads).
 using System;
 using System.IO;
@@ -151,6 +151,36 @@ namespace Tests.Stock_
             Assert.Equal(a, line.商品ID);
             Assert.Equal(5m, line.数量);
             Assert.Equal(2.5m, line.售价);
+        }
+        [Fact]
+        public void PurchaseImport_MatchesOnTheChosenFields_ImportsTheMatchedLinesWithQuantityAndPrice()
+        {
+            string dir = Items.NewAccountSet();
+            int a = Goods("6901", 0);
+            string file = Xlsx(dir, new[]
+            {
+                new[] { "采购导入" },
+                new[] { "商品编码", "数量", "进价" },
+                new[] { "6901", "4", "2.5" },
+                new[] { "6999", "1", "3" },
+            });
+
+            var frm = new Frm_LoadExcel_采购入库商品导入 { _PiaoType = "采购入库" };
+            frm.Show();
+            frm.Controls.Find("txt_Excel文件路径", true)[0].Text = file;
+            Items.Field<ComboBox>(frm, "cb_ExcelWorkSheet").DataSource = new[] { "Sheet1$" };   // the sheet list as the provider gives it
+            Items.Click(frm, "btn_下一步");
+            frm.Controls.Find("txt_匹配方式", true)[0].Text = "商品编码";
+            Items.Click(frm, "btn_开始匹配");
+            Assert.Equal(new[] { "成功匹配!", "无法匹配到商品!" }, Items.Column(Items.Field<DataGridView>(frm, "dgv_Main"), "匹配状态"));
+
+            Items.Answer("MessageBoxForm", f => f.DialogResult = DialogResult.OK);
+            Items.Click(frm, "btn_导入数据");
+            o_Zhang_In line = Assert.Single(frm._oZhangIns);
+            Assert.Equal(a, line.商品ID);
+            Assert.Equal(4m, line.数量);
+            Assert.Equal(2.5m, line.进价);
+            Assert.Equal(10m, line.金额);
         }
     }
 }

@@ -1046,3 +1046,12 @@ GO
 CREATE VIEW [P品牌] AS SELECT l.[仓库ID] AS [ID], c.[分类ID] AS [类别ID] FROM [仓库] l, [商品的分类] c
  UNION SELECT l.[仓库ID], 0 FROM [仓库] l
 GO
+-- 011s: the purchase import matches Excel rows to goods on the matching fields FrmD_选择商品匹配方式 offers, by those names
+ALTER TABLE [商品基础档案] ADD COLUMN [商品编码] TEXT GENERATED ALWAYS AS ([条码]) VIRTUAL;
+GO
+ALTER TABLE [商品基础档案] ADD COLUMN [商品名称] TEXT GENERATED ALWAYS AS ([品名]) VIRTUAL;
+GO
+ALTER TABLE [商品基础档案] ADD COLUMN [规格型号] TEXT GENERATED ALWAYS AS ([规格]) VIRTUAL;
+GO
+ALTER TABLE [商品基础档案] ADD COLUMN [生产厂家] TEXT GENERATED ALWAYS AS ([品牌]) VIRTUAL;
+GO
