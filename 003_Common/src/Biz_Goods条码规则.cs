@@ -11,9 +11,25 @@ namespace Common
         /// <summary>连锁总部发的条码前后各加的通配符</summary>
         public const string 通配符 = "*";
 
-        public static string create_商品条码规则(string str_固定文字, string str_日期规则, string str_数字位数, bool is_固定数字或字母, bool is_前缀是否日期)
+        public static string create_商品条码规则(string str_日期规则, string str_固定文字, string str_数字位数, bool is_前缀是否日期, bool is_固定数字或字母)
         {
             return is_固定数字或字母 + "|" + is_前缀是否日期 + "|" + (str_固定文字 ?? "").Replace("|", "") + "|" + (str_日期规则 ?? "") + "|" + (str_数字位数 ?? "");
+        }
+
+        /// <summary>
+        /// 当前规则的各项，按 HashTable_Parameter 的键（系统设置显示它们）
+        /// </summary>
+        public static System.Collections.Generic.Dictionary<string, string> get_商品规则各项()
+        {
+            string[] a = get_规则(get_商品规则());
+            System.Collections.Generic.Dictionary<string, string> rule = new System.Collections.Generic.Dictionary<string, string>();
+            rule[Parameters.HashTable_Parameter.商品条码_固定数字或字母] = a[0];
+            rule[Parameters.HashTable_Parameter.商品条码_前缀是否日期] = a[1];
+            rule[Parameters.HashTable_Parameter.商品条码_固定文字] = a[2];
+            rule[Parameters.HashTable_Parameter.商品条码_日期规则] = a[3];
+            rule[Parameters.HashTable_Parameter.商品条码_数字位数] = a[4];
+            rule[Parameters.HashTable_Parameter.商品条码_自动生成] = Frame.global_Set.is_商品条码生成.ToString();
+            return rule;
         }
 
         public static string get_商品规则()

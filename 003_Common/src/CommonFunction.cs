@@ -49,11 +49,16 @@ namespace Common
         }
 
         /// <summary>
-        /// 编号条件：编号以此开头
+        /// 按条码查询商品的条件：" and 条码 like '%编码%'"，编码为空时为空串
         /// </summary>
-        public static string sBianMa_Cond(string str_编号)
+        public static string sBianMa_Cond(string str_编码)
         {
-            return "分类编号 like '" + (str_编号 ?? "").Replace("'", "''") + "%'";
+            str_编码 = (str_编码 ?? "").Trim();
+            if (str_编码 == "")
+            {
+                return "";
+            }
+            return " and 条码 like '%" + str_编码.Replace("'", "''") + "%'";
         }
 
         /// <summary>

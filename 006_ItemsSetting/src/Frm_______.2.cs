@@ -147,7 +147,7 @@ namespace ItemsSetting
 
             return_value = return_value + " order by 品名";
 
-            DataSet ds = new db_Goods().Query(return_value);
+            DataSet ds = new db_Goods().SelectBySql(return_value);
 
             if (ds != null)
             {

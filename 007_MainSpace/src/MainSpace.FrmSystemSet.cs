@@ -30,7 +30,7 @@ namespace MainSpace
                 this.cb_数字位数.Items.Add(new DictionaryEntry(i.ToString(), i.ToString()));
             }
 
-            Dictionary<string, string> hash商品规则 = Common.Biz_Goods条码规则.商品规则;
+            Dictionary<string, string> hash商品规则 = Common.Biz_Goods条码规则.get_商品规则各项();
             this.chk_固定数字或字母.Checked = Convert.ToBoolean(hash商品规则[Parameters.HashTable_Parameter.商品条码_固定数字或字母]);
             this.chk_日期文字.Checked = Convert.ToBoolean(hash商品规则[Parameters.HashTable_Parameter.商品条码_前缀是否日期]);
             // An empty saved prefix leaves the designer's text unchanged.

@@ -10,7 +10,7 @@ namespace Parameters
         /// <summary>
         /// 执行给定的查询语句
         /// </summary>
-        public DataSet Query(string sql)
+        public DataSet SelectBySql(string sql)
         {
             return dbFunction.GetDataSet(sql);
         }

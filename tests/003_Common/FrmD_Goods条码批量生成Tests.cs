@@ -26,7 +26,7 @@ namespace Tests.Common_
         public void ShownGoodsWithoutBarcodeGetTheNextNumbers()
         {
             NewAccountSet();
-            Frame.global_Set.str_商品条码生成规则 = Biz_Goods条码规则.create_商品条码规则("SP", "yyMMdd", "4", true, false);
+            Frame.global_Set.str_商品条码生成规则 = Biz_Goods条码规则.create_商品条码规则("yyMMdd", "SP", "4", false, true);
             o_Goods a = AddGoods("可乐", "SP0007");
             o_Goods b = AddGoods("雪碧", "");
             o_Goods c = AddGoods("芬达", "");
@@ -52,7 +52,7 @@ namespace Tests.Common_
         public void SerialPastTheDigitsIsRefused()
         {
             NewAccountSet();
-            Frame.global_Set.str_商品条码生成规则 = Biz_Goods条码规则.create_商品条码规则("SP", "yyMMdd", "4", true, false);
+            Frame.global_Set.str_商品条码生成规则 = Biz_Goods条码规则.create_商品条码规则("yyMMdd", "SP", "4", false, true);
             AddGoods("可乐", "SP9999");
             o_Goods b = AddGoods("雪碧", "");
             using (FrmD_Goods条码批量生成 d = new FrmD_Goods条码批量生成())

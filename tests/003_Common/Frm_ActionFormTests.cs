@@ -34,7 +34,7 @@ namespace Tests.Common_
                 try
                 {
                     CommonFunction.PlayAction("现金混淆模型", "+100");
-                    Frm_ActionForm f = Application.OpenForms.OfType<Frm_ActionForm>().Single();
+                    Frm_ActionForm f = Application.OpenForms.OfType<Frm_ActionForm>().Last();   // one an earlier bill played may still fade
                     Assert.Equal("现金混淆模型", main.Shown);
                     Assert.Equal("+100", f.lb_提示.Text);
                     DateTime end = DateTime.Now.AddSeconds(5);

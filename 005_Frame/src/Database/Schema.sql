@@ -1313,20 +1313,14 @@ ALTER TABLE [供应商资料] ADD COLUMN [订单金额] DECIMAL(18,4) GENERATED 
 GO
 ALTER TABLE [供应商资料] ADD COLUMN [预付金额] DECIMAL(18,4) GENERATED ALWAYS AS ([期初预付额]) VIRTUAL;
 GO
--- 007: the customer and supplier ledgers the data check's queries (db_YingSF_rec) read under another product's names.
--- Here the ledger of a customer or supplier is its own record: the balance moved since the opening amounts
--- (应收额 less 期初应收额, the bills' 欠款额 of the outstanding part), the prepayment used and left.
-CREATE VIEW [AR_Debtors] AS
-SELECT c.[顾客ID], c.[应收额] - c.[期初应收额] AS [应收额] FROM [Customer（顾客资料表）] c;
-GO
+-- 007: the customer and supplier ledgers the data check's queries (db_YingSF_rec) read under another product's names
+-- (AR_Debtors and AP_Creditors, the balances as the bills owe them, are 004's above). Here the ledger of a customer or
+-- supplier is its own record: the balance moved since the opening amounts, the prepayment used and left.
 CREATE VIEW [AR_WhseCustomer] AS
 SELECT c.[顾客ID], c.[应收额] - c.[期初欠款额] AS [应收金额] FROM [Customer（顾客资料表）] c;
 GO
 CREATE VIEW [GLCustomer] AS
 SELECT c.[顾客ID], c.[预收款] - c.[期初预收额] AS [已用预收额], c.[预收款] AS [可用预收额] FROM [Customer（顾客资料表）] c;
-GO
-CREATE VIEW [AP_Creditors] AS
-SELECT s.[供应商ID], s.[应付额] - s.[期初应付额] AS [应付额] FROM [供应商资料] s;
 GO
 CREATE VIEW [AP_WhseSupplier] AS
 SELECT s.[供应商ID], s.[应付额] - s.[期初欠款额] AS [应付金额] FROM [供应商资料] s;
