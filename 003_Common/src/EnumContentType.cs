@@ -97,7 +97,19 @@ namespace Common
         /// <summary>
         /// 通用报表(无表格外框)，预览后打印
         /// </summary>
-        通用无表外框
+        通用无表外框,
+        /// <summary>
+        /// 合同，预览后打印
+        /// </summary>
+        合同,
+        /// <summary>
+        /// 线性(连续纸)打印，预览后打印
+        /// </summary>
+        线性打印,
+        /// <summary>
+        /// 横向，预览后打印
+        /// </summary>
+        landscape
     }
 
     /// <summary>
