@@ -265,5 +265,21 @@ namespace Tests.Common_
             ToPrint.print_盘点单(batch, 1, "其他");
             Assert.Empty(Application.OpenForms.OfType<Frm_PrintBase>());
         }
+
+        [Fact]
+        public void IncomeOrExpense_PrintsTheRecordWithItsAccountAndTheAmountInWords()
+        {
+            NewAccountSet("收入支出单");
+            int cash = Tests.Finance004.CashBookTests.NewAccount("小金库", "现金柜");
+            o_FinanceRecord o = new o_FinanceRecord { 经营分类ID = 1, 资产分类ID = cash, 日期 = DateTime.Today, 收入或支出 = "收入", 金额 = 88.8m, 余额 = 0, 经办人 = "小王", 操作员 = "管理员", 备注 = "房租" };
+            Assert.Equal("", Biz_Finance.Save_FinanceRecord_收支(o));
+
+            Frm_PrintBase p = Print(() => ToPrint.print_收入支出打印(o.费用记录ID.ToString()), false);
+            Assert.Equal("收入", Para(p, "收入或支出"));
+            Assert.Equal("现金柜", Para(p, "账户"));
+            Assert.Equal("捌拾捌元捌角整", Para(p, "金额大写"));
+            Assert.Equal("小王", Para(p, "经办人"));
+            Assert.Equal("房租", Para(p, "备注"));
+        }
     }
 }
