@@ -49,6 +49,14 @@ namespace Common
         /// <summary>分段说明（列表项之外的附加文字，空为无）</summary>
         public string Segs { get; set; }
 
+        /// <summary>
+        /// 当前付款方式是否是给定的账户之一（可以转到它们的设置）
+        /// </summary>
+        public bool CanSwitch(string str_当前, params string[] str_可转)
+        {
+            return str_当前 != null && System.Array.IndexOf(str_可转, str_当前) >= 0;
+        }
+
         private void DropDown_Enter(object sender, EventArgs e)
         {
             if (this.Items.Count > 0 && this.Visible) this.DroppedDown = true;

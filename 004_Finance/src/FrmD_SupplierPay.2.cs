@@ -34,7 +34,7 @@ namespace Finance
                 // Only a negative discount is checked against _JinE_最大优惠, by its absolute value; a
                 // zero or positive discount passes this check.
                 if (Common.ClientCommon.xcf_LessThan(txt_优惠额.Decimal, 0))
-                    if (Common.ClientCommon.xcf_GreaterThan(TheSystemIO.TheMath.GetAbsValue(txt_优惠额.Decimal), _JinE_最大优惠))
+                    if (Common.ClientCommon.xcf_GreaterThan(Math.Abs(txt_优惠额.Decimal), _JinE_最大优惠))
                         throw new Exception("输入的优惠额大于能优惠的金额");
 
                 if (this.txt_优惠额.TextBox.Text.Trim() == "" && this.txt_实际付款.TextBox.Text.Trim() == "")
@@ -133,12 +133,12 @@ namespace Finance
             int i = 0;
             foreach (DataRow dr in ds.Tables[0].Rows)
             {
-                this.dgv_Main.Rows[i].Cells["fd_Piao"].Value = dr["fd_Piao"].ToString();
+                this.dgv_Main.Rows[i].Cells["票号"].Value = dr["票号"].ToString();
                 // Every bill starts with a zero discount. The payment column starts at the full
                 // unpaid amount, so by default each bill is paid in full.
-                this.dgv_Main.Rows[i].Cells["fd_YouHuiE"].Value = 0;
-                this.dgv_Main.Rows[i].Cells["fd_JinE_UnPay"].Value = dr["fd_JinE_UnPay"].ToString();
-                this.dgv_Main.Rows[i].Cells["fd_JinE_UnPay2"].Value = dr["fd_JinE_UnPay"].ToString();
+                this.dgv_Main.Rows[i].Cells["优惠额"].Value = 0;
+                this.dgv_Main.Rows[i].Cells["应付额"].Value = dr["应付额"].ToString();
+                this.dgv_Main.Rows[i].Cells["付款额"].Value = dr["应付额"].ToString();
                 this.dgv_Main.Rows[i].Cells["fd_JinE_SmallChange"].Value = dr["fd_JinE_SmallChange"].ToString();
                 i++;
             }
@@ -151,8 +151,8 @@ namespace Finance
 
         private void set_合计信息()
         {
-            txt_实际付款.TextBox.Text = this.dgv_Main.GetCellValue("fd_JinE_UnPay2", "").ToString();
-            txt_优惠额.TextBox.Text = this.dgv_Main.GetCellValue("fd_YouHuiE", "").ToString();
+            txt_实际付款.TextBox.Text = GridHelper.Get列合计(this.dgv_Main, "付款额", "").ToString();
+            txt_优惠额.TextBox.Text = GridHelper.Get列合计(this.dgv_Main, "优惠额", "").ToString();
 
             // Owed = amount - paid - discount, e.g. 100 - 80 - 5 = 15. The paid and discount boxes
             // are written just above, so their Decimal values reflect the grid before this runs.
@@ -173,8 +173,8 @@ namespace Finance
 
             // Only the payment and discount columns are validated; edits to any other column
             // always pass.
-            if (this.dgv_Main.CurrentRow.Cells[iColumnIndex].OwningColumn.Name != "fd_JinE_UnPay2"
-                && this.dgv_Main.CurrentRow.Cells[iColumnIndex].OwningColumn.Name != "fd_YouHuiE")
+            if (this.dgv_Main.CurrentRow.Cells[iColumnIndex].OwningColumn.Name != "付款额"
+                && this.dgv_Main.CurrentRow.Cells[iColumnIndex].OwningColumn.Name != "优惠额")
                 return true;
 
             // An emptied cell becomes 0 so the Convert.ToDecimal calls below never see a null
@@ -182,9 +182,9 @@ namespace Finance
             if (this.dgv_Main.CurrentCell.Value == null)
                 this.dgv_Main.CurrentCell.Value = 0;
 
-            JinE_欠款 = Convert.ToDecimal(this.dgv_Main.CurrentRow.Cells["fd_JinE_UnPay"].Value.ToString());
-            JinE_付款 = Convert.ToDecimal(this.dgv_Main.CurrentRow.Cells["fd_JinE_UnPay2"].Value.ToString());
-            JinE_优惠 = Convert.ToDecimal(this.dgv_Main.CurrentRow.Cells["fd_YouHuiE"].Value.ToString());
+            JinE_欠款 = Convert.ToDecimal(this.dgv_Main.CurrentRow.Cells["应付额"].Value.ToString());
+            JinE_付款 = Convert.ToDecimal(this.dgv_Main.CurrentRow.Cells["付款额"].Value.ToString());
+            JinE_优惠 = Convert.ToDecimal(this.dgv_Main.CurrentRow.Cells["优惠额"].Value.ToString());
 
             #region 1、付款额的正负要与未付款额一致
             // A negative unpaid amount means the payment must also be zero or negative; the flag
@@ -192,7 +192,7 @@ namespace Finance
             if (Common.ClientCommon.xcf_LessThan(JinE_欠款, 0))
             {
                 IsMinusChange = true;
-                if (this.dgv_Main.CurrentRow.Cells[iColumnIndex].OwningColumn.Name == "fd_JinE_UnPay2"
+                if (this.dgv_Main.CurrentRow.Cells[iColumnIndex].OwningColumn.Name == "付款额"
                     && Common.ClientCommon.xcf_GreaterThan(JinE_付款, 0))
                 {
                     MessageBoxEx.Show("优惠额不能大于要付的金额");
@@ -202,7 +202,7 @@ namespace Finance
             }
             else if (Common.ClientCommon.xcf_GreaterThan(JinE_欠款, 0))
             {
-                if (this.dgv_Main.CurrentRow.Cells[iColumnIndex].OwningColumn.Name == "fd_JinE_UnPay2"
+                if (this.dgv_Main.CurrentRow.Cells[iColumnIndex].OwningColumn.Name == "付款额"
                     && Common.ClientCommon.xcf_LessThan(JinE_付款, 0))
                 {
                     MessageBoxEx.Show("优惠额不能大于要付的金额");
@@ -214,11 +214,11 @@ namespace Finance
 
             // From here on, checks compare magnitudes. The discount is not made absolute, so a
             // negative discount lowers the sum that is checked.
-            JinE_付款 = TheSystemIO.TheMath.GetAbsValue(JinE_付款);
-            JinE_欠款 = TheSystemIO.TheMath.GetAbsValue(JinE_欠款);
+            JinE_付款 = Math.Abs(JinE_付款);
+            JinE_欠款 = Math.Abs(JinE_欠款);
 
             #region 2、付款额加优惠额不能大于未付款额
-            if (this.dgv_Main.CurrentRow.Cells[iColumnIndex].OwningColumn.Name == "fd_JinE_UnPay2")
+            if (this.dgv_Main.CurrentRow.Cells[iColumnIndex].OwningColumn.Name == "付款额")
             {
                 if (Common.ClientCommon.xcf_GreaterThan(JinE_付款 + JinE_优惠, JinE_欠款)
                     || Common.ClientCommon.xcf_EqualTo(JinE_欠款, 0))
@@ -231,7 +231,7 @@ namespace Finance
             #endregion
 
             #region 3、优惠额不能大于未付款额，超出时调整付款额
-            if (this.dgv_Main.CurrentRow.Cells[iColumnIndex].OwningColumn.Name == "fd_YouHuiE")
+            if (this.dgv_Main.CurrentRow.Cells[iColumnIndex].OwningColumn.Name == "优惠额")
             {
                 if (Common.ClientCommon.xcf_GreaterThan(JinE_优惠, JinE_欠款)
                     || Common.ClientCommon.xcf_EqualTo(JinE_欠款, 0))
@@ -249,9 +249,9 @@ namespace Finance
                     MessageBoxEx.Show("优惠额不能大于要付的金额");
                     JinE_付款 = JinE_欠款 - JinE_优惠;
                     if (IsMinusChange)
-                        this.dgv_Main.CurrentRow.Cells["fd_JinE_UnPay2"].Value = TheSystemIO.TheMath.GetMinusChange(JinE_付款);
+                        this.dgv_Main.CurrentRow.Cells["付款额"].Value = -JinE_付款;
                     else
-                        this.dgv_Main.CurrentRow.Cells["fd_JinE_UnPay2"].Value = JinE_付款;
+                        this.dgv_Main.CurrentRow.Cells["付款额"].Value = JinE_付款;
                     return false;
                 }
             }
@@ -269,7 +269,7 @@ namespace Finance
                 return;
             // Entering the grid always selects the first bill's payment cell, so typing starts
             // with an amount to pay.
-            this.dgv_Main.CurrentCell = this.dgv_Main.Rows[0].Cells["fd_JinE_UnPay2"];
+            this.dgv_Main.CurrentCell = this.dgv_Main.Rows[0].Cells["付款额"];
         }
 
         #endregion

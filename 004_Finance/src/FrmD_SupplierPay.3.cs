@@ -18,14 +18,14 @@ namespace Finance
             {
                 ItemsSetting.Frm_ZiChan f = new ItemsSetting.Frm_ZiChan();
                 f.ShowDialog();
-                cb_付款方式.InitData();
+                cb_付款方式.refresh_data();
                 // InitData reloads the list items, so the text captured before the dialog is put
                 // back to keep the user's selection.
                 cb_付款方式.Text = str;
             }
             else
             {
-                Msg.Warning("请先选择【银行账户】绑定付款方式！");
+                MessageBox.Show("请先选择【银行账户】绑定付款方式！");
             }
         }
         private void cb_付款方式_SelectedIndexChanged(object sender, EventArgs e)
@@ -35,7 +35,7 @@ namespace Finance
             {
                 txt_显示预付款.Visible = lb_显示预付款.Visible = true;
                 if (this._oSupplier != null)
-                    txt_显示预付款.Text = this._oSupplier.预付款余额.ToString("F2");
+                    txt_显示预付款.Text = this._oSupplier.预付款.ToString("F2");
             }
             else { txt_显示预付款.Visible = lb_显示预付款.Visible = false; txt_显示预付款.Text = ""; }
         }
@@ -63,7 +63,7 @@ namespace Finance
             // _payType and _payMoney stay unchanged.
             if (f._payMoney > txt_金额.Text.ToDecimal()) //若填充金额大于界面上的金额则提示
             {
-                Msg.Warning("已超出欠款金额！");
+                MessageBox.Show("已超出欠款金额！");
                 return;
             }
             //将数据返回填充金额框
@@ -120,22 +120,22 @@ namespace Finance
                         // a balance of -50 against 100 left raises _payMoney by 50.
                         if (_payMoney - filledMoney > money && _payMoney - filledMoney > 0)
                         {
-                            row["本次金额"] = money;
+                            row["付款额"] = money;
                             _payMoney += Math.Abs(money);
                         }
                         else
-                            row["本次金额"] = 0;
+                            row["付款额"] = 0;
                         continue;
                     }
 
                     // Rows are filled in the order of the filtered view. Each row takes its full
                     // balance, then whatever is left, then 0.
                     if (_payMoney - filledMoney >= money)
-                        row["本次金额"] = money; //填充
+                        row["付款额"] = money; //填充
                     else if (_payMoney > filledMoney)
-                        row["本次金额"] = _payMoney - filledMoney;
+                        row["付款额"] = _payMoney - filledMoney;
                     else
-                        row["本次金额"] = 0;
+                        row["付款额"] = 0;
                     // filledMoney adds up the full outstanding amount even when the row was only
                     // partly filled. Later rows therefore get 0 once the total reaches _payMoney.
                     filledMoney += money;
@@ -143,14 +143,14 @@ namespace Finance
             }
             dt.DefaultView.RowFilter = "";
 
-            // Copy the amounts back by matching csID, because dtFilter is a detached copy made by
+            // Copy the amounts back by matching ID, because dtFilter is a detached copy made by
             // ToTable and writing to it does not change dt or the grid.
             for (int i = 0; i < dtFilter.Rows.Count; i++)
             {
                 for (int j = 0; j < dgv_Main.Rows.Count; j++)
                 {
-                    if (dtFilter.Rows[i]["csID"].ToString() == dgv_Main.Rows[j].Cells["csID"].Value.ToString())
-                        dgv_Main.Rows[j].Cells["本次金额"].Value = dtFilter.Rows[i]["本次金额"];
+                    if (dtFilter.Rows[i]["ID"].ToString() == dgv_Main.Rows[j].Cells["ID"].Value.ToString())
+                        dgv_Main.Rows[j].Cells["付款额"].Value = dtFilter.Rows[i]["付款额"];
                 }
             }
             #endregion

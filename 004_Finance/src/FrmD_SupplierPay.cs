@@ -34,21 +34,21 @@ namespace Finance
                 return;
             }
             // Loads the largest discount the current operator may grant.
-            _JinE_最大优惠 = _JinE_最大优惠 = CYFS_BLL.BllCYFS.Get优惠额(Frame.global_Set.sNowOperatorID);
-            GridHelper.Set列_付款方式(cb_付款方式, null);
+            _JinE_最大优惠 = _JinE_最大优惠 = biz_Operator.GetMaxYouHuiJinE(Frame.global_Set.sNowOperatorID);
+            cb_付款方式.refresh_data();
             set_DefaultItem(cb_付款方式);
-            cb_付款方式.SelectedItem = _oSupplier.付款方式;
+            cb_付款方式.SelectedValue = _oSupplier.默认资产分类ID;
             // Falls back to WeChat Pay when the supplier has no matching payment method.
             if (this.cb_付款方式.Text == "")
             {
                 this.cb_付款方式.Text = "微信支付";
             }
-            _ID_经营分类 = MyComboBox.Get需登记的方式编号(Type_JingYing.供应商);
+            _ID_经营分类 = CommonBiz.get_经营分类ID(Type_JingYing.支出_采购支出);
             dtp_日期.Value = DateTime.Now;
             dtp_日期.pSetValue(chkd.pGet默认Value(XTGL_BLL.global.Get_SixOption_OptionIntValue(), "日期", "时间"));
             // Debt and amount both start at the full amount payable.
-            txt_欠款额.Text = txt_金额.Text = _JinE_总应付金额.ToString(global.佣金格式);
-            txt_名称.Text = _oSupplier.Name;
+            txt_欠款额.Text = txt_金额.Text = _JinE_总应付金额.ToString(Set_input_输入参数.strDecimalPoint);
+            txt_名称.Text = _oSupplier.名称;
             dgv_Main.AllowUserToAddRows = false;
             Refresh_Dgv_Main();
         }
@@ -141,11 +141,11 @@ namespace Finance
 
             #region 付款参数集
             stru_付款信息.备注 = txt_备注.Text;
-            stru_付款信息.财务记录类型 = Parameters.enumFinanceRec.供应商退货付款;
+            stru_付款信息.财务记录类型 = Parameters.enumFinanceRec.供应商_采购;
             stru_付款信息.付款方式 = cb_付款方式.Text;
             stru_付款信息.付款人 = txt_付款人.Text;
-            stru_付款信息.顾客或供应商 = _oSupplier.Name;
-            stru_付款信息.顾客或供应商ID = _oSupplier.ID;
+            stru_付款信息.顾客或供应商 = _oSupplier.名称;
+            stru_付款信息.顾客或供应商ID = _oSupplier.供应商ID;
             stru_付款信息.金额 = Convert.ToDecimal(txt_实际付款.Text);
             stru_付款信息.日期 = dtp_日期.Value.Date;
             stru_付款信息.优惠额 = Convert.ToDecimal(txt_优惠额.Text);

@@ -42,6 +42,11 @@ namespace Frame
             return DataType.string_from_obj(obj1);
         }
 
+        public static decimal ToDecimal(this string str)
+        {
+            return DataType.strToDecimal(str);
+        }
+
         public static decimal ParseToDecimal(this string str)
         {
             return DataType.strToDecimal(str);

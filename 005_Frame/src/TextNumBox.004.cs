@@ -47,6 +47,18 @@ namespace Frame
             }
         }
 
+        /// <summary>文字的数值（不是数字时为 0）</summary>
+        public decimal Decimal
+        {
+            get { return DataType.strToDecimal(Text); }
+        }
+
+        /// <summary>输入的文本框本身（Text 写在这里）</summary>
+        public TextNumBox TextBox
+        {
+            get { return this; }
+        }
+
         /// <summary>获得焦点并全选文字</summary>
         public void FocusToSelectText()
         {

@@ -9,7 +9,7 @@ namespace Parameters
     /// <summary>
     /// db_Piao_In:对 入库票 表的操作类
     /// </summary>
-    public class db_Piao_In : base_db
+    public partial class db_Piao_In : base_db
     {
         /// <summary>基类构造函数
         /// </summary>

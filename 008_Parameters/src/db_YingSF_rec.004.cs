@@ -51,5 +51,22 @@ namespace Parameters
                 + ") ORDER BY [序] = 0 DESC, [deal_time], [序]";
             return dbFunction.GetDataSet(sql);
         }
+            /// <summary>
+        /// 几张入库票（逗号分隔的票ID）里最早的日期；没有票时为今天
+        /// </summary>
+        public System.DateTime GetMinDateByPiao(string str_票IDs, string str_票据ID)
+        {
+            string ids = str_票IDs;
+            if (ids == null || !System.Text.RegularExpressions.Regex.IsMatch(ids.Trim(), @"^\d+(\s*,\s*\d+)*$"))
+            {
+                return System.DateTime.Today;
+            }
+            DataSet ds = dbFunction.GetDataSet("SELECT min([日期]) FROM [入库票] WHERE [入库票ID] IN (" + ids + ")");
+            if (ds == null || ds.Tables[0].Rows.Count == 0 || ds.Tables[0].Rows[0][0] == System.DBNull.Value)
+            {
+                return System.DateTime.Today;
+            }
+            return System.Convert.ToDateTime(ds.Tables[0].Rows[0][0]);
+        }
     }
 }

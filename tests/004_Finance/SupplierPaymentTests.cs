@@ -1,0 +1,54 @@
+// Supplier payment of 004: the payment dialog FrmD_SupplierPay as Frm_SuppliePiaoPay opens it on the chosen stock-in
+// bills; each bill's line takes its unpaid amount, OK hands back the payment, and 008's 采购付款 books it: the bills
+// owe less and the paying account goes down by as much.
+using System;
+using System.Windows.Forms;
+using Finance;
+using Parameters;
+using Parameters.CaiWu;
+using Xunit;
+
+namespace Tests.Finance004
+{
+    [Collection("Database")]
+    public class SupplierPaymentTests
+    {
+        static int NewBill(int supplierID, decimal owed)
+        {
+            int id = 0;
+            Assert.True(biz_Piao_In.Add(new o_Piao_In { 供应商ID = supplierID, 仓库ID = 1, 日期 = DateTime.Today, 时间 = DateTime.Now, 票号 = "R" + owed, 票状态 = "已审核", 入库金额 = owed, 欠款额 = owed }, ref id));
+            return id;
+        }
+
+        [Fact]
+        public void PayDialog_PaysTheChosenBills_TheBillsOweLessAndTheAccountPays()
+        {
+            CashBookTests.NewAccountSet();
+            int supplierID = 0;
+            Assert.True(biz_Supplier.Add(new o_Supplier { 名称 = "供应商A", 默认资产分类ID = 1 }, ref supplierID));
+            int a = NewBill(supplierID, 100), b = NewBill(supplierID, 50);
+
+            stru_付款参数集 pay;
+            using (var frm = new FrmD_SupplierPay { _oSupplier = biz_Supplier.Query_oByID(supplierID.ToString()), _strPiaoIDs = a + "," + b, _JinE_总应付金额 = 150 })
+            {
+                frm.Show();
+                Assert.Equal("现金", FormDriver.Field<ComboBox>(frm, "cb_付款方式").Text);
+                DataGridView dgv = FormDriver.Field<DataGridView>(frm, "dgv_Main");
+                Assert.Equal(2, dgv.Rows.Count);
+                dgv.Rows[1].Cells["付款额"].Value = 30m;                   // the second bill only in part
+                Assert.Equal(130m, decimal.Parse(FormDriver.Field<TextBox>(frm, "txt_实际付款").Text));
+                Assert.Equal(20m, decimal.Parse(FormDriver.Field<TextBox>(frm, "txt_欠款额").Text));
+                FormDriver.AnswerOk(() => FormDriver.OkButton(frm).PerformClick());
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+                pay = frm.stru_付款信息;
+            }
+            Assert.Equal(130, pay.金额);
+            Assert.Equal(2, pay.票付款明细.Length);
+
+            Assert.Equal("", 采购付款.Save_Transact_供应商_对采购票收款(pay).strMsg);
+            Assert.Equal(0, biz_Piao_In.Query_oByID(a.ToString()).欠款额);
+            Assert.Equal(20, biz_Piao_In.Query_oByID(b.ToString()).欠款额);
+            Assert.Equal(-130, CashBookTests.Balance(1));
+        }
+    }
+}
