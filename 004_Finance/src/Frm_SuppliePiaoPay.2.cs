@@ -24,11 +24,11 @@ namespace Finance
                 MessageBox.Show("请先选择供应商");
                 return;
             }
-            this.dgvToolButton2.Title = "供应商票据";
-            this.lb_Caption.Text = "【" + this._oSupplier.Str_名称 + "】往来账";
+            this.dgvToolButton2.ExcelCaption = "供应商票据";
+            this.lb_Caption.Text = "【" + this._oSupplier.名称 + "】往来账";
             this.dgv_PayFor.ReadOnly = false;
-            this.dtp_日期.FirstDate = DateTime.Now.AddMonths(-1);
-            this.dtp_日期.v_SetDate(DateTime.Now);
+            this.dtp_日期._BeginDate = DateTime.Now.AddMonths(-1);
+            this.dtp_日期._EndDate = DateTime.Now;
             this.cb_出库方式.SelectedIndex = 0;
             // The date range and the stock-in type are set before the first query so it uses these
             // defaults.
@@ -40,18 +40,18 @@ namespace Finance
         {           
             // Reloads the supplier record so the opening amounts, including the debt checked
             // before paying, show the values stored after any payment.
-            this._oSupplier = (Parameters.o_Supplier)Frame.DataBase<Parameters.o_Supplier>.調取REC(this._oSupplier.Int_ID.ToString());
-            this.txt_期初应付额.Text = this._oSupplier.Decimal_期初应付额.ToString("F2");
-            this.txt_期初已付额.Text = this._oSupplier.Decimal_期初已付额.ToString("F2");
-            this.txt_期初优惠额.Text = this._oSupplier.Decimal_期初优惠额.ToString("F2");
-            this.txt_期初欠款额.Text = this._oSupplier.Decimal_期初欠款额.ToString("F2");
+            this._oSupplier = Parameters.biz_Supplier.Query_oByID(this._oSupplier.供应商ID.ToString());
+            this.txt_期初应付额.Text = this._oSupplier.期初应付额.ToString("F2");
+            this.txt_期初已付额.Text = this._oSupplier.期初已付额.ToString("F2");
+            this.txt_期初优惠额.Text = this._oSupplier.期初优惠额.ToString("F2");
+            this.txt_期初欠款额.Text = this._oSupplier.期初欠款额.ToString("F2");
         }
 
 
         //期初付款
         private void btn_对期初付款_Click(object sender, System.EventArgs e)
         {
-            decimal v_期初欠款额 = this._oSupplier.Decimal_期初欠款额;
+            decimal v_期初欠款额 = this._oSupplier.期初欠款额;
             // Only an exactly zero debt is refused; any other amount, negative included, is passed
             // on to the payment dialog.
             if (v_期初欠款额 == 0)
@@ -69,7 +69,7 @@ namespace Finance
 
             // A non-blank message in the returned result means the write failed; the refresh, the
             // paid flag and printing are then skipped.
-            stru_付款返回 tv_資料 = (stru_付款返回)v_FrmD_公共付款对话框._stru_返回参数;
+            stru_付款返回 tv_資料 = Parameters.CaiWu.期初收付款.Save_Transact_供应商_付期初欠款(v_FrmD_公共付款对话框._stru_返回参数);
             if (tv_資料.strMsg.Trim() != "")
             {
                 MessageBox.Show("写数据失败,请刷新后再重试!!");
@@ -87,7 +87,7 @@ namespace Finance
             // succeeded.
             if (v_FrmD_公共付款对话框._IsPrint)
             {
-                Common.PrintHelper.Print(Common.PrintHelper.GetPrintData(tv_資料.Int_付款记录ID.ToString()), Common.printType.付款单);
+                Common.ToPrint.print_收付款(Parameters.biz_YingSF_rec.Query_oByID(tv_資料.Int_付款记录ID.ToString()), Common.printType.prType_预览_打印);
             }
             else
             {
@@ -102,7 +102,7 @@ namespace Finance
             //获取表格选中值
             for (int i = 0; i < this.dgv_PayFor.RowCount; i++)
             {
-                DataGridViewCell v_选择 = this.dgv_PayFor.Rows[i].Cells["选择"];
+                DataGridViewCell v_选择 = this.dgv_PayFor.Rows[i].Cells["选中"];
                 if (v_选择.Value == null)
                 {
                     // A check cell that was never touched holds null; it is set to 0 so the
@@ -136,7 +136,7 @@ namespace Finance
             
             string[] strWhereConditionaArray;
 
-            TheSqlString = " 供应商ID= " + this._oSupplier.Int_ID.ToString();
+            TheSqlString = " 供应商ID= " + this._oSupplier.供应商ID.ToString();
             if (this.chk_日期.Checked)
             {
                 // The supplier condition comes first and both dates are written as yyyy-MM-dd;
@@ -147,9 +147,9 @@ namespace Finance
                 //供应商条件，开始日期，结束日期
                 strWhereConditionaArray[0] = DateStr;
                 strWhereConditionaArray[1] = " and 票日期>='";
-                strWhereConditionaArray[2] = this.dtp_日期.FirstDate.ToString("yyyy-MM-dd");
+                strWhereConditionaArray[2] = this.dtp_日期._BeginDate.ToString("yyyy-MM-dd");
                 strWhereConditionaArray[3] = "' and 票日期<='";
-                strWhereConditionaArray[4] = this.dtp_日期.LastDate.ToString("yyyy-MM-dd");
+                strWhereConditionaArray[4] = this.dtp_日期._EndDate.ToString("yyyy-MM-dd");
                 strWhereConditionaArray[5] = "' ";
                 TheSqlString = string.Concat(strWhereConditionaArray);
             }
@@ -162,7 +162,7 @@ namespace Finance
                 TheSqlString = TheSqlString + " and fapiao_no like '%" + this.txt_票号.Text.Trim().Replace("'", "''") + "%'";
             }
 
-            ds = new Parameters.db_YingSF_rec().v_获取供应商票数据(this._oSupplier.Int_ID.ToString(), this.chk_显示完全付款的票.Checked, TheSqlString);
+            ds = new Parameters.db_YingSF_rec().v_获取供应商票数据(this._oSupplier.供应商ID.ToString(), this.chk_显示完全付款的票.Checked, TheSqlString);
             // No data set or an empty first table clears the grid and the summary text instead of
             // binding empty rows.
             if (ds == null || ds.Tables == null || ds.Tables[0].Rows.Count <= 0)
@@ -174,10 +174,10 @@ namespace Finance
             {
                 this.dgv_PayFor.DataSource = ds.Tables[0];
                 this.txt_合计PayFor.Text = "出库合计：" + this.dgv_PayFor.RowCount
-                    + "   票总数 : " + this.dgv_PayFor.v_列合计("票", "").ToString()
-                    + "  总金额" + this.dgv_PayFor.v_列合计("合计", "").ToString()
-                    + "   已付 : " + this.dgv_PayFor.v_列合计("实际已付款", "").ToString()
-                    + "   未付 : " + this.dgv_PayFor.v_列合计("金额", "").ToString();
+                    + "   票总数 : " + GridHelper.Get列合计(this.dgv_PayFor, "票", "").ToString()
+                    + "  总金额" + GridHelper.Get列合计(this.dgv_PayFor, "合计", "").ToString()
+                    + "   已付 : " + GridHelper.Get列合计(this.dgv_PayFor, "实际已付款", "").ToString()
+                    + "   未付 : " + GridHelper.Get列合计(this.dgv_PayFor, "金额", "").ToString();
             }
             Frame.MyControls.ExtendedDgvDrawCount.RefreshIndex(this.dgvToolButton2, this.txt_合计PayFor.Text);
 
@@ -198,13 +198,13 @@ namespace Finance
             m_胡款合计 = 0;
             // The amount owed is summed from the stored unpaid amounts of the selected invoices,
             // not from the grid cells, so it follows the database at this moment.
-            os_PiaoInPayFor = (Parameters.os_Piao_In)Frame.DataBase<Parameters.o_Piao_In>.調取RECS(" ID in (" + strPiaoids + ")");
+            os_PiaoInPayFor = Parameters.biz_Piao_In.Query_osByCond(" 入库票ID in (" + strPiaoids + ")");
 
             if (os_PiaoInPayFor != null)
             {
                 foreach (o_Piao_In var_Cur_PiaoIn in os_PiaoInPayFor.objs)
                 {
-                    m_胡款合计 = m_胡款合计 + var_Cur_PiaoIn.Decimal_未付金额;
+                    m_胡款合计 = m_胡款合计 + var_Cur_PiaoIn.欠款额;
                 }
             }
             
@@ -218,7 +218,7 @@ namespace Finance
             if (v_FrmD_SupplierPay.ShowDialog() == DialogResult.Cancel)
                 return;
 
-            Parameters.stru_付款返回 tv_資料 = (Parameters.stru_付款返回)v_FrmD_SupplierPay.stru_付款信息;
+            Parameters.stru_付款返回 tv_資料 = Parameters.CaiWu.采购付款.Save_Transact_供应商_对采购票收款(v_FrmD_SupplierPay.stru_付款信息);
             if (tv_資料.strMsg != "")
             {
                 MessageBox.Show(tv_資料.strMsg + ",写数据失败");
@@ -231,7 +231,7 @@ namespace Finance
             this._Is_已经收款 = true;
             if (v_FrmD_SupplierPay._IsPrint)
             {
-                Common.PrintHelper.Print(Common.PrintHelper.GetPrintData(tv_資料.Int_付款记录ID.ToString()), Common.printType.付款单);
+                Common.ToPrint.print_收付款(Parameters.biz_YingSF_rec.Query_oByID(tv_資料.Int_付款记录ID.ToString()), Common.printType.prType_预览_打印);
             }
             else
             {

@@ -75,7 +75,7 @@ namespace Finance
                         MessageBox.Show("请选择正确记录！");
                         return;
                     }
-                    Reports.PrintVchr_YSFPiaos.PrintYSFPiao(sID);
+                    Common.ToPrint.print_入库单_重复打印(sID.Split(',').Select(int.Parse).ToList());
                 }
             }
         }
@@ -106,7 +106,7 @@ namespace Finance
                         MessageBox.Show("请选择正确记录！");
                         return;
                     }
-                    ds = (DataSet)new Parameters.db_YingSF_rec().GetPiaoDetail(ID);
+                    ds = (DataSet)new Parameters.db_YingSF_rec().SelectPiaoDetailBy多采购票(ID);
 
                     // When there are no detail lines, the hidden export grid is cleared and the
                     // method returns before asking for a file path.
@@ -132,7 +132,7 @@ namespace Finance
 
                     // The name passed here is always the fixed string, whatever file name was
                     // chosen.
-                    SelectFlag = NewExcel2TableReports(dgv_明细Excel, FilePath, FileName, "");
+                    SelectFlag = Frame.dgvToExcel.writeExcelFile(dgv_明细Excel, FilePath, FileName, "");
                     if (SelectFlag)
                     {
                         MessageBox.Show("导出完成!打开导出的文件！");

@@ -68,5 +68,19 @@ namespace Parameters
             }
             return System.Convert.ToDateTime(ds.Tables[0].Rows[0][0]);
         }
+            /// <summary>
+        /// 一个供应商审核过的入库票（供应商付款的票列表）：入库票ID/票ID/ID、选中（0）、日期（票日期）、票号、单据号（fapiao_no）、
+        /// 入库金额（合计）、付款额（实际已付款）、欠款额（金额）、优惠额、入库方式、付款方式、采购员、品种数、备注1、票（1）；
+        /// 不显示完全付款的票时只列还欠款的；strCond 是列表的条件（供应商ID、票日期、入库方式、fapiao_no），按日期
+        /// </summary>
+        public DataSet v_获取供应商票数据(string str_供应商ID, bool is显示完全付款的票, string strCond)
+        {
+            string sql = "SELECT * FROM (SELECT p.[入库票ID], p.[入库票ID] AS [票ID], p.[入库票ID] AS [ID], 0 AS [选中], p.[供应商ID], p.[日期], p.[日期] AS [票日期],"
+                + " p.[票号], p.[单据号], p.[单据号] AS [fapiao_no], p.[入库金额], p.[入库金额] AS [合计], p.[付款额], p.[付款额] AS [实际已付款],"
+                + " p.[欠款额], p.[欠款额] AS [金额], p.[优惠额], p.[入库方式], p.[付款方式], p.[采购员], p.[品种数], p.[备注] AS [备注1], 1 AS [票]"
+                + " FROM [入库票] p WHERE p.[票状态] = '已审核' AND p.[供应商ID] = " + DataType.strToInt(str_供应商ID) + ")"
+                + " WHERE " + strCond + (is显示完全付款的票 ? "" : " AND [欠款额] <> 0") + " ORDER BY [日期], [入库票ID]";
+            return dbFunction.GetDataSet(sql);
+        }
     }
 }

@@ -2,6 +2,7 @@
 // bills; each bill's line takes its unpaid amount, OK hands back the payment, and 008's 采购付款 books it: the bills
 // owe less and the paying account goes down by as much.
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Finance;
 using Parameters;
@@ -49,6 +50,45 @@ namespace Tests.Finance004
             Assert.Equal(0, biz_Piao_In.Query_oByID(a.ToString()).欠款额);
             Assert.Equal(20, biz_Piao_In.Query_oByID(b.ToString()).欠款额);
             Assert.Equal(-130, CashBookTests.Balance(1));
+        }
+            [Fact]
+        public void BillList_PaysTheTickedBillInFull_ItThenDropsFromTheOwedBills()
+        {
+            CashBookTests.NewAccountSet();
+            int supplierID = 0;
+            Assert.True(biz_Supplier.Add(new o_Supplier { 名称 = "供应商A", 默认资产分类ID = 1 }, ref supplierID));
+            int a = NewBill(supplierID, 100), b = NewBill(supplierID, 50);
+
+            using (var frm = new Frm_SuppliePiaoPay { _oSupplier = biz_Supplier.Query_oByID(supplierID.ToString()) })
+            {
+                frm.Show();
+                DataGridView dgv = FormDriver.Field<DataGridView>(frm, "dgv_PayFor");
+                Assert.Equal(2, dgv.Rows.Count);
+                dgv.Rows[1].Cells["选中"].Value = 1;                       // the bill of 50
+
+                var t = new Timer { Interval = 200 };
+                t.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                    {
+                        var pay = f as FrmD_SupplierPay;
+                        if (pay != null && pay.Visible && pay.Tag == null)
+                        {
+                            pay.Tag = "ok";
+                            pay.BeginInvoke(new Action(() => FormDriver.OkButton(pay).PerformClick()));
+                        }
+                        else if (f.Modal && !(f is FrmD_SupplierPay)) f.DialogResult = DialogResult.OK;
+                    }
+                };
+                t.Start();
+                try { FormDriver.Field<Button>(frm, "btn_付款").PerformClick(); }
+                finally { t.Stop(); t.Dispose(); }
+
+                Assert.True(FormDriver.Field<bool>(frm, "_Is_已经收款"));
+                Assert.Equal(new[] { a.ToString() }, dgv.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["票ID"].Value.ToString()).ToArray());
+            }
+            Assert.Equal(0, biz_Piao_In.Query_oByID(b.ToString()).欠款额);
+            Assert.Equal(-50, CashBookTests.Balance(1));
         }
     }
 }
