@@ -198,7 +198,7 @@ namespace Finance
         {
             // The print choice is saved to system config on every toggle, as 1 when checked and 0
             // when not, so it is remembered for later payments.
-            IniSetting.SaveGlobalSet("finance.tui", "Sale_收款后打印", chk_收款后打印.Checked ? 1 : 0);
+            IniSetting.SaveGlobalSet("Setting.销售", "PrintSaledNote", chk_收款后打印.Checked ? 1 : 0);
         }
         #endregion
 

@@ -124,5 +124,22 @@ namespace Tests.Finance004
             Assert.Equal(10, biz_Customer.Query_oByID(customerID.ToString()).应收额);
             Assert.Equal(20, CashBookTests.Balance(1));
         }
+            [Fact]
+        public void PrintAfterPayment_IsRememberedForTheNextCheckout()
+        {
+            CashBookTests.NewAccountSet();
+            using (var frm = Checkout(15))
+            {
+                frm.Show();
+                CheckBox print = FormDriver.Field<CheckBox>(frm, "chk_收款后打印");
+                Assert.False(print.Checked);
+                print.Checked = true;
+            }
+            using (var frm = Checkout(15))
+            {
+                frm.Show();
+                Assert.True(FormDriver.Field<CheckBox>(frm, "chk_收款后打印").Checked);
+            }
+        }
     }
 }
