@@ -51,5 +51,36 @@ namespace Parameters
                 + ") ORDER BY [序] = 0 DESC, [deal_time], [序]";
             return dbFunction.GetDataSet(sql);
         }
+            /// <summary>
+        /// 几张入库票（逗号分隔的票ID）里最早的日期；没有票时为今天
+        /// </summary>
+        public System.DateTime GetMinDateByPiao(string str_票IDs, string str_票据ID)
+        {
+            string ids = str_票IDs;
+            if (ids == null || !System.Text.RegularExpressions.Regex.IsMatch(ids.Trim(), @"^\d+(\s*,\s*\d+)*$"))
+            {
+                return System.DateTime.Today;
+            }
+            DataSet ds = dbFunction.GetDataSet("SELECT min([日期]) FROM [入库票] WHERE [入库票ID] IN (" + ids + ")");
+            if (ds == null || ds.Tables[0].Rows.Count == 0 || ds.Tables[0].Rows[0][0] == System.DBNull.Value)
+            {
+                return System.DateTime.Today;
+            }
+            return System.Convert.ToDateTime(ds.Tables[0].Rows[0][0]);
+        }
+            /// <summary>
+        /// 一个供应商审核过的入库票（供应商付款的票列表）：入库票ID/票ID/ID、选中（0）、日期（票日期）、票号、单据号（fapiao_no）、
+        /// 入库金额（合计）、付款额（实际已付款）、欠款额（金额）、优惠额、入库方式、付款方式、采购员、品种数、备注1、票（1）；
+        /// 不显示完全付款的票时只列还欠款的；strCond 是列表的条件（供应商ID、票日期、入库方式、fapiao_no），按日期
+        /// </summary>
+        public DataSet v_获取供应商票数据(string str_供应商ID, bool is显示完全付款的票, string strCond)
+        {
+            string sql = "SELECT * FROM (SELECT p.[入库票ID], p.[入库票ID] AS [票ID], p.[入库票ID] AS [ID], 0 AS [选中], p.[供应商ID], p.[日期], p.[日期] AS [票日期],"
+                + " p.[票号], p.[单据号], p.[单据号] AS [fapiao_no], p.[入库金额], p.[入库金额] AS [合计], p.[付款额], p.[付款额] AS [实际已付款],"
+                + " p.[欠款额], p.[欠款额] AS [金额], p.[优惠额], p.[入库方式], p.[付款方式], p.[采购员], p.[品种数], p.[备注] AS [备注1], 1 AS [票]"
+                + " FROM [入库票] p WHERE p.[票状态] = '已审核' AND p.[供应商ID] = " + DataType.strToInt(str_供应商ID) + ")"
+                + " WHERE " + strCond + (is显示完全付款的票 ? "" : " AND [欠款额] <> 0") + " ORDER BY [日期], [入库票ID]";
+            return dbFunction.GetDataSet(sql);
+        }
     }
 }
