@@ -47,6 +47,24 @@ namespace Frame
                 labelClickHanderl(this, e);
         }
 
+        private MouseEventArgs _mouseUp;
+
+        /// <summary>
+        /// A click by the mouse hands on the mouse event, as the main window's button panel reads it
+        /// (Mono's Button raises Click from the mouse with an empty EventArgs)
+        /// </summary>
+        protected override void OnMouseUp(MouseEventArgs mevent)
+        {
+            _mouseUp = mevent;
+            try { base.OnMouseUp(mevent); }
+            finally { _mouseUp = null; }
+        }
+
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(_mouseUp != null && !(e is MouseEventArgs) ? _mouseUp : e);
+        }
+
         protected override void OnResize(EventArgs e)
         {
             base.OnResize(e);
