@@ -37,6 +37,7 @@ namespace Tests.Stock_
             Items.NewAccountSet();
             global_Set.sNowOperatorName = "管理员";
             global_Set.iPrintPiaoWithPay = 0;
+            global_Set.JiFen_JinE = 1;                                   // a point for each yuan
             goodsID = 0;
             Assert.True(biz_Goods.Add(new o_Goods { 品名 = "A", 条码 = "6901", 零售价 = 9 }, ref goodsID));
             Assert.Equal("", 库存管理.SaveNowLib(new o_NowLib { 商品ID = goodsID, 仓库ID = 1, 数量 = 10, 进价 = 2 }, 库存管理.Enum是否允许新增库存.允许新增库存));
@@ -87,8 +88,8 @@ namespace Tests.Stock_
             Assert.Equal(27, bill.销售金额);
             Assert.Equal(6, bill.成本金额);                      // 3 at the stock's cost 2
             Assert.Equal(27, bill.收款额);
-            decimal points = biz_Customer.Query_oByID(customerID.ToString()).积分;
-            Assert.Equal(bill.本次积分, points);
+            Assert.Equal(27, biz_Customer.Query_oByID(customerID.ToString()).积分);
+            Assert.Equal(27, bill.本次积分);
             Assert.Equal(0, dgv.RowCount);                       // a new slip
 
             // The button is enabled with the right 销售管理/销售反审核权, which the menu definition here grants no one.
@@ -132,6 +133,50 @@ namespace Tests.Stock_
             Items.Click(pos, "btn_钱箱");
             Assert.NotNull(shown);
             dgv_Clear(pos);
+        }
+
+        // Enters a value in the quantity/price dialog and presses OK.
+        static void AnswerModify(string value)
+        {
+            Items.Answer("FrmD_ModifyInf", f =>
+            {
+                f.Controls.Find("txt_值", true)[0].Text = value;
+                ((IButtonControl)f.Controls.Find("btn_Ok", true)[0]).PerformClick();
+            });
+        }
+
+        [Fact]
+        public void ChangeQuantity_RecomputesTheLine_MoreThanInStockIsFlagged_PriceNeedsTheRight()
+        {
+            int goodsID, customerID;
+            Frm_LibPOS pos = NewPos(out goodsID, out customerID);
+            var dgv = Items.Field<DataGridView>(pos, "dgv_Main");
+            dgv.Rows[0].Selected = true;
+
+            AnswerModify("5");
+            Items.Click(pos, "btn_改数量");
+            Assert.Equal(5m, Convert.ToDecimal(dgv.Rows[0].Cells["数量"].Value));
+            Assert.Equal(45m, Convert.ToDecimal(dgv.Rows[0].Cells["金额"].Value));
+            Assert.Equal(10m, Convert.ToDecimal(dgv.Rows[0].Cells["成本金额"].Value));
+
+            string hint = null;
+            AnswerModify("12");
+            Items.Answer("MessageBoxForm", f => { hint = MessageText(f); f.DialogResult = DialogResult.OK; });
+            Items.Click(pos, "btn_改数量");
+            Assert.Equal(12m, Convert.ToDecimal(dgv.Rows[0].Cells["数量"].Value));
+            Assert.Contains("超过库存", hint);
+
+            hint = null;
+            Items.Answer("MessageBoxForm", f => { hint = MessageText(f); f.DialogResult = DialogResult.OK; });
+            Items.Click(pos, "btn_改单价");                      // no right to change the sale price
+            Assert.Contains("没有修改销售价的权限", hint);
+            Assert.Equal(9m, Convert.ToDecimal(dgv.Rows[0].Cells["单价"].Value));
+            dgv_Clear(pos);
+        }
+
+        static string MessageText(Form box)
+        {
+            return Convert.ToString(box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(box));
         }
 
         static void dgv_Clear(Frm_LibPOS pos)
