@@ -202,7 +202,7 @@ namespace Common
     /// <summary>
     /// 选择顾客
     /// </summary>
-    public class FrmD_ChooseCustomer : FrmD_ChooseList
+    public partial class FrmD_ChooseCustomer : FrmD_ChooseList
     {
         /// <summary>
         /// 选中的顾客

@@ -10,7 +10,7 @@ namespace Common
     /// <summary>
     /// 自定义下拉框：按 ContentType 自动加载仓库、小资料、员工、付款方式，回车/上下箭头跳文本框
     /// </summary>
-    public class MyComboBox : ComboBoxEx
+    public partial class MyComboBox : ComboBoxEx
     {
         //缓存(ComRefresh_小资料仓库 刷新)
         public static DataSet _ds_仓库;

@@ -13,7 +13,7 @@ using System.Data.OleDb;
 namespace Frame
 {
     ///公共类
-    public class CommFun
+    public partial class CommFun
     {
         /// <summary>
         /// 注册码、使用码的校验位。它的算法不在源代码中，这里不作推测：返回 null，与任何校验位都不相等，

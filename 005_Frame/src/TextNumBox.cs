@@ -8,7 +8,7 @@ namespace Frame
     /// <summary>
     /// 自定义文本框，只能输入数字整数和小数
     /// </summary>
-    public class TextNumBox : TextBoxX
+    public partial class TextNumBox : TextBoxX
     {
         public enum enumInputType
         {

@@ -6,7 +6,7 @@ namespace Parameters
     /// <summary>
     /// 销售订单票操作类,每次调用新建数据库对象
     /// </summary>
-    public class biz_Piao_Out_Order
+    public partial class biz_Piao_Out_Order
     {
         public static bool Add(o_Piao_Out_Order obj1)
         {

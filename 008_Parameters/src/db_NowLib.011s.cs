@@ -11,5 +11,13 @@ namespace Parameters
         {
             return dbFunction.GetDataSet("select * from POS商品库存 where " + cond + " order by 商品ID, 库存ID");
         }
+
+        /// <summary>按条件（如 商品ID=5）合计商品库存表的数量</summary>
+        public decimal get库存数(string cond)
+        {
+            DataSet ds = dbFunction.GetDataSet("select sum(数量) from 商品库存表 where " + cond);
+            if (ds == null || ds.Tables.Count == 0 || ds.Tables[0].Rows.Count == 0 || ds.Tables[0].Rows[0][0] == System.DBNull.Value) return 0;
+            return System.Convert.ToDecimal(ds.Tables[0].Rows[0][0]);
+        }
     }
 }

@@ -6,7 +6,7 @@ namespace Parameters
 	/// <summary>
 	/// o_Piao_Out_Order 的摘要说明。
 	/// </summary>
-	public class o_Piao_Out_Order
+	public partial class o_Piao_Out_Order
 	{
 		/// <summary>
 		/// Every field starts at 0, empty string or DateTime.MinValue, so a column that Mapping

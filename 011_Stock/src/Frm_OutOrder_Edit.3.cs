@@ -67,7 +67,7 @@ namespace Stock
                 return;
             }
 
-            if (!Common.CommonFuns.IsDate(dtp_日期.Value))
+            if (dtp_日期.Value == DateTime.MinValue)
             {
                 return;
             }
@@ -135,8 +135,8 @@ namespace Stock
 
             // The stored order is reloaded so the form keeps what was saved rather than what was
             // typed.
-            oSaved = (Parameters.o_Piao_Out_Order)Common.CommonFuns.GetObject("Piao_Out_Order:" + _oPiaoOutOrder.编号.ToString());
-            oSaved.日期 = oSaved.日期.Date;
+            oSaved = Parameters.biz_Piao_Out_Order.Query_oByID(_oPiaoOutOrder.订单票ID.ToString());
+            oSaved.录入日期 = oSaved.录入日期.Date;
             if (oSaved == null)
             {
                 MessageBox.Show("读取单据失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -153,7 +153,7 @@ namespace Stock
 
             // Approval stops while this order has 24-hour retail orders still unsettled. The order
             // stays saved and unapproved.
-            ds = DataQuery.Piao_Frm_Query.出货单查询_24小时零售(_oPiaoOutOrder.编号);
+            ds = DataQuery.Piao_Frm_Query.出货单查询_24小时零售(_oPiaoOutOrder.订单票ID);
             if (ds != null && ds.Tables.Count != 0 && ds.Tables[0].Rows.Count != 0)
             {
                 frmTiShi = new FrmD_整单提示();
@@ -172,7 +172,7 @@ namespace Stock
             // The status is set before the call so the approved state is what gets written. It is
             // put back to unapproved if approval fails.
             _oPiaoOutOrder.状态 = "已审核";
-            if (Common.CommonFuns.SaveAudit(_oPiaoOutOrder, "Piao_Frm_Auditing"))
+            if (Parameters.biz_Piao_Out_Order.Modify(_oPiaoOutOrder))
             {
                 _WindowState = FrmStock_Manager.ShowStatus_Audit;
                 setControlsReadOnly();
@@ -259,7 +259,7 @@ namespace Stock
         {
             string strReturn = "";
             // A customer number below 1 means no customer has been chosen.
-            if (_oCustomer.编号 < 1)
+            if (_oCustomer.顾客ID < 1)
             { strReturn += "客户信息填写不完整！\r\n"; }
             return strReturn;
         }

@@ -18,7 +18,7 @@ namespace Stock
         {
             // A draft is saved before printing so the printout reflects the grid as edited. Empty
             // rows are removed first so they are not saved as lines.
-            if (_oPiaoOutOrder.DocState == "Draft")
+            if (_oPiaoOutOrder.状态 == "未审核")
             {
                 DeleteNullRows();
                 string Msg = SavePiaoZhangData();
@@ -30,7 +30,7 @@ namespace Stock
             }
             // The order is reloaded after saving so printing uses the stored record, not the
             // in-memory copy.
-            Parameters.o_Piao_Out_Order oPiaoOutOrder = (Parameters.o_Piao_Out_Order)Common.CRemoting.GetInstance.GetSingle("Parameters.o_Piao_Out_Order", "PiaoOutID =" + _oPiaoOutOrder.PiaoOutID.ToString());
+            Parameters.o_Piao_Out_Order oPiaoOutOrder = Parameters.biz_Piao_Out_Order.Query_oByID(_oPiaoOutOrder.订单票ID.ToString());
             if (oPiaoOutOrder == null)
             {
                 MessageBox.Show("该单据不存在！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -56,21 +56,21 @@ namespace Stock
         private void btn_删除单据_Click(object sender, EventArgs e)
         {
             // Only draft orders can be deleted.
-            if (_oPiaoOutOrder.DocState != "Draft")
+            if (_oPiaoOutOrder.状态 != "未审核")
             {
-                MessageBox.Show(_oPiaoOutOrder.DocState + "状态的单据不能删除！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(_oPiaoOutOrder.状态 + "状态的单据不能删除！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             // An order that was never saved (ID 0) is closed without confirmation or the reversal
             // check.
-            if (_oPiaoOutOrder.PiaoOutID != 0)
+            if (_oPiaoOutOrder.订单票ID != 0)
             {
                 if (MessageBox.Show("确认删除该单据吗？", "提示  ", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
                 {
                     return;
                 }
                 // A non-empty message from the reversal check blocks the deletion.
-                string Msg = StockHelp.CheckRedEdit(_oPiaoOutOrder.PiaoOutID.ToString());
+                string Msg = StockHelp.CheckRedEdit(_oPiaoOutOrder.订单票ID.ToString());
                 if (Msg != "")
                 {
                     MessageBox.Show(Msg, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -130,7 +130,7 @@ namespace Stock
                     {
                         // EditedFormattedValue includes text still being typed, so Enter in
                         // GoodsCode looks up goods by that text instead of moving on.
-                        if (dgv_Main.CurrentCell.OwningColumn.Name == "GoodsCode")
+                        if (dgv_Main.CurrentCell.OwningColumn.Name == "条码")
                         {
                             SelectGoods(dgv_Main.CurrentCell.EditedFormattedValue.ToString().Trim());
                             return true;
@@ -154,14 +154,14 @@ namespace Stock
                 return;
             }
             // Totals are recalculated only for new orders (empty state) or drafts.
-            if (_oPiaoOutOrder != null && _oPiaoOutOrder.DocState != "" && _oPiaoOutOrder.DocState != "Draft")
+            if (_oPiaoOutOrder != null && _oPiaoOutOrder.状态 != "" && _oPiaoOutOrder.状态 != "未审核")
             {
                 return;
             }
             string ColumnName = dgv_Main.Columns[e.ColumnIndex].Name;
-            if (ColumnName == "Discount" && dgv_Main.CurrentRow.IsNewRow == false && dgv_Main.Rows[e.RowIndex].Cells["GoodsID"].Value != null)
+            if (ColumnName == "折扣" && dgv_Main.CurrentRow.IsNewRow == false && dgv_Main.Rows[e.RowIndex].Cells["商品ID"].Value != null)
             {
-                string discountstr = dgv_Main.CurrentRow.Cells["Discount"].Value.ToString();
+                string discountstr = dgv_Main.CurrentRow.Cells["折扣"].Value.ToString();
                 if (discountstr == "")
                 {
                     return;
@@ -180,32 +180,32 @@ namespace Stock
                     {
                         discount = 1;
                     }
-                    dgv_Main.Rows[e.RowIndex].Cells["Discount"].Value = discount;
+                    dgv_Main.Rows[e.RowIndex].Cells["折扣"].Value = discount;
                 }
                 //市场价
-                decimal vOriginalPrice = Convert.ToDecimal(dgv_Main.Rows[e.RowIndex].Cells["OriginalPrice"].Value);
-                decimal vDiscount = Convert.ToDecimal(dgv_Main.Rows[e.RowIndex].Cells["Discount"].Value);
-                decimal Counts = Convert.ToDecimal(dgv_Main.Rows[e.RowIndex].Cells["Counts"].Value);
+                decimal vOriginalPrice = Convert.ToDecimal(dgv_Main.Rows[e.RowIndex].Cells["零售价"].Value);
+                decimal vDiscount = Convert.ToDecimal(dgv_Main.Rows[e.RowIndex].Cells["折扣"].Value);
+                decimal Counts = Convert.ToDecimal(dgv_Main.Rows[e.RowIndex].Cells["数量"].Value);
                 if (vOriginalPrice != 0)
                 {
                     // Unit price is market price times discount, and the line amount is rounded to
                     // 2 places. For example, 100 × 0.85 = 85, and 3 × 85 = 255.00. With a market
                     // price of 0, nothing is recalculated.
                     decimal Price = vOriginalPrice * vDiscount;
-                    dgv_Main.CurrentRow.Cells["Price"].Value = Price;
-                    dgv_Main.Rows[e.RowIndex].Cells["actualpaid"].Value = Math.Round(Counts * Price, 2);
+                    dgv_Main.CurrentRow.Cells["售价"].Value = Price;
+                    dgv_Main.Rows[e.RowIndex].Cells["金额"].Value = Math.Round(Counts * Price, 2);
                 }
             }
-            if (ColumnName == "Counts" || ColumnName == "Price")
+            if (ColumnName == "数量" || ColumnName == "售价")
             {
-                decimal Counts = Convert.ToDecimal(dgv_Main.Rows[e.RowIndex].Cells["Counts"].Value);
-                decimal Price = Convert.ToDecimal(dgv_Main.Rows[e.RowIndex].Cells["Price"].Value);
+                decimal Counts = Convert.ToDecimal(dgv_Main.Rows[e.RowIndex].Cells["数量"].Value);
+                decimal Price = Convert.ToDecimal(dgv_Main.Rows[e.RowIndex].Cells["售价"].Value);
                 if (dgv_Main.CurrentRow.IsNewRow == false)
                 {
-                    dgv_Main.Rows[e.RowIndex].Cells["actualpaid"].Value = Math.Round(Counts * Price, 2);
+                    dgv_Main.Rows[e.RowIndex].Cells["金额"].Value = Math.Round(Counts * Price, 2);
                 }
             }
-            if (ColumnName == "Counts" || ColumnName == "Price" || ColumnName == "Discount")
+            if (ColumnName == "数量" || ColumnName == "售价" || ColumnName == "折扣")
             {
                 // The overload below acts only on the Price column and derives the discount back
                 // from the price.
@@ -223,13 +223,13 @@ namespace Stock
             {
                 return;
             }
-            if (dgv_Main.Columns[ColumnIndex].Name != "Price")
+            if (dgv_Main.Columns[ColumnIndex].Name != "售价")
             {
                 return;
             }
-            decimal Price = Convert.ToDecimal(dgv_Main.Rows[RowIndex].Cells["Price"].Value);
+            decimal Price = Convert.ToDecimal(dgv_Main.Rows[RowIndex].Cells["售价"].Value);
             //市场价
-            decimal vOriginalPrice = Convert.ToDecimal(dgv_Main.Rows[RowIndex].Cells["OriginalPrice"].Value);
+            decimal vOriginalPrice = Convert.ToDecimal(dgv_Main.Rows[RowIndex].Cells["零售价"].Value);
             // A market price of 0 gives a discount of 0. For example, 80 / 100 = 0.8.
             decimal discount = vOriginalPrice == 0 ? 0 : Price / vOriginalPrice;
             // A ratio above 9999 is reset to 1.
@@ -237,7 +237,7 @@ namespace Stock
             {
                 discount = 1;
             }
-            dgv_Main.Rows[RowIndex].Cells["Discount"].Value = discount;
+            dgv_Main.Rows[RowIndex].Cells["折扣"].Value = discount;
         }
         #endregion
     }

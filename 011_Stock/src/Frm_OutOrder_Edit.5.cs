@@ -84,14 +84,14 @@ namespace Stock
 
             // This is the value already stored in the price cell, not the edited text; newprice
             // holds the edited text.
-            decimal decPrice = clsEntry.ConvertObjToDecimal(dgv_Main.Rows[e.RowIndex].Cells[colIndex_price2].Value);
+            decimal decPrice = Frame.DataType.decimal_from_obj(dgv_Main.Rows[e.RowIndex].Cells[colIndex_price2].Value);
 
-            decimal newprice = clsEntry.ConvertObjToDecimal(e.FormattedValue);
+            decimal newprice = Frame.DataType.decimal_from_obj(e.FormattedValue);
 
-            decimal decLow = clsEntry.ConvertObjToDecimal(dgv_Main.Rows[e.RowIndex].Cells[colIndex_lowsalecost].Value);
-            decimal decSuper = clsEntry.ConvertObjToDecimal(dgv_Main.Rows[e.RowIndex].Cells[colIndex_purch].Value);
+            decimal decLow = Frame.DataType.decimal_from_obj(dgv_Main.Rows[e.RowIndex].Cells[colIndex_lowsalecost].Value);
+            decimal decSuper = Frame.DataType.decimal_from_obj(dgv_Main.Rows[e.RowIndex].Cells[colIndex_purch].Value);
 
-            int inorderdetailid = clsEntry.ConvertObjToInt(dgv_Main.Rows[e.RowIndex].Cells[colIndex_inorderdetailid].Value);
+            int inorderdetailid = Frame.DataType.int_from_obj(dgv_Main.Rows[e.RowIndex].Cells[colIndex_inorderdetailid].Value);
 
             // Only price cells that can be edited, on rows with a positive detail id, go on to the
             // price checks.
@@ -122,7 +122,7 @@ namespace Stock
                 }
 
                 #region
-                decimal oldprice = clsEntry.ConvertObjToDecimal(dgv_Main.Rows[e.RowIndex].Cells[colIndex_price2start].Value);
+                decimal oldprice = Frame.DataType.decimal_from_obj(dgv_Main.Rows[e.RowIndex].Cells[colIndex_price2start].Value);
                 // The restored price is the start price in 0.00 form. A zero start price becomes
                 // 0.01 so the restored text passes the greater-than-zero check the next time this
                 // runs.
@@ -217,7 +217,7 @@ namespace Stock
             {
                 return;
             }
-            if (dgv_Main.CurrentCell.OwningColumn.Name != "goods_name" && dgv_Main.CurrentCell.OwningColumn.Name != "goods_code")
+            if (dgv_Main.CurrentCell.OwningColumn.Name != "品名" && dgv_Main.CurrentCell.OwningColumn.Name != "条码")
             {
                 btn_选择商品.Enabled = false;
                 return;

@@ -32,7 +32,7 @@ namespace Stock
                 return;
             }
 
-            if (_oPiaoOutOrder.PiaoState != PublicMet.票状态_编辑中)
+            if (_oPiaoOutOrder.状态 != PublicMet.票状态_编辑中)
             {
                 return;
             }
@@ -113,7 +113,7 @@ namespace Stock
 
                 // Nothing could be saved, so the whole order record is deleted by its PiaoID; the
                 // field is then nulled so later handlers treat the form as having no order.
-                int n = _oPiaoOutOrder.PiaoID;
+                int n = _oPiaoOutOrder.订单票ID;
                 string str4 = PublicMet.DelPiaoOutOrder(n.ToString());
                 if (str4 != "")
                 {
@@ -125,7 +125,7 @@ namespace Stock
 
         private void Frm_OutLib_Edit_FormClosed(object sender, FormClosedEventArgs e)
         {
-            dgvToolButton_表格设置.SaveDgvUiSet();
+            dgvToolButton_表格设置.SaveSetting_用户自定义列宽度();
 
             if (this.Owner != null)
             {
@@ -171,7 +171,7 @@ namespace Stock
 
             // Customer IDs below 1 mean no customer is chosen, so no tooltip is shown; the button
             // above is still made visible.
-            if (_oCustomer.CustomerID < 1)
+            if (_oCustomer.顾客ID < 1)
             {
                 return;
             }
@@ -191,25 +191,25 @@ namespace Stock
                 return str;
             }
 
-            str = str + "名称：" + _oCustomer.Name + "\r\n";
+            str = str + "名称：" + _oCustomer.顾客名称 + "\r\n";
             if (_oCustomerType == null)
             {
                 str = str + "信誉等级：\r\n";
             }
             else
             {
-                str = str + "信誉等级：" + _oCustomerType.DjName + "\r\n";
+                str = str + "信誉等级：" + _oCustomerType.类型名称 + "\r\n";
             }
-            str = str + "现欠款：" + _oCustomer.Ower.ToString() + "\r\n";
-            str = str + "信誉度：" + _oCustomer.InitPoint.ToString() + "\r\n";
-            str = str + "欠款上限：" + _oCustomer.MaxOwer.ToString(PublicMet.金额格式) + "\r\n";
-            str = str + "制表人：" + _oCustomer.BillUserName + "\r\n";
+            str = str + "现欠款：" + _oCustomer.应收额.ToString() + "\r\n";
+            str = str + "信誉度：" + _oCustomer.积分.ToString() + "\r\n";
+            str = str + "欠款上限：" + _oCustomer.欠款限额.ToString(PublicMet.金额格式) + "\r\n";
+            str = str + "制表人：" + _oCustomer.顾客备注 + "\r\n";
             // The code is zero-padded to six digits, so ID 42 shows as 000042.
-            str = str + "编码：" + _oCustomer.CustomerID.ToString("000000") + "\r\n";
-            str = str + "联系人：" + _oCustomer.LinkMan + "\r\n";
-            str = str + "地址：" + _oCustomer.Place + "\r\n";
-            str = str + "法人：" + _oCustomer.LegalMan + "\r\n";
-            str = str + "传真：" + _oCustomer.Fax + "\r\n";
+            str = str + "编码：" + _oCustomer.顾客ID.ToString("000000") + "\r\n";
+            str = str + "联系人：" + _oCustomer.联系人 + "\r\n";
+            str = str + "地址：" + _oCustomer.顾客地址 + "\r\n";
+            str = str + "法人：" + _oCustomer.联系人 + "\r\n";
+            str = str + "传真：" + _oCustomer.传真号 + "\r\n";
             return str;
         }
 

@@ -38,7 +38,7 @@ namespace Stock
             {
                 o_Employee o_Employee = frmD_ChooseEmployee.chooseEmployee;
                 // The box is set by the employee's name, not by an id.
-                this.cb_业务员.Set_SelectItem(o_Employee.p_s_Name);
+                this.cb_业务员.Set_SelectItem(o_Employee.姓名);
             }
         }
     }

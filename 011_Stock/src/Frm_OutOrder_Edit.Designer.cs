@@ -144,6 +144,11 @@ namespace Stock
             ((System.ComponentModel.ISupportInitialize)(this.pic_LeftTop)).BeginInit();
             this.contextMenuStrip_回收站.SuspendLayout();
             this.SuspendLayout();
+            // (added: the hidden columns the code fills with the goods' cost and member price)
+            this.dgv_Main.Columns.Add("进价", "进价");
+            this.dgv_Main.Columns.Add("会员价", "会员价");
+            this.dgv_Main.Columns["进价"].Visible = false;
+            this.dgv_Main.Columns["会员价"].Visible = false;
             // 
             // panel_Top
             // 
@@ -321,18 +326,18 @@ namespace Stock
             this.dgvToolButton_表格设置.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.dgvToolButton_表格设置.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.dgvToolButton_表格设置.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
-            this.dgvToolButton_表格设置.Dgv = this.dgv_Main;
-            this.dgvToolButton_表格设置.HideColumns = null;
+            this.dgvToolButton_表格设置.dgv_Using = this.dgv_Main;
+            this.dgvToolButton_表格设置.NoShowColumns = null;
             this.dgvToolButton_表格设置.IsMenu = true;
             this.dgvToolButton_表格设置.Location = new System.Drawing.Point(784, 21);
-            this.dgvToolButton_表格设置.MenuDirection = System.Windows.Forms.ToolStripDropDownDirection.Default;
+            this.dgvToolButton_表格设置.menuLocation = System.Windows.Forms.ToolStripDropDownDirection.Default;
             this.dgvToolButton_表格设置.Name = "dgvToolButton_表格设置";
             this.dgvToolButton_表格设置.SaveName = "";
             this.dgvToolButton_表格设置.Size = new System.Drawing.Size(105, 23);
             this.dgvToolButton_表格设置.TabIndex = 49;
             this.dgvToolButton_表格设置.Text = "";
-            this.dgvToolButton_表格设置.TipText = "";
-            this.dgvToolButton_表格设置.UserTag = "";
+            this.dgvToolButton_表格设置.Tooltip = "";
+            this.dgvToolButton_表格设置.Tag = "";
             // 
             // dgv_Main
             // 
@@ -934,8 +939,8 @@ namespace Stock
             this.txt_单据号.DecimalPlaces = 0;
             this.txt_单据号.FocusHighlightEnabled = true;
             this.txt_单据号.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.txt_单据号.Input字符控制 = Frame.TextNumBox.enum_字符输入控制.数字字母;
-            this.txt_单据号.InputType = Frame.TextNumBox.enumInputType.Text;
+            this.txt_单据号.Input字符控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_单据号.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_单据号.Location = new System.Drawing.Point(337, 37);
             this.txt_单据号.MaxLength = 40;
             this.txt_单据号.Name = "txt_单据号";
@@ -1054,12 +1059,12 @@ namespace Stock
             // 
             // cb_业务员
             // 
-            this.cb_业务员.AddNullItem = false;
+            this.cb_业务员.Add_Space = false;
             this.cb_业务员.AllowEdit = true;
             this.cb_业务员.AllowFilter = true;
             this.cb_业务员.AllowInput = true;
             this.cb_业务员.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.cb_业务员.ContentType = Common.EnumContentType.EMPLOYEE;
+            this.cb_业务员.ContentType = Common.EnumContentType.员工;
             this.cb_业务员.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.cb_业务员.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cb_业务员.FormattingEnabled = true;
@@ -1267,19 +1272,19 @@ namespace Stock
             this.btn_小资料.BackColor = System.Drawing.Color.White;
             this.btn_小资料.Location = new System.Drawing.Point(581, 8);
             this.btn_小资料.Name = "btn_小资料";
-            this.btn_小资料.SetControl = this.cb_备注;
-            this.btn_小资料.ShowClass = Common.Small_Class.备注;
+            this.btn_小资料.Set_绑定MyComboBox = this.cb_备注;
+            this.btn_小资料.Set_资料分类 = Common.Small_Class.备注;
             this.btn_小资料.Size = new System.Drawing.Size(28, 23);
             this.btn_小资料.TabIndex = 79;
             // 
             // cb_备注
             // 
-            this.cb_备注.AddNullItem = false;
+            this.cb_备注.Add_Space = false;
             this.cb_备注.AllowEdit = true;
             this.cb_备注.AllowFilter = true;
             this.cb_备注.AllowInput = true;
             this.cb_备注.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
-            this.cb_备注.ContentType = Common.EnumContentType.CHEQUE;
+            this.cb_备注.ContentType = Common.EnumContentType.小资料;
             this.cb_备注.DisplayMember = "";
             this.cb_备注.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.cb_备注.FormattingEnabled = true;

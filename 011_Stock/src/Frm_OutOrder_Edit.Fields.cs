@@ -90,5 +90,44 @@ namespace Stock
         private System.Windows.Forms.PictureBox pic_LeftTop;
         private DevComponents.DotNetBar.BalloonTip balloonTip_顾客;
         private System.Windows.Forms.Splitter splitter_Product;
+        private System.Windows.Forms.Panel panel_Bottom;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 折扣;
+
+        // 窗口自己的字段：打开方式（FrmStock_Manager.ShowStatus_Add/Revise/Audit）和要打开的订单票ID由调用方给
+        public string _WindowState = FrmStock_Manager.ShowStatus_Add;
+        public string _PiaoOutID = "";
+        private Parameters.o_Piao_Out_Order _oPiaoOutOrder;
+        private Parameters.o_Customer _oCustomer;
+        private Parameters.o_CustomerType _oCustomerType;
+        private bool _Is加载票时发生异常;
+        private bool _isHave_修改销售价权;
+        private bool _IsInitOk;
+        private System.Collections.ArrayList deleted_帐;
+        private System.Collections.Generic.List<System.Windows.Forms.DataGridViewRow> _lst_回收项;
+        private bool _isDel;
+        private bool isDGV折扣输入;
+        private int _iCurrentEditRowIndex = -1;
+
+        // 各部分对表格列的叫法（都指设计器里的列）
+        private System.Windows.Forms.DataGridViewColumn Clm_商品名称 { get { return 品名; } }
+        private System.Windows.Forms.DataGridViewColumn Clm_Num { get { return 数量; } }
+        private System.Windows.Forms.DataGridViewColumn Clm_单价 { get { return 售价; } }
+        private System.Windows.Forms.DataGridViewColumn Clm_规格 { get { return 规格; } }
+        private System.Windows.Forms.DataGridViewColumn Clm_最低限价 { get { return 最低限价; } }
+        private System.Windows.Forms.DataGridViewColumn Clm_普通限价 { get { return 普通限价; } }
+        private System.Windows.Forms.DataGridViewColumn dgv_Main_列描述 { get { return 品名; } }
+        private System.Windows.Forms.DataGridViewColumn dgv_Main_列描述_1 { get { return 数量; } }
+        private System.Windows.Forms.DataGridViewColumn dgv_Main_列描述_2 { get { return 售价; } }
+        private System.Windows.Forms.DataGridViewColumn dgv_Main_列备注 { get { return 品名; } }
+        private System.Windows.Forms.DataGridViewColumn dgv_Main_列颜色 { get { return 规格; } }
+        private System.Windows.Forms.DataGridViewColumn dgv_Main_列删除_ { get { return btn_删除行; } }
+        private System.Windows.Forms.DataGridViewColumn dgv_Main_列ID { get { return 订单帐ID; } }
+        private const string colIndex_price2 = "售价";
+        private const string colIndex_price2start = "零售价";
+        private const string colIndex_price1 = "零售价";
+        private const string colIndex_lowsalecost = "最低限价";
+        private const string colIndex_purch = "普通限价";
+        private const string colIndex_inorderdetailid = "订单帐ID";
+        private const string colIndex_wheel_yh = "折扣";
     }
 }

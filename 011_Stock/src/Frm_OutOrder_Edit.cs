@@ -26,7 +26,7 @@ namespace Stock
             //加载
             if (_WindowState == "edit" || _WindowState == "show")
             {
-                this._oPiaoOutOrder = (Parameters.o_Piao_Out_Order)Parameters.biz_Piao_Out_Order.GetDist_ID(this._PiaoOutID);
+                this._oPiaoOutOrder = Parameters.biz_Piao_Out_Order.Query_oByID(this._PiaoOutID);
                 if (_oPiaoOutOrder == null)
                 {
                     MessageBox.Show("单据不存在！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -40,29 +40,31 @@ namespace Stock
             {
                 this._oPiaoOutOrder = new Parameters.o_Piao_Out_Order();
                 this._oPiaoOutOrder.出票类型 = "零售";
+                // a new order is in the editing state, which saving, printing and auditing require
+                this._oPiaoOutOrder.状态 = PublicMet.票状态_编辑中;
             }
 
             // Prepayment stays disabled in view mode and for users without the prepayment right.
-            if (_WindowState == "show" || !Program._manage.GetPowerValue("使用顾客预收款权", "1"))
+            if (_WindowState == "show" || !Common.Glo.Is_有操作权限(Common.Glo.Get_操作员权限(), "业务管理", "使用顾客预收款权"))
             {
                 btn_顾客预收款.Enabled = false;
             }
 
             if (this._oPiaoOutOrder.出票类型 == "零售")
             {
-                dgv_Main.Columns["可编辑价格"].ReadOnly = dgv_Main.Columns["金额"].ReadOnly = false;
+                dgv_Main.Columns["售价"].ReadOnly = dgv_Main.Columns["金额"].ReadOnly = false;
             }
 
             //初始化顾客
-            if (_oPiaoOutOrder.客户代码 > 0)
+            if (_oPiaoOutOrder.顾客ID > 0)
             {
-                this._oCustomer = (Parameters.o_Customer)Parameters.biz_Customer.GetDist_ID_NotNull(_oPiaoOutOrder.客户代码.ToString());
+                this._oCustomer = (Parameters.o_Customer)Parameters.biz_Customer.Query_oByID(_oPiaoOutOrder.顾客ID.ToString());
             }
             // Customer lookup falls back to the default customer and then to an empty customer, so
             // _oCustomer is never null after this block.
             if (this._oCustomer == null)
             {
-                Parameters.o_Customer oCustomer = (Parameters.o_Customer)Parameters.biz_Customer.Get默认顾客();
+                Parameters.o_Customer oCustomer = (Parameters.o_Customer)Parameters.biz_Customer.GetDefaultCustomer();
                 if (oCustomer != null)
                 {
                     this._oCustomer = oCustomer;
@@ -75,13 +77,13 @@ namespace Stock
 
             // Customer type stays null when the customer has no type code, including the empty
             // customer created above.
-            _oCustomerType = this._oCustomer.客户类型代码 <= 0 ? null : (Parameters.o_CustomerType)Parameters.biz_CustomerType.GetDist_ID(_oCustomer.客户类型代码.ToString());
+            _oCustomerType = this._oCustomer.顾客类型ID <= 0 ? null : (Parameters.o_CustomerType)Parameters.biz_CustomerType.Query_oByID(_oCustomer.顾客类型ID.ToString());
 
             //添加一行标准商品
             new Frame.CommFun().TableEdit_Add_StandRow(dgv_Main);
 
             //权限
-            this._isHave_修改销售价权 = Program._manage.GetPowerValue("修改销售价权", "1");
+            this._isHave_修改销售价权 = Common.Glo.Is_有操作权限(Common.Glo.Get_操作员权限(), "业务管理", "修改销售价权");
             // Without the right to change sales prices, the discount column is hidden.
             if (!this._isHave_修改销售价权)
             {
@@ -119,7 +121,7 @@ namespace Stock
             if (_WindowState == "edit")
             {
                 dgv_Main.Select();
-                dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.Rows.Count - 1].Cells["商品条码"];
+                dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.Rows.Count - 1].Cells["条码"];
             }
 
             // The close is done here rather than in Load, so the load errors have already been
@@ -136,10 +138,10 @@ namespace Stock
             Parameters.o_Zhang_Out_Order o帐 = new Parameters.o_Zhang_Out_Order();
 
             //根据用户填写数据，明确各个数据的值。
-            o帐.明细代码 = Frame.CommFun.strToInt(this.getCellText(row.Cells["明细代码"]));
-            o帐.票单号 = Frame.CommFun.strToInt(this.getCellText(row.Cells["票单号"]));
-            o帐.商品代码 = Frame.CommFun.strToInt(this.getCellText(row.Cells["商品代码"]));
-            o帐.单价 = Convert.ToDecimal(row.Cells["单价"].Value);
+            o帐.订单帐ID = Frame.DataType.strToInt(this.getCellText(row.Cells["订单帐ID"]));
+            o帐.订单票ID = Frame.DataType.strToInt(this.getCellText(row.Cells["订单票ID"]));
+            o帐.商品ID = Frame.DataType.strToInt(this.getCellText(row.Cells["商品ID"]));
+            o帐.售价 = Convert.ToDecimal(row.Cells["售价"].Value);
             o帐.数量 = Convert.ToDecimal(row.Cells["数量"].Value);
             o帐.折扣 = Convert.ToDecimal(row.Cells["折扣"].Value);
             // A discount above 9999 is treated as invalid input and reset to 1, meaning full
@@ -151,7 +153,7 @@ namespace Stock
 
             if (row.Cells["备注"].Value != null)
             {
-                o帐.备注 = row.Cells["备注"].Value.ToString();
+                o帐.帐备注 = row.Cells["备注"].Value.ToString();
             }
 
             Boolean b修改 = false;
@@ -161,7 +163,7 @@ namespace Stock
                 b修改 = Parameters.biz_Zhang_Out_Order.Add(o帐, ref 明细代码);
                 // The new detail ID is written back into the row even when the add fails, so the
                 // row keeps whatever ID the call left.
-                row.Cells["明细代码"].Value = 明细代码;
+                row.Cells["订单帐ID"].Value = 明细代码;
                 if (!b修改)
                 {
                     return false;
@@ -170,13 +172,13 @@ namespace Stock
 
             if (editType == "edit")
             {
-                b修改 = Parameters.biz_Zhang_Out_Order.Update(o帐);
+                b修改 = Parameters.biz_Zhang_Out_Order.Modify(o帐);
             }
 
             // For "edit" the result of Update is not checked, so the row is marked as saved either
             // way. Any editType other than "add" or "edit" also reaches here and returns true
             // without saving.
-            row.Cells["状态"].Value = "保存成功";
+            row.Cells["空白"].Value = "保存成功";
             return true;
         }
 
@@ -214,35 +216,35 @@ namespace Stock
             if (this.dgv_Main.CurrentRow.IsNewRow)
             {
                 this.dgv_Main.Rows.Add();
-                this.dgv_Main.CurrentCell = this.dgv_Main.Rows[this.dgv_Main.RowCount - 2].Cells["商品条码"];
+                this.dgv_Main.CurrentCell = this.dgv_Main.Rows[this.dgv_Main.RowCount - 2].Cells["条码"];
             }
 
-            this.dgv_Main.CurrentRow.Cells["商品代码"].Value = oGoods.商品代码;
-            this.dgv_Main.CurrentRow.Cells["商品条码"].Value = oGoods.商品条码;
-            this.dgv_Main.CurrentRow.Cells["商品名称"].Value = oGoods.商品名称;
-            this.dgv_Main.CurrentRow.Cells["全称"].Value = oGoods.全称;
-            this.dgv_Main.CurrentRow.Cells["单位"].Value = oGoods.单位名称;
-            this.dgv_Main.CurrentRow.Cells["单位_计量换算"].Value = oGoods.单位计量换算;
-            this.dgv_Main.CurrentRow.Cells["产地"].Value = oGoods.产地名称;
+            this.dgv_Main.CurrentRow.Cells["商品ID"].Value = oGoods.商品ID;
+            this.dgv_Main.CurrentRow.Cells["条码"].Value = oGoods.条码;
+            this.dgv_Main.CurrentRow.Cells["品名"].Value = oGoods.品名;
+            this.dgv_Main.CurrentRow.Cells["品名"].Value = oGoods.品名;
+            this.dgv_Main.CurrentRow.Cells["单位"].Value = oGoods.单位;
+            this.dgv_Main.CurrentRow.Cells["单位"].Value = oGoods.单位;
+            this.dgv_Main.CurrentRow.Cells["品牌"].Value = oGoods.品牌;
             this.dgv_Main.CurrentRow.Cells["规格"].Value = oGoods.规格;
-            this.dgv_Main.CurrentRow.Cells["型号"].Value = oGoods.型号;
-            this.dgv_Main.CurrentRow.Cells["单位"].Value = oGoods.单位名称;
-            this.dgv_Main.CurrentRow.Cells["原价"].Value = oGoods.销售单价.ToString("0.##");
-            this.dgv_Main.CurrentRow.Cells["进价"].Value = oGoods.进货单价.ToString("0.##");
-            this.dgv_Main.CurrentRow.Cells["会员价"].Value = oGoods.会员单价.ToString("0.##");
+            this.dgv_Main.CurrentRow.Cells["规格"].Value = oGoods.规格;
+            this.dgv_Main.CurrentRow.Cells["单位"].Value = oGoods.单位;
+            this.dgv_Main.CurrentRow.Cells["零售价"].Value = oGoods.零售价.ToString("0.##");
+            this.dgv_Main.CurrentRow.Cells["进价"].Value = oGoods.默认进价.ToString("0.##");
+            this.dgv_Main.CurrentRow.Cells["会员价"].Value = oGoods.参考价2.ToString("0.##");
 
-            decimal 单价 = Parameters.biz_Goods.get销售单价NamePhoneB(this._oCustomer.顾客代码.ToString(), oGoods.商品代码.ToString());
-            this.dgv_Main.CurrentRow.Cells["单价"].Value = Convert.ToDouble(单价);
+            decimal 单价 = Parameters.biz_Goods.GetCustomerPrice(this._oCustomer.顾客类型ID.ToString(), oGoods.商品ID.ToString());
+            this.dgv_Main.CurrentRow.Cells["售价"].Value = Convert.ToDouble(单价);
             this.dgv_Main.CurrentRow.Cells["数量"].Value = 1;
 
-            Parameters.o_GoodsType o类型 = (Parameters.o_GoodsType)Parameters.biz_GoodsType.GetDist_Where("商品类型代码='" + oGoods.商品类型代码 + "'");
+            Parameters.o_GoodsType o类型 = (Parameters.o_GoodsType)Parameters.biz_GoodsType.Query_oByID(oGoods.分类1ID.ToString());
             if (o类型 != null)
             {
-                this.dgv_Main.CurrentRow.Cells["类别"].Value = o类型.类型名称;
+                this.dgv_Main.CurrentRow.Cells["分类"].Value = o类型.名称;
             }
 
             decimal 折扣;
-            if (oGoods.销售单价 == 0)
+            if (oGoods.零售价 == 0)
             {
                 折扣 = 1;
             }
@@ -251,12 +253,12 @@ namespace Stock
                 // The discount is the ratio of the customer's price to the list price, e.g. a
                 // customer price of 8 on a list price of 10 gives 0.8. A zero list price would
                 // divide by zero, so it falls back to 1.
-                折扣 = 单价 / oGoods.销售单价;
+                折扣 = 单价 / oGoods.零售价;
             }
             this.dgv_Main.CurrentRow.Cells["折扣"].Value = 折扣;
 
-            decimal 库存数 = new Parameters.db_NowLib().get库存数("商品代码=" + oGoods.商品代码.ToString());
-            this.dgv_Main.CurrentRow.Cells["库存数"].Value = 库存数;
+            decimal 库存数 = new Parameters.db_NowLib().get库存数("商品ID=" + oGoods.商品ID.ToString());
+            this.dgv_Main.CurrentRow.Cells["库存数量"].Value = 库存数;
         }
     }
 }

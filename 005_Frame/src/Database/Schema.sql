@@ -1055,3 +1055,20 @@ ALTER TABLE [商品基础档案] ADD COLUMN [规格型号] TEXT GENERATED ALWAYS
 GO
 ALTER TABLE [商品基础档案] ADD COLUMN [生产厂家] TEXT GENERATED ALWAYS AS ([品牌]) VIRTUAL;
 GO
+-- 011s: the employee list (db_Employee.SelectAll, for the salesperson combo boxes) reads the record's audit columns
+ALTER TABLE [员工] ADD COLUMN [Create_MachineInfo] TEXT DEFAULT '';
+GO
+ALTER TABLE [员工] ADD COLUMN [Create_ClientID] TEXT DEFAULT '';
+GO
+ALTER TABLE [员工] ADD COLUMN [Create_LoginName] TEXT DEFAULT '';
+GO
+ALTER TABLE [员工] ADD COLUMN [Create_DateTime] DATETIME;
+GO
+ALTER TABLE [员工] ADD COLUMN [Update_MachineInfo] TEXT DEFAULT '';
+GO
+ALTER TABLE [员工] ADD COLUMN [Update_ClientID] TEXT DEFAULT '';
+GO
+ALTER TABLE [员工] ADD COLUMN [Update_LoginName] TEXT DEFAULT '';
+GO
+ALTER TABLE [员工] ADD COLUMN [Update_DateTime] DATETIME;
+GO

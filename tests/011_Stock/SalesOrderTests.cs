@@ -1,0 +1,70 @@
+// Job: sales order (Frm_OutOrder_Edit) on a fresh account set: a new order for a customer, goods added as the goods picker
+// adds them (Add_一行商品), the quantity entered; 审核 saves the order and its lines and marks it audited, after which
+// the window is read-only. Deleting is refused once audited.
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Frame;
+using Parameters;
+using Stock;
+using Tests.ItemsSetting006;
+using Xunit;
+
+namespace Tests.Stock_
+{
+    [Collection("Database")]
+    public class SalesOrderTests
+    {
+        static Frm_OutOrder_Edit NewOrder(out int goodsID, out int customerID)
+        {
+            Items.NewAccountSet();
+            global_Set.sNowOperatorName = "管理员";
+            goodsID = 0;
+            Assert.True(biz_Goods.Add(new o_Goods { 品名 = "A", 条码 = "6901", 零售价 = 9, 默认进价 = 2 }, ref goodsID));
+            customerID = 0;
+            Assert.True(biz_Customer.Add(new o_Customer { 顾客名称 = "张三" }, ref customerID));
+
+            var frm = new Frm_OutOrder_Edit();
+            frm.Show();
+            typeof(Frm_OutOrder_Edit).GetField("_oCustomer", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .SetValue(frm, biz_Customer.Query_oByID(customerID.ToString()));
+            var dgv = Items.Field<DataGridView>(frm, "dgv_Main");
+            dgv.CurrentCell = dgv.Rows[dgv.RowCount - 1].Cells["品名"];
+            Items.Call(frm, "Add_一行商品", biz_Goods.Query_oByID(goodsID.ToString()));
+            dgv.CurrentRow.Cells["数量"].Value = 3m;
+            Items.Call(frm, "dgv_Main_CellEndEdit", dgv, new DataGridViewCellEventArgs(dgv.Columns["数量"].Index, dgv.CurrentRow.Index));
+            return frm;
+        }
+
+        [Fact]
+        public void Audit_SavesTheOrderWithItsLinesAndMarksItAudited()
+        {
+            int goodsID, customerID;
+            Frm_OutOrder_Edit frm = NewOrder(out goodsID, out customerID);
+            Assert.Equal("1", frm.Controls.Find("txt_品种", true)[0].Text);
+            Assert.Equal("27.00", frm.Controls.Find("txt_销售金额", true)[0].Text);
+
+            Items.Answer("MessageBoxForm", f => f.DialogResult = DialogResult.OK);   // 确定审核吗？
+            Items.Click(frm, "btn_销售收款");
+
+            o_Piao_Out_Order order = frm._oPiaoOutOrderA;
+            Assert.True(order.订单票ID > 0);
+            o_Piao_Out_Order saved = biz_Piao_Out_Order.Query_oByID(order.订单票ID.ToString());
+            Assert.Equal("已审核", saved.状态);
+            Assert.Equal(customerID, saved.顾客ID);
+            Assert.Equal(27, saved.订单金额);
+            o_Zhang_Out_Order line = biz_Zhang_Out_Order.Query_osByCond("订单票ID=" + order.订单票ID).objs.Single();
+            Assert.Equal(goodsID, line.商品ID);
+            Assert.Equal(3, line.数量);
+            Assert.Equal(9, line.售价);
+            Assert.True(Items.Field<DataGridView>(frm, "dgv_Main").ReadOnly);
+
+            string shown = null;
+            Items.Answer("MessageBoxForm", f => { shown = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(f) as string; f.DialogResult = DialogResult.OK; });
+            Items.Call(frm, "btn_删除单据_Click", null, EventArgs.Empty);
+            Assert.Contains("不能删除", shown);
+            Assert.NotNull(biz_Piao_Out_Order.Query_oByID(order.订单票ID.ToString()));
+            frm.Dispose();
+        }
+    }
+}
