@@ -418,10 +418,11 @@ namespace Stock
 
         #region 导入、预收款
 
-        /// <summary>从 Excel 导入商品：匹配到的每个商品加一行，数量、售价按 Excel</summary>
+        /// <summary>从 Excel 导入商品（按条码匹配）：匹配到的每个商品加一行，数量、售价按 Excel</summary>
         private void btn_从Excel导入_Click(object sender, EventArgs e)
         {
             Frm_LoadExcel_销售订单商品导入 frm = new Frm_LoadExcel_销售订单商品导入();
+            frm._匹配方式 = o_Goods.const_Str_barcode;   // Excel 的行按条码找商品
             frm.ShowDialog();
             if (frm._oZhangOutOrders == null) return;
             foreach (o_Zhang_Out_Order o in frm._oZhangOutOrders)

@@ -1,6 +1,6 @@
 // Job: sales order (Frm_OutOrder_Edit) on a fresh account set: a new order for a customer, goods added as the goods picker
 // adds them (Add_一行商品), the quantity entered; 审核 saves the order and its lines and marks it audited, after which
-// the window is read-only. Deleting is refused once audited.
+// the window is read-only. Deleting is refused once audited. Lines come in from Excel through the order import.
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -64,6 +64,40 @@ namespace Tests.Stock_
             Items.Call(frm, "btn_删除单据_Click", null, EventArgs.Empty);
             Assert.Contains("不能删除", shown);
             Assert.NotNull(biz_Piao_Out_Order.Query_oByID(order.订单票ID.ToString()));
+            frm.Dispose();
+        }
+        [Fact]
+        public void ImportLines_FromExcel_AddsTheMatchedGoodsWithQuantityAndPrice()
+        {
+            int goodsID, customerID;
+            Frm_OutOrder_Edit frm = NewOrder(out goodsID, out customerID);
+            int b = 0;
+            Assert.True(biz_Goods.Add(new o_Goods { 品名 = "B", 条码 = "6902", 零售价 = 5 }, ref b));
+            string dir = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "order_" + Guid.NewGuid().ToString("N"))).FullName;
+            string file = SalesImportTests.Xlsx(dir, new[]
+            {
+                new[] { "订单导入" },
+                new[] { "条码", "数量", "单价" },
+                new[] { "6902", "4", "4.5" },
+            });
+            // the import dialog as the user drives it: file, sheet, next, match, import (and OK to its question)
+            Items.Answer("Frm_LoadExcel_销售订单商品导入", f =>
+            {
+                f.Controls.Find("txt_Excel文件路径", true)[0].Text = file;
+                Items.Field<ComboBox>(f, "cb_ExcelWorkSheet").DataSource = new[] { "Sheet1$" };
+                Items.Click(f, "btn_下一步");
+                Items.Click(f, "btn_开始匹配");
+                Items.Answer("MessageBoxForm", m => m.DialogResult = DialogResult.OK);
+                Items.Click(f, "btn_导入数据");
+            });
+            Items.Click(frm, "btn_从Excel导入");
+
+            var dgv = Items.Field<DataGridView>(frm, "dgv_Main");
+            DataGridViewRow row = dgv.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["商品ID"].Value) == b.ToString());
+            Assert.Equal(4m, Convert.ToDecimal(row.Cells["数量"].Value));
+            Assert.Equal(4.5m, Convert.ToDecimal(row.Cells["售价"].Value));
+            Assert.Equal("2", frm.Controls.Find("txt_品种", true)[0].Text);
+            dgv.Rows.Clear();
             frm.Dispose();
         }
     }
