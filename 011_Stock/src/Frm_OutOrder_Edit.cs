@@ -103,6 +103,8 @@ namespace Stock
                 setControlsReadOnly();
             }
 
+            // Init初始化通用外观 disables the grid while it fills it; it is entered again once the window is set up
+            dgv_Main.Enabled = true;
             this._IsInitOk = true;
         }
 
