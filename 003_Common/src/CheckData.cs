@@ -102,8 +102,8 @@ namespace Common
         {
             Parameters.db_Supplier db_supp = new Parameters.db_Supplier();
 
-            // An empty condition selects every supplier.
-            DataSet ds = db_supp.SelectByCond("");
+            // A condition that always holds selects every supplier.
+            DataSet ds = db_supp.SelectByCond("1=1");
 
             if (ds == null)
             {

@@ -12,6 +12,7 @@ namespace Frame
         /// <returns></returns>
         public static bool LoadAll_ServerSetting()
         {
+            LoadFromDatabase();
             DataTable dt_ServerSetting = new DataTable();
             // The first query passes an empty name to fill the table with every setting; a return
             // other than 1 aborts the load and leaves all flags as they were.

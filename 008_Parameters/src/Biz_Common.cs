@@ -267,7 +267,7 @@ namespace Parameters
         public static string get_采购入库过滤条件()
         {
             // Only purchase receipts whose in_flag is 0 or 1 pass this filter.
-            string c = string.Concat(new object[] { "(in_flag = ", 0, " or in_flag = ", 1, ")" });
+            string c = string.Concat(new object[] { " and (in_flag = ", 0, " or in_flag = ", 1, ")" });
 
 
             return c;

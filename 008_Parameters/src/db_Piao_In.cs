@@ -841,7 +841,7 @@ where [所属票ID] = " + int_入库票ID.ToString();
             // 金额有错误的入库票   
             string str_sql = @"select * from [入库票] a inner join 
             (select b.票ID,round((b.付款金额-b.入库金额),2) as 误差 from                        
-                (select a.入库票ID 票ID,round(a.金额,2) as 入库金额 from 入库票 a where 1=1 {过滤条件}
+                (select a.入库票ID 票ID,round(a.金额,2) as 入库金额,round(ifnull((select sum(d.金额) from 入库记录 d where d.所属票ID = a.入库票ID),0),2) as 付款金额 from 入库票 a where 1=1 {过滤条件}
  group by a.入库票ID,a.金额) as b 
             where round((b.付款金额-b.入库金额),2)!=0 ) c
             on a.入库票ID=c.票ID ";
@@ -859,8 +859,8 @@ where [所属票ID] = " + int_入库票ID.ToString();
             //有药品无金额的票
             string str_sql = @"SELECT [入库票].入库票ID
  FROM ([入库票] with(nolock) right join [入库记录] with(nolock) on [入库票].[入库票ID]=[入库记录].[所属票ID])
-WHERE (((Sum([入库记录].[金额]))=0))
 GROUP BY [入库票].[入库票ID]                 
+HAVING (((Sum([入库记录].[金额]))=0))
 ";
             return (dbFunction as DBConnect).GetIntValue(str_sql);
         }
@@ -873,9 +873,9 @@ GROUP BY [入库票].[入库票ID]
             //有药品无金额的票
             string str_sql = @"SELECT [入库票].入库票ID
  FROM ([入库票] with(nolock) right join [入库记录] with(nolock) on [入库票].[入库票ID]=[入库记录].[所属票ID])
-WHERE (((Sum([入库记录].[金额]))=0))
-    and 入库票.新商品标志=1 
- GROUP BY [入库票].[入库票ID]";
+WHERE 入库票.新商品标志=1 
+ GROUP BY [入库票].[入库票ID]
+HAVING (((Sum([入库记录].[金额]))=0))";
             return (dbFunction as DBConnect).GetIntValue(str_sql);
         }
 

@@ -47,7 +47,7 @@ namespace Parameters
 
         public int Select_空票() 
         {
-            string strSql = @"$[ select count(1) from V_订单票结算NULL ";
+            string strSql = @"select count(1) from V_订单票结算NULL ";
             return dbFunction.GetIntValue(strSql);
         }
 

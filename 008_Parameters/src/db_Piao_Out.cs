@@ -517,7 +517,7 @@ namespace Parameters
         public int select_count(string cond)
         {
             string
-                SQL = "select Count(销售票ID)as num From piao_out " + cond;
+                SQL = "select Count(销售票ID)as num From piao_out where " + cond;
             return dbFunction.GetIntValue(SQL);
         }
 

@@ -1016,3 +1016,82 @@ CREATE TABLE [商品条码] (
   [条码] TEXT COLLATE NOCASE DEFAULT ''
 );
 GO
+-- 007: the bill state under the name the draft check (Biz_Common.Select_PiaoInOutTo_有草稿) reads it by: state is 票状态.
+ALTER TABLE [入库票] ADD COLUMN [state] TEXT GENERATED ALWAYS AS ([票状态]) VIRTUAL;
+GO
+ALTER TABLE [piao_out] ADD COLUMN [state] TEXT GENERATED ALWAYS AS ([票状态]) VIRTUAL;
+GO
+ALTER TABLE [T_Piao_To] ADD COLUMN [state] TEXT GENERATED ALWAYS AS ([票状态]) VIRTUAL;
+GO
+-- 007: the stock movements journal (出入库明细) that db_Goods reads: the lines of the receipts (入_账_主 of 入库票) and of the
+-- sales tickets (销售帐 of piao_out, quantities negative). 类型: 1 opening stock (入库方式 库存初始化), 11 new-goods receipt
+-- (新商品标志), 2 other receipts, 3 sales (codes as db_Goods.check_切换商品重复规则的下拉框 reads 1 and 11).
+CREATE VIEW [出入库明细] AS
+SELECT p.[入库票ID] AS [出入库ID], z.[商品ID], p.[仓库ID], p.[日期], z.[数量], z.[批号] AS [入库批次],
+  CASE WHEN p.[入库方式] = '库存初始化' THEN 1 WHEN p.[新商品标志] = 1 THEN 11 ELSE 2 END AS [类型]
+ FROM [入_账_主] z JOIN [入库票] p ON p.[入库票ID] = z.[入库票ID]
+UNION ALL
+SELECT p.[销售票ID], z.[商品ID], z.[仓库ID], p.[日期], -z.[数量], z.[批号], 3
+ FROM [销售帐] z JOIN [piao_out] p ON p.[销售票ID] = z.[销售票ID];
+GO
+-- 007: the receipt columns the purchase filter and the amount check read: in_flag (0 or 1: a purchase receipt; every
+-- receipt here is one) and 金额 (the receipt's amount, 入库金额).
+ALTER TABLE [入库票] ADD COLUMN [in_flag] INTEGER DEFAULT 0;
+GO
+ALTER TABLE [入库票] ADD COLUMN [金额] DECIMAL(18,4) GENERATED ALWAYS AS ([入库金额]) VIRTUAL;
+GO
+-- 007: the split/merge bills under the name db_Piao_Change's queries read them by (票ID is 转换票ID).
+CREATE VIEW [Piao_票] AS SELECT t.*, t.[转换票ID] AS [票ID] FROM [Piao_票转换] t;
+GO
+-- 007: the purchase orders with no lines (the data check's empty-bill count, db_Piao_In_Order.Select_空票).
+CREATE VIEW [V_订单票结算NULL] AS
+SELECT o.* FROM [t_Piao_In_Order] o WHERE NOT EXISTS (SELECT 1 FROM [Zhang_In_Order] z WHERE z.[订单票ID] = o.[订单票ID]);
+GO
+-- 007: the balances the data check (Frm_CheckData) reads off each customer and supplier, under its names: the
+-- balance (应收余额 / 应付余额, 预收余额 / 预付余额) and the opening amounts it passes on as such (授信额度, 订单金额,
+-- 预收金额 of a customer; 付款金额, 订单金额, 预付金额 of a supplier).
+ALTER TABLE [Customer（顾客资料表）] ADD COLUMN [应收余额] DECIMAL(18,4) GENERATED ALWAYS AS ([应收额]) VIRTUAL;
+GO
+ALTER TABLE [Customer（顾客资料表）] ADD COLUMN [预收余额] DECIMAL(18,4) GENERATED ALWAYS AS ([预收款]) VIRTUAL;
+GO
+ALTER TABLE [Customer（顾客资料表）] ADD COLUMN [授信额度] DECIMAL(18,4) GENERATED ALWAYS AS ([期初应收额]) VIRTUAL;
+GO
+ALTER TABLE [Customer（顾客资料表）] ADD COLUMN [订单金额] DECIMAL(18,4) GENERATED ALWAYS AS ([期初欠款额]) VIRTUAL;
+GO
+ALTER TABLE [Customer（顾客资料表）] ADD COLUMN [预收金额] DECIMAL(18,4) GENERATED ALWAYS AS ([期初预收额]) VIRTUAL;
+GO
+ALTER TABLE [供应商资料] ADD COLUMN [应付余额] DECIMAL(18,4) GENERATED ALWAYS AS ([应付额]) VIRTUAL;
+GO
+ALTER TABLE [供应商资料] ADD COLUMN [预付余额] DECIMAL(18,4) GENERATED ALWAYS AS ([预付款]) VIRTUAL;
+GO
+ALTER TABLE [供应商资料] ADD COLUMN [付款金额] DECIMAL(18,4) GENERATED ALWAYS AS ([期初应付额]) VIRTUAL;
+GO
+ALTER TABLE [供应商资料] ADD COLUMN [订单金额] DECIMAL(18,4) GENERATED ALWAYS AS ([期初欠款额]) VIRTUAL;
+GO
+ALTER TABLE [供应商资料] ADD COLUMN [预付金额] DECIMAL(18,4) GENERATED ALWAYS AS ([期初预付额]) VIRTUAL;
+GO
+-- 007: the customer and supplier ledgers the data check's queries (db_YingSF_rec) read under another product's names.
+-- Here the ledger of a customer or supplier is its own record: the balance moved since the opening amounts
+-- (应收额 less 期初应收额, the bills' 欠款额 of the outstanding part), the prepayment used and left.
+CREATE VIEW [AR_Debtors] AS
+SELECT c.[顾客ID], c.[应收额] - c.[期初应收额] AS [应收额] FROM [Customer（顾客资料表）] c;
+GO
+CREATE VIEW [AR_WhseCustomer] AS
+SELECT c.[顾客ID], c.[应收额] - c.[期初欠款额] AS [应收金额] FROM [Customer（顾客资料表）] c;
+GO
+CREATE VIEW [GLCustomer] AS
+SELECT c.[顾客ID], c.[预收款] - c.[期初预收额] AS [已用预收额], c.[预收款] AS [可用预收额] FROM [Customer（顾客资料表）] c;
+GO
+CREATE VIEW [AP_Creditors] AS
+SELECT s.[供应商ID], s.[应付额] - s.[期初应付额] AS [应付额] FROM [供应商资料] s;
+GO
+CREATE VIEW [AP_WhseSupplier] AS
+SELECT s.[供应商ID], s.[应付额] - s.[期初欠款额] AS [应付金额] FROM [供应商资料] s;
+GO
+CREATE VIEW [GLSupplier] AS
+SELECT s.[供应商ID], s.[预付款] - s.[期初预付额] AS [已用预付额], s.[预付款] AS [可用预付额] FROM [供应商资料] s;
+GO
+-- 007: the serial numbers under the name the data check's goods query reads (未使用: a serial still in stock).
+CREATE VIEW [商品序列号表] AS
+SELECT t.*, CASE WHEN t.[状态] IN ('', '未使用', '在库') THEN 1 ELSE 0 END AS [未使用] FROM [序列号表] t;
+GO
