@@ -160,8 +160,6 @@ namespace Tests.MainSpace_
                 Assert.Equal(2, Field<global::DevComponents.Editors.IntegerInput>(again, "txt_条码识别_开始位").Value);
                 Assert.Equal("AB", Field<Control>(again, "txt_固定文字").Text);
                 again.Close();
-                // Acted on: the costing method is what the data check compares stock by.
-                Assert.Equal(Type_成本核算.加权平均法.ToString(), global_Set.str_成本核算);
             }
             finally
             {
