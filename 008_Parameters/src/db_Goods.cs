@@ -551,7 +551,7 @@ namespace Parameters
         /// <returns></returns>
         public DataSet Select_带库存信息的单品明细()
         {
-            string sql = @"select 条码,商品ID,品名,规格,分类编号 from 商品基础档案 where 已停用!=1 ";
+            string sql = @"select 条码,商品ID,品名,规格,分类编号,(select ifnull(sum(k.数量),0) from 商品库存表 k where k.商品ID=商品基础档案.商品ID) as 库存,(select ifnull(sum(k.数量*k.进价),0) from 商品库存表 k where k.商品ID=商品基础档案.商品ID) as 统计库存 from 商品基础档案 where 已停用!=1 ";
             return dbFunction.GetDataSet(sql);
         }
         /// <summary>

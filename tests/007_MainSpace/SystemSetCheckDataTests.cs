@@ -191,11 +191,38 @@ namespace Tests.MainSpace_
         }
 
         [Fact]
+        public void SystemSettings_TheCostingMethodStaysWhileABillIsADraft()
+        {
+            NewProgramFolder();
+            global_Set.str_成本核算 = Type_成本核算.个别计价法.ToString();
+            Assert.True(base_db.dbFunction.ExecuteSQL("insert into piao_out (票号, 票状态) values ('XS002', '草稿')"));
+            MainForm main = OpenMain();
+            try
+            {
+                FrmSystemSet frm = OpenFromMenu<FrmSystemSet>(main, "系统设置");
+                Field<ComboBox>(frm, "cb_成本核算方式").Text = "加权平均法";
+                string boxes = Answering(() => Call(frm, "btn_Ok_Click"));
+                Assert.Contains("在商品出库单里面存在静态数据；\r\n\r\n条件不满足，暂不能更改该设置。", boxes);
+                Assert.False(frm.IsDisposed);
+                Assert.Equal(Type_成本核算.个别计价法.ToString(), global_Set.str_成本核算);
+                frm.Close();
+            }
+            finally
+            {
+                CloseMain(main);
+            }
+        }
+
+        [Fact]
         public void DataCheck_FindsASalesBillWhoseLinesDoNotAddUp()
         {
             NewProgramFolder();
             Assert.True(base_db.dbFunction.ExecuteSQL("insert into piao_out (票号, 销售金额, 票状态) values ('XS001', 100, '已审核')"));
             Assert.True(base_db.dbFunction.ExecuteSQL("insert into 销售帐 (销售票ID, 商品ID, 数量, 卖价, 销售金额) values (1, 1, 2, 40, 80)"));
+            // and the rest in order: a supplier, a goods with its stock
+            Assert.True(base_db.dbFunction.ExecuteSQL("insert into 供应商资料 (名称) values ('供货商')"));
+            Assert.True(base_db.dbFunction.ExecuteSQL("insert into 商品基础档案 (品名) values ('茶杯')"));
+            Assert.True(base_db.dbFunction.ExecuteSQL("insert into 商品库存表 (商品ID, 数量, 进价) values (1, 5, 2)"));
             MainForm main = OpenMain();
             try
             {

@@ -1025,13 +1025,13 @@ ALTER TABLE [T_Piao_To] ADD COLUMN [state] TEXT GENERATED ALWAYS AS ([票状态]
 GO
 -- 007: the stock movements journal (出入库明细) that db_Goods reads: the lines of the receipts (入_账_主 of 入库票) and of the
 -- sales tickets (销售帐 of piao_out, quantities negative). 类型: 1 opening stock (入库方式 库存初始化), 11 new-goods receipt
--- (新商品标志), 2 other receipts, 3 sales (codes as db_Goods.check_切换商品重复规则的下拉框 reads 1 and 11).
+-- (新商品标志), 2 other receipts, 3 sales (codes as db_Goods.check_切换商品重复规则的下拉框 reads 1 and 11); 金额 in, cost out.
 CREATE VIEW [出入库明细] AS
-SELECT p.[入库票ID] AS [出入库ID], z.[商品ID], p.[仓库ID], p.[日期], z.[数量], z.[批号] AS [入库批次],
+SELECT p.[入库票ID] AS [出入库ID], z.[商品ID], p.[仓库ID], p.[日期], z.[数量], z.[金额], z.[批号] AS [入库批次],
   CASE WHEN p.[入库方式] = '库存初始化' THEN 1 WHEN p.[新商品标志] = 1 THEN 11 ELSE 2 END AS [类型]
  FROM [入_账_主] z JOIN [入库票] p ON p.[入库票ID] = z.[入库票ID]
 UNION ALL
-SELECT p.[销售票ID], z.[商品ID], z.[仓库ID], p.[日期], -z.[数量], z.[批号], 3
+SELECT p.[销售票ID], z.[商品ID], z.[仓库ID], p.[日期], -z.[数量], -z.[成本金额], z.[批号], 3
  FROM [销售帐] z JOIN [piao_out] p ON p.[销售票ID] = z.[销售票ID];
 GO
 -- 007: the receipt columns the purchase filter and the amount check read: in_flag (0 or 1: a purchase receipt; every
@@ -1094,4 +1094,8 @@ GO
 -- 007: the serial numbers under the name the data check's goods query reads (未使用: a serial still in stock).
 CREATE VIEW [商品序列号表] AS
 SELECT t.*, CASE WHEN t.[状态] IN ('', '未使用', '在库') THEN 1 ELSE 0 END AS [未使用] FROM [序列号表] t;
+GO
+-- 007: each goods' stock as its movements add it up (the data check's 统计 side, db_Goods.Select_单品进销): quantity and value.
+CREATE VIEW [商品期末来源表] AS
+SELECT [商品ID], sum([数量]) AS [期初库存量], sum([金额]) AS [期初库存额] FROM [出入库明细] GROUP BY [商品ID];
 GO
