@@ -133,7 +133,7 @@ namespace MainSpace
             this.cb_成本核算方式.Location = new System.Drawing.Point(145, 10);
             this.cb_成本核算方式.Size = new System.Drawing.Size(180, 22);
             this.cb_成本核算方式.Name = "cb_成本核算方式";
-            this.cb_成本核算方式.Items.AddRange(new object[] { "个别计价法", "先进先出法", "加权平均法", "移动加权平均法" });
+            this.cb_成本核算方式.Items.AddRange(new object[] { "个别计价法", "先进先出法", "加权平均法", "移动平均", "移动加权平均法" });
             this.tabControlPanel5.Controls.Add(this.cb_成本核算方式);
             this.chk_启用供应商区分库存.Text = "启用供应商区分库存";
             this.chk_启用供应商区分库存.Location = new System.Drawing.Point(340, 10);

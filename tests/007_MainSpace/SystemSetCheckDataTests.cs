@@ -105,11 +105,12 @@ namespace Tests.MainSpace_
             main.Close();
         }
 
-        // The menu entry of 系统管理 with this title, clicked; the form it opens.
+        // The menu entry with this title, clicked; the form it opens.
         static T OpenFromMenu<T>(MainForm main, string title) where T : Form
         {
             MenuStrip menu = Field<MenuStrip>(main, "m_MainMenu");
-            ((ToolStripMenuItem)menu.Items[0]).DropDownItems.Cast<ToolStripItem>().First(i => i.Text == title).PerformClick();
+            // (a maximized MDI child puts its own menu item before 系统管理)
+            menu.Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.Cast<ToolStripItem>()).First(i => i.Text == title).PerformClick();
             return (T)main.MdiChildren.First(f => f is T);
         }
 
@@ -148,8 +149,6 @@ namespace Tests.MainSpace_
                 Assert.Equal("", global_Set.LoadAll_LocalSetting());
                 global_Set.LoadAll_ServerSetting();
 
-                CloseMain(main);
-                main = OpenMain();
                 FrmSystemSet again = OpenFromMenu<FrmSystemSet>(main, "系统设置");
                 Assert.Equal("加权平均法", Field<ComboBox>(again, "cb_成本核算方式").Text);
                 Assert.True(Field<CheckBox>(again, "chk_销售默认价格为历史价").Checked);
@@ -206,6 +205,41 @@ namespace Tests.MainSpace_
                 Assert.False(frm.IsDisposed);
                 Assert.Equal(Type_成本核算.个别计价法.ToString(), global_Set.str_成本核算);
                 frm.Close();
+            }
+            finally
+            {
+                CloseMain(main);
+            }
+        }
+
+        [Fact]
+        public void SystemSettings_TheSavedCostingMethodIsWhatTheDataCheckComparesStockBy()
+        {
+            NewProgramFolder();
+            global_Set.str_成本核算 = Type_成本核算.个别计价法.ToString();
+            // a goods in stock that no receipt brought in
+            Assert.True(base_db.dbFunction.ExecuteSQL("insert into 商品基础档案 (品名) values ('茶杯')"));
+            Assert.True(base_db.dbFunction.ExecuteSQL("insert into 商品库存表 (商品ID, 数量, 进价) select max(商品ID), 5, 2 from 商品基础档案"));
+            MainForm main = OpenMain();
+            try
+            {
+                Frm_CheckData check = OpenFromMenu<Frm_CheckData>(main, "数据检查");
+                Answering(() => Call(check, "btn_控制_Click"));
+                Assert.Equal("", Field<Label>(check, "lb_库存").Text);                             // 个别计价法 compares no stock
+                check.Close();
+
+                FrmSystemSet frm = OpenFromMenu<FrmSystemSet>(main, "系统设置");
+                Field<ComboBox>(frm, "cb_成本核算方式").Text = Type_成本核算.移动平均.ToString();
+                Field<ComboBox>(frm, "cb_数字位数").SelectedIndex = 0;
+                Answering(() => Call(frm, "btn_Ok_Click"));
+                Assert.True(frm.IsDisposed);
+                global_Set.str_成本核算 = "";                                                       // start again
+                global_Set.LoadAll_ServerSetting();
+
+                check = OpenFromMenu<Frm_CheckData>(main, "数据检查");
+                Answering(() => Call(check, "btn_控制_Click"));
+                Assert.Equal("1处", Field<Label>(check, "lb_库存").Text);
+                check.Close();
             }
             finally
             {
