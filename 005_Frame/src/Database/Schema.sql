@@ -1095,7 +1095,13 @@ GO
 CREATE VIEW [商品序列号表] AS
 SELECT t.*, CASE WHEN t.[状态] IN ('', '未使用', '在库') THEN 1 ELSE 0 END AS [未使用] FROM [序列号表] t;
 GO
--- 007: each goods' stock as its movements add it up (the data check's 统计 side, db_Goods.Select_单品进销): quantity and value.
-CREATE VIEW [商品期末来源表] AS
-SELECT [商品ID], sum([数量]) AS [期初库存量], sum([金额]) AS [期初库存额] FROM [出入库明细] GROUP BY [商品ID];
+-- 007: each goods' stock carried from the last period end (the data check's 统计 side, db_Goods.Select_单品进销; the costing
+-- method change resets the current period's opening, db_Goods.Update_转换成本核算方式_库存金额).
+CREATE TABLE [商品期末来源表] (
+  [商品ID] INTEGER PRIMARY KEY,
+  [期初库存量] DECIMAL(18,4) DEFAULT 0,
+  [期初库存额] DECIMAL(18,4) DEFAULT 0,
+  [本期期初数量] DECIMAL(18,4) DEFAULT 0,
+  [本期期初金额] DECIMAL(18,4) DEFAULT 0
+);
 GO

@@ -218,7 +218,7 @@ namespace Parameters.ShangPin
                     if (!bl_相同)
                     {
                         //遇到不同批次时，保存保留的批次
-                        if (biz_NowLib.Modify(os_oNowLib.objs[i], "修改操作") == false)
+                        if (biz_NowLib.Modify(os_oNowLib.objs[i]) == false)
                             return "修改批次表操作不成功";
                         // Row i is saved only when a different row appears. After that, the new
                         // row j becomes the one that absorbs later matches.
@@ -243,7 +243,7 @@ namespace Parameters.ShangPin
             // written here, but only if it absorbed at least one row.
             if (bl_有合并)
             {
-                if (biz_NowLib.Modify(os_oNowLib.objs[i], "修改操作") == false)
+                if (biz_NowLib.Modify(os_oNowLib.objs[i]) == false)
                     return "修改批次表操作不成功";
             }
             return "";
