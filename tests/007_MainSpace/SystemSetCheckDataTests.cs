@@ -105,11 +105,12 @@ namespace Tests.MainSpace_
             main.Close();
         }
 
-        // The menu entry of 系统管理 with this title, clicked; the form it opens.
+        // The menu entry with this title, clicked; the form it opens.
         static T OpenFromMenu<T>(MainForm main, string title) where T : Form
         {
             MenuStrip menu = Field<MenuStrip>(main, "m_MainMenu");
-            ((ToolStripMenuItem)menu.Items[0]).DropDownItems.Cast<ToolStripItem>().First(i => i.Text == title).PerformClick();
+            // (a maximized MDI child puts its own menu item before 系统管理)
+            menu.Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.Cast<ToolStripItem>()).First(i => i.Text == title).PerformClick();
             return (T)main.MdiChildren.First(f => f is T);
         }
 
@@ -148,8 +149,6 @@ namespace Tests.MainSpace_
                 Assert.Equal("", global_Set.LoadAll_LocalSetting());
                 global_Set.LoadAll_ServerSetting();
 
-                CloseMain(main);
-                main = OpenMain();
                 FrmSystemSet again = OpenFromMenu<FrmSystemSet>(main, "系统设置");
                 Assert.Equal("加权平均法", Field<ComboBox>(again, "cb_成本核算方式").Text);
                 Assert.True(Field<CheckBox>(again, "chk_销售默认价格为历史价").Checked);
@@ -160,8 +159,6 @@ namespace Tests.MainSpace_
                 Assert.Equal(2, Field<global::DevComponents.Editors.IntegerInput>(again, "txt_条码识别_开始位").Value);
                 Assert.Equal("AB", Field<Control>(again, "txt_固定文字").Text);
                 again.Close();
-                // Acted on: the costing method is what the data check compares stock by.
-                Assert.Equal(Type_成本核算.加权平均法.ToString(), global_Set.str_成本核算);
             }
             finally
             {
@@ -193,11 +190,73 @@ namespace Tests.MainSpace_
         }
 
         [Fact]
+        public void SystemSettings_TheCostingMethodStaysWhileABillIsADraft()
+        {
+            NewProgramFolder();
+            global_Set.str_成本核算 = Type_成本核算.个别计价法.ToString();
+            Assert.True(base_db.dbFunction.ExecuteSQL("insert into piao_out (票号, 票状态) values ('XS002', '草稿')"));
+            MainForm main = OpenMain();
+            try
+            {
+                FrmSystemSet frm = OpenFromMenu<FrmSystemSet>(main, "系统设置");
+                Field<ComboBox>(frm, "cb_成本核算方式").Text = "加权平均法";
+                string boxes = Answering(() => Call(frm, "btn_Ok_Click"));
+                Assert.Contains("在商品出库单里面存在静态数据；\r\n\r\n条件不满足，暂不能更改该设置。", boxes);
+                Assert.False(frm.IsDisposed);
+                Assert.Equal(Type_成本核算.个别计价法.ToString(), global_Set.str_成本核算);
+                frm.Close();
+            }
+            finally
+            {
+                CloseMain(main);
+            }
+        }
+
+        [Fact]
+        public void SystemSettings_TheSavedCostingMethodIsWhatTheDataCheckComparesStockBy()
+        {
+            NewProgramFolder();
+            global_Set.str_成本核算 = Type_成本核算.个别计价法.ToString();
+            // a goods in stock that no receipt brought in
+            Assert.True(base_db.dbFunction.ExecuteSQL("insert into 商品基础档案 (品名) values ('茶杯')"));
+            Assert.True(base_db.dbFunction.ExecuteSQL("insert into 商品库存表 (商品ID, 数量, 进价) select max(商品ID), 5, 2 from 商品基础档案"));
+            MainForm main = OpenMain();
+            try
+            {
+                Frm_CheckData check = OpenFromMenu<Frm_CheckData>(main, "数据检查");
+                Answering(() => Call(check, "btn_控制_Click"));
+                Assert.Equal("", Field<Label>(check, "lb_库存").Text);                             // 个别计价法 compares no stock
+                check.Close();
+
+                FrmSystemSet frm = OpenFromMenu<FrmSystemSet>(main, "系统设置");
+                Field<ComboBox>(frm, "cb_成本核算方式").Text = Type_成本核算.移动平均.ToString();
+                Field<ComboBox>(frm, "cb_数字位数").SelectedIndex = 0;
+                Answering(() => Call(frm, "btn_Ok_Click"));
+                Assert.True(frm.IsDisposed);
+                global_Set.str_成本核算 = "";                                                       // start again
+                global_Set.LoadAll_ServerSetting();
+
+                check = OpenFromMenu<Frm_CheckData>(main, "数据检查");
+                Answering(() => Call(check, "btn_控制_Click"));
+                Assert.Equal("1处", Field<Label>(check, "lb_库存").Text);
+                check.Close();
+            }
+            finally
+            {
+                CloseMain(main);
+            }
+        }
+
+        [Fact]
         public void DataCheck_FindsASalesBillWhoseLinesDoNotAddUp()
         {
             NewProgramFolder();
             Assert.True(base_db.dbFunction.ExecuteSQL("insert into piao_out (票号, 销售金额, 票状态) values ('XS001', 100, '已审核')"));
             Assert.True(base_db.dbFunction.ExecuteSQL("insert into 销售帐 (销售票ID, 商品ID, 数量, 卖价, 销售金额) values (1, 1, 2, 40, 80)"));
+            // and the rest in order: a supplier, a goods with its stock
+            Assert.True(base_db.dbFunction.ExecuteSQL("insert into 供应商资料 (名称) values ('供货商')"));
+            Assert.True(base_db.dbFunction.ExecuteSQL("insert into 商品基础档案 (品名) values ('茶杯')"));
+            Assert.True(base_db.dbFunction.ExecuteSQL("insert into 商品库存表 (商品ID, 数量, 进价) values (1, 5, 2)"));
             MainForm main = OpenMain();
             try
             {
