@@ -51,8 +51,8 @@ namespace ItemsSetting
             if (enm != null)
             {
                 list_字段列表.DataSource = enm.objs;
-                list_字段列表.DisplayMember = Type_导入字段.编码.ToString();
-                list_字段列表.ValueMember = Type_导入字段.商品编号.ToString();
+                list_字段列表.DisplayMember = "DisplayMember";
+                list_字段列表.ValueMember = "SelectedValue";
                 list_字段列表.SelectedIndex = 0;
             }
             // These indexes assume the enum list has at least eight items; the same ticks run even

@@ -94,33 +94,33 @@ namespace ItemsSetting
                 DataGridViewRow dr = dgv_Main.Rows[i];
                 // Selecting the code cell scrolls the grid to the row under test. If that row
                 // fails, it stays selected when the message appears.
-                dgv_Main.CurrentCell = dr.Cells["商品编号"];
+                dgv_Main.CurrentCell = dr.Cells["品名"];
 
-                if (dr.Cells["商品编号"].Value == null || dr.Cells["商品编号"].Value.ToString() == "")
+                if (dr.Cells["品名"].Value == null || dr.Cells["品名"].Value.ToString() == "")
                 {
-                    errorInfo += "商品编号不能为空；";
+                    errorInfo += "品名不能为空；";
                 }
                 // Blank or null prices and tax are allowed. Only non-empty text has to pass
                 // IsNumber.
-                if (dr.Cells["进价"].Value != null && dr.Cells["进价"].Value.ToString() != "" && !IsNumber(dr.Cells["进价"].Value.ToString()))
+                if (dr.Cells["默认进价"].Value != null && dr.Cells["默认进价"].Value.ToString() != "" && !IsNumber(dr.Cells["默认进价"].Value.ToString()))
                 {
-                    errorInfo += "进价应为数字；";
+                    errorInfo += "默认进价应为数字；";
                 }
-                if (dr.Cells["普通价"].Value != null && dr.Cells["普通价"].Value.ToString() != "" && !IsNumber(dr.Cells["普通价"].Value.ToString()))
+                if (dr.Cells["普通限价"].Value != null && dr.Cells["普通限价"].Value.ToString() != "" && !IsNumber(dr.Cells["普通限价"].Value.ToString()))
                 {
-                    errorInfo += "普通价应为数字；";
+                    errorInfo += "普通限价应为数字；";
                 }
-                if (dr.Cells["税率"].Value != null && dr.Cells["税率"].Value.ToString() != "" && !IsNumber(dr.Cells["税率"].Value.ToString()))
+                if (dr.Cells["商品折扣"].Value != null && dr.Cells["商品折扣"].Value.ToString() != "" && !IsNumber(dr.Cells["商品折扣"].Value.ToString()))
                 {
-                    errorInfo += "税率应为数字；";
+                    errorInfo += "商品折扣应为数字；";
                 }
-                if (dr.Cells["会员价"].Value != null && dr.Cells["会员价"].Value.ToString() != "" && !IsNumber(dr.Cells["会员价"].Value.ToString()))
+                if (dr.Cells["参考售价1"].Value != null && dr.Cells["参考售价1"].Value.ToString() != "" && !IsNumber(dr.Cells["参考售价1"].Value.ToString()))
                 {
-                    errorInfo += "会员价应为数字；";
+                    errorInfo += "参考售价1应为数字；";
                 }
-                if (dr.Cells["批发价"].Value != null && dr.Cells["批发价"].Value.ToString() != "" && !IsNumber(dr.Cells["批发价"].Value.ToString()))
+                if (dr.Cells["参考售价2"].Value != null && dr.Cells["参考售价2"].Value.ToString() != "" && !IsNumber(dr.Cells["参考售价2"].Value.ToString()))
                 {
-                    errorInfo += "批发价应为数字；";
+                    errorInfo += "参考售价2应为数字；";
                 }
                 if (dr.Cells["特价"].Value != null && dr.Cells["特价"].Value.ToString() != "" && !IsNumber(dr.Cells["特价"].Value.ToString()))
                 {
@@ -136,29 +136,6 @@ namespace ItemsSetting
                 }
             }
             #endregion
-
-            string[] columnInfo = new string[7];
-            columnInfo[0] = "[商品编号]";
-            columnInfo[1] = DvRowFilter("编号是否为空");
-            columnInfo[2] = "是";
-            columnInfo[3] = DvRowFilter("编号长度");
-            columnInfo[4] = "是";
-            columnInfo[5] = DvRowFilter("特殊编号");
-            columnInfo[6] = "编号不可为空，长度应为8位,包含数字和字母";
-
-            // The seven pieces are joined with no separator, and the result is used as the
-            // RowFilter expression as it stands.
-            string rowFilter = string.Concat(columnInfo);
-            // The filter runs on a copy, so the import table's own DefaultView is left unfiltered.
-            DataView dv = 导入表.Copy().DefaultView;
-            dv.RowFilter = rowFilter;
-            DataTable dt_Filter = dv.ToTable();
-            // Any row that matches the filter rejects the whole sheet.
-            if (dt_Filter != null && dt_Filter.Rows.Count > 0)
-            {
-                MessageBox.Show("Excel中存在不合法的商品编号，请检查！");
-                return false;
-            }
 
             return true;
         }

@@ -22,15 +22,15 @@ namespace ItemsSetting
         {
             // Only the first over-long field is reported; the later checks are skipped, so a row
             // with several long fields needs one pass per field. Null or empty fields always pass.
-            if (!string.IsNullOrEmpty(oGoods.编号) && oGoods.编号.Length > 60)
+            if (!string.IsNullOrEmpty(oGoods.商家编码) && oGoods.商家编码.Length > 60)
             {
-                return check_字段长度_提示("编号", oGoods.编号, 60);
+                return check_字段长度_提示("商家编码", oGoods.商家编码, 60);
             }
 
             // 字段2 is reported to the user under the label 名称.
-            if (!string.IsNullOrEmpty(oGoods.字段2) && oGoods.字段2.Length > 100)
+            if (!string.IsNullOrEmpty(oGoods.品名) && oGoods.品名.Length > 100)
             {
-               return  check_字段长度_提示("名称", oGoods.字段2, 100);
+               return  check_字段长度_提示("品名", oGoods.品名, 100);
             }
 
             if (!string.IsNullOrEmpty(oGoods.单位) && oGoods.单位.Length > 12)
@@ -38,20 +38,20 @@ namespace ItemsSetting
                 return check_字段长度_提示("单位", oGoods.单位, 12);
             }
 
-            if (!string.IsNullOrEmpty(oGoods.分类) && oGoods.分类.Length > 60)
+            if (!string.IsNullOrEmpty(oGoods.分类编号) && oGoods.分类编号.Length > 60)
             {
-                return check_字段长度_提示("分类", oGoods.分类, 60);
+                return check_字段长度_提示("分类编号", oGoods.分类编号, 60);
             }
 
-            if (!string.IsNullOrEmpty(oGoods.类别) && oGoods.类别.Length > 30)
+            if (!string.IsNullOrEmpty(oGoods.品牌) && oGoods.品牌.Length > 30)
             {
-                return check_字段长度_提示("类别", oGoods.类别, 30);
+                return check_字段长度_提示("品牌", oGoods.品牌, 30);
             }
 
             // 字段1 is reported to the user under the label 条码.
-            if (!string.IsNullOrEmpty(oGoods.字段1) && oGoods.字段1.Length > 50)
+            if (!string.IsNullOrEmpty(oGoods.条码) && oGoods.条码.Length > 50)
             {
-                return check_字段长度_提示("条码", oGoods.字段1, max: 50);
+                return check_字段长度_提示("条码", oGoods.条码, max: 50);
             }
 
             if (!string.IsNullOrEmpty(oGoods.规格) && oGoods.规格.Length > 200)
@@ -80,7 +80,7 @@ namespace ItemsSetting
             args[3] = "字段长度)";
             args[4] = max;
             args[5] = "长度超过最大设定值字符";
-            MsgBox.Show_OKOnly(string.Concat(args));
+            MessageBox.Show(string.Concat(args));
             return false;
         }
 
@@ -100,7 +100,7 @@ namespace ItemsSetting
             {
                 return true;
             }
-                MsgBox.Show_OKOnly(str_NoTypeTip);
+                MessageBox.Show(str_NoTypeTip);
                 return false;
         }
 
@@ -117,7 +117,7 @@ namespace ItemsSetting
                 // The 商品分类 cell must hold a value that converts to an integer. AutoSet_商品分类 writes
                 // either an ID or -1 there, so it should run before this.
                 if (is必填分类(i) &&
-                    Convert.ToInt32(dgv_Main.Rows[i].Cells["商品分类"].Value.ToString()) <= 0)
+                    Convert.ToInt32(dgv_Main.Rows[i].Cells["分类ID"].Value.ToString()) <= 0)
                 {
                     n_未设置分类数量 += 1;
                 }
@@ -140,55 +140,55 @@ namespace ItemsSetting
         {
             // The catalogue is reloaded on every pass, so the lookups below use the current
             // categories.
-            _osGoodsType = (os_GoodsType)Get_os_GoodsType();
+            _osGoodsType = biz_GoodsType.QueryAll();
 
             // 商品分类的自动设置
             for (var i = 0; i < dgv_Main.RowCount; i++)
             {
                 // Clearing the colour first lets a row that was red last time lose its mark once
                 // it matches.
-                dgv_Main.Rows[i].Cells["显示分类名称"].Style.BackColor = Color.Empty;
+                dgv_Main.Rows[i].Cells["分类编号"].Style.BackColor = Color.Empty;
 
-                if (dgv_Main.Rows[i].Cells["显示分类名称"].Value != null)
+                if (dgv_Main.Rows[i].Cells["分类编号"].Value != null)
                 {
-                    var oGoodsType = get_oGoodsType_分类编号(dgv_Main.Rows[i].Cells["显示分类名称"].Value.ToString());
+                    var oGoodsType = get_oGoodsType_分类编号(dgv_Main.Rows[i].Cells["分类编号"].Value.ToString());
                     // A match on the category code takes priority. The name cell is then
                     // overwritten with that category's name.
                     if (oGoodsType != null) // 通过分类编号查询分类
                     {
-                        dgv_Main.Rows[i].Cells["新增分类"].Value = oGoodsType.名称;
-                        dgv_Main.Rows[i].Cells["商品分类"].Value = oGoodsType.ID;
+                        dgv_Main.Rows[i].Cells["商品分类"].Value = oGoodsType.名称;
+                        dgv_Main.Rows[i].Cells["分类ID"].Value = oGoodsType.分类ID;
                         continue;
                     }
                 }
 
-                if (dgv_Main.Rows[i].Cells["新增分类"].Value != null)
+                if (dgv_Main.Rows[i].Cells["商品分类"].Value != null)
                 {
-                    var catalogs = get_oGoodsType_分类名称(dgv_Main.Rows[i].Cells["新增分类"].Value.ToString());
+                    var catalogs = get_oGoodsType_分类名称(dgv_Main.Rows[i].Cells["商品分类"].Value.ToString());
                     // A name is used only when it matches exactly one category. Duplicate or
                     // unknown names leave the row without a category.
                     if (catalogs != null && catalogs.Count == 1)
                     {
-                        dgv_Main.Rows[i].Cells["商品分类"].Value = catalogs[0].ID;
-                        dgv_Main.Rows[i].Cells["显示分类名称"].Value = catalogs[0].编号;
+                        dgv_Main.Rows[i].Cells["分类ID"].Value = catalogs[0].分类ID;
+                        dgv_Main.Rows[i].Cells["分类编号"].Value = catalogs[0].分类编号;
                         continue;
                     }
                 }
 
-                if (Convert.ToString(dgv_Main.Rows[i].Cells["显示分类名称"].Value).Trim() == "" &&
-                    Convert.ToString(dgv_Main.Rows[i].Cells["新增分类"].Value).Trim() == "")
+                if (Convert.ToString(dgv_Main.Rows[i].Cells["分类编号"].Value).Trim() == "" &&
+                    Convert.ToString(dgv_Main.Rows[i].Cells["商品分类"].Value).Trim() == "")
                 {
                     // A row with both cells blank is stored as DBNull rather than an empty string.
-                    dgv_Main.Rows[i].Cells["显示分类名称"].Value = DBNull.Value;
+                    dgv_Main.Rows[i].Cells["分类编号"].Value = DBNull.Value;
                 }
 
                 if (is必填分类(i))
                 {
-                    dgv_Main.Rows[i].Cells["显示分类名称"].Style.BackColor = Color.Red; // 设置要分类的位置为红色
+                    dgv_Main.Rows[i].Cells["分类编号"].Style.BackColor = Color.Red; // 设置要分类的位置为红色
                 }
 
                 // Every row that reaches this point gets -1, which Get_未设置分类提示信息 counts as unset.
-                dgv_Main.Rows[i].Cells["商品分类"].Value = -1;
+                dgv_Main.Rows[i].Cells["分类ID"].Value = -1;
             }
 
             lb_商品分类提示.Text = Get_未设置分类提示信息();
@@ -199,8 +199,8 @@ namespace ItemsSetting
            // A row counts as needing a category when either the code cell or the name cell is
            // blank. A negative index never counts.
            return RowIndex >= 0 &&
-                   (Convert.ToString(dgv_Main.Rows[RowIndex].Cells["显示分类名称"].Value).Trim() == "" ||
-                    Convert.ToString(dgv_Main.Rows[RowIndex].Cells["新增分类"].Value).Trim() == "");
+                   (Convert.ToString(dgv_Main.Rows[RowIndex].Cells["分类编号"].Value).Trim() == "" ||
+                    Convert.ToString(dgv_Main.Rows[RowIndex].Cells["商品分类"].Value).Trim() == "");
         }
         #region 其它
 
@@ -228,7 +228,7 @@ namespace ItemsSetting
             {
                 // The first category with an equal code is returned. The comparison is ordinal and
                 // case-sensitive.
-                if (_osGoodsType.objs[i].编号 == TypeNumber)
+                if (_osGoodsType.objs[i].分类编号 == TypeNumber)
                 {
                     return _osGoodsType.objs[i];
                 }
@@ -308,7 +308,7 @@ namespace ItemsSetting
         {
             if (oGoodsType == null)
             {
-                MsgBox.Show_OKOnly("oGoodsType为空,请保存后重新设置！");
+                MessageBox.Show("oGoodsType为空,请保存后重新设置！");
                 return;
             }
 
@@ -318,10 +318,10 @@ namespace ItemsSetting
             for (var i = 0; i < dgv_Main.SelectedRows.Count; i++)
             {
                 dataGridViewRow = dgv_Main.Rows[dgv_Main.SelectedRows[i].Index];
-                dataGridViewRow.Cells["新增分类"].Value = oGoodsType.名称;
-                dataGridViewRow.Cells["商品分类"].Value = oGoodsType.ID;
-                dataGridViewRow.Cells["显示分类名称"].Value = oGoodsType.编号;
-                dataGridViewRow.Cells["显示分类名称"].Style.BackColor = Color.Empty;
+                dataGridViewRow.Cells["商品分类"].Value = oGoodsType.名称;
+                dataGridViewRow.Cells["分类ID"].Value = oGoodsType.分类ID;
+                dataGridViewRow.Cells["分类编号"].Value = oGoodsType.分类编号;
+                dataGridViewRow.Cells["分类编号"].Style.BackColor = Color.Empty;
             }
         }
 

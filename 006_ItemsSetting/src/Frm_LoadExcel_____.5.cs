@@ -35,7 +35,7 @@ namespace ItemsSetting
             _FrmD_SelectType._is注册事件 = true;
            
             _FrmD_SelectType.Boiled += new Common.FrmD_SelectGoodsType.BoiledEventHandler(_FrmD_SelectType_Boiled);
-            ShowCenter(_FrmD_SelectType);
+            _FrmD_SelectType.StartPosition = FormStartPosition.CenterScreen;
 
             _FrmD_SelectType.Show();
         }
@@ -162,7 +162,7 @@ namespace ItemsSetting
         {
             try
             {
-                string str_Path_Example = Config.Config.GetValue("ExampleTemplate");
+                string str_Path_Example = Application.StartupPath + @"\..\Config\商品资料_批量添加模板.xls";
 
                 if (!System.IO.File.Exists(str_Path_Example))
                 {
@@ -193,11 +193,11 @@ namespace ItemsSetting
             {
                 if (!is必填分类(i)) continue;
 
-                y = Convert.ToInt32(dgv_Main.Rows[i].Cells["CategoryFlag"].Value);
+                y = Convert.ToInt32(dgv_Main.Rows[i].Cells["分类ID"].Value);
                 // Rows in required categories whose CategoryFlag is 0 or less get the highlight.
                 if (y > 0) continue;
 
-                dgv_Main.Rows[i].Cells["CategoryName"].Style.SelectionBackColor = System.Drawing.Color.PaleGreen;
+                dgv_Main.Rows[i].Cells["分类编号"].Style.SelectionBackColor = System.Drawing.Color.PaleGreen;
             }
         }
 

@@ -123,7 +123,7 @@ namespace ItemsSetting
                     }
                     catch (Exception ex1) { _dt_XmlDataTable = null; }
                     cb_ExcelWorkSheet.DataSource = null;
-                    CommFun.ShowMsg(this.GetLanguageChar(2034));//这是无效的Excel文件，Excel文件么有找到。请重新选择文件
+                    MessageBox.Show((string)this.GetLanguageChar(2034));//这是无效的Excel文件，Excel文件么有找到。请重新选择文件
                     return;
                 }
             }
@@ -132,7 +132,7 @@ namespace ItemsSetting
         private ArrayList LoadExcelTableName()
         {
             ArrayList lists = new ArrayList();
-            foreach (DataRow r in CommFun.GetExcelSheets(this.txt_Excel文件路径.Text).Rows)
+            foreach (DataRow r in CommFun.GetExcelSheetNames(this.txt_Excel文件路径.Text).Rows)
             {
                 // Column 2 of each row from GetExcelSheets is taken as the sheet name.
                 lists.Add(r[2]);

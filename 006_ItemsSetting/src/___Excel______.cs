@@ -14,7 +14,7 @@ namespace ItemsSetting
     {
         /// <summary>
         /// Imports the grid rows as product records, skips rows that duplicate others on the chosen
-        /// fields or on 商品编码, then hands the rest to Load_商品信息 and closes with OK only when that
+        /// fields or on 商家编码, then hands the rest to Load_商品信息 and closes with OK only when that
         /// returns an empty string.
         /// </summary>
         private void btn_导入数据_Click(object sender, EventArgs e)
@@ -42,113 +42,93 @@ namespace ItemsSetting
             int _int_编码重复条数 = 0;
             //存储成对象
             List<o_Goods> _list_商品资料 = new List<o_Goods>();
-            // _dt is the lookup table for both duplicate filters; the Select expressions assume it
-            // has a 序号 column matching the grid row index i.
-            DataTable _dt = (DataTable)商品资料.Load_商品资料_附加状态(dgv_Main, true);
+            // _dt is the lookup table for both duplicate filters; its 行号 column holds the grid row
+            // index i.
+            DataTable _dt = CommFun.Get_DataTable(dgv_Main, true);
             // An empty s splits into one empty entry, so the list is never empty here; the s == ""
             // branch below is what bypasses the checks in that case.
             List<string> _list_防重复字段 = new List<string>(s.Split(','));
             bool _bool_检查编码 = false;
             // The product code is taken out of the field list and checked on its own, so a row
             // with an empty code is not treated as duplicating other rows with empty codes.
-            if (_list_防重复字段.Contains("商品编码"))
+            if (_list_防重复字段.Contains("商家编码"))
             {
                 _bool_检查编码 = true;
-                _list_防重复字段.Remove("商品编码");
+                _list_防重复字段.Remove("商家编码");
             }
             for (int i = 0; i < dgv_Main.Rows.Count; i++)
             {
                 o_Goods _goods = new o_Goods();
-                if (dgv_Main.Rows[i].Cells["商品条码"].Value != null)
+                if (dgv_Main.Rows[i].Cells["条码"].Value != null)
                 {
-                    _goods.str_商品条码 = Convert.ToString(dgv_Main.Rows[i].Cells["商品条码"].Value);
+                    _goods.条码 = Convert.ToString(dgv_Main.Rows[i].Cells["条码"].Value);
                 }
-                if (dgv_Main.Rows[i].Cells["商品名称"].Value != null)
+                if (dgv_Main.Rows[i].Cells["品名"].Value != null)
                 {
-                    _goods.str_商品名称 = dgv_Main.Rows[i].Cells["商品名称"].Value.ToString();
+                    _goods.品名 = dgv_Main.Rows[i].Cells["品名"].Value.ToString();
                 }
                 if (dgv_Main.Rows[i].Cells["规格"].Value != null)
                 {
-                    _goods.str_规格 = dgv_Main.Rows[i].Cells["规格"].Value.ToString();
+                    _goods.规格 = dgv_Main.Rows[i].Cells["规格"].Value.ToString();
                 }
-                if (dgv_Main.Rows[i].Cells["产地"].Value != null)
+                if (dgv_Main.Rows[i].Cells["分类编号"].Value != null)
                 {
-                    _goods.str_产地 = dgv_Main.Rows[i].Cells["产地"].Value.ToString();
+                    _goods.分类编号 = dgv_Main.Rows[i].Cells["分类编号"].Value.ToString();
                 }
-                if (dgv_Main.Rows[i].Cells["类别"].Value != null)
+                if (dgv_Main.Rows[i].Cells["单位"].Value != null)
                 {
-                    _goods.str_类别 = dgv_Main.Rows[i].Cells["类别"].Value.ToString();
+                    _goods.单位 = dgv_Main.Rows[i].Cells["单位"].Value.ToString();
                 }
-                if (dgv_Main.Rows[i].Cells["计量单位"].Value != null)
+                if (dgv_Main.Rows[i].Cells["售价"].Value != null)
                 {
-                    _goods.str_计量单位 = dgv_Main.Rows[i].Cells["计量单位"].Value.ToString();
+                    _goods.零售价 = Convert.ToDecimal(dgv_Main.Rows[i].Cells["售价"].Value.ToString());
                 }
-                if (dgv_Main.Rows[i].Cells["零售价"].Value != null)
+                if (dgv_Main.Rows[i].Cells["默认进价"].Value != null)
                 {
-                    _goods.dec_零售价 = Convert.ToDecimal(dgv_Main.Rows[i].Cells["零售价"].Value.ToString());
+                    _goods.默认进价 = Convert.ToDecimal(dgv_Main.Rows[i].Cells["默认进价"].Value.ToString());
                 }
-                if (dgv_Main.Rows[i].Cells["附加状态"].Value != null)
+                if (dgv_Main.Rows[i].Cells["参考售价1"].Value != null)
                 {
-                    _goods.str_附加状态 = dgv_Main.Rows[i].Cells["附加状态"].Value.ToString();
+                    _goods.参考售价 = Convert.ToDecimal(dgv_Main.Rows[i].Cells["参考售价1"].Value.ToString());
                 }
-                if (dgv_Main.Rows[i].Cells["进价"].Value != null)
+                if (dgv_Main.Rows[i].Cells["参考售价2"].Value != null)
                 {
-                    _goods.dec_进价 = Convert.ToDecimal(dgv_Main.Rows[i].Cells["进价"].Value.ToString());
+                    _goods.参考价2 = Convert.ToDecimal(dgv_Main.Rows[i].Cells["参考售价2"].Value.ToString());
                 }
-                if (dgv_Main.Rows[i].Cells["批发价"].Value != null)
+                if (dgv_Main.Rows[i].Cells["最低限价"].Value != null)
                 {
-                    _goods.dec_批发价 = Convert.ToDecimal(dgv_Main.Rows[i].Cells["批发价"].Value.ToString());
+                    _goods.最低限价 = Convert.ToDecimal(dgv_Main.Rows[i].Cells["最低限价"].Value.ToString());
                 }
-                if (dgv_Main.Rows[i].Cells["会员价"].Value != null)
+                if (dgv_Main.Rows[i].Cells["普通限价"].Value != null)
                 {
-                    _goods.dec_会员价 = Convert.ToDecimal(dgv_Main.Rows[i].Cells["会员价"].Value.ToString());
+                    _goods.普通限价 = Convert.ToDecimal(dgv_Main.Rows[i].Cells["普通限价"].Value.ToString());
                 }
-                if (dgv_Main.Rows[i].Cells["最低价"].Value != null)
+                if (dgv_Main.Rows[i].Cells["商家编码"].Value != null)
                 {
-                    _goods.dec_最低价 = Convert.ToDecimal(dgv_Main.Rows[i].Cells["最低价"].Value.ToString());
-                }
-                if (dgv_Main.Rows[i].Cells["最高价"].Value != null)
-                {
-                    _goods.dec_最高价 = Convert.ToDecimal(dgv_Main.Rows[i].Cells["最高价"].Value.ToString());
-                }
-                if (dgv_Main.Rows[i].Cells["商品编码"].Value != null)
-                {
-                    _goods.str_商品编码 = dgv_Main.Rows[i].Cells["商品编码"].Value.ToString();
+                    _goods.商家编码 = dgv_Main.Rows[i].Cells["商家编码"].Value.ToString();
                 }
                 // These Convert.ToDecimal calls have no null guard; a null cell gives 0, but
                 // non-numeric text throws and aborts the whole import.
-                _goods.dec_库存上限 = Convert.ToDecimal(dgv_Main.Rows[i].Cells["库存上限"].Value);
-                _goods.str_ID = 0;
-                _goods.int_是否停用 = 0;
-                _goods.int_供应商 = 0;
-                _goods.dec_库存下限 = Convert.ToDecimal(dgv_Main.Rows[i].Cells["库存下限"].Value);
+                _goods.商品ID = 0;
+                _goods.已停用 = 0;
+                _goods.预警下限 = Convert.ToDecimal(dgv_Main.Rows[i].Cells["预警下限"].Value);
                 // Overwrites the 零售价 set above; a null cell now yields 0 instead of being left
                 // unset.
-                _goods.dec_零售价 = Convert.ToDecimal(dgv_Main.Rows[i].Cells["零售价"].Value);
-                _goods.dec_成本价 = Convert.ToDecimal(dgv_Main.Rows[i].Cells["成本价"].Value);
-                _goods.dec_库存数量 = Convert.ToDecimal(dgv_Main.Rows[i].Cells["库存数量"].Value);
-                if (dgv_Main.Rows[i].Cells["是否停用"].Value != null)
-                {
-                    _goods.int_是否停用 = dgv_Main.Rows[i].Cells["是否停用"].Value.ToString() == "是" ? 1 : 0;
-                }
-                if (dgv_Main.Rows[i].Cells["是否称重"].Value != null)
-                {
-                    _goods.int_是否称重 = dgv_Main.Rows[i].Cells["是否称重"].Value.ToString() == "是" ? 1 : 0;
-                }
+                _goods.零售价 = Convert.ToDecimal(dgv_Main.Rows[i].Cells["售价"].Value);
 
                 // With auto-generation on, any 拼音码 column in the sheet is ignored.
                 if (y)
                 {
-                    if (dgv_Main.Rows[i].Cells["商品名称"].Value != null)
-                        _goods.str_拼音码 = TalmeFen.PingYingMa.Get_拼音码(dgv_Main.Rows[i].Cells["商品名称"].Value.ToString());
+                    if (dgv_Main.Rows[i].Cells["品名"].Value != null)
+                        _goods.拼音码 = Frame.My_数据转换.ShuRuMa(dgv_Main.Rows[i].Cells["品名"].Value.ToString());
                 }
                 else if (dgv_Main.Rows[i].Cells["拼音码"].Value != null)
                 {
-                    _goods.str_拼音码 = dgv_Main.Rows[i].Cells["拼音码"].Value.ToString();
+                    _goods.拼音码 = dgv_Main.Rows[i].Cells["拼音码"].Value.ToString();
                 }
 
                 if (_frm_进度条 != null)
-                    _frm_进度条.Set_进度(dgv_Main.Rows.Count, i);
+                    _frm_进度条.AddValue(dgv_Main.Rows.Count, i);
 
                 if (s == "")
                 {
@@ -164,13 +144,13 @@ namespace ItemsSetting
                 //存在编码不记录
                 if (_bool_检查编码)
                 {
-                    string _str_编码 = Convert.ToString(dgv_Main.Rows[i].Cells["商品编码"].Value);
+                    string _str_编码 = Convert.ToString(dgv_Main.Rows[i].Cells["商家编码"].Value);
                     if (!string.IsNullOrEmpty(_str_编码))
                     {
                         // Single quotes are doubled so a code containing ' stays a valid
-                        // DataTable.Select literal; 序号 <> i excludes the row itself, so a match
+                        // DataTable.Select literal; 行号 <> i excludes the row itself, so a match
                         // means another row shares the code.
-                        string _str_编码条件 = "商品编码 = '" + _str_编码.Replace("'", "''") + "' and 序号 <> " + i;
+                        string _str_编码条件 = "商家编码 = '" + _str_编码.Replace("'", "''") + "' and 行号 <> " + i;
                         if (_dt.Select(_str_编码条件).Length > 0)
                         {
                             _int_编码重复条数++;
@@ -194,7 +174,7 @@ namespace ItemsSetting
                     // Every row in a duplicate group matches another row, so all members are
                     // coloured and skipped, not just the later copies. Two rows with the same code
                     // are both counted and neither is saved.
-                    _str_条件 = _str_条件 + " and 序号 <> " + i;
+                    _str_条件 = _str_条件 + " and 行号 <> " + i;
                     if (_dt.Select(_str_条件).Length > 0)
                     {
                         _int_重复条数++;

@@ -45,7 +45,7 @@ namespace Tests.ItemsSetting006
                 MenuStrip menu = (MenuStrip)typeof(MainForm).GetField("m_MainMenu", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(main);
                 foreach (var entry in new[] { new[] { "商品分类", "Frm_SetGoodType" }, new[] { "顾客资料", "Frm_Customer" }, new[] { "供应商资料", "Frm_Supplier" },
                     new[] { "售价管理", "Frm_售价管理" }, new[] { "默认进价管理", "Frm_默认进价管理" }, new[] { "提成设置", "Frm_提成设置" },
-                    new[] { "导入顾客资料", "Frm_LoadExcel_顾客资料" }, new[] { "导入供应商资料", "Frm_LoadExcel_供应商资料" } })
+                    new[] { "导入顾客资料", "Frm_LoadExcel_顾客资料" }, new[] { "导入供应商资料", "Frm_LoadExcel_供应商资料" }, new[] { "导入商品资料", "Frm_LoadExcel_商品资料" } })
                 {
                     ToolStripMenuItem item = Find(menu.Items, entry[0]);
                     Assert.True(item != null, entry[0]);

@@ -9,5 +9,8 @@ namespace ItemsSetting.Properties
     {
         /// <summary>导入供应商资料窗口显示的 Excel 格式图</summary>
         internal static Bitmap Excel_供应商资料格式 { get { return new Bitmap(16, 16); } }
+
+        /// <summary>导入商品资料窗口显示的 Excel 格式图</summary>
+        internal static Bitmap Excel商品资料格式 { get { return new Bitmap(16, 16); } }
     }
 }
