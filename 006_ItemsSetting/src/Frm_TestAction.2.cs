@@ -19,7 +19,7 @@ namespace ItemsSetting
         /// </summary>
         private void show_日志(bool isWriteNewLog)
         {
-            SymmetryCrypt SC = new SymmetryCrypt(SymmetryCrypt.SymmetryProvEnum.AES);
+            SymmetryCrypt SC = new SymmetryCrypt(SymmetryCrypt.SymmetryProvEnum.Rijndael);
             string msave = null;
             string log_path;
 
@@ -65,7 +65,7 @@ namespace ItemsSetting
                 string showStr = "";
                 for (int i = 0; i < strAll.Length; i++)
                 {
-                    showStr += SC.Decrypt(strAll[i]);
+                    showStr += SC.DecryptString(strAll[i]);
                     // The first flush happens at i == 0, so the first batch holds one line and
                     // every later batch holds 100. For example, with 250 lines the flushes happen
                     // after lines 0, 100 and 200, and the final 49 lines are written after the
@@ -74,7 +74,7 @@ namespace ItemsSetting
                     {
                         if (isWriteNewLog)
                         {
-                            mf.Writing(showStr);
+                            mf.Write(showStr);
                         }
                         else
                         {
@@ -92,7 +92,7 @@ namespace ItemsSetting
                 // Whatever is left in the buffer after the last full batch is written here.
                 if (isWriteNewLog)
                 {
-                    mf.Writing(showStr);
+                    mf.Write(showStr);
                     mf.Close();
                     MessageBox.Show("导出完成");
                 }
@@ -125,7 +125,7 @@ namespace ItemsSetting
         /// </summary>
         private void show_日志()
         {
-            SymmetryCrypt sc = new SymmetryCrypt(SymmetryCrypt.SymmetryProvEnum.AES);
+            SymmetryCrypt sc = new SymmetryCrypt(SymmetryCrypt.SymmetryProvEnum.Rijndael);
             string msave = null;
             string log_path;
 
@@ -162,7 +162,7 @@ namespace ItemsSetting
             int poy = 0;
             while (true)
             {
-                ss = mf.Reading();
+                ss = mf.ReadLine();
 
                 // Reading stops at the first empty line as well as at the end of the file. Any
                 // entries after a blank line are never shown.
@@ -178,17 +178,17 @@ namespace ItemsSetting
                     break;
                 }
 
-                Sql_Log.Add(sc.Decrypt(ss));
+                Sql_Log.Add(sc.DecryptString(ss));
 
                 // Each line is decrypted a second time here rather than reusing the value stored
                 // in Sql_Log.
-                txt_显示日志.AppendText(sc.Decrypt(ss));
+                txt_显示日志.AppendText(sc.DecryptString(ss));
 
                 poy++;
 
                 if (_frm_进度条 != null)
                 {
-                    _frm_进度条.进度(mf.linesCount, poy);
+                    _frm_进度条.AddValue(mf.linesCount, poy);
                 }
             }
 
@@ -211,7 +211,7 @@ namespace ItemsSetting
         private void show_程序日志()
         {
 
-            SymmetryCrypt sc = new SymmetryCrypt(SymmetryCrypt.SymmetryProvEnum.AES);
+            SymmetryCrypt sc = new SymmetryCrypt(SymmetryCrypt.SymmetryProvEnum.Rijndael);
             string msave = null;
             string log_path;
 
@@ -238,7 +238,7 @@ namespace ItemsSetting
             while (true)
             {
 
-                ss = mf.Reading();
+                ss = mf.ReadLine();
 
                 if (ss == "")
                 {
@@ -252,7 +252,7 @@ namespace ItemsSetting
                     break;
                 }
 
-                txt_显示日志.AppendText(sc.Decrypt(ss));
+                txt_显示日志.AppendText(sc.DecryptString(ss));
             }
 
             mf.Close();
@@ -286,7 +286,7 @@ namespace ItemsSetting
                 if (File.Exists(log_path))
                 {
                     txt_显示日志.Text = "";
-                    RightControl.FileHelper.DeleteFile(log_path);
+                    File.Delete(log_path);
                     lst_显示日志列表.Items.RemoveAt(lst_显示日志列表.SelectedIndex);
                 }
             }
@@ -307,7 +307,7 @@ namespace ItemsSetting
             try
             {
 
-                DataSet ds = global_Set.Op.get_DataSet(txt_sql);
+                DataSet ds = Frame.Database.base_db.dbFunction.GetDataSet_throw(txt_sql);
                 if (ds == null)
                 {
                     dgv_sql_result.DataSource = null;
@@ -358,7 +358,7 @@ namespace ItemsSetting
 
             try
             {
-                global_Set.Op.get_Execute(sql);
+                Frame.Database.base_db.dbFunction.ExecuteSQL_throw(sql);
 
                 MessageBox.Show("执行成功");
 
@@ -377,7 +377,7 @@ namespace ItemsSetting
         /// </summary>
         private void Show_只列库存变化()
         {
-            SymmetryCrypt sc = new SymmetryCrypt(SymmetryCrypt.SymmetryProvEnum.AES);
+            SymmetryCrypt sc = new SymmetryCrypt(SymmetryCrypt.SymmetryProvEnum.Rijndael);
             string msave = null;
             string log_path;
 
@@ -412,7 +412,7 @@ namespace ItemsSetting
             int poy = 0;
             while (true)
             {
-                ss = mf.Reading();
+                ss = mf.ReadLine();
 
                 if (ss == "")
                 {
@@ -426,23 +426,23 @@ namespace ItemsSetting
                     break;
                 }
 
-                string logShow = sc.Decrypt(ss);
+                string logShow = sc.DecryptString(ss);
                 // The prefix test uses the trimmed text, but the entry shown and stored is
                 // decrypted again without trimming.
                 logShow = logShow.Trim();
 
                 if (logShow.StartsWith("Updateservice") || logShow.StartsWith("关键字二") || logShow.StartsWith("关键字三"))
                 {
-                    txt_显示日志.AppendText(sc.Decrypt(ss));
+                    txt_显示日志.AppendText(sc.DecryptString(ss));
 
-                    Sql_Log.Add(sc.Decrypt(ss));
+                    Sql_Log.Add(sc.DecryptString(ss));
                 }
 
                 poy++;
 
                 if (_frm_进度条 != null)
                 {
-                    _frm_进度条.进度(mf.linesCount, poy);
+                    _frm_进度条.AddValue(mf.linesCount, poy);
                 }
             }
 

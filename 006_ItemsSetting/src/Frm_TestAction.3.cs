@@ -256,7 +256,7 @@ namespace ItemsSetting
             int num_max = 0;
             for (int k = 0; k < matL.Count; k++)
             {
-                frm_bar.Progress(matL.Count, k);
+                frm_bar.AddValue(matL.Count, k);
                 // Each match of "\r\n" is paired with the text after it, so the first segment
                 // before any line break is never tested, and matL.Count equals splited.Length - 1
                 // and keeps k + 1 in range.

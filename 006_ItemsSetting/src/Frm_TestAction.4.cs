@@ -26,13 +26,13 @@ namespace ItemsSetting
                 // NUL characters are stripped before copying so the pasted text is not cut short.
                 sString=sString.Replace("\0", "");
                 Clipboard.SetText(sString);
-                ShowMsg("复制完成，可到指定处进行粘帖！");
+                MessageBox.Show("复制完成，可到指定处进行粘帖！");
             }
         }
         private void btn_读指定商品ID_Click(object sender, EventArgs e)
         {
            // Nothing is filtered when no product ID is entered.
-           if(Common.Tools.StrFunc.GetstrLength(txt_指定商品ID.Text)<1)
+           if(txt_指定商品ID.Text.Trim().Length<1)
            {
                return;
            }
@@ -78,48 +78,48 @@ namespace ItemsSetting
             while (true)
             {
                 bool bool_是否记录了 = false;
-                msg = obj_MyFile_Read.FgetRow();
+                msg = obj_MyFile_Read.ReadLine();
 
                 // An empty or null row ends the read, so any lines after a blank row are never
                 // shown.
                 if (msg == "" || msg == null)
                 {
-                    obj_MyFile_Read.FClose();
+                    obj_MyFile_Read.Close();
                     break;
                 }
 
-                str_Text = obj_SymmetryCrypt.AESDecrypt(msg);
+                str_Text = obj_SymmetryCrypt.DecryptString(msg);
                 str_Text = str_Text.Trim();
                 if (str_Text.Equals("#标记已读#数据库连接信息被强行索引#")
                     || str_Text.Equals("#请读取#之前没有读取的日志数据")
-                    || str_Text.Equals(StrFunc.getInstance().str_Add_Char(global_Set.str_商品供货ID_TAG, str_商品ID))
+                    || str_Text.Equals((global_Set.str_商品供货ID_TAG + str_商品ID))
                     || str_Text.Equals("#标记已读#数据库连接信息被强行索引"))
                 {
                     bool_是否记录了 = true;
                 }
                 // The tag anywhere after the first character marks the line as belonging to the
                 // entered product.
-                if (str_Text.IndexOf(StrFunc.getInstance().str_Add_Char(global_Set.str_商品供货ID_TAG, str_商品ID)) > 0)
+                if (str_Text.IndexOf((global_Set.str_商品供货ID_TAG + str_商品ID)) > 0)
                 {
                     bool_是否记录了 = true;
                 }
                 // Together with the IndexOf check, this also catches the tag at position 0, which
                 // "> 0" leaves out.
-                if (str_Text.StartsWith(StrFunc.getInstance().str_Add_Char(global_Set.str_商品供货ID_TAG, str_商品ID)))
+                if (str_Text.StartsWith((global_Set.str_商品供货ID_TAG + str_商品ID)))
                 {
                     bool_是否记录了 = true;
                 }
 
                 if (bool_是否记录了)
                 {
-                    this.txt_显示日志.AppendText(obj_SymmetryCrypt.AESDecrypt(msg));
-                    Sql_Log.Add(obj_SymmetryCrypt.AESDecrypt(msg));
+                    this.txt_显示日志.AppendText(obj_SymmetryCrypt.DecryptString(msg));
+                    Sql_Log.Add(obj_SymmetryCrypt.DecryptString(msg));
                 }
 
                 i++;
                 if (_frm_进度条 != null)
                 {
-                    _frm_进度条.SetPos(obj_MyFile_Read.linesCount, i);
+                    _frm_进度条.AddValue(obj_MyFile_Read.linesCount, i);
                 }
             }
 

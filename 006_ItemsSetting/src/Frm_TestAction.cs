@@ -166,9 +166,9 @@ namespace ItemsSetting
             // files even if that query does not return 1.
             show_日志列表();
             show_程序日志列表();
-            // The checkbox is ticked only when this call returns exactly 1; any other result
-            // leaves it at its designer state.
-            if (show_select_sql(global_Com.Database_Time, "LocalParaName", "@ParaValue = '1' AND @ParaName = '自动上传文件'", 0) == 1)
+            // The checkbox is ticked only when the local setting (Config.ini, local_config) reads 1;
+            // any other value leaves it at its designer state.
+            if (new IniFiles(System.IO.Path.Combine(Application.StartupPath, "Config.ini")).ReadString("local_config", global_Set.str_自动向服务器发出内存警报, "0") == "1")
             {
                 chk_自动上传内存错误日志.Checked = true;
             }
