@@ -7,7 +7,7 @@ using Frame;
 
 namespace Common
 {
-    public class Frm_ActionForm : Form
+    public partial class Frm_ActionForm : Form
     {
         #region 变量定义
         private System.ComponentModel.IContainer components;
@@ -55,6 +55,11 @@ namespace Common
                 components.Dispose();
             }
             base.Dispose(disposing);
+        }
+
+        public Frm_ActionForm()
+        {
+            InitializeComponent();
         }
 
         //初始化动画模拟界面//

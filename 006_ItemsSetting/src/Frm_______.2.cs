@@ -129,7 +129,7 @@ namespace ItemsSetting
 
             if (txt_条码.Text.Trim() != "")
             {
-                return_value = return_value + " " + Common.CommonFunction.sBianMa_Cond(txt_条码.Text);
+                return_value = return_value + " and " + db_Goods.Get条码条件(txt_条码.Text);
             }
             // Any text other than the two listed options adds no special-price filter.
             if (cb_是否特价.Text == "1－特卖")

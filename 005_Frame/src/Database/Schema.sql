@@ -877,6 +877,25 @@ SELECT z.*, z.[入库帐ID] AS [入库ID], z.[入库票ID] AS [所属票ID], z.[
 FROM [device_Zhang_In] z;
 GO
 
+-- the supplier, goods, unit and goods-extra tables under the names db_Piao_In's stock-in line count reads (the trial
+-- check counts them): 企业单位.电子编码 is the supplier's ID, a goods item's 电子编码 the supplier of its latest stock-in,
+-- and each goods item has one unit, its basic unit
+CREATE VIEW [企业单位] AS
+SELECT s.*, s.[供应商ID] AS [电子编码] FROM [供应商资料] s;
+GO
+CREATE VIEW [商品] AS
+SELECT g.*, g.[品名] AS [名称], g.[商品ID] AS [单位ID],
+   (SELECT p.[供应商ID] FROM [device_Zhang_In] z JOIN [入库票] p ON p.[入库票ID] = z.[入库票ID]
+     WHERE z.[商品ID] = g.[商品ID] ORDER BY p.[入库票ID] DESC LIMIT 1) AS [电子编码]
+FROM [商品基础档案] g;
+GO
+CREATE VIEW [单位] AS
+SELECT g.[商品ID] AS [单位ID], 1 AS [基本单位], g.[单位] AS [原始单位], g.[单位] AS [名称] FROM [商品基础档案] g;
+GO
+CREATE VIEW [辅助信息] AS
+SELECT g.[商品ID] FROM [商品基础档案] g;
+GO
+
 
 -- goods categories under the names db_Goods reads (分类名称)
 CREATE VIEW [商品类别基础档案] AS
@@ -1009,9 +1028,62 @@ SELECT p.[操作员], p.[付款方式], count(*) AS [票数], sum(p.[销售金�
  FROM [piao_out] p WHERE p.[票状态] = '已审核' AND date(p.[日期]) = date(@日期)
  GROUP BY p.[操作员], p.[付款方式] ORDER BY p.[操作员], p.[付款方式]
 GO
+-- 003a: the goods queries of db_Goods (SelectByCond ...) read a stock reference price: the default purchase price
+ALTER TABLE [商品基础档案] ADD COLUMN [库存参考价] DECIMAL(18,4) GENERATED ALWAYS AS ([默认进价]) VIRTUAL;
+GO
+-- 011p: the sales bills whose earliest date the smart purchase plan reads (db_Piao_Out.Select_最早销售日期)
+CREATE VIEW [Piao_out_反结账] AS SELECT * FROM [piao_out]
+GO
+-- 004: the payment method list of the checkout (FrmD_销售_Pay, db_Finance_ZiChan.Query) names the accounts'
+-- columns s_类型 (名称), b_停用 (停用) and a credit line f_额度; the sales-income category is found by its stable code
+-- (CommonBiz.get_经营分类ID).
+ALTER TABLE [Finance_ZiChan] ADD COLUMN [s_类型] TEXT COLLATE NOCASE GENERATED ALWAYS AS ([名称]) VIRTUAL;
+GO
+ALTER TABLE [Finance_ZiChan] ADD COLUMN [b_停用] INTEGER GENERATED ALWAYS AS ([停用]) VIRTUAL;
+GO
+ALTER TABLE [Finance_ZiChan] ADD COLUMN [f_额度] DECIMAL(18,4) DEFAULT 0;
+GO
+ALTER TABLE [Finance_JingYing] ADD COLUMN [stable_code] TEXT COLLATE NOCASE DEFAULT '';
+GO
+UPDATE [Finance_JingYing] SET [stable_code] = 'QiTa_QiTa' WHERE [名称] = '销售收入';
+GO
+UPDATE [Finance_JingYing] SET [stable_code] = 'TingCaiKun_TingCaiKun' WHERE [名称] = '采购支出';
+GO
 
--- 006: the stock reference price the goods lists select (db_Goods.SelectByCond ...)
-ALTER TABLE [商品基础档案] ADD COLUMN [库存参考价] DECIMAL(18,4) DEFAULT 0;
+-- 003b: the lines the bill prints read (ToPrint, RightModeDefaSql).
+-- view_Int_Piao_Out: a sales ticket's lines with the goods (print_销售打印 reads them by PiaoOutID).
+CREATE VIEW [view_Int_Piao_Out] AS
+SELECT z.*, z.[销售票ID] AS [PiaoOutID], g.[品名], g.[规格], g.[单位], g.[条码], p.[票号], p.[日期]
+FROM [销售帐] z LEFT JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID] LEFT JOIN [piao_out] p ON p.[销售票ID] = z.[销售票ID];
+GO
+-- vw_Piao_In_Stock_Print: a stock-in ticket's lines with ticket and supplier (print_采购打印, Result1 '采' for stock in, '退' for returns).
+CREATE VIEW [vw_Piao_In_Stock_Print] AS
+SELECT z.*, p.[入库票ID] AS [I_ID], p.[日期] AS [Piao_Date], p.[时间] AS [I_Date], p.[票号] AS [I_AutoCode],
+   s.[名称] AS [Com_LinkName], s.[联系人] AS [Com_FaRen], s.[税号] AS [Com_FaRen_ID], s.[联系电话2] AS [Com_LinkShouJi],
+   s.[联系电话] AS [Com_Tel], s.[联系电话] AS [gTel], s.[联系电话] AS [tel], p.[采购员] AS [Place_Maker_Name], p.[操作员] AS [Keeper_Name],
+   z.[品名] || ' ' || z.[规格] || ' ' || z.[数量] || z.[单位] || ' x ' || z.[进价] || ' = ' || z.[金额] AS [偏信息],
+   CASE WHEN p.[入库方式] LIKE '%退%' THEN '退' ELSE '采' END AS [Result1]
+FROM [入_账_主] z JOIN [入库票] p ON p.[入库票ID] = z.[入库票ID] LEFT JOIN [供应商资料] s ON s.[供应商ID] = p.[供应商ID];
+GO
+-- v_采购订单明细 / v_销售订单明细: an order's lines with the goods, the order's warehouse and whether it is valid (有效/作废).
+CREATE VIEW [v_采购订单明细] AS
+SELECT z.*, g.[品名], g.[规格], g.[单位], g.[条码], z.[数量] * z.[进价] AS [金额], o.[仓库ID],
+   CASE WHEN o.[状态] LIKE '%作废%' THEN '作废' ELSE '有效' END AS [有效性]
+FROM [Zhang_In_Order] z JOIN [t_Piao_In_Order] o ON o.[订单票ID] = z.[订单票ID] LEFT JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID];
+GO
+CREATE VIEW [v_销售订单明细] AS
+SELECT z.*, g.[品名], g.[规格], g.[单位], g.[条码], z.[数量] * z.[单价] AS [金额], o.[强制仓库ID] AS [仓库ID],
+   CASE WHEN o.[状态] LIKE '%作废%' THEN '作废' ELSE '有效' END AS [有效性]
+FROM [订单明细表] z JOIN [订单票表] o ON o.[订单票ID] = z.[订单票ID] LEFT JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID];
+GO
+-- v_调库明细: a transfer's lines with the goods; 单据ID is the transfer ticket.
+CREATE VIEW [v_调库明细] AS
+SELECT z.*, z.[调库票ID] AS [单据ID], g.[品名], g.[规格], g.[单位], g.[条码]
+FROM [T_Inventory_To] z LEFT JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID];
+GO
+-- 盘点批ST: the stock-count batches under the name db_PanDianPi.SelectByID reads (店铺ID is the warehouse).
+CREATE VIEW [盘点批ST] AS
+SELECT t.*, t.[仓库ID] AS [店铺ID], 0 AS [扫盲标识] FROM [tb_PanDianPi] t;
 GO
 -- 006: goods with their default purchase price as 默认进价管理 lists them (X_销售价格管理: 记录ID, 分类ID = category code, 采购价)
 CREATE VIEW [X_销售价格管理] AS
@@ -1019,4 +1091,56 @@ SELECT g.[商品ID] AS [记录ID], g.[商品ID], t.[名称] AS [分类], g.[分�
    g.[默认进价] AS [采购价], g.[零售价], g.[参考售价], g.[参考价2], g.[参考价3], g.[特价] AS [商品特价], g.[商品折扣] AS [折扣],
    g.[最低限价], g.[普通限价], g.[是否特价商品], g.[是否特价商品] AS [是否特价], g.[品牌], g.[拼音码], g.[条码], g.[商家编码], g.[商品备注]
 FROM [商品基础档案] g LEFT JOIN [商品的分类] t ON t.[分类编号] = g.[分类编号];
+GO
+-- 002: the views the reports of 002_Query read (over the stock, goods and bill tables)
+-- the current stock, one row a stock batch (商品库存表) with its goods, warehouse and supplier, under the
+-- names the stock query (FrmQ_NowLib) reads: RecordID the batch, StockNum/Stock its quantity, RukuDate its
+-- stock-in time, ckID/ckName its warehouse, AVSP its amount at cost; the serial lookup reads 买出流水号 as the
+-- goods and code as the batch
+CREATE VIEW [NowStockView] AS
+SELECT k.[库存ID] AS [RecordID], k.[库存ID] AS [code], k.[商品ID] AS [买出流水号], k.[商品ID], k.[仓库ID],
+  k.[仓库ID] AS [ckID], ifnull(w.[仓库名称], '') AS [ckName], k.[供应商ID], ifnull(s.[名称], '') AS [供应商],
+  ifnull(g.[条码], '') AS [条码], ifnull(g.[品名], '') AS [品名], ifnull(g.[规格], '') AS [规格], ifnull(g.[单位], '') AS [单位],
+  ifnull(g.[副单位], '') AS [副单位], ifnull(g.[分类编号], '') AS [分类编号], ifnull(g.[品牌], '') AS [品牌],
+  ifnull(g.[零售价], 0) AS [零售价], ifnull(g.[已停用], 0) AS [已停用],
+  k.[批号], k.[序列号], k.[有效期], k.[备注], k.[进价], k.[数量], k.[副数量],
+  k.[数量] AS [StockNum], k.[数量] AS [Stock], strftime('%Y-%m-%d %H:%M:%S', k.[入库日期]) AS [RukuDate],
+  k.[数量] * k.[进价] AS [AVSP], k.[数量] * ifnull(g.[零售价], 0) AS [零售金额]
+FROM [商品库存表] k
+  LEFT JOIN [商品基础档案] g ON g.[商品ID] = k.[商品ID]
+  LEFT JOIN [仓库] w ON w.[仓库ID] = k.[仓库ID]
+  LEFT JOIN [供应商资料] s ON s.[供应商ID] = k.[供应商ID];
+GO
+-- the current stock by supplier and warehouse: AVB the quantity, AVSP the amount at cost
+CREATE VIEW [DealerQuery] AS
+SELECT v.[供应商] AS [名称], v.[供应商ID], v.[ckID], sum(v.[StockNum]) AS [AVB], sum(v.[AVSP]) AS [AVSP],
+  CASE WHEN sum(v.[StockNum]) = 0 THEN 0 ELSE sum(v.[AVSP]) / sum(v.[StockNum]) END AS [平均进价]
+FROM [NowStockView] v GROUP BY v.[供应商], v.[供应商ID], v.[ckID];
+GO
+-- the audited sales by customer and warehouse: AVB the quantity sold, AVSP the sales amount
+CREATE VIEW [CustomerAndSaleQuery] AS
+SELECT ifnull(c.[顾客名称], '') AS [名称], p.[顾客ID], p.[仓库ID] AS [ckID], sum(z.[数量]) AS [AVB], sum(z.[销售金额]) AS [AVSP],
+  CASE WHEN sum(z.[数量]) = 0 THEN 0 ELSE sum(z.[成本金额]) / sum(z.[数量]) END AS [平均进价]
+FROM [销售帐] z JOIN [piao_out] p ON p.[销售票ID] = z.[销售票ID]
+  LEFT JOIN [Customer（顾客资料表）] c ON c.[顾客ID] = p.[顾客ID]
+WHERE p.[票状态] = '已审核'
+GROUP BY c.[顾客名称], p.[顾客ID], p.[仓库ID];
+GO
+-- 002: loss and overflow bills (入库票 whose 入库方式 is 报损 or 报溢) and their lines, under the names the
+-- loss/overflow query (FrmQ_报损报溢查询) reads: I_Dan the bill number, D_RiQi the date (yyyy-MM-dd),
+-- I_iPos_Zhang the warehouse, D_SumPrice the amount, f_ck_sl1 the line count, b_status -1 for a void bill
+-- (D_Xie1 its void date; none here); lines with D_BarCode, Ck_iName, Nr_Shm2 (barcode, name, pinyin code)
+CREATE VIEW [报损报溢票] AS
+SELECT p.[入库票ID], p.[票号] AS [I_Dan], date(p.[日期]) AS [D_RiQi], p.[入库方式] AS [类型], p.[仓库ID] AS [I_iPos_Zhang],
+  ifnull(w.[仓库名称], '') AS [仓库名称], p.[入库金额] AS [D_SumPrice], p.[品种数] AS [f_ck_sl1], p.[操作员], p.[票状态], p.[备注],
+  NULL AS [D_Xie1], CASE WHEN p.[票状态] = '作废' THEN -1 ELSE 0 END AS [b_status]
+FROM [入库票] p LEFT JOIN [仓库] w ON w.[仓库ID] = p.[仓库ID]
+WHERE p.[入库方式] IN ('报损', '报溢');
+GO
+CREATE VIEW [报损报溢明细] AS
+SELECT z.[入库帐ID], p.*, z.[商品ID], ifnull(g.[条码], '') AS [D_BarCode], ifnull(g.[品名], '') AS [Ck_iName],
+  ifnull(g.[拼音码], '') AS [Nr_Shm2], ifnull(g.[规格], '') AS [规格], ifnull(g.[单位], '') AS [单位],
+  z.[数量], z.[进价], z.[金额], z.[批号]
+FROM [device_Zhang_In] z JOIN [报损报溢票] p ON p.[入库票ID] = z.[入库票ID]
+  LEFT JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID];
 GO
