@@ -16,7 +16,7 @@ namespace Tests.ItemsSetting006
         static int AddGoods(string name, decimal price, decimal cost)
         {
             int id = 0;
-            Assert.True(biz_Goods.Add(new o_Goods { 品名 = name, 零售价 = price, 默认进价 = cost, 条码 = "69" + name.GetHashCode() }, ref id));
+            Assert.True(biz_Goods.Add(new o_Goods { 品名 = name, 零售价 = price, 默认进价 = cost, 条码 = "69" + Math.Abs(name.GetHashCode()) }, ref id));
             return id;
         }
 
@@ -75,8 +75,8 @@ namespace Tests.ItemsSetting006
             }
         }
 
-        // 默认进价管理: 批量调整进价 puts the entered price on the ticked goods, 保存 writes it as their default
-        // purchase price; the others keep theirs.
+        // 默认进价管理: the barcode filter finds a goods; 批量调整进价 puts the entered price on the ticked goods, 保存
+        // writes it as their default purchase price; the others keep theirs.
         [Fact]
         public void DefaultPurchasePrices_BulkSetIsSaved()
         {
@@ -87,6 +87,12 @@ namespace Tests.ItemsSetting006
                 Call(f, "Frm_售价管理_Load", null, EventArgs.Empty);
                 DataGridView dgv = Field<DataGridView>(f, "dgv_售价");
                 Assert.Equal(2m, Convert.ToDecimal(Row(dgv, "可乐").Cells["采购价"].Value));
+
+                Field<TextBox>(f, "txt_条码").Text = biz_Goods.Query_oByID(tea.ToString()).条码;
+                Call(f, "Refresh_dgv");
+                Assert.Equal(new[] { "绿茶" }, Column(dgv, "品名"));
+                Field<TextBox>(f, "txt_条码").Text = "";
+                Call(f, "Refresh_dgv");
 
                 Row(dgv, "可乐").Cells["是否选择"].Value = "true";
                 Answer("Frm_批量设置默认进价", d => { d.Controls.Find("txt_浮动比例", true)[0].Text = "2.8"; Click(d, "btn_Ok"); });
