@@ -28,11 +28,10 @@ namespace Common
             get { return Frame.DataType.strToInt(Fuc_默认字符串("select", "frmD_SelectGoods", "临期天数", "30")); }
         }
 
-        /// <summary>红色匹配渲染：表格的选中（匹配）行用红字</summary>
+        /// <summary>红色匹配渲染：表格的选中（匹配）行用红字（字体不变）</summary>
         public static void Search_KeyWords(ref DataGridViewX dgv, Font font)
         {
             dgv.DefaultCellStyle.SelectionForeColor = Color.Red;
-            dgv.DefaultCellStyle.Font = font;
         }
 
         public static void Search_KeyWords_取消(ref DataGridViewX dgv)

@@ -68,8 +68,7 @@ namespace Common
             // tab_Main
             // 
             this.tab_Main.Name = "tab_Main";
-            this.tab_Main.Dock = System.Windows.Forms.DockStyle.Top;
-            this.tab_Main.Height = 24;
+            this.tab_Main.Dock = System.Windows.Forms.DockStyle.Fill;
             // 
             // tabItem_采购入库 / panel_入库
             // 

@@ -25,7 +25,7 @@ namespace DevComponents.DotNetBar
 
         public string Name { get; set; } = "";
         public string Text { get { return _text; } set { _text = value ?? ""; Owner?.Relayout(); } }
-        /// <summary>Hiding the selected tab selects the first visible one, as DotNetBar does.</summary>
+        /// <summary>Hiding the selected tab selects the first visible one, as DotNetBar does; showing one while the selected tab is hidden selects it.</summary>
         public bool Visible
         {
             get { return _visible; }
@@ -34,6 +34,8 @@ namespace DevComponents.DotNetBar
                 _visible = value;
                 if (!value && Owner != null && Owner.SelectedTab == this)
                     foreach (TabItem t in Owner.Tabs) if (t.Visible) { Owner.SelectedTab = t; break; }
+                // and showing a tab while the selected one is hidden selects it
+                if (value && Owner != null && (Owner.SelectedTab == null || !Owner.SelectedTab.Visible)) Owner.SelectedTab = this;
                 Owner?.Relayout();
             }
         }
