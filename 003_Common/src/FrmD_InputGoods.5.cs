@@ -19,7 +19,7 @@ namespace Common
         {
             // Links are loaded only in the edit, copy and quick-edit modes, where the goods
             // already exists; any other mode leaves the multi-unit page untouched.
-            if (_strOperatorType != "编辑" && _strOperatorType != "复制" && _strOperatorType != "快速编辑")
+            if (_strOperatorType != "修改" && _strOperatorType != "复制" && _strOperatorType != "快速编辑")
                 return;
 
             // This flag marks that the controls are being filled from stored data rather than

@@ -84,7 +84,8 @@ namespace Tests.Common_
             }
         }
 
-        // The unit-ratio page: a new larger unit (箱 of 12) for the goods makes the larger goods and the ratio.
+        // The unit-ratio page: a new larger unit (箱 of 12) for the goods makes the larger goods and the ratio, which the
+        // page shows when the goods is opened again.
         [Fact]
         public void UnitRatio_NewLargerUnitIsSavedWithItsRatio()
         {
@@ -111,6 +112,15 @@ namespace Tests.Common_
                 Assert.Equal("红牛", box.品名);
                 Assert.Equal("箱", box.单位);
                 Assert.Equal(60m, box.零售价);
+            }
+            using (FrmD_InputGoods d = new FrmD_InputGoods())                  // opened again, the page shows the link
+            {
+                d._strOperatorType = "修改";
+                d._oGoods = biz_Goods.Query_oByID(id.ToString());
+                Call(d, "FrmD_InputGoods_Load", null, EventArgs.Empty);
+                Assert.True(d.chk_设置上级商品.Checked);
+                Assert.Equal(biz_GoodsBili.Query_oByCond("下级ID=" + id).上级ID, Convert.ToInt32(Field<ComboBox>(d, "cb_选择上级商品").SelectedValue));
+                Assert.Equal("12", d.Controls.Find("txt_换算比例_上级商品", true)[0].Text);
             }
         }
 
