@@ -120,7 +120,7 @@ namespace Common
             // cb_仓库_当前商品
             // 
             this.cb_仓库_当前商品.ContentType = EnumContentType.仓库;
-            this.cb_仓库_当前商品.DisplayMember = "Text";
+            this.cb_仓库_当前商品.DisplayMember = "名称";
             this.cb_仓库_当前商品.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.cb_仓库_当前商品.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cb_仓库_当前商品.FormattingEnabled = true;
@@ -300,7 +300,7 @@ namespace Common
             // cb_单位_上级商品
             // 
             this.cb_单位_上级商品.ContentType = EnumContentType.小资料;
-            this.cb_单位_上级商品.DisplayMember = "Text";
+            this.cb_单位_上级商品.DisplayMember = "名称";
             this.cb_单位_上级商品.option = "单位";
             this.cb_单位_上级商品.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.cb_单位_上级商品.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
