@@ -1266,17 +1266,6 @@ ALTER TABLE [piao_out] ADD COLUMN [state] TEXT GENERATED ALWAYS AS ([票状态])
 GO
 ALTER TABLE [T_Piao_To] ADD COLUMN [state] TEXT GENERATED ALWAYS AS ([票状态]) VIRTUAL;
 GO
--- 007: the stock movements journal (出入库明细) that db_Goods reads: the lines of the receipts (入_账_主 of 入库票) and of the
--- sales tickets (销售帐 of piao_out, quantities negative). 类型: 1 opening stock (入库方式 库存初始化), 11 new-goods receipt
--- (新商品标志), 2 other receipts, 3 sales (codes as db_Goods.check_切换商品重复规则的下拉框 reads 1 and 11).
-CREATE VIEW [出入库明细] AS
-SELECT p.[入库票ID] AS [出入库ID], z.[商品ID], p.[仓库ID], p.[日期], z.[数量], z.[批号] AS [入库批次],
-  CASE WHEN p.[入库方式] = '库存初始化' THEN 1 WHEN p.[新商品标志] = 1 THEN 11 ELSE 2 END AS [类型]
- FROM [入_账_主] z JOIN [入库票] p ON p.[入库票ID] = z.[入库票ID]
-UNION ALL
-SELECT p.[销售票ID], z.[商品ID], z.[仓库ID], p.[日期], -z.[数量], z.[批号], 3
- FROM [销售帐] z JOIN [piao_out] p ON p.[销售票ID] = z.[销售票ID];
-GO
 -- 007: the receipt columns the purchase filter and the amount check read: in_flag (0 or 1: a purchase receipt; every
 -- receipt here is one) and 金额 (the receipt's amount, 入库金额).
 ALTER TABLE [入库票] ADD COLUMN [in_flag] INTEGER DEFAULT 0;
@@ -1380,15 +1369,6 @@ SELECT p.[入库票ID] AS [出入库ID], z.[商品ID], p.[仓库ID], p.[日期],
 UNION ALL
 SELECT p.[销售票ID], z.[商品ID], z.[仓库ID], p.[日期], -z.[数量], -z.[成本金额], z.[批号], 3
  FROM [销售帐] z JOIN [piao_out] p ON p.[销售票ID] = z.[销售票ID];
-GO
--- 007: the customer and supplier ledgers the data check's queries (db_YingSF_rec) read under another product's names.
--- Here the ledger of a customer or supplier is its own record: the balance moved since the opening amounts
--- (应收额 less 期初应收额, the bills' 欠款额 of the outstanding part), the prepayment used and left.
-CREATE VIEW [AR_Debtors] AS
-SELECT c.[顾客ID], c.[应收额] - c.[期初应收额] AS [应收额] FROM [Customer（顾客资料表）] c;
-GO
-CREATE VIEW [AP_Creditors] AS
-SELECT s.[供应商ID], s.[应付额] - s.[期初应付额] AS [应付额] FROM [供应商资料] s;
 GO
 -- 007: each goods' stock carried from the last period end (the data check's 统计 side, db_Goods.Select_单品进销; the costing
 -- method change resets the current period's opening, db_Goods.Update_转换成本核算方式_库存金额).
