@@ -10,7 +10,7 @@ namespace Common
     /// <summary>
     /// 自定义下拉框：按 ContentType 自动加载仓库、小资料、员工、付款方式，回车/上下箭头跳文本框
     /// </summary>
-    public class MyComboBox : ComboBoxEx
+    public partial class MyComboBox : ComboBoxEx
     {
         //缓存(ComRefresh_小资料仓库 刷新)
         public static DataSet _ds_仓库;
@@ -150,6 +150,17 @@ namespace Common
                         ComRefresh_小资料仓库.Refresh_小资料仓库员工("付款方式");
                     }
                     Fill(dt, _ds_付款方式, "资产分类ID", "名称", null);
+                    break;
+                case EnumContentType.All:
+                    ComRefresh_小资料仓库.Refresh_小资料仓库员工("客户类型");
+                    if (ComRefresh_小资料仓库._os_顾客类型 == null)
+                    {
+                        break;
+                    }
+                    foreach (Parameters.o_CustomerType o in ComRefresh_小资料仓库._os_顾客类型.objs)
+                    {
+                        dt.Rows.Add(o.顾客类型ID, o.类型名称);
+                    }
                     break;
             }
             string str_Text = this.Text;
