@@ -54,7 +54,7 @@ namespace DataQuery
             {
                 // 明细查询
                 ds = (DataSet)new db_Zhang_In()
-                    .Query(dgv_票.CurrentRow.Cells["单据号码"].Value.ToString());
+                    .SelectZhangInfoByPiaoID(dgv_票.CurrentRow.Cells["单据号码"].Value.ToString());
             }
             else
             {
@@ -100,23 +100,23 @@ namespace DataQuery
                 // Totals are added only for columns that exist and are visible, so hidden amount
                 // columns leave no total in the text.
                 if (dgv_全部明细.Columns.Contains("数量") && dgv_全部明细.Columns["数量"].Visible)
-                    txt_明细合计.Text = txt_明细合计.Text + " 数量：" + dgv_全部明细.SumCol("数量", "").ToString("0");
+                    txt_明细合计.Text = txt_明细合计.Text + " 数量：" + CommFun.GetSumFrom_Dgv(dgv_全部明细, "数量", "").ToString("0");
 
                 if (dgv_全部明细.Columns.Contains("金额") && dgv_全部明细.Columns["金额"].Visible)
-                    txt_明细合计.Text = txt_明细合计.Text + " 总合计：" + dgv_全部明细.SumCol("金额", "").ToString("0.00");
+                    txt_明细合计.Text = txt_明细合计.Text + " 总合计：" + CommFun.GetSumFrom_Dgv(dgv_全部明细, "金额", "").ToString("0.00");
             }
 
             // The two dates are joined by a quote, AND and a quote, so this string only forms a
             // valid range when placed inside an outer pair of quotes, as in a BETWEEN clause built
             // from it.
-            string Date = Convert.ToDateTime(dtp_日期_采购明细.CalendStartTime).ToString("yyyy-MM-dd")
-                          + "' And '" + Convert.ToDateTime(dtp_日期_采购明细.CalendEndTime).ToString("yyyy-MM-dd");
+            string Date = Convert.ToDateTime(dtp_日期_采购明细._BeginDate).ToString("yyyy-MM-dd")
+                          + "' And '" + Convert.ToDateTime(dtp_日期_采购明细._EndDate).ToString("yyyy-MM-dd");
 
             // 导出按钮信息
-            dgvToolButton_采购明细._str_日期 = Date;
+            dgvToolButton_采购明细.TheHeaderText = Date;
             // The export button receives the same summary text shown on screen, cleared to empty
             // when the query returned no data.
-            dgvToolButton_采购明细._str_合计 = txt_明细合计.Text;
+            dgvToolButton_采购明细.TheEndText = txt_明细合计.Text;
         }
 
         private void btn_供应商_Click(object sender, EventArgs e)
@@ -129,7 +129,7 @@ namespace DataQuery
             if (frm.oSupplier == null) return;
 
             this._oSupplier_采购单 = frm.oSupplier;
-            txt_供应商.Text = this._oSupplier_采购单.Param1;
+            txt_供应商.Text = this._oSupplier_采购单.名称;
         }
 
         private void dgv_票_SelectionChanged(object sender, EventArgs e)
@@ -146,7 +146,7 @@ namespace DataQuery
             if (frm.oSupplier == null) return;
 
             this._oSupplier_采购明细 = frm.oSupplier;
-            txt_供应商_采购明细.Text = this._oSupplier_采购明细.Param1;
+            txt_供应商_采购明细.Text = this._oSupplier_采购明细.名称;
         }
 
         private void cb_分组查询_SelectedIndexChanged(object sender, EventArgs e)
@@ -262,7 +262,7 @@ namespace DataQuery
             sn = dgv_票.CurrentRow.Cells["单据号码"].Value.ToString();
             
             //<2>主数据
-            o票 = 从Sql创建oPiao("单据号码=" + sn);
+            o票 = biz_Piao_In.Query_oByCond("单据号码=" + sn);
             if (o票 == null)
             {
                 MessageBox.Show("错误", "询价单为空！", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -287,7 +287,7 @@ namespace DataQuery
                 return;
             }
 
-            o票 = 从Rec创建oPiao(dgv_票.CurrentRow.Cells["单据号码"].Value.ToString());
+            o票 = biz_Piao_In.Query_oByID(dgv_票.CurrentRow.Cells["单据号码"].Value.ToString());
             if (o票 == null)
             {
                 MessageBox.Show("单据不存在！");
@@ -311,7 +311,7 @@ namespace DataQuery
             o票.评价 = S评价;
 
             // Only the 评价 field is written back, leaving the document's other fields untouched.
-            if (!o票.UpdateField("评价"))
+            if (!biz_Piao_In.Modify(o票, "评价"))
             {
                 MessageBox.Show("评价保存失败！");
             }

@@ -155,7 +155,7 @@ namespace DataQuery
 
             this.Cursor = Cursors.WaitCursor;
 
-            Common.Frm_PrintBase fm = new Common.Frm_PrintBase("Tab_商品销售情况", "", printType.prType_预览_打印);
+            Common.Frm_PrintBase fm = new Common.Frm_PrintBase("Tab_商品销售情况", "", printType.线性打印);
             fm.fill_From_DataTable(this._dt);
             fm.SetPara("合计", "合计：" + this.txt_合计.Text);
 

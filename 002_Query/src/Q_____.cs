@@ -23,7 +23,7 @@ namespace DataQuery
             cb_票状态.SelectedIndex = 0;
             cb_明细票状态.SelectedIndex = 0;
 
-            if (!UserInfo.IsSuperUser)
+            if (!global_Set.Is_启用有效期)
             {
                 dgv_明细.Columns.Remove("询价人");
                 dgv_全部明细.Columns.Remove("_询价人");
@@ -31,8 +31,8 @@ namespace DataQuery
 
             // Both permission flags are read before the column removals below and before myInit,
             // which uses the warehouse flag to decide whether the warehouse boxes are locked.
-            _IsHave_进价利润查看权 = Productivity.HadPowerByRightObjText(UserInfo.RightManager, "采购管理", "进价利润查看");
-            _ISHave_全仓库查询权 = Productivity.HadPowerByRightObjText(UserInfo.RightManager, "采购管理", "全仓库查询");
+            _IsHave_进价利润查看权 = RightManage.RightCheck.IsHaveRight("采购管理", "进价利润查看");
+            _ISHave_全仓库查询权 = RightManage.RightCheck.IsHaveRight("采购管理", "全仓库查询");
 
             if (!_IsHave_进价利润查看权)
             {
@@ -48,7 +48,7 @@ namespace DataQuery
 
             // The column list is refreshed only after every removal above, so the tool button
             // offers none of the removed columns.
-            dgvToolButton_采购明细.RefreshColumns();
+            dgvToolButton_采购明细.Read_RegSetting();
 
             myInit();
         }
@@ -60,10 +60,10 @@ namespace DataQuery
             // Without the all-warehouse right, a user bound to a nonzero computer warehouse gets
             // both warehouse boxes fixed to that warehouse. A bound value of 0 leaves the boxes on
             // "全部" and still enabled.
-            if (!_ISHave_全仓库查询权 && UserInfo.IsBindComputerWarehouse && UserInfo.GetComputerWarehouse != 0)
+            if (!_ISHave_全仓库查询权 && global_Set.is_连锁模式 && global_Set.LimitLibID != 0)
             {
                 cb_仓库.Enabled = cb_仓库_明细.Enabled = false;
-                cb_仓库.SelectedValue = cb_仓库_明细.SelectedValue = UserInfo.GetComputerWarehouse;
+                cb_仓库.SelectedValue = cb_仓库_明细.SelectedValue = global_Set.LimitLibID;
             }
 
             string _functionName = FunctionName.Trim();
@@ -81,14 +81,14 @@ namespace DataQuery
 
             // The default range starts at midnight one month back and ends now. For example, on
             // the 15th at 10:30 it covers the 15th of the previous month 00:00 to today 10:30.
-            dtp_日期_采购单.miniDay = dtp_日期_采购明细.miniDay = DateTime.Parse(System.DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd") + " 00:00:00");
-            dtp_日期_采购单.maxiDay = dtp_日期_采购明细.maxiDay = System.DateTime.Now;
+            dtp_日期_采购单._BeginDate = dtp_日期_采购明细._BeginDate = DateTime.Parse(System.DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd") + " 00:00:00");
+            dtp_日期_采购单._EndDate = dtp_日期_采购明细._EndDate = System.DateTime.Now;
 
             RefreshData_Piao();
             RefreshData_AllMingXi();
 
-            Query_采购单.Init();
-            Query_采购明细.Init();
+            Query_采购单.refresh_Dgv所有列();
+            Query_采购明细.refresh_Dgv所有列();
         }
 
         /// <summary>
@@ -108,23 +108,23 @@ namespace DataQuery
                 // removed for permissions never add a figure.
                 if (dgv_票.Columns.Contains("采购数量") && dgv_票.Columns["采购数量"].Visible)
                 {
-                    txt_票合计.Text = txt_票合计.Text + "数量：" + dgv_票.SumColumn("采购数量", "").ToString();
+                    txt_票合计.Text = txt_票合计.Text + "数量：" + CommFun.GetSumFrom_Dgv(dgv_票, "采购数量", "").ToString();
                 }
                 if (dgv_票.Columns.Contains("采购金额") && dgv_票.Columns["采购金额"].Visible)
                 {
-                    txt_票合计.Text = txt_票合计.Text + "金额：" + dgv_票.SumColumn("采购金额", "").ToString("F3") + "\t";
+                    txt_票合计.Text = txt_票合计.Text + "金额：" + CommFun.GetSumFrom_Dgv(dgv_票, "采购金额", "").ToString("F3") + "\t";
                 }
                 if (dgv_票.Columns.Contains("采购税额") && dgv_票.Columns["采购税额"].Visible)
                 {
-                    txt_票合计.Text = txt_票合计.Text + "税额：" + dgv_票.SumColumn("采购税额", "").ToString("F3") + "\t";
+                    txt_票合计.Text = txt_票合计.Text + "税额：" + CommFun.GetSumFrom_Dgv(dgv_票, "采购税额", "").ToString("F3") + "\t";
                 }
                 if (dgv_票.Columns.Contains("采购总金额") && dgv_票.Columns["采购总金额"].Visible)
                 {
-                    txt_票合计.Text = txt_票合计.Text + "总金额：" + dgv_票.SumColumn("采购总金额", "").ToString("F3") + "  ";
+                    txt_票合计.Text = txt_票合计.Text + "总金额：" + CommFun.GetSumFrom_Dgv(dgv_票, "采购总金额", "").ToString("F3") + "  ";
                 }
                 if (dgv_票.Columns.Contains("采购单价") && dgv_票.Columns["采购单价"].Visible)
                 {
-                    txt_票合计.Text = txt_票合计.Text + "单价：" + dgv_票.SumColumn("采购单价", "").ToString("F3") + "\t";
+                    txt_票合计.Text = txt_票合计.Text + "单价：" + CommFun.GetSumFrom_Dgv(dgv_票, "采购单价", "").ToString("F3") + "\t";
                 }
             }
             else
@@ -136,8 +136,8 @@ namespace DataQuery
                 txt_票合计.Text = "";
             }
 
-            dgvToolButton_采购查询.Title = "日期：" + dtp_日期_采购单.miniDay.ToString("yyyy-MM-dd") + " 至 " + dtp_日期_采购单.maxiDay.ToString("yyyy-MM-dd");
-            dgvToolButton_采购查询.ToolButtonText = txt_票合计.Text;
+            dgvToolButton_采购查询.TheHeaderText = "日期：" + dtp_日期_采购单._BeginDate.ToString("yyyy-MM-dd") + " 至 " + dtp_日期_采购单._EndDate.ToString("yyyy-MM-dd");
+            dgvToolButton_采购查询.TheEndText = txt_票合计.Text;
         }
 
         /// <summary>
@@ -152,9 +152,9 @@ namespace DataQuery
             // The date filter uses day precision only, and receipts with status 0 are always
             // excluded.
             cond[0] = " And [db_Piao_In].[票状态] <>0 And [日期] >= '";
-            cond[1] = dtp_日期_采购单.miniDay.ToString("yyyy-MM-dd");
+            cond[1] = dtp_日期_采购单._BeginDate.ToString("yyyy-MM-dd");
             cond[2] = "' And [日期] <= '";
-            cond[3] = dtp_日期_采购单.maxiDay.ToString("yyyy-MM-dd");
+            cond[3] = dtp_日期_采购单._EndDate.ToString("yyyy-MM-dd");
             cond[4] = "'";
 
             _str = cond[0] + cond[1] + cond[2] + cond[3] + cond[4];
@@ -165,7 +165,7 @@ namespace DataQuery
                 {
                     // The supplier ID is taken from the stored supplier object, not from the text.
                     // The text only has to be non-empty.
-                    _str = _str + " and [db_Piao_In].[供应商]=" + _oSupplier_采购单.ID.ToString();
+                    _str = _str + " and [db_Piao_In].[供应商]=" + _oSupplier_采购单.供应商ID.ToString();
                 }
             }
 
@@ -182,7 +182,7 @@ namespace DataQuery
                 _str = _str + " And [db_Piao_In].[仓库]=" + Convert.ToInt32(cb_仓库.SelectedValue);
 
             _str += AddCond();
-            _str = _str + " " + Query_采购单.GetConditions();
+            _str = _str + " and " + Query_采购单.getWhere();
 
             // A status value of "0" adds no extra status filter.
             if (cb_票状态.SelectedValue != null && cb_票状态.SelectedValue.ToString() != "0")
@@ -201,9 +201,9 @@ namespace DataQuery
 
             string[] cond = new string[5];
             cond[0] = " And [db_Piao_In].[票状态] <>0 And [日期] >= '";
-            cond[1] = dtp_日期_采购明细.miniDay.ToString("yyyy-MM-dd");
+            cond[1] = dtp_日期_采购明细._BeginDate.ToString("yyyy-MM-dd");
             cond[2] = "' And [日期] <= '";
-            cond[3] = dtp_日期_采购明细.maxiDay.ToString("yyyy-MM-dd");
+            cond[3] = dtp_日期_采购明细._EndDate.ToString("yyyy-MM-dd");
             cond[4] = "'";
 
             _str = cond[0] + cond[1] + cond[2] + cond[3] + cond[4];
@@ -212,7 +212,7 @@ namespace DataQuery
             {
                 if (txt_供应商_采购明细.Text.Trim() != "")
                 {
-                    _str = _str + " and [db_Piao_In].[供应商]=" + _oSupplier_采购明细.ID.ToString();
+                    _str = _str + " and [db_Piao_In].[供应商]=" + _oSupplier_采购明细.供应商ID.ToString();
                 }
             }
 
@@ -226,7 +226,7 @@ namespace DataQuery
                 _str = _str + " And [db_Piao_In].[仓库]=" + Convert.ToInt32(cb_仓库_明细.SelectedValue);
 
             _str += AddCond();
-            _str = _str + " " + Query_采购明细.GetConditions();
+            _str = _str + " and " + Query_采购明细.getWhere();
 
             if (cb_明细票状态.SelectedValue != null && cb_明细票状态.SelectedValue.ToString() != "0")
             {

@@ -118,6 +118,11 @@ namespace Tests.Query_
             return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
         }
 
+        internal static void Field<TForm, T>(TForm form, string name, T value)
+        {
+            typeof(TForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(form, value);
+        }
+
         internal static void Call(object form, string method, params object[] args)
         {
             form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, args);

@@ -1240,3 +1240,25 @@ SELECT z.[订单帐ID], o.[订单票ID], o.[票号], o.[单据号], o.[供应商
     WHERE p.[订单票ID] = z.[订单票ID] AND i.[商品ID] = z.[商品ID]), 0) AS [未入库]
 FROM [Zhang_In_Order] z JOIN [采购订单查询] o ON o.[订单票ID] = z.[订单票ID] LEFT JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID];
 GO
+-- 002: stock-in bills and their lines under the names the purchase query (FrmQ_采购查询) reads: 单据号码 the bill
+-- (入库票ID; also on the table, where the query looks a bill up by it), 日期 yyyy-MM-dd, 供应商/仓库 the ids,
+-- 单位拼音码/名称拼音码 the supplier's and the goods' pinyin code, 单据类型 INP (stock-in) or INR (return), 票状态 a
+-- number (0 void, 1 draft, 2 otherwise), 采购金额 the amount
+ALTER TABLE [入库票] ADD COLUMN [单据号码] INTEGER GENERATED ALWAYS AS ([入库票ID]) VIRTUAL;
+GO
+CREATE VIEW [采购单查询] AS
+SELECT p.[入库票ID] AS [单据号码], p.[票号], p.[单据号], date(p.[日期]) AS [日期], p.[供应商ID] AS [供应商], p.[供应商ID],
+  ifnull(s.[名称], '') AS [供应商名称], ifnull(s.[拼音码], '') AS [单位拼音码], p.[仓库ID] AS [仓库], ifnull(w.[仓库名称], '') AS [仓库名称],
+  CASE WHEN p.[入库方式] = '采购退货' THEN 'INR' ELSE 'INP' END AS [单据类型], p.[入库方式],
+  CASE WHEN p.[票状态] = '作废' THEN 0 WHEN p.[票状态] = '草稿' THEN 1 ELSE 2 END AS [票状态], p.[票状态] AS [状态],
+  ifnull((SELECT sum(z.[数量]) FROM [device_Zhang_In] z WHERE z.[入库票ID] = p.[入库票ID]), 0) AS [采购数量],
+  p.[入库金额] AS [采购金额], p.[入库金额] AS [采购总金额], p.[付款额], p.[欠款额], p.[操作员], p.[采购员], p.[备注], p.[评价]
+FROM [入库票] p LEFT JOIN [供应商资料] s ON s.[供应商ID] = p.[供应商ID] LEFT JOIN [仓库] w ON w.[仓库ID] = p.[仓库ID]
+WHERE ifnull(p.[入库方式], '') NOT IN ('报损', '报溢');
+GO
+CREATE VIEW [采购明细查询] AS
+SELECT z.[入库帐ID], b.[单据号码], b.[票号], b.[日期], b.[供应商], b.[供应商名称], b.[单位拼音码], b.[仓库], b.[仓库名称], b.[单据类型], b.[票状态],
+  z.[商品ID], ifnull(g.[拼音码], '') AS [名称拼音码], ifnull(g.[品名], '') AS [品名], ifnull(g.[规格], '') AS [规格], ifnull(g.[单位], '') AS [单位],
+  z.[数量], z.[进价], z.[金额], 0 AS [利润], z.[批号], date(z.[有效期]) AS [有效期], z.[序列号], z.[帐备注]
+FROM [device_Zhang_In] z JOIN [采购单查询] b ON b.[单据号码] = z.[入库票ID] LEFT JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID];
+GO
