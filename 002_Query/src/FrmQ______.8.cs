@@ -104,7 +104,7 @@ namespace DataQuery
         private void FrmQ_单品流通表_Load(object sender, EventArgs e)
         {
             //求是否有进价利润的查看权限
-            _IsHave_进价利润查看权 = salesClass.Have_PurviewItem(this.Tag.ToString(), objPurviewItem.进价利润检查权);
+            _IsHave_进价利润查看权 = RightManage.RightCheck.IsHaveRight("单品流通表", "进价利润查看权");
 
             dgv_单品库存变化.AllowUserToAddRows = false;       //去掉dgv的空白行
             dgv_库存差异.AllowUserToAddRows = false;       //去掉dgv的空白行
@@ -117,10 +117,10 @@ namespace DataQuery
             {
                 dgv_单品库存变化.Columns["成本价"].Visible = false;
                 dgv_单品库存变化.Columns["成本金额"].Visible = false;
-                Get_Purview(dgvToolButton2, "btn_新增");
+                dgvToolButton2.NoShowColumns = "成本价,成本金额";
             }
 
-            if (Public.颜色方案.ToString() == Type_成本核算.最小批次法.ToString())
+            if (global_Set.str_成本核算 == Type_成本核算.最小批次法.ToString())
             {
                 dgv_库存差异.Columns["错误信息"].Visible = false;
                 dgv_库存差异.Columns[""].Visible = false;
@@ -134,17 +134,17 @@ namespace DataQuery
             FrmD_SelectGoodsX frm;
 
             frm = new FrmD_SelectGoodsX();
-            frm.Set_商品类型(enum_选择商品类型.商品档案);
+            frm.set_窗口功能类型(enum_选择商品类型.商品档案);
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 _oGoods = frm._oGoods;
 
                 if (_oGoods != null)
                 {
-                    this.txt_条码.Text = _oGoods.商品条码;
-                    this.txt_商品.Text = _oGoods.商品名称;
+                    this.txt_条码.Text = _oGoods.条码;
+                    this.txt_商品.Text = _oGoods.品名;
                     this.txt_规格.Text = _oGoods.规格;
-                    this.txt_单位.Text = _oGoods.基础计量单位;
+                    this.txt_单位.Text = _oGoods.单位;
                     this.txt_副单位.Text = _oGoods.副单位;
                     this.txt_品牌.Text = _oGoods.品牌;
                 }
@@ -173,7 +173,7 @@ namespace DataQuery
 
             // The stored-stock query gets the same batch and warehouse filters as the movement
             // query, so both totals cover the same scope.
-            sql = "Select Sum(库存数量) from Storage where 商品ID=" + _oGoods.商品Id.ToString(); //求出一个商品的总库存
+            sql = "Select Sum(库存数量) from Storage where 商品ID=" + _oGoods.商品ID.ToString(); //求出一个商品的总库存
 
             if (chk_批号.Checked)
                 sql += " And 批号='" + txt_批号.Text.Trim().Replace("'", "''") + "'";
@@ -191,7 +191,7 @@ namespace DataQuery
             _count_库存数量 = new Parameters.db_NowLib().GetDataTable_Sql(sql);
             txt_库存量.Text = _count_库存数量.ToString("0.####");
 
-            _商品Id = _oGoods == null ? -1 : _oGoods.商品Id;
+            _商品Id = _oGoods == null ? -1 : _oGoods.商品ID;
 
             if (chk_批号.Checked)
                 _批号 = txt_批号.Text.Trim();
@@ -223,16 +223,16 @@ namespace DataQuery
             // copy taken when it was picked.
             if (_oGoods == null) return;
 
-            _goods = Public.Get_oGoods(_oGoods.商品Id.ToString());
+            _goods = biz_Goods.Query_oByID(_oGoods.商品ID.ToString());
             if (_goods == null)
             {
                 lb_提示信息.Text = "没找到该商品";
                 return;
             }
 
-            _sum_商品数量 = ReportT.Get_ColumnSum(dgv_单品库存变化, "商品数量", "");
-            ReportT.Get_ColumnSum(dgv_单品库存变化, "成本金额", "");
-            ReportT.Get_ColumnSum(dgv_单品库存变化, "销售金额", "");
+            _sum_商品数量 = dgv_单品库存变化.GetSum("商品数量", "");
+            dgv_单品库存变化.GetSum("成本金额", "");
+            dgv_单品库存变化.GetSum("销售金额", "");
             // The grid sum is compared with the stock read from Storage by refresh_单品流通报表 in the
             // same query run.
             _count = _count_库存数量;
@@ -245,7 +245,7 @@ namespace DataQuery
             if (_sum_商品数量 == _count)
             {
                 lb_提示.ForeColor = Color.Black;
-                if (_goods.作废标记 != 1)
+                if (_goods.已停用 != 1)
                 {
                     lb_提示信息.Text = "";
                     return;
@@ -261,9 +261,9 @@ namespace DataQuery
             lb_提示.ForeColor = Color.Red;
             // A voided product takes priority over the stock-anomaly message, and the anomaly text
             // only shows when Public.Is_显示库存异常 is set.
-            if (_goods.作废标记 == 1)
+            if (_goods.已停用 == 1)
                 lb_提示信息.Text = "作废商品";
-            else if (Public.Is_显示库存异常)
+            else if (chk_查询异常库存.Checked)
                 lb_提示信息.Text = "该商品库存异常";
             lb_提示信息.ForeColor = Color.Red;
         }
@@ -275,7 +275,7 @@ namespace DataQuery
         {
             // The starting balance is the column sum, not the stored stock, so the running balance
             // always ends at the movement total even when stock is unbalanced.
-            decimal _结余 = ReportT.Get_ColumnSum(dgv_单品库存变化, "商品数量", "");
+            decimal _结余 = dgv_单品库存变化.GetSum("商品数量", "");
             int i = dgv_单品库存变化.Rows.Count;
 
             // Walks rows from last to first: the last row's balance equals the sum of all
@@ -315,18 +315,18 @@ namespace DataQuery
             // Nothing is printed until a query has produced a table.
             if (_dt == null) return;
 
-            frm = new Frm_PrintBase("单品流通表", "", printType.预览);
-            frm.Set_DataSource(_dt);
+            frm = new Frm_PrintBase("单品流通表", "", printType.prType_预览_打印);
+            frm.fill_From_DataTable(_dt);
             if (_oGoods != null)
             {
-                frm.Set_Parameter("商品名称", _oGoods.商品名称);
-                frm.Set_Parameter("规格", _oGoods.规格);
-                frm.Set_Parameter("单位", _oGoods.基础计量单位);
-                frm.Set_Parameter("品牌", _oGoods.品牌);
-                frm.Set_Parameter("条码", _oGoods.商品条码);
-                frm.Set_Parameter("库存数量", _count_库存数量.ToString("0.####"));
+                frm.SetPara("商品名称", _oGoods.品名);
+                frm.SetPara("规格", _oGoods.规格);
+                frm.SetPara("单位", _oGoods.单位);
+                frm.SetPara("品牌", _oGoods.品牌);
+                frm.SetPara("条码", _oGoods.条码);
+                frm.SetPara("库存数量", _count_库存数量.ToString("0.####"));
                 // The "共：" prefix is stripped so the report shows only the count and total text.
-                frm.Set_Parameter("合计", txt_合计.Text.Replace("共：", ""));
+                frm.SetPara("合计", txt_合计.Text.Replace("共：", ""));
             }
             frm.Is_显示工具条 = true;
             frm.ShowDialog();

@@ -90,7 +90,7 @@ namespace DataQuery
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetSelectGoodsFunctionType(object form, Common.enum_选择商品类型 type)
         {
-            ((Common.FrmD_SelectGoodsX)form).窗口功能类型 = type;
+            ((Common.FrmD_SelectGoodsX)form).set_窗口功能类型(type);
         }
 
         /// <summary>

@@ -27,7 +27,7 @@ namespace DataQuery
                 // with a hint.
                 if (Convert.ToInt32(this.txt_商品ID.Text.Trim()) <= 0)
                 {
-                    ShowMsg.ShowHintAlert("商品ID 参数异常");
+                    DataQuery.Show.msg("商品ID 参数异常");
                     return;
                 }
             }
@@ -63,7 +63,7 @@ namespace DataQuery
 
             #endregion
 
-            dgv_库存差异.GetDataTable(_dt_单品库存差异);
+            dgv_库存差异.DataSource = _dt_单品库存差异;
 
         }
         void Check_库存与统计库存()
@@ -112,10 +112,10 @@ namespace DataQuery
                 bl_条码异常 = false;
                 bl_库存异常 = false;
 
-                oGoods = (o_Goods)itemAccessor.Gct_Basic_GoodsAccessor.GetModel(_dt_单品库存.Rows[int_循环]["GCT_Storage_GoodsID"].ToString());
+                oGoods = biz_Goods.Query_oByID(_dt_单品库存.Rows[int_循环]["GCT_Storage_GoodsID"].ToString());
 
                 // The serial count is only checked for goods flagged IsSerialNumber == 1.
-                if (oGoods.IsSerialNumber == 1)
+                if (oGoods.启用序列号 == 1)
                 {
                     if (!Common.CheckData.Check_商品序列号数(
                         _dt_单品库存.Rows[int_循环]["GCT_Storage_GoodsID"].ToString(),
@@ -136,7 +136,7 @@ namespace DataQuery
                 // A row is recorded if either the serial check or the quantity and amount check
                 // fails.
                 if (bl_条码异常 || bl_库存异常)
-                    Add_库存有差异(int_循环, deci_统计数量, deci_统计金额, deci_序列号数量, oGoods.IsSerialNumber);
+                    Add_库存有差异(int_循环, deci_统计数量, deci_统计金额, deci_序列号数量, oGoods.启用序列号);
 
                 this.progressBar.Value = int_循环 + 1;
 
@@ -241,7 +241,7 @@ namespace DataQuery
             }
             else if (this.btn_控制进度条.Text == "检查")
             {
-                ShowMsg.ShowHintAlert("btn_控制进度条.Text 参数异常");
+                DataQuery.Show.msg("btn_控制进度条.Text 参数异常");
             }
         }
         private void dgv_库存差异_SelectionChanged(object sender, EventArgs e)
@@ -256,17 +256,17 @@ namespace DataQuery
             // If the cell is not numeric, TryParse leaves the ID at 0.
             int.TryParse(Convert.ToString(this.dgv_库存差异.CurrentRow.Cells["GCT_Storage_GoodsID"].Value), out int_商品ID);
 
-            _oGoods = (o_Goods)itemAccessor.Gct_Basic_GoodsAccessor.GetOneModel("GCT_Basic_GoodsID =" + int_商品ID.ToString());
+            _oGoods = biz_Goods.Query_oByID(int_商品ID.ToString());
 
             if (_oGoods != null)
             {
-                this.txt_商品.Text = _oGoods.Name;
+                this.txt_商品.Text = _oGoods.品名;
 
-                this.txt_单位.Text = _oGoods.BaseUnit;
-                this.txt_副单位.Text = _oGoods.VicUnit;
-                this.txt_规格.Text = _oGoods.Standard;
-                this.txt_品牌.Text = _oGoods.Brand;
-                this.txt_条码.Text = _oGoods.BarCode;
+                this.txt_单位.Text = _oGoods.单位;
+                this.txt_副单位.Text = _oGoods.副单位;
+                this.txt_规格.Text = _oGoods.规格;
+                this.txt_品牌.Text = _oGoods.品牌;
+                this.txt_条码.Text = _oGoods.条码;
 
                 this.chk_批号.Checked = false;
             }

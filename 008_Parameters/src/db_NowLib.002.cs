@@ -20,5 +20,19 @@ namespace Parameters
         {
             return (DataSet)((DBConnect)dbFunction).GetDataSet(strSQL);
         }
+    
+
+        /// <summary>
+        /// 执行一条取单个数值的查询(如 Select Sum(库存数量) from Storage ...);没有值时为0
+        /// </summary>
+        public decimal GetDataTable_Sql(string strSQL)
+        {
+            DataSet ds = QuerySQL(strSQL);
+            if (ds == null || ds.Tables.Count == 0 || ds.Tables[0].Rows.Count == 0)
+            {
+                return 0;
+            }
+            return Frame.DataType.decimal_from_obj(ds.Tables[0].Rows[0][0]);
+        }
     }
 }

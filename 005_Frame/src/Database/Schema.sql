@@ -1262,3 +1262,34 @@ SELECT z.[入库帐ID], b.[单据号码], b.[票号], b.[日期], b.[供应商],
   z.[数量], z.[进价], z.[金额], 0 AS [利润], z.[批号], date(z.[有效期]) AS [有效期], z.[序列号], z.[帐备注]
 FROM [device_Zhang_In] z JOIN [采购单查询] b ON b.[单据号码] = z.[入库票ID] LEFT JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID];
 GO
+-- 002: the single-item ledger (FrmQ_单品流通表): the stock under the names it sums (Storage, 库存数量), and every
+-- movement of a goods (单品流通): stock-in lines of bills that are not drafts (报损 counts out), sales lines of bills
+-- that are not drafts, and audited transfers out of and into a warehouse; 商品数量 is positive in, negative out
+CREATE VIEW [Storage] AS
+SELECT k.*, k.[数量] AS [库存数量] FROM [商品库存表] k;
+GO
+CREATE VIEW [单品流通] AS
+SELECT 1 AS [类别], z.[入库帐ID] AS [明细ID], z.[商品ID], p.[仓库ID], ifnull(w.[仓库名称], '') AS [仓库], date(p.[日期]) AS [日期], p.[时间],
+  CASE WHEN ifnull(p.[入库方式], '') = '' THEN '采购入库' ELSE p.[入库方式] END AS [原因], ifnull(s.[名称], '') AS [供应商或顾客],
+  CASE WHEN p.[入库方式] = '报损' THEN -z.[数量] ELSE z.[数量] END AS [商品数量], z.[副数量], z.[进价] AS [成本价], z.[金额] AS [成本金额],
+  0 AS [销售价], 0 AS [销售金额], p.[操作员], z.[批号]
+FROM [device_Zhang_In] z JOIN [入库票] p ON p.[入库票ID] = z.[入库票ID]
+  LEFT JOIN [供应商资料] s ON s.[供应商ID] = p.[供应商ID] LEFT JOIN [仓库] w ON w.[仓库ID] = p.[仓库ID]
+WHERE ifnull(p.[票状态], '') <> '草稿'
+UNION ALL
+SELECT 2, z.[销售帐ID], z.[商品ID], p.[仓库ID], ifnull(w.[仓库名称], ''), date(p.[日期]), p.[时间], p.[销售方式], ifnull(c.[顾客名称], ''),
+  -z.[数量], -z.[副数量], z.[进价], z.[成本金额], z.[卖价], z.[销售金额], p.[操作员], z.[批号]
+FROM [销售帐] z JOIN [piao_out] p ON p.[销售票ID] = z.[销售票ID]
+  LEFT JOIN [Customer（顾客资料表）] c ON c.[顾客ID] = p.[顾客ID] LEFT JOIN [仓库] w ON w.[仓库ID] = p.[仓库ID]
+WHERE ifnull(p.[票状态], '') <> '草稿'
+UNION ALL
+SELECT 3, z.[调库帐ID], z.[商品ID], p.[从仓库ID], ifnull(w.[仓库名称], ''), date(p.[日期]), p.[时间], '调出', '',
+  -z.[数量], -z.[副数量], z.[进价], z.[金额], 0, 0, p.[操作员], z.[批号]
+FROM [T_Inventory_To] z JOIN [T_Piao_To] p ON p.[调库票ID] = z.[调库票ID] LEFT JOIN [仓库] w ON w.[仓库ID] = p.[从仓库ID]
+WHERE p.[票状态] = '已审核'
+UNION ALL
+SELECT 4, z.[调库帐ID], z.[商品ID], p.[到仓库ID], ifnull(w.[仓库名称], ''), date(p.[日期]), p.[时间], '调入', '',
+  z.[数量], z.[副数量], z.[进价], z.[金额], 0, 0, p.[操作员], z.[批号]
+FROM [T_Inventory_To] z JOIN [T_Piao_To] p ON p.[调库票ID] = z.[调库票ID] LEFT JOIN [仓库] w ON w.[仓库ID] = p.[到仓库ID]
+WHERE p.[票状态] = '已审核';
+GO

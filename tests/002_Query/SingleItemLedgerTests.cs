@@ -1,0 +1,47 @@
+// 单品流通表 (FrmQ_单品流通表): every movement of one goods (stock-in, sale, transfer out and in) with the running
+// balance, which ends at the stock on hand; the warehouse filter keeps to one warehouse.
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using DevComponents.DotNetBar.Controls;
+using Parameters;
+using Xunit;
+using static Tests.Query_.QueryBills;
+
+namespace Tests.Query_
+{
+    [Collection("Database")]
+    public class SingleItemLedgerTests
+    {
+        [Fact]
+        public void SingleItemLedger_ListsTheGoodsMovementsAndTheBalanceEndsAtTheStock()
+        {
+            NewAccountSet();
+            int a = Goods("A", 5);
+            int w2 = Warehouse("二号仓");
+            StockIn(a, 10, 2);
+            Sale(a, 3, 5, 2);
+            Transfer(a, 4, 2, 1, w2);
+
+            using (var frm = new DataQuery.FrmQ_单品流通表())
+            {
+                frm.Show();
+                Field<DataQuery.FrmQ_单品流通表, o_Goods>(frm, "_oGoods", biz_Goods.Query_oByID(a.ToString()));   // as the goods picker hands it over
+                Call(frm, "btn_查询_Click", null, EventArgs.Empty);
+                var dgv = Field<DataGridViewX>(frm, "dgv_单品库存变化");
+                var rows = ((DataTable)dgv.DataSource).Rows.Cast<DataRow>().ToList();
+                Assert.Equal(new[] { -4m, -3m, 4m, 10m }, rows.Select(r => Convert.ToDecimal(r["商品数量"])).OrderBy(x => x).ToArray());
+                Assert.Equal(7m, Convert.ToDecimal(dgv.Rows[dgv.Rows.Count - 1].Cells["结余库存"].Value));   // 10 - 3 - 4 + 4
+                Assert.Equal("7", Field<Frame.MyControls.LableLine>(frm, "txt_库存量").Text);
+                Assert.Equal("最后库存:7 实际库存:7", Field<Label>(frm, "lb_提示").Text);
+
+                Field<Common.MyComboBox>(frm, "cb_仓库").SelectedValue = w2;              // only the second warehouse: the transfer in
+                rows = ((DataTable)dgv.DataSource).Rows.Cast<DataRow>().ToList();
+                Assert.Equal(4m, Convert.ToDecimal(rows.Single()["商品数量"]));
+                Assert.Equal("4", Field<Frame.MyControls.LableLine>(frm, "txt_库存量").Text);
+                frm.Close();
+            }
+        }
+    }
+}
