@@ -150,7 +150,7 @@ namespace DataQuery
                 return;
             }
             //打印
-            PrintHelper.Print_采购订单(oid_in_order);
+            ToPrint.print_采购订单打印(oid_in_order);
         }
 
         /// <summary>

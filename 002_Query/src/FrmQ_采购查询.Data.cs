@@ -24,18 +24,11 @@ namespace DataQuery
         }
 
         /// <summary>
-        /// 打印采购单:票头和明细(报表模板 采购单),打印样式为分组查询的展示方式
+        /// 打印采购单(入库单的打印,样式为分组查询的展示方式)
         /// </summary>
         private void 打印询价单(int int_入库票ID, string str_样式)
         {
-            o_Piao_In o = biz_Piao_In.Query_oByID(int_入库票ID.ToString());
-            System.Data.DataSet ds = new db_Zhang_In().SelectZhangInfoByPiaoID(int_入库票ID.ToString());
-            Frm_PrintBase frm = new Frm_PrintBase("采购单", "", printType.prType_预览_打印);
-            frm.SetPara("样式", str_样式);
-            frm.SetPara("票号", o.票号);
-            frm.SetPara("入库金额", o.入库金额);
-            frm.fill_From_DataTable(ds == null ? new System.Data.DataTable() : ds.Tables[0]);
-            frm.ShowDialog();
+            ToPrint.print_入库单(int_入库票ID, str_样式);
         }
     }
 }
