@@ -25,5 +25,26 @@ namespace DataQuery
             }
             return sum;
         }
+    
+
+        /// <summary>
+        /// 列合计;表格没有这一列时为null
+        /// </summary>
+        public static object GetValue(this DataGridView dgv, string columnName)
+        {
+            if (!dgv.Columns.Contains(columnName))
+            {
+                return null;
+            }
+            return dgv.GetSum(columnName, "");
+        }
+
+        /// <summary>
+        /// 列合计(同 GetSum)
+        /// </summary>
+        public static decimal GetValue(this DataGridView dgv, string columnName, string sFilterValue)
+        {
+            return dgv.GetSum(columnName, sFilterValue);
+        }
     }
 }

@@ -40,8 +40,8 @@ namespace DataQuery
             }
 
             //只有在模块权限界面中给相对的权限此表的进价栏目和利润栏才能查看
-            _IsHave_进价利润查看权 = RightManage.RightCheck.IsHaveRight(Function.gSys_操作员Id, "销售查询", "进价利润查看权");
-            _ISHave_全仓库查询权 = RightManage.RightCheck.IsHaveRight(Function.gSys_操作员Id, "销售查询", "全仓库查询权");
+            _IsHave_进价利润查看权 = RightManage.RightCheck.IsHaveRight("销售查询", "进价利润查看权");
+            _ISHave_全仓库查询权 = RightManage.RightCheck.IsHaveRight("销售查询", "全仓库查询权");
 
             if (Function.gSys_是否多门店 && _ISHave_全仓库查询权)
             {
@@ -54,7 +54,7 @@ namespace DataQuery
         #region FrmQ_销售查询_Shown
         private void FrmQ_销售查询_Shown(object sender, EventArgs e)
         {
-            dgvToolButton_销售明细.SetFilter();
+            dgvToolButton_销售明细.Read_RegSetting();
             myInit();
         }
         #endregion
@@ -102,18 +102,18 @@ namespace DataQuery
 
             //明细日期和开单日期 初始化赋值
             DateTime today = Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-dd") + " 00:00:00");
-            dtp_日期_采购明细.Value = today;
-            dtp_日期1.Value = today;
+            dtp_日期_采购明细._BeginDate = today;
+            dtp_日期1._BeginDate = today;
 
             DateTime now = DateTime.Now;
-            dtp_日期_采购明细.mu_Value = now;
-            dtp_日期1.mu_Value = now;
+            dtp_日期_采购明细._EndDate = now;
+            dtp_日期1._EndDate = now;
 
             RefreshData_Piao();
             RefreshData_AllMingXi();
 
-            Query_销售单.RefreshData();
-            Query_销售明细.RefreshData();
+            Query_销售单.refresh_Dgv所有列();
+            Query_销售明细.refresh_Dgv所有列();
         }
 
         #endregion
@@ -128,13 +128,13 @@ namespace DataQuery
             string cond;
 
             //按开单日期查询  
-            cond = " where 日期明细 >= '" + this.dtp_日期1.Value.ToString("yyyy-MM-dd") + "'"
-                + " and 日期明细 <= '" + this.dtp_日期1.mu_Value.ToString("yyyy-MM-dd") + "'";
+            cond = " where 日期明细 >= '" + this.dtp_日期1._BeginDate.ToString("yyyy-MM-dd") + "'"
+                + " and 日期明细 <= '" + this.dtp_日期1._EndDate.ToString("yyyy-MM-dd") + "'";
 
             //按 客户/供应商/会员 查询 
             if (this.chk_顾客.Checked && (this.txt_顾客.Text.Trim() != ""))
             {
-                cond += " and 客户ID = " + _oCustomer.ID.ToString();
+                cond += " and 客户ID = " + _oCustomer.顾客ID.ToString();
             }
 
             if (txt_拼音码.Text.Trim() != "")
@@ -175,14 +175,14 @@ namespace DataQuery
                     break;
             }
 
-            cond += " " + Query_销售单.EditingBsql;
+            cond += " and " + Query_销售单.getWhere();
 
             //查询条件  
             if (cb_票状态.SelectedItem != null)
             {
                 if (cb_票状态.SelectedItem.ToString() != "全部状态")
                 {
-                    cond += " and 票状态 = " + cb_票状态.SelectedItem.ToString() + " ";
+                    cond += " and 票状态 = '" + cb_票状态.SelectedItem.ToString() + "' ";
                 }
             }
 
@@ -196,8 +196,8 @@ namespace DataQuery
         {
             string bSql;
             bSql = "where"
-                + " 开单日期 >= '" + this.dtp_日期1.Value.ToString("yyyy-MM-dd") + "'"
-                + " and 开单日期 <= '" + this.dtp_日期1.mu_Value.ToString("yyyy-MM-dd") + "'";
+                + " 开单日期 >= '" + this.dtp_日期1._BeginDate.ToString("yyyy-MM-dd") + "'"
+                + " and 开单日期 <= '" + this.dtp_日期1._EndDate.ToString("yyyy-MM-dd") + "'";
 
             return bSql;
         }
@@ -209,13 +209,13 @@ namespace DataQuery
         private string getMingXiCond()
         {
             string bSql;
-            bSql = " where 日期明细 >= '" + this.dtp_日期_采购明细.Value.ToString("yyyy-MM-dd") + "'"
-                + " and 日期明细 <= '" + this.dtp_日期_采购明细.mu_Value.ToString("yyyy-MM-dd") + "'";
+            bSql = " where 日期明细 >= '" + this.dtp_日期_采购明细._BeginDate.ToString("yyyy-MM-dd") + "'"
+                + " and 日期明细 <= '" + this.dtp_日期_采购明细._EndDate.ToString("yyyy-MM-dd") + "'";
 
             //按 客户/供应商/会员 查询 
             if (this.chk_顾客_采购明细.Checked && (this.txt_顾客_采购明细.Text.Trim() != ""))
             {
-                bSql += " and 客户ID = " + _oCustomer.ID.ToString();
+                bSql += " and 客户ID = " + _oCustomer.顾客ID.ToString();
             }
 
             if (txt_拼音码_销售明细.Text.Trim() != "")
@@ -258,14 +258,14 @@ namespace DataQuery
                 }
             }
 
-            bSql += " " + Query_销售明细.EditingBsql;
+            bSql += " and " + Query_销售明细.getWhere();
 
             //查询条件  
             if (cb_票明细状态.SelectedItem != null)
             {
                 if (cb_票明细状态.SelectedItem.ToString() != "全部状态")
                 {
-                    bSql += " and  票状态 = " + cb_票明细状态.SelectedItem.ToString() + " ";
+                    bSql += " and  票状态 = '" + cb_票明细状态.SelectedItem.ToString() + "' ";
                 }
             }
             return bSql;

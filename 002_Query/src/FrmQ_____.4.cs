@@ -81,7 +81,7 @@ namespace DataQuery
                 dgv_明细.DataSource = null;
                 txt_票合计.Text = "";
             }
-            dgvToolButton_销售单.ToolTipText = ((DigitEdit)dgvToolButton_销售单.ToolControl).Text;
+            dgvToolButton_销售单.Tooltip = txt_票合计.Text;
         }
 
         /// <summary>
@@ -120,7 +120,7 @@ namespace DataQuery
         private void RefreshData_AllMingXi()
         {
             db_Piao_Out Data_P = new db_Piao_Out();            
-            DataSet ds = Data_P.GetDataByCond(getMingXiCond());
+            DataSet ds = Data_P.GetDataByCond明细(getMingXiCond());
             if (ds != null)
             {
                 dgv_全部明细.DataSource = ds.Tables[0];
@@ -163,7 +163,7 @@ namespace DataQuery
                 dgv_全部明细.DataSource = null;
                 txt_明细合计.Text = "";
             }
-            dgvToolButton_销售明细.ToolTipText = ((DigitEdit)dgvToolButton_销售明细.ToolControl).Text;
+            dgvToolButton_销售明细.Tooltip = txt_明细合计.Text;
         }
 
         private void btn_供应商_Click(object sender, EventArgs e)
@@ -174,7 +174,7 @@ namespace DataQuery
             // Closing the dialog without a customer keeps the previously chosen customer.
             if (dlg.oCustomer == null) return;
             _oCustomer = dlg.oCustomer;
-            txt_顾客.Text = _oCustomer.Cust者;
+            txt_顾客.Text = _oCustomer.顾客名称;
         }
 
         private void dgv_票_SelectionChanged(object sender, EventArgs e)
@@ -190,7 +190,7 @@ namespace DataQuery
             dlg.ShowDialog();
             if (dlg.oCustomer == null) return;
             _oCustomer = dlg.oCustomer;
-            txt_顾客_采购明细.Text = _oCustomer.Cust者;
+            txt_顾客_采购明细.Text = _oCustomer.顾客名称;
         }
         private void Show_分组查询(int flowType)
         {

@@ -53,7 +53,7 @@ namespace DataQuery
 
 
             // Voided tickets are refused before a print job is built.
-            if (piao.piaoZT == "作废")
+            if (piao.票状态 == "作废")
             {
                 MessageBox.Show(MsgParam.作废票不能打印); return;
             }
@@ -77,7 +77,7 @@ namespace DataQuery
             }
             var input = new Frame.Frm_InputDialog();
             input.CaptionText = "小票评价";
-            input.returnText = piao.evaluate;
+            input.returnText = piao.评价;
             if (input.ShowDialog() == DialogResult.Cancel)
             {
                 return;
@@ -91,7 +91,7 @@ namespace DataQuery
                 int size = 40;
                 evaluate = evaluate.Substring(0, size);
             }
-            piao.evaluate = evaluate;
+            piao.评价 = evaluate;
             if (PiaoManage.Set_Piao(piao, MsgParam.用户令牌))
             {
                 RefreshData_Piao();
@@ -121,7 +121,7 @@ namespace DataQuery
             }
             // With no current row an empty key is passed, so the window still opens without a
             // selected item.
-            _FrmD_商品图片.li_图片_Refresh(dgv_全部明细.CurrentRow == null ? "" : dgv_全部明细.CurrentRow.Cells[1402].Value.ToString());
+            _FrmD_商品图片.Show_图片(dgv_全部明细.CurrentRow == null ? "" : dgv_全部明细.CurrentRow.Cells[1402].Value.ToString());
             _FrmD_商品图片.Visible = true;
             this.Focus();
         }

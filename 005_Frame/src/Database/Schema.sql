@@ -1293,3 +1293,24 @@ SELECT 4, z.[调库帐ID], z.[商品ID], p.[到仓库ID], ifnull(w.[仓库名称
 FROM [T_Inventory_To] z JOIN [T_Piao_To] p ON p.[调库票ID] = z.[调库票ID] LEFT JOIN [仓库] w ON w.[仓库ID] = p.[到仓库ID]
 WHERE p.[票状态] = '已审核';
 GO
+-- 002: sales bills and their lines under the names the sales query (FrmQ_销售查询) reads: tran_id the bill, 日期明细
+-- (and 开单日期) yyyy-MM-dd, 客户ID the customer, 拼音码 the customer's (bills) or the goods' (lines) pinyin code,
+-- 门店ID/仓库分区ID the warehouse, quantity/amt/cost/profit/disc_amt the figures, 赠品 0 for goods and 2 for a gift;
+-- oo类型/隔离标志a/进销标志 the grouping flags of the summary reports (none here: 0, 0, -1)
+CREATE VIEW [销售单查询] AS
+SELECT p.[销售票ID] AS [tran_id], p.[票号], date(p.[日期]) AS [日期明细], date(p.[日期]) AS [开单日期], p.[顾客ID] AS [客户ID],
+  ifnull(c.[顾客名称], '') AS [顾客名称], ifnull(c.[拼音码], '') AS [拼音码], p.[仓库ID] AS [门店ID], ifnull(w.[仓库名称], '') AS [仓库名称],
+  p.[票状态], p.[销售方式], p.[操作员], p.[业务员], 0 AS [oo类型], 0 AS [隔离标志a], -1 AS [进销标志],
+  ifnull((SELECT sum(z.[数量]) FROM [销售帐] z WHERE z.[销售票ID] = p.[销售票ID]), 0) AS [quantity],
+  p.[销售金额] AS [amt], p.[成本金额] AS [cost], p.[利润] AS [profit], p.[优惠额] AS [disc_amt], p.[收款额], p.[欠款额], p.[评价], p.[备注]
+FROM [piao_out] p LEFT JOIN [Customer（顾客资料表）] c ON c.[顾客ID] = p.[顾客ID] LEFT JOIN [仓库] w ON w.[仓库ID] = p.[仓库ID];
+GO
+CREATE VIEW [销售明细查询] AS
+SELECT z.[销售帐ID], b.[tran_id], b.[票号], b.[日期明细], b.[客户ID], b.[顾客名称], b.[票状态], b.[oo类型], b.[隔离标志a], b.[进销标志],
+  z.[仓库ID] AS [仓库分区ID], ifnull(w.[仓库名称], '') AS [仓库名称], z.[商品ID], ifnull(g.[拼音码], '') AS [拼音码], ifnull(g.[条码], '') AS [条码],
+  ifnull(g.[品名], '') AS [品名], ifnull(g.[规格], '') AS [规格], ifnull(g.[单位], '') AS [单位], '' AS [颜色], '' AS [尺码], z.[批号], z.[序列号],
+  CASE WHEN z.[赠品标志] = 0 THEN 0 ELSE 2 END AS [赠品], z.[数量] AS [quantity], z.[卖价], z.[销售金额] AS [amt], z.[进价] AS [成本单价],
+  z.[成本金额] AS [cost], z.[成本金额], z.[利润] AS [利润总额], (z.[折前售价] - z.[卖价]) * z.[数量] AS [disc_amt]
+FROM [销售帐] z JOIN [销售单查询] b ON b.[tran_id] = z.[销售票ID]
+  LEFT JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID] LEFT JOIN [仓库] w ON w.[仓库ID] = z.[仓库ID];
+GO
