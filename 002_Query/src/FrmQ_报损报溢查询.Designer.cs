@@ -47,7 +47,7 @@ namespace DataQuery
             this.Query_票 = new Common.MagicQuery();
             this.Query_全部明细 = new Common.MagicQuery();
             this.txt_票合计 = new System.Windows.Forms.TextBox();
-            this.splitContainer1 = new System.Windows.Forms.SplitContainer();
+            this.splitContainer1 = new System.Windows.Forms.Panel();
             this.dgv_票 = new Frame.DataGridViewEx();
             this.dgv_明细 = new Frame.DataGridViewEx();
             this.dgv_全部明细 = new Frame.DataGridViewEx();
@@ -146,11 +146,9 @@ namespace DataQuery
             // 
             this.splitContainer1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainer1.Name = "splitContainer1";
-            this.splitContainer1.Orientation = System.Windows.Forms.Orientation.Horizontal;
-            this.splitContainer1.Panel1.Controls.Add(this.dgv_票);
-            this.splitContainer1.Panel2.Controls.Add(this.dgv_明细);
+            this.splitContainer1.Controls.Add(this.dgv_票);
+            this.splitContainer1.Controls.Add(this.dgv_明细);
             this.splitContainer1.Size = new System.Drawing.Size(900, 480);
-            this.splitContainer1.SplitterDistance = 240;
             // 
             // dgv_票
             // 
@@ -192,7 +190,8 @@ namespace DataQuery
             this.进价_明细,
             this.金额_明细,
             this.批号_明细});
-            this.dgv_明细.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dgv_明细.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.dgv_明细.Height = 200;
             this.dgv_明细.Name = "dgv_明细";
             this.dgv_明细.RowHeadersWidth = 30;
             this.dgv_明细.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
@@ -260,14 +259,14 @@ namespace DataQuery
             // 
             // cb_仓库_单
             // 
-            this.cb_仓库_单.Location = new System.Drawing.Point(270, 5);
+            this.cb_仓库_单.Location = new System.Drawing.Point(4, 34);
             this.cb_仓库_单.Name = "cb_仓库_单";
             this.cb_仓库_单.Size = new System.Drawing.Size(90, 21);
             this.cb_仓库_单.ContentType = Common.EnumContentType.仓库;
             // 
             // cb_查询方式_单
             // 
-            this.cb_查询方式_单.Location = new System.Drawing.Point(366, 5);
+            this.cb_查询方式_单.Location = new System.Drawing.Point(100, 34);
             this.cb_查询方式_单.Name = "cb_查询方式_单";
             this.cb_查询方式_单.Size = new System.Drawing.Size(80, 21);
             this.cb_查询方式_单.Items.AddRange(new object[] {
@@ -277,14 +276,14 @@ namespace DataQuery
             // 
             // txt_票号_单
             // 
-            this.txt_票号_单.Location = new System.Drawing.Point(452, 5);
+            this.txt_票号_单.Location = new System.Drawing.Point(186, 34);
             this.txt_票号_单.Name = "txt_票号_单";
             this.txt_票号_单.Size = new System.Drawing.Size(90, 21);
 
             // 
             // dgvToolButton2
             // 
-            this.dgvToolButton2.Location = new System.Drawing.Point(548, 5);
+            this.dgvToolButton2.Location = new System.Drawing.Point(282, 34);
             this.dgvToolButton2.Name = "dgvToolButton2";
             this.dgvToolButton2.Size = new System.Drawing.Size(70, 21);
             this.dgvToolButton2.dgv_Using = this.dgv_票;
@@ -299,14 +298,14 @@ namespace DataQuery
             // 
             // cb_仓库_明细
             // 
-            this.cb_仓库_明细.Location = new System.Drawing.Point(270, 5);
+            this.cb_仓库_明细.Location = new System.Drawing.Point(4, 34);
             this.cb_仓库_明细.Name = "cb_仓库_明细";
             this.cb_仓库_明细.Size = new System.Drawing.Size(90, 21);
             this.cb_仓库_明细.ContentType = Common.EnumContentType.仓库;
             // 
             // cb_查询方式_明细
             // 
-            this.cb_查询方式_明细.Location = new System.Drawing.Point(366, 5);
+            this.cb_查询方式_明细.Location = new System.Drawing.Point(100, 34);
             this.cb_查询方式_明细.Name = "cb_查询方式_明细";
             this.cb_查询方式_明细.Size = new System.Drawing.Size(80, 21);
             this.cb_查询方式_明细.Items.AddRange(new object[] {
@@ -316,28 +315,28 @@ namespace DataQuery
             // 
             // txt_票号_明细
             // 
-            this.txt_票号_明细.Location = new System.Drawing.Point(452, 5);
+            this.txt_票号_明细.Location = new System.Drawing.Point(186, 34);
             this.txt_票号_明细.Name = "txt_票号_明细";
             this.txt_票号_明细.Size = new System.Drawing.Size(80, 21);
 
             // 
             // txt_条码_明细
             // 
-            this.txt_条码_明细.Location = new System.Drawing.Point(536, 5);
+            this.txt_条码_明细.Location = new System.Drawing.Point(270, 34);
             this.txt_条码_明细.Name = "txt_条码_明细";
             this.txt_条码_明细.Size = new System.Drawing.Size(80, 21);
 
             // 
             // txt_品名_明细
             // 
-            this.txt_品名_明细.Location = new System.Drawing.Point(620, 5);
+            this.txt_品名_明细.Location = new System.Drawing.Point(354, 34);
             this.txt_品名_明细.Name = "txt_品名_明细";
             this.txt_品名_明细.Size = new System.Drawing.Size(80, 21);
 
             // 
             // txt_输入码_明细
             // 
-            this.txt_输入码_明细.Location = new System.Drawing.Point(704, 5);
+            this.txt_输入码_明细.Location = new System.Drawing.Point(438, 34);
             this.txt_输入码_明细.Name = "txt_输入码_明细";
             this.txt_输入码_明细.Size = new System.Drawing.Size(70, 21);
 
@@ -613,7 +612,7 @@ namespace DataQuery
         private Common.MagicQuery Query_票;
         private Common.MagicQuery Query_全部明细;
         private System.Windows.Forms.TextBox txt_票合计;
-        private System.Windows.Forms.SplitContainer splitContainer1;
+        private System.Windows.Forms.Panel splitContainer1;
         private Frame.DataGridViewEx dgv_票;
         private Frame.DataGridViewEx dgv_明细;
         private Frame.DataGridViewEx dgv_全部明细;

@@ -42,7 +42,7 @@ namespace DataQuery
             this.Query_销售单 = new Common.MagicQuery();
             this.Query_销售明细 = new Common.MagicQuery();
             this.txt_票合计 = new System.Windows.Forms.TextBox();
-            this.splitContainer1 = new System.Windows.Forms.SplitContainer();
+            this.splitContainer1 = new System.Windows.Forms.Panel();
             this.dgv_票 = new Frame.DataGridViewEx();
             this.dgv_明细 = new Frame.DataGridViewEx();
             this.dgv_全部明细 = new Frame.DataGridViewEx();
@@ -134,7 +134,7 @@ namespace DataQuery
             this.panel_条件_销售单.Controls.Add(this.dgvToolButton_销售单);
             this.panel_条件_销售单.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel_条件_销售单.Name = "panel_条件_销售单";
-            this.panel_条件_销售单.Size = new System.Drawing.Size(900, 34);
+            this.panel_条件_销售单.Size = new System.Drawing.Size(900, 62);
             // 
             // Query_销售单
             // 
@@ -154,11 +154,9 @@ namespace DataQuery
             // 
             this.splitContainer1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainer1.Name = "splitContainer1";
-            this.splitContainer1.Orientation = System.Windows.Forms.Orientation.Horizontal;
-            this.splitContainer1.Panel1.Controls.Add(this.dgv_票);
-            this.splitContainer1.Panel2.Controls.Add(this.dgv_明细);
+            this.splitContainer1.Controls.Add(this.dgv_票);
+            this.splitContainer1.Controls.Add(this.dgv_明细);
             this.splitContainer1.Size = new System.Drawing.Size(900, 480);
-            this.splitContainer1.SplitterDistance = 240;
             // 
             // dgv_票
             // 
@@ -209,7 +207,8 @@ namespace DataQuery
             this.进价和_明细,
             this.毛利_明细,
             this.毛利率_明细});
-            this.dgv_明细.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dgv_明细.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.dgv_明细.Height = 200;
             this.dgv_明细.Name = "dgv_明细";
             this.dgv_明细.RowHeadersWidth = 30;
             this.dgv_明细.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
@@ -231,7 +230,7 @@ namespace DataQuery
             this.panel_条件_销售明细.Controls.Add(this.cb_按赠品查询);
             this.panel_条件_销售明细.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel_条件_销售明细.Name = "panel_条件_销售明细";
-            this.panel_条件_销售明细.Size = new System.Drawing.Size(900, 34);
+            this.panel_条件_销售明细.Size = new System.Drawing.Size(900, 62);
             // 
             // Query_销售明细
             // 
@@ -278,14 +277,14 @@ namespace DataQuery
             // 
             // txt_拼音码
             // 
-            this.txt_拼音码.Location = new System.Drawing.Point(270, 5);
+            this.txt_拼音码.Location = new System.Drawing.Point(4, 34);
             this.txt_拼音码.Name = "txt_拼音码";
             this.txt_拼音码.Size = new System.Drawing.Size(90, 23);
 
             // 
             // cb_票状态
             // 
-            this.cb_票状态.Location = new System.Drawing.Point(366, 5);
+            this.cb_票状态.Location = new System.Drawing.Point(100, 34);
             this.cb_票状态.Name = "cb_票状态";
             this.cb_票状态.Size = new System.Drawing.Size(80, 23);
             this.cb_票状态.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -296,7 +295,7 @@ namespace DataQuery
             // 
             // dgvToolButton_销售单
             // 
-            this.dgvToolButton_销售单.Location = new System.Drawing.Point(452, 5);
+            this.dgvToolButton_销售单.Location = new System.Drawing.Point(186, 34);
             this.dgvToolButton_销售单.Name = "dgvToolButton_销售单";
             this.dgvToolButton_销售单.Size = new System.Drawing.Size(70, 23);
             this.dgvToolButton_销售单.Text = "工具";
@@ -311,14 +310,14 @@ namespace DataQuery
             // 
             // txt_拼音码_销售明细
             // 
-            this.txt_拼音码_销售明细.Location = new System.Drawing.Point(270, 5);
+            this.txt_拼音码_销售明细.Location = new System.Drawing.Point(4, 34);
             this.txt_拼音码_销售明细.Name = "txt_拼音码_销售明细";
             this.txt_拼音码_销售明细.Size = new System.Drawing.Size(90, 23);
 
             // 
             // cb_票明细状态
             // 
-            this.cb_票明细状态.Location = new System.Drawing.Point(366, 5);
+            this.cb_票明细状态.Location = new System.Drawing.Point(100, 34);
             this.cb_票明细状态.Name = "cb_票明细状态";
             this.cb_票明细状态.Size = new System.Drawing.Size(80, 23);
             this.cb_票明细状态.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -329,7 +328,7 @@ namespace DataQuery
             // 
             // cb_按赠品查询
             // 
-            this.cb_按赠品查询.Location = new System.Drawing.Point(452, 5);
+            this.cb_按赠品查询.Location = new System.Drawing.Point(186, 34);
             this.cb_按赠品查询.Name = "cb_按赠品查询";
             this.cb_按赠品查询.Size = new System.Drawing.Size(80, 23);
             this.cb_按赠品查询.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -736,7 +735,7 @@ namespace DataQuery
         private Common.MagicQuery Query_销售单;
         private Common.MagicQuery Query_销售明细;
         private System.Windows.Forms.TextBox txt_票合计;
-        private System.Windows.Forms.SplitContainer splitContainer1;
+        private System.Windows.Forms.Panel splitContainer1;
         private Frame.DataGridViewEx dgv_票;
         private Frame.DataGridViewEx dgv_明细;
         private Frame.DataGridViewEx dgv_全部明细;

@@ -56,7 +56,7 @@ namespace DataQuery
             this.Query_调库明细 = new Common.MagicQuery();
             this.dgvToolButton_调库单 = new Frame.MyControls.dgvToolButton(this.components);
             this.txt_票合计 = new System.Windows.Forms.TextBox();
-            this.splitContainer1 = new System.Windows.Forms.SplitContainer();
+            this.splitContainer1 = new System.Windows.Forms.Panel();
             this.dgv_票 = new Frame.DataGridViewEx();
             this.dgv_明细 = new Frame.DataGridViewEx();
             this.dgv_全部明细 = new Frame.DataGridViewEx();
@@ -170,7 +170,7 @@ namespace DataQuery
             this.ci_全部,
             this.ci_已出库,
             this.ci_已入库});
-            this.cb_票状态.Location = new System.Drawing.Point(316, 5);
+            this.cb_票状态.Location = new System.Drawing.Point(4, 34);
             this.cb_票状态.Name = "cb_票状态";
             this.cb_票状态.Size = new System.Drawing.Size(70, 20);
             this.ci_全部.Text = "全部";
@@ -188,7 +188,7 @@ namespace DataQuery
             // 
             this.cb_从仓库.ContentType = Common.EnumContentType.仓库;
             this.cb_从仓库.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cb_从仓库.Location = new System.Drawing.Point(454, 5);
+            this.cb_从仓库.Location = new System.Drawing.Point(142, 34);
             this.cb_从仓库.Name = "cb_从仓库";
             this.cb_从仓库.Size = new System.Drawing.Size(90, 20);
             // 
@@ -203,7 +203,7 @@ namespace DataQuery
             // 
             this.cb_到仓库.ContentType = Common.EnumContentType.仓库;
             this.cb_到仓库.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cb_到仓库.Location = new System.Drawing.Point(612, 5);
+            this.cb_到仓库.Location = new System.Drawing.Point(300, 34);
             this.cb_到仓库.Name = "cb_到仓库";
             this.cb_到仓库.Size = new System.Drawing.Size(90, 20);
             // 
@@ -233,11 +233,9 @@ namespace DataQuery
             // 
             this.splitContainer1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainer1.Name = "splitContainer1";
-            this.splitContainer1.Orientation = System.Windows.Forms.Orientation.Horizontal;
-            this.splitContainer1.Panel1.Controls.Add(this.dgv_票);
-            this.splitContainer1.Panel2.Controls.Add(this.dgv_明细);
+            this.splitContainer1.Controls.Add(this.dgv_票);
+            this.splitContainer1.Controls.Add(this.dgv_明细);
             this.splitContainer1.Size = new System.Drawing.Size(900, 480);
-            this.splitContainer1.SplitterDistance = 240;
             // 
             // dgv_票
             // 
@@ -284,7 +282,8 @@ namespace DataQuery
             this.批号_明细,
             this.是否用户关联订单_明细,
             this.关联单据号_明细});
-            this.dgv_明细.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dgv_明细.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.dgv_明细.Height = 200;
             this.dgv_明细.Name = "dgv_明细";
             this.dgv_明细.ReadOnly = true;
             this.dgv_明细.RowHeadersWidth = 30;
@@ -333,7 +332,7 @@ namespace DataQuery
             this.ci_全部_调库明细,
             this.ci_已出库_调库明细,
             this.ci_已入库_调库明细});
-            this.cb_票状态_调库明细.Location = new System.Drawing.Point(316, 5);
+            this.cb_票状态_调库明细.Location = new System.Drawing.Point(4, 34);
             this.cb_票状态_调库明细.Name = "cb_票状态_调库明细";
             this.cb_票状态_调库明细.Size = new System.Drawing.Size(70, 20);
             this.ci_全部_调库明细.Text = "全部";
@@ -351,7 +350,7 @@ namespace DataQuery
             // 
             this.cb_从仓库_调库明细.ContentType = Common.EnumContentType.仓库;
             this.cb_从仓库_调库明细.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cb_从仓库_调库明细.Location = new System.Drawing.Point(454, 5);
+            this.cb_从仓库_调库明细.Location = new System.Drawing.Point(142, 34);
             this.cb_从仓库_调库明细.Name = "cb_从仓库_调库明细";
             this.cb_从仓库_调库明细.Size = new System.Drawing.Size(90, 20);
             // 
@@ -366,13 +365,13 @@ namespace DataQuery
             // 
             this.cb_到仓库_调库明细.ContentType = Common.EnumContentType.仓库;
             this.cb_到仓库_调库明细.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cb_到仓库_调库明细.Location = new System.Drawing.Point(612, 5);
+            this.cb_到仓库_调库明细.Location = new System.Drawing.Point(300, 34);
             this.cb_到仓库_调库明细.Name = "cb_到仓库_调库明细";
             this.cb_到仓库_调库明细.Size = new System.Drawing.Size(90, 20);
             // 
             // txt_拼音码_明细
             // 
-            this.txt_拼音码_明细.Location = new System.Drawing.Point(708, 5);
+            this.txt_拼音码_明细.Location = new System.Drawing.Point(396, 34);
             this.txt_拼音码_明细.Name = "txt_拼音码_明细";
             this.txt_拼音码_明细.Size = new System.Drawing.Size(90, 21);
             // 
@@ -767,7 +766,7 @@ namespace DataQuery
         private Common.MagicQuery Query_调库明细;
         private Frame.MyControls.dgvToolButton dgvToolButton_调库单;
         private System.Windows.Forms.TextBox txt_票合计;
-        private System.Windows.Forms.SplitContainer splitContainer1;
+        private System.Windows.Forms.Panel splitContainer1;
         private Frame.DataGridViewEx dgv_票;
         private Frame.DataGridViewEx dgv_明细;
         private Frame.DataGridViewEx dgv_全部明细;

@@ -56,7 +56,7 @@ namespace DataQuery
             this.Query_采购明细 = new Common.MagicQuery();
             this.txt_票合计 = new System.Windows.Forms.TextBox();
             this.txt_明细合计 = new System.Windows.Forms.TextBox();
-            this.splitContainer1 = new System.Windows.Forms.SplitContainer();
+            this.splitContainer1 = new System.Windows.Forms.Panel();
             this.dgv_票 = new Frame.DataGridViewEx();
             this.dgv_明细 = new Frame.DataGridViewEx();
             this.dgv_全部明细 = new Frame.DataGridViewEx();
@@ -151,7 +151,7 @@ namespace DataQuery
             this.panel_条件_采购单.Controls.Add(this.dgvToolButton_采购查询);
             this.panel_条件_采购单.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel_条件_采购单.Name = "panel_条件_采购单";
-            this.panel_条件_采购单.Size = new System.Drawing.Size(960, 34);
+            this.panel_条件_采购单.Size = new System.Drawing.Size(960, 62);
             // 
             // Query_采购单
             // 
@@ -171,11 +171,9 @@ namespace DataQuery
             // 
             this.splitContainer1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainer1.Name = "splitContainer1";
-            this.splitContainer1.Orientation = System.Windows.Forms.Orientation.Horizontal;
-            this.splitContainer1.Panel1.Controls.Add(this.dgv_票);
-            this.splitContainer1.Panel2.Controls.Add(this.dgv_明细);
+            this.splitContainer1.Controls.Add(this.dgv_票);
+            this.splitContainer1.Controls.Add(this.dgv_明细);
             this.splitContainer1.Size = new System.Drawing.Size(960, 480);
-            this.splitContainer1.SplitterDistance = 240;
             // 
             // dgv_票
             // 
@@ -223,7 +221,8 @@ namespace DataQuery
             this.明细_询价人,
             this.明细_序列号,
             this.明细_帐备注});
-            this.dgv_明细.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dgv_明细.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.dgv_明细.Height = 200;
             this.dgv_明细.Name = "dgv_明细";
             this.dgv_明细.RowHeadersWidth = 30;
             this.dgv_明细.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
@@ -252,7 +251,7 @@ namespace DataQuery
             this.panel_条件_采购明细.Controls.Add(this.dgvToolButton_采购明细);
             this.panel_条件_采购明细.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel_条件_采购明细.Name = "panel_条件_采购明细";
-            this.panel_条件_采购明细.Size = new System.Drawing.Size(960, 34);
+            this.panel_条件_采购明细.Size = new System.Drawing.Size(960, 62);
             // 
             // Query_采购明细
             // 
@@ -304,7 +303,7 @@ namespace DataQuery
             // 
             // chk_供应商
             // 
-            this.chk_供应商.Location = new System.Drawing.Point(258, 5);
+            this.chk_供应商.Location = new System.Drawing.Point(4, 34);
             this.chk_供应商.Name = "chk_供应商";
             this.chk_供应商.Size = new System.Drawing.Size(60, 23);
             this.chk_供应商.Text = "供应商";
@@ -312,14 +311,14 @@ namespace DataQuery
             // 
             // txt_供应商
             // 
-            this.txt_供应商.Location = new System.Drawing.Point(320, 5);
+            this.txt_供应商.Location = new System.Drawing.Point(66, 34);
             this.txt_供应商.Name = "txt_供应商";
             this.txt_供应商.Size = new System.Drawing.Size(100, 23);
 
             // 
             // btn_供应商
             // 
-            this.btn_供应商.Location = new System.Drawing.Point(422, 5);
+            this.btn_供应商.Location = new System.Drawing.Point(168, 34);
             this.btn_供应商.Name = "btn_供应商";
             this.btn_供应商.Size = new System.Drawing.Size(30, 23);
             this.btn_供应商.Text = "...";
@@ -327,21 +326,21 @@ namespace DataQuery
             // 
             // txt_拼音码
             // 
-            this.txt_拼音码.Location = new System.Drawing.Point(456, 5);
+            this.txt_拼音码.Location = new System.Drawing.Point(202, 34);
             this.txt_拼音码.Name = "txt_拼音码";
             this.txt_拼音码.Size = new System.Drawing.Size(70, 23);
             this.txt_拼音码.TextChanged += new System.EventHandler(this.txt_拼音码_TextChanged);
             // 
             // cb_仓库
             // 
-            this.cb_仓库.Location = new System.Drawing.Point(530, 5);
+            this.cb_仓库.Location = new System.Drawing.Point(276, 34);
             this.cb_仓库.Name = "cb_仓库";
             this.cb_仓库.Size = new System.Drawing.Size(80, 23);
             this.cb_仓库.ContentType = Common.EnumContentType.仓库;
             // 
             // cb_票状态
             // 
-            this.cb_票状态.Location = new System.Drawing.Point(614, 5);
+            this.cb_票状态.Location = new System.Drawing.Point(360, 34);
             this.cb_票状态.Name = "cb_票状态";
             this.cb_票状态.Size = new System.Drawing.Size(70, 23);
             this.cb_票状态.DisplayMember = "Value";
@@ -354,7 +353,7 @@ namespace DataQuery
             // 
             // cb_分组查询
             // 
-            this.cb_分组查询.Location = new System.Drawing.Point(688, 5);
+            this.cb_分组查询.Location = new System.Drawing.Point(434, 34);
             this.cb_分组查询.Name = "cb_分组查询";
             this.cb_分组查询.Size = new System.Drawing.Size(80, 23);
             this.cb_分组查询.Items.AddRange(new object[] {
@@ -365,7 +364,7 @@ namespace DataQuery
             // 
             // btn_打印
             // 
-            this.btn_打印.Location = new System.Drawing.Point(772, 5);
+            this.btn_打印.Location = new System.Drawing.Point(518, 34);
             this.btn_打印.Name = "btn_打印";
             this.btn_打印.Size = new System.Drawing.Size(50, 23);
             this.btn_打印.Text = "打印";
@@ -373,7 +372,7 @@ namespace DataQuery
             // 
             // btn_评价
             // 
-            this.btn_评价.Location = new System.Drawing.Point(826, 5);
+            this.btn_评价.Location = new System.Drawing.Point(572, 34);
             this.btn_评价.Name = "btn_评价";
             this.btn_评价.Size = new System.Drawing.Size(50, 23);
             this.btn_评价.Text = "评价";
@@ -381,7 +380,7 @@ namespace DataQuery
             // 
             // dgvToolButton_采购查询
             // 
-            this.dgvToolButton_采购查询.Location = new System.Drawing.Point(880, 5);
+            this.dgvToolButton_采购查询.Location = new System.Drawing.Point(626, 34);
             this.dgvToolButton_采购查询.Name = "dgvToolButton_采购查询";
             this.dgvToolButton_采购查询.Size = new System.Drawing.Size(50, 23);
             this.dgvToolButton_采购查询.Text = "工具";
@@ -396,7 +395,7 @@ namespace DataQuery
             // 
             // cb_供应商_采购明细
             // 
-            this.cb_供应商_采购明细.Location = new System.Drawing.Point(258, 5);
+            this.cb_供应商_采购明细.Location = new System.Drawing.Point(4, 34);
             this.cb_供应商_采购明细.Name = "cb_供应商_采购明细";
             this.cb_供应商_采购明细.Size = new System.Drawing.Size(60, 23);
             this.cb_供应商_采购明细.Text = "供应商";
@@ -404,14 +403,14 @@ namespace DataQuery
             // 
             // txt_供应商_采购明细
             // 
-            this.txt_供应商_采购明细.Location = new System.Drawing.Point(320, 5);
+            this.txt_供应商_采购明细.Location = new System.Drawing.Point(66, 34);
             this.txt_供应商_采购明细.Name = "txt_供应商_采购明细";
             this.txt_供应商_采购明细.Size = new System.Drawing.Size(100, 23);
 
             // 
             // btn_供应商_采购明细
             // 
-            this.btn_供应商_采购明细.Location = new System.Drawing.Point(422, 5);
+            this.btn_供应商_采购明细.Location = new System.Drawing.Point(168, 34);
             this.btn_供应商_采购明细.Name = "btn_供应商_采购明细";
             this.btn_供应商_采购明细.Size = new System.Drawing.Size(30, 23);
             this.btn_供应商_采购明细.Text = "...";
@@ -419,21 +418,21 @@ namespace DataQuery
             // 
             // txt_拼音码明细
             // 
-            this.txt_拼音码明细.Location = new System.Drawing.Point(456, 5);
+            this.txt_拼音码明细.Location = new System.Drawing.Point(202, 34);
             this.txt_拼音码明细.Name = "txt_拼音码明细";
             this.txt_拼音码明细.Size = new System.Drawing.Size(70, 23);
             this.txt_拼音码明细.TextChanged += new System.EventHandler(this.txt_拼音码_明细_TextChanged);
             // 
             // cb_仓库_明细
             // 
-            this.cb_仓库_明细.Location = new System.Drawing.Point(530, 5);
+            this.cb_仓库_明细.Location = new System.Drawing.Point(276, 34);
             this.cb_仓库_明细.Name = "cb_仓库_明细";
             this.cb_仓库_明细.Size = new System.Drawing.Size(80, 23);
             this.cb_仓库_明细.ContentType = Common.EnumContentType.仓库;
             // 
             // cb_明细票状态
             // 
-            this.cb_明细票状态.Location = new System.Drawing.Point(614, 5);
+            this.cb_明细票状态.Location = new System.Drawing.Point(360, 34);
             this.cb_明细票状态.Name = "cb_明细票状态";
             this.cb_明细票状态.Size = new System.Drawing.Size(70, 23);
             this.cb_明细票状态.DisplayMember = "Value";
@@ -446,7 +445,7 @@ namespace DataQuery
             // 
             // cb_分组查询_采购明细
             // 
-            this.cb_分组查询_采购明细.Location = new System.Drawing.Point(688, 5);
+            this.cb_分组查询_采购明细.Location = new System.Drawing.Point(434, 34);
             this.cb_分组查询_采购明细.Name = "cb_分组查询_采购明细";
             this.cb_分组查询_采购明细.Size = new System.Drawing.Size(80, 23);
             this.cb_分组查询_采购明细.Items.AddRange(new object[] {
@@ -457,7 +456,7 @@ namespace DataQuery
             // 
             // btn_序列号
             // 
-            this.btn_序列号.Location = new System.Drawing.Point(772, 5);
+            this.btn_序列号.Location = new System.Drawing.Point(518, 34);
             this.btn_序列号.Name = "btn_序列号";
             this.btn_序列号.Size = new System.Drawing.Size(50, 23);
             this.btn_序列号.Text = "序列号";
@@ -465,7 +464,7 @@ namespace DataQuery
             // 
             // dgvToolButton_采购明细
             // 
-            this.dgvToolButton_采购明细.Location = new System.Drawing.Point(826, 5);
+            this.dgvToolButton_采购明细.Location = new System.Drawing.Point(572, 34);
             this.dgvToolButton_采购明细.Name = "dgvToolButton_采购明细";
             this.dgvToolButton_采购明细.Size = new System.Drawing.Size(50, 23);
             this.dgvToolButton_采购明细.Text = "工具";
@@ -833,7 +832,7 @@ namespace DataQuery
         private Common.MagicQuery Query_采购明细;
         private System.Windows.Forms.TextBox txt_票合计;
         private System.Windows.Forms.TextBox txt_明细合计;
-        private System.Windows.Forms.SplitContainer splitContainer1;
+        private System.Windows.Forms.Panel splitContainer1;
         private Frame.DataGridViewEx dgv_票;
         private Frame.DataGridViewEx dgv_明细;
         private Frame.DataGridViewEx dgv_全部明细;

@@ -104,7 +104,7 @@ namespace DataQuery
             this.单价_全部明细 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.panel_条件_票 = new System.Windows.Forms.Panel();
             this.panel_条件_明细 = new System.Windows.Forms.Panel();
-            this.splitContainer1 = new System.Windows.Forms.SplitContainer();
+            this.splitContainer1 = new System.Windows.Forms.Panel();
             ((System.ComponentModel.ISupportInitialize)(this.tab_Main)).BeginInit();
             this.tab_Main.SuspendLayout();
             this.SuspendLayout();
@@ -158,7 +158,7 @@ namespace DataQuery
             this.panel_条件_票.Controls.Add(this.dgvToolButton_采购查询);
             this.panel_条件_票.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel_条件_票.Name = "panel_条件_票";
-            this.panel_条件_票.Size = new System.Drawing.Size(960, 34);
+            this.panel_条件_票.Size = new System.Drawing.Size(960, 62);
             // 
             // label2
             // 
@@ -175,20 +175,20 @@ namespace DataQuery
             // 
             // chk_供应商
             // 
-            this.chk_供应商.Location = new System.Drawing.Point(300, 5);
+            this.chk_供应商.Location = new System.Drawing.Point(4, 34);
             this.chk_供应商.Name = "chk_供应商";
             this.chk_供应商.Size = new System.Drawing.Size(60, 23);
             this.chk_供应商.Text = "供应商";
             // 
             // txt_供应商
             // 
-            this.txt_供应商.Location = new System.Drawing.Point(362, 5);
+            this.txt_供应商.Location = new System.Drawing.Point(66, 34);
             this.txt_供应商.Name = "txt_供应商";
             this.txt_供应商.Size = new System.Drawing.Size(100, 23);
             // 
             // btn_供应商
             // 
-            this.btn_供应商.Location = new System.Drawing.Point(464, 5);
+            this.btn_供应商.Location = new System.Drawing.Point(168, 34);
             this.btn_供应商.Name = "btn_供应商";
             this.btn_供应商.Size = new System.Drawing.Size(30, 23);
             this.btn_供应商.Text = "...";
@@ -197,14 +197,14 @@ namespace DataQuery
             // 
             // label8
             // 
-            this.label8.Location = new System.Drawing.Point(498, 5);
+            this.label8.Location = new System.Drawing.Point(202, 34);
             this.label8.Name = "label8";
             this.label8.Size = new System.Drawing.Size(40, 23);
             this.label8.Text = "状态";
             // 
             // cb_票状态
             // 
-            this.cb_票状态.Location = new System.Drawing.Point(540, 5);
+            this.cb_票状态.Location = new System.Drawing.Point(244, 34);
             this.cb_票状态.Name = "cb_票状态";
             this.cb_票状态.Size = new System.Drawing.Size(70, 23);
             this.cb_票状态.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -220,28 +220,28 @@ namespace DataQuery
             // 
             // label10
             // 
-            this.label10.Location = new System.Drawing.Point(614, 5);
+            this.label10.Location = new System.Drawing.Point(318, 34);
             this.label10.Name = "label10";
             this.label10.Size = new System.Drawing.Size(44, 23);
             this.label10.Text = "拼音码";
             // 
             // txt_拼音码
             // 
-            this.txt_拼音码.Location = new System.Drawing.Point(660, 5);
+            this.txt_拼音码.Location = new System.Drawing.Point(364, 34);
             this.txt_拼音码.Name = "txt_拼音码";
             this.txt_拼音码.Size = new System.Drawing.Size(70, 23);
             this.txt_拼音码.TextChanged += new System.EventHandler(this.txt_拼音码_TextChanged);
             // 
             // label6
             // 
-            this.label6.Location = new System.Drawing.Point(734, 5);
+            this.label6.Location = new System.Drawing.Point(438, 34);
             this.label6.Name = "label6";
             this.label6.Size = new System.Drawing.Size(30, 23);
             this.label6.Text = "仓库";
             // 
             // cb_仓库
             // 
-            this.cb_仓库.Location = new System.Drawing.Point(766, 5);
+            this.cb_仓库.Location = new System.Drawing.Point(470, 34);
             this.cb_仓库.Name = "cb_仓库";
             this.cb_仓库.Size = new System.Drawing.Size(80, 23);
             this.cb_仓库.ContentType = Common.EnumContentType.仓库;
@@ -249,7 +249,7 @@ namespace DataQuery
             // 
             // btn_打印
             // 
-            this.btn_打印.Location = new System.Drawing.Point(850, 5);
+            this.btn_打印.Location = new System.Drawing.Point(554, 34);
             this.btn_打印.Name = "btn_打印";
             this.btn_打印.Size = new System.Drawing.Size(50, 23);
             this.btn_打印.Text = "打印";
@@ -257,7 +257,7 @@ namespace DataQuery
             // 
             // dgvToolButton_采购查询
             // 
-            this.dgvToolButton_采购查询.Location = new System.Drawing.Point(904, 5);
+            this.dgvToolButton_采购查询.Location = new System.Drawing.Point(608, 34);
             this.dgvToolButton_采购查询.Name = "dgvToolButton_采购查询";
             this.dgvToolButton_采购查询.Size = new System.Drawing.Size(50, 23);
             this.dgvToolButton_采购查询.Text = "工具";
@@ -286,11 +286,9 @@ namespace DataQuery
             // 
             this.splitContainer1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainer1.Name = "splitContainer1";
-            this.splitContainer1.Orientation = System.Windows.Forms.Orientation.Horizontal;
-            this.splitContainer1.Panel1.Controls.Add(this.dgv_票);
-            this.splitContainer1.Panel2.Controls.Add(this.dgv_明细);
+            this.splitContainer1.Controls.Add(this.dgv_票);
+            this.splitContainer1.Controls.Add(this.dgv_明细);
             this.splitContainer1.Size = new System.Drawing.Size(960, 480);
-            this.splitContainer1.SplitterDistance = 240;
             // 
             // dgv_票
             // 
@@ -336,7 +334,8 @@ namespace DataQuery
             this.条码_帐,
             this.品牌_采购单明细,
             this.仓库名称_采购单明细});
-            this.dgv_明细.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dgv_明细.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.dgv_明细.Height = 200;
             this.dgv_明细.Name = "dgv_明细";
             this.dgv_明细.ReadOnly = true;
             this.dgv_明细.RowHeadersWidth = 30;
@@ -369,7 +368,7 @@ namespace DataQuery
             this.panel_条件_明细.Controls.Add(this.dgvToolButton_采购明细);
             this.panel_条件_明细.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel_条件_明细.Name = "panel_条件_明细";
-            this.panel_条件_明细.Size = new System.Drawing.Size(960, 34);
+            this.panel_条件_明细.Size = new System.Drawing.Size(960, 62);
             // 
             // label5
             // 
@@ -386,7 +385,7 @@ namespace DataQuery
             // 
             // cb_供应商_采购明细
             // 
-            this.cb_供应商_采购明细.Location = new System.Drawing.Point(300, 5);
+            this.cb_供应商_采购明细.Location = new System.Drawing.Point(4, 34);
             this.cb_供应商_采购明细.Name = "cb_供应商_采购明细";
             this.cb_供应商_采购明细.Size = new System.Drawing.Size(60, 23);
             this.cb_供应商_采购明细.Text = "供应商";
@@ -394,13 +393,13 @@ namespace DataQuery
             // 
             // txt_供应商_采购明细
             // 
-            this.txt_供应商_采购明细.Location = new System.Drawing.Point(362, 5);
+            this.txt_供应商_采购明细.Location = new System.Drawing.Point(66, 34);
             this.txt_供应商_采购明细.Name = "txt_供应商_采购明细";
             this.txt_供应商_采购明细.Size = new System.Drawing.Size(100, 23);
             // 
             // btn_供应商_采购明细
             // 
-            this.btn_供应商_采购明细.Location = new System.Drawing.Point(464, 5);
+            this.btn_供应商_采购明细.Location = new System.Drawing.Point(168, 34);
             this.btn_供应商_采购明细.Name = "btn_供应商_采购明细";
             this.btn_供应商_采购明细.Size = new System.Drawing.Size(30, 23);
             this.btn_供应商_采购明细.Text = "...";
@@ -408,14 +407,14 @@ namespace DataQuery
             // 
             // label9
             // 
-            this.label9.Location = new System.Drawing.Point(498, 5);
+            this.label9.Location = new System.Drawing.Point(202, 34);
             this.label9.Name = "label9";
             this.label9.Size = new System.Drawing.Size(40, 23);
             this.label9.Text = "状态";
             // 
             // cb_票状态明细
             // 
-            this.cb_票状态明细.Location = new System.Drawing.Point(540, 5);
+            this.cb_票状态明细.Location = new System.Drawing.Point(244, 34);
             this.cb_票状态明细.Name = "cb_票状态明细";
             this.cb_票状态明细.Size = new System.Drawing.Size(70, 23);
             this.cb_票状态明细.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -431,28 +430,28 @@ namespace DataQuery
             // 
             // label4
             // 
-            this.label4.Location = new System.Drawing.Point(614, 5);
+            this.label4.Location = new System.Drawing.Point(318, 34);
             this.label4.Name = "label4";
             this.label4.Size = new System.Drawing.Size(44, 23);
             this.label4.Text = "拼音码";
             // 
             // txt_拼音码明细
             // 
-            this.txt_拼音码明细.Location = new System.Drawing.Point(660, 5);
+            this.txt_拼音码明细.Location = new System.Drawing.Point(364, 34);
             this.txt_拼音码明细.Name = "txt_拼音码明细";
             this.txt_拼音码明细.Size = new System.Drawing.Size(70, 23);
             this.txt_拼音码明细.TextChanged += new System.EventHandler(this.txt_拼音码_明细_TextChanged);
             // 
             // label7
             // 
-            this.label7.Location = new System.Drawing.Point(734, 5);
+            this.label7.Location = new System.Drawing.Point(438, 34);
             this.label7.Name = "label7";
             this.label7.Size = new System.Drawing.Size(30, 23);
             this.label7.Text = "仓库";
             // 
             // cb_仓库_明细
             // 
-            this.cb_仓库_明细.Location = new System.Drawing.Point(766, 5);
+            this.cb_仓库_明细.Location = new System.Drawing.Point(470, 34);
             this.cb_仓库_明细.Name = "cb_仓库_明细";
             this.cb_仓库_明细.Size = new System.Drawing.Size(80, 23);
             this.cb_仓库_明细.ContentType = Common.EnumContentType.仓库;
@@ -460,7 +459,7 @@ namespace DataQuery
             // 
             // dgvToolButton_采购明细
             // 
-            this.dgvToolButton_采购明细.Location = new System.Drawing.Point(850, 5);
+            this.dgvToolButton_采购明细.Location = new System.Drawing.Point(554, 34);
             this.dgvToolButton_采购明细.Name = "dgvToolButton_采购明细";
             this.dgvToolButton_采购明细.Size = new System.Drawing.Size(50, 23);
             this.dgvToolButton_采购明细.Text = "工具";
@@ -886,7 +885,7 @@ namespace DataQuery
 
         private System.Windows.Forms.Panel panel_条件_票;
         private System.Windows.Forms.Panel panel_条件_明细;
-        private System.Windows.Forms.SplitContainer splitContainer1;
+        private System.Windows.Forms.Panel splitContainer1;
         private System.Windows.Forms.DataGridViewTextBoxColumn 数量_采购订单;
         private System.Windows.Forms.DataGridViewTextBoxColumn oid_采购订单;
         private System.Windows.Forms.DataGridViewTextBoxColumn 单价_全部明细;

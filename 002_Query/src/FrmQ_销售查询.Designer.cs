@@ -59,7 +59,7 @@ namespace DataQuery
             this.Query_销售明细 = new Common.MagicQuery();
             this.txt_票合计 = new System.Windows.Forms.TextBox();
             this.txt_明细合计 = new System.Windows.Forms.TextBox();
-            this.splitContainer1 = new System.Windows.Forms.SplitContainer();
+            this.splitContainer1 = new System.Windows.Forms.Panel();
             this.dgv_票 = new Frame.DataGridViewEx();
             this.dgv_明细 = new Frame.DataGridViewEx();
             this.dgv_全部明细 = new Frame.DataGridViewEx();
@@ -156,7 +156,7 @@ namespace DataQuery
             this.panel_条件_销售单.Controls.Add(this.dgvToolButton_销售单);
             this.panel_条件_销售单.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel_条件_销售单.Name = "panel_条件_销售单";
-            this.panel_条件_销售单.Size = new System.Drawing.Size(990, 34);
+            this.panel_条件_销售单.Size = new System.Drawing.Size(990, 62);
             // 
             // Query_销售单
             // 
@@ -176,11 +176,9 @@ namespace DataQuery
             // 
             this.splitContainer1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainer1.Name = "splitContainer1";
-            this.splitContainer1.Orientation = System.Windows.Forms.Orientation.Horizontal;
-            this.splitContainer1.Panel1.Controls.Add(this.dgv_票);
-            this.splitContainer1.Panel2.Controls.Add(this.dgv_明细);
+            this.splitContainer1.Controls.Add(this.dgv_票);
+            this.splitContainer1.Controls.Add(this.dgv_明细);
             this.splitContainer1.Size = new System.Drawing.Size(990, 480);
-            this.splitContainer1.SplitterDistance = 240;
             // 
             // dgv_票
             // 
@@ -225,7 +223,8 @@ namespace DataQuery
             this.明细_quantity,
             this.明细_卖价,
             this.明细_amt});
-            this.dgv_明细.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dgv_明细.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.dgv_明细.Height = 200;
             this.dgv_明细.Name = "dgv_明细";
             this.dgv_明细.ReadOnly = true;
             this.dgv_明细.RowHeadersWidth = 30;
@@ -257,7 +256,7 @@ namespace DataQuery
             this.panel_条件_销售明细.Controls.Add(this.dgvToolButton_销售明细);
             this.panel_条件_销售明细.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel_条件_销售明细.Name = "panel_条件_销售明细";
-            this.panel_条件_销售明细.Size = new System.Drawing.Size(990, 34);
+            this.panel_条件_销售明细.Size = new System.Drawing.Size(990, 62);
             // 
             // Query_销售明细
             // 
@@ -313,7 +312,7 @@ namespace DataQuery
             // 
             // chk_顾客
             // 
-            this.chk_顾客.Location = new System.Drawing.Point(258, 5);
+            this.chk_顾客.Location = new System.Drawing.Point(4, 34);
             this.chk_顾客.Name = "chk_顾客";
             this.chk_顾客.Size = new System.Drawing.Size(50, 23);
             this.chk_顾客.Text = "顾客";
@@ -321,14 +320,14 @@ namespace DataQuery
             // 
             // txt_顾客
             // 
-            this.txt_顾客.Location = new System.Drawing.Point(310, 5);
+            this.txt_顾客.Location = new System.Drawing.Point(56, 34);
             this.txt_顾客.Name = "txt_顾客";
             this.txt_顾客.Size = new System.Drawing.Size(90, 23);
             this.txt_顾客.ReadOnly = true;
             // 
             // btn_供应商
             // 
-            this.btn_供应商.Location = new System.Drawing.Point(402, 5);
+            this.btn_供应商.Location = new System.Drawing.Point(148, 34);
             this.btn_供应商.Name = "btn_供应商";
             this.btn_供应商.Size = new System.Drawing.Size(30, 23);
             this.btn_供应商.Text = "...";
@@ -336,14 +335,14 @@ namespace DataQuery
             // 
             // txt_拼音码
             // 
-            this.txt_拼音码.Location = new System.Drawing.Point(436, 5);
+            this.txt_拼音码.Location = new System.Drawing.Point(182, 34);
             this.txt_拼音码.Name = "txt_拼音码";
             this.txt_拼音码.Size = new System.Drawing.Size(70, 23);
             this.txt_拼音码.TextChanged += new System.EventHandler(this.txt_拼音码_TextChanged);
             // 
             // lb_仓库_票
             // 
-            this.lb_仓库_票.Location = new System.Drawing.Point(510, 5);
+            this.lb_仓库_票.Location = new System.Drawing.Point(256, 34);
             this.lb_仓库_票.Name = "lb_仓库_票";
             this.lb_仓库_票.Size = new System.Drawing.Size(30, 23);
             this.lb_仓库_票.Text = "仓库";
@@ -351,7 +350,7 @@ namespace DataQuery
             // 
             // cb_仓库_票
             // 
-            this.cb_仓库_票.Location = new System.Drawing.Point(542, 5);
+            this.cb_仓库_票.Location = new System.Drawing.Point(288, 34);
             this.cb_仓库_票.Name = "cb_仓库_票";
             this.cb_仓库_票.Size = new System.Drawing.Size(80, 23);
             this.cb_仓库_票.ContentType = Common.EnumContentType.仓库;
@@ -359,7 +358,7 @@ namespace DataQuery
             // 
             // cb_票状态
             // 
-            this.cb_票状态.Location = new System.Drawing.Point(626, 5);
+            this.cb_票状态.Location = new System.Drawing.Point(372, 34);
             this.cb_票状态.Name = "cb_票状态";
             this.cb_票状态.Size = new System.Drawing.Size(70, 23);
             this.cb_票状态.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -370,7 +369,7 @@ namespace DataQuery
             // 
             // cb_分组查询
             // 
-            this.cb_分组查询.Location = new System.Drawing.Point(700, 5);
+            this.cb_分组查询.Location = new System.Drawing.Point(446, 34);
             this.cb_分组查询.Name = "cb_分组查询";
             this.cb_分组查询.Size = new System.Drawing.Size(80, 23);
             this.cb_分组查询.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
@@ -382,7 +381,7 @@ namespace DataQuery
             // 
             // btn_打印
             // 
-            this.btn_打印.Location = new System.Drawing.Point(784, 5);
+            this.btn_打印.Location = new System.Drawing.Point(530, 34);
             this.btn_打印.Name = "btn_打印";
             this.btn_打印.Size = new System.Drawing.Size(50, 23);
             this.btn_打印.Text = "打印";
@@ -390,7 +389,7 @@ namespace DataQuery
             // 
             // btn_评价
             // 
-            this.btn_评价.Location = new System.Drawing.Point(838, 5);
+            this.btn_评价.Location = new System.Drawing.Point(584, 34);
             this.btn_评价.Name = "btn_评价";
             this.btn_评价.Size = new System.Drawing.Size(50, 23);
             this.btn_评价.Text = "评价";
@@ -398,7 +397,7 @@ namespace DataQuery
             // 
             // dgvToolButton_销售单
             // 
-            this.dgvToolButton_销售单.Location = new System.Drawing.Point(892, 5);
+            this.dgvToolButton_销售单.Location = new System.Drawing.Point(638, 34);
             this.dgvToolButton_销售单.Name = "dgvToolButton_销售单";
             this.dgvToolButton_销售单.Size = new System.Drawing.Size(50, 23);
             this.dgvToolButton_销售单.Text = "工具";
@@ -413,7 +412,7 @@ namespace DataQuery
             // 
             // chk_顾客_采购明细
             // 
-            this.chk_顾客_采购明细.Location = new System.Drawing.Point(258, 5);
+            this.chk_顾客_采购明细.Location = new System.Drawing.Point(4, 34);
             this.chk_顾客_采购明细.Name = "chk_顾客_采购明细";
             this.chk_顾客_采购明细.Size = new System.Drawing.Size(50, 23);
             this.chk_顾客_采购明细.Text = "顾客";
@@ -421,14 +420,14 @@ namespace DataQuery
             // 
             // txt_顾客_采购明细
             // 
-            this.txt_顾客_采购明细.Location = new System.Drawing.Point(310, 5);
+            this.txt_顾客_采购明细.Location = new System.Drawing.Point(56, 34);
             this.txt_顾客_采购明细.Name = "txt_顾客_采购明细";
             this.txt_顾客_采购明细.Size = new System.Drawing.Size(90, 23);
             this.txt_顾客_采购明细.ReadOnly = true;
             // 
             // btn_顾客_采购明细
             // 
-            this.btn_顾客_采购明细.Location = new System.Drawing.Point(402, 5);
+            this.btn_顾客_采购明细.Location = new System.Drawing.Point(148, 34);
             this.btn_顾客_采购明细.Name = "btn_顾客_采购明细";
             this.btn_顾客_采购明细.Size = new System.Drawing.Size(30, 23);
             this.btn_顾客_采购明细.Text = "...";
@@ -436,14 +435,14 @@ namespace DataQuery
             // 
             // txt_拼音码_销售明细
             // 
-            this.txt_拼音码_销售明细.Location = new System.Drawing.Point(436, 5);
+            this.txt_拼音码_销售明细.Location = new System.Drawing.Point(182, 34);
             this.txt_拼音码_销售明细.Name = "txt_拼音码_销售明细";
             this.txt_拼音码_销售明细.Size = new System.Drawing.Size(70, 23);
             this.txt_拼音码_销售明细.TextChanged += new System.EventHandler(this.txt_拼音码_销售明细_TextChanged);
             // 
             // cb_仓库_明细
             // 
-            this.cb_仓库_明细.Location = new System.Drawing.Point(510, 5);
+            this.cb_仓库_明细.Location = new System.Drawing.Point(256, 34);
             this.cb_仓库_明细.Name = "cb_仓库_明细";
             this.cb_仓库_明细.Size = new System.Drawing.Size(80, 23);
             this.cb_仓库_明细.ContentType = Common.EnumContentType.仓库;
@@ -451,7 +450,7 @@ namespace DataQuery
             // 
             // cb_票明细状态
             // 
-            this.cb_票明细状态.Location = new System.Drawing.Point(594, 5);
+            this.cb_票明细状态.Location = new System.Drawing.Point(340, 34);
             this.cb_票明细状态.Name = "cb_票明细状态";
             this.cb_票明细状态.Size = new System.Drawing.Size(70, 23);
             this.cb_票明细状态.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -462,7 +461,7 @@ namespace DataQuery
             // 
             // cb_按赠品查询
             // 
-            this.cb_按赠品查询.Location = new System.Drawing.Point(668, 5);
+            this.cb_按赠品查询.Location = new System.Drawing.Point(414, 34);
             this.cb_按赠品查询.Name = "cb_按赠品查询";
             this.cb_按赠品查询.Size = new System.Drawing.Size(70, 23);
             this.cb_按赠品查询.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -473,7 +472,7 @@ namespace DataQuery
             // 
             // cb_分组查询_销售明细
             // 
-            this.cb_分组查询_销售明细.Location = new System.Drawing.Point(742, 5);
+            this.cb_分组查询_销售明细.Location = new System.Drawing.Point(488, 34);
             this.cb_分组查询_销售明细.Name = "cb_分组查询_销售明细";
             this.cb_分组查询_销售明细.Size = new System.Drawing.Size(80, 23);
             this.cb_分组查询_销售明细.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
@@ -485,7 +484,7 @@ namespace DataQuery
             // 
             // btn_序列号
             // 
-            this.btn_序列号.Location = new System.Drawing.Point(826, 5);
+            this.btn_序列号.Location = new System.Drawing.Point(572, 34);
             this.btn_序列号.Name = "btn_序列号";
             this.btn_序列号.Size = new System.Drawing.Size(50, 23);
             this.btn_序列号.Text = "序列号";
@@ -493,7 +492,7 @@ namespace DataQuery
             // 
             // btn_显示图片
             // 
-            this.btn_显示图片.Location = new System.Drawing.Point(880, 5);
+            this.btn_显示图片.Location = new System.Drawing.Point(626, 34);
             this.btn_显示图片.Name = "btn_显示图片";
             this.btn_显示图片.Size = new System.Drawing.Size(50, 23);
             this.btn_显示图片.Text = "图片";
@@ -501,7 +500,7 @@ namespace DataQuery
             // 
             // dgvToolButton_销售明细
             // 
-            this.dgvToolButton_销售明细.Location = new System.Drawing.Point(934, 5);
+            this.dgvToolButton_销售明细.Location = new System.Drawing.Point(680, 34);
             this.dgvToolButton_销售明细.Name = "dgvToolButton_销售明细";
             this.dgvToolButton_销售明细.Size = new System.Drawing.Size(50, 23);
             this.dgvToolButton_销售明细.Text = "工具";
@@ -896,7 +895,7 @@ namespace DataQuery
         private Common.MagicQuery Query_销售明细;
         private System.Windows.Forms.TextBox txt_票合计;
         private System.Windows.Forms.TextBox txt_明细合计;
-        private System.Windows.Forms.SplitContainer splitContainer1;
+        private System.Windows.Forms.Panel splitContainer1;
         private Frame.DataGridViewEx dgv_票;
         private Frame.DataGridViewEx dgv_明细;
         private Frame.DataGridViewEx dgv_全部明细;
