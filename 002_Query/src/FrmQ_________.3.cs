@@ -21,7 +21,7 @@ namespace DataQuery
                 Cond = Cond + " and (t_Commodity.Id like '%" + 编码 + "%' or t_Commodity.comdscr like '%" + 编码 + "%')";
             }
             
-            System.Data.DataSet ds = new Parameters.db_Goods().Query(Cond);
+            System.Data.DataSet ds = new Parameters.db_Goods().Query_商品列表(Cond);
 
             if (ds != null)
             {
@@ -155,7 +155,7 @@ namespace DataQuery
 
             this.Cursor = Cursors.WaitCursor;
 
-            Common.Frm_PrintBase fm = new Common.Frm_PrintBase("Tab_商品销售情况", "", printType.prType_预览_打印);
+            Common.Frm_PrintBase fm = new Common.Frm_PrintBase("Tab_商品销售情况", "", printType.线性打印);
             fm.fill_From_DataTable(this._dt);
             fm.SetPara("合计", "合计：" + this.txt_合计.Text);
 

@@ -1380,3 +1380,77 @@ CREATE TABLE [商品期末来源表] (
   [本期期初金额] DECIMAL(18,4) DEFAULT 0
 );
 GO
+-- 002: stock-in bills and their lines under the names the purchase query (FrmQ_采购查询) reads: 单据号码 the bill
+-- (入库票ID; also on the table, where the query looks a bill up by it), 日期 yyyy-MM-dd, 供应商/仓库 the ids,
+-- 单位拼音码/名称拼音码 the supplier's and the goods' pinyin code, 单据类型 INP (stock-in) or INR (return), 票状态 a
+-- number (0 void, 1 draft, 2 otherwise), 采购金额 the amount
+ALTER TABLE [入库票] ADD COLUMN [单据号码] INTEGER GENERATED ALWAYS AS ([入库票ID]) VIRTUAL;
+GO
+CREATE VIEW [采购单查询] AS
+SELECT p.[入库票ID] AS [单据号码], p.[票号], p.[单据号], date(p.[日期]) AS [日期], p.[供应商ID] AS [供应商], p.[供应商ID],
+  ifnull(s.[名称], '') AS [供应商名称], ifnull(s.[拼音码], '') AS [单位拼音码], p.[仓库ID] AS [仓库], ifnull(w.[仓库名称], '') AS [仓库名称],
+  CASE WHEN p.[入库方式] = '采购退货' THEN 'INR' ELSE 'INP' END AS [单据类型], p.[入库方式],
+  CASE WHEN p.[票状态] = '作废' THEN 0 WHEN p.[票状态] = '草稿' THEN 1 ELSE 2 END AS [票状态], p.[票状态] AS [状态],
+  ifnull((SELECT sum(z.[数量]) FROM [device_Zhang_In] z WHERE z.[入库票ID] = p.[入库票ID]), 0) AS [采购数量],
+  p.[入库金额] AS [采购金额], p.[入库金额] AS [采购总金额], p.[付款额], p.[欠款额], p.[操作员], p.[采购员], p.[备注], p.[评价]
+FROM [入库票] p LEFT JOIN [供应商资料] s ON s.[供应商ID] = p.[供应商ID] LEFT JOIN [仓库] w ON w.[仓库ID] = p.[仓库ID]
+WHERE ifnull(p.[入库方式], '') NOT IN ('报损', '报溢');
+GO
+CREATE VIEW [采购明细查询] AS
+SELECT z.[入库帐ID], b.[单据号码], b.[票号], b.[日期], b.[供应商], b.[供应商名称], b.[单位拼音码], b.[仓库], b.[仓库名称], b.[单据类型], b.[票状态],
+  z.[商品ID], ifnull(g.[拼音码], '') AS [名称拼音码], ifnull(g.[品名], '') AS [品名], ifnull(g.[规格], '') AS [规格], ifnull(g.[单位], '') AS [单位],
+  z.[数量], z.[进价], z.[金额], 0 AS [利润], z.[批号], date(z.[有效期]) AS [有效期], z.[序列号], z.[帐备注]
+FROM [device_Zhang_In] z JOIN [采购单查询] b ON b.[单据号码] = z.[入库票ID] LEFT JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID];
+GO
+-- 002: the single-item ledger (FrmQ_单品流通表): the stock under the names it sums (Storage, 库存数量), and every
+-- movement of a goods (单品流通): stock-in lines of bills that are not drafts (报损 counts out), sales lines of bills
+-- that are not drafts, and audited transfers out of and into a warehouse; 商品数量 is positive in, negative out
+CREATE VIEW [Storage] AS
+SELECT k.*, k.[数量] AS [库存数量] FROM [商品库存表] k;
+GO
+CREATE VIEW [单品流通] AS
+SELECT 1 AS [类别], z.[入库帐ID] AS [明细ID], z.[商品ID], p.[仓库ID], ifnull(w.[仓库名称], '') AS [仓库], date(p.[日期]) AS [日期], p.[时间],
+  CASE WHEN ifnull(p.[入库方式], '') = '' THEN '采购入库' ELSE p.[入库方式] END AS [原因], ifnull(s.[名称], '') AS [供应商或顾客],
+  CASE WHEN p.[入库方式] = '报损' THEN -z.[数量] ELSE z.[数量] END AS [商品数量], z.[副数量], z.[进价] AS [成本价], z.[金额] AS [成本金额],
+  0 AS [销售价], 0 AS [销售金额], p.[操作员], z.[批号]
+FROM [device_Zhang_In] z JOIN [入库票] p ON p.[入库票ID] = z.[入库票ID]
+  LEFT JOIN [供应商资料] s ON s.[供应商ID] = p.[供应商ID] LEFT JOIN [仓库] w ON w.[仓库ID] = p.[仓库ID]
+WHERE ifnull(p.[票状态], '') <> '草稿'
+UNION ALL
+SELECT 2, z.[销售帐ID], z.[商品ID], p.[仓库ID], ifnull(w.[仓库名称], ''), date(p.[日期]), p.[时间], p.[销售方式], ifnull(c.[顾客名称], ''),
+  -z.[数量], -z.[副数量], z.[进价], z.[成本金额], z.[卖价], z.[销售金额], p.[操作员], z.[批号]
+FROM [销售帐] z JOIN [piao_out] p ON p.[销售票ID] = z.[销售票ID]
+  LEFT JOIN [Customer（顾客资料表）] c ON c.[顾客ID] = p.[顾客ID] LEFT JOIN [仓库] w ON w.[仓库ID] = p.[仓库ID]
+WHERE ifnull(p.[票状态], '') <> '草稿'
+UNION ALL
+SELECT 3, z.[调库帐ID], z.[商品ID], p.[从仓库ID], ifnull(w.[仓库名称], ''), date(p.[日期]), p.[时间], '调出', '',
+  -z.[数量], -z.[副数量], z.[进价], z.[金额], 0, 0, p.[操作员], z.[批号]
+FROM [T_Inventory_To] z JOIN [T_Piao_To] p ON p.[调库票ID] = z.[调库票ID] LEFT JOIN [仓库] w ON w.[仓库ID] = p.[从仓库ID]
+WHERE p.[票状态] = '已审核'
+UNION ALL
+SELECT 4, z.[调库帐ID], z.[商品ID], p.[到仓库ID], ifnull(w.[仓库名称], ''), date(p.[日期]), p.[时间], '调入', '',
+  z.[数量], z.[副数量], z.[进价], z.[金额], 0, 0, p.[操作员], z.[批号]
+FROM [T_Inventory_To] z JOIN [T_Piao_To] p ON p.[调库票ID] = z.[调库票ID] LEFT JOIN [仓库] w ON w.[仓库ID] = p.[到仓库ID]
+WHERE p.[票状态] = '已审核';
+GO
+-- 002: sales bills and their lines under the names the sales query (FrmQ_销售查询) reads: tran_id the bill, 日期明细
+-- (and 开单日期) yyyy-MM-dd, 客户ID the customer, 拼音码 the customer's (bills) or the goods' (lines) pinyin code,
+-- 门店ID/仓库分区ID the warehouse, quantity/amt/cost/profit/disc_amt the figures, 赠品 0 for goods and 2 for a gift;
+-- oo类型/隔离标志a/进销标志 the grouping flags of the summary reports (none here: 0, 0, -1)
+CREATE VIEW [销售单查询] AS
+SELECT p.[销售票ID] AS [tran_id], p.[票号], date(p.[日期]) AS [日期明细], date(p.[日期]) AS [开单日期], p.[顾客ID] AS [客户ID],
+  ifnull(c.[顾客名称], '') AS [顾客名称], ifnull(c.[拼音码], '') AS [拼音码], p.[仓库ID] AS [门店ID], ifnull(w.[仓库名称], '') AS [仓库名称],
+  p.[票状态], p.[销售方式], p.[操作员], p.[业务员], 0 AS [oo类型], 0 AS [隔离标志a], -1 AS [进销标志],
+  ifnull((SELECT sum(z.[数量]) FROM [销售帐] z WHERE z.[销售票ID] = p.[销售票ID]), 0) AS [quantity],
+  p.[销售金额] AS [amt], p.[成本金额] AS [cost], p.[利润] AS [profit], p.[优惠额] AS [disc_amt], p.[收款额], p.[欠款额], p.[评价], p.[备注]
+FROM [piao_out] p LEFT JOIN [Customer（顾客资料表）] c ON c.[顾客ID] = p.[顾客ID] LEFT JOIN [仓库] w ON w.[仓库ID] = p.[仓库ID];
+GO
+CREATE VIEW [销售明细查询] AS
+SELECT z.[销售帐ID], b.[tran_id], b.[票号], b.[日期明细], b.[客户ID], b.[顾客名称], b.[票状态], b.[oo类型], b.[隔离标志a], b.[进销标志],
+  z.[仓库ID] AS [仓库分区ID], ifnull(w.[仓库名称], '') AS [仓库名称], z.[商品ID], ifnull(g.[拼音码], '') AS [拼音码], ifnull(g.[条码], '') AS [条码],
+  ifnull(g.[品名], '') AS [品名], ifnull(g.[规格], '') AS [规格], ifnull(g.[单位], '') AS [单位], '' AS [颜色], '' AS [尺码], z.[批号], z.[序列号],
+  CASE WHEN z.[赠品标志] = 0 THEN 0 ELSE 2 END AS [赠品], z.[数量] AS [quantity], z.[卖价], z.[销售金额] AS [amt], z.[进价] AS [成本单价],
+  z.[成本金额] AS [cost], z.[成本金额], z.[利润] AS [利润总额], (z.[折前售价] - z.[卖价]) * z.[数量] AS [disc_amt]
+FROM [销售帐] z JOIN [销售单查询] b ON b.[tran_id] = z.[销售票ID]
+  LEFT JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID] LEFT JOIN [仓库] w ON w.[仓库ID] = z.[仓库ID];
+GO
