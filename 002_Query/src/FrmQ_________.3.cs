@@ -21,7 +21,7 @@ namespace DataQuery
                 Cond = Cond + " and (t_Commodity.Id like '%" + 编码 + "%' or t_Commodity.comdscr like '%" + 编码 + "%')";
             }
             
-            System.Data.DataSet ds = new Parameters.db_Goods().Query_商品列表(Cond);
+            System.Data.DataSet ds = new Parameters.db_Goods().Query(Cond);
 
             if (ds != null)
             {

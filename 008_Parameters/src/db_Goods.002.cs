@@ -41,7 +41,7 @@ namespace Parameters
         /// <summary>
         /// 期间内有进货或销售的商品列表(条件同 Get_商品进销情况;t_Commodity 为商品)
         /// </summary>
-        public DataSet Query_商品列表(string cond)
+        public DataSet Query(string cond)
         {
             return dbFunction.GetDataSet("select distinct t_Commodity.商品ID, t_Commodity.品名, t_Commodity.规格, t_Commodity.Id, t_Commodity.comdscr " +
                 "from 商品进销流水 c join 商品档案 a on a.商品ID = c.商品ID join (select g.*, g.商品ID AS Id, g.品名 AS comdscr from 商品档案 g) t_Commodity " +
