@@ -2,7 +2,7 @@ using System;
 
 namespace Parameters
 {
-    public class db_Piao_Change : Frame.Database.base_db 
+    public partial class db_Piao_Change : Frame.Database.base_db 
     {
         /// <summary>
         /// 构造函数

@@ -259,7 +259,7 @@ namespace Stock
             this.txt_备注.allowDown = true;
             this.txt_备注.allowEnter = true;
             this.txt_备注.allowUp = true;
-            this.txt_备注.ContentType = Common.EnumContentType.备注;
+            this.txt_备注.ContentType = Common.EnumContentType.小资料;
             this.txt_备注.DisplayMember = "";
             this.txt_备注.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.txt_备注.FocusHighlightEnabled = true;

@@ -93,11 +93,11 @@ namespace Stock
             this.dgv_票明细.AutoGenerateColumns = false;
             // The slip history starts at midnight one month before the working date and ends at
             // the current working date.
-            this.dtp_日期.DateStart = Convert.ToDateTime(DS_WorkDate.GetCurrentDateTime().AddMonths(-1).ToString("yyyy-MM-dd") + " 00:00:00");
-            this.dtp_日期.Date = DS_WorkDate.GetCurrentDateTime();
+            this.dtp_日期._BeginDate = Convert.ToDateTime(Biz_Common.CurrentDate().AddMonths(-1).ToString("yyyy-MM-dd") + " 00:00:00");
+            this.dtp_日期._EndDate = Biz_Common.CurrentDate();
             _IsHave_进价利润查看权 = this.UserRight.RightIsValid("进价、利润查看权");
             _IsHave_商品资料 = this.UserRight.RightIsValid("商品资料");
-            this.GoodsTypeTree.Init();
+            this.GoodsTypeTree.Refresh_Tree();
             this.RefreshData();
             // The span headers group the six columns that start at index 5 as "转换前" and the six
             // that start at index 11 as "转换后". They depend on the column order of dgv_票明细.
@@ -133,8 +133,8 @@ namespace Stock
             if (this.GoodsTypeTree.SelectedNode != null && this.GoodsTypeTree.SelectedNode.Level != 0 && this.GoodsTypeTree.SelectedNode.Tag != null)
             {
                 ot = (Parameters.o_GoodsType)this.GoodsTypeTree.SelectedNode.Tag;
-                if (ot.ID > 0)
-                    strSql += " and 分类ID in (select ID from custom..GoodstypeTree where 编码 like '" + SqlText(ot.编码) + "%')";
+                if (ot.分类ID > 0)
+                    strSql += " and 分类ID in (select ID from custom..GoodstypeTree where 编码 like '" + SqlText(ot.分类编号) + "%')";
             }
 
             // The same search text is matched against both the name and the ID, each as a
@@ -179,7 +179,7 @@ namespace Stock
                 txt_合计.Text = "商品数：" + ds.Tables[0].Rows.Count.ToString();
                 // The stock total is summed from the grid column, so it matches the rows that are
                 // bound.
-                txt_合计.Text = txt_合计.Text + "  库存合计：" + dgv_Main.GetColumnSum("库存数量", "").ToString();
+                txt_合计.Text = txt_合计.Text + "  库存合计：" + Frame.CommFun.GetSumFrom_Dgv(dgv_Main, "库存数量", "").ToString();
                 // Reselects the goods item that was edited last, then resets the id to 0, so a
                 // later refresh from the tree or search box does not jump back to it.
                 dgv_Main.LocateRow("ID", _商品ID.ToString());
@@ -219,11 +219,11 @@ namespace Stock
             // afterwards.
             _商品ID = Convert.ToInt32(strId);
 
-            og = (Parameters.o_Goods)new db_Goods().GetModelObject(strId);
+            og = biz_Goods.Query_oByID(strId);
 
             if (og == null)
             {
-                Frame.Function.msg("请先选择商品");
+                Common.MyMessageBox.Show("请先选择商品");
                 return;
             }
             FrmD_InputGoods frm = new FrmD_InputGoods();

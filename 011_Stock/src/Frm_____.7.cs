@@ -27,10 +27,10 @@ namespace Stock
 			{
 				return;
 			}
-			int  iID=Common.CmStockPublic.s_ToInt(dgv_Main.CurrentRow.Cells["col_ID"].Value.ToString());
+			int  iID=Common.CmStockPublic.s_ToInt(dgv_Main.CurrentRow.Cells["ID"].Value.ToString());
 			if(iID<1){return;}
 			_商品ID=iID;
-			decimal dHistoryQuantity=Convert.ToDecimal(dgv_Main.CurrentRow.Cells["col_库存量"].Value);//商品库存量
+			decimal dHistoryQuantity=Convert.ToDecimal(dgv_Main.CurrentRow.Cells["库存数量"].Value);//商品库存量
 			// Split is blocked at zero or negative stock unless negative stock is allowed.
 			if(!Common.CmStockPublic.s_AllowNegativeStock() && dHistoryQuantity<=0)
 			{
@@ -67,11 +67,11 @@ namespace Stock
 			{
 				return;
 			}
-			int  iID=Common.CmStockPublic.s_ToInt(dgv_Main.CurrentRow.Cells["col_ID"].Value.ToString());
+			int  iID=Common.CmStockPublic.s_ToInt(dgv_Main.CurrentRow.Cells["ID"].Value.ToString());
 			if(iID<1){return;}
 			_商品ID=iID;
 			
-			decimal dHistoryQuantity=Convert.ToDecimal(dgv_Main.CurrentRow.Cells["col_库存量"].Value);//商品库存量
+			decimal dHistoryQuantity=Convert.ToDecimal(dgv_Main.CurrentRow.Cells["库存数量"].Value);//商品库存量
 			if(!Common.CmStockPublic.s_AllowNegativeStock() && dHistoryQuantity<=0)
 			{
 				Frame.FrmMsgBox.ShowFailedInfo("该商品没有库存，不能合并！");
@@ -115,9 +115,9 @@ namespace Stock
 			// so rows on the end day are included. Example: Begin 2-1, End 2-3 gives
 			// "changedate>='…-02-01' and changedate<='…-02-03 23:59:59'".
 			arr[0] = "changedate>='";
-			arr[1] = dtp_日期.BeginDate.ToString("yyyy-MM-dd");
+			arr[1] = dtp_日期._BeginDate.ToString("yyyy-MM-dd");
 			arr[2] = "' and changedate<='";
-			arr[3] = dtp_日期.EndDate.ToString("yyyy-MM-dd");
+			arr[3] = dtp_日期._EndDate.ToString("yyyy-MM-dd");
 			arr[4] = " 23:59:59'";
 			
 			strWhere=string.Concat(arr);
@@ -186,19 +186,19 @@ namespace Stock
 				int curRow=Common.CmStockPublic.s_ToInt(this.dgv_票明细.Rows[j].Cells["rowID"].Value+"");
 				get_帐信息(curRow,dataSet拆分,ref 销售数量字段,ref 销售单价字段,ref 销售折扣字段,ref 销售折扣价字段,ref 销售实价字段,ref 销售金额字段);
 				//----------------------具体数据----------------------
-				this.dgv_票明细.Rows[j].Cells["col_数量"].Value=销售数量字段;
-				this.dgv_票明细.Rows[j].Cells["col_售价"].Value=销售单价字段;
-				this.dgv_票明细.Rows[j].Cells["col_折扣价"].Value=销售折扣价字段;
-				this.dgv_票明细.Rows[j].Cells["col_折扣"].Value=销售折扣字段;
-				this.dgv_票明细.Rows[j].Cells["col_实价"].Value=销售实价字段;
-				this.dgv_票明细.Rows[j].Cells["col_金额"].Value=销售金额字段;
+				this.dgv_票明细.Rows[j].Cells["前规格"].Value=销售数量字段;
+				this.dgv_票明细.Rows[j].Cells["前单位"].Value=销售单价字段;
+				this.dgv_票明细.Rows[j].Cells["前批号"].Value=销售折扣价字段;
+				this.dgv_票明细.Rows[j].Cells["前进价"].Value=销售折扣字段;
+				this.dgv_票明细.Rows[j].Cells["前数量"].Value=销售实价字段;
+				this.dgv_票明细.Rows[j].Cells["前供应商"].Value=销售金额字段;
 				get_帐信息(curRow,dataSet合并,ref 合并数量字段,ref 合并单价字段,ref 合并折扣字段,ref 合并折扣价字段,ref 合并实价字段,ref 合并金额字段);
-				this.dgv_票明细.Rows[j].Cells["col_合并数量"].Value=合并数量字段;
-				this.dgv_票明细.Rows[j].Cells["col_合并售价"].Value=合并单价字段;
-				this.dgv_票明细.Rows[j].Cells["col_合并折扣价"].Value=合并折扣价字段;
-				this.dgv_票明细.Rows[j].Cells["col_合并折扣"].Value=合并折扣字段;
-				this.dgv_票明细.Rows[j].Cells["col_合并实价"].Value=合并实价字段;
-				this.dgv_票明细.Rows[j].Cells["col_合并金额"].Value=合并金额字段;
+				this.dgv_票明细.Rows[j].Cells["后规格"].Value=合并数量字段;
+				this.dgv_票明细.Rows[j].Cells["后单位"].Value=合并单价字段;
+				this.dgv_票明细.Rows[j].Cells["后批号"].Value=合并折扣价字段;
+				this.dgv_票明细.Rows[j].Cells["后进价"].Value=合并折扣字段;
+				this.dgv_票明细.Rows[j].Cells["后数量"].Value=合并实价字段;
+				this.dgv_票明细.Rows[j].Cells["后供应商"].Value=合并金额字段;
 			}
 			// The total counts ticket rows shown in the grid, which the row limit can cap.
 			this.txt_拆分票合计.Text = string.Format("合计：{0} 张", this.dgv_票明细.Rows.Count);
