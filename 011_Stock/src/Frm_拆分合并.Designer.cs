@@ -229,7 +229,7 @@ namespace Stock
             // 
             // 商品ID
             // 
-            this.商品ID.DataPropertyName = "商品ID";
+            this.商品ID.DataPropertyName = "ID";
             this.商品ID.HeaderText = "商品ID";
             this.商品ID.Name = "ID";
             this.商品ID.Visible = false;

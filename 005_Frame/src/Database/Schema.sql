@@ -1353,3 +1353,49 @@ ALTER TABLE [商品基础档案] ADD COLUMN [规格型号] TEXT GENERATED ALWAYS
 GO
 ALTER TABLE [商品基础档案] ADD COLUMN [生产厂家] TEXT GENERATED ALWAYS AS ([品牌]) VIRTUAL;
 GO
+-- 011t: 拆分合并 (Frm_拆分合并) lists goods from custom..goods / goodstype / GoodsBrand / GoodstypeTree / unit (the OleDb
+-- stand-in drops the database prefix): views over 商品基础档案, 商品的分类, GoodsBili (上下级商品) and 商品库存表.
+-- 标识 is '1' for goods that have a lower goods; 转换比例 (text: the list writes its "①箱(1*12瓶" over it) and 下级商品单位 are
+-- those of the first one.
+CREATE VIEW [goods] AS
+SELECT g.[商品ID] AS [ID], g.[品名], g.[规格], g.[单位], g.[零售价], g.[拼音码], g.[条码], g.[已停用], g.[商品备注], g.[分类编号],
+   g.[商品ID] AS [品牌ID],
+   (SELECT t.[分类ID] FROM [商品的分类] t WHERE t.[分类编号] = g.[分类编号] LIMIT 1) AS [分类ID],
+   CASE WHEN EXISTS (SELECT 1 FROM [GoodsBili] b WHERE b.[上级ID] = g.[商品ID]) THEN '1' ELSE '' END AS [标识],
+   CAST(ifnull((SELECT b.[拆分比例] FROM [GoodsBili] b WHERE b.[上级ID] = g.[商品ID] LIMIT 1), 0) AS TEXT) AS [转换比例],
+   ifnull((SELECT x.[单位] FROM [GoodsBili] b JOIN [商品基础档案] x ON x.[商品ID] = b.[下级ID] WHERE b.[上级ID] = g.[商品ID] LIMIT 1), '') AS [下级商品单位],
+   ifnull((SELECT sum(k.[数量]) FROM [商品库存表] k WHERE k.[商品ID] = g.[商品ID]), 0) AS [库存数量]
+ FROM [商品基础档案] g;
+GO
+CREATE VIEW [goodstype] AS SELECT t.[分类ID] AS [ID], t.[名称] AS [分类] FROM [商品的分类] t;
+GO
+CREATE VIEW [GoodstypeTree] AS SELECT t.[分类ID] AS [ID], t.[分类编号] AS [编码] FROM [商品的分类] t;
+GO
+CREATE VIEW [GoodsBrand] AS SELECT g.[商品ID] AS [ID], g.[品牌] FROM [商品基础档案] g;
+GO
+CREATE VIEW [unit] AS SELECT b.[下级ID] AS [ID], b.[上级ID] AS [商品ID] FROM [GoodsBili] b
+ UNION ALL SELECT b.[上级ID], b.[下级ID] FROM [GoodsBili] b;
+GO
+-- 011t: the split/merge bills (db_Piao_Change.SelectPiao_票信息) and their goods before (changetype 1) and after (2) the
+-- change (SelectZhang_转换明细). A line taken out of stock (数量 < 0) is before, one put in is after; a bill that names a
+-- goods itself (ChangeGoods) splits it (before) or merges into it (after). A unit split names no goods on the bill: its
+-- goods is the one it took out.
+CREATE VIEW [vw_Piao_票息录入浏览] AS
+SELECT p.[转换票ID] AS [rowID], p.[转换票ID], p.[仓库ID], p.[日期], p.[拆分或合并] AS [类型], ifnull(g.[品名], x.[品名]) AS [品名],
+   p.[票号], l.[仓库名称] AS [仓库], p.[操作员], p.[日期] AS [changedate], ifnull(g.[品名], x.[品名]) AS [goodsname],
+   ifnull(g.[拼音码], x.[拼音码]) AS [pycode]
+ FROM [Piao_票转换] p LEFT JOIN [商品基础档案] g ON g.[商品ID] = p.[商品ID] LEFT JOIN [仓库] l ON l.[仓库ID] = p.[仓库ID]
+ LEFT JOIN [商品基础档案] x ON x.[商品ID] = (SELECT z.[商品ID] FROM [Zhang_Change] z WHERE z.[转换票ID] = p.[转换票ID] ORDER BY z.[数量] LIMIT 1);
+GO
+CREATE VIEW [vw_Zhang_转换明细] AS
+SELECT v.[转换票ID] AS [票ID], CASE p.[拆分或合并] WHEN '拆分' THEN 1 ELSE 2 END AS [changetype], v.[changedate], v.[goodsname],
+   v.[pycode], g.[规格] AS [原规格], g.[单位] AS [原单位], p.[单价] AS [原批], p.[批号] AS [原批号], abs(p.[数量]) AS [原量],
+   ifnull(s.[名称], '') AS [供应商]
+ FROM [vw_Piao_票息录入浏览] v JOIN [Piao_票转换] p ON p.[转换票ID] = v.[转换票ID] JOIN [商品基础档案] g ON g.[商品ID] = p.[商品ID]
+ LEFT JOIN [供应商资料] s ON s.[供应商ID] = p.[票供应商ID]
+UNION ALL
+SELECT v.[转换票ID], CASE WHEN z.[数量] < 0 THEN 1 ELSE 2 END, v.[changedate], v.[goodsname], v.[pycode], g.[规格], g.[单位],
+   z.[单价], z.[批号], abs(z.[数量]), ifnull(s.[名称], '')
+ FROM [vw_Piao_票息录入浏览] v JOIN [Zhang_Change] z ON z.[转换票ID] = v.[转换票ID] LEFT JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID]
+ LEFT JOIN [供应商资料] s ON s.[供应商ID] = z.[帐供应商ID];
+GO
