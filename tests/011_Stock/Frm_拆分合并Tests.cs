@@ -1,5 +1,7 @@
 using System;
 using System.Linq;
+using System.Reflection;
+using MainSpace;
 using System.Windows.Forms;
 using Common;
 using Parameters;
@@ -110,6 +112,30 @@ namespace Tests.Stock_
             Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is FrmD_拆分);
             Assert.Null(biz_GoodsBili.Query_oByCond("上级ID=" + box));
             frm.Dispose();
+        }
+
+        // The menu entry 拆分合并 (Config\RightMng.xml) opens the form in the main window, listing the goods.
+        [Fact]
+        public void MenuOpensTheForm()
+        {
+            typeof(PurchasingMenuTests).GetMethod("NewProgramFolder", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+            int box = 0;
+            Assert.True(biz_Goods.Add(new o_Goods { 品名 = "可乐", 单位 = "箱" }, ref box));
+            MainForm main = new MainForm();
+            main.FrmReg = new Frm_UseReg();
+            FormDriver.AnswerOk(() => main.Show());
+            try
+            {
+                MenuStrip menu = (MenuStrip)typeof(MainForm).GetField("m_MainMenu", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(main);
+                menu.Items.Cast<ToolStripMenuItem>().SelectMany(t => t.DropDownItems.OfType<ToolStripMenuItem>()).First(i => i.Text == "拆分合并").PerformClick();
+                Frm_拆分合并 frm = (Frm_拆分合并)main.MdiChildren.First(f => f is Frm_拆分合并);
+                Assert.Equal("可乐", Row(Get<DataGridView>(frm, "dgv_Main"), "ID", box).Cells["品名"].Value);
+            }
+            finally
+            {
+                typeof(MainForm).GetField("_is_提示退出", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, false);
+                main.Close();
+            }
         }
     }
 }
