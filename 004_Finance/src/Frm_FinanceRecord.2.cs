@@ -27,7 +27,7 @@ namespace Finance
             o_Finance_ZiChan tmp_finance_资产 = (o_Finance_ZiChan)Query_资产查询.GetParameterValue(new o_Finance_ZiChan(), "资产类别");
             if (tmp_finance_资产 != null)
             {
-                TreeNode newnode1 = new TreeNode(tmp_finance_资产.周转信息 + "   总计" + tmp_finance_资产.金额.ToString("N"));
+                TreeNode newnode1 = new TreeNode(tmp_finance_资产.名称 + "   总计" + tmp_finance_资产.金额.ToString("N"));
                 newnode1.ImageKey = "资产类型";
                 newnode1.SelectedImageKey = "资产类型";
                 newnode1.Tag = "资产类型";
@@ -40,7 +40,7 @@ namespace Finance
             {
                 // Reads only the first row of the first table; an empty result table would throw
                 // here, while a null set leaves the total at zero.
-                value资产 = set.Tables[0].Rows[0].GetDecimalValue("金额");
+                value资产 = Frame.DataType.decimal_from_obj(set.Tables[0].Rows[0]["金额"]);
             }
             // N format gives grouped digits with two decimals, e.g. 12345.5 shows as 12,345.50.
             TreeNode newnode2 = new TreeNode("资产总计" + value资产.ToString("N"));
@@ -61,25 +61,25 @@ namespace Finance
                             // When payment mode is off, positive entries whose turnover text
                             // contains 付款 are hidden; entries with zero or negative amount always
                             // show regardless of mode.
-                            if (Frame.global_Set.payment == false && tmp1.金额 > 0 && tmp1.周转.Contains("付款"))
+                            if (Frame.global_Set.payment == false && tmp1.金额 > 0 && tmp1.资产类别.Contains("付款"))
                             {
                                 continue;
                             }
                             // When payment mode is on, positive entries containing 收款 are hidden
                             // instead, so each mode drops the opposite direction's positive items.
-                            if (Frame.global_Set.payment == true && tmp1.金额 > 0 && tmp1.周转.Contains("收款"))
+                            if (Frame.global_Set.payment == true && tmp1.金额 > 0 && tmp1.资产类别.Contains("收款"))
                             {
                                 continue;
                             }
-                            TreeNode newnode3 = new TreeNode(tmp1.周转信息 + "   总计" + tmp1.金额.ToString("N"));
+                            TreeNode newnode3 = new TreeNode(tmp1.名称 + "   总计" + tmp1.金额.ToString("N"));
                             // The image key comes from the turnover location, so a location
                             // without a matching image in the list shows no icon.
-                            newnode3.ImageKey = tmp1.周转地点;
-                            newnode3.SelectedImageKey = tmp1.周转地点;
+                            newnode3.ImageKey = tmp1.图片编号;
+                            newnode3.SelectedImageKey = tmp1.图片编号;
                             // Child turnover nodes carry the record's 编号 as Tag, unlike the fixed
                             // string tags on the category nodes, so selection handlers can tell
                             // them apart by Tag type.
-                            newnode3.Tag = tmp1.编号;
+                            newnode3.Tag = tmp1.资产分类ID;
                             newnode2.Nodes.Add(newnode3);
                         }
                     }
@@ -91,7 +91,7 @@ namespace Finance
             o_Finance_ZiChan tmp2_finance_资产 = (o_Finance_ZiChan)Query_资产查询.GetParameterValue(new o_Finance_ZiChan(), "其他资产");
             if (tmp2_finance_资产 != null)
             {
-                TreeNode newnode4 = new TreeNode(tmp2_finance_资产.周转信息 + "   总计" + tmp2_finance_资产.金额.ToString("N"));
+                TreeNode newnode4 = new TreeNode(tmp2_finance_资产.名称 + "   总计" + tmp2_finance_资产.金额.ToString("N"));
                 newnode4.Tag = "其他资产";
                 newnode4.ImageKey = "其他资产";
                 newnode4.SelectedImageKey = "其他资产";
@@ -100,6 +100,7 @@ namespace Finance
             rootNode资产.Expand();
             // The tree is cleared only after the whole new root is built, so a query failure above
             // leaves the previous tree in place.
+            tree_资产.SelectedNode = null; // Mono's Nodes.Clear keeps the removed node selected (Windows drops it)
             tree_资产.Nodes.Clear();
             tree_资产.Nodes.Add(rootNode资产);
         }
@@ -127,10 +128,10 @@ namespace Finance
                     {
                         foreach (o_Finance_JingYing tmp1 in jingying.objs)
                         {
-                            TreeNode newnode3 = new TreeNode(tmp1.项目);
+                            TreeNode newnode3 = new TreeNode(tmp1.名称);
                             // Business item nodes are tagged with 编号, while the group nodes use
                             // their caption text as Tag.
-                            newnode3.Tag = tmp1.编号;
+                            newnode3.Tag = tmp1.经营分类ID;
                             newnode1.Nodes.Add(newnode3);
                         }
                     }
@@ -150,8 +151,8 @@ namespace Finance
                     {
                         foreach (o_Finance_JingYing tmp2 in jingying2.objs)
                         {
-                            TreeNode newnode4 = new TreeNode(tmp2.项目);
-                            newnode4.Tag = tmp2.编号;
+                            TreeNode newnode4 = new TreeNode(tmp2.名称);
+                            newnode4.Tag = tmp2.经营分类ID;
                             newnode2.Nodes.Add(newnode4);
                         }
                     }

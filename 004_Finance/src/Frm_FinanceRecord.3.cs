@@ -32,20 +32,20 @@ namespace Finance
                     {
                         sql += "";
                     }
-                    else if (this.tree_资产.SelectedNode.Tag != null)
+                    else if (this.tree_资产.SelectedNode.Tag is int)
                     {
-                        sql += " AND  xxx =" + Convert.ToInt32(this.tree_资产.SelectedNode.Tag);
+                        sql += " AND  资产分类ID =" + Convert.ToInt32(this.tree_资产.SelectedNode.Tag);
                     }
                 }
 
-                sql = sql + " AND 日期 >= '" + this.date_日期资产.DateFrom + "' AND 日期 <= '" + this.date_日期资产.DateTo + "'";
+                sql = sql + " AND 日期 >= '" + this.date_日期资产._strBeginDate + "' AND 日期 <= '" + this.date_日期资产._strEndDate + "'";
 
                 if (chk_显示作废项资产.Checked == false)
                 { sql += " AND 资产状态 <> '作废'"; }
 
-                if (Query_资产查询.wheresql != "")
+                if (Query_资产查询.getWhere() != "")
                 {
-                    sql += " AND " + Query_资产查询.wheresql;
+                    sql += " AND " + Query_资产查询.getWhere();
                 }
             }
             else//经营
@@ -64,20 +64,20 @@ namespace Finance
                     {
                         sql += "";
                     }
-                    else if (tree_经营.SelectedNode.Tag != null)
+                    else if (tree_经营.SelectedNode.Tag is int)
                     {
-                        sql += " AND  xxx =" + Convert.ToInt32(tree_经营.SelectedNode.Tag);
+                        sql += " AND  经营分类ID =" + Convert.ToInt32(tree_经营.SelectedNode.Tag);
                     }
                 }
 
-                sql = sql + " AND 日期 >= '" + this.date_日期经营.DateFrom + "' AND 日期 <= '" + this.date_日期经营.DateTo + "'";
+                sql = sql + " AND 日期 >= '" + this.date_日期经营._strBeginDate + "' AND 日期 <= '" + this.date_日期经营._strEndDate + "'";
 
                 if (chk_显示作废项经营.Checked == false)
                 { sql += " AND 资产状态 <> '作废'"; }
 
-                if (Query_经营查询.wheresql != "")
+                if (Query_经营查询.getWhere() != "")
                 {
-                    sql += " AND " + Query_经营查询.wheresql;
+                    sql += " AND " + Query_经营查询.getWhere();
                 }
             }
             sql += " GROUP BY   笔数   ORDER BY 总额 desc";
@@ -160,7 +160,7 @@ namespace Finance
                 序号 = Convert.ToInt32(dgv_资产.Rows[i].Cells["序号22"].Value);
                 md = Convert.ToDecimal(dgv_资产.Rows[i].Cells["总额"].Value);
                 NN = md > 0;
-                Mm = NN ? 序号 + 1 : 序号 - 1;
+                Mm = NN ? 序号 - 1 : 序号 + 1;
 
                 dvGridView = new DataView(ds.Tables[0]);
                 dvGridView.RowFilter = "序号22=" + Mm.ToString();
@@ -201,7 +201,7 @@ namespace Finance
                 序号 = Convert.ToInt32(dgv_经营.Rows[e].Cells["序号22"].Value);
                 md = Convert.ToDecimal(dgv_经营.Rows[e].Cells["床位数"].Value);
                 NN = md > 0;
-                Mm = NN ? 序号 + 1 : 序号 - 1;
+                Mm = NN ? 序号 - 1 : 序号 + 1;
 
                 dv = new DataView(ds.Tables[0]);
                 dv.RowFilter = "序号22=" + Mm.ToString();

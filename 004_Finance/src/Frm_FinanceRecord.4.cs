@@ -245,7 +245,7 @@ namespace Finance
         {
             // Editing needs a fresh confirmation of the logged-in user. Refusing shows a message
             // and changes nothing.
-            if (!Program.GetLogInSuccess(Program.GetLogInUser(), "真的要修改该数据吗？", "警告"))
+            if (!MainSpace.Program.GetLogInSuccess(MainSpace.Program.GetLogInUser(), "真的要修改该数据吗？", "警告"))
             {
                 MessageBox.Show("无法修改该数据");
                 return;

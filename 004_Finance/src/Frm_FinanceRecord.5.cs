@@ -62,7 +62,7 @@ namespace Finance
                 return false;
             }
 
-            if (oRecord.状态 == 1)
+            if (oRecord.已作废 == 1)
             {
                 MessageBox.Show("本行记录已被作废");
                 return false;
@@ -86,7 +86,7 @@ namespace Finance
 
             // 作废 reports failure as a non-empty message; only an empty string counts as success
             // and lets the refresh run.
-            string s = (string)oPayoutRecord.作废();
+            string s = (string)Biz_Finance.Kill_FinanceRecord(oPayoutRecord);
             if (s != "")
             {
                 MessageBox.Show("作废记录失败:" + s);
@@ -181,8 +181,8 @@ namespace Finance
                 foreach (o_Finance_JingYing o in objs)
                 {
                     ToolStripMenuItem menuItem = new ToolStripMenuItem();
-                    menuItem.Name = "menuItem_" + o._s经营名称;
-                    menuItem.Text = o._s经营名称;
+                    menuItem.Name = "menuItem_" + o.名称;
+                    menuItem.Text = o.名称;
                     // The item object travels in Tag and is cast back in MenuItem_收入_Click.
                     menuItem.Tag = o;
                     menuItem.Size = new Size(148, 22);
@@ -273,8 +273,8 @@ namespace Finance
                 foreach (o_Finance_JingYing o in objs)
                 {
                     ToolStripMenuItem menuItem = new ToolStripMenuItem();
-                    menuItem.Name = "menuItem_" + o._s经营名称;
-                    menuItem.Text = o._s经营名称;
+                    menuItem.Name = "menuItem_" + o.名称;
+                    menuItem.Text = o.名称;
                     menuItem.Tag = o;
                     menuItem.Size = new Size(148, 22);
                     menuItem.Click += new EventHandler(this.MenuItem_支出_Click);

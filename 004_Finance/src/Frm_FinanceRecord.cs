@@ -140,8 +140,8 @@ namespace Finance
             this.img_固定资产.Image = (Image)GetValue("fixed_assets");
 
             //初始化时间段
-            this.date_日期资产.StartDate = this.date_日期经营.StartDate = DateTime.Now.AddMonths(-1);
-            this.date_日期资产.EndDate = this.date_日期经营.EndDate = DateTime.Now;
+            this.date_日期资产._BeginDate = this.date_日期经营._BeginDate = DateTime.Now.AddMonths(-1);
+            this.date_日期资产._EndDate = this.date_日期经营._EndDate = DateTime.Now;
             this.dgvToolButton2.Hide();
         }
 

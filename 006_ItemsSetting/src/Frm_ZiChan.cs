@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace ItemsSetting
 {
-    public class Frm_ZiChan : Frame.FrmBaseFrame
+    public partial class Frm_ZiChan : Frame.FrmBaseFrame
     {
         private System.ComponentModel.IContainer components = null;
         private DevComponents.DotNetBar.Controls.DataGridViewX dgv_Main;

@@ -10,7 +10,7 @@ namespace MainSpace
     /// 客户端的启动 (原代码缺失): 本地设置、连接帐套(没有时选帐套)、登录、注册与试用检查、主界面;
     /// 主界面为重新读取权限退出时(is_重新读取权限)重新读入权限再打开主界面
     /// </summary>
-    public static class Program
+    public static partial class Program
     {
         [STAThread]
         public static void Main()

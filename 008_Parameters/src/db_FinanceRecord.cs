@@ -19,7 +19,7 @@ using Frame.Database;
 
 namespace Parameters
 {
-    public class db_FinanceRecord:base_db
+    public partial class db_FinanceRecord:base_db
     {
         #region 扩展查询
 

@@ -8,7 +8,7 @@ namespace Parameters
     /// <summary>
     /// 功能定义：供应商资料表 db_Supplier
     /// </summary>
-    public class db_Supplier:base_db
+    public partial class db_Supplier:base_db
     {
 		#region 自定义代码
 					/// <summary>

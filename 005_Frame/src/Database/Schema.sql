@@ -1353,3 +1353,38 @@ ALTER TABLE [商品基础档案] ADD COLUMN [规格型号] TEXT GENERATED ALWAYS
 GO
 ALTER TABLE [商品基础档案] ADD COLUMN [生产厂家] TEXT GENERATED ALWAYS AS ([品牌]) VIRTUAL;
 GO
+-- 004b: the cash book (Frm_FinanceRecord). V_FinanceRecord: each record (FinanceRecord) under the names its lists and
+-- conditions read: 日期 the day (yyyy-MM-dd), 资产分类 the account, 归口部门 the account's kind, 业务类型/经营分类 the
+-- business category ('流转' for a transfer between accounts, 经营分类ID -2), 资产状态 '作废' or '正常', 笔数 the record
+-- (one 笔 a record), 总额 its amount, 序号22 its number (a transfer's two records follow each other), 条码 the transfer
+-- mark with the account or the category, 票据序列号 the payment record (or the transfer mark).
+CREATE VIEW [V_FinanceRecord] AS
+SELECT f.[费用记录ID], f.[资产分类ID], f.[经营分类ID], date(f.[日期]) AS [日期], f.[收入或支出], f.[金额], f.[余额], f.[经办人],
+   f.[操作员], f.[已作废], f.[备注], f.[自动记录], f.[付款记录ID], ifnull(z.[名称], '') AS [资产分类], ifnull(z.[资产类别], '') AS [归口部门],
+   CASE WHEN f.[经营分类ID] = -2 THEN '流转' ELSE ifnull(j.[名称], '') END AS [经营分类],
+   CASE WHEN f.[经营分类ID] = -2 THEN '流转' ELSE ifnull(j.[名称], '') END AS [业务类型],
+   CASE WHEN f.[已作废] <> 0 THEN '作废' ELSE '正常' END AS [资产状态],
+   f.[费用记录ID] AS [笔数], f.[金额] AS [总额], f.[费用记录ID] AS [序号22],
+   CASE WHEN f.[经营分类ID] = -2 THEN '流转:' || ifnull(z.[名称], '') ELSE ifnull(j.[名称], '') END AS [条码],
+   CASE WHEN f.[经营分类ID] = -2 THEN '流转' ELSE '' END || f.[付款记录ID] AS [票据序列号]
+ FROM [FinanceRecord] f LEFT JOIN [Finance_ZiChan] z ON z.[资产分类ID] = f.[资产分类ID]
+ LEFT JOIN [Finance_JingYing] j ON j.[经营分类ID] = f.[经营分类ID];
+GO
+-- 004b: the named parameters of the cash book's trees (MagicQuery.GetParameterValue / Query read [参数_name]):
+-- 资产类别 the total of the cash-flow accounts in use, 周转信息 those accounts, 其他资产 the total of the accounts outside
+-- the cash flow, 经营新业务类型 / 经营老业务类型 the business categories in use / stopped.
+CREATE VIEW [参数_资产类别] AS
+SELECT '账户资产' AS [名称], ifnull(sum([金额]), 0) AS [金额] FROM [Finance_ZiChan] WHERE [停用] = 0 AND [是否为现金流] <> 0;
+GO
+CREATE VIEW [参数_周转信息] AS
+SELECT * FROM [Finance_ZiChan] WHERE [停用] = 0 AND [是否为现金流] <> 0 ORDER BY [资产分类ID];
+GO
+CREATE VIEW [参数_其他资产] AS
+SELECT '其他资产' AS [名称], ifnull(sum([金额]), 0) AS [金额] FROM [Finance_ZiChan] WHERE [停用] = 0 AND [是否为现金流] = 0;
+GO
+CREATE VIEW [参数_经营新业务类型] AS
+SELECT * FROM [Finance_JingYing] WHERE [已停用] = 0 ORDER BY [序号], [经营分类ID];
+GO
+CREATE VIEW [参数_经营老业务类型] AS
+SELECT * FROM [Finance_JingYing] WHERE [已停用] <> 0 ORDER BY [序号], [经营分类ID];
+GO

@@ -5,7 +5,7 @@ namespace RightManage
     /// <summary>
     /// 当前登录操作员的权限检查:查登录时读入缓存的权限(biz_OperatorRight.read_权限缓存)
     /// </summary>
-    public static class RightCheck
+    public static partial class RightCheck
     {
         /// <summary>
         /// 当前操作员是否有某类别(权限类别)下的某业务权限(业务权限名称,或菜单标题)
