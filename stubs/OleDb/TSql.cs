@@ -10,7 +10,7 @@ using Mono.Data.Sqlite;
 
 namespace System.Data.OleDb
 {
-    internal static class TSql
+    internal static partial class TSql
     {
         enum K { Word, Num, Str, QId, Var, Op, WS }
 
@@ -282,7 +282,7 @@ namespace System.Data.OleDb
                 else if ((k.K == K.Word || k.K == K.QId) && At(t, Next(t, i + 1), "."))
                 {
                     int dot = Next(t, i + 1), after = Next(t, dot + 1);
-                    bool dbo = k.S.Trim('[', ']').Equals("dbo", StringComparison.OrdinalIgnoreCase);
+                    bool dbo = IsSchema(k.S.Trim('[', ']'));
                     if (At(t, after, ".")) t.RemoveRange(i, after + 1 - i);                      // db..name
                     else if (dbo)                                                                   // [db.]dbo.name
                     {

@@ -1388,3 +1388,7 @@ GO
 CREATE VIEW [参数_经营老业务类型] AS
 SELECT * FROM [Finance_JingYing] WHERE [已停用] <> 0 ORDER BY [序号], [经营分类ID];
 GO
+-- 004b: the cash book's rights 财务管理/作废 (void a record) and 经营项目/编辑 (edit the income/expense categories), IDs 612
+-- and 613 under 费用登记 in Config/RightMng.xml, held by role 1 (the administrator).
+INSERT INTO [RoleRight] ([RoleID], [权限ID]) VALUES ('1', 612), ('1', 613);
+GO
