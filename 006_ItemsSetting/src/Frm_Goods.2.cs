@@ -21,9 +21,9 @@ namespace ItemsSetting
                 && GoodsTypeTree.SelectedNode.Tag != null)
             {
                 o = (Parameters.o_GoodsType)GoodsTypeTree.SelectedNode.Tag;
-                if (o.GoodsType_ID > 0)
+                if (o.分类ID > 0)
                 {
-                    sql += "\r\nand Goods.货品类型 like '" + o.GoodsType_Code + "%'";
+                    sql += "\r\nand Goods.货品类型 like '" + o.分类编号 + "%'";
                 }
             }
 
@@ -48,7 +48,7 @@ namespace ItemsSetting
 
             if (txt_条码.Text.Trim() != "")
             {
-                sql += " and " + Common.GoodsQuery.条码条件(txt_条码.Text);
+                sql += " and " + Parameters.db_Goods.Get条码条件(txt_条码.Text);
             }
 
             enum_特定商品 初始状态 = this._enum_特定商品类型;
@@ -69,9 +69,9 @@ namespace ItemsSetting
                     break;
             }
 
-            if (Query_商品.text_content != "")
+            if (Query_商品.getWhere() != "")
             {
-                sql += " and " + Query_商品.text_content;
+                sql += " and " + Query_商品.getWhere();
             }
 
             sql += "\r\nORDER BY Goods.id";
@@ -98,7 +98,7 @@ namespace ItemsSetting
 
                 if (_FrmD_商品图片.Visible)
                 {
-                    _FrmD_商品图片.ShowImage("0");
+                    _FrmD_商品图片.Show_图片("0");
                 }
 
                 txt_合计.Text = "";
@@ -162,7 +162,7 @@ namespace ItemsSetting
 
             Parameters.o_Goods g = null;
 
-            g = Parameters.o_Goods.GetByID(dgv_Main.CurrentRow.Cells["goodsID"].Value.ToString());
+            g = Parameters.biz_Goods.Query_oByID(dgv_Main.CurrentRow.Cells["goodsID"].Value.ToString());
             if (g == null)
             {
                 return;
@@ -187,13 +187,13 @@ namespace ItemsSetting
                 return;
             }
 
-            if (o商品类别.GoodsType_ID < 1)
+            if (o商品类别.分类ID < 1)
             {
                 return;
             }
 
             //是否相同
-            if (g.货品类型 == o商品类别.GoodsType_Code)
+            if (g.分类编号 == o商品类别.分类编号)
             {
                 MessageBox.Show("商品已经在【" + o商品类别.ToString() + "】类别中了。");
                 return;
@@ -219,8 +219,8 @@ namespace ItemsSetting
             }
 
             //更新
-            g.货品类型 = o商品类别.GoodsType_Code;
-            if (!g.Update("货品类型"))
+            g.分类编号 = o商品类别.分类编号;
+            if (!Parameters.biz_Goods.Modify(g, "分类编号"))
             {
                 MessageBox.Show("更新商品类别失败。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
@@ -284,7 +284,7 @@ namespace ItemsSetting
             if (f.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             { 
                 //重新加载
-                GoodsTypeTree.Populate();
+                GoodsTypeTree.Refresh_Tree();
                 RefreshData();
             }
 
@@ -307,6 +307,11 @@ namespace ItemsSetting
             dt.Columns.Add("是否特价");
             dt.Columns.Add("特价", typeof(System.Int32));
             dt.Columns.Add("简要信息");
+            dt.Columns.Add("库存数量");
+            dt.Columns.Add("等级");
+            dt.Columns.Add("分类名称");
+            dt.Columns.Add("营养价值");
+            dt.Columns.Add("商家编码");
            
             return dt;
         }

@@ -161,7 +161,7 @@ namespace ItemsSetting
             // Only refreshes the picture while its window is shown; "-1" is sent when there is no
             // current row.
             if (_FrmD_商品图片.Visible)
-                _FrmD_商品图片.SetParameters(dgv_Main.CurrentRow == null ? "-1" : dgv_Main.CurrentRow.Cells[Field.商品ID].Value.ToString());
+                _FrmD_商品图片.Show_图片(dgv_Main.CurrentRow == null ? "-1" : dgv_Main.CurrentRow.Cells[Field.商品ID].Value.ToString());
         }
 
         void btn_更多功能_Click(object sender, EventArgs e)
@@ -176,7 +176,7 @@ namespace ItemsSetting
             if (!_FrmD_商品图片.Visible)
             {
                 _FrmD_商品图片.Visible = true;
-                _FrmD_商品图片.SetParameters(dgv_Main.CurrentRow == null ? "-1" : dgv_Main.CurrentRow.Cells[Field.商品ID].Value.ToString());
+                _FrmD_商品图片.Show_图片(dgv_Main.CurrentRow == null ? "-1" : dgv_Main.CurrentRow.Cells[Field.商品ID].Value.ToString());
             }
         }
         #endregion

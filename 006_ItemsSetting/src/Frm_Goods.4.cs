@@ -55,8 +55,8 @@ namespace ItemsSetting
                 {
                     o_Goods oGoods_FromID = new o_Goods();
                     // Column 0 is read as the goods ID; a null cell would throw here.
-                    oGoods_FromID._bi_商品ID = Convert.ToDecimal(dgv_Main.Rows[i].Cells[0].Value.ToString());
-                    oGoods_FromID._i_分类编码 = type._i_编码;
+                    oGoods_FromID.商品ID = Convert.ToInt32(dgv_Main.Rows[i].Cells[0].Value.ToString());
+                    oGoods_FromID.分类编号 = type.分类编号;
                     list_商品.Add(oGoods_FromID);
                 }
 
@@ -87,8 +87,8 @@ namespace ItemsSetting
                 for (int i = 0; i < dgv_Main.RowCount; i++)
                 {
                     o_Goods oGoods_FromID = new o_Goods();
-                    oGoods_FromID._bi_商品ID = Convert.ToDecimal(dgv_Main.Rows[i].Cells[0].Value.ToString());
-                    oGoods_FromID._deci_预警下限 = frm._deci_预警下限;
+                    oGoods_FromID.商品ID = Convert.ToInt32(dgv_Main.Rows[i].Cells[0].Value.ToString());
+                    oGoods_FromID.预警下限 = frm._deci_预警下限;
                     list_商品.Add(oGoods_FromID);
                 }
                 if (biz_Goods.modify预警下限By商品ID(list_商品))
@@ -114,9 +114,9 @@ namespace ItemsSetting
             for (int i = 0; i < dgv_Main.RowCount; i++)
             {
                 o_Goods oGoods_FromID = new o_Goods();
-                oGoods_FromID._bi_商品ID = Convert.ToDecimal(dgv_Main.Rows[i].Cells[0].Value.ToString());
+                oGoods_FromID.商品ID = Convert.ToInt32(dgv_Main.Rows[i].Cells[0].Value.ToString());
                 // Column 1 supplies the goods name the barcode dialog works with.
-                oGoods_FromID._s_商品名称 = dgv_Main.Rows[i].Cells[1].Value.ToString();
+                oGoods_FromID.品名 = dgv_Main.Rows[i].Cells[1].Value.ToString();
                 list_商品.Add(oGoods_FromID);
             }
             FrmD_Goods条码批量生成 frm = new FrmD_Goods条码批量生成();
@@ -165,12 +165,12 @@ namespace ItemsSetting
                     // The full goods record is rebuilt from the row ID so the update carries all
                     // its existing fields, not just the new points amount; a null result skips the
                     // row.
-                    oGoods_FromID = (o_Goods)rm.StringHelper.FromXmlString(iGoodsID.ToString());
+                    oGoods_FromID = (o_Goods)biz_Goods.Query_oByID(iGoodsID.ToString());
                     if (oGoods_FromID == null)
                     {
                         continue;
                     }
-                    oGoods_FromID._deci_积分金额 = DeciPoint;
+                    oGoods_FromID.积分金额 = DeciPoint;
                     if (Parameters.biz_Goods.modifyItemPoints(oGoods_FromID, "设置积分金额"))
                     {
                         continue;
@@ -178,13 +178,13 @@ namespace ItemsSetting
                     // Rows already updated keep the new amount; the message names only the goods
                     // that failed, then returns without refreshing the grid.
                     arr = new string[7];
-                    arr[0] = oGoods_FromID._s_商品名称;
+                    arr[0] = oGoods_FromID.品名;
                     arr[1] = ",";
-                    arr[2] = oGoods_FromID._s_商品编码;
+                    arr[2] = oGoods_FromID.商家编码;
                     arr[3] = ",";
-                    arr[4] = oGoods_FromID._s_条码;
+                    arr[4] = oGoods_FromID.条码;
                     arr[5] = "将积分金额设定为：";
-                    arr[6] = oGoods_FromID._deci_积分金额.ToString();
+                    arr[6] = oGoods_FromID.积分金额.ToString();
                     MessageBox.Show(string.Concat(arr));
                     return;
                 }

@@ -33,35 +33,35 @@ namespace ItemsSetting
             va.Show();
             // All saves share one transaction, so a single failed row rolls back every pinyin code
             // written in this run.
-            DbHelper.Instance.BeginTransaction();
+            Frame.Database.base_db.dbFunction.BeginTransaction();
             try
             {
                 for (int a = 0; a < ds品名.GetTableRowCount(0); a++)
                 {
                     string pinName = ds品名.get_DataSetStrValue(DataSetTableName.Base, a, "name").ToString();
-                    string pinyinma = StringM.Char2Pin(pinName);
+                    string pinyinma = My_数据转换.ShuRuMa(pinName);
 
                     // The bar is updated before row a is saved, so it shows rows already finished,
                     // e.g. 0 of 250 on the first row.
-                    va.set_va(ds品名.GetTableRowCount(0), a);
+                    va.AddValue(ds品名.GetTableRowCount(0), a);
                     o_Goods goods = new o_Goods();
-                    goods.id = Convert.ToInt32(ds品名.get_DataSetStrValue(DataSetTableName.Base, a, "id").ToString());
+                    goods.商品ID = Convert.ToInt32(ds品名.get_DataSetStrValue(DataSetTableName.Base, a, "id").ToString());
 
-                    goods.pinyinma = pinyinma;
+                    goods.拼音码 = pinyinma;
                     // Codes are cut to their first 60 characters.
-                    if (goods.pinyinma.Length > 60)
-                        goods.pinyinma = goods.pinyinma.Substring(0, 60);
+                    if (goods.拼音码.Length > 60)
+                        goods.拼音码 = goods.拼音码.Substring(0, 60);
                     // Throwing here rather than skipping the row sends control to the rollback
                     // below.
-                    if (!goods.Save())
+                    if (!biz_Goods.Modify(goods, "拼音码"))
                         throw new Exception("第" + pinName + "行的品名为空在！不能计算拼音码");
                 }
-                DbHelper.Instance.CommitTransaction();
+                Frame.Database.base_db.dbFunction.Commit();
                 this.RefreshData();
             }
             catch (Exception ex)
             {
-                DbHelper.Instance.RollbackTransaction(ex);
+                Frame.Database.base_db.dbFunction.RollBack(ex);
                 ex.Message.ToString().tipInfo();
             }
             va.Close();

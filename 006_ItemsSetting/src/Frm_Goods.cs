@@ -23,7 +23,7 @@ namespace ItemsSetting
             _FrmD_商品图片._groupName = this.GetType().FullName;
             _FrmD_商品图片.Owner = this;
             _FrmD_商品图片.ShowInTaskbar = false;
-            Query_商品.Init();
+            Query_商品.refresh_Dgv所有列();
 
             // The picture menu entry is hidden in the 自用版 edition.
             if (global_Set.en_版本名称 == en_软件版本.自用版)
@@ -105,7 +105,7 @@ namespace ItemsSetting
                     // reads SelectedRows[0] instead, so the two can act on different rows.
                     string strNumber = dgv_Main.CurrentRow.Cells[loWignzSPu3VKc64RTd(89524)].Value.ToString();
                     _商品ID = Convert.ToInt32(strNumber);
-                    o_Goods goodsInfo = (o_Goods)o_Goods.GetByID(strNumber);
+                    o_Goods goodsInfo = (o_Goods)biz_Goods.Query_oByID(strNumber);
                     if (goodsInfo == null)
                     {
                         System.Windows.Forms.MessageBox.Show(loWignzSPu3VKc64RTd(109148));
@@ -113,7 +113,7 @@ namespace ItemsSetting
                     }
                     // The copy is opened with R_or_int_Initial reset to 0, so the new product does
                     // not inherit the source product's initial value.
-                    goodsInfo.R_or_int_Initial = 0;
+                    goodsInfo.库存总金额 = 0;
                     FrmInput = new FrmD_InputGoods();
                     FrmInput._strOperatorType = loWignzSPu3VKc64RTd(634);
                     FrmInput._oGoods = goodsInfo;
@@ -136,8 +136,8 @@ namespace ItemsSetting
                 // form, otherwise the new product starts with no category filled in.
                 if (GoodsTypeTree.SelectedNode != null && GoodsTypeTree.SelectedNode.Level >= 1)
                 {
-                    FrmInput._GoodsTypeNumber = (string)((o_GoodsType)GoodsTypeTree.SelectedNode.Tag).Number;
-                    FrmInput._GoodsTypeName = (string)GoodsTypeTree.GetFullPath(GoodsTypeTree.SelectedNode);
+                    FrmInput._GoodsTypeNumber = (string)((o_GoodsType)GoodsTypeTree.SelectedNode.Tag).分类编号;
+                    FrmInput._GoodsTypeName = (string)GoodsTypeTree.getFullPathName(GoodsTypeTree.SelectedNode);
                 }
             }
 
@@ -166,7 +166,7 @@ namespace ItemsSetting
                 // Convert.ToInt32 throws if the ID cell is not an integer, before GetByID is
                 // reached.
                 _商品ID = Convert.ToInt32(strNumber);
-                o_Goods goodsInfo = (o_Goods)o_Goods.GetByID(strNumber);
+                o_Goods goodsInfo = (o_Goods)biz_Goods.Query_oByID(strNumber);
                 if (goodsInfo != null)
                 {
                     FrmD_InputGoods FrmInput = new FrmD_InputGoods();
@@ -201,18 +201,18 @@ namespace ItemsSetting
             if (dgv_Main.SelectedRows.Count >= 1)
             {
                 string strNumber = dgv_Main.SelectedRows[0].Cells[loWignzSPu3VKc64RTd(89524)].Value.ToString();
-                o_Goods goodsInfo = (o_Goods)o_Goods.GetByID(strNumber);
+                o_Goods goodsInfo = (o_Goods)biz_Goods.Query_oByID(strNumber);
                 if (goodsInfo != null)
                 {
                     // CheckDelete returns an empty string when deletion is allowed; any other text
                     // is shown as the reason and nothing is deleted.
-                    string strMsg = (string)o_Goods.CheckDelete(goodsInfo._int_ID);
+                    string strMsg = (string)o_Goods.CheckDelete(goodsInfo.商品ID);
                     if (strMsg != "")
                     {
                         System.Windows.Forms.MessageBox.Show(strMsg);
                         return;
                     }
-                    string StrText = loWignzSPu3VKc64RTd(109176) + goodsInfo.Number + loWignzSPu3VKc64RTd(109198);
+                    string StrText = loWignzSPu3VKc64RTd(109176) + goodsInfo.商家编码 + loWignzSPu3VKc64RTd(109198);
                     if (System.Windows.Forms.MessageBox.Show(StrText, loWignzSPu3VKc64RTd(826), MessageBoxButtons.OKCancel) == DialogResult.Cancel)
                     {
                         return;
