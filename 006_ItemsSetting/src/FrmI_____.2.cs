@@ -108,7 +108,7 @@ namespace ItemsSetting
             if (dgv_Main.SelectedRows .Count <1){return ;}
             // Only the first selected row is edited, even when several rows are selected.
             strID = dgv_Main.SelectedRows[0].Cells["员工ID"].Value.ToString();
-            oEmployee = Parameters.db_Employee.SelectModelByPK(strID);
+            oEmployee = Parameters.biz_Employee.Query_oByID(strID);
             if (oEmployee == null)
             {
                 MessageBox.Show("未找到该员工！");
@@ -117,7 +117,7 @@ namespace ItemsSetting
 
             Common.FrmD_InputEmployee oForm = new Common.FrmD_InputEmployee();
             oForm._oEmployee = oEmployee;
-            oForm._strOperatorType = EnumType_Operation.Operation_Edit.ToString();
+            oForm._strOperatorType = "Update";
             oForm.Text = G_ConfigNames.View_Employee_Manage;
             // The list is reloaded for any result except Cancel, so edits show at once in both
             // views.
@@ -141,7 +141,7 @@ namespace ItemsSetting
             // 员工ID must parse as an integer after trimming, or Convert.ToInt32 throws before
             // anything is deleted.
             int intID = Convert.ToInt32(strID.Trim());
-            string strResult = Parameters.db_Employee.DeleteByPK(intID);
+            string strResult = Parameters.biz_Employee.删除员工信息(intID);
             // DeleteByPK reports failure as a message string; an empty string means success, and
             // only then is the list reloaded.
             if (strResult != "")
@@ -263,7 +263,7 @@ namespace ItemsSetting
             if (lstv_员工.Items.Count < 1) { return; }
             if (lstv_员工.SelectedItems.Count < 1) { return; }
             strID = lstv_员工.SelectedItems[0].Tag.ToString();
-            oEmployee = Parameters.db_Employee.SelectModelByPK(strID);
+            oEmployee = Parameters.biz_Employee.Query_oByID(strID);
             if (oEmployee == null)
             {
                 MessageBox.Show("未找到该员工！");
@@ -272,7 +272,7 @@ namespace ItemsSetting
 
             Common.FrmD_InputEmployee oForm = new Common.FrmD_InputEmployee();
             oForm._oEmployee = oEmployee;
-            oForm._strOperatorType = EnumType_Operation.Operation_Edit.ToString();
+            oForm._strOperatorType = "Update";
             oForm.Text = G_ConfigNames.View_Employee_Manage;
             if (oForm.ShowDialog() != DialogResult.Cancel)
             {

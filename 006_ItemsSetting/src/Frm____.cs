@@ -27,11 +27,11 @@ namespace ItemsSetting
             }
             else if (rb_采购员.Checked == true)
             {
-                cond += " or 类型='采购员'";
+                cond += " and 类型='采购员'";
             }
             else if (rb_业务员.Checked == true)
             {
-                cond += " or 类型='业务员'";
+                cond += " and 类型='业务员'";
             }
             return cond;
         }
@@ -54,7 +54,7 @@ namespace ItemsSetting
 
             // Tag must hold an integer id. int.Parse throws on anything else.
             id = int.Parse(lstv_员工.SelectedItems[0].Tag.ToString().Trim());
-            result = ObjectManage.DeleteEmployee(id);
+            result = biz_Employee.删除员工信息(id);
             // An empty string from DeleteEmployee means success. Any other text is shown as the
             // error, and the list is not refreshed.
             if (result != "")
@@ -91,7 +91,7 @@ namespace ItemsSetting
             }
             frm员工基本信息 = new Common.FrmD_InputEmployee();
             frm员工基本信息._oEmployee = oinfo;
-            frm员工基本信息._strOperatorType = "新增";
+            frm员工基本信息._strOperatorType = "Input";
             frm员工基本信息._str_员工类型 = cond;
             frm员工基本信息.Text = "员工基本信息";
             // The list reloads for any result other than Cancel, not only OK.
@@ -129,7 +129,7 @@ namespace ItemsSetting
                     return;
                 // Reads the 编号 cell of the first selected row as the employee code.
                 employeeCode = dgv_Main.SelectedRows[0].Cells["编号"].Value.ToString();
-                oinfo = (Parameters.o_Employee)ObjectManage.GetEmployee(employeeCode);
+                oinfo = (Parameters.o_Employee)biz_Employee.Query_oByID(employeeCode);
                 if (oinfo == null)
                 {
                     MessageBox.Show("没有任何选择");
@@ -143,7 +143,7 @@ namespace ItemsSetting
                 if (lstv_员工.SelectedItems.Count < 1)
                     return;
                 employeeCode = lstv_员工.SelectedItems[0].Tag.ToString();
-                oinfo = (Parameters.o_Employee)ObjectManage.GetEmployee(employeeCode);
+                oinfo = (Parameters.o_Employee)biz_Employee.Query_oByID(employeeCode);
                 if (oinfo == null)
                 {
                     MessageBox.Show("没有任何选择");
@@ -155,7 +155,7 @@ namespace ItemsSetting
             frm员工基本信息._oEmployee = oinfo;
             // The copied employee is handed to the dialog with operator type 新增, so its fields
             // prefill the form but the dialog is told this is an addition, not an edit.
-            frm员工基本信息._strOperatorType = "新增";
+            frm员工基本信息._strOperatorType = "Input";
             frm员工基本信息.Text = "员工基本信息";
             if (frm员工基本信息.ShowDialog() != DialogResult.Cancel)
             {

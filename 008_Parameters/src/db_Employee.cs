@@ -12,7 +12,7 @@ namespace Parameters
     ///<summary>
     ///数据库操作：员工信息_db----类
     ///</summary>
-    public class db_Employee :base_db
+    public partial class db_Employee :base_db
     {
         /// <summary>
         /// 构造函数 初始化数据库操作

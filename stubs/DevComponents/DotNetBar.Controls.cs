@@ -472,7 +472,7 @@ namespace DevComponents.DotNetBar.Controls
         }
     }
 
-    public class DataGridViewX : DataGridView
+    public partial class DataGridViewX : DataGridView
     {
         public bool HighlightSelectedColumnHeaders { get; set; } = true;
     }

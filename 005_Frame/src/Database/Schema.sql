@@ -1410,3 +1410,13 @@ SELECT g.[商品ID] AS [id], g.[商品ID] AS [goodsID], g.[分类编号] AS [货
   '' AS [等级], '' AS [营养价值], g.[积分金额], g.[品牌], g.[已停用] AS [是否停用], g.[商品备注] AS [简要信息]
  FROM [商品基础档案] g LEFT JOIN [商品的分类] t ON t.[分类编号] = g.[分类编号];
 GO
+-- 006b: the employee list (FrmI_员工管理, db_Employee.SelectEmployeeData) reads its employees as 员工资料: 员工 with 工号/编号
+-- (员工ID) and 员工姓名 (姓名), the roles of the employee's department (be_EmployeeDepartment: 业务员, 采购员, 仓管员 as
+-- 库管员; no department row: none) and 类型/员工类型, the employee's first role by its rights.
+CREATE VIEW [员工资料] AS
+SELECT e.*, e.[员工ID] AS [工号], e.[员工ID] AS [编号], e.[姓名] AS [员工姓名],
+  IFNULL(d.[业务员], 0) AS [业务员], IFNULL(d.[采购员], 0) AS [采购员], IFNULL(d.[仓管员], 0) AS [库管员],
+  CASE WHEN e.[采购管理权] = 1 THEN '采购员' WHEN e.[销售管理权] = 1 THEN '业务员' WHEN e.[库存管理权] = 1 THEN '库管员' ELSE '' END AS [类型],
+  CASE WHEN e.[采购管理权] = 1 THEN '采购员' WHEN e.[销售管理权] = 1 THEN '业务员' WHEN e.[库存管理权] = 1 THEN '库管员' ELSE '' END AS [员工类型]
+ FROM [员工] e LEFT JOIN [be_EmployeeDepartment] d ON d.[名称] = e.[部门];
+GO
