@@ -1403,8 +1403,10 @@ GO
 -- 006b: the goods list (Frm_Goods, db_Goods.GetAllData) reads its goods as the view Goods: 商品基础档案 under the names its
 -- SQL and grid use (id/goodsID 商品ID, 货品类型 分类编号, 是否特价 是否特价商品, 是否停用 已停用, 规格型号 规格, 价格 零售价,
 -- 简要信息 商品备注), with the category name and the stock on hand; 等级 and 营养价值 (price-tag fields) this data has not: empty.
+-- Other given SQL reads Goods by 商品ID, 分类ID (db_GoodsType.return_商品的分类名称), 名称 and 商品编号: there too.
 CREATE VIEW [Goods] AS
-SELECT g.[商品ID] AS [id], g.[商品ID] AS [goodsID], g.[分类编号] AS [货品类型], t.[名称] AS [分类名称], g.[品名], g.[拼音码],
+SELECT g.[商品ID] AS [id], g.[商品ID] AS [goodsID], g.[商品ID], t.[分类ID], g.[分类编号] AS [货品类型], t.[名称] AS [分类名称],
+  g.[品名], g.[品名] AS [名称], g.[商家编码] AS [商品编号], g.[拼音码],
   g.[条码], g.[商家编码], g.[规格] AS [规格型号], g.[单位], g.[零售价] AS [价格], g.[特价], g.[是否特价商品] AS [是否特价],
   g.[默认进价], g.[预警下限], (SELECT IFNULL(SUM(k.[数量]), 0) FROM [商品库存表] k WHERE k.[商品ID] = g.[商品ID]) AS [库存数量],
   '' AS [等级], '' AS [营养价值], g.[积分金额], g.[品牌], g.[已停用] AS [是否停用], g.[商品备注] AS [简要信息]
