@@ -162,7 +162,7 @@ namespace ItemsSetting
             // 
             // rb_All
             // 
-            this.rb_All.AutoSize = true;
+            this.rb_All.Size = new System.Drawing.Size(75, 22);
             this.rb_All.Location = new System.Drawing.Point(8, 6);
             this.rb_All.Text = "全部";
             this.rb_All.Checked = true;
@@ -171,7 +171,7 @@ namespace ItemsSetting
             // 
             // rb_业务员
             // 
-            this.rb_业务员.AutoSize = true;
+            this.rb_业务员.Size = new System.Drawing.Size(75, 22);
             this.rb_业务员.Location = new System.Drawing.Point(88, 6);
             this.rb_业务员.Text = "业务员";
             this.rb_业务员.Name = "rb_业务员";
@@ -179,7 +179,7 @@ namespace ItemsSetting
             // 
             // rb_采购员
             // 
-            this.rb_采购员.AutoSize = true;
+            this.rb_采购员.Size = new System.Drawing.Size(75, 22);
             this.rb_采购员.Location = new System.Drawing.Point(168, 6);
             this.rb_采购员.Text = "采购员";
             this.rb_采购员.Name = "rb_采购员";
@@ -187,7 +187,7 @@ namespace ItemsSetting
             // 
             // rb_库管员
             // 
-            this.rb_库管员.AutoSize = true;
+            this.rb_库管员.Size = new System.Drawing.Size(75, 22);
             this.rb_库管员.Location = new System.Drawing.Point(248, 6);
             this.rb_库管员.Text = "库管员";
             this.rb_库管员.Name = "rb_库管员";

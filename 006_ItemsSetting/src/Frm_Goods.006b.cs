@@ -31,12 +31,12 @@ namespace ItemsSetting
         }
 
         /// <summary>
-        /// 商品分类树在窗口载入时读出分类(全部 + 各级分类)
+        /// 商品分类树在窗口载入后读出分类(全部 + 各级分类)：选中根节点时列表已能刷新(图片窗口已在 Load 中建好)
         /// </summary>
         protected override void OnLoad(System.EventArgs e)
         {
-            GoodsTypeTree.Refresh_Tree();
             base.OnLoad(e);
+            GoodsTypeTree.Refresh_Tree();
         }
 
         /// <summary>
