@@ -892,7 +892,7 @@ set 已停用 =" + (is已停用 ? 1 : 0)
             {
                 foreach (var item in listGoods)
                 {
-                    string sql = "update 商品基础档案 set 分类编号=" + item.分类编号 + " where 商品ID=" + item.商品ID.ToString();
+                    string sql = "update 商品基础档案 set 分类编号='" + item.分类编号 + "' where 商品ID=" + item.商品ID.ToString();
                     dbFunction.ExecuteSQL(sql);
                 }
                 dbFunction.Commit();

@@ -133,5 +133,34 @@ namespace Tests.ItemsSetting006
             Assert.Equal(12m, biz_Goods.Query_oByID(b.ToString()).预警下限);
             Assert.Equal(0m, biz_Goods.Query_oByID(c.ToString()).预警下限);
         }
+
+        // 设定商品分类 puts every goods the list shows into the category chosen in FrmD_SelectGoodsType; the category's
+        // node then lists them.
+        [Fact]
+        public void Goods_SetCategoryMovesTheListedGoods()
+        {
+            NewAccountSet();
+            Assert.True(biz_GoodsType.Add(new o_GoodsType { 分类编号 = "01", 名称 = "饮料", 上级ID = 0 }));
+            int a = AddGoods("橙汁", 0, 0), b = AddGoods("苹果汁", 0, 0), c = AddGoods("面包", 0, 0);
+            using (Frm_Goods f = Open())
+            {
+                Field<TextBox>(f, "txt_品名").Text = "汁";
+                Answer("FrmD_SelectGoodsType", d =>
+                {
+                    GoodsTree t = ((FrmD_SelectGoodsType)d).tree_Menu;
+                    t.SelectedNode = t.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "饮料");
+                    Click(d, "btn_Ok");
+                });
+                Call(f, "设定商品分类ToolStripMenuItem_Click", null, EventArgs.Empty);
+
+                Field<TextBox>(f, "txt_品名").Text = "";
+                GoodsTree tree = Field<GoodsTree>(f, "GoodsTypeTree");
+                tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "饮料");
+                Call(f, "RefreshData");
+                Assert.Equal(new[] { "橙汁", "苹果汁" }, Column(Field<DataGridView>(f, "dgv_Main"), "品名"));
+            }
+            Assert.Equal("01", biz_Goods.Query_oByID(a.ToString()).分类编号);
+            Assert.Equal("", biz_Goods.Query_oByID(c.ToString()).分类编号);
+        }
     }
 }
