@@ -1458,16 +1458,7 @@ GO
 -- stand-in drops the database prefix): views over 商品基础档案, 商品的分类, GoodsBili (上下级商品) and 商品库存表.
 -- 标识 is '1' for goods that have a lower goods; 转换比例 (text: the list writes its "①箱(1*12瓶" over it) and 下级商品单位 are
 -- those of the first one.
-CREATE VIEW [goods] AS
-SELECT g.[商品ID] AS [ID], g.[品名], g.[规格], g.[单位], g.[零售价], g.[拼音码], g.[条码], g.[已停用], g.[商品备注], g.[分类编号],
-   g.[商品ID] AS [品牌ID],
-   (SELECT t.[分类ID] FROM [商品的分类] t WHERE t.[分类编号] = g.[分类编号] LIMIT 1) AS [分类ID],
-   CASE WHEN EXISTS (SELECT 1 FROM [GoodsBili] b WHERE b.[上级ID] = g.[商品ID]) THEN '1' ELSE '' END AS [标识],
-   CAST(ifnull((SELECT b.[拆分比例] FROM [GoodsBili] b WHERE b.[上级ID] = g.[商品ID] LIMIT 1), 0) AS TEXT) AS [转换比例],
-   ifnull((SELECT x.[单位] FROM [GoodsBili] b JOIN [商品基础档案] x ON x.[商品ID] = b.[下级ID] WHERE b.[上级ID] = g.[商品ID] LIMIT 1), '') AS [下级商品单位],
-   ifnull((SELECT sum(k.[数量]) FROM [商品库存表] k WHERE k.[商品ID] = g.[商品ID]), 0) AS [库存数量]
- FROM [商品基础档案] g;
-GO
+-- (the goods view itself is one with 006b's Goods below: SQLite's names ignore case)
 CREATE VIEW [goodstype] AS SELECT t.[分类ID] AS [ID], t.[名称] AS [分类] FROM [商品的分类] t;
 GO
 CREATE VIEW [GoodstypeTree] AS SELECT t.[分类ID] AS [ID], t.[分类编号] AS [编码] FROM [商品的分类] t;
@@ -1548,7 +1539,11 @@ SELECT g.[商品ID] AS [id], g.[商品ID] AS [goodsID], g.[商品ID], t.[分类I
   g.[品名], g.[品名] AS [名称], g.[商家编码] AS [商品编号], g.[拼音码],
   g.[条码], g.[商家编码], g.[规格] AS [规格型号], g.[单位], g.[零售价] AS [价格], g.[特价], g.[是否特价商品] AS [是否特价],
   g.[默认进价], g.[预警下限], (SELECT IFNULL(SUM(k.[数量]), 0) FROM [商品库存表] k WHERE k.[商品ID] = g.[商品ID]) AS [库存数量],
-  '' AS [等级], '' AS [营养价值], g.[积分金额], g.[品牌], g.[已停用] AS [是否停用], g.[商品备注] AS [简要信息]
+  '' AS [等级], '' AS [营养价值], g.[积分金额], g.[品牌], g.[已停用] AS [是否停用], g.[商品备注] AS [简要信息],
+  g.[规格], g.[零售价], g.[已停用], g.[商品备注], g.[分类编号], g.[商品ID] AS [品牌ID],
+  CASE WHEN EXISTS (SELECT 1 FROM [GoodsBili] b WHERE b.[上级ID] = g.[商品ID]) THEN '1' ELSE '' END AS [标识],
+  CAST(ifnull((SELECT b.[拆分比例] FROM [GoodsBili] b WHERE b.[上级ID] = g.[商品ID] LIMIT 1), 0) AS TEXT) AS [转换比例],
+  ifnull((SELECT x.[单位] FROM [GoodsBili] b JOIN [商品基础档案] x ON x.[商品ID] = b.[下级ID] WHERE b.[上级ID] = g.[商品ID] LIMIT 1), '') AS [下级商品单位]
  FROM [商品基础档案] g LEFT JOIN [商品的分类] t ON t.[分类编号] = g.[分类编号];
 GO
 -- 006b: the employee list (FrmI_员工管理, db_Employee.SelectEmployeeData) reads its employees as 员工资料: 员工 with 工号/编号
