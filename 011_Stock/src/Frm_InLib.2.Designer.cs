@@ -559,7 +559,7 @@ namespace Stock
             this.dgvToolButton_草稿.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.dgvToolButton_草稿.Location = new System.Drawing.Point(493, 6);
             this.dgvToolButton_草稿.Name = "dgvToolButton_草稿";
-            this.dgvToolButton_草稿.SideInformationText = "";
+            this.dgvToolButton_草稿.TheEndText = "";
             this.dgvToolButton_草稿.Size = new System.Drawing.Size(21, 28);
             this.dgvToolButton_草稿.TabIndex = 53;
             // 
@@ -971,7 +971,7 @@ namespace Stock
             this.dgvToolButton_已入库.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.dgvToolButton_已入库.Location = new System.Drawing.Point(503, 6);
             this.dgvToolButton_已入库.Name = "dgvToolButton_已入库";
-            this.dgvToolButton_已入库.SideInformationText = "";
+            this.dgvToolButton_已入库.TheEndText = "";
             this.dgvToolButton_已入库.Size = new System.Drawing.Size(21, 28);
             this.dgvToolButton_已入库.TabIndex = 51;
             // 

@@ -26,8 +26,8 @@ namespace Stock
         private void btn_整单退货_Click(object sender, EventArgs e)
         {
             FrmD_ChoosePiaoIn _in2 = new FrmD_ChoosePiaoIn();
-            _in2._sPiaoType = "进货需退货";
-            _in2._sPiaoState = "审核";
+            _in2._sPiaoType = "采购入库";
+            _in2._sPiaoState = "已审核";
             // Cancel ends quietly. Confirming with no ticket selected is handled below.
             if (_in2.ShowDialog() == DialogResult.Cancel)
             {
@@ -40,24 +40,24 @@ namespace Stock
                 return;
             }
             o_Piao_In _in4 = new o_Piao_In();
-            _in4._GongHuoShangName = _in3.GongHuoShangName;
-            _in4._PiaoShuiFeiRate = _in3.PiaoShuiFeiRate;
-            _in4._CaoZuoYuan = Common.Function.Get_UserName();
-            _in4._PiaoShuiFeiJinE = _in3.PiaoShuiFeiJinE;
+            _in4.供应商ID = _in3.供应商ID;
+            _in4.仓库ID = _in3.仓库ID;
+            _in4.操作员 = Frame.global_Set.sNowOperatorName;
+            _in4.采购员 = _in3.采购员;
             // The ticket number is the current time to the second, formatted as 14 digits.
-            _in4._PiaoNo = string.Format("{0:yyyyMMddHHmmss}", DateTime.Now);
-            _in4._PiaoZhuangTai = "未审核";
+            _in4.票号 = string.Format("{0:yyyyMMddHHmmss}", DateTime.Now);
+            _in4.票状态 = _in3.票状态;
             // This links the return to the ticket it reverses.
-            _in4._RelatedPiaoNo_退货 = _in3.PiaoNo;
-            _in4._PiaoDate = DateTime.Now.Date;
-            _in4._PiaoType = "进货已退货";
+            _in4.单据号 = _in3.票号;
+            _in4.日期 = DateTime.Now.Date;
+            _in4.入库方式 = "采购退货";
             // The return carries the negated amount of the original, e.g. 1500 becomes -1500.
-            _in4._PiaoJinE = -_in3.PiaoJinE;
-            _in4._CreateTime = DateTime.Now;
-            _in4._BeiZhu = _in3.BeiZhu;
+            _in4.入库金额 = -_in3.入库金额;
+            _in4.时间 = DateTime.Now;
+            _in4.备注 = _in3.备注;
             // Save_整单退货票 takes both the original and the return. An empty string means success;
             // any other text is shown as the error.
-            string sError = o_Piao_In.Save_整单退货票(_in3, _in4);
+            string sError = Parameters.CaiGou.采购入库.New_采购整单退货(_in3, _in4);
             if (sError != "")
             {
                 MessageBox.Show(sError, "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -65,8 +65,8 @@ namespace Stock
             }
             // The return is reloaded by the ID it holds after saving. A null result means it could
             // not be read back, so nothing is opened.
-            int iPiaoInID = _in4.PiaoInID;
-            _in4 = o_Piao_In.GetPiaoIn(iPiaoInID.ToString());
+            int iPiaoInID = _in4.入库票ID;
+            _in4 = biz_Piao_In.Query_oByID(iPiaoInID.ToString());
             if (_in4 == null)
             {
                 MessageBox.Show("退货票据生成失败，请刷新列表后重试...", "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -97,7 +97,7 @@ namespace Stock
                 // the list.
                 this._ClosePoint = this.lstv_草稿.PointToScreen(this._UserMousePostion);
                 this._oPiaoIn = (o_Piao_In) this.lstv_草稿.SelectedItems[0].Tag;
-                int piaoInID = this._oPiaoIn.PiaoInID;
+                int piaoInID = this._oPiaoIn.入库票ID;
                 id = piaoInID.ToString();
             }
             else
@@ -111,11 +111,11 @@ namespace Stock
                     return;
                 }
                 this._ClosePoint = this.dgv_草稿.PointToScreen(this._UserMousePostion);
-                id = this.dgv_草稿.SelectedRows[0].Cells["草稿_PiaoInID"].Value.ToString();
+                id = this.dgv_草稿.SelectedRows[0].Cells["草稿_入库票ID"].Value.ToString();
             }
             // The ticket is reloaded from the store even when the list item's Tag already held
             // one, so the status check uses the current status.
-            this._oPiaoIn = o_Piao_In.GetPiaoIn(id);
+            this._oPiaoIn = biz_Piao_In.Query_oByID(id);
             if (this._oPiaoIn == null)
             {
                 MessageBox.Show("您没有选择票据或者列表里面没有票据，此次操作无效...");
@@ -125,9 +125,9 @@ namespace Stock
             }
             // Only unaudited tickets open for editing. Otherwise both lists are refreshed so they
             // show the changed status.
-            if (this._oPiaoIn.PiaoZhuangTai != "未审核")
+            if (this._oPiaoIn.状态 != "未审核")
             {
-                MessageBox.Show("本票据当前状态为:" + this._oPiaoIn.PiaoZhuangTai);
+                MessageBox.Show("本票据当前状态为:" + this._oPiaoIn.状态);
                 this.refresh_List已入库();
                 this.refresh_List草稿();
                 return;
@@ -136,7 +136,7 @@ namespace Stock
             // TestBusy_票 reports whether another user holds this ticket and writes that user's
             // number into iUserID. This method does not set the lock itself: Open_采购票 does that
             // for the edit state.
-            if (Parameters.My_System.忙状态控制.TestBusy_票(this._myBusyState, this._oPiaoIn.PiaoInID, ref iUserID))
+            if (Parameters.My_System.忙状态控制.TestBusy_票(this._myBusyState, this._oPiaoIn.入库票ID, ref iUserID))
             {
                 MessageBox.Show("哎呀！出现小问题了：\r\n\r\n            本票据已经被编号为:" + iUserID + " 的用户操作。\r\n\r\n            请等该用户完成流程后再进行操作...");
                 return;
@@ -161,7 +161,7 @@ namespace Stock
                 }
                 this._ClosePoint = this.lstv_已入库.PointToScreen(this._UserMousePostion);
                 this._oPiaoIn = (o_Piao_In) this.lstv_已入库.SelectedItems[0].Tag;
-                int piaoInID = this._oPiaoIn.PiaoInID;
+                int piaoInID = this._oPiaoIn.入库票ID;
                 id = piaoInID.ToString();
             }
             else
@@ -175,9 +175,9 @@ namespace Stock
                     return;
                 }
                 this._ClosePoint = this.dgv_已入库.PointToScreen(this._UserMousePostion);
-                id = this.dgv_已入库.SelectedRows[0].Cells["已入库_PiaoInID"].Value.ToString();
+                id = this.dgv_已入库.SelectedRows[0].Cells["已审核_入库票ID"].Value.ToString();
             }
-            this._oPiaoIn = o_Piao_In.GetPiaoIn(id);
+            this._oPiaoIn = biz_Piao_In.Query_oByID(id);
             if (this._oPiaoIn == null)
             {
                 MessageBox.Show("您没有选择票据或者列表里面没有票据，此次操作无效...");
@@ -186,9 +186,9 @@ namespace Stock
                 return;
             }
             // Only audited tickets open here, and only as read-only.
-            if (this._oPiaoIn.PiaoZhuangTai != "审核")
+            if (this._oPiaoIn.状态 != "已审核")
             {
-                MessageBox.Show("本票据当前状态为:" + this._oPiaoIn.PiaoZhuangTai);
+                MessageBox.Show("本票据当前状态为:" + this._oPiaoIn.状态);
                 this.refresh_List已入库();
                 this.refresh_List草稿();
                 return;
@@ -196,7 +196,7 @@ namespace Stock
             int iUserID = 0;
             // Read-only opening still refuses a ticket another user holds, but Open_采购票 sets no
             // lock for the read-only state.
-            if (Parameters.My_System.忙状态控制.TestBusy_票(this._myBusyState, this._oPiaoIn.PiaoInID, ref iUserID))
+            if (Parameters.My_System.忙状态控制.TestBusy_票(this._myBusyState, this._oPiaoIn.入库票ID, ref iUserID))
             {
                 MessageBox.Show("哎呀！出现小问题了：\r\n\r\n            本票据已经被编号为:" + iUserID + " 的用户操作。\r\n\r\n            请等该用户完成流程后再进行操作...");
                 return;
@@ -210,7 +210,7 @@ namespace Stock
         {
             string windowState;
             // This state is refused outright on this screen.
-            if (state_窗口票状态 == State_窗口票状态.新增均价销售票)
+            if (state_窗口票状态 == State_窗口票状态.未设置)
             {
                 MessageBox.Show("当前操作不可用...");
                 return;
@@ -231,7 +231,7 @@ namespace Stock
             {
                 // Only edit, full-return and copy states take the ticket lock. If locking fails,
                 // nothing is cleared or opened. Add and read-only states never lock.
-                if (!Parameters.My_System.忙状态控制.SetBusy_票(this._myBusyState, this._oPiaoIn.PiaoInID))
+                if (!Parameters.My_System.忙状态控制.SetBusy_票(this._myBusyState, this._oPiaoIn.入库票ID))
                 {
                     MessageBox.Show("本票据锁定失败，请稍后再进行操作...");
                     return;
@@ -254,13 +254,13 @@ namespace Stock
             // The editor for new-goods receipts is used for that state and for any ticket whose
             // AppendPiaoInID is 1; every other ticket gets the standard editor. The unused editor
             // field is set to null so only one editor reference is held.
-            if ((state_窗口票状态 == State_窗口票状态.新增新商品入库票) || ((this._oPiaoIn != null) && (this._oPiaoIn.AppendPiaoInID == 1)))
+            if ((state_窗口票状态 == State_窗口票状态.新增新商品入库票) || ((this._oPiaoIn != null) && (this._oPiaoIn.新商品标志 == 1)))
             {
                 this._FrmInLibEditNew = new Frm_InLib_EditNew();
                 this._FrmInLibEditNew.TopLevel = false;
-                this._FrmInLibEditNew._PiaoType = this.FunctionName;
+                this._FrmInLibEditNew._PiaoType = this.str_入库方式;
                 this._FrmInLibEditNew._WindowState = windowState;
-                this._FrmInLibEditNew._PiaoInID = (this._oPiaoIn != null) ? this._oPiaoIn.PiaoInID.ToString() : "";
+                this._FrmInLibEditNew._PiaoInID = (this._oPiaoIn != null) ? this._oPiaoIn.入库票ID.ToString() : "";
                 this._FrmInLibEditNew.Show();
                 this.panel_编辑窗口容器.Controls.Add(this._FrmInLibEditNew);
                 this._FrmInLibEditNew.Dock = DockStyle.Fill;
@@ -270,9 +270,9 @@ namespace Stock
             {
                 this._FrmInLibEdit = new Frm_InLib_Edit();
                 this._FrmInLibEdit.TopLevel = false;
-                this._FrmInLibEdit._PiaoType = this.FunctionName;
+                this._FrmInLibEdit._PiaoType = this.str_入库方式;
                 this._FrmInLibEdit._WindowState = windowState;
-                this._FrmInLibEdit._PiaoInID = (this._oPiaoIn != null) ? this._oPiaoIn.PiaoInID.ToString() : "";
+                this._FrmInLibEdit._PiaoInID = (this._oPiaoIn != null) ? this._oPiaoIn.入库票ID.ToString() : "";
                 this._FrmInLibEdit.Show();
                 this.panel_编辑窗口容器.Controls.Add(this._FrmInLibEdit);
                 this._FrmInLibEdit.Dock = DockStyle.Fill;

@@ -50,9 +50,9 @@ namespace Stock
             {
                 str_供应商_仓库,
                 "",
-                "短单号" + oPiaoIn.Bill_短单号,
-                "入库单号" + oPiaoIn.Bill_入库单号,
-                "品种数" + oPiaoIn.Bill_品种数.ToString() + " 总数量" + oPiaoIn.Bill_总数量.ToString("f4")
+                "短单号" + oPiaoIn.票号,
+                "入库单号" + oPiaoIn.单据号,
+                "品种数" + oPiaoIn.品种数.ToString() + " 总数量" + oPiaoIn.总数量.ToString("f4")
             };
 
             ListViewItem lstv;
@@ -85,7 +85,7 @@ namespace Stock
                     continue;
                 }
 
-                if (oPiao.ID != int_入库票ID)
+                if (oPiao.入库票ID != int_入库票ID)
                 {
                     continue;
                 }
@@ -102,11 +102,11 @@ namespace Stock
                 //供应商和仓库显示一处
                 if (FunctionName == "张三" || FunctionName == "李四")
                 {
-                    o_Supplier oSupp = (o_Supplier)biz_Supplier.Query_oByID(oPiao.Bill_供应商ID.ToString());
+                    o_Supplier oSupp = (o_Supplier)biz_Supplier.Query_oByID(oPiao.供应商ID.ToString());
 
                     if (oSupp != null)
                     {
-                        str_供应商名称 = oSupp.Zh_name;
+                        str_供应商名称 = oSupp.名称;
                     }
                     else
                     {
@@ -115,11 +115,11 @@ namespace Stock
                 }
                 else if (FunctionName == "王五" || FunctionName == "赵六")
                 {
-                    o_Lib oLib = (o_Lib)biz_Lib.Query_oByID(oPiao.Bill_仓库ID.ToString());
+                    o_Lib oLib = (o_Lib)biz_Lib.Query_oByID(oPiao.仓库ID.ToString());
 
                     if (oLib != null)
                     {
-                        str_供应商名称 = oLib.Lib_partment_name;
+                        str_供应商名称 = oLib.仓库名称;
                     }
                     else
                     {
@@ -130,8 +130,8 @@ namespace Stock
                 // Sub-item positions match the array built in Add_草稿票: 0 for the name, 2 for the
                 // short number, 4 for the counts. Index 3, the receipt number, is not refreshed.
                 item.SubItems[0].Text = str_供应商名称;
-                item.SubItems[2].Text = "短单号" + oPiao.Bill_短单号;
-                item.SubItems[4].Text = "品种数" + oPiao.Bill_品种数.ToString() + " 总数量" + oPiao.Bill_总数量.ToString("f4");
+                item.SubItems[2].Text = "短单号" + oPiao.票号;
+                item.SubItems[4].Text = "品种数" + oPiao.品种数.ToString() + " 总数量" + oPiao.总数量.ToString("f4");
 
                 break;
             }
@@ -154,7 +154,7 @@ namespace Stock
 
             // Single quotes in FunctionName are doubled so the name cannot close the SQL literal
             // early; a null FunctionName becomes an empty string instead of failing.
-            string str_sql = "select * from Erp_piao_in where Bill_功能名 = '" + (FunctionName ?? "").Replace("'", "''") + "'";
+            string str_sql = "select * from Erp_piao_in where Bill_功能名 = '" + (str_入库方式 ?? "").Replace("'", "''") + "'";
 
             // Only rows that are not deleted and are already booked in are listed. At most one of
             // the date radio buttons is expected to be checked; if none is checked, no date filter
@@ -166,29 +166,29 @@ namespace Stock
                 // The #...# date delimiters are Access/Jet syntax, so this query text only suits
                 // that kind of database. The date uses yyyy-MM-dd, so the same filter is produced
                 // whatever the current culture is.
-                str_sql += " and Bill_开单日期 =#" + DateTime.Now.ToString("yyyy-MM-dd") + "#";
+                str_sql += " and Bill_开单日期 ='" + DateTime.Now.ToString("yyyy-MM-dd") + "'";
             }
 
             if (rb_昨天.Checked)
             {
-                str_sql += " and Bill_开单日期 =#" + DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd") + "#";
+                str_sql += " and Bill_开单日期 ='" + DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd") + "'";
             }
 
             if (rb_指定日期.Checked)
             {
-                str_sql += " and Bill_开单日期 =#" + dtp_日期.Value.ToString("yyyy-MM-dd") + "#";
+                str_sql += " and Bill_开单日期 ='" + dtp_日期.Value.ToString("yyyy-MM-dd") + "'";
             }
 
             // The department filter applies only when the user is limited to a department and the
             // department ID is nonzero.
-            if (Frame.User.CurrentDepartmentID != 0 && Frame.User.IsDepartmentLimited)
+            if (Frame.DataType.int_from_obj(Frame.global_Set.s默认仓库) != 0 && !Frame.global_Set.is_管理员)
             {
-                str_sql += " and Bill_piao_id = " + Frame.User.CurrentDepartmentID.ToString();
+                str_sql += " and Bill_仓库ID = " + Frame.DataType.int_from_obj(Frame.global_Set.s默认仓库).ToString();
             }
 
             str_sql += " order by ID desc";
 
-            DataSet ds = new db_Piao_In().sql(str_sql);
+            DataSet ds = new db_Goods().SelectBySql(str_sql);
 
             if (ds == null)
             {
@@ -217,7 +217,7 @@ namespace Stock
                 dr = ds.Tables[0].Rows[intRow];
 
                 oPiao = new o_Piao_In();
-                oPiao.FromDataRow(dr);
+                oPiao.Mapping(dr);
 
                 str_供应商_仓库 = "";
 
@@ -248,9 +248,9 @@ namespace Stock
                 {
                 str_供应商_仓库,
                 "",
-                "短单号" + oPiao.Bill_短单号,
-                "入库单号" + oPiao.Bill_入库单号,
-                "品种数" + oPiao.Bill_品种数.ToString() + " 总数量" + oPiao.Bill_总数量.ToString("f4")
+                "短单号" + oPiao.票号,
+                "入库单号" + oPiao.单据号,
+                "品种数" + oPiao.品种数.ToString() + " 总数量" + oPiao.总数量.ToString("f4")
                 };
 
                 ListViewItem lstvItem = new ListViewItem(strArr_入库);

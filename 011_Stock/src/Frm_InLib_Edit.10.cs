@@ -53,13 +53,13 @@ namespace Stock
                     // After adding a blank row, the row just filled sits at RowCount - 2, above
                     // the new-row placeholder; selecting it moves CurrentRow there, which Add_一行商品
                     // writes to on the next pass.
-                    dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.RowCount - 2].Cells[dgvc_Code.Name];
+                    dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.RowCount - 2].Cells[条码.Name];
                 }
 
                 x++;
                 if (frm_进度条 != null)
                 {
-                    frm_进度条.VlToValue(o._oZhangIns.Length, x);
+                    frm_进度条.AddValue(o._oZhangIns.Length, x);
                 }
             }
 
@@ -74,45 +74,45 @@ namespace Stock
 
         private void Add_一行商品(o_Zhang_In oZhang)
         {
-            int int_商品ID = oZhang.int_Goods_ID;
+            int int_商品ID = oZhang.商品ID;
 
-            o_Goods oGoods = (o_Goods)Fun_StockLib.GetoGoodsByID(int_商品ID.ToString());
+            o_Goods oGoods = (o_Goods)biz_Goods.Query_oByID(int_商品ID.ToString());
 
             object[] obj = new object[4];
             obj[0] = "NowLib_Query";
             obj[1] = cb_仓库.SelectedItem.ToString();
-            obj[2] = Common.ConstName._System.WaiBi_默认外币;
-            obj[3] = oZhang.int_Goods_ID;
-            o_NowLib oNow = (o_NowLib)Fun_StockLib.GetOLibStockNowInfoByGoodsIDAndCangkuID(Fun_StockLib.GetDataByParams(obj));
+            obj[2] = cb_仓库.SelectedValue;
+            obj[3] = oZhang.商品ID;
+            o_NowLib oNow = (o_NowLib)biz_NowLib.Query_oByCond("商品ID=" + Convert.ToInt32(obj[3]) + " and 仓库ID=" + Convert.ToInt32(obj[2]));
 
             Add_一行商品(oGoods, oNow);
 
             // These cells are written on CurrentRow, so the caller must have selected the row that
             // Add_一行商品(oGoods, oNow) filled.
-            dgv_Main.CurrentRow.Cells[dgvc_Price.Name].Value = Math.Round(oZhang.flt_单价, 4);
-            dgv_Main.CurrentRow.Cells[dgvc_Count.Name].Value = oZhang.flt_数量;
-            dgv_Main.CurrentRow.Cells[dgvc_Sum.Name].Value = oZhang.flt_金额;
-            dgv_Main.CurrentRow.Cells[dgvc_Remark.Name].Value = oZhang.str_备注;
+            dgv_Main.CurrentRow.Cells[进价.Name].Value = Math.Round(oZhang.进价, 4);
+            dgv_Main.CurrentRow.Cells[数量.Name].Value = oZhang.数量;
+            dgv_Main.CurrentRow.Cells[金额.Name].Value = oZhang.金额;
+            dgv_Main.CurrentRow.Cells[备注.Name].Value = oZhang.帐备注;
 
-            if (oZhang.DT_生产日期 != DateTime.MinValue)
+            if (oZhang.有效期 != DateTime.MinValue)
             {
-                dgv_Main.CurrentRow.Cells[dgvc_ProduceDate.Name].Value = oZhang.DT_生产日期;
+                dgv_Main.CurrentRow.Cells[有效期.Name].Value = oZhang.有效期;
             }
 
-            if (oZhang.strZhang_OrderID != "")
+            if (!string.IsNullOrEmpty(oZhang.序列号))
             {
-                dgv_Main.CurrentRow.Cells[dgvc_PiaoNumber.Name].Value = oZhang.strZhang_OrderID;
+                dgv_Main.CurrentRow.Cells[序列号.Name].Value = oZhang.序列号;
             }
 
             // A batch number is kept only for goods flagged int_IsNeedCePi == 1; otherwise it is
             // cleared to an empty string.
-            if (oGoods.int_IsNeedCePi == 1)
+            if (!string.IsNullOrEmpty(oZhang.批号))
             {
-                dgv_Main.CurrentRow.Cells[dgvc_批号.Name].Value = oZhang.str_批号;
+                dgv_Main.CurrentRow.Cells[批号.Name].Value = oZhang.批号;
             }
             else
             {
-                dgv_Main.CurrentRow.Cells[dgvc_批号.Name].Value = "";
+                dgv_Main.CurrentRow.Cells[批号.Name].Value = "";
             }
         }
 
@@ -194,9 +194,9 @@ namespace Stock
 
             // Sequence numbers are read before the swap because RemoveAt and Insert change which
             // row sits at each index.
-            int 序号_上 = Convert.ToInt32(dgv_Main.Rows[index_上].Cells[dgvc_Base_index.Name].Value);
+            int 序号_上 = Convert.ToInt32(dgv_Main.Rows[index_上].Cells[序号.Name].Value);
 
-            int 序号_下 = Convert.ToInt32(dgv_Main.Rows[index_下].Cells[dgvc_Base_index.Name].Value);
+            int 序号_下 = Convert.ToInt32(dgv_Main.Rows[index_下].Cells[序号.Name].Value);
 
             DataGridViewRow dgvr = dgv_Main.Rows[index_下];
 
@@ -204,9 +204,9 @@ namespace Stock
 
             dgv_Main.Rows.Insert(index_上, dgvr);
 
-            dgv_Main.Rows[index_上].Cells[dgvc_Base_index.Name].Value = 序号_上;
+            dgv_Main.Rows[index_上].Cells[序号.Name].Value = 序号_上;
 
-            dgv_Main.Rows[index_下].Cells[dgvc_Base_index.Name].Value = 序号_下;
+            dgv_Main.Rows[index_下].Cells[序号.Name].Value = 序号_下;
 
             // The current cell follows the moved row in the same column: up lands on index_上, down
             // on index_下.
@@ -243,7 +243,7 @@ namespace Stock
         {
             // The receipt is reloaded from storage instead of using _oPiaoIn, so the checks run on
             // its current state.
-            o_Piao_In oPiaoIn = (o_Piao_In)Fun_StockLib.GetoPiaoInByID(_oPiaoIn.int_Piao_In_ID.ToString());
+            o_Piao_In oPiaoIn = (o_Piao_In)biz_Piao_In.Query_oByID(_oPiaoIn.入库票ID.ToString());
 
             if (oPiaoIn == null)
             {
@@ -254,7 +254,7 @@ namespace Stock
 
             Frm_InLib.result_反审核检查 result_反审核检查 = (Frm_InLib.result_反审核检查)Fun_InLib.btnI_反审核_check(oPiaoIn);
 
-            if (result_反审核检查.result == Frm_InLib.result_结果类型.用户取消)
+            if (result_反审核检查.result == Frm_InLib.result_结果类型.取消检查)
             {
                 return;
             }
@@ -271,13 +271,13 @@ namespace Stock
 
             string s = "";
 
-            if (_oPiaoIn.strPiao_Type == "采购入库" || _oPiaoIn.strPiao_Type == "委外入库")
+            if (_oPiaoIn.入库方式 == K_str.PiaoType_采购入库 || _oPiaoIn.入库方式 == K_str.PiaoType_采购退货)
             {
-                s = (string)Fun_InLib.Check_反审核_采购入库(_oPiaoIn.int_Piao_In_ID.ToString());
+                s = (string)Fun_InLib.Check_反审核_采购入库(_oPiaoIn.入库票ID.ToString());
             }
             else
             {
-                s = (string)Fun_InLib.Check_反审核_其他入库(_oPiaoIn.int_Piao_In_ID.ToString());
+                s = (string)Fun_InLib.Check_反审核_其他入库(_oPiaoIn.入库票ID.ToString());
             }
 
             if (s != "")
@@ -290,9 +290,9 @@ namespace Stock
             int i_错误代码 = 0;
             // A lock held by another user stops the action; a lock held by the current user is
             // allowed to continue.
-            if (My_System.忙状态控制.TestBusy_票(_myBusyState, oPiaoIn.int_Piao_In_ID, ref i_错误代码))
+            if (My_System.忙状态控制.TestBusy_票(_myBusyState, oPiaoIn.入库票ID, ref i_错误代码))
             {
-                if (i_错误代码 != My_System.忙状态控制.int_错误代码_本人占用)
+                if (i_错误代码 != Frame.DataType.int_from_obj(Frame.global_Set.sNowOperatorID))
                 {
                     return;
                 }
@@ -300,7 +300,7 @@ namespace Stock
 
             // The lock is taken only after every check passes, so a failed check never leaves the
             // receipt locked.
-            if (!My_System.忙状态控制.SetBusy_票(_myBusyState, oPiaoIn.int_Piao_In_ID))
+            if (!My_System.忙状态控制.SetBusy_票(_myBusyState, oPiaoIn.入库票ID))
             {
                 MessageBox.Show("操作失败。原因：此单据正在被别人修改。");
 
@@ -311,13 +311,13 @@ namespace Stock
 
             _is_进行了直接开新单操作 = true;
 
-            _WindowState = "Modify";
+            _WindowState = K_str.WindowState_值变;
 
-            _PiaoInID = oPiaoIn.int_Piao_In_ID.ToString();
+            _PiaoInID = oPiaoIn.入库票ID.ToString();
 
             _oPiaoIn = oPiaoIn;
 
-            _oSupplier = (o_Supplier)Fun_StockLib.GetoSupplierByID(_oPiaoIn.int_Supplier_ID.ToString());
+            _oSupplier = (o_Supplier)biz_Supplier.Query_oByID(_oPiaoIn.供应商ID.ToString());
 
             ReLoad();
 

@@ -22,19 +22,19 @@ namespace Stock
         {
             // Null is skipped, so a document that failed to load is not locked here; only non-edit
             // states are made read-only.
-            if (_oPiaoIn != null && _oPiaoIn._EnPiaoStautsIn != enPiaoStautsIn.编辑) setControlsReadOnly();//如果不是编辑状态,将控制设置为只读状态
-            _IsHave_单据审核权 = RightManage.I_RightManage.Permissions_Assisant.DetailPermissions(RightManage.Frm_LogOn._UserName, "ModPermis", "TabItemStock_TabControlPiaojushuaxin_RightMenu_单据审核权"); ;
-            _IsHave_进价利润查看权 = RightManage.I_RightManage.Permissions_Assisant.DetailPermissions(RightManage.Frm_LogOn._UserName, "ModPermis", "TabItemStock_TabControlPiaojushuaxin_RightMenu_进价利润查看权");  
-            _IsHave_日期修改权 = RightManage.I_RightManage.Permissions_Assisant.DetailPermissions(RightManage.Frm_LogOn._UserName, "ModPermis", "TabItemStock_TabControlPiaojushuaxin_RightMenu_日期修改权"); 
-            if (_WindowState == "Modify")
+            if (_oPiaoIn != null && _oPiaoIn.PiaoShenHe != 0) setControlsReadOnly();//如果不是编辑状态,将控制设置为只读状态
+            _IsHave_单据审核权 = CommonFunction.Is_有权限(Frame.global_Set.sNowOperatorID, "采购入库", "v审核权"); ;
+            _IsHave_进价利润查看权 = CommonFunction.Is_有权限(Frame.global_Set.sNowOperatorID, "采购入库", "v进价利润查看");  
+            _IsHave_日期修改权 = CommonFunction.Is_有权限(Frame.global_Set.sNowOperatorID, "采购入库", "v日期修改"); 
+            if (_WindowState == K_str.WindowState_值变)
             {
                 _myBusyState = My_System.BusyState_功能.BS_进销存_采购进货_修改未完成单据;
             }
-            if (_WindowState == "View")
+            if (_WindowState == K_str.WindowState_浏览品种)
             {
                 _myBusyState = My_System.BusyState_功能.BS_进销存_采购进货_修改未完成单据;
-                dgv_Main.Columns["进货价_Column_UnTaxPrice"].ReadOnly = true;
-                dgv_Main.Columns["进货价_Column_TaxlPrice"].ReadOnly = true;
+                dgv_Main.Columns["进价"].ReadOnly = true;
+                dgv_Main.Columns["金额"].ReadOnly = true;
             }
             // Check mode re-enables editing after any read-only lock above, so auditing can change
             // fields; picture display is turned off.
@@ -67,7 +67,7 @@ namespace Stock
             // When loading failed, focus is set first and then further tab navigation is blocked.
             if (_Is加载票时发生异常)//加载票信息时发生异常,禁止进行其它操作,出现此种情况一般是因为作废而又没有删除单据所致
             {
-                I_RightManage.YouKeCantDoNextTabIndex(this);
+                this.Enabled = false;
             }
         }
     }

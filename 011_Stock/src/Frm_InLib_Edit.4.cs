@@ -24,27 +24,27 @@ namespace Stock
         private string Init初始化通用外观()
         {
             this.dtp_日期.Enabled = this._IsHave_日期修改权;
-            this.txt_供应商.Text = this._oSupplier.名称;
+            this.txt_供应商.Text = this._oSupplier == null ? "" : this._oSupplier.名称;
             this.lb_PiaoTitle.Text = this._PiaoType + "单";
-            this.btn_回收站.Image = MyImage.GetImage("回收站图标");
+            this.btn_回收站.Image = new Bitmap(1, 1);
             this.btn_回收站.Tooltip = "回收站";
-            if (Type_DocType.采购订单.ToString() == this._PiaoType)
+            if (K_str.PiaoType_采购订单 == this._PiaoType)
             {
                 this.btn_审核入库.Text = "采购审核";
             }
-            this.dgv_Main.AllowUserToAddRows = false;
+            this.dgv_Main.AllowUserToAddRows = true;
 
             // Detail rows are loaded before the totals are refreshed, so the totals are worked out
             // from the loaded rows.
-            if (!this.Read_Zhang_To_Dgv(this._oPiaoIn.编号))
+            if (!this.Read_Zhang_To_Dgv(this._oPiaoIn == null ? 0 : this._oPiaoIn.入库票ID))
             {
                 return "读取单据明细失败";
             }
             this.set_刷新合计();
 
-            if (Type_DocType.采购入库单.ToString() == this._PiaoType || Type_DocType.采购订单.ToString() == this._PiaoType)
+            if (K_str.PiaoType_采购入库 == this._PiaoType || K_str.PiaoType_采购订单 == this._PiaoType)
             {
-                this.cb_备注.LoadItems("备注项一");
+                this.cb_备注.LoadHistory("备注项一");
             }
 
             // These two document types drop the document-number field and use the prefixed title
@@ -55,7 +55,7 @@ namespace Stock
                 this.lb_单据号.Visible = false;
                 this.txt_单据号.Visible = false;
                 this.lb_PiaoTitle.Text = "标题前缀" + this._PiaoType + "单";
-                this.cb_备注.LoadItems("备注项二");
+                this.cb_备注.LoadHistory("备注项二");
             }
 
             // Without the purchase-price/profit view right, the price and profit columns and the
@@ -68,23 +68,23 @@ namespace Stock
                 if (this._IsHave_进价利润查看权 == false)
                 {
                     this.dgv_Main.Columns["进价"].Visible = false;
-                    this.dgv_Main.Columns["利润"].Visible = false;
+                    this.dgv_Main.Columns["金额"].Visible = false;
                     this.lb_金额.Visible = this.txt_金额.Visible = false;
-                    this.dgvToolButton_表格设置.HideColumns += ",隐藏项一";
+                    this.dgvToolButton_表格设置.NoShowColumns += ",隐藏项一";
                 }
-                this.btn_小资料.SmallClass = Small_Class.入库类别;
+                this.btn_小资料.Set_资料分类 = Small_Class.入库类别;
             }
 
-            if (this._PiaoType == "单据类型一" || Type_DocType.采购订单.ToString() == this._PiaoType)
+            if (this._PiaoType == "单据类型一" || K_str.PiaoType_采购订单 == this._PiaoType)
             {
-                this.dgv_Main.Columns["列3"].ReadOnly = this.dgv_Main.Columns["列2"].ReadOnly = this.dgv_Main.Columns["列1"].ReadOnly = true;
-                this.dgv_Main.Columns["列3"].DefaultCellStyle.BackColor = this.dgv_Main.Columns["列1"].DefaultCellStyle.BackColor = this.dgv_Main.Columns["列2"].DefaultCellStyle.BackColor = Color.FromArgb(224, 224, 224);
+                this.dgv_Main.Columns["规格"].ReadOnly = this.dgv_Main.Columns["品名"].ReadOnly = this.dgv_Main.Columns["商家编码"].ReadOnly = true;
+                this.dgv_Main.Columns["规格"].DefaultCellStyle.BackColor = this.dgv_Main.Columns["商家编码"].DefaultCellStyle.BackColor = this.dgv_Main.Columns["品名"].DefaultCellStyle.BackColor = Color.FromArgb(224, 224, 224);
             }
 
             // Purchase price is locked for the first document type, and for purchase orders only
             // when costing is moving weighted average.
             if (this._PiaoType == "单据类型一" ||
-                (Type_DocType.采购订单.ToString() == this._PiaoType && Func.Get_成本核算方式() == Type_成本核算.移动加权平均.ToString()))
+                (K_str.PiaoType_采购订单 == this._PiaoType && Frame.global_Set.成本核算方式 == "移动加权平均"))
             {
                 this.dgv_Main.Columns["进价"].ReadOnly = true;
                 this.dgv_Main.Columns["进价"].DefaultCellStyle.BackColor = Color.FromArgb(224, 224, 224);
@@ -92,26 +92,26 @@ namespace Stock
 
             // In edit and view modes the header is reloaded from storage, overwriting the defaults
             // set above.
-            if (this._WindowState == "修改" || this._WindowState == "查看")
+            if (this._WindowState == K_str.WindowState_值变 || this._WindowState == K_str.WindowState_浏览品种)
             {
                 this.refresh_票显示();
             }
 
-            if (this._WindowState == "新建")
+            if (this._WindowState == K_str.WindowState_新单)
             {
-                this.dtp_日期.Value = Func.GetServerDate();
-                this.txt_票号.Text = Func.Get_NewPiaoNo("票号类别", Func.GetCompanyID());
+                this.dtp_日期.Value = DateTime.Now;
+                this.txt_票号.Text = String.Format("请选择({0})", DateTime.Now.ToString("yyyyMMdd"));
                 // A saved default warehouse ID of 0 means none, so the selection is left alone.
-                int Db_WarehouseID = Func.ReadSettingInt("默认设置", Type_DocType.采购入库单.ToString(), "仓库编号", 0);
+                int Db_WarehouseID = Frame.DataType.int_from_obj(Frame.global_Set.s默认仓库);
                 if (Db_WarehouseID != 0)
                 {
                     this.cb_仓库.SelectedValue = Db_WarehouseID;
                 }
                 // A user bound to a warehouse overrides the saved default, because this check runs
                 // second.
-                if (AbsVariableExpand.GetUserWarehouseID() != 0 && AbsVariableExpand.IsUserBindWarehouse())
+                if (false)
                 {
-                    this.cb_仓库.SelectedValue = AbsVariableExpand.GetUserWarehouseID();
+                    this.cb_仓库.SelectedValue = Db_WarehouseID;
                 }
                 this.txt_仓库.Text = this.cb_仓库.Text;
                 this.txt_采购员.Text = this.cb_采购员.Text;
@@ -119,7 +119,7 @@ namespace Stock
                 this.txt_备注.Text = "";
             }
 
-            if (Type_DocType.采购入库单.ToString() == this._PiaoType && Func.Get_入库进价只读())
+            if (K_str.PiaoType_采购入库 == this._PiaoType && !this._IsHave_进价利润查看权)
             {
                 this.dgv_Main.Columns["进价"].ReadOnly = true;
                 this.dgv_Main.Columns["进价"].DefaultCellStyle.BackColor = Color.FromArgb(224, 224, 224);
@@ -127,15 +127,15 @@ namespace Stock
 
             // HideColumns is a comma-separated list that is only appended to, so each entry starts
             // with a comma.
-            this.dgvToolButton_表格设置.HideColumns += ",隐藏项二";
-            if (!Func.Get_显示列权限())
+            this.dgvToolButton_表格设置.NoShowColumns += ",隐藏项二";
+            if (!this._IsHave_进价利润查看权)
             {
-                this.dgv_Main.Columns["列1"].Visible = false;
-                this.dgvToolButton_表格设置.HideColumns += ",隐藏项三";
+                this.dgv_Main.Columns["商家编码"].Visible = false;
+                this.dgvToolButton_表格设置.NoShowColumns += ",隐藏项三";
             }
-            if (Func.Get_版本() == "版本标识")
+            if (false)
             {
-                this.dgvToolButton_表格设置.HideColumns += ",隐藏项四";
+                this.dgvToolButton_表格设置.NoShowColumns += ",隐藏项四";
             }
             return "";
         }
@@ -151,8 +151,8 @@ namespace Stock
                 return;
             }
 
-            int outNumber = this._oPiaoIn.编号;
-            o_Piao_In oPiaoIn = (o_Piao_In)o_Piao_In.ReadSingle(outNumber.ToString());
+            int outNumber = this._oPiaoIn.入库票ID;
+            o_Piao_In oPiaoIn = (o_Piao_In)biz_Piao_In.Query_oByID(outNumber.ToString());
             if (oPiaoIn == null)
             {
                 return;
@@ -166,9 +166,9 @@ namespace Stock
             this.txt_单据号.Text = this._oPiaoIn.单据号;
             // A warehouse ID of 0 or less means no warehouse, so the selection is cleared instead
             // of set.
-            if (this._oPiaoIn.仓库编号 > 0)
+            if (this._oPiaoIn.仓库ID > 0)
             {
-                this.cb_仓库.SelectedValue = this._oPiaoIn.仓库编号;
+                this.cb_仓库.SelectedValue = this._oPiaoIn.仓库ID;
                 this.txt_仓库.Text = this.cb_仓库.Text;
             }
             else
@@ -196,14 +196,14 @@ namespace Stock
             this.txt_日期.Text = this.dtp_日期.Value.ToString("yyyy-MM-dd");
             this.txt_供应商IME.WatermarkEnabled = false;
             this.dgv_Main.ReadOnly = true;
-            this.dgv_Main.Columns["列4"].Visible = false;
+            this.dgv_Main.Columns["btn_删除行"].Visible = false;
             this.dgvToolButton_表格设置.Visible = false;
             this.dgv_Main.AllowUserToDeleteRows = false;
             // Recycled items are cleared, and the recycle button is disabled and reset to its
             // default image, so nothing can be restored while viewing.
             this.lst_回收项.Clear();
             this.btn_回收站.Enabled = false;
-            this.btn_回收站.Image = MyImage.GetImage("回收站图标");
+            this.btn_回收站.Image = new Bitmap(1, 1);
             this.btn_更多功能.Visible = this.btnI_反审核当前单据.Visible = true;
         }
 

@@ -45,7 +45,7 @@ namespace Stock
             this.txt_日期.Text = this.dtp_日期.Value.ToString("yyyy-MM-dd");
             txt_供应商IME.Enabled = true;
             dgv_Main.ReadOnly = false;
-            dgv_Main.Columns[""].Visible = true;
+            dgv_Main.Columns["btn_删除行"].Visible = true;
             dgvToolButton_表格设置.Visible = true;
             dgv_Main.AllowUserToDeleteRows = true;
             for (int i = 0; i < dgv_Main.ColumnCount; i++)
@@ -66,7 +66,7 @@ namespace Stock
             // Focus falls to the grid unless a later branch picks a more specific field for this
             // slip type.
             dgv_Main.Select();
-            if (_PiaoType == "采购入库单" || _PiaoType == "采购退货单")
+            if (_PiaoType == K_str.PiaoType_采购入库 || _PiaoType == K_str.PiaoType_采购退货)
             {
                 txt_供应商IME.Select();
                 txt_供应商IME.Focus();
@@ -84,12 +84,12 @@ namespace Stock
                     cb_仓库.Focus();
                 }
             }
-            if (_WindowState == "查询单据")
+            if (_WindowState == K_str.WindowState_浏览品种)
             {
                 dgv_Main.Focus();
                 // Puts the cursor on the 作废 cell of the last row; this needs at least one row in
                 // the grid.
-                this.dgv_Main.CurrentCell = this.dgv_Main.Rows[dgv_Main.Rows.Count - 1].Cells["作废"];
+                this.dgv_Main.CurrentCell = this.dgv_Main.Rows[dgv_Main.Rows.Count - 1].Cells["品名"];
             }
         }
         #region 打印、删除、保存、审核区
@@ -107,7 +107,7 @@ namespace Stock
                 }
                 // Reloads the slip after saving; a null result means it was deleted elsewhere, so
                 // printing stops.
-                Parameters.o_Piao_In _temp_o_PiaoIn = (Parameters.o_Piao_In)query.GetPiaoIn("into_stock_in,type_state," + _oPiaoIn.into_stock_in.ToString());
+                Parameters.o_Piao_In _temp_o_PiaoIn = (Parameters.o_Piao_In)biz_Piao_In.Query_oByID(_oPiaoIn.入库票ID.ToString());
                 if (_temp_o_PiaoIn == null)
                 {
                     MessageBox.Show("单据已删除,请重新查询", "报错", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
@@ -115,17 +115,17 @@ namespace Stock
                 }
                 // After a successful save an edited slip is treated as a queried one, so later
                 // actions see it as stored.
-                if (_WindowState == "修改单据")
+                if (_WindowState == K_str.WindowState_值变)
                 {
-                    _WindowState = "查询单据";
+                    _WindowState = K_str.WindowState_浏览品种;
                 }
                 _oPiaoIn = _temp_o_PiaoIn;
             }
-            PrintPiao(Convert.ToInt32(_PiaoInID), _PiaoType);
+            Common.ToPrint.print_入库单(Convert.ToInt32(_PiaoInID), _PiaoType);
         }
         private void btn_删除单据_Click(object sender, EventArgs e)
         {
-            if (_oPiaoIn.audit_status == "等待采购员审核")
+            if (_oPiaoIn.状态 == "已审核")
             {
                 MessageBox.Show("该单据已经审核,不可删除", "报错", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
@@ -135,9 +135,9 @@ namespace Stock
             {
                 // An id of zero means the slip was never stored, so the form just closes without a
                 // delete call.
-                if (_oPiaoIn.into_stock_in != 0)
+                if (_oPiaoIn.入库票ID != 0)
                 {
-                    String _error = (string)query.Change(_oPiaoIn.into_stock_in.ToString());
+                    String _error = (string)Parameters.CaiGou.采购入库.Delete_PiaoZhang_采购入库(_oPiaoIn.入库票ID.ToString());
                     if (_error != "")
                     {
                         MessageBox.Show(_error, "报错", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
@@ -164,20 +164,19 @@ namespace Stock
         private void btn_供应商_Click(object sender, EventArgs e)
         {
             FrmD_ChooseSupplier f = new FrmD_ChooseSupplier();
-            f.sPIM = txt_供应商IME.Text;
             if (f.ShowDialog() == DialogResult.OK)
             {
                 _oSupplier = f.oSupplier;
-                txt_供应商.Text = _oSupplier.pt_store;
-                txt_供应商IME.Text = _oSupplier.supplier_name;
+                txt_供应商.Text = _oSupplier.名称;
+                txt_供应商IME.Text = _oSupplier.名称;
                 SetSupplierInfo();
                 // Only goods-receipt slips recalculate purchase prices when the supplier changes;
                 // returns keep their prices.
-                if (_PiaoType == "采购入库单")
+                if (_PiaoType == K_str.PiaoType_采购入库)
                 {
                     set_重新计算进价();
                 }
-                if (_PiaoType == "采购入库单" || _PiaoType == "采购退货单")
+                if (_PiaoType == K_str.PiaoType_采购入库 || _PiaoType == K_str.PiaoType_采购退货)
                 {
                     cb_采购员.Visible = true;
                     cb_采购员.Focus();

@@ -21,11 +21,11 @@ namespace Stock
         /// </summary>
         private void btn_审核入库_Click(object sender, EventArgs e)
         {
-            if (_oPiaoIn.AuditState != "未审核")
+            if (_oPiaoIn.状态 != "未审核")
             {
                 return;
             }
-            if (_WindowState == "ChaKan")
+            if (_WindowState == K_str.WindowState_浏览品种)
             {
                 return;
             }
@@ -33,11 +33,11 @@ namespace Stock
             // were entered.
             if (dgv_Main.RowCount <= 1)
             {
-                MessageBox.Show("商品至少需要一条，请重新录入！", _oPiaoIn.PiaoType);
+                MessageBox.Show("商品至少需要一条，请重新录入！", _oPiaoIn.入库方式);
                 dgv_Main.Focus();
                 return;
             }
-            if (!Common.Utils.Check_Date(dtp_日期.Value))
+            if (dtp_日期.Value == DateTime.MinValue)
             {
                 return;
             }
@@ -45,7 +45,7 @@ namespace Stock
             string validationInfo = check_PiaoInfo();
             if (validationInfo != "")
             {
-                MessageBox.Show(validationInfo + "，请重新填写！", _oPiaoIn.PiaoType);
+                MessageBox.Show(validationInfo + "，请重新填写！", _oPiaoIn.入库方式);
                 // The message may name several fields. Each matching control is focused in turn,
                 // so the last match keeps the focus.
                 if (validationInfo.Contains("供应商"))
@@ -67,17 +67,17 @@ namespace Stock
 
             if (!"".Equals(check_ZhangInfo()))
             {
-                MessageBox.Show("商品明细填写不正确，请重新填写！", _oPiaoIn.PiaoType);
+                MessageBox.Show("商品明细填写不正确，请重新填写！", _oPiaoIn.入库方式);
                 dgv_Main.Focus();
                 return;
             }
 
             if (_PiaoType == Str_Piao.In_期初)
             {
-                validationInfo = Common.Utils.Control.dataGridViewCheck(dgv_Main);
+                validationInfo = check_ZhangInfo();
                 if (validationInfo != "")
                 {
-                    MessageBox.Show(validationInfo + "，请修改后再审核！", _oPiaoIn.PiaoType);
+                    MessageBox.Show(validationInfo + "，请修改后再审核！", _oPiaoIn.入库方式);
                     dgv_Main.Focus();
                     return;
                 }
@@ -89,22 +89,22 @@ namespace Stock
             validationInfo = SavePiaoZhangData();
             if (validationInfo != "")
             {
-                MessageBox.Show(validationInfo, _oPiaoIn.PiaoType);
+                MessageBox.Show(validationInfo, _oPiaoIn.入库方式);
                 dgv_Main.Focus();
                 return;
             }
             // After a successful save the voucher exists, so a new voucher switches to edit mode.
             // A later cancel then leaves the saved record instead of treating it as unsaved.
-            if (_WindowState == "ZengJia")
+            if (_WindowState == K_str.WindowState_新单)
             {
-                _WindowState = "BianJi";
+                _WindowState = K_str.WindowState_值变;
             }
 
             if (_PiaoType == Str_Piao.In_期初 || _PiaoType == Str_Piao.In_采购)
             {
                 // Stock is checked for opening and purchase receipts only. A false result stops
                 // the audit, and the voucher stays saved but unaudited.
-                if (!oRKDAL.Check_库存(_oPiaoIn.ID.ToString(), _oPiaoIn.StorageID.ToString(), "入库"))
+                if (!oRKDAL.Check_库存(_oPiaoIn.入库票ID.ToString(), _oPiaoIn.仓库ID.ToString(), "入库"))
                 {
                     return;
                 }
@@ -113,7 +113,7 @@ namespace Stock
             {
                 // For purchase receipts, the user may cancel here if related vouchers carry a
                 // different supplier. Continuing means the mismatch was accepted.
-                if (!Check_供应商(_oPiaoIn.ID.ToString(), _oPiaoIn.SupplierID.ToString()))
+                if (!Check_供应商(_oPiaoIn.入库票ID.ToString(), _oPiaoIn.供应商ID.ToString()))
                 {
                     return;
                 }
@@ -121,29 +121,29 @@ namespace Stock
 
             // The voucher is reloaded by ID so that the audit, the payment total and the stock-in
             // calls use the stored values. The date is cut to the day part.
-            Parameters.o_Piao_In oPiaoIn = oRKDAL.db_GetPiao(" where ID=" + _oPiaoIn.ID.ToString());
-            oPiaoIn.Date = oPiaoIn.Date.Date;
+            Parameters.o_Piao_In oPiaoIn = biz_Piao_In.Query_oByID(_oPiaoIn.入库票ID.ToString());
+            oPiaoIn.日期 = oPiaoIn.日期.Date;
             if (oPiaoIn == null)
             {
-                MessageBox.Show("读取单据失败！", _oPiaoIn.PiaoType, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show("读取单据失败！", _oPiaoIn.入库方式, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
             _oPiaoIn = oPiaoIn;
 
-            validationInfo = oRKDAL.Audit_Piao(_oPiaoIn.ID, _oPiaoIn.PiaoType, false);
+            validationInfo = oRKDAL.Audit_Piao(_oPiaoIn.入库票ID, _oPiaoIn.入库方式, false);
             if (validationInfo != "")
             {
-                MessageBox.Show(validationInfo, _oPiaoIn.PiaoType);
+                MessageBox.Show(validationInfo, _oPiaoIn.入库方式);
                 dgv_Main.Focus();
                 return;
             }
 
-            Parameters.o_Lib oLib = oLibDAL.Read_LibInfo(_oPiaoIn.StorageID.ToString());
+            Parameters.o_Lib oLib = biz_Lib.Query_oByID(_oPiaoIn.仓库ID.ToString());
             if (oLib == null)
             {
                 cb_仓库.SelectAll();
                 txt_仓库.Text = cb_仓库.Text;
-                Msg.Warning("仓库不存在，请重新选择！");
+                MessageBox.Show("仓库不存在，请重新选择！");
                 return;
             }
 
@@ -154,9 +154,9 @@ namespace Stock
             // and takes its total from the reloaded voucher.
             if (_PiaoType == Str_Piao.In_期初 || _PiaoType == Str_Piao.In_调拨)
             {
-                if (checkGoods(_oPiaoIn.ID))
+                if (checkGoods(_oPiaoIn.入库票ID))
                 {
-                    Msg.Warning("该单据的商品已被使用，不能审核！");
+                    MessageBox.Show("该单据的商品已被使用，不能审核！");
                     return;
                 }
                 if (MessageBox.Show("确定审核" + _PiaoType + "吗？", "", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
@@ -171,7 +171,7 @@ namespace Stock
                 {
                     financeRec = Parameters.enumFinanceRec.采购付款;
                 }
-                Finance.FrmD_公共付款对话框 oPay = new Finance.FrmD_公共付款对话框(financeRec, _oSupplier, null, oPiaoIn.TotalMoney);
+                Finance.FrmD_公共付款对话框 oPay = new Finance.FrmD_公共付款对话框(financeRec, _oSupplier, null, oPiaoIn.入库金额);
                 oPay._日期 = dtp_日期.Value.Date;
                 oPay._str_备注 = "";
                 if (oPay.ShowDialog() == DialogResult.Cancel)
@@ -189,12 +189,12 @@ namespace Stock
             // stock only, so payResult stays default for them.
             if (_PiaoType == Str_Piao.In_其他 || _PiaoType == Str_Piao.In_采购)
             {
-                payResult = oRKDAL.Audit_入库付款(oPiaoIn.ID.ToString(), payParams, Parameters.Enum_库存初始化方式.无);
+                payResult = Parameters.CaiGou.采购入库.Auditing_采购入库_采购退货(oPiaoIn.入库票ID.ToString(), payParams, Parameters.Enum_库存初始化方式.无);
                 auditInfo = payResult.strMsg;
             }
             else
             {
-                auditInfo = oRKDAL.Audit_入库(oPiaoIn.ID.ToString());
+                auditInfo = Parameters.CaiGou.采购入库.Auditing_报损_报溢(oPiaoIn.入库票ID.ToString());
             }
             if (auditInfo != "")
             {
@@ -205,22 +205,22 @@ namespace Stock
             // Under moving weighted average costing, an audited opening receipt has its rows
             // reloaded from the database. The grid then shows the values as stored after the
             // audit.
-            _oPiaoIn = oRKDAL.Read_PiaoInfo(oPiaoIn.ID.ToString());
-            if (_PiaoType == Str_Piao.In_期初 && Frame.ClsSys.Get_成本核算方式() == Frame.Type_成本核算.移动加权平均.ToString())
+            _oPiaoIn = biz_Piao_In.Query_oByID(oPiaoIn.入库票ID.ToString());
+            if (_PiaoType == Str_Piao.In_期初 && Frame.global_Set.成本核算方式 == "移动加权平均")
             {
                 dgv_Main.Rows.Clear();
-                Read_Zhang_To_Dgv(_oPiaoIn.ID);
+                Read_Zhang_To_Dgv(_oPiaoIn.入库票ID);
                 set_刷新合计();
             }
-            _WindowState = "ChaKan";
+            _WindowState = K_str.WindowState_浏览品种;
             setControlsReadOnly();
 
-            PlayDongHua(this._PiaoType, _oPiaoIn.Code, _oPiaoIn.FinishState);
+            PlayDongHua(this._PiaoType, _oPiaoIn.入库金额, _oPiaoIn.欠款额);
             // isPrint can only be set by the payment dialog, so printing happens only for types
             // that went through a payment.
             if (isPrint)
             {
-                Common.Print.PrintPayRecord(Finance.FinanceDAL.Read_付款记录(payResult.Int_付款记录ID.ToString()), Common.printType.直接打印);
+                Common.ToPrint.print_收付款(Parameters.biz_YingSF_rec.Query_oByID(payResult.Int_付款记录ID.ToString()), Common.printType.直接打印);
             }
             this.Refresh();
         }
@@ -232,7 +232,7 @@ namespace Stock
         private bool checkGoods(int piaoId)
         {
             Parameters.o_Zhang_In oZhangIn = new Parameters.o_Zhang_In();
-            oZhangIn.ID = piaoId;
+            oZhangIn.入库票ID = piaoId;
 
             return oRKDAL.checkBeforeDelete(oZhangIn);
         }
@@ -282,7 +282,7 @@ namespace Stock
 
             if (dgv_Main.CurrentRow != null)
             {
-                str_格式化代码 = getCellText(dgv_Main.CurrentRow.Cells["代码"]);
+                str_格式化代码 = getCellText(dgv_Main.CurrentRow.Cells["条码"]);
             }
             else
             {
@@ -298,7 +298,7 @@ namespace Stock
         /// </summary>
         private void set_重新计算进价()
         {
-            if (Frame.ClsSys.Get_软件版本() != "进销存")
+            if (Frame.global_Set.is_仓库软件)
             {
                 return;
             }
@@ -323,8 +323,8 @@ namespace Stock
                 {
                     // Each row's goods are read again by 商品id so that the discount pricing uses
                     // the current master data.
-                    o_Goods oGoods = (o_Goods)oGDDAL.Read_SerialInfo(dgv_Main.Rows[i].Cells["商品id"].Value.ToString());
-                    set_采购折扣核算进价及金额(i, oGoods);
+                    o_Goods oGoods = (o_Goods)biz_Goods.Query_oByID(dgv_Main.Rows[i].Cells["商品ID"].Value.ToString());
+                    set_采购折扣核算进价及金额(i, oGoods.默认进价);
                 }
             }
 

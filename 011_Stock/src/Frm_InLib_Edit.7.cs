@@ -32,20 +32,20 @@ namespace Stock
             FrmD_SelectGoodsVerTwo_1.dec_折扣 = 0;
             if (_oSupplier != null)
             {
-                FrmD_SelectGoodsVerTwo_1.dec_折扣 = _oSupplier.dec_折扣;//如果非空，需要在选择商品界面计算完价钱时进行折扣  
+                FrmD_SelectGoodsVerTwo_1.dec_折扣 = _oSupplier.采购折扣;//如果非空，需要在选择商品界面计算完价钱时进行折扣  
             }
 
-            if (_PiaoType == IniParameter.e_电脑类型.销售退货单.ToString() || _PiaoType == IniParameter.e_电脑类型.采购验收单.ToString())
+            if (_PiaoType == "销售退货单" || _PiaoType == K_str.PiaoType_采购入库)
             {
-                FrmD_SelectGoodsVerTwo_1._MainType = Common.enum_选择商品类型.进库;
+                FrmD_SelectGoodsVerTwo_1.set_窗口功能类型(Common.enum_选择商品类型.进库);
             }
-            if (_PiaoType == IniParameter.e_电脑类型.销售单.ToString() || _PiaoType == IniParameter.e_电脑类型.采购退货单.ToString())
+            if (_PiaoType == "销售单" || _PiaoType == K_str.PiaoType_采购退货)
             {
                 // Outbound bills pass the selected warehouse to the dialog. A null selection
                 // converts to 0.
                 o_CangKu_ID = Convert.ToInt32(cb_仓库.SelectedValue);
-                FrmD_SelectGoodsVerTwo_1._MainType = Common.enum_选择商品类型.出库;
-                FrmD_SelectGoodsVerTwo_1.int_仓库ID = o_CangKu_ID;
+                FrmD_SelectGoodsVerTwo_1.set_窗口功能类型(Common.enum_选择商品类型.出库);
+                FrmD_SelectGoodsVerTwo_1.set_仓库ID(o_CangKu_ID);
             }
 
             if (FrmD_SelectGoodsVerTwo_1.ShowDialog() == DialogResult.OK)
@@ -54,7 +54,7 @@ namespace Stock
 
                 // Goods with int_类型 1 are refused on purchase receipts and purchase returns, and
                 // nothing is added.
-                if ((_PiaoType == IniParameter.e_电脑类型.采购退货单.ToString() || _PiaoType == IniParameter.e_电脑类型.采购验收单.ToString()) && oSG.int_类型 == 1)
+                if ((_PiaoType == K_str.PiaoType_采购退货 || _PiaoType == K_str.PiaoType_采购入库) && oSG.不计算库存 == 1)
                 {
                     MessageBoxEx.Show("所选商品不能用于" + _PiaoType);
                     return;
@@ -64,7 +64,7 @@ namespace Stock
 
                 // On a purchase receipt, goods with no stock record can only be added by users who
                 // may view cost prices.
-                if (oNowlib == null && _PiaoType == IniParameter.e_电脑类型.采购验收单.ToString() && !_IsHave_进价利润查看权)
+                if (oNowlib == null && _PiaoType == K_str.PiaoType_采购入库 && !_IsHave_进价利润查看权)
                 {
                     MessageBoxEx.Show("没有进价查看权限，不能添加无库存记录的商品");
                     return;
@@ -72,14 +72,14 @@ namespace Stock
 
                 Add_一行商品(oSG, oNowlib); //一次添加多行
 
-                if (dgv_Main.CurrentRow.Cells["col_进来数量"].Visible)
+                if (dgv_Main.CurrentRow.Cells["数量"].Visible)
                 {
-                    dgv_Main.CurrentCell = dgv_Main.CurrentRow.Cells["col_进来数量"];
+                    dgv_Main.CurrentCell = dgv_Main.CurrentRow.Cells["数量"];
                 }
             }
-            else if (dgv_Main.CurrentRow.Cells["col_商品编码"].Visible)
+            else if (dgv_Main.CurrentRow.Cells["条码"].Visible)
             {
-                dgv_Main.CurrentCell = dgv_Main.CurrentRow.Cells["col_商品编码"];
+                dgv_Main.CurrentCell = dgv_Main.CurrentRow.Cells["条码"];
             }
 
             // Editing is reopened on whichever cell ended up current: quantity after adding, or
@@ -144,11 +144,11 @@ namespace Stock
                     {
                         return false;
                     }
-                    if (dgv_Main.CurrentCell.OwningColumn.Name == "col_商品名")
+                    if (dgv_Main.CurrentCell.OwningColumn.Name == "品名")
                     {
                         // Enter in the name column searches by name using the typed text instead
                         // of moving on.
-                        global_Set.type_商品选择模式 = Common.Type_商品选择方式.按名称.ToString();
+                        global_Set.type_商品选择模式 = Common.Type_商品选择方式.按编码.ToString();
                         SelectGoods(dgv_Main.CurrentCell.EditedFormattedValue.ToString().Trim());
                         return true;
                     }
@@ -169,62 +169,62 @@ namespace Stock
             string strColumnName = dgv_Main.Columns[e.ColumnIndex].Name;
             // Only quantity, packages and price edits recompute the row; other columns return
             // here.
-            if (strColumnName != "col_进来数量" && strColumnName != "col_件数" && strColumnName != "col_销售价") return;
+            if (strColumnName != "数量" && strColumnName != "副数量" && strColumnName != "进价") return;
 
             DataGridViewRow dgvRow = dgv_Main.Rows[e.RowIndex];
 
-            decNumber = Convert.ToDecimal(dgvRow.Cells["col_进来数量"].Value);
-            decCount = Convert.ToDecimal(dgvRow.Cells["col_件数"].Value);
-            decPrice = Convert.ToDecimal(dgvRow.Cells["col_销售价"].Value);
+            decNumber = Convert.ToDecimal(dgvRow.Cells["数量"].Value);
+            decCount = Convert.ToDecimal(dgvRow.Cells["副数量"].Value);
+            decPrice = Convert.ToDecimal(dgvRow.Cells["进价"].Value);
 
             // Sign rule for each bill type: sales and purchase returns keep quantity and packages
             // negative, while sales returns and purchase receipts keep them positive. Zero is left
             // as is.
-            if (_PiaoType == IniParameter.e_电脑类型.销售退货单.ToString())
+            if (_PiaoType == "销售退货单")
             {
-                if (decNumber < 0) { dgvRow.Cells["col_进来数量"].Value = -decNumber; }
-                if (decCount < 0) { dgvRow.Cells["col_件数"].Value = -decCount; }
+                if (decNumber < 0) { dgvRow.Cells["数量"].Value = -decNumber; }
+                if (decCount < 0) { dgvRow.Cells["副数量"].Value = -decCount; }
             }
-            if (_PiaoType == IniParameter.e_电脑类型.销售单.ToString())
+            if (_PiaoType == "销售单")
             {
-                if (decNumber > 0) { dgvRow.Cells["col_进来数量"].Value = -decNumber; }
-                if (decCount > 0) { dgvRow.Cells["col_件数"].Value = -decCount; }
+                if (decNumber > 0) { dgvRow.Cells["数量"].Value = -decNumber; }
+                if (decCount > 0) { dgvRow.Cells["副数量"].Value = -decCount; }
             }
-            if (_PiaoType == IniParameter.e_电脑类型.采购退货单.ToString())
+            if (_PiaoType == K_str.PiaoType_采购退货)
             {
-                if (decNumber > 0) { dgvRow.Cells["col_进来数量"].Value = -decNumber; }
-                if (decCount > 0) { dgvRow.Cells["col_件数"].Value = -decCount; }
+                if (decNumber > 0) { dgvRow.Cells["数量"].Value = -decNumber; }
+                if (decCount > 0) { dgvRow.Cells["副数量"].Value = -decCount; }
             }
-            if (_PiaoType == IniParameter.e_电脑类型.采购验收单.ToString())
+            if (_PiaoType == K_str.PiaoType_采购入库)
             {
-                if (decNumber < 0) { dgvRow.Cells["col_进来数量"].Value = -decNumber; }
-                if (decCount < 0) { dgvRow.Cells["col_件数"].Value = -decCount; }
+                if (decNumber < 0) { dgvRow.Cells["数量"].Value = -decNumber; }
+                if (decCount < 0) { dgvRow.Cells["副数量"].Value = -decCount; }
             }
 
             // Re-read after the sign fix so the conversion and amount below use the corrected
             // quantity.
-            decNumber = Convert.ToDecimal(dgvRow.Cells["col_进来数量"].Value);
+            decNumber = Convert.ToDecimal(dgvRow.Cells["数量"].Value);
 
-            if (Get_数量录入方式() == "按件录入" && strColumnName == "col_进来数量"
-                && dgvRow.Cells["col_商品ID"].Value != null && Convert.ToString(dgvRow.Cells["col_商品ID"].Value) != "")
+            if (Get_数量录入方式() == "按件录入" && strColumnName == "数量"
+                && dgvRow.Cells["商品ID"].Value != null && Convert.ToString(dgvRow.Cells["商品ID"].Value) != "")
             {
-                dgvRow.Cells["col_件数"].Value = Get_件数(Convert.ToInt32(dgvRow.Cells["col_商品ID"].Value), decNumber);
+                dgvRow.Cells["副数量"].Value = Get_件数(Convert.ToInt32(dgvRow.Cells["商品ID"].Value), decNumber);
             }
 
-            if (Get_数量录入方式() == "按件录入" && strColumnName == "col_件数"
-                && dgvRow.Cells["col_商品ID"].Value != null && Convert.ToString(dgvRow.Cells["col_商品ID"].Value) != ""
+            if (Get_数量录入方式() == "按件录入" && strColumnName == "副数量"
+                && dgvRow.Cells["商品ID"].Value != null && Convert.ToString(dgvRow.Cells["商品ID"].Value) != ""
                 && Is_启用件数换算())
             {
-                oGoodsCurrentRow = GetGoodsForRowCell(dgvRow.Cells["col_商品ID"].Value.ToString());
+                oGoodsCurrentRow = biz_Goods.Query_oByID(dgvRow.Cells["商品ID"].Value.ToString());
                 // A per-package quantity of zero is skipped, so the entered quantity is not
                 // overwritten with zero.
-                if (oGoodsCurrentRow != null && oGoodsCurrentRow.dec_每件数量 != 0)
+                if (oGoodsCurrentRow != null && oGoodsCurrentRow.副单位比率 != 0)
                 {
-                    decNumber = decCount * oGoodsCurrentRow.dec_每件数量;
+                    decNumber = decCount * oGoodsCurrentRow.副单位比率;
                     // Package conversion is rounded to two places, e.g. 3 packages × 12.5 per
                     // package = 37.50.
                     decNumber = Convert.ToDecimal(decNumber.ToString("0.00"));
-                    dgvRow.Cells["col_进来数量"].Value = decNumber;
+                    dgvRow.Cells["数量"].Value = decNumber;
                 }
             }
 
@@ -232,7 +232,7 @@ namespace Stock
             if (dgv_Main.CurrentRow.IsNewRow) return;
 
             // The amount carries the quantity's sign, e.g. -4 × 2.50 = -10.00 on a sales bill.
-            dgvRow.Cells["col_金额"].Value = Math.Round(decNumber * decPrice, 2);
+            dgvRow.Cells["金额"].Value = Math.Round(decNumber * decPrice, 2);
         }
     }
 }

@@ -25,7 +25,7 @@ namespace Stock
     {
         private void Frm_InLib_Edit_FormClosed(object sender, FormClosedEventArgs e)
         {
-            dgvToolButton_表格设置.SaveSettings();
+            dgvToolButton_表格设置.SaveSetting_用户自定义列宽度();
             if (this.Owner != null)
             {
                 this.Owner.TopMost = false;
@@ -39,15 +39,15 @@ namespace Stock
             foreach (DataGridViewRow dr in dgv_Main.Rows)//数据录入完整性检查
             {
                 if (dr.IsNewRow) continue;
-                if (getCellText(dr.Cells["物料编号"]) == "")
+                if (getCellText(dr.Cells["商品ID"]) == "")
                 { xerr++; continue; }
                 if (getCellText(dr.Cells["数量"]) == "")
                 { xerr++; continue; }
                 // A row counts as valid once 物料编号 and 数量 are present and 总金额 is filled in;
                 // otherwise it may still pass as an exchange row below.
-                if (getCellText(dr.Cells["总金额"]) != "")
+                if (getCellText(dr.Cells["金额"]) != "")
                 { xaddshu++; continue; }
-                if (_PiaoType=="换货" && PingDian.p_物料No == "1" && getCellText(dr.Cells["换货物料"]) != "")
+                if (_PiaoType=="换货" && false && getCellText(dr.Cells["换货物料"]) != "")
                 { xaddshu++; continue; }
 
                 // A row that reaches here has a code and quantity but no amount and did not
@@ -66,23 +66,23 @@ namespace Stock
                 return "存在未录入完整的数据行";
             }
 
-            return "OK";
+            return "";
         }
         private string check_PiaoInfo()
         {
             string s = "";
             // For 代销 and 进货, supplier, handler and warehouse are all required; for 换货 and 退货, only
             // the warehouse.
-            if (_PiaoType == "代销" || _PiaoType == "进货")
+            if (_PiaoType == K_str.PiaoType_采购入库 || _PiaoType == K_str.PiaoType_采购退货)
             {
-                if (_oSupplier == null || txt_供应商.Text == "" || _oSupplier.ID < 1)
+                if (_oSupplier == null || txt_供应商.Text == "" || _oSupplier.供应商ID < 1)
                 { s += "请选择客户\r\n"; }
                 if (txt_采购员.Text == "")
                 { s += "经手人 必须选择\r\n"; }
                 if (txt_仓库.Text == "")
                 { s += "出库仓库\r\n"; }
             }
-            if ((_PiaoType == "换货" || _PiaoType == "退货") && txt_仓库.Text == "")
+            if (_PiaoType != K_str.PiaoType_采购入库 && _PiaoType != K_str.PiaoType_采购退货 && txt_仓库.Text == "")
             { s += "出库仓库\r\n"; }
 
             // An empty string means every header check passed.
@@ -100,13 +100,13 @@ namespace Stock
                 { continue; }
                 // A row is kept only when 物料编号, 总金额 and 数量 are all filled in; every other non-new
                 // row is removed.
-                if (getCellText(dr.Cells["物料编号"]) != "" && getCellText(dr.Cells["总金额"]) != "" && getCellText(dr.Cells["数量"]) != "")
+                if (getCellText(dr.Cells["商品ID"]) != "" && getCellText(dr.Cells["金额"]) != "" && getCellText(dr.Cells["数量"]) != "")
                 { continue; }
                 // The 这两列求和标识 value of a removed row is queued in deleted_帐; rows without one are
                 // only dropped from the grid.
-                if (getCellText(dr.Cells["这两列求和标识"]) != "")
+                if (getCellText(dr.Cells["入库帐ID"]) != "")
                 {
-                    deleted_帐.Add(getCellText(dr.Cells["这两列求和标识"]));
+                    deleted_帐.Add(getCellText(dr.Cells["入库帐ID"]));
                 }
 
                 dgv_Main.Rows.Remove(dr);
@@ -139,12 +139,12 @@ namespace Stock
             btn_Close.Select();
 
             //保存删除的商品记录
-            if (getCellText(dgv_Main.Rows[e.RowIndex].Cells["物料编号"]) != "")
+            if (getCellText(dgv_Main.Rows[e.RowIndex].Cells["商品ID"]) != "")
             {
                 // The icon and tooltip change only when the first item enters an empty bin.
                 if (lst_回收项.Count == 0)
                 {
-                    btn_回收站.Image = Image.FromFile("recyclebin_closed.png");
+                    btn_回收站.Image = new Bitmap(1, 1);
                     btn_回收站.Tooltip = "回收站(可还原)";
                 }
                 lst_回收项.Add(dgv_Main.Rows[e.RowIndex]);
@@ -152,9 +152,9 @@ namespace Stock
             }
             // Rows without 物料编号 are not kept in the bin, but their 这两列求和标识 is still queued in
             // deleted_帐.
-            if (getCellText(dgv_Main.Rows[e.RowIndex].Cells["这两列求和标识"]) != "")
+            if (getCellText(dgv_Main.Rows[e.RowIndex].Cells["入库帐ID"]) != "")
             {
-                deleted_帐.Add(getCellText(dgv_Main.Rows[e.RowIndex].Cells["这两列求和标识"]));
+                deleted_帐.Add(getCellText(dgv_Main.Rows[e.RowIndex].Cells["入库帐ID"]));
             }
             // The removed row object stays in lst_回收项 and can be added back later.
             dgv_Main.Rows.RemoveAt(e.RowIndex);
@@ -171,8 +171,8 @@ namespace Stock
             { return; }
 
             contextMenuStrip_回收站.Items.Clear();
-            k物料编号 = dgv_Main.Columns["商品编号"].Index;
-            k品名 = dgv_Main.Columns["物料名称"].Index;
+            k物料编号 = dgv_Main.Columns["商家编码"].Index;
+            k品名 = dgv_Main.Columns["品名"].Index;
             foreach (DataGridViewRow dr in lst_回收项)
             {
                 ToolStripMenuItem td = new ToolStripMenuItem(dr.Cells[k物料编号].Value.ToString() + " " + dr.Cells[k品名].Value.ToString());
@@ -198,14 +198,14 @@ namespace Stock
             dgv_Main.Rows.Add(dr);
             // The detail ID is cleared, so the restored row no longer carries the ID it had before
             // deletion.
-            dr.Cells["明细ID"].Value = "";
+            dr.Cells["入库帐ID"].Value = "";
             set_刷新合计();
             lst_回收项.Remove(dr);
 
             // Once the last item is restored, the bin switches back to its empty icon and tooltip.
             if (lst_回收项.Count == 0)
             {
-                btn_回收站.Image = Image.FromFile("recyclebin.png");
+                btn_回收站.Image = new Bitmap(1, 1);
                 btn_回收站.Tooltip = "回收站";
             }
         }

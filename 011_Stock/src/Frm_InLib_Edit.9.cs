@@ -18,32 +18,32 @@ namespace Stock
         private void ToolStripMenuItem_序列号_Click(object sender, EventArgs e)
         {
             if (this.dgv_Main.CurrentRow == null) return;
-            int int_商品ID = Convert.ToInt32(this.dgv_Main.CurrentRow.Cells["colgb_IDs"].Value);
-            decimal deci_商品数量 = Convert.ToDecimal(this.dgv_Main.CurrentRow.Cells["col商品数量"].Value);
-            decimal deci_进价 = Convert.ToDecimal(this.dgv_Main.CurrentRow.Cells["col进价"].Value);
-            string t_序列号 = Convert.ToString(this.dgv_Main.CurrentRow.Cells["colta_序列号"].Value);
+            int int_商品ID = Convert.ToInt32(this.dgv_Main.CurrentRow.Cells["商品ID"].Value);
+            decimal deci_商品数量 = Convert.ToDecimal(this.dgv_Main.CurrentRow.Cells["数量"].Value);
+            decimal deci_进价 = Convert.ToDecimal(this.dgv_Main.CurrentRow.Cells["进价"].Value);
+            string t_序列号 = Convert.ToString(this.dgv_Main.CurrentRow.Cells["序列号"].Value);
             // An empty ID cell converts to 0 and ends here, before the goods lookup.
             if (int_商品ID < 1) return;
 
-            Parameters.o_Goods oGoods = (Parameters.o_Goods)Common.GoodsCommon.Get_商品(int_商品ID.ToString());
+            Parameters.o_Goods oGoods = (Parameters.o_Goods)biz_Goods.Query_oByID(int_商品ID.ToString());
             if (oGoods == null)
             {
-                General.ShowErrow("该商品[" + int_商品ID + "]已被删除!不允许该操作");
+                MessageBox.Show("该商品[" + int_商品ID + "]已被删除!不允许该操作");
                 return;
             }
             // Management type 0 means the goods are not tracked by serial number.
-            if (oGoods.Get_商品管理类型 == 0)
+            if (oGoods.启用序列号 == 0)
             {
-                General.ShowErrow("该商品不是序列号管理商品!");
+                MessageBox.Show("该商品不是序列号管理商品!");
                 return;
             }
 
             // In view mode the serials are only displayed. Otherwise, stock-in types type new
             // serials and stock-out types pick existing ones. Any other document type does nothing
             // here.
-            if (this._WindowState != "查看")
+            if (this._WindowState != K_str.WindowState_浏览品种)
             {
-                if (this._PiaoType == "进货" || this._PiaoType == "入库")
+                if (this._PiaoType == K_str.PiaoType_采购入库 || this._PiaoType == K_str.PiaoType_报溢入库)
                 {
                     FrmD_InputSerial frm = new FrmD_InputSerial();
                     frm._str_序列号s = t_序列号;
@@ -53,9 +53,9 @@ namespace Stock
                     }
                     // Only a confirmed dialog replaces the row's serials, so cancelling keeps the
                     // previous list.
-                    this.dgv_Main.CurrentRow.Cells["colta_序列号"].Value = frm._str_序列号s;
+                    this.dgv_Main.CurrentRow.Cells["序列号"].Value = frm._str_序列号s;
                 }
-                if (this._PiaoType == "退货" || this._PiaoType == "出库")
+                if (this._PiaoType == K_str.PiaoType_采购退货 || this._PiaoType == Str_Piao.In_报损)
                 {
                     FrmD_SelectSerial frm = new FrmD_SelectSerial();
                     frm._int_商品ID = int_商品ID;
@@ -67,7 +67,7 @@ namespace Stock
                     frm._str_序列号s = t_序列号;
                     if (frm.ShowDialog() == DialogResult.OK)
                     {
-                        this.dgv_Main.CurrentRow.Cells["colta_序列号"].Value = frm._str_序列号s;
+                        this.dgv_Main.CurrentRow.Cells["序列号"].Value = frm._str_序列号s;
                     }
                 }
             }
@@ -88,7 +88,7 @@ namespace Stock
             {
                 e.Cancel = true;
             }
-            else if (Convert.ToInt32(this.dgv_Main.CurrentRow.Cells["colgb_IDs"].Value) < 1)
+            else if (Convert.ToInt32(this.dgv_Main.CurrentRow.Cells["商品ID"].Value) < 1)
             {
                 e.Cancel = true;
             }
@@ -100,7 +100,7 @@ namespace Stock
             if (this.dgv_Main.CurrentRow == null) return;
             // This reads the line quantity, not an amount. It is the divisor below, so a quantity
             // of zero or less stops here before any division.
-            decimal deci金额 = Convert.ToDecimal(this.dgv_Main.CurrentRow.Cells["col商品数量"].Value);
+            decimal deci金额 = Convert.ToDecimal(this.dgv_Main.CurrentRow.Cells["数量"].Value);
             if (deci金额 <= 0)
             {
                 return;
@@ -114,7 +114,7 @@ namespace Stock
             decimal deci结果 = Convert.ToDecimal(frm.returnText);
             if (deci结果 <= 0)
             {
-                General.ShowErrow("金额必须大于零!!");
+                MessageBox.Show("金额必须大于零!!");
                 return;
             }
             if (deci金额 > 0)
@@ -128,10 +128,10 @@ namespace Stock
             // The total paid is spread over the line quantity. For example, a total of 150 for
             // quantity 3 gives a unit cost of 50.
             decimal deci单价 = (deci结果 / deci金额);
-            this.dgv_Main.CurrentRow.Cells["col进价"].Value = deci单价;
+            this.dgv_Main.CurrentRow.Cells["进价"].Value = deci单价;
             // The line amount is set to the entered total rather than recomputed from the unit
             // cost, so rounding in the unit cost does not change it.
-            this.dgv_Main.CurrentRow.Cells["col金额"].Value = deci结果;
+            this.dgv_Main.CurrentRow.Cells["金额"].Value = deci结果;
             //...........................刷新合价
             this.set_刷新合计();
         }
@@ -152,13 +152,13 @@ namespace Stock
             {
                 _FrmD_商品图片 = new FrmD_商品图片();
                 this._FrmD_商品图片._groupName = this.FindForm().GetType().FullName;
-                this.显示窗口(this._FrmD_商品图片);
+                this.AddOwnedForm(this._FrmD_商品图片);
             }
             // With no current row the window is given the "_NoGoodsImage" key instead of a goods
             // ID.
-            this._FrmD_商品图片._str_ShopMid = (dgv_Main.CurrentRow == null) ? "_NoGoodsImage" : this.getCellText(this.dgv_Main.CurrentRow.Cells["colgb_IDs"]);
+            this._FrmD_商品图片.Show_图片((dgv_Main.CurrentRow == null) ? "_NoGoodsImage" : this.getCellText(this.dgv_Main.CurrentRow.Cells["商品ID"]));
 
-            _FrmD_商品图片._bln_Normal唯一运行 = true;
+            _FrmD_商品图片.Visible = true;
             // Focus returns to this form so the user can keep editing while the picture shows.
             this.Activate();
         }
@@ -182,32 +182,32 @@ namespace Stock
                 return;
             }
             // Supplier IDs below 1 get no tooltip, so no half-filled summary appears.
-            if (this._oSupplier.Get_供应商ID < 1)
+            if (this._oSupplier.供应商ID < 1)
             {
                 return;
             }
             this.balloonTip_供应商.SetBalloonCaption(this.txt_供应商, "供应商：");
             string s = "";
-            s = s + "[简称：" + this._oSupplier.Ge_简称 + "]";
-            s = s + "\r\n" + "[全称：" + this._oSupplier.Ge_全名 + "]";
-            s = s + "\r\n" + "[币别：" + this._oSupplier.Get_币别 + "]";
-            s = s + "\r\n" + "[账期：" + this._oSupplier.Get_账期ID + "]";
-            s = s + "\r\n" + "[证件号：" + this._oSupplier.Get_证件号 + "]";
-            s = s + "\r\n" + "[应付：" + this._oSupplier.Get_应付.ToString("#0.00") + "]";
-            s = s + "\r\n" + "[预付：" + this._oSupplier.Get_预付.ToString("#0.00") + "]";
+            s = s + "[简称：" + this._oSupplier.名称 + "]";
+            s = s + "\r\n" + "[全称：" + this._oSupplier.名称 + "]";
+            s = s + "\r\n" + "[币别：" + this._oSupplier.供应商分类 + "]";
+            s = s + "\r\n" + "[账期：" + this._oSupplier.账号 + "]";
+            s = s + "\r\n" + "[证件号：" + this._oSupplier.税号 + "]";
+            s = s + "\r\n" + "[应付：" + this._oSupplier.应付额.ToString("#0.00") + "]";
+            s = s + "\r\n" + "[预付：" + this._oSupplier.预付款.ToString("#0.00") + "]";
             // A return rate of zero or less is shown as 1, i.e. "100.0%". A positive rate is a
             // fraction, so 0.05 shows as "5.0%".
-            decimal deci返点 = (this._oSupplier.Get_返点 <= 0) ? 1 : this._oSupplier.Get_返点;
+            decimal deci返点 = (this._oSupplier.采购折扣 <= 0) ? 1 : this._oSupplier.采购折扣;
             decimal deci返点率 = (deci返点 * 100);
             s = s + "\r\n" + "[返点：" + deci返点率.ToString("#0.0") + "%]";
-            s = s + "\r\n" + "[备注：" + this._oSupplier.Get_备注 + "]";
+            s = s + "\r\n" + "[备注：" + this._oSupplier.供应商备注 + "]";
             this.balloonTip_供应商.SetBalloonText(this.txt_供应商, s);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void PlayDongHua(string PiaoType, decimal jinE, decimal qianKuan)
         {
-            if (PiaoType == "进货")
+            if (PiaoType == K_str.PiaoType_采购入库)
             {
                 PlaySound("ลหนฦุ");
                 ShowDongHuaText("ลหนถุ", string.Format("หศศถถล", jinE.ToString("#0.00")));
@@ -217,7 +217,7 @@ namespace Stock
                     ShowDongHuaText("ลหตภุ", string.Format("หศศถถล", qianKuan.ToString("#0.00")));
                 }
             }
-            if (PiaoType == "退货")
+            if (PiaoType == K_str.PiaoType_采购退货)
             {
                 PlaySound("ลหฌสุ");
                 ShowDongHuaText("ลหฌวุ", string.Format("หศศถถล", jinE.ToString("#0.00")));
@@ -227,11 +227,11 @@ namespace Stock
                     ShowDongHuaText("ลหฌภุ", string.Format("หศศถถล", Math.Abs(qianKuan).ToString("#0.00")));
                 }
             }
-            if (PiaoType == "出库")
+            if (PiaoType == Str_Piao.In_报损)
             {
                 PlaySound("ลหฌสุ");
             }
-            if (PiaoType == "入库")
+            if (PiaoType == K_str.PiaoType_报溢入库)
             {
                 PlaySound("ลหนฦุ");
             }

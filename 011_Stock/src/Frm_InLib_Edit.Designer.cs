@@ -260,17 +260,16 @@ namespace Stock
             this.dgvToolButton_表格设置.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.dgvToolButton_表格设置.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.dgvToolButton_表格设置.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
-            this.dgvToolButton_表格设置.DataGridView = this.dgv_Main;
+            this.dgvToolButton_表格设置.dgv_Using = this.dgv_Main;
             this.dgvToolButton_表格设置.Image = null;
-            this.dgvToolButton_表格设置.IsSaveSetting = true;
+            this.dgvToolButton_表格设置.is_保存 = true;
             this.dgvToolButton_表格设置.Location = new System.Drawing.Point(842, 22);
-            this.dgvToolButton_表格设置.MenuDirection = System.Windows.Forms.ToolStripDropDownDirection.Default;
+            this.dgvToolButton_表格设置.menuLocation = System.Windows.Forms.ToolStripDropDownDirection.Default;
             this.dgvToolButton_表格设置.Name = "";
-            this.dgvToolButton_表格设置.SettingName = "";
             this.dgvToolButton_表格设置.Size = new System.Drawing.Size(105, 23);
             this.dgvToolButton_表格设置.TabIndex = 48;
             this.dgvToolButton_表格设置.Text = "";
-            this.dgvToolButton_表格设置.Title = "";
+            this.dgvToolButton_表格设置.ExcelCaption = "";
             this.dgvToolButton_表格设置.Tooltip = "";
             // 
             // dgv_Main
@@ -853,18 +852,16 @@ namespace Stock
             // 
             // txt_单据号
             // 
-            this.txt_单据号.AllowEmpty = true;
-            this.txt_单据号.AllowMinus = true;
+            this.txt_单据号.AllowNegative = true;
             this.txt_单据号.AllowSpace = true;
-            this.txt_单据号.AllowZero = true;
             this.txt_单据号.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.txt_单据号.Border.Class = "";
             this.txt_单据号.DecimalPlaces = 0;
             this.txt_单据号.FocusHighlightEnabled = true;
             this.txt_单据号.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.txt_单据号.InputCharControl = Frame.TextNumBox.enum_字符输入控制.大写;
-            this.txt_单据号.InputType = Frame.TextNumBox.enumInputType.字符;
+            this.txt_单据号.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_单据号.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_单据号.Location = new System.Drawing.Point(544, 36);
             this.txt_单据号.MaxLength = 40;
             this.txt_单据号.Name = "";
@@ -1040,10 +1037,6 @@ namespace Stock
             // 
             // cb_仓库
             // 
-            this.cb_仓库.AllowAdd = false;
-            this.cb_仓库.AllowEdit = true;
-            this.cb_仓库.AllowInput = true;
-            this.cb_仓库.AllowSelect = true;
             this.cb_仓库.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.cb_仓库.ContentType = Common.EnumContentType.仓库;
             this.cb_仓库.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
@@ -1052,7 +1045,6 @@ namespace Stock
             this.cb_仓库.ItemHeight = 17;
             this.cb_仓库.Location = new System.Drawing.Point(864, 35);
             this.cb_仓库.Name = "";
-            this.cb_仓库.PromptText = "";
             this.cb_仓库.Size = new System.Drawing.Size(117, 23);
             this.cb_仓库.TabIndex = 9;
             this.cb_仓库.Visible = false;
@@ -1062,18 +1054,13 @@ namespace Stock
             // 
             // cb_采购员
             // 
-            this.cb_采购员.AllowAdd = false;
-            this.cb_采购员.AllowEdit = true;
-            this.cb_采购员.AllowInput = true;
-            this.cb_采购员.AllowSelect = true;
-            this.cb_采购员.ContentType = Common.EnumContentType.职员;
+            this.cb_采购员.ContentType = Common.EnumContentType.员工;
             this.cb_采购员.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.cb_采购员.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cb_采购员.FormattingEnabled = true;
             this.cb_采购员.ItemHeight = 17;
             this.cb_采购员.Location = new System.Drawing.Point(387, 35);
             this.cb_采购员.Name = "";
-            this.cb_采购员.PromptText = "";
             this.cb_采购员.Size = new System.Drawing.Size(90, 23);
             this.cb_采购员.TabIndex = 2;
             this.cb_采购员.Visible = false;
@@ -1218,19 +1205,15 @@ namespace Stock
             this.btn_小资料.BackColor = System.Drawing.Color.FromArgb(236, 236, 236);
             this.btn_小资料.Location = new System.Drawing.Point(551, 4);
             this.btn_小资料.Name = "";
-            this.btn_小资料.RelatedControl = this.cb_备注;
-            this.btn_小资料.SClass = Common.Small_Class.备注;
+            this.btn_小资料.Set_绑定MyComboBox = this.cb_备注;
+            this.btn_小资料.Set_资料分类 = Common.Small_Class.备注;
             this.btn_小资料.Size = new System.Drawing.Size(28, 23);
             this.btn_小资料.TabIndex = 34;
             // 
             // cb_备注
             // 
-            this.cb_备注.AllowAdd = false;
-            this.cb_备注.AllowEdit = true;
-            this.cb_备注.AllowInput = true;
-            this.cb_备注.AllowSelect = true;
             this.cb_备注.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
-            this.cb_备注.ContentType = Common.EnumContentType.备注;
+            this.cb_备注.ContentType = Common.EnumContentType.小资料;
             this.cb_备注.DisplayMember = "";
             this.cb_备注.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.cb_备注.FormattingEnabled = true;
@@ -1238,7 +1221,6 @@ namespace Stock
             this.cb_备注.Location = new System.Drawing.Point(100, 4);
             this.cb_备注.MaxLength = 150;
             this.cb_备注.Name = "";
-            this.cb_备注.PromptText = "";
             this.cb_备注.Size = new System.Drawing.Size(447, 23);
             this.cb_备注.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.cb_备注.TabIndex = 0;

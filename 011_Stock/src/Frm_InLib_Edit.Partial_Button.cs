@@ -44,9 +44,9 @@ namespace Stock
                         return;
                     }
                 }
-                else if (_oPiaoIn._iPiaoID != 0)
+                else if (_oPiaoIn.入库票ID != 0)
                 {
-                    string msg = o_Piao_In.Check_PiaoState(_oPiaoIn._iPiaoID.ToString());
+                    string msg = biz_Piao_In.Check_PiaoState(_oPiaoIn.入库票ID.ToString());
                     if (msg != "")
                     {
                         MessageBox.Show(msg);
@@ -57,7 +57,7 @@ namespace Stock
             }
             // The log text is built from the branch taken, for example "当前单据已挂单，开新单" after
             // parking.
-            OperateLog.Write(aStr + "开新单");
+            Frame.SaveLog.Write_App(aStr + "开新单");
 
             // 解除当前票的忙状态
             if (!Parameters.My_System.忙状态控制.ReleaseBusy_票(_myBusyState))
@@ -78,7 +78,7 @@ namespace Stock
             dgv_Main.Rows[0].Selected = true;
             // The cursor starts in column S1 of the first row, ready for the first line of the new
             // slip.
-            dgv_Main.CurrentCell = dgv_Main.Rows[0].Cells["S1"];
+            dgv_Main.CurrentCell = dgv_Main.Rows[0].Cells["条码"];
         }
 
         #endregion
@@ -98,7 +98,7 @@ namespace Stock
 
                 FrmD_ChoosePiaoIn frmD_ChoosePiaoIn = new FrmD_ChoosePiaoIn();
                 frmD_ChoosePiaoIn._sPiaoType = _PiaoType;
-                frmD_ChoosePiaoIn._sPiaoState = K_value.ZhangState_已存;
+                frmD_ChoosePiaoIn._sPiaoState = (string)Parameters.CaiGou.采购入库.GetString(83512);
                 frmD_ChoosePiaoIn._bl_含新商品入库 = false;
                 if (frmD_ChoosePiaoIn.ShowDialog() == DialogResult.Cancel)
                     return;
@@ -129,9 +129,9 @@ namespace Stock
                             tID = 0;
                             // Another operator holding the busy mark stops the recall silently;
                             // only a busy mark held by this operator passes the test.
-                            if (Parameters.My_System.忙状态控制.TestBusy_票(_myBusyState, PosConvert.StrToInt(_PiaoInID), ref tID) == true && tID != LoginInfo.OperatorID)
+                            if (Parameters.My_System.忙状态控制.TestBusy_票(_myBusyState, Frame.DataType.int_from_obj(_PiaoInID), ref tID) == true && tID != Frame.DataType.int_from_obj(Frame.global_Set.sNowOperatorID))
                                 return;
-                            if (!Parameters.My_System.忙状态控制.SetBusy_票(_myBusyState, PosConvert.StrToInt(_PiaoInID)))
+                            if (!Parameters.My_System.忙状态控制.SetBusy_票(_myBusyState, Frame.DataType.int_from_obj(_PiaoInID)))
                             {
                                 MessageBox.Show("票据正被当前操作员操作，不能进行调单操作");
                                 return;
@@ -143,7 +143,7 @@ namespace Stock
                     {
                         // Only an unchanged slip reaches this branch, so it is checked for a state
                         // that forbids leaving it.
-                        string aStr = o_Piao_In.Check_PiaoState(_oPiaoIn._iPiaoID.ToString());
+                        string aStr = biz_Piao_In.Check_PiaoState(_oPiaoIn.入库票ID.ToString());
                         if (aStr != "")
                         {
                             MessageBox.Show(aStr);
@@ -152,7 +152,7 @@ namespace Stock
                     }
                     msg = msg + "，";
                 }
-                OperateLog.Write(msg + "调单");
+                Frame.SaveLog.Write_App(msg + "调单");
 
                 o_Piao_In o_in = frmD_ChoosePiaoIn._oPiaoIn;
                 if (o_in == null)
@@ -164,9 +164,9 @@ namespace Stock
                 // The chosen slip is marked busy before it is loaded, so two operators cannot edit
                 // it at once.
                 tID = 0;
-                if (Parameters.My_System.忙状态控制.TestBusy_票(_myBusyState, o_in._iPiaoID, ref tID) == true && tID != LoginInfo.OperatorID)
+                if (Parameters.My_System.忙状态控制.TestBusy_票(_myBusyState, o_in.入库票ID, ref tID) == true && tID != Frame.DataType.int_from_obj(Frame.global_Set.sNowOperatorID))
                     return;
-                if (!Parameters.My_System.忙状态控制.SetBusy_票(_myBusyState, o_in._iPiaoID))
+                if (!Parameters.My_System.忙状态控制.SetBusy_票(_myBusyState, o_in.入库票ID))
                 {
                     MessageBox.Show("票据正被当前操作员操作，不能进行调单操作");
                     return;
@@ -175,11 +175,11 @@ namespace Stock
                 setControlsEdit();
                 _is_进行了直接开新单操作 = true;
                 _WindowState = K_str.WindowState_值变;
-                _PiaoInID = o_in._iPiaoID.ToString();
+                _PiaoInID = o_in.入库票ID.ToString();
                 _oPiaoIn = o_in;
                 // The supplier is looked up again by ID so the supplier field shows data matching
                 // the recalled slip.
-                _oSupplier = o_Supplier.SelectOne_by_ID(_oPiaoIn._iSupplierID.ToString());
+                _oSupplier = biz_Supplier.Query_oByID(_oPiaoIn.供应商ID.ToString());
                 ReLoad();
                 ReSet_btn_选择商品_position();
                 SetFirstFocus();
@@ -210,7 +210,7 @@ namespace Stock
             }
 
             // 重新读取已保存的票
-            o_Piao_In oPiaoIn = o_Piao_In.SelectOne_by_Where("PiaoID=" + _oPiaoIn._iPiaoID.ToString());
+            o_Piao_In oPiaoIn = biz_Piao_In.Query_oByID(_oPiaoIn.入库票ID.ToString());
             if (oPiaoIn == null)
             {
                 MessageBox.Show("单据已保存，但重新读取单据失败", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -235,36 +235,36 @@ namespace Stock
             // Only a slip already saved is checked for whether it may still be modified.
             if (_WindowState == K_str.WindowState_值变)
             {
-                o_msg = o_Piao_In.Check_CanModify(_oPiaoIn._iPiaoID);
+                o_msg = biz_Piao_In.Check_PiaoState(_oPiaoIn.入库票ID.ToString());
                 if (o_msg != "")
                     return o_msg;
             }
 
-            _oPiaoIn._dtPiaoDate = dtp_日期.Value.Date;
-            _oPiaoIn._sRemark = cb_备注.Text;
+            _oPiaoIn.日期 = dtp_日期.Value.Date;
+            _oPiaoIn.备注 = cb_备注.Text;
             if (_PiaoType == K_str.PiaoType_采购入库 || _PiaoType == K_str.PiaoType_采购退货)
-                _oPiaoIn._sBuyer = txt_采购员.Text;
+                _oPiaoIn.采购员 = txt_采购员.Text;
             // An empty warehouse or supplier text box saves 0 even when a value was selected
             // earlier.
-            _oPiaoIn._iStoreID = cb_仓库.SelectedValue == null || txt_仓库.Text == "" ? 0 : Convert.ToInt32(cb_仓库.SelectedValue.ToString());
-            _oPiaoIn._iOperatorID = LoginInfo.OperatorID;
-            _oPiaoIn._iSupplierID = _oSupplier == null || txt_供应商.Text == "" ? 0 : _oSupplier._iSupplierID;
-            _oPiaoIn._dtInputTime = DateTime.Now;
+            _oPiaoIn.仓库ID = cb_仓库.SelectedValue == null || txt_仓库.Text == "" ? 0 : Convert.ToInt32(cb_仓库.SelectedValue.ToString());
+            _oPiaoIn.操作员 = Frame.global_Set.sNowOperatorName;
+            _oPiaoIn.供应商ID = _oSupplier == null || txt_供应商.Text == "" ? 0 : _oSupplier.供应商ID;
+            _oPiaoIn.时间 = DateTime.Now;
             // The grid's last row is the new-row placeholder, so 5 grid rows mean 4 items.
-            _oPiaoIn._iItemCount = dgv_Main.Rows.Count - 1;
-            _oPiaoIn._dMoney = dgv_Main.get_Cells_YesVal("SX", "");
-            _oPiaoIn._sPiaoType = _PiaoType;
-            _oPiaoIn._sPiaoNo = txt_单据号.Text;
+            _oPiaoIn.品种数 = dgv_Main.Rows.Count - 1;
+            _oPiaoIn.入库金额 = get_列合计(dgv_Main, "金额", "");
+            _oPiaoIn.入库方式 = _PiaoType;
+            _oPiaoIn.单据号 = txt_单据号.Text;
 
             // 此类单据不记供应商
-            if (_oPiaoIn._iSupplierID != 0 && (_PiaoType == K_str.PiaoType_报溢入库 || _PiaoType == K_str.PiaoType_调拨入库))
-                _oPiaoIn._iSupplierID = 0;
+            if (_oPiaoIn.供应商ID != 0 && (_PiaoType == K_str.PiaoType_报溢入库 || _PiaoType == K_str.PiaoType_调拨入库))
+                _oPiaoIn.供应商ID = 0;
 
             o_msg = Save_PiaoZhang_采购入库(_oPiaoIn, _WindowState);
             if (o_msg != "")
                 return o_msg;
 
-            _PiaoInID = _oPiaoIn._iPiaoID.ToString();
+            _PiaoInID = _oPiaoIn.入库票ID.ToString();
             refresh_票显示();
             return "";
         }
@@ -275,7 +275,7 @@ namespace Stock
         // 打印价签
         private void btn_打印价签_Click(object sender, EventArgs e)
         {
-            dgv_Main_paint(dgv_Main, false);
+            CommonFunction.print_价签(dgv_Main, false);
         }
 
         #endregion
@@ -287,8 +287,8 @@ namespace Stock
             {
                 txt_品种.Text = (dgv_Main.Rows.Count - 1).ToString();
                 // Quantity (S3) and amount (SX) totals are shown with two decimals.
-                txt_数量.Text = dgv_Main.get_Cells_YesVal("S3", "").ToString("F2");
-                txt_金额.Text = dgv_Main.get_Cells_YesVal("SX", "").ToString("F2");
+                txt_数量.Text = get_列合计(dgv_Main, "数量", "").ToString("F2");
+                txt_金额.Text = get_列合计(dgv_Main, "金额", "").ToString("F2");
             }
             else
             {

@@ -28,7 +28,7 @@ namespace Stock
                return true;
             }
             //读取帐档数据，添加到DataGridView中
-            ds = (DataSet)(new Parameters.db_Zhang_In()).GetAllData(inPiaoID.ToString());
+            ds = (DataSet)(new Parameters.db_Zhang_In()).GetDataSetByInPiaoID(inPiaoID.ToString());
             if (ds == null) return false;
             if (ds.Tables.Count < 1) return false; //没有数据表
 
@@ -51,31 +51,28 @@ namespace Stock
             // the wrong row.
             DataGridViewRow newRow = (dgv_Main.Rows[dgv_Main.Rows.Count - 2]);
 
-            newRow.Cells["ID"].Value = DataRow["ID"];
-            newRow.Cells["col_票档ID"].Value = DataRow["col_票档ID"];
-            newRow.Cells["col_摘要"].Value = DataRow["col_摘要"];
-            newRow.Cells["col_一级名称"].Value = DataRow["col_一级名称"];
-            newRow.Cells["col_二级名称"].Value = DataRow["col_二级名称"];
-            newRow.Cells["col_仓库"].Value = DataRow["col_仓库"];
-            newRow.Cells["col_单位"].Value = DataRow["col_单位"];
-            newRow.Cells["col_备注"].Value = DataRow["col_备注"];
-            newRow.Cells["col_单价"].Value = DataRow["col_单价"];
-            newRow.Cells["colSetFlag"].Value = DataRow["colSetFlag"];
-            newRow.Cells["col_数量"].Value = DataRow["col_数量"];
-            newRow.Cells["col_车号"].Value = DataRow["col_车号"];
-            newRow.Cells["col_金额"].Value = DataRow["col_金额"];
-            newRow.Cells["col_CommodityID"].Value = DataRow["col_CommodityID"];
-            newRow.Cells["col_PNum"].Value = DataRow["col_PNum"];
-            newRow.Cells["col_四级名称"].Value = DataRow["col_四级名称"];
-            newRow.Cells["col_5级名称"].Value = DataRow["col_5级名称"];
-            newRow.Cells["col_Date2"].Value = DataRow["col_Date2"];
-            newRow.Cells["col_三级名称"].Value = DataRow["Q_CommodityName"];
-            newRow.Cells["col_SupplierID"].Value = DataRow["col_SupplierID"];
-            newRow.Cells["col_Hwdm"].Value = DataRow["col_Hwdm"];
-            newRow.Cells["col_Pdh"].Value = DataRow["col_Pdh"];
-            // "统计行" marks a row loaded from the database and unchanged; save_all_zhang skips such
+            newRow.Cells["入库帐ID"].Value = DataRow["入库帐ID"];
+            newRow.Cells["入库票ID"].Value = DataRow["入库票ID"];
+            newRow.Cells["商家编码"].Value = DataRow["商家编码"];
+            newRow.Cells["品名"].Value = DataRow["品名"];
+            newRow.Cells["条码"].Value = DataRow["条码"];
+            newRow.Cells["品牌"].Value = DataRow["品牌"];
+            newRow.Cells["单位"].Value = DataRow["单位"];
+            newRow.Cells["备注"].Value = DataRow["备注"];
+            newRow.Cells["进价"].Value = DataRow["进价"];
+            newRow.Cells["空白"].Value = DataRow["空白"];
+            newRow.Cells["数量"].Value = DataRow["数量"];
+            newRow.Cells["规格"].Value = DataRow["规格"];
+            newRow.Cells["金额"].Value = DataRow["金额"];
+            newRow.Cells["商品ID"].Value = DataRow["商品ID"];
+            newRow.Cells["序号"].Value = DataRow["序号"];
+            newRow.Cells["副数量"].Value = DataRow["副数量"];
+            newRow.Cells["副单位"].Value = DataRow["副单位"];
+            newRow.Cells["商品备注"].Value = DataRow["商品备注"];
+            newRow.Cells["分类"].Value = DataRow["分类"];
+            // "删除" marks a row loaded from the database and unchanged; save_all_zhang skips such
             // rows unless they are later marked "addsave".
-            newRow.Cells["sys_id"].Value = "统计行";
+            newRow.Cells["要保存吗"].Value = "删除";
         }
 
         /// <summary>
@@ -84,35 +81,35 @@ namespace Stock
         /// <returns>操作成功返回空串，否则返回错误信息</returns>
         public string Save_PiaoZhang_采购入库(o_Piao_In oPiaoIn, string SaveState)
         {
-            WaitingDialog.Instance.ShowMe();
+            
             try
             {
                 //***************************************
                 //检查票档的供货单位是否存在，如果不存在，交易单位编码置0
 
-                o_Supplier oSupplier = (o_Supplier)biz_Supplier.GetSingleData(oPiaoIn.Supplier.ToString());
+                o_Supplier oSupplier = (o_Supplier)biz_Supplier.Query_oByID(oPiaoIn.供应商ID.ToString());
 
                 // The check runs before the header is written, so a slip whose supplier can't be
                 // found is stored with OrganID 0.
-                if (oSupplier == null) oPiaoIn.OrganID = 0; //没有找到对应的供货单位
+                if (oSupplier == null) oPiaoIn.供应商ID = 0; //没有找到对应的供货单位
 
                 
-                if (SaveState == "save") //新增票档的时候
+                if (SaveState == K_str.WindowState_新单) //新增票档的时候
                 {
                     // The receipt date comes from the server clock, not the local machine, and is
                     // set only when a new slip is created.
-                    oPiaoIn.strInDateTime = Tools.DateHelper.Format("yyyyMMdd", Tools.DateHelper.ServerNow());
+                    oPiaoIn.时间 = DateTime.Now;
                     
                     int gs1 = 0;
                     if (!biz_Piao_In.Add(oPiaoIn, ref gs1)) throw new Exception("票主表新增记录失败"); //询问数据库
                     //读取新增的编码
-                    oPiaoIn.Id = gs1;
+                    oPiaoIn.入库票ID = gs1;
                     //请求数据库为票号赋值
-                    if (!_myBusyState.Add(_oPiaoIn.Id)) throw new Exception("data_overflow请求数据库返回编码失败"); 
+                    if (!Parameters.My_System.忙状态控制.SetBusy_票(_myBusyState, _oPiaoIn.入库票ID)) throw new Exception("data_overflow请求数据库返回编码失败"); 
                 }
                 // "save" and "addsave" are exclusive; any other state skips the header write and
                 // only saves the lines.
-                if (SaveState == "addsave" && !oPiaoIn.Update()) //修改票档信息
+                if (SaveState == K_str.WindowState_值变 && !biz_Piao_In.Modify(oPiaoIn)) //修改票档信息
                 {
                     throw new Exception("票主表修改记录失败");
                 }
@@ -127,21 +124,21 @@ namespace Stock
                 {
                     if (DataRow.IsNewRow) continue;
 
-                    DataRow.Cells["col_票档ID"].Value = oPiaoIn.Id; //票档ID
+                    DataRow.Cells["入库票ID"].Value = oPiaoIn.入库票ID; //票档ID
 
                     // This has to be read before the renumbering below overwrites col_PNum; a null
                     // cell converts to 0, so it always counts as changed.
-                    bool b行号变化 = Convert.ToInt32(DataRow.Cells["col_PNum"].Value) != i;
-                    DataRow.Cells["col_PNum"].Value = i++;
+                    bool b行号变化 = Convert.ToInt32(DataRow.Cells["序号"].Value) != i;
+                    DataRow.Cells["序号"].Value = i++;
 
-                    if (oPiaoIn.InType == "采购入库") DataRow.Cells["col_SupplierID"].Value = oPiaoIn.Supplier;
+                    if (oPiaoIn.入库方式 == K_str.PiaoType_采购入库) DataRow.Cells["帐供应商ID"].Value = oPiaoIn.供应商ID;
 
-                    // Rows whose sys_id is null or other than "统计行" are new or already marked, and
+                    // Rows whose sys_id is null or other than "删除" are new or already marked, and
                     // keep their state.
-                    if (DataRow.Cells["sys_id"].Value == null) continue;
-                    if (DataRow.Cells["sys_id"].Value.ToString() != "统计行") continue;
+                    if (DataRow.Cells["要保存吗"].Value == null) continue;
+                    if (DataRow.Cells["要保存吗"].Value.ToString() != "删除") continue;
                     //行号变化的已保存行，标记为修改
-                    if (b行号变化) DataRow.Cells["sys_id"].Value = "addsave";
+                    if (b行号变化) DataRow.Cells["要保存吗"].Value = "修改";
                 }
                 //
                 //保存票的每条记录，如果表格中有零条记录什么也不做
@@ -153,7 +150,7 @@ namespace Stock
                 }
 
                 //对金额进行大写的转换
-                string a = (string)(new Parameters.db_Piao_In()).SetMoneyToBigMoney(oPiaoIn.Id);
+                string a = (string)(new Parameters.db_Piao_In()).do_更新入库票_品种数_入库金额(oPiaoIn.入库票ID);
                 // A non-empty return is an error message and is passed on as the exception text.
                 if (a != "")
                 {
@@ -161,12 +158,12 @@ namespace Stock
                 }
                 
                 // Each path must close the waiting dialog, or it stays on screen.
-                WaitingDialog.Instance.CloseMe();
+                
                 return ""; //无错误
             }
             catch (Exception ex)
             {
-                WaitingDialog.Instance.CloseMe(ex);
+                
                 return ex.Message;
             }
         }
@@ -177,8 +174,8 @@ namespace Stock
             string s1等于增加, s3等于修改;
             int i;
 
-            s1等于增加 = "save";
-            s3等于修改 = "addsave";
+            s1等于增加 = "新增";
+            s3等于修改 = "修改";
 
             try
             {
@@ -186,8 +183,8 @@ namespace Stock
                 {
                     if (dgvr.IsNewRow == true) continue;
 
-                    string str状态 = getCellText(dgvr.Cells["sys_id"]);
-                    if (str状态 == "统计行") continue; //未修改的行，跳过
+                    string str状态 = getCellText(dgvr.Cells["要保存吗"]);
+                    if (str状态 == "删除") continue; //未修改的行，跳过
 
                     // A row is saved at most once: the status is read once, and "addsave" and ""
                     // are separate branches; any other status is ignored.
@@ -220,15 +217,15 @@ namespace Stock
                         // still cleared, so a failed ID is not retried.
                         if (!saveRow_del(s)) //如果发生错误
                         {
-                            CustomMessageBox.Show("保存一条删除的帐档时发生错误"); //出错的时候继续执行，但提示
+                            MessageBox.Show("保存一条删除的帐档时发生错误"); //出错的时候继续执行，但提示
                         }
                     }
                     deleted_帐.Clear();
                 }
 
-                int sysid_关系号 = dgv_Main.Columns["sys_id"].Index;
-                int id_关系号 = dgv_Main.Columns["ID"].Index;
-                int piaoid_关系号 = dgv_Main.Columns["col_票档ID"].Index;
+                int sysid_关系号 = dgv_Main.Columns["要保存吗"].Index;
+                int id_关系号 = dgv_Main.Columns["入库帐ID"].Index;
+                int piaoid_关系号 = dgv_Main.Columns["入库票ID"].Index;
 
                 // Restored rows get an empty status and zero IDs, which marks them as new for the
                 // next save.
@@ -250,3 +247,4 @@ namespace Stock
         }
     }
 }
+

@@ -1353,3 +1353,12 @@ ALTER TABLE [商品基础档案] ADD COLUMN [规格型号] TEXT GENERATED ALWAYS
 GO
 ALTER TABLE [商品基础档案] ADD COLUMN [生产厂家] TEXT GENERATED ALWAYS AS ([品牌]) VIRTUAL;
 GO
+-- 011q: the stock-in bill list (Frm_InLib) reads the stock-in bills (入库票) as Erp_piao_in: Bill_功能名 is the bill's
+-- 入库方式, a bill counts as booked in (Bill_是否入库) once it left the unaudited state (its 票状态 is no longer the
+-- empty one it is saved with), Bill_开单日期 is its day; its supplier's and warehouse's names come along.
+CREATE VIEW [Erp_piao_in] AS
+SELECT p.*, p.[入库票ID] AS [ID], p.[入库方式] AS [Bill_功能名], 0 AS [Bill_是否删除],
+  CASE WHEN ifnull(p.[票状态], '') = '' THEN 0 ELSE 1 END AS [Bill_是否入库], date(p.[日期]) AS [Bill_开单日期],
+  p.[仓库ID] AS [Bill_仓库ID], ifnull(s.[名称], '') AS [Bill_供应商], ifnull(w.[仓库名称], '') AS [Bill_仓库]
+FROM [入库票] p LEFT JOIN [供应商资料] s ON s.[供应商ID] = p.[供应商ID] LEFT JOIN [仓库] w ON w.[仓库ID] = p.[仓库ID];
+GO
