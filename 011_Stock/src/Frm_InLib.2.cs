@@ -243,12 +243,10 @@ namespace Stock
                 windowState = "Read";
             }
             this.Cursor = Cursors.WaitCursor;
-            // The panel is undocked, shrunk to 1x1 and emptied before the new editor is built. It
-            // is docked to fill only after the editor is added and docked, at the end of this
-            // method.
+            // The panel is undocked and emptied before the new editor is built (not shrunk to 1x1:
+            // under Mono a form docked into a 1x1 panel resizes itself without end). It is docked
+            // to fill only after the editor is added and docked, at the end of this method.
             this.panel_编辑窗口容器.Dock = DockStyle.None;
-            this.panel_编辑窗口容器.Width = 1;
-            this.panel_编辑窗口容器.Height = 1;
             this.panel_编辑窗口容器.Controls.Clear();
             this.panel_编辑窗口容器.Visible = true;
             // The editor for new-goods receipts is used for that state and for any ticket whose

@@ -14,6 +14,11 @@ namespace Stock
     // panel_编辑窗口容器, and the lists are read again when that window closes.
     public partial class Frm_InLib
     {
+        public Frm_InLib()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>the 入库方式 of this menu entry's bills (the menu's FunctionName, or the type itself)</summary>
         private string str_入库方式
         {

@@ -52,7 +52,7 @@ namespace Stock
 
             string busydiscription = Init初始化通用外观(); if (!String.IsNullOrEmpty(busydiscription)) return;
             {
-                if (Common.testSomething._testHenHao)
+                if (Common.testSomething._testHenHao && dgv_Main.Rows.Count > 2)
                 {
                     dgv_Main.Rows[2].DefaultCellStyle.BackColor = Color.DarkRed; dgv_Main.Rows[2].DefaultCellStyle.ForeColor = Color.White;
                 }

@@ -23,6 +23,7 @@ namespace Stock
         /// </summary>
         private string Init初始化通用外观()
         {
+            this.Load_票();
             this.dtp_日期.Enabled = this._IsHave_日期修改权;
             this.txt_供应商.Text = this._oSupplier == null ? "" : this._oSupplier.名称;
             this.lb_PiaoTitle.Text = this._PiaoType + "单";

@@ -172,7 +172,7 @@ namespace Stock
             // 
             this.lb_Caption.Size = new System.Drawing.Size(1026, 40);
             this.lb_Caption.TabIndex = 2;
-            this.lb_Caption.Text = "";
+            this.lb_Caption.Text = "Caption";
             // 
             // panel_Main
             // 
@@ -201,7 +201,7 @@ namespace Stock
             this.panel_Bottom.Controls.Add(this.btn_审核入库);
             this.panel_Bottom.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.panel_Bottom.Location = new System.Drawing.Point(0, 316);
-            this.panel_Bottom.Name = "";
+            this.panel_Bottom.Name = "panel_Bottom";
             this.panel_Bottom.Size = new System.Drawing.Size(1026, 63);
             this.panel_Bottom.TabIndex = 2;
             // 
@@ -212,10 +212,10 @@ namespace Stock
             this.btn_保存.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
             this.btn_保存.Font = new System.Drawing.Font("", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.btn_保存.Location = new System.Drawing.Point(519, 23);
-            this.btn_保存.Name = "";
+            this.btn_保存.Name = "btn_保存";
             this.btn_保存.Size = new System.Drawing.Size(65, 23);
             this.btn_保存.TabIndex = 60;
-            this.btn_保存.Text = "";
+            this.btn_保存.Text = "保存";
             this.btn_保存.Click += new System.EventHandler(this.btn_保存_Click);
             // 
             // btn_更多功能
@@ -226,10 +226,10 @@ namespace Stock
             this.btn_更多功能.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
             this.btn_更多功能.Font = new System.Drawing.Font("", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.btn_更多功能.Location = new System.Drawing.Point(749, 22);
-            this.btn_更多功能.Name = "";
+            this.btn_更多功能.Name = "btn_更多功能";
             this.btn_更多功能.Size = new System.Drawing.Size(87, 23);
             this.btn_更多功能.TabIndex = 59;
-            this.btn_更多功能.Text = "";
+            this.btn_更多功能.Text = "更多功能";
             this.btn_更多功能.Click += new System.EventHandler(this.btn_更多功能_Click);
             // 
             // btn_从Excel导入
@@ -237,10 +237,10 @@ namespace Stock
             this.btn_从Excel导入.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.btn_从Excel导入.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
             this.btn_从Excel导入.Location = new System.Drawing.Point(418, 21);
-            this.btn_从Excel导入.Name = "";
+            this.btn_从Excel导入.Name = "btn_从Excel导入";
             this.btn_从Excel导入.Size = new System.Drawing.Size(129, 23);
             this.btn_从Excel导入.TabIndex = 54;
-            this.btn_从Excel导入.Text = "";
+            this.btn_从Excel导入.Text = "从Excel导入";
             this.btn_从Excel导入.Visible = false;
             this.btn_从Excel导入.Click += new System.EventHandler(this.btn_从Excel导入_Click);
             // 
@@ -249,10 +249,10 @@ namespace Stock
             this.btn_打印价签.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.btn_打印价签.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
             this.btn_打印价签.Location = new System.Drawing.Point(324, 21);
-            this.btn_打印价签.Name = "";
+            this.btn_打印价签.Name = "btn_打印价签";
             this.btn_打印价签.Size = new System.Drawing.Size(92, 23);
             this.btn_打印价签.TabIndex = 51;
-            this.btn_打印价签.Text = "";
+            this.btn_打印价签.Text = "打印价签";
             this.btn_打印价签.Click += new System.EventHandler(this.btn_打印价签_Click);
             // 
             // dgvToolButton_表格设置
@@ -265,7 +265,7 @@ namespace Stock
             this.dgvToolButton_表格设置.is_保存 = true;
             this.dgvToolButton_表格设置.Location = new System.Drawing.Point(842, 22);
             this.dgvToolButton_表格设置.menuLocation = System.Windows.Forms.ToolStripDropDownDirection.Default;
-            this.dgvToolButton_表格设置.Name = "";
+            this.dgvToolButton_表格设置.Name = "dgvToolButton_表格设置";
             this.dgvToolButton_表格设置.Size = new System.Drawing.Size(105, 23);
             this.dgvToolButton_表格设置.TabIndex = 48;
             this.dgvToolButton_表格设置.Text = "";
@@ -330,7 +330,7 @@ namespace Stock
             this.dgv_Main.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             this.dgv_Main.Location = new System.Drawing.Point(0, 66);
             this.dgv_Main.MultiSelect = false;
-            this.dgv_Main.Name = "";
+            this.dgv_Main.Name = "dgv_Main";
             dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle3.BackColor = System.Drawing.SystemColors.Control;
             dataGridViewCellStyle3.Font = new System.Drawing.Font("", 10.5F);
@@ -360,9 +360,9 @@ namespace Stock
             // 拼音码
             // 
             this.拼音码.DataPropertyName = "";
-            this.拼音码.HeaderText = "";
+            this.拼音码.HeaderText = "拼音码";
             this.拼音码.MaxInputLength = 100;
-            this.拼音码.Name = "";
+            this.拼音码.Name = "拼音码";
             this.拼音码.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             this.拼音码.Width = 150;
             // 
@@ -371,8 +371,8 @@ namespace Stock
             this.入库帐ID.DataPropertyName = "";
             dataGridViewCellStyle4.BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
             this.入库帐ID.DefaultCellStyle = dataGridViewCellStyle4;
-            this.入库帐ID.HeaderText = "";
-            this.入库帐ID.Name = "";
+            this.入库帐ID.HeaderText = "入库帐ID";
+            this.入库帐ID.Name = "入库帐ID";
             this.入库帐ID.ReadOnly = true;
             this.入库帐ID.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             this.入库帐ID.Visible = false;
@@ -382,8 +382,8 @@ namespace Stock
             this.入库票ID.DataPropertyName = "";
             dataGridViewCellStyle5.BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
             this.入库票ID.DefaultCellStyle = dataGridViewCellStyle5;
-            this.入库票ID.HeaderText = "";
-            this.入库票ID.Name = "";
+            this.入库票ID.HeaderText = "入库票ID";
+            this.入库票ID.Name = "入库票ID";
             this.入库票ID.ReadOnly = true;
             this.入库票ID.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             this.入库票ID.Visible = false;
@@ -393,8 +393,8 @@ namespace Stock
             this.商品ID.DataPropertyName = "";
             dataGridViewCellStyle6.BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
             this.商品ID.DefaultCellStyle = dataGridViewCellStyle6;
-            this.商品ID.HeaderText = "";
-            this.商品ID.Name = "";
+            this.商品ID.HeaderText = "商品ID";
+            this.商品ID.Name = "商品ID";
             this.商品ID.ReadOnly = true;
             this.商品ID.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             this.商品ID.Visible = false;
@@ -404,8 +404,8 @@ namespace Stock
             this.商家编码.DataPropertyName = "";
             dataGridViewCellStyle7.BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
             this.商家编码.DefaultCellStyle = dataGridViewCellStyle7;
-            this.商家编码.HeaderText = "";
-            this.商家编码.Name = "";
+            this.商家编码.HeaderText = "商家编码";
+            this.商家编码.Name = "商家编码";
             this.商家编码.ReadOnly = true;
             this.商家编码.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             this.商家编码.Visible = false;
@@ -415,9 +415,9 @@ namespace Stock
             this.品名.DataPropertyName = "";
             dataGridViewCellStyle8.BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
             this.品名.DefaultCellStyle = dataGridViewCellStyle8;
-            this.品名.HeaderText = "";
+            this.品名.HeaderText = "品名";
             this.品名.MinimumWidth = 120;
-            this.品名.Name = "";
+            this.品名.Name = "品名";
             this.品名.ReadOnly = true;
             this.品名.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             this.品名.Width = 200;
@@ -427,8 +427,8 @@ namespace Stock
             this.分类.DataPropertyName = "";
             dataGridViewCellStyle9.BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
             this.分类.DefaultCellStyle = dataGridViewCellStyle9;
-            this.分类.HeaderText = "";
-            this.分类.Name = "";
+            this.分类.HeaderText = "分类";
+            this.分类.Name = "分类";
             this.分类.ReadOnly = true;
             this.分类.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
@@ -437,8 +437,8 @@ namespace Stock
             this.规格.DataPropertyName = "";
             dataGridViewCellStyle10.BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
             this.规格.DefaultCellStyle = dataGridViewCellStyle10;
-            this.规格.HeaderText = "";
-            this.规格.Name = "";
+            this.规格.HeaderText = "规格";
+            this.规格.Name = "规格";
             this.规格.ReadOnly = true;
             this.规格.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
@@ -448,9 +448,9 @@ namespace Stock
             dataGridViewCellStyle11.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle11.Format = "";
             this.数量.DefaultCellStyle = dataGridViewCellStyle11;
-            this.数量.HeaderText = "";
+            this.数量.HeaderText = "数量";
             this.数量.MaxInputLength = 10;
-            this.数量.Name = "";
+            this.数量.Name = "数量";
             this.数量.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             this.数量.Width = 60;
             // 
@@ -459,8 +459,8 @@ namespace Stock
             this.单位.DataPropertyName = "";
             dataGridViewCellStyle12.BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
             this.单位.DefaultCellStyle = dataGridViewCellStyle12;
-            this.单位.HeaderText = "";
-            this.单位.Name = "";
+            this.单位.HeaderText = "单位";
+            this.单位.Name = "单位";
             this.单位.ReadOnly = true;
             this.单位.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             this.单位.Width = 50;
@@ -471,9 +471,9 @@ namespace Stock
             dataGridViewCellStyle13.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle13.Format = "";
             this.进价.DefaultCellStyle = dataGridViewCellStyle13;
-            this.进价.HeaderText = "";
+            this.进价.HeaderText = "进价";
             this.进价.MaxInputLength = 12;
-            this.进价.Name = "";
+            this.进价.Name = "进价";
             this.进价.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             this.进价.Width = 70;
             // 
@@ -484,8 +484,8 @@ namespace Stock
             dataGridViewCellStyle14.BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
             dataGridViewCellStyle14.Format = "";
             this.金额.DefaultCellStyle = dataGridViewCellStyle14;
-            this.金额.HeaderText = "";
-            this.金额.Name = "";
+            this.金额.HeaderText = "金额";
+            this.金额.Name = "金额";
             this.金额.ReadOnly = true;
             this.金额.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             this.金额.Width = 80;
@@ -496,9 +496,9 @@ namespace Stock
             dataGridViewCellStyle15.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle15.Format = "";
             this.副数量.DefaultCellStyle = dataGridViewCellStyle15;
-            this.副数量.HeaderText = "";
+            this.副数量.HeaderText = "副数量";
             this.副数量.MaxInputLength = 10;
-            this.副数量.Name = "";
+            this.副数量.Name = "副数量";
             this.副数量.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             this.副数量.Width = 55;
             // 
@@ -507,8 +507,8 @@ namespace Stock
             this.副单位.DataPropertyName = "";
             dataGridViewCellStyle16.BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
             this.副单位.DefaultCellStyle = dataGridViewCellStyle16;
-            this.副单位.HeaderText = "";
-            this.副单位.Name = "";
+            this.副单位.HeaderText = "副单位";
+            this.副单位.Name = "副单位";
             this.副单位.ReadOnly = true;
             this.副单位.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             this.副单位.Width = 55;
@@ -516,8 +516,8 @@ namespace Stock
             // 帐供应商ID
             // 
             this.帐供应商ID.DataPropertyName = "";
-            this.帐供应商ID.HeaderText = "";
-            this.帐供应商ID.Name = "";
+            this.帐供应商ID.HeaderText = "帐供应商ID";
+            this.帐供应商ID.Name = "帐供应商ID";
             this.帐供应商ID.ReadOnly = true;
             this.帐供应商ID.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             this.帐供应商ID.Visible = false;
@@ -525,9 +525,9 @@ namespace Stock
             // 批号
             // 
             this.批号.DataPropertyName = "";
-            this.批号.HeaderText = "";
+            this.批号.HeaderText = "批号";
             this.批号.MaxInputLength = 50;
-            this.批号.Name = "";
+            this.批号.Name = "批号";
             this.批号.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             this.批号.Width = 80;
             // 
@@ -537,8 +537,8 @@ namespace Stock
             dataGridViewCellStyle17.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle17.BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
             this.序列号.DefaultCellStyle = dataGridViewCellStyle17;
-            this.序列号.HeaderText = "";
-            this.序列号.Name = "";
+            this.序列号.HeaderText = "序列号";
+            this.序列号.Name = "序列号";
             this.序列号.ReadOnly = true;
             this.序列号.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             this.序列号.Visible = false;
@@ -549,8 +549,8 @@ namespace Stock
             this.品牌.DataPropertyName = "";
             dataGridViewCellStyle18.BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
             this.品牌.DefaultCellStyle = dataGridViewCellStyle18;
-            this.品牌.HeaderText = "";
-            this.品牌.Name = "";
+            this.品牌.HeaderText = "品牌";
+            this.品牌.Name = "品牌";
             this.品牌.ReadOnly = true;
             this.品牌.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             this.品牌.Width = 80;
@@ -560,8 +560,8 @@ namespace Stock
             this.条码.DataPropertyName = "";
             dataGridViewCellStyle19.BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
             this.条码.DefaultCellStyle = dataGridViewCellStyle19;
-            this.条码.HeaderText = "";
-            this.条码.Name = "";
+            this.条码.HeaderText = "条码";
+            this.条码.Name = "条码";
             this.条码.ReadOnly = true;
             this.条码.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             this.条码.Width = 80;
@@ -572,8 +572,8 @@ namespace Stock
             dataGridViewCellStyle20.Format = "";
             dataGridViewCellStyle20.NullValue = null;
             this.有效期.DefaultCellStyle = dataGridViewCellStyle20;
-            this.有效期.HeaderText = "";
-            this.有效期.Name = "";
+            this.有效期.HeaderText = "有效期";
+            this.有效期.Name = "有效期";
             this.有效期.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             this.有效期.Width = 58;
             // 
@@ -582,8 +582,8 @@ namespace Stock
             this.商品备注.DataPropertyName = "";
             dataGridViewCellStyle21.BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
             this.商品备注.DefaultCellStyle = dataGridViewCellStyle21;
-            this.商品备注.HeaderText = "";
-            this.商品备注.Name = "";
+            this.商品备注.HeaderText = "商品备注";
+            this.商品备注.Name = "商品备注";
             this.商品备注.ReadOnly = true;
             this.商品备注.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             this.商品备注.Visible = false;
@@ -592,9 +592,9 @@ namespace Stock
             // 备注
             // 
             this.备注.DataPropertyName = "";
-            this.备注.HeaderText = "";
+            this.备注.HeaderText = "备注";
             this.备注.MaxInputLength = 80;
-            this.备注.Name = "";
+            this.备注.Name = "备注";
             this.备注.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             this.备注.Width = 75;
             // 
@@ -603,8 +603,8 @@ namespace Stock
             this.空白.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
             dataGridViewCellStyle22.BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
             this.空白.DefaultCellStyle = dataGridViewCellStyle22;
-            this.空白.HeaderText = "";
-            this.空白.Name = "";
+            this.空白.HeaderText = "空白";
+            this.空白.Name = "空白";
             this.空白.ReadOnly = true;
             this.空白.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
@@ -612,10 +612,10 @@ namespace Stock
             // 
             this.btn_删除行.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.ColumnHeader;
             this.btn_删除行.DataPropertyName = "";
-            this.btn_删除行.HeaderText = "";
-            this.btn_删除行.Name = "";
+            this.btn_删除行.HeaderText = "btn_删除行";
+            this.btn_删除行.Name = "btn_删除行";
             this.btn_删除行.Resizable = System.Windows.Forms.DataGridViewTriState.True;
-            this.btn_删除行.Text = "";
+            this.btn_删除行.Text = "删除";
             this.btn_删除行.ToolTipText = "";
             this.btn_删除行.UseColumnTextForButtonValue = true;
             this.btn_删除行.Width = 41;
@@ -625,8 +625,8 @@ namespace Stock
             this.序号.DataPropertyName = "";
             dataGridViewCellStyle23.BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
             this.序号.DefaultCellStyle = dataGridViewCellStyle23;
-            this.序号.HeaderText = "";
-            this.序号.Name = "";
+            this.序号.HeaderText = "序号";
+            this.序号.Name = "序号";
             this.序号.ReadOnly = true;
             this.序号.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             this.序号.Visible = false;
@@ -634,8 +634,8 @@ namespace Stock
             // 要保存吗
             // 
             this.要保存吗.DataPropertyName = "";
-            this.要保存吗.HeaderText = "";
-            this.要保存吗.Name = "";
+            this.要保存吗.HeaderText = "要保存吗";
+            this.要保存吗.Name = "要保存吗";
             this.要保存吗.ReadOnly = true;
             this.要保存吗.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             this.要保存吗.Visible = false;
@@ -648,43 +648,43 @@ namespace Stock
             this.ToolStripMenuItem_按金额计算单价,
             this.上移ToolStripMenuItem,
             this.下移ToolStripMenuItem});
-            this.contextMenuStrip_商品菜单.Name = "";
+            this.contextMenuStrip_商品菜单.Name = "contextMenuStrip_商品菜单";
             this.contextMenuStrip_商品菜单.Size = new System.Drawing.Size(197, 114);
             this.contextMenuStrip_商品菜单.Opening += new System.ComponentModel.CancelEventHandler(this.contextMenuStrip_设置序列号_Opening);
             // 
             // ToolStripMenuItem_序列号
             // 
-            this.ToolStripMenuItem_序列号.Name = "";
+            this.ToolStripMenuItem_序列号.Name = "ToolStripMenuItem_序列号";
             this.ToolStripMenuItem_序列号.Size = new System.Drawing.Size(196, 22);
-            this.ToolStripMenuItem_序列号.Text = "";
+            this.ToolStripMenuItem_序列号.Text = "序列号";
             this.ToolStripMenuItem_序列号.Click += new System.EventHandler(this.ToolStripMenuItem_序列号_Click);
             // 
             // ToolStripMenuItem_显示图片
             // 
-            this.ToolStripMenuItem_显示图片.Name = "";
+            this.ToolStripMenuItem_显示图片.Name = "ToolStripMenuItem_显示图片";
             this.ToolStripMenuItem_显示图片.Size = new System.Drawing.Size(196, 22);
-            this.ToolStripMenuItem_显示图片.Text = "";
+            this.ToolStripMenuItem_显示图片.Text = "显示图片";
             this.ToolStripMenuItem_显示图片.Click += new System.EventHandler(this.ToolStripMenuItem_显示图片_Click);
             // 
             // ToolStripMenuItem_按金额计算单价
             // 
-            this.ToolStripMenuItem_按金额计算单价.Name = "";
+            this.ToolStripMenuItem_按金额计算单价.Name = "ToolStripMenuItem_按金额计算单价";
             this.ToolStripMenuItem_按金额计算单价.Size = new System.Drawing.Size(196, 22);
-            this.ToolStripMenuItem_按金额计算单价.Text = "";
+            this.ToolStripMenuItem_按金额计算单价.Text = "按金额计算单价";
             this.ToolStripMenuItem_按金额计算单价.Click += new System.EventHandler(this.ToolStripMenuItem_按金额计算单价_Click);
             // 
             // 上移ToolStripMenuItem
             // 
-            this.上移ToolStripMenuItem.Name = "";
+            this.上移ToolStripMenuItem.Name = "上移ToolStripMenuItem";
             this.上移ToolStripMenuItem.Size = new System.Drawing.Size(196, 22);
-            this.上移ToolStripMenuItem.Text = "";
+            this.上移ToolStripMenuItem.Text = "上移";
             this.上移ToolStripMenuItem.Click += new System.EventHandler(this.上移ToolStripMenuItem_Click);
             // 
             // 下移ToolStripMenuItem
             // 
-            this.下移ToolStripMenuItem.Name = "";
+            this.下移ToolStripMenuItem.Name = "下移ToolStripMenuItem";
             this.下移ToolStripMenuItem.Size = new System.Drawing.Size(196, 22);
-            this.下移ToolStripMenuItem.Text = "";
+            this.下移ToolStripMenuItem.Text = "下移";
             this.下移ToolStripMenuItem.Click += new System.EventHandler(this.下移ToolStripMenuItem_Click);
             // 
             // btn_回收站
@@ -693,7 +693,7 @@ namespace Stock
             this.btn_回收站.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.btn_回收站.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
             this.btn_回收站.Location = new System.Drawing.Point(966, 4);
-            this.btn_回收站.Name = "";
+            this.btn_回收站.Name = "btn_回收站";
             this.btn_回收站.Size = new System.Drawing.Size(47, 54);
             this.btn_回收站.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.btn_回收站.TabIndex = 12;
@@ -707,10 +707,10 @@ namespace Stock
             this.btn_调单.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
             this.btn_调单.Font = new System.Drawing.Font("", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.btn_调单.Location = new System.Drawing.Point(659, 23);
-            this.btn_调单.Name = "";
+            this.btn_调单.Name = "btn_调单";
             this.btn_调单.Size = new System.Drawing.Size(82, 23);
             this.btn_调单.TabIndex = 2;
-            this.btn_调单.Text = "";
+            this.btn_调单.Text = "调单";
             this.btn_调单.Click += new System.EventHandler(this.btn_调单_Click);
             // 
             // btn_新单
@@ -720,10 +720,10 @@ namespace Stock
             this.btn_新单.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
             this.btn_新单.Font = new System.Drawing.Font("", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.btn_新单.Location = new System.Drawing.Point(588, 23);
-            this.btn_新单.Name = "";
+            this.btn_新单.Name = "btn_新单";
             this.btn_新单.Size = new System.Drawing.Size(65, 23);
             this.btn_新单.TabIndex = 2;
-            this.btn_新单.Text = "";
+            this.btn_新单.Text = "新单";
             this.btn_新单.Click += new System.EventHandler(this.btn_新单_Click);
             // 
             // btn_删除单据
@@ -731,30 +731,30 @@ namespace Stock
             this.btn_删除单据.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.btn_删除单据.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
             this.btn_删除单据.Location = new System.Drawing.Point(235, 21);
-            this.btn_删除单据.Name = "";
+            this.btn_删除单据.Name = "btn_删除单据";
             this.btn_删除单据.Size = new System.Drawing.Size(89, 23);
             this.btn_删除单据.TabIndex = 2;
-            this.btn_删除单据.Text = "";
+            this.btn_删除单据.Text = "删除单据";
             this.btn_删除单据.Click += new System.EventHandler(this.btn_删除单据_Click);
             // 
             // btn_打印入库单
             // 
             this.btn_打印入库单.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.btn_打印入库单.Location = new System.Drawing.Point(123, 4);
-            this.btn_打印入库单.Name = "";
+            this.btn_打印入库单.Name = "btn_打印入库单";
             this.btn_打印入库单.Size = new System.Drawing.Size(103, 54);
             this.btn_打印入库单.TabIndex = 1;
-            this.btn_打印入库单.Text = "";
+            this.btn_打印入库单.Text = "打印入库单";
             this.btn_打印入库单.Click += new System.EventHandler(this.btn_打印入库单_Click);
             // 
             // btn_审核入库
             // 
             this.btn_审核入库.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.btn_审核入库.Location = new System.Drawing.Point(14, 4);
-            this.btn_审核入库.Name = "";
+            this.btn_审核入库.Name = "btn_审核入库";
             this.btn_审核入库.Size = new System.Drawing.Size(103, 54);
             this.btn_审核入库.TabIndex = 0;
-            this.btn_审核入库.Text = "";
+            this.btn_审核入库.Text = "审核入库";
             this.btn_审核入库.Click += new System.EventHandler(this.btn_审核入库_Click);
             // 
             // contextMenuStrip_回收站
@@ -762,18 +762,18 @@ namespace Stock
             this.contextMenuStrip_回收站.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripMenuItem1,
             this.toolStripMenuItem2});
-            this.contextMenuStrip_回收站.Name = "";
+            this.contextMenuStrip_回收站.Name = "contextMenuStrip_回收站";
             this.contextMenuStrip_回收站.Size = new System.Drawing.Size(193, 48);
             // 
             // toolStripMenuItem1
             // 
-            this.toolStripMenuItem1.Name = "";
+            this.toolStripMenuItem1.Name = "toolStripMenuItem1";
             this.toolStripMenuItem1.Size = new System.Drawing.Size(192, 22);
             this.toolStripMenuItem1.Text = "";
             // 
             // toolStripMenuItem2
             // 
-            this.toolStripMenuItem2.Name = "";
+            this.toolStripMenuItem2.Name = "toolStripMenuItem2";
             this.toolStripMenuItem2.Size = new System.Drawing.Size(192, 22);
             this.toolStripMenuItem2.Text = "";
             // 
@@ -793,7 +793,7 @@ namespace Stock
             this.panel2.Controls.Add(this.panel13);
             this.panel2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel2.Location = new System.Drawing.Point(0, 0);
-            this.panel2.Name = "";
+            this.panel2.Name = "panel2";
             this.panel2.Size = new System.Drawing.Size(1026, 316);
             this.panel2.TabIndex = 33;
             // 
@@ -807,7 +807,7 @@ namespace Stock
             this.ImgPanel_Center.Controls.Add(this.panel_PicTop);
             this.ImgPanel_Center.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ImgPanel_Center.Location = new System.Drawing.Point(18, 60);
-            this.ImgPanel_Center.Name = "";
+            this.ImgPanel_Center.Name = "ImgPanel_Center";
             this.ImgPanel_Center.Size = new System.Drawing.Size(985, 188);
             this.ImgPanel_Center.TabIndex = 0;
             // 
@@ -815,10 +815,10 @@ namespace Stock
             // 
             this.btn_选择商品.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.btn_选择商品.Location = new System.Drawing.Point(118, 91);
-            this.btn_选择商品.Name = "";
+            this.btn_选择商品.Name = "btn_选择商品";
             this.btn_选择商品.Size = new System.Drawing.Size(56, 24);
             this.btn_选择商品.TabIndex = 11;
-            this.btn_选择商品.Text = "";
+            this.btn_选择商品.Text = "选择商品";
             this.btn_选择商品.Click += new System.EventHandler(this.btn_选择商品_Click);
             // 
             // panel_PicTop
@@ -845,7 +845,7 @@ namespace Stock
             this.panel_PicTop.Controls.Add(this.txt_供应商IME);
             this.panel_PicTop.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel_PicTop.Location = new System.Drawing.Point(0, 0);
-            this.panel_PicTop.Name = "";
+            this.panel_PicTop.Name = "panel_PicTop";
             this.panel_PicTop.Size = new System.Drawing.Size(985, 66);
             this.panel_PicTop.TabIndex = 0;
             this.panel_PicTop.MouseLeave += new System.EventHandler(this.panel_PicTop_MouseLeave);
@@ -864,7 +864,7 @@ namespace Stock
             this.txt_单据号.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_单据号.Location = new System.Drawing.Point(544, 36);
             this.txt_单据号.MaxLength = 40;
-            this.txt_单据号.Name = "";
+            this.txt_单据号.Name = "txt_单据号";
             this.txt_单据号.Size = new System.Drawing.Size(272, 23);
             this.txt_单据号.TabIndex = 35;
             this.txt_单据号.Visible = false;
@@ -877,10 +877,10 @@ namespace Stock
             // 
             this.lb_单据号标示.AutoSize = true;
             this.lb_单据号标示.Location = new System.Drawing.Point(490, 41);
-            this.lb_单据号标示.Name = "";
+            this.lb_单据号标示.Name = "lb_单据号标示";
             this.lb_单据号标示.Size = new System.Drawing.Size(49, 14);
             this.lb_单据号标示.TabIndex = 34;
-            this.lb_单据号标示.Text = "";
+            this.lb_单据号标示.Text = "单据号标示";
             // 
             // dtp_日期
             // 
@@ -917,7 +917,7 @@ namespace Stock
             this.dtp_日期.MonthCalendar.NavigationBackgroundStyle.Class = "";
             this.dtp_日期.MonthCalendar.TodayButtonVisible = true;
             this.dtp_日期.MonthCalendar.WeeklyMarkedDays = new System.DayOfWeek[0];
-            this.dtp_日期.Name = "";
+            this.dtp_日期.Name = "dtp_日期";
             this.dtp_日期.Size = new System.Drawing.Size(112, 23);
             this.dtp_日期.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.dtp_日期.TabIndex = 1;
@@ -929,7 +929,7 @@ namespace Stock
             this.label4.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.label4.AutoSize = true;
             this.label4.Location = new System.Drawing.Point(826, 40);
-            this.label4.Name = "";
+            this.label4.Name = "label4";
             this.label4.Size = new System.Drawing.Size(35, 14);
             this.label4.TabIndex = 29;
             this.label4.Text = "";
@@ -942,7 +942,7 @@ namespace Stock
             this.txt_票号.BackgroundStyle.Class = "";
             this.txt_票号.ForeColor = System.Drawing.Color.Transparent;
             this.txt_票号.Location = new System.Drawing.Point(65, 11);
-            this.txt_票号.Name = "";
+            this.txt_票号.Name = "txt_票号";
             this.txt_票号.Size = new System.Drawing.Size(105, 16);
             this.txt_票号.TabIndex = 3;
             // 
@@ -955,7 +955,7 @@ namespace Stock
             this.txt_日期.BackgroundStyle.Class = "";
             this.txt_日期.ForeColor = System.Drawing.Color.Black;
             this.txt_日期.Location = new System.Drawing.Point(867, 10);
-            this.txt_日期.Name = "";
+            this.txt_日期.Name = "txt_日期";
             this.txt_日期.Size = new System.Drawing.Size(112, 19);
             this.txt_日期.TabIndex = 33;
             // 
@@ -963,10 +963,10 @@ namespace Stock
             // 
             this.lb_采购员.AutoSize = true;
             this.lb_采购员.Location = new System.Drawing.Point(336, 40);
-            this.lb_采购员.Name = "";
+            this.lb_采购员.Name = "lb_采购员";
             this.lb_采购员.Size = new System.Drawing.Size(49, 14);
             this.lb_采购员.TabIndex = 5;
-            this.lb_采购员.Text = "";
+            this.lb_采购员.Text = "采购员";
             // 
             // lb_单据号
             // 
@@ -978,7 +978,7 @@ namespace Stock
             this.lb_单据号.BackgroundStyle.Class = "";
             this.lb_单据号.ForeColor = System.Drawing.Color.Black;
             this.lb_单据号.Location = new System.Drawing.Point(545, 38);
-            this.lb_单据号.Name = "";
+            this.lb_单据号.Name = "lb_单据号";
             this.lb_单据号.Size = new System.Drawing.Size(271, 19);
             this.lb_单据号.TabIndex = 33;
             this.lb_单据号.MouseEnter += new System.EventHandler(this.lb_单据号_MouseEnter);
@@ -991,7 +991,7 @@ namespace Stock
             this.txt_供应商.BackgroundStyle.Class = "";
             this.txt_供应商.ForeColor = System.Drawing.Color.Black;
             this.txt_供应商.Location = new System.Drawing.Point(135, 38);
-            this.txt_供应商.Name = "";
+            this.txt_供应商.Name = "txt_供应商";
             this.txt_供应商.Size = new System.Drawing.Size(195, 19);
             this.txt_供应商.TabIndex = 33;
             this.txt_供应商.MouseEnter += new System.EventHandler(this.txt_供应商_MouseEnter);
@@ -1000,16 +1000,16 @@ namespace Stock
             // 
             this.lb_供应商.AutoSize = true;
             this.lb_供应商.Location = new System.Drawing.Point(11, 40);
-            this.lb_供应商.Name = "";
+            this.lb_供应商.Name = "lb_供应商";
             this.lb_供应商.Size = new System.Drawing.Size(49, 14);
             this.lb_供应商.TabIndex = 0;
-            this.lb_供应商.Text = "";
+            this.lb_供应商.Text = "供应商";
             // 
             // label1
             // 
             this.label1.AutoSize = true;
             this.label1.Location = new System.Drawing.Point(11, 12);
-            this.label1.Name = "";
+            this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(49, 14);
             this.label1.TabIndex = 27;
             this.label1.Text = "";
@@ -1018,10 +1018,10 @@ namespace Stock
             // 
             this.btn_供应商.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.btn_供应商.Location = new System.Drawing.Point(100, 34);
-            this.btn_供应商.Name = "";
+            this.btn_供应商.Name = "btn_供应商";
             this.btn_供应商.Size = new System.Drawing.Size(35, 23);
             this.btn_供应商.TabIndex = 30;
-            this.btn_供应商.Text = "";
+            this.btn_供应商.Text = "供应商";
             this.btn_供应商.Visible = false;
             this.btn_供应商.Click += new System.EventHandler(this.btn_供应商_Click);
             // 
@@ -1030,7 +1030,7 @@ namespace Stock
             this.label2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.label2.AutoSize = true;
             this.label2.Location = new System.Drawing.Point(826, 12);
-            this.label2.Name = "";
+            this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(35, 14);
             this.label2.TabIndex = 28;
             this.label2.Text = "";
@@ -1044,7 +1044,7 @@ namespace Stock
             this.cb_仓库.FormattingEnabled = true;
             this.cb_仓库.ItemHeight = 17;
             this.cb_仓库.Location = new System.Drawing.Point(864, 35);
-            this.cb_仓库.Name = "";
+            this.cb_仓库.Name = "cb_仓库";
             this.cb_仓库.Size = new System.Drawing.Size(117, 23);
             this.cb_仓库.TabIndex = 9;
             this.cb_仓库.Visible = false;
@@ -1060,7 +1060,7 @@ namespace Stock
             this.cb_采购员.FormattingEnabled = true;
             this.cb_采购员.ItemHeight = 17;
             this.cb_采购员.Location = new System.Drawing.Point(387, 35);
-            this.cb_采购员.Name = "";
+            this.cb_采购员.Name = "cb_采购员";
             this.cb_采购员.Size = new System.Drawing.Size(90, 23);
             this.cb_采购员.TabIndex = 2;
             this.cb_采购员.Visible = false;
@@ -1076,7 +1076,7 @@ namespace Stock
             this.txt_采购员.BackgroundStyle.Class = "";
             this.txt_采购员.ForeColor = System.Drawing.Color.Black;
             this.txt_采购员.Location = new System.Drawing.Point(390, 38);
-            this.txt_采购员.Name = "";
+            this.txt_采购员.Name = "txt_采购员";
             this.txt_采购员.Size = new System.Drawing.Size(73, 19);
             this.txt_采购员.TabIndex = 8;
             this.txt_采购员.MouseEnter += new System.EventHandler(this.txt_采购员_MouseEnter);
@@ -1090,7 +1090,7 @@ namespace Stock
             this.txt_仓库.BackgroundStyle.Class = "";
             this.txt_仓库.ForeColor = System.Drawing.Color.Black;
             this.txt_仓库.Location = new System.Drawing.Point(867, 38);
-            this.txt_仓库.Name = "";
+            this.txt_仓库.Name = "txt_仓库";
             this.txt_仓库.Size = new System.Drawing.Size(112, 19);
             this.txt_仓库.TabIndex = 1;
             this.txt_仓库.MouseEnter += new System.EventHandler(this.txt_仓库_MouseEnter);
@@ -1105,7 +1105,7 @@ namespace Stock
             this.txt_供应商IME.FocusHighlightEnabled = true;
             this.txt_供应商IME.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             this.txt_供应商IME.Location = new System.Drawing.Point(68, 40);
-            this.txt_供应商IME.Name = "";
+            this.txt_供应商IME.Name = "txt_供应商IME";
             this.txt_供应商IME.Size = new System.Drawing.Size(67, 17);
             this.txt_供应商IME.TabIndex = 0;
             this.txt_供应商IME.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_供应商IME_KeyDown);
@@ -1116,7 +1116,7 @@ namespace Stock
             this.panel10.Controls.Add(this.pic_Left);
             this.panel10.Dock = System.Windows.Forms.DockStyle.Left;
             this.panel10.Location = new System.Drawing.Point(0, 60);
-            this.panel10.Name = "";
+            this.panel10.Name = "panel10";
             this.panel10.Size = new System.Drawing.Size(18, 188);
             this.panel10.TabIndex = 3;
             // 
@@ -1125,7 +1125,7 @@ namespace Stock
             this.pic_Left.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("")));
             this.pic_Left.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pic_Left.Location = new System.Drawing.Point(0, 0);
-            this.pic_Left.Name = "";
+            this.pic_Left.Name = "pic_Left";
             this.pic_Left.Size = new System.Drawing.Size(18, 188);
             this.pic_Left.TabIndex = 4;
             this.pic_Left.TabStop = false;
@@ -1135,7 +1135,7 @@ namespace Stock
             this.panel7.Controls.Add(this.pic_Right);
             this.panel7.Dock = System.Windows.Forms.DockStyle.Right;
             this.panel7.Location = new System.Drawing.Point(1003, 60);
-            this.panel7.Name = "";
+            this.panel7.Name = "panel7";
             this.panel7.Size = new System.Drawing.Size(23, 188);
             this.panel7.TabIndex = 2;
             // 
@@ -1144,7 +1144,7 @@ namespace Stock
             this.pic_Right.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("")));
             this.pic_Right.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pic_Right.Location = new System.Drawing.Point(0, 0);
-            this.pic_Right.Name = "";
+            this.pic_Right.Name = "pic_Right";
             this.pic_Right.Size = new System.Drawing.Size(23, 188);
             this.pic_Right.TabIndex = 7;
             this.pic_Right.TabStop = false;
@@ -1168,7 +1168,7 @@ namespace Stock
             this.panel14.Controls.Add(this.pic_Bottom);
             this.panel14.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.panel14.Location = new System.Drawing.Point(0, 248);
-            this.panel14.Name = "";
+            this.panel14.Name = "panel14";
             this.panel14.Size = new System.Drawing.Size(1026, 68);
             this.panel14.TabIndex = 0;
             // 
@@ -1182,7 +1182,7 @@ namespace Stock
             this.txt_金额.BackgroundStyle.Class = "";
             this.txt_金额.ForeColor = System.Drawing.Color.FromArgb(0, 0, 0);
             this.txt_金额.Location = new System.Drawing.Point(903, 7);
-            this.txt_金额.Name = "";
+            this.txt_金额.Name = "txt_金额";
             this.txt_金额.Size = new System.Drawing.Size(85, 19);
             this.txt_金额.TabIndex = 3;
             // 
@@ -1193,10 +1193,10 @@ namespace Stock
             this.btn_商品菜单.BackColor = System.Drawing.Color.FromArgb(236, 236, 236);
             this.btn_商品菜单.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
             this.btn_商品菜单.Location = new System.Drawing.Point(583, 6);
-            this.btn_商品菜单.Name = "";
+            this.btn_商品菜单.Name = "btn_商品菜单";
             this.btn_商品菜单.Size = new System.Drawing.Size(71, 22);
             this.btn_商品菜单.TabIndex = 35;
-            this.btn_商品菜单.Text = "";
+            this.btn_商品菜单.Text = "商品菜单";
             this.btn_商品菜单.Click += new System.EventHandler(this.btn_商品菜单_Click);
             // 
             // btn_小资料
@@ -1204,7 +1204,7 @@ namespace Stock
             this.btn_小资料.Anchor = System.Windows.Forms.AnchorStyles.Right;
             this.btn_小资料.BackColor = System.Drawing.Color.FromArgb(236, 236, 236);
             this.btn_小资料.Location = new System.Drawing.Point(551, 4);
-            this.btn_小资料.Name = "";
+            this.btn_小资料.Name = "btn_小资料";
             this.btn_小资料.Set_绑定MyComboBox = this.cb_备注;
             this.btn_小资料.Set_资料分类 = Common.Small_Class.备注;
             this.btn_小资料.Size = new System.Drawing.Size(28, 23);
@@ -1220,7 +1220,7 @@ namespace Stock
             this.cb_备注.ItemHeight = 17;
             this.cb_备注.Location = new System.Drawing.Point(100, 4);
             this.cb_备注.MaxLength = 150;
-            this.cb_备注.Name = "";
+            this.cb_备注.Name = "cb_备注";
             this.cb_备注.Size = new System.Drawing.Size(447, 23);
             this.cb_备注.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.cb_备注.TabIndex = 0;
@@ -1234,7 +1234,7 @@ namespace Stock
             this.pic_RightBottom.Dock = System.Windows.Forms.DockStyle.Right;
             this.pic_RightBottom.Image = ((System.Drawing.Image)(resources.GetObject("")));
             this.pic_RightBottom.Location = new System.Drawing.Point(951, 0);
-            this.pic_RightBottom.Name = "";
+            this.pic_RightBottom.Name = "pic_RightBottom";
             this.pic_RightBottom.Size = new System.Drawing.Size(75, 68);
             this.pic_RightBottom.TabIndex = 6;
             this.pic_RightBottom.TabStop = false;
@@ -1245,7 +1245,7 @@ namespace Stock
             this.label6.AutoSize = true;
             this.label6.BackColor = System.Drawing.Color.FromArgb(236, 236, 236);
             this.label6.Location = new System.Drawing.Point(656, 8);
-            this.label6.Name = "";
+            this.label6.Name = "label6";
             this.label6.Size = new System.Drawing.Size(63, 14);
             this.label6.TabIndex = 16;
             this.label6.Text = "";
@@ -1255,7 +1255,7 @@ namespace Stock
             this.pic_LeftBottom.Dock = System.Windows.Forms.DockStyle.Left;
             this.pic_LeftBottom.Image = ((System.Drawing.Image)(resources.GetObject("")));
             this.pic_LeftBottom.Location = new System.Drawing.Point(0, 0);
-            this.pic_LeftBottom.Name = "";
+            this.pic_LeftBottom.Name = "pic_LeftBottom";
             this.pic_LeftBottom.Size = new System.Drawing.Size(60, 68);
             this.pic_LeftBottom.TabIndex = 5;
             this.pic_LeftBottom.TabStop = false;
@@ -1270,7 +1270,7 @@ namespace Stock
             this.txt_备注.BackgroundStyle.Class = "";
             this.txt_备注.ForeColor = System.Drawing.Color.Black;
             this.txt_备注.Location = new System.Drawing.Point(101, 6);
-            this.txt_备注.Name = "";
+            this.txt_备注.Name = "txt_备注";
             this.txt_备注.Size = new System.Drawing.Size(446, 19);
             this.txt_备注.TabIndex = 33;
             this.txt_备注.MouseEnter += new System.EventHandler(this.lb_备注_MouseEnter);
@@ -1281,7 +1281,7 @@ namespace Stock
             this.label7.AutoSize = true;
             this.label7.BackColor = System.Drawing.Color.FromArgb(236, 236, 236);
             this.label7.Location = new System.Drawing.Point(771, 8);
-            this.label7.Name = "";
+            this.label7.Name = "label7";
             this.label7.Size = new System.Drawing.Size(35, 14);
             this.label7.TabIndex = 13;
             this.label7.Text = "";
@@ -1291,7 +1291,7 @@ namespace Stock
             this.label3.AutoSize = true;
             this.label3.BackColor = System.Drawing.Color.FromArgb(236, 236, 236);
             this.label3.Location = new System.Drawing.Point(65, 8);
-            this.label3.Name = "";
+            this.label3.Name = "label3";
             this.label3.Size = new System.Drawing.Size(35, 14);
             this.label3.TabIndex = 15;
             this.label3.Text = "";
@@ -1306,7 +1306,7 @@ namespace Stock
             this.txt_数量.BackgroundStyle.Class = "";
             this.txt_数量.ForeColor = System.Drawing.Color.FromArgb(0, 0, 0);
             this.txt_数量.Location = new System.Drawing.Point(808, 6);
-            this.txt_数量.Name = "";
+            this.txt_数量.Name = "txt_数量";
             this.txt_数量.Size = new System.Drawing.Size(58, 19);
             this.txt_数量.TabIndex = 2;
             // 
@@ -1320,7 +1320,7 @@ namespace Stock
             this.txt_品种.BackgroundStyle.Class = "";
             this.txt_品种.ForeColor = System.Drawing.Color.FromArgb(0, 0, 0);
             this.txt_品种.Location = new System.Drawing.Point(721, 6);
-            this.txt_品种.Name = "";
+            this.txt_品种.Name = "txt_品种";
             this.txt_品种.Size = new System.Drawing.Size(40, 19);
             this.txt_品种.TabIndex = 1;
             // 
@@ -1330,17 +1330,17 @@ namespace Stock
             this.lb_金额.AutoSize = true;
             this.lb_金额.BackColor = System.Drawing.Color.FromArgb(236, 236, 236);
             this.lb_金额.Location = new System.Drawing.Point(872, 8);
-            this.lb_金额.Name = "";
+            this.lb_金额.Name = "lb_金额";
             this.lb_金额.Size = new System.Drawing.Size(35, 14);
             this.lb_金额.TabIndex = 14;
-            this.lb_金额.Text = "";
+            this.lb_金额.Text = "金额";
             // 
             // pic_Bottom
             // 
             this.pic_Bottom.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("")));
             this.pic_Bottom.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pic_Bottom.Location = new System.Drawing.Point(0, 0);
-            this.pic_Bottom.Name = "";
+            this.pic_Bottom.Name = "pic_Bottom";
             this.pic_Bottom.Size = new System.Drawing.Size(1026, 68);
             this.pic_Bottom.TabIndex = 81;
             this.pic_Bottom.TabStop = false;
@@ -1355,7 +1355,7 @@ namespace Stock
             this.panel13.Controls.Add(this.pic_Top);
             this.panel13.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel13.Location = new System.Drawing.Point(0, 0);
-            this.panel13.Name = "";
+            this.panel13.Name = "panel13";
             this.panel13.Size = new System.Drawing.Size(1026, 60);
             this.panel13.TabIndex = 0;
             // 
@@ -1366,10 +1366,10 @@ namespace Stock
             this.lb_PiaoTitle.BackColor = System.Drawing.Color.FromArgb(247, 247, 247);
             this.lb_PiaoTitle.Font = new System.Drawing.Font("", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.lb_PiaoTitle.Location = new System.Drawing.Point(486, 22);
-            this.lb_PiaoTitle.Name = "";
+            this.lb_PiaoTitle.Name = "lb_PiaoTitle";
             this.lb_PiaoTitle.Size = new System.Drawing.Size(109, 20);
             this.lb_PiaoTitle.TabIndex = 10;
-            this.lb_PiaoTitle.Text = "";
+            this.lb_PiaoTitle.Text = "PiaoTitle";
             // 
             // lableLine2
             // 
@@ -1380,7 +1380,7 @@ namespace Stock
             this.lableLine2.BackgroundStyle.Class = "";
             this.lableLine2.ForeColor = System.Drawing.Color.FromArgb(0, 0, 0);
             this.lableLine2.Location = new System.Drawing.Point(480, 47);
-            this.lableLine2.Name = "";
+            this.lableLine2.Name = "lableLine2";
             this.lableLine2.Size = new System.Drawing.Size(127, 2);
             this.lableLine2.TabIndex = 12;
             // 
@@ -1393,7 +1393,7 @@ namespace Stock
             this.lableLine1.BackgroundStyle.Class = "";
             this.lableLine1.ForeColor = System.Drawing.Color.FromArgb(0, 0, 0);
             this.lableLine1.Location = new System.Drawing.Point(480, 44);
-            this.lableLine1.Name = "";
+            this.lableLine1.Name = "lableLine1";
             this.lableLine1.Size = new System.Drawing.Size(127, 2);
             this.lableLine1.TabIndex = 11;
             // 
@@ -1402,7 +1402,7 @@ namespace Stock
             this.pic_RightTop.Dock = System.Windows.Forms.DockStyle.Right;
             this.pic_RightTop.Image = ((System.Drawing.Image)(resources.GetObject("")));
             this.pic_RightTop.Location = new System.Drawing.Point(951, 0);
-            this.pic_RightTop.Name = "";
+            this.pic_RightTop.Name = "pic_RightTop";
             this.pic_RightTop.Size = new System.Drawing.Size(75, 60);
             this.pic_RightTop.TabIndex = 3;
             this.pic_RightTop.TabStop = false;
@@ -1412,7 +1412,7 @@ namespace Stock
             this.pic_LeftTop.Dock = System.Windows.Forms.DockStyle.Left;
             this.pic_LeftTop.Image = ((System.Drawing.Image)(resources.GetObject("")));
             this.pic_LeftTop.Location = new System.Drawing.Point(0, 0);
-            this.pic_LeftTop.Name = "";
+            this.pic_LeftTop.Name = "pic_LeftTop";
             this.pic_LeftTop.Size = new System.Drawing.Size(60, 60);
             this.pic_LeftTop.TabIndex = 2;
             this.pic_LeftTop.TabStop = false;
@@ -1422,7 +1422,7 @@ namespace Stock
             this.pic_Top.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("")));
             this.pic_Top.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pic_Top.Location = new System.Drawing.Point(0, 0);
-            this.pic_Top.Name = "";
+            this.pic_Top.Name = "pic_Top";
             this.pic_Top.Size = new System.Drawing.Size(1026, 60);
             this.pic_Top.TabIndex = 13;
             this.pic_Top.TabStop = false;
@@ -1431,12 +1431,12 @@ namespace Stock
             // 
             this.contextMenuStrip_更多功能.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.btnI_反审核当前单据});
-            this.contextMenuStrip_更多功能.Name = "";
+            this.contextMenuStrip_更多功能.Name = "contextMenuStrip_更多功能";
             this.contextMenuStrip_更多功能.Size = new System.Drawing.Size(161, 26);
             // 
             // btnI_反审核当前单据
             // 
-            this.btnI_反审核当前单据.Name = "";
+            this.btnI_反审核当前单据.Name = "btnI_反审核当前单据";
             this.btnI_反审核当前单据.Size = new System.Drawing.Size(160, 22);
             this.btnI_反审核当前单据.Text = "";
             this.btnI_反审核当前单据.Click += new System.EventHandler(this.btnI_反审核当前单据_Click);

@@ -59,6 +59,20 @@ namespace Stock
             public const string In_其他 = In_退货;
         }
     
+        /// <summary>the bill the window works on: the one of _PiaoInID (with its supplier) or, for a new one, an empty bill
+        /// of this type dated today; the busy state it is held under</summary>
+        private void Load_票()
+        {
+            if (_oPiaoIn == null && _PiaoInID != "" && _PiaoInID != null)
+                _oPiaoIn = biz_Piao_In.Query_oByID(_PiaoInID);
+            if (_oPiaoIn == null)
+                _oPiaoIn = new o_Piao_In { 入库方式 = _PiaoType, 日期 = DateTime.Today, 时间 = DateTime.Now, 操作员 = Frame.global_Set.sNowOperatorName };
+            if (_myBusyState == Parameters.My_System.BusyState_功能.取消忙状态)
+                _myBusyState = _PiaoType == K_str.PiaoType_采购退货 ? Parameters.My_System.BusyState_功能.采购退货 : Parameters.My_System.BusyState_功能.采购入库;
+            if (_oSupplier == null && _oPiaoIn.供应商ID > 0)
+                _oSupplier = biz_Supplier.Query_oByID(_oPiaoIn.供应商ID.ToString());
+        }
+
         /// <summary>the data layer of the stock-in bill under the name the audit calls it by</summary>
         private readonly RKDAL oRKDAL = new RKDAL();
 

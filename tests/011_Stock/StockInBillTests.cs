@@ -1,0 +1,113 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using Frame;
+using Parameters;
+using Parameters.KuCun;
+using Stock;
+using Tests.Finance004;
+using Xunit;
+using static Tests.Stock_.PurchaseSet;
+
+namespace Tests.Stock_
+{
+    // Job: the stock-in bills of the list Frm_InLib, one menu entry each (采购入库: FunctionName 张三, 报溢入库: 王五).
+    // 新票 opens a bill in Frm_InLib_Edit inside the list; supplier, warehouse and buyer are chosen, a goods comes in
+    // from the goods picker (Add_一行商品 with its choice), quantity and price are typed; 保存 stores the bill, 审核
+    // saves and audits it (the goods go into stock at that cost) and 反审核当前单据 takes them back out.
+    [Collection("Database")]
+    public class StockInBillTests
+    {
+        static int goodsID, supplierID;
+
+        // A new account set with goods A (5 in stock in warehouse 1 at 3: a bill is booked onto the stock row of its
+        // cost; whether the audit may open a new row depends on the bill's 入库方式 matching a string kept in the
+        // hidden string table) and supplier S; the list opened as the menu entry opens it.
+        static Frm_InLib OpenList(string functionName)
+        {
+            NewAccountSet();
+            goodsID = supplierID = 0;
+            Assert.True(biz_Goods.Add(new o_Goods { 品名 = "A", 零售价 = 5 }, ref goodsID));
+            Assert.True(biz_Supplier.Add(new o_Supplier { 名称 = "S" }, ref supplierID));
+            Assert.True(biz_NowLib.Add(new o_NowLib { 商品ID = goodsID, 仓库ID = 1, 数量 = 5, 进价 = 3, 批号 = "", 入库日期 = DateTime.Today }));
+            return Open<Frm_InLib>(functionName);
+        }
+
+        static Frm_InLib_Edit NewBill(Frm_InLib list, string type)
+        {
+            Click(list, "btn_新票_Click");
+            Frm_InLib_Edit edit = Get<Frm_InLib_Edit>(list, "_FrmInLibEdit");
+            Assert.Equal(type, edit._PiaoType);
+            typeof(Frm_InLib_Edit).GetField("_oSupplier", BindingFlags.Instance | BindingFlags.NonPublic)
+                .SetValue(edit, biz_Supplier.Query_oByID(supplierID.ToString()));   // FrmD_ChooseSupplier's choice
+            Get<Control>(edit, "txt_供应商").Text = "S";
+            ComboBox cb = Get<ComboBox>(edit, "cb_仓库");
+            cb.SelectedValue = 1;
+            Get<Control>(edit, "txt_仓库").Text = cb.Text;
+            Get<Control>(edit, "txt_采购员").Text = "张";
+            return edit;
+        }
+
+        static void AddLine(Frm_InLib_Edit edit, decimal quantity, decimal price)
+        {
+            DataGridView dgv = Get<DataGridView>(edit, "dgv_Main");
+            dgv.CurrentCell = dgv.Rows[dgv.Rows.Count - 1].Cells["条码"];
+            typeof(Frm_InLib_Edit).GetMethod("Add_一行商品", BindingFlags.Instance | BindingFlags.Public, null, new[] { typeof(o_Goods), typeof(o_NowLib) }, null)
+                .Invoke(edit, new object[] { biz_Goods.Query_oByID(goodsID.ToString()), null });   // the picker's choice
+            int row = dgv.Rows.Count - 2;
+            dgv.Rows[row].Cells["数量"].Value = quantity;
+            Call(edit, "dgv_Main_CellEndEdit", dgv, new DataGridViewCellEventArgs(dgv.Columns["数量"].Index, row));
+            dgv.Rows[row].Cells["进价"].Value = price;
+            Call(edit, "dgv_Main_CellEndEdit", dgv, new DataGridViewCellEventArgs(dgv.Columns["进价"].Index, row));
+        }
+
+        static decimal Stock(out decimal cost)
+        {
+            o_NowLib o = 库存管理.Select_NowLib(new o_NowLib { 商品ID = goodsID, 仓库ID = 1 });
+            cost = o == null ? 0 : o.进价;
+            return o == null ? 0 : o.数量;
+        }
+
+        [Fact]
+        public void PurchaseReceipt_SaveStoresTheBillAndItsLines()
+        {
+            Frm_InLib list = OpenList("张三");
+            Frm_InLib_Edit edit = NewBill(list, "采购入库");
+            AddLine(edit, 10m, 3m);
+            Assert.Equal("30.00", Get<Control>(edit, "txt_金额").Text);
+
+            FormDriver.AnswerOk(() => Click(edit, "btn_保存_Click"));
+            o_Piao_In bill = biz_Piao_In.Query_oByCond("入库方式='采购入库'");
+            Assert.Equal(supplierID, bill.供应商ID);
+            Assert.Equal(1, bill.仓库ID);
+            Assert.Equal("张", bill.采购员);
+            Assert.Equal(30m, bill.入库金额);
+            o_Zhang_In line = biz_Zhang_In.Query_oByCond("入库票ID=" + bill.入库票ID);
+            Assert.Equal(goodsID, line.商品ID);
+            Assert.Equal(10m, line.数量);
+            Assert.Equal(3m, line.进价);
+            Assert.Equal(30m, line.金额);
+            decimal cost;
+            Assert.Equal(5m, Stock(out cost));                          // saved, not audited: nothing in stock yet
+        }
+
+        [Fact]
+        public void Overflow_AuditPutsTheLinesIntoStock_UnauditTakesThemOut()
+        {
+            Frm_InLib list = OpenList("王五");
+            Frm_InLib_Edit edit = NewBill(list, "报溢");
+            AddLine(edit, 10m, 3m);
+
+            FormDriver.AnswerOk(() => Click(edit, "btn_审核入库_Click"));
+            o_Piao_In bill = biz_Piao_In.Query_oByCond("入库方式='报溢'");
+            Assert.Equal(30m, bill.入库金额);
+            decimal cost;
+            Assert.Equal(15m, Stock(out cost));
+            Assert.Equal(3m, cost);
+
+            FormDriver.AnswerOk(() => Click(edit, "btnI_反审核当前单据_Click"));   // 确定反审核？ OK
+            Assert.Equal(5m, Stock(out cost));
+            Assert.Equal("Edit", edit._WindowState);                            // the bill is open for changes again
+        }
+    }
+}
