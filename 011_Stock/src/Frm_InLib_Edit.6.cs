@@ -166,10 +166,10 @@ namespace Stock
             }
             else
             {
-                Parameters.enumFinanceRec financeRec = Parameters.enumFinanceRec.入库付款;
+                Parameters.enumFinanceRec financeRec = Parameters.enumFinanceRec.供应商_退货;
                 if (_PiaoType == Str_Piao.In_采购)
                 {
-                    financeRec = Parameters.enumFinanceRec.采购付款;
+                    financeRec = Parameters.enumFinanceRec.供应商_采购;
                 }
                 Finance.FrmD_公共付款对话框 oPay = new Finance.FrmD_公共付款对话框(financeRec, _oSupplier, null, oPiaoIn.入库金额);
                 oPay._日期 = dtp_日期.Value.Date;

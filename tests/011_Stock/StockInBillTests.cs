@@ -14,7 +14,8 @@ namespace Tests.Stock_
     // Job: the stock-in bills of the list Frm_InLib, one menu entry each (采购入库: FunctionName 张三, 报溢入库: 王五).
     // 新票 opens a bill in Frm_InLib_Edit inside the list; supplier, warehouse and buyer are chosen, a goods comes in
     // from the goods picker (Add_一行商品 with its choice), quantity and price are typed; 保存 stores the bill, 审核
-    // saves and audits it (the goods go into stock at that cost) and 反审核当前单据 takes them back out.
+    // saves and audits it (the goods go into stock at that cost, the payment out of the cash account) and
+    // 反审核当前单据 takes them back out (not while the bill is in a payment).
     [Collection("Database")]
     public class StockInBillTests
     {
@@ -61,6 +62,31 @@ namespace Tests.Stock_
             Call(edit, "dgv_Main_CellEndEdit", dgv, new DataGridViewCellEventArgs(dgv.Columns["进价"].Index, row));
         }
 
+        // Answers the payment dialog with its OK button (30 in cash, the bill's whole amount: nothing is left owing, so the
+        // audit writes no supplier balance - that SQL is kept in the hidden string table) and message boxes with OK.
+        static void PayInFull(Action action)
+        {
+            int clicked = 0;
+            var t = new Timer { Interval = 200 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)))
+                {
+                    if (!f.Modal) continue;
+                    if (!(f is Finance.FrmD_公共付款对话框)) f.DialogResult = DialogResult.OK;
+                    else if (clicked++ == 0)
+                    {
+                        var cb = FormDriver.Field<ComboBox>(f, "cb_付款方式");
+                        cb.SelectedIndex = cb.FindStringExact("现金柜");
+                        FormDriver.Field<Control>(f, "txt_实际收付金额").Text = "30";
+                        f.BeginInvoke(new Action(() => FormDriver.OkButton(f).PerformClick()));   // its confirmation comes next
+                    }
+                }
+            };
+            t.Start();
+            try { action(); } finally { t.Stop(); t.Dispose(); }
+        }
+
         static decimal Stock(out decimal cost)
         {
             o_NowLib o = 库存管理.Select_NowLib(new o_NowLib { 商品ID = goodsID, 仓库ID = 1 });
@@ -89,6 +115,25 @@ namespace Tests.Stock_
             Assert.Equal(30m, line.金额);
             decimal cost;
             Assert.Equal(5m, Stock(out cost));                          // saved, not audited: nothing in stock yet
+        }
+
+        [Fact]
+        public void PurchaseReceipt_AuditPaidInFull_PutsTheLinesIntoStockAtTheirCost_APaidBillIsNotUnaudited()
+        {
+            Frm_InLib list = OpenList("张三");
+            int cash = CashBookTests.NewAccount("小金库", "现金柜");
+            Common.ComRefresh_小资料仓库.Refresh_小资料仓库员工("付款方式");
+            Frm_InLib_Edit edit = NewBill(list, "采购入库");
+            AddLine(edit, 10m, 3m);
+
+            PayInFull(() => Click(edit, "btn_审核入库_Click"));
+            decimal cost;
+            Assert.Equal(15m, Stock(out cost));
+            Assert.Equal(3m, cost);
+            Assert.Equal(-30m, CashBookTests.Balance(cash));                    // paid out of the cash account
+
+            FormDriver.AnswerOk(() => Click(edit, "btnI_反审核当前单据_Click"));   // 单据已在收付款中: refused
+            Assert.Equal(15m, Stock(out cost));
         }
 
         [Fact]
