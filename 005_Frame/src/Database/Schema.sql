@@ -1565,16 +1565,3 @@ SELECT p.*, p.[入库票ID] AS [ID], p.[入库方式] AS [Bill_功能名], 0 AS 
   p.[仓库ID] AS [Bill_仓库ID], ifnull(s.[名称], '') AS [Bill_供应商], ifnull(w.[仓库名称], '') AS [Bill_仓库]
 FROM [入库票] p LEFT JOIN [供应商资料] s ON s.[供应商ID] = p.[供应商ID] LEFT JOIN [仓库] w ON w.[仓库ID] = p.[仓库ID];
 GO
--- 011q: the record-keeping columns that db_Employee.SelectAll reads (the buyer list of the stock-in bill).
-ALTER TABLE [员工] ADD COLUMN [Create_MachineInfo] TEXT COLLATE NOCASE DEFAULT '';
-GO
-ALTER TABLE [员工] ADD COLUMN [Create_ClientID] TEXT COLLATE NOCASE DEFAULT '';
-GO
-ALTER TABLE [员工] ADD COLUMN [Create_LoginName] TEXT COLLATE NOCASE DEFAULT '';
-GO
-ALTER TABLE [员工] ADD COLUMN [Update_MachineInfo] TEXT COLLATE NOCASE DEFAULT '';
-GO
-ALTER TABLE [员工] ADD COLUMN [Update_ClientID] TEXT COLLATE NOCASE DEFAULT '';
-GO
-ALTER TABLE [员工] ADD COLUMN [Update_LoginName] TEXT COLLATE NOCASE DEFAULT '';
-GO
