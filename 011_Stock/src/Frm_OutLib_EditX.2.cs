@@ -50,8 +50,8 @@ namespace Stock
                 // The converted quantity is discarded, so a quantity that cannot be converted to
                 // decimal throws here even though its value is never used.
                 Convert.ToDecimal(dr.Cells[My_System._colName_数量].Value);
-                decimal min_price = tmp_DrvData.oGoods.最低售价;
-                decimal ref_price = tmp_DrvData.oGoods.参考进价;
+                decimal min_price = tmp_DrvData.oGoods.最低限价;
+                decimal ref_price = tmp_DrvData.oGoods.默认进价;
 
                 bool is_zp = false;
                 if (tmp_DrvData.o系统标记.赠品标记 == 1)
@@ -107,7 +107,7 @@ namespace Stock
 
             // The lock on the old slip is released only after a successful save, and before the
             // form resets to an unsaved slip with id 0.
-            My_System.忙状态控制.EndBusy忙状态(_myBusyState);
+            Parameters.My_System.忙状态控制.ReleaseBusy_票(_myBusyState);
 
             _state.PiaoID = 0;
             _state.State = Enum_State.未保存;
@@ -135,7 +135,7 @@ namespace Stock
                 // The grid keeps a trailing new row, so a count of 1 or less means no goods lines.
                 if (this.dgv_Main.RowCount <= 1)
                 {
-                    MessageBox.Show("没有商品,不能打印", this._o数据层.oPiao.单据编号);
+                    MessageBox.Show("没有商品,不能打印", this._o数据层.oPiao.单据号);
                     this.dgv_Main.Focus();
                     return;
                 }
@@ -153,7 +153,7 @@ namespace Stock
             // Printing needs a stored slip id; a slip that never got one prints nothing.
             if (_state.PiaoID >= 1)
             {
-                打印表格视图.KongZi_WF_PrintA(_state.PiaoID, _type_销售方式);
+                Common.ToPrint.print_销售打印(_state.PiaoID, false, "", "", "", "", false, false);
             }
         }
 
@@ -177,7 +177,7 @@ namespace Stock
             // the form open.
             if (_state.PiaoID != 0)
             {
-                My_System.忙状态控制.EndBusy忙状态(_myBusyState);
+                Parameters.My_System.忙状态控制.ReleaseBusy_票(_myBusyState);
 
                 tips = Transform降红销单_变_新单(_state.PiaoID.ToString());
                 if (tips != "")
@@ -226,7 +226,7 @@ namespace Stock
             int busy_user = 0;
             // A slip someone else is editing is refused, and that user's id is shown. The current
             // lock is kept so this slip stays held.
-            if (My_System.忙状态控制.TestBusy_票(_myBusyState, piao_id, ref busy_user))
+            if (Parameters.My_System.忙状态控制.TestBusy_票(_myBusyState, piao_id, ref busy_user))
             {
                 Tool_Box.Tbx.MsgBox("此单据正在被其他用户编辑(" + busy_user + ")");
                 return;
@@ -235,9 +235,9 @@ namespace Stock
             // The old lock is dropped only once the target is known free, then the new slip is
             // locked. If locking fails, the form still shows the old slip, which no longer holds
             // any lock.
-            My_System.忙状态控制.EndBusy忙状态(_myBusyState);
+            Parameters.My_System.忙状态控制.ReleaseBusy_票(_myBusyState);
 
-            if (!My_System.忙状态控制.SetBusy_票(_myBusyState, piao_id))
+            if (!Parameters.My_System.忙状态控制.SetBusy_票(_myBusyState, piao_id))
             {
                 Tool_Box.Tbx.MsgBox("单据锁定失败:" + piao_id.ToString(), true);
                 Tool_Box.Tbx.MsgBox("调取单据失败");
@@ -307,7 +307,7 @@ namespace Stock
                 // instead of moving to the next cell.
                 if (dgv_Main.CurrentCell.OwningColumn.Name == My_System._colName_选择商品)
                 {
-                    Frame.global_Set.type_商品选择模式 = Common.Type_商品选择方式.空格择.ToString();
+                    Frame.global_Set.type_商品选择模式 = Common.Type_商品选择方式.按编码.ToString();
 
                     bool is_new_row = false;
                     if (dgv_Main.CurrentRow.IsNewRow)

@@ -142,7 +142,7 @@ namespace Stock
                 }
             }
 
-            Row_Data drow = (Row_Data)dgv_Main.Rows[e.RowIndex].DataBoundItem;
+            Row_Data drow = (Row_Data)dgv_Main.Rows[e.RowIndex].Tag;
 
             if (drow == null)
             {
@@ -280,7 +280,7 @@ namespace Stock
 
             string colName = dgv_Main.Columns[dgv_Main.CurrentCell.ColumnIndex].Name;
 
-            Row_Data drow = (Row_Data)dgv_Main.CurrentRow.DataBoundItem;
+            Row_Data drow = (Row_Data)dgv_Main.CurrentRow.Tag;
 
             // 没有明细时 只能录入商品
             if (drow == null)

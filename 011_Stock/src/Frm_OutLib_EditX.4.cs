@@ -94,7 +94,7 @@ namespace Stock
 					continue;
 
 				//过滤与本次商品不同的row
-				if (((OutLib.Row_Data)dgv_Main.Rows[i].Tag).oGoods.ID != ((OutLib.Row_Data)dgv_Main.CurrentRow.Tag).oGoods.ID)
+				if (((OutLib.Row_Data)dgv_Main.Rows[i].Tag).oGoods.商品ID != ((OutLib.Row_Data)dgv_Main.CurrentRow.Tag).oGoods.商品ID)
 					continue;
 
 				//过滤序列号为NULL,改为""
@@ -123,7 +123,7 @@ namespace Stock
 				{
 					Common.FrmD_InputSerial _frm = new Common.FrmD_InputSerial();
 					//根据界面情况,审核前不显示已有序列号
-					_frm._str_序列号s = ((_state.State == Enum_State.已审核 || _state.ID != 0) ? "" : _Data.str_序列号);
+					_frm._str_序列号s = ((_state.State == Enum_State.已审核 || _state.PiaoID != 0) ? "" : _Data.str_序列号);
 					if (_frm.ShowDialog() == DialogResult.OK)
 						_Data.str_序列号 = _frm._str_序列号s;
 				}
@@ -132,19 +132,19 @@ namespace Stock
 					//批发退货-则从序列号库中选择序列号
 					//弹出界面,设置序列号
 					Common.FrmD_SelectSerial _frm = new Common.FrmD_SelectSerial();
-					_frm._int_商品ID = _Data.oGoods.ID;
+					_frm._int_商品ID = _Data.oGoods.商品ID;
 					// Serials on every line of this product, including this one, are hidden from
 					// the picker.
 					_frm._str_不显示序列号 = get_同商品序列号();
 					_frm._int_仓库ID = _Data.oNowLib.仓库ID;
 					//若在已审核状态或已修改后-不显示已有序列号(和零售处理统一处理)
-					_frm._str_序列号s = ((_state.State == Enum_State.已审核 || _state.ID != 0) ? "" : _Data.str_序列号);//销售进入退货单-后继续维护序列号
+					_frm._str_序列号s = ((_state.State == Enum_State.已审核 || _state.PiaoID != 0) ? "" : _Data.str_序列号);//销售进入退货单-后继续维护序列号
 					_frm._deci_进价 = _Data.oNowLib.进价;
 
 					// A per-product flag decides whether return serials must be picked from stock
 					// or may be typed.
-					Tb_商品 _tbGoods = sqlHelper.Sql_GetData(new Tb_商品(), "WHERE 商品ID=" + _Data.oGoods.ID);
-					if (_tbGoods != null && _tbGoods.批发退货_必须选择序列号 == true)
+					Parameters.o_Goods _tbGoods = Parameters.biz_Goods.Query_oByID(_Data.oGoods.商品ID.ToString());
+					if (_tbGoods != null && _tbGoods.启用序列号 == 1)
 					{
 						if (_frm.ShowDialog() == DialogResult.OK)
 							_Data.str_序列号 = _frm._str_序列号s;
@@ -180,7 +180,7 @@ namespace Stock
 				this._FrmD_商品图片._groupName = this.GetType().FullName; //设置查询范围
 				this.AddOwnedForm(_FrmD_商品图片);
 			}
-			this._FrmD_商品图片.txt_过滤参数.Text = (dgv_Main.CurrentRow == null ? "" : dgv_Main.CurrentRow.Cells["商品ID"].Value.ToString());
+			this._FrmD_商品图片.Show_图片(dgv_Main.CurrentRow == null ? "" : dgv_Main.CurrentRow.Cells["商品ID"].Value.ToString());
 			this._FrmD_商品图片.Visible = true;
 			// Gives focus back to the editor after showing the picture window.
 			this.Activate();

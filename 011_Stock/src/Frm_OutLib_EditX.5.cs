@@ -61,7 +61,7 @@ namespace Stock
                     continue;
                 }
 
-                Parameters.o_Goods o_Goods = (Parameters.o_Goods)Res.oGoodss.getOneByID(int_商品ID.ToString());
+                Parameters.o_Goods o_Goods = (Parameters.o_Goods)Parameters.biz_Goods.Query_oByID(int_商品ID.ToString());
                 if (o_Goods == null)
                 {
                     continue;
@@ -90,7 +90,7 @@ namespace Stock
         {
             FrmD_销售订单无批次的单品 frm = new FrmD_销售订单无批次的单品();
 
-            frm._str_订单票ID = _o数据层.oPiao.ID.ToString();
+            frm._str_订单票ID = _o数据层.oPiao.销售票ID.ToString();
             frm.ShowDialog();
         }
 
@@ -130,52 +130,52 @@ namespace Stock
             {
                 Parameters.o_Zhang_Out o_Zhang_Out = oo_Zhang_Out_Temps[j];
 
-                Parameters.o_Goods o_Goods = (Parameters.o_Goods)Res.oGoodss.getOneByID(o_Zhang_Out.oGoodsID.ToString());
+                Parameters.o_Goods o_Goods = (Parameters.o_Goods)Parameters.biz_Goods.Query_oByID(o_Zhang_Out.商品ID.ToString());
 
                 //获取仓库信息
                 Parameters.o_NowLib o_NowLib = null;
                 // Goods flagged as having no stock skip the stock lookup and are added with a null
                 // stock row.
-                if (o_Goods.无库存标记 == 0)
+                if (o_Goods.不计算库存 == 0)
                 {
                     o_NowLib = new Parameters.o_NowLib();
-                    o_NowLib.oGoodsID = o_Zhang_Out.oGoodsID;
-                    o_NowLib.oStoreID = o_Zhang_Out.oStoreID;
-                    o_NowLib.生产批号 = o_Zhang_Out.生产批号;
+                    o_NowLib.商品ID = o_Zhang_Out.商品ID;
+                    o_NowLib.仓库ID = o_Zhang_Out.仓库ID;
+                    o_NowLib.批号 = o_Zhang_Out.批号;
                     // The accounting batch is copied from 方式字符1 only under batch costing.
-                    if (SysConfig._GlobalConfigSys.成本核算方式 == Frame.Type_成本核算.批次核算.ToString())
+                    if (Frame.global_Set.str_成本核算方式 == Frame.Type_成本核算.个别计价法.ToString())
                     {
-                        o_NowLib.会计批次 = o_Zhang_Out.方式字符1;
+                        o_NowLib.批号 = o_Zhang_Out.批号;
                     }
 
                     Parameters.o_NowLib o_NowLib条件 = new Parameters.o_NowLib();
-                    o_NowLib条件.oGoodsID = o_NowLib.oGoodsID;
-                    o_NowLib条件.oStoreID = o_NowLib.oStoreID;
+                    o_NowLib条件.商品ID = o_NowLib.商品ID;
+                    o_NowLib条件.仓库ID = o_NowLib.仓库ID;
                     // Only in "会计批次" mode is the accounting batch part of the condition. Otherwise
                     // the first stock row of that goods in that store is taken.
                     if (str_匹配方式 == "会计批次")
                     {
-                        o_NowLib条件.会计批次 = o_NowLib.会计批次;
+                        o_NowLib条件.批号 = o_NowLib.批号;
                     }
 
                     // The stock row found by the condition replaces the object built above. If
                     // nothing matches, the line is added without a stock row.
                     o_NowLib = null;
-                    Parameters.o_NowLibs o_NowLibs = NowLib.AccessByHelper.Get_oNowLibs(o_NowLib条件);
+                    Parameters.os_NowLib o_NowLibs = NowLib.AccessByHelper.Get_oNowLibs(o_NowLib条件);
                     if (o_NowLibs != null)
                     {
-                        if (o_NowLibs.Length > 0)
+                        if (o_NowLibs.objs.Length > 0)
                         {
-                            o_NowLib = o_NowLibs.Row0;
+                            o_NowLib = o_NowLibs.objs[0];
                         }
                     }
                 }
 
                 Stock.OutLib.para_添加商品 oPara_添加商品 = new OutLib.para_添加商品();
 
-                oPara_添加商品.o常规.数量 = o_Zhang_Out.Fint2数量;
-                oPara_添加商品.o常规.单价 = o_Zhang_Out.Fdcm4价格;
-                oPara_添加商品.o常规.帐备注 = o_Zhang_Out.备注;
+                oPara_添加商品.o常规.数量 = o_Zhang_Out.数量;
+                oPara_添加商品.o常规.单价 = o_Zhang_Out.卖价;
+                oPara_添加商品.o常规.帐备注 = o_Zhang_Out.帐备注;
 
                 int intTemp = 0;
                 mod_销售明细.Add_一行商品或修改商品(
@@ -186,7 +186,7 @@ namespace Stock
                     ref intTemp);
 
                 // Progress counts finished lines: after the 3rd of 10, it shows 3 of 10.
-                frm_进度条.UpdateProgress(frm._oZhangOuts.Length, j + 1);
+                frm_进度条.AddValue(frm._oZhangOuts.Length, j + 1);
             }
             frm_进度条.Close();
             frm_进度条 = null;
@@ -215,7 +215,7 @@ namespace Stock
                 return;
             }
 
-            int_销售明细ID = _o数据层.oPiao.ID;
+            int_销售明细ID = _o数据层.oPiao.销售票ID;
             if (int_销售明细ID == 0)
             {
                 return;
@@ -233,7 +233,7 @@ namespace Stock
                 {
                     if (str_票ID != "取消")
                     {
-                        myMessageBox.Show(str_票ID, _o数据层.oPiao.票号);
+                        MessageBox.Show(str_票ID, _o数据层.oPiao.票号);
                     }
                     dgv_Main.Focus();
                     return;
@@ -287,7 +287,7 @@ namespace Stock
             // The check result decides the path. "无需反审核" stops without a message. "检查失败" shows its
             // error text only when that text is not empty.
             Stock.OutLib.Frm_OutLib.result_反审核检查 result = Stock.OutLib.Frm_OutLib.GetReviewResult(_state.PiaoID);
-            if (result.result == Stock.OutLib.Frm_OutLib.result_反审核检查结果.无需反审核)
+            if (result.result == Stock.OutLib.Frm_OutLib.result_反审核检查结果.取消检查)
             {
                 return;
             }
@@ -296,7 +296,7 @@ namespace Stock
             {
                 if (result.err != "")
                 {
-                    myMessageBox.Show(result.err);
+                    MessageBox.Show(result.err);
                 }
                 return;
             }
@@ -316,19 +316,19 @@ namespace Stock
             // that is shown in the message.
             if (Parameters.My_System.忙状态控制.TestBusy_票(_myBusyState, _state.PiaoID, ref intTempi))
             {
-                myMessageBox.Show("其他用户正在\r\n\r\n" + intTempi.ToString() + "\r\n\r\n否则您不能反审核该单据！");
+                MessageBox.Show("其他用户正在\r\n\r\n" + intTempi.ToString() + "\r\n\r\n否则您不能反审核该单据！");
                 return;
             }
 
             // This form's own busy state is released first, so the lock below is taken freshly on
             // this slip ID.
-            Parameters.My_System.忙状态控制.DisBusy(_myBusyState);
+            Parameters.My_System.忙状态控制.ReleaseBusy_票(_myBusyState);
 
             //占据忙状态
-            if (!Parameters.My_System.忙状态控制.Busy_票(_myBusyState, _state.PiaoID))
+            if (!Parameters.My_System.忙状态控制.SetBusy_票(_myBusyState, _state.PiaoID))
             {
-                Common.Action_Systemlog.Add("反停用票，票ID：" + _state.PiaoID.ToString(), true);
-                myMessageBox.Show("进入反审核状态失败，请稍候再试！");
+                Frame.SaveLog.Write_App("反停用票，票ID：" + _state.PiaoID.ToString());
+                MessageBox.Show("进入反审核状态失败，请稍候再试！");
                 return;
             }
 
@@ -384,20 +384,20 @@ namespace Stock
             // no goods lines.
             if (dgv_Main.Rows.Count <= 1)
             {
-                txt_销售金额.Lb_LableValue = "0";
-                txt_数量.Lb_LableValue = "0";
-                txt_品种.Lb_LableValue = "0";
+                txt_销售金额.SetText("0");
+                txt_数量.SetText("0");
+                txt_品种.SetText("0");
                 return;
             }
 
             // The new-entry row is excluded. For example, 4 grid rows count as 3 kinds of goods.
-            txt_品种.Lb_LableValue = (dgv_Main.Rows.Count - 1).ToString();
+            txt_品种.SetText((dgv_Main.Rows.Count - 1).ToString());
 
             // The quantity total is shown without decimals, and the amount is shown to 2 decimals.
-            txt_数量.Lb_LableValue = dgv_Main.CalculateSum("数量", "").ToString("0");
+            txt_数量.SetText(dgv_Main.GetSum("数量", "").ToString("0"));
 
-            decimal DecTemp = dgv_Main.CalculateSum("销售金额", "");
-            txt_销售金额.Lb_LableValue = DecTemp.ToString("0.00");
+            decimal DecTemp = dgv_Main.GetSum("销售金额", "");
+            txt_销售金额.SetText(DecTemp.ToString("0.00"));
         }
 
         #endregion

@@ -46,7 +46,7 @@ namespace Stock
         /// <param name="e"></param>
         private void Frm_OutLib_EditX_FormClosed(object sender, FormClosedEventArgs e)
         {
-            dgvToolButton_用户自定义列宽.Save();//用户自定义列宽度 
+            dgvToolButton_用户自定义列宽.SaveSetting_用户自定义列宽度();//用户自定义列宽度 
 
             if (FrmD_Owner != null)
             {
@@ -78,7 +78,7 @@ namespace Stock
 
             o_Employee employee = FrmD.chooseEmployee;
 
-            cb_业务员.put_value(employee.员工名);
+            cb_业务员.Text = employee.姓名;
         }
 
 
@@ -90,7 +90,7 @@ namespace Stock
         /// <param name="e"></param>
         private void txt_顾客_MouseEnter(object sender, EventArgs e)
         {
-            mod_顾客.get_视图模型字段全名();
+            mod_顾客.ShowBalloon_顾客信息_();
         }
 
         #endregion
@@ -160,7 +160,7 @@ namespace Stock
                 {
                     o_Lib lib = (o_Lib)cb_仓库.Items[i];
                     if (lib.仓库ID != int_仓库ID) continue;
-                    return lib.pName;
+                    return lib.仓库名称;
                 }
             }
             catch { }
@@ -268,7 +268,7 @@ namespace Stock
             #endregion
 
             #region 4> 保存成功后的数据处理
-            txt_票号.put_value(_o数据层.oPiao.票号);
+            txt_票号.Text = _o数据层.oPiao.单据号;
 
             for (int i = 0; i < dgv_Main.Rows.Count; i++)
             {

@@ -34,10 +34,10 @@ namespace Stock
                 bool isGift = or.o系统标记.赠品标记 == (int)Enum_GiftFlag.赠品是_1 ? true : false;
                 decimal ifNum = m_BaseSet.O_Func_Math.getMulValue(TO_decimal(dgvr.Cells[L_oGoods.R_PaiHao.ToString()].Value));
 
-                decimal N费率 = or.oGoods.每单位件数;
+                decimal N费率 = or.oGoods.副单位比率;
                 decimal N进价 = or.oNowLib.进价;
                 //是否是最小单位
-                bool isMin = or.oGoods.每单位件数 == 1 ? true : false;
+                bool isMin = or.oGoods.副单位比率 == 1 ? true : false;
 
                 #region 条件检查
                     bool isPraise = m_BaseSet.O_Func_Math.isPositive(TO_decimal(dgvr.Cells[L_oGoods.R_PaiHao.ToString()].Value)); //是退货还是销售
@@ -121,7 +121,7 @@ namespace Stock
                         if (stru_用户选择.ShowDialog() != System.Windows.Forms.DialogResult.OK) return;
                     }
 
-                MSG = _o数据层.oPiao.check_明细();
+                MSG = _o数据层.oPiao.Check_结帐();
                 if (!m_BaseSet.O_Func_String.are相等(MSG, ""))
                 {
                     m_BaseSet.O_Function.showErrorMessage(MSG);
@@ -134,8 +134,8 @@ namespace Stock
 
             Finance.FrmD_销售_Pay stru_销售收款 = new Finance.FrmD_销售_Pay();
             stru_销售收款._票ID = _state.PiaoID;
-            stru_销售收款._日期 = _o数据层.oPiao.日期_实际单据.Date;
-            stru_销售收款._YingShouFuJinE = _o数据层.oPiao.合计金额;
+            stru_销售收款._日期 = _o数据层.oPiao.日期.Date;
+            stru_销售收款._YingShouFuJinE = _o数据层.oPiao.销售金额;
             stru_销售收款._PiaoType = _type_销售方式;
             stru_销售收款._oCustomer = _o数据层.oCustomer;
             // Only Cancel aborts; any other dialog result goes on to mark the document audited.
@@ -148,7 +148,7 @@ namespace Stock
 
                 // Non-empty text from the payment dialog is treated as an error: it is shown, the
                 // grid is reloaded and the document is not marked audited.
-                string str = stru_销售收款.stru_销售收款.ToString();
+                string str = stru_销售收款.stru_销售收款.Save();
                 if (!m_BaseSet.O_Func_String.are相等(str, ""))
                 {
                     MessageBox.Show(str, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -158,7 +158,7 @@ namespace Stock
 
                 #region 显示 单据信息
                     if (!_myBusyState.IsBusy)
-                        m_BaseSet.O_Function.set按钮状态(Common.globalVar._btn_审核.ToString(), true);
+                        m_BaseSet.O_Function.set按钮状态("btn_销售收款", true);
 
                     // The state is set before the window is re-initialised, so the reload shows
                     // the document as audited.
@@ -167,20 +167,20 @@ namespace Stock
                     if (MSG.Trim() == "") do_初始化窗口(_state);
 
                     m_BaseSet.O_Frm_Note.showMessage("单据审核成功！");
-                    m_BaseSet.O_Frm_Note.showMessage("", _o数据层.oPiao.合计金额.ToString());
+                    m_BaseSet.O_Frm_Note.showMessage("", _o数据层.oPiao.销售金额.ToString());
 
                     // The received amount is reported only when it is greater than zero.
-                    if (m_BaseSet.O_Func_Math.a大b(_o数据层.oPiao.已收款, new decimal(0)))
+                    if (m_BaseSet.O_Func_Math.a大b(_o数据层.oPiao.收款额, new decimal(0)))
                     {
-                        m_BaseSet.O_Frm_Note.showMessage("已收金额:", _o数据层.oPiao.已收款.ToString());
+                        m_BaseSet.O_Frm_Note.showMessage("已收金额:", _o数据层.oPiao.收款额.ToString());
                     }
                     #endregion
 
                     // 打印呈现
                     if (hasPrint)
                     {
-                        Parameters.o_Piao_Out oB = new Parameters.o_Piao_Out(_state.PiaoID.ToString());
-                        oB.OnePronted(Common.printType.通知单打印);
+                        Parameters.o_Piao_Out oB = Parameters.biz_Piao_Out.Query_oByID(_state.PiaoID.ToString());
+                        Common.ToPrint.print_销售打印(oB.销售票ID, false, "", "", "", "", false, false);
                     }
                 }
                 finally

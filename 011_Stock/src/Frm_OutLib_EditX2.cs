@@ -30,7 +30,7 @@ namespace Stock
             Row_Data r_data = null;
             DataGridViewRow row = null;
 
-            if (_o数据层.oCustomer == null || _o数据层.oCustomer.ID < 1)
+            if (_o数据层.oCustomer == null || _o数据层.oCustomer.顾客ID < 1)
             {
                 MyMessageBox.ShowError("请先选择客户");
                 txt_顾客IME.Focus();
@@ -69,20 +69,20 @@ namespace Stock
             //批量销售
             if (_type_销售方式 == Data_Src_Description.销售.销售61_零售)
             {
-                frm._type_销售1零售2批发 = enum_选择商品类型.零售;
-                frm._CustomerID = _o数据层.oCustomer.ID;
+                frm.set_窗口功能类型(enum_选择商品类型.零售);
+                frm._int_顾客ID = _o数据层.oCustomer.顾客ID;
                 // Only retail passes a warehouse, and only when one above 0 is selected. Wholesale
                 // sends just the customer.
                 Cangku_p = Convert.ToInt32(cb_仓库.SelectedValue);
                 if (Cangku_p > 0)
                 {
-                    frm._CangkuID = Cangku_p;
+                    frm._int_仓库ID = Cangku_p;
                 }
             }
             else if (_type_销售方式 == Data_Src_Description.销售.销售62_批发)
             {
-                frm._type_销售1零售2批发 = enum_选择商品类型.批发;
-                frm._CustomerID = _o数据层.oCustomer.ID;
+                frm.set_窗口功能类型(enum_选择商品类型.批发);
+                frm._int_顾客ID = _o数据层.oCustomer.顾客ID;
             }
 
             if (frm.ShowDialog() != DialogResult.OK)
@@ -101,12 +101,12 @@ namespace Stock
             gg = frm._oGoods;
             kuc = frm._oNowLib;
             is编辑列 = 0;
-            r_s = gg.GoodsCode;
+            r_s = gg.商家编码;
             r = "";
 
             // A row with a bound Row_Data is updated in place; an unbound row goes through the add
             // path, which may report the edited column through is编辑列.
-            r_data = (Row_Data)dgv_Main.CurrentRow.DataBoundItem;
+            r_data = (Row_Data)dgv_Main.CurrentRow.Tag;
             if (r_data != null)
             {
                 r = mod_销售明细.do_修改一行商品_商品选择窗口(dgv_Main.CurrentRow.Index, gg, kuc);

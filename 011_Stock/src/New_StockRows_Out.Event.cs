@@ -91,13 +91,13 @@ namespace Stock
 
             if (f_id < 0) return;
 
-            v_o_Goods = (Parameters.o_Goods)StockLib.Goods.m_GetGoodsByFlag(f_id.ToString());
+            v_o_Goods = (Parameters.o_Goods)Parameters.biz_Goods.Query_oByID(f_id.ToString());
 
             if (v_o_Goods == null) return;
 
             // Goods with i允许特价 equal to 0 show the special price greyed out. The menu must already
             // have been enabled above for this to matter.
-            if (v_o_Goods.i允许特价 == 0)
+            if (v_o_Goods.是否特价商品 == 0)
             {
                 MenuItem_特价.Enabled = false;
             }
@@ -105,29 +105,29 @@ namespace Stock
             // The second assignment overwrites the first, so only the text with the formatted
             // price is shown.
             MenuItem_参考售价.Text = "参考售价";
-            MenuItem_参考售价.Text = "参考售价:" + v_o_Goods.f_decGetCurRefSalesPrice().ToString(Frm_Factory.S_formatcur);
+            MenuItem_参考售价.Text = "参考售价:" + v_o_Goods.参考售价.ToString("0.00");
             MenuItem_参考价2.Text = "参考价2";
-            MenuItem_参考价2.Text = "参考价2:" + v_o_Goods.dec参考价2.ToString(Frm_Factory.S_formatcur);
+            MenuItem_参考价2.Text = "参考价2:" + v_o_Goods.参考价2.ToString("0.00");
             MenuItem_参考价3.Text = "参考价3";
-            MenuItem_参考价3.Text = "参考价3:" + v_o_Goods.dec参考价3.ToString(Frm_Factory.S_formatcur);
+            MenuItem_参考价3.Text = "参考价3:" + v_o_Goods.参考价3.ToString("0.00");
             MenuItem_普通限价.Text = "普通限价";
-            MenuItem_普通限价.Text = "普通限价:" + v_o_Goods.dec普通限价.ToString(Frm_Factory.S_formatcur);
+            MenuItem_普通限价.Text = "普通限价:" + v_o_Goods.普通限价.ToString("0.00");
             MenuItem_最低限价.Text = "最低限价";
-            MenuItem_最低限价.Text = "最低限价:" + v_o_Goods.dec最低限价.ToString(Frm_Factory.S_formatcur);
+            MenuItem_最低限价.Text = "最低限价:" + v_o_Goods.最低限价.ToString("0.00");
             MenuItem_售价.Text = "售价";
-            MenuItem_售价.Text = "售价:" + v_o_Goods.GetBestPrice().ToString(Frm_Factory.S_formatcur);
+            MenuItem_售价.Text = "售价:" + v_o_Goods.零售价.ToString("0.00");
             MenuItem_特价.Text = "特价";
-            MenuItem_特价.Text = "特价:" + v_o_Goods.ServePosePrice.ToString(Frm_Factory.S_formatcur);
+            MenuItem_特价.Text = "特价:" + v_o_Goods.特价.ToString("0.00");
 
             // Each Tag holds the decimal price that set_卖价 reads back when its item is clicked.
             // The Text is for display only.
-            MenuItem_参考售价.Tag = v_o_Goods.f_decGetCurRefSalesPrice();
-            MenuItem_参考价2.Tag = v_o_Goods.dec参考价2;
-            MenuItem_参考价3.Tag = v_o_Goods.dec参考价3;
-            MenuItem_普通限价.Tag = v_o_Goods.dec普通限价;
-            MenuItem_最低限价.Tag = v_o_Goods.dec最低限价;
-            MenuItem_售价.Tag = v_o_Goods.GetBestPrice();
-            MenuItem_特价.Tag = v_o_Goods.ServePosePrice;
+            MenuItem_参考售价.Tag = v_o_Goods.参考售价;
+            MenuItem_参考价2.Tag = v_o_Goods.参考价2;
+            MenuItem_参考价3.Tag = v_o_Goods.参考价3;
+            MenuItem_普通限价.Tag = v_o_Goods.普通限价;
+            MenuItem_最低限价.Tag = v_o_Goods.最低限价;
+            MenuItem_售价.Tag = v_o_Goods.零售价;
+            MenuItem_特价.Tag = v_o_Goods.特价;
         }
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -141,11 +141,11 @@ namespace Stock
 
             Parameters.o_Goods v_o_Goods = null;
 
-            v_o_Goods = (Parameters.o_Goods)StockLib.Goods.m_GetGoodsByFlag(f_id.ToString());
+            v_o_Goods = (Parameters.o_Goods)Parameters.biz_Goods.Query_oByID(f_id.ToString());
 
             if (v_o_Goods == null)
             {
-                MsgBox.ShowOK("没有选中任何行。");
+                MessageBox.Show("没有选中任何行。");
                 return;
             }
             
