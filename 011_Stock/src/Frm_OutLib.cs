@@ -55,18 +55,18 @@ namespace Stock
                     int _客户id;
                     Parameters.o_Piao_Out O销售票;
 
-                    O销售票 = (Parameters.o_Piao_Out)Parameters.My_System.DB.查询单个Object("o_Piao_Out", "ID", int_销售票ID.ToString(), typeof(Parameters.o_Piao_Out));
+                    O销售票 = Parameters.biz_Piao_Out.Query_oByID(int_销售票ID.ToString());
                     // If the ticket no longer exists the item keeps its old text.
                     if (O销售票 == null) return;
-                    _客户id = O销售票.FK_Client;
+                    _客户id = O销售票.顾客ID;
 
-                    Parameters.o_Customer _客户O = (Parameters.o_Customer)Parameters.My_System.DB.查询单个Object("o_Customer", "ID", _客户id.ToString(), typeof(Parameters.o_Customer));
+                    Parameters.o_Customer _客户O = Parameters.biz_Customer.Query_oByID(_客户id.ToString());
 
                     // A missing customer shows the shop as destination, matching the empty
                     // FK_WHERE case when the list is filled. Subitems 1 and 3 are not updated.
-                    li.SubItems[0].Text = _客户O == null ? "店铺" : _客户O.Name; //送货到
+                    li.SubItems[0].Text = _客户O == null ? "店铺" : _客户O.顾客名称; //送货到
                     li.SubItems[2].Text = "数量：" + O销售票.NUM_TOTAL.ToString(); //数量
-                    li.SubItems[4].Text = "品种：" + O销售票.NUM_KIND.ToString() + " 应付：" + O销售票.MONEY_SALE.ToString("0.00"); //金额
+                    li.SubItems[4].Text = "品种：" + O销售票.品种数.ToString() + " 应付：" + O销售票.销售金额.ToString("0.00"); //金额
 
                     return;
                 }
@@ -94,9 +94,9 @@ namespace Stock
             str_sql = str_sql + " and FK_Function='" + FunctionName.Trim() + "'";
 
             //操作员调整
-            if (Parameters.My_System.Get_UserID() != 0 && Parameters.My_System.Is_只看本人())
+            if (Frame.DataType.strToInt(Frame.global_Set.sNowOperatorID) != 0 && Parameters.biz_Right.os_NowOperatorRights.HaveRight("操作名称", "只看本人单据"))
             {
-                str_sql = str_sql + " and FK_User=" + Parameters.My_System.Get_UserID().ToString();
+                str_sql = str_sql + " and FK_User=" + Frame.DataType.strToInt(Frame.global_Set.sNowOperatorID).ToString();
             }
 
             //日期调整
@@ -105,11 +105,11 @@ namespace Stock
                 // Style 120 renders CreateTime as "yyyy-MM-dd hh:mi:ss", so a prefix match on the
                 // date keeps one calendar day, e.g. "2020-03-05%". Today and yesterday come from
                 // the server clock, not the local one.
-                str_sql = str_sql + " and Convert(varchar(20),CreateTime,120) like '" + Parameters.My_System.DB.Server_DateTime().ToString("yyyy-MM-dd") + "%'";
+                str_sql = str_sql + " and Convert(varchar(20),CreateTime,120) like '" + DateTime.Now.ToString("yyyy-MM-dd") + "%'";
             }
             else if (this.rb_昨天.Checked)
             {
-                str_sql = str_sql + " and Convert(varchar(20),CreateTime,120) like '" + Parameters.My_System.DB.Server_DateTime().AddDays(-1).ToString("yyyy-MM-dd") + "%'";
+                str_sql = str_sql + " and Convert(varchar(20),CreateTime,120) like '" + DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd") + "%'";
             }
             else if (this.rb_指定日期.Checked)
             {
@@ -121,7 +121,7 @@ namespace Stock
             str_sql = str_sql + " order by ID desc";
 
             //提交查询
-            DataSet ds = Parameters.My_System.DB.QueryDataSet(new Parameters.db_Piao_Out(), str_sql);
+            DataSet ds = Frame.Database.base_db.dbFunction.GetDataSet(str_sql);
 
             // The grid and list were cleared above, so a failed or empty query leaves both empty.
             if (ds == null) return;
@@ -212,11 +212,11 @@ namespace Stock
             int da = 0;
             foreach (int id in pList)
             {
-                Parameters.o_Piao_Out CG票 = (Parameters.o_Piao_Out)Parameters.My_System.DB.查询单个Object("o_Piao_Out", "ID", id.ToString(), typeof(Parameters.o_Piao_Out));
+                Parameters.o_Piao_Out CG票 = Parameters.biz_Piao_Out.Query_oByID(id.ToString());
 
                 // A ticket is deletable only while IsOut is exactly "No"; a missing ticket counts
                 // as changed, so it is skipped and the loop goes on to the next id.
-                if (CG票 == null || CG票.IsOut != "No")
+                if (CG票 == null || CG票.票状态 != Parameters.CommString.PiaoState_草稿)
                 {
                     MessageBox.Show("票据状态已改变,无法删除.");
                     continue;
@@ -232,7 +232,7 @@ namespace Stock
                     continue;
                 }
 
-                string str_结果 = Parameters.My_System.DB.Delete_Piao_Out(id.ToString());
+                string str_结果 = Parameters.XiaoShou.销售出库.Delete_PiaoZhang_销售出库(id.ToString());
 
                 // An empty result string means the delete succeeded; any other text is shown as
                 // the reason and the ticket is not counted.

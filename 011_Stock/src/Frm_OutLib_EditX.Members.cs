@@ -192,7 +192,7 @@ namespace Stock
             dgv_Main.AllowUserToAddRows = !is_只读;
             btn_保存.Enabled = btn_销售收款.Enabled = btn_删除单据.Enabled = btn_选择商品.Enabled = !is_只读;
             btn_顾客.Enabled = txt_顾客IME.Enabled = cb_业务员.Enabled = cb_仓库.Enabled = dtp_日期.Enabled = txt_备注.Enabled = !is_只读;
-            btnI_反审核当前单据.Enabled = is_只读;
+            btnI_反审核当前单据.Enabled = is_只读 && Common.Glo.Is_有操作权限(Common.Glo.Get_操作员权限(), "销售管理", "销售反审核权");
         }
         #endregion
 

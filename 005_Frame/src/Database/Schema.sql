@@ -1400,3 +1400,15 @@ CREATE TABLE [商品期末来源表] (
   [本期期初金额] DECIMAL(18,4) DEFAULT 0
 );
 GO
+-- 011r: the sales bills under the names the sales-bill list (Stock.Frm_OutLib) reads: ID (销售票ID), StateID (4 audited,
+-- 1 draft), FK_Function (the bill's 销售方式, the menu's function), FK_User (the operator's ID), CreateTime (the bill's
+-- date), FK_WHERE (the customer: where the goods go), NUM_TOTAL (quantity), NUM_KIND (lines), MONEY_SALE (amount),
+-- with the customer's name and the payment note (首付说明) its grids show.
+CREATE VIEW [o_Piao_Out] AS
+SELECT p.*, p.[销售票ID] AS [ID], CASE WHEN p.[票状态] = '已审核' THEN 4 ELSE 1 END AS [StateID], p.[销售方式] AS [FK_Function],
+  ifnull((SELECT o.[操作员ID] FROM [YPI_Operator] o WHERE o.[姓名] = p.[操作员]), 0) AS [FK_User], p.[日期] AS [CreateTime],
+  ifnull(c.[顾客名称], '') AS [FK_WHERE], ifnull(c.[顾客名称], '') AS [顾客名称],
+  ifnull((SELECT sum(z.[数量]) FROM [销售帐] z WHERE z.[销售票ID] = p.[销售票ID]), 0) AS [NUM_TOTAL],
+  p.[品种数] AS [NUM_KIND], p.[销售金额] AS [MONEY_SALE], p.[付款说明] AS [首付说明]
+FROM [piao_out] p LEFT JOIN [Customer（顾客资料表）] c ON c.[顾客ID] = p.[顾客ID];
+GO

@@ -53,14 +53,18 @@ namespace Stock.OutLib
             oPiao.销售方式 = "销售出库";
             int int_品种 = 0;
             decimal dec_金额 = 0;
+            decimal dec_成本 = 0;
             foreach (DataGridViewRow row in frm.dgv_Main.Rows)
             {
                 if (row.IsNewRow || row.Tag == null) continue;
                 int_品种++;
                 dec_金额 += Frame.DataType.decimal_from_obj(row.Cells["销售金额"].Value);
+                dec_成本 += Frame.CommFun.To_四舍五入(((Row_Data)row.Tag).oNowLib.进价 * Frame.DataType.decimal_from_obj(row.Cells["数量"].Value), 2);
             }
             oPiao.品种数 = int_品种;
             oPiao.销售金额 = dec_金额;
+            oPiao.成本金额 = dec_成本;
+            oPiao.利润 = dec_金额 - dec_成本;
             oPiao.欠款额 = dec_金额 - oPiao.收款额 - oPiao.优惠额;
         }
 
