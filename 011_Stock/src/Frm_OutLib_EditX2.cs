@@ -217,7 +217,7 @@ namespace Stock
         }
 
         /// <summary>
-        /// Returns "" when every line is complete, otherwise a message. Rows with an empty goods
+        /// Returns "" when every line is complete, "没有数据" without goods lines, otherwise "数据不完整" (the codes do_save_data reads). Rows with an empty goods
         /// ID, a "合 计" total row, or an empty quantity or 带色数 count as incomplete. Any such row
         /// fails the whole slip, even when valid rows exist.
         /// </summary>
@@ -262,12 +262,12 @@ namespace Stock
 
             if (goods_true_count <= 0)
             {
-                return "没有销售数据。\n\n请在销售列表输入销售数据后\n\n才能按保存按钮保存到数据库！";
+                return "没有数据";
             }
 
             if (EmptyNullRowCount != 0)
             {
-                return "没有销售数据。\n\n请在销售列表输入销售数据后\n\n才能按保存按钮保存到数据库！";
+                return "数据不完整";
             }
             return "";
         }

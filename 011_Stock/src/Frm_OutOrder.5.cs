@@ -121,17 +121,17 @@ namespace Stock
             _FrmOutOrderEdit = null;
             // When the ticket is new, this parameterless editor is the one kept. The two modes
             // below replace it.
-            _FrmOutLibEdit = new Frm_OutLib_Edit();
+            _FrmOutLibEdit = new Frm_OutLib_EditX();
 
             // A null ticket gives filter 0.
             filter = (null == _oPiaoOut) ? 0 : _oPiaoOut.Auto_Id;
             if (Frm_OutOrder.State_窗口票状态.修改 == state_窗口票状态)
             {
-                _FrmOutLibEdit = new Frm_OutLib_Edit(filter, false);
+                _FrmOutLibEdit = new Frm_OutLib_EditX(filter);
             }
             if (Frm_OutOrder.State_窗口票状态.只读 == state_窗口票状态)
             {
-                _FrmOutLibEdit = new Frm_OutLib_Edit(filter, true);
+                _FrmOutLibEdit = new Frm_OutLib_EditX(filter);
             }
 
             // TopLevel must be false before the form can be added as a child control of the panel.

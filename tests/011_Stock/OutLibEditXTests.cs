@@ -107,5 +107,16 @@ namespace Tests.Stock_
             Assert.Equal(1, dgv.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
             frm.Dispose();
         }
+
+        [Fact]
+        public void ClosingABillWithoutGoods_SavesNothing()
+        {
+            int goodsID, customerID;
+            Frm_OutLib_EditX frm = NewBill(out goodsID, out customerID);
+            frm.Close();
+            Assert.False(frm.Visible);
+            os_Piao_Out bills = biz_Piao_Out.Query_osByCond("1=1");
+            Assert.True(bills == null || bills.objs.Length == 0);
+        }
     }
 }
