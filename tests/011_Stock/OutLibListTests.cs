@@ -1,4 +1,4 @@
-// Job: the sales-bill list (Stock.Frm_OutLib, menu 销售出库) opened the way the menu opens it: 新票 opens the outbound
+// Job: the sales-bill list (Stock.Frm_OutLib) opened from the main window's menu 销售出库 and the way the menu opens it: 新票 opens the outbound
 // bill editor; a saved bill is listed with the drafts; once audited it is listed with the audited bills, and the
 // list's 反审核 puts the stock back and returns it to the drafts; a draft is deleted from the list.
 using System;
@@ -89,6 +89,30 @@ namespace Tests.Stock_
             Assert.Null(biz_Piao_Out.Query_oByID(id.ToString()));
             Assert.Empty(drafts.Items);
             list.Dispose();
+        }
+
+        [Fact]
+        public void Menu_销售出库_OpensTheList_WhoseNewBillOpensTheEditor()
+        {
+            PurchasingMenuTests.NewProgramFolder();
+            MainSpace.MainForm main = new MainSpace.MainForm();
+            main.FrmReg = new MainSpace.Frm_UseReg();
+            Tests.Finance004.FormDriver.AnswerOk(() => main.Show());
+            try
+            {
+                MenuStrip menu = (MenuStrip)typeof(MainSpace.MainForm).GetField("m_MainMenu", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(main);
+                PurchasingMenuTests.Item(menu, "销售管理(&X)", "销售出库").PerformClick();
+                Frm_OutLib list = (Frm_OutLib)main.MdiChildren.First(f => f is Frm_OutLib);
+                Items.Click(list, "btn_新票");
+                Frm_OutLib_EditX bill = Application.OpenForms.OfType<Frm_OutLib_EditX>().Single();
+                Assert.Equal(1, Items.Field<DataGridView>(bill, "dgv_Main").Rows.Count);   // the empty line for the first goods
+                bill.Close();
+            }
+            finally
+            {
+                typeof(MainSpace.MainForm).GetField("_is_提示退出", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(main, false);
+                main.Close();
+            }
         }
     }
 }

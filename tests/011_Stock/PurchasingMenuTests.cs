@@ -17,7 +17,7 @@ namespace Tests.Stock_
     public class PurchasingMenuTests
     {
         // A program folder with the client, its menu definition and a new account set (as MainSpaceTests makes one).
-        static void NewProgramFolder()
+        internal static void NewProgramFolder()
         {
             string root = AppDomain.CurrentDomain.BaseDirectory;
             while (!Directory.Exists(Path.Combine(root, "007_MainSpace", "Config"))) root = Path.GetDirectoryName(root.TrimEnd('/', '\\'));
@@ -46,7 +46,7 @@ namespace Tests.Stock_
             biz_OperatorRight.read_权限缓存("1");                               // rights check may have cached another)
         }
 
-        static ToolStripMenuItem Item(MenuStrip menu, string top, string text)
+        internal static ToolStripMenuItem Item(MenuStrip menu, string top, string text)
         {
             foreach (ToolStripMenuItem t in menu.Items)
                 if (t.Text == top)
