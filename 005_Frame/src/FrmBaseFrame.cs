@@ -10,7 +10,7 @@ using System.Reflection;
 
 namespace Frame
 {
-    public class FrmBaseFrame : Form, ICommand
+    public partial class FrmBaseFrame : Form, ICommand
     {
         /// <summary>
         /// 提示框的标题

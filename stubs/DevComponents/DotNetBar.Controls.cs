@@ -35,7 +35,7 @@ namespace DevComponents.DotNetBar
         }
     }
 
-    public class ButtonX : Button, PopupItemControl
+    public partial class ButtonX : Button, PopupItemControl
     {
         eButtonTextAlignment _textAlignment = eButtonTextAlignment.Center;
         eImagePosition _imagePosition = eImagePosition.Left;

@@ -1539,3 +1539,11 @@ GO
 -- and 613 under 费用登记 in Config/RightMng.xml, held by role 1 (the administrator).
 INSERT INTO [RoleRight] ([RoleID], [权限ID]) VALUES ('1', 612), ('1', 613);
 GO
+-- 002b: the purchase-sales-stock summary (FrmQ_进销存统计): each movement of the goods (单品流通) as in (进数量/进金额:
+-- stock-in, transfer in) or out (出数量/出金额: sales, transfers out, loss), quantities positive, amounts at cost
+CREATE VIEW [进销存统计] AS
+SELECT [日期], [仓库ID], [仓库], [商品ID],
+  CASE WHEN [商品数量] > 0 THEN [商品数量] ELSE 0 END AS [进数量], CASE WHEN [商品数量] > 0 THEN [成本金额] ELSE 0 END AS [进金额],
+  CASE WHEN [商品数量] < 0 THEN -[商品数量] ELSE 0 END AS [出数量], CASE WHEN [商品数量] < 0 THEN [成本金额] ELSE 0 END AS [出金额]
+FROM [单品流通];
+GO
