@@ -1577,3 +1577,11 @@ SELECT p.*, p.[销售票ID] AS [ID], CASE WHEN p.[票状态] = '已审核' THEN 
   p.[品种数] AS [NUM_KIND], p.[销售金额] AS [MONEY_SALE], p.[付款说明] AS [首付说明]
 FROM [piao_out] p LEFT JOIN [Customer（顾客资料表）] c ON c.[顾客ID] = p.[顾客ID];
 GO
+-- 002b: the purchase-sales-stock summary (FrmQ_进销存统计): each movement of the goods (单品流通) as in (进数量/进金额:
+-- stock-in, transfer in) or out (出数量/出金额: sales, transfers out, loss), quantities positive, amounts at cost
+CREATE VIEW [进销存统计] AS
+SELECT [日期], [仓库ID], [仓库], [商品ID],
+  CASE WHEN [商品数量] > 0 THEN [商品数量] ELSE 0 END AS [进数量], CASE WHEN [商品数量] > 0 THEN [成本金额] ELSE 0 END AS [进金额],
+  CASE WHEN [商品数量] < 0 THEN -[商品数量] ELSE 0 END AS [出数量], CASE WHEN [商品数量] < 0 THEN [成本金额] ELSE 0 END AS [出金额]
+FROM [单品流通];
+GO
