@@ -8,7 +8,7 @@ namespace Common
     /// <summary>
     /// 盘点进度条：按数量占合计的比例画出各批(彩色段)，余下部分为未盘数
     /// </summary>
-    public class MyCountBar : UserControl
+    public partial class MyCountBar : UserControl
     {
         public delegate void ItemClickHandler(Label lb);
         public delegate void ItemMouseEnterHandler(Label lb);

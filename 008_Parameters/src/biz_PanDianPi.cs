@@ -6,7 +6,7 @@ namespace Parameters
     /// <summary>
     /// 盘点批操作类,每次调用新建数据库对象
     /// </summary>
-    public class biz_PanDianPi
+    public partial class biz_PanDianPi
     {
         public static o_PanDianPi Query_oByID(string str_盘点批ID)
         {

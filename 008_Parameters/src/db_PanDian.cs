@@ -8,7 +8,7 @@ namespace Parameters
     /// <summary>
     /// 盘点数据库类
     /// </summary>
-    public class db_PanDian : base_db
+    public partial class db_PanDian : base_db
     {
         public db_PanDian()
         {

@@ -7,7 +7,7 @@ using Frame.Database;
 namespace Parameters
 {		
 	//数据库访问类:db_盘点明细
-	public class db_PanDianDetail:Frame.Database.base_db
+	public partial class db_PanDianDetail:Frame.Database.base_db
 	{
 		//构造函数
 		public db_PanDianDetail()

@@ -6,7 +6,7 @@ using System.Runtime.CompilerServices;
 
 namespace Parameters
 {
-	public class db_PanDianPi : base_db
+	public partial class db_PanDianPi : base_db
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public DataSet SelectSizeByCond(string cond)

@@ -6,7 +6,7 @@ namespace Parameters
     /// One stock record for a product batch in a warehouse. Every field starts at a fixed default,
     /// so a record built but never mapped still reads as zero, empty or DateTime.MinValue.
     /// </summary>
-    public class o_NowLib
+    public partial class o_NowLib
     {
         private int _库存ID;
         private int _商品ID;

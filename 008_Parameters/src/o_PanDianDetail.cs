@@ -4,7 +4,7 @@ using System.Data;
 namespace Parameters
 {
     // 盘点队明细 Parameters
-    public class o_PanDianDetail
+    public partial class o_PanDianDetail
     {
         /// <summary>
         /// 盘点明细ID

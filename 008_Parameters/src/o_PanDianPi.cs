@@ -7,7 +7,7 @@ namespace Parameters
     /// One stock-taking batch row. Every field starts at a non-null default so a partly filled row
     /// still reads safely.
     /// </summary>
-    public class o_PanDianPi
+    public partial class o_PanDianPi
     {
 
         private int _盘点批ID;

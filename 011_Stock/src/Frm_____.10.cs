@@ -47,7 +47,7 @@ namespace Stock
                 dPiShuLiang = 0;
                 // The detail list is reloaded from the database after NewPanDian_Pi has run, so
                 // the sum reflects the rows the batch actually created.
-                dsPiDetail = (DataSet)new db_PanDianDetail().GetList(Consts.PiCiTiaoJian + this._oPanDianPi.i_PiCi);
+                dsPiDetail = new db_PanDianDetail().SelectByCond(Consts.PiCiTiaoJian + this._oPanDianPi.盘点批ID);
                 if (dsPiDetail != null && dsPiDetail.Tables[0] != null)
                 {
                     dPiShuLiang = DgDt.GetSum(dsPiDetail.Tables[0], Consts.ShuLiang);
@@ -57,13 +57,13 @@ namespace Stock
                 // no empty batch is left behind after creation.
                 if (dPiShuLiang == 0)
                 {
-                    int iPiCi = this._oPanDianPi.i_PiCi;
+                    int iPiCi = this._oPanDianPi.盘点批ID;
                     Parameters.KuCun.盘点.DeletePanDian_Pi(iPiCi.ToString());
                     MessageBox.Show(Consts.PiCiWuShangPin, Consts.TiShi, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
 
-                dKuCunShuLiang = new db_NowLib().GetSum(Consts.KuFangTiaoJian + this._oLib.i_ID);
+                dKuCunShuLiang = new db_NowLib().QueryLib_ShuLiang(Consts.KuFangTiaoJian + this._oLib.仓库ID);
                 // The progress bar total is set only when stock is above zero; with zero it keeps
                 // its previous total.
                 if (dKuCunShuLiang > 0)
@@ -71,7 +71,7 @@ namespace Stock
                     this.CountBar.SetTotal(dKuCunShuLiang);
                 }
 
-                this.CountBar.RefreshCountBar(this._cColorOne, this._oPanDianPi.s_PanDianPiHao, dPiShuLiang, this._oPanDianPi.i_PiCi);
+                this.CountBar.RefreshCountBar(this._cColorOne, this._oPanDianPi.批名称, dPiShuLiang, this._oPanDianPi.盘点批ID);
             }
             else
             {
@@ -81,7 +81,7 @@ namespace Stock
 
         private void btn_保存盘点表_Click(object sender, EventArgs e)
         {
-            string[][] PiDetailsTmp = null;
+            System.Collections.Generic.List<o_PanDianDetail> PiDetailsTmp = null;
             int iRowIndex;
             int iColumnIndex;
 
@@ -141,9 +141,9 @@ namespace Stock
             {
                 // First counts may be entered from state 1 (new) or state 3 (recount), moving the
                 // batch back to state 2; any other state leaves the screen unchanged.
-                if (this._oPanDianPi.i_PanDianZhuangTai_Pi == 1 || this._oPanDianPi.i_PanDianZhuangTai_Pi == 3)//1   新建盘点单（未录入初点值）
+                if (this._oPanDianPi.盘点进度 == 1 || this._oPanDianPi.盘点进度 == 3)//1   新建盘点单（未录入初点值）
                 {
-                    this._oPanDianPi.i_PanDianZhuangTai_Pi = 2;//2   开始盘点（已录入初点值）
+                    this._oPanDianPi.盘点进度 = 2;//2   开始盘点（已录入初点值）
                 }
                 else
                 {
@@ -166,7 +166,7 @@ namespace Stock
                 }
                 else
                 {
-                    if (this._oPanDianPi.bBatch == false)
+                    if (this._oPanDianPi.盘点批ID == 0)
                     {
                         System.Windows.Forms.MessageBox.Show(Consts.WuPanDianDan, Consts.TiShi, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
@@ -195,9 +195,9 @@ namespace Stock
             {
                 // Recounts are allowed only from state 2, after first counts are in; the batch
                 // moves to state 3 and the grid is saved immediately.
-                if (this._oPanDianPi.i_PanDianZhuangTai_Pi == 2)//录入初点值后的状态
+                if (this._oPanDianPi.盘点进度 == 2)//录入初点值后的状态
                 {
-                    this._oPanDianPi.i_PanDianZhuangTai_Pi = 3;
+                    this._oPanDianPi.盘点进度 = 3;
                 }
                 else
                 {
@@ -226,7 +226,7 @@ namespace Stock
             {
                 return;
             }
-            int PanDianPiID = _oPanDianPi.i_PiCi;
+            int PanDianPiID = _oPanDianPi.盘点批ID;
             // A negative batch number stops printing before any database lookup is made.
             if (PanDianPiID >= 0)
             {
@@ -238,7 +238,7 @@ namespace Stock
                 return;
             }
 
-            PrintHeJi._print(PanDianPiID, _oPanDianPi.s_GuiZe, Consts.CHU);
+            Common.ToPrint.print_盘点单(PanDianPiID, _oLib.仓库ID, Consts.CHU, _oPanDianPi.商品条件);
         }
 
         private void btn_打印复盘表_Click(object sender, EventArgs e)
@@ -248,12 +248,12 @@ namespace Stock
                 return;
             }
 
-            int PanDianPiID = _oPanDianPi.i_PiCi;
+            int PanDianPiID = _oPanDianPi.盘点批ID;
             // The recount sheet has no negative-number check and goes straight to the row lookup.
             if (IsAllowToPrint(PanDianPiID, Consts.FU) == false)
                 return;
 
-            PrintHeJi._print(PanDianPiID, _oPanDianPi.s_GuiZe, Consts.FU);
+            Common.ToPrint.print_盘点单(PanDianPiID, _oLib.仓库ID, Consts.FU, _oPanDianPi.商品条件);
         }
 
         /// <summary>
@@ -262,7 +262,7 @@ namespace Stock
         private bool IsAllowToPrint(int PanDianPiID, String PanDianType)
         {
             db_PanDianDetail oPanDianDetail = new db_PanDianDetail();
-            DataSet tmpPanDianDetail = (DataSet)oPanDianDetail.GetPanDianDetailByPiCi_PanDianType(PanDianPiID, PanDianType);
+            DataSet tmpPanDianDetail = oPanDianDetail.SelectByCond("盘点批ID=" + PanDianPiID + (PanDianType == Consts.FU ? " AND 差异数量<>0" : ""));
 
             if (tmpPanDianDetail == null)
             {

@@ -15,7 +15,7 @@ namespace Stock
                 return;
 
             // Only a batch in state 3 can be closed here. Once closed it moves to state 4.
-            if (_oPanDianPi.State != 3)
+            if (_oPanDianPi.盘点进度 != 3)
                 return;
 
             //1、保存分批盘点
@@ -29,7 +29,7 @@ namespace Stock
             }
 
             //2、检查分批盘点
-            string _strCheck = (string)Parameters.KuCun.盘点.CheckPanDianPi(_oPanDianPi.ID);
+            string _strCheck = (string)Parameters.KuCun.盘点.CheckPanDianPi(_oPanDianPi.盘点批ID);
             if (_strCheck != "")
             {
                 MessageBox.Show("盘点检查未通过：" + _strCheck, "提示");
@@ -48,26 +48,26 @@ namespace Stock
             //3、盘盈单与盘亏单
             Parameters.o_Piao_In _oPiao_Ying = new Parameters.o_Piao_In();
             // Each voucher asks for its own number, even though both use the same prefix and time.
-            _oPiao_Ying.Piao_No = Parameters.TongYong.GetPiaoNo("PD", DateTime.Now);
-            _oPiao_Ying.Type = "盘点";
-            _oPiao_Ying.PinZhong = dgv_Main.RowCount;
-            _oPiao_Ying.LibID = _oLib.ID;
-            _oPiao_Ying.Bian_Zhi_Ren = Parameters.TongYong.OP;
-            _oPiao_Ying.Bian_Zhi_Time = DateTime.Now.Date;
-            _oPiao_Ying.LeiXing = "盘盈";
-            _oPiao_Ying.BeiZhu = "已完成";
-            _oPiao_Ying.Create_Time = DateTime.Now;
+            _oPiao_Ying.票号 = Parameters.TongYong.GetPiaoNo("PD", DateTime.Now);
+            _oPiao_Ying.备注 = "盘点";
+            _oPiao_Ying.品种数 = dgv_Main.RowCount;
+            _oPiao_Ying.仓库ID = _oLib.仓库ID;
+            _oPiao_Ying.操作员 = Parameters.TongYong.OP;
+            _oPiao_Ying.日期 = DateTime.Now.Date;
+            _oPiao_Ying.入库方式 = "盘盈";
+            _oPiao_Ying.备注 = "已完成";
+            _oPiao_Ying.时间 = DateTime.Now;
 
             Parameters.o_Piao_In _oPiao_Kui = new Parameters.o_Piao_In();
-            _oPiao_Kui.Piao_No = Parameters.TongYong.GetPiaoNo("PD", DateTime.Now);
-            _oPiao_Kui.Type = "盘点";
-            _oPiao_Kui.PinZhong = dgv_Main.RowCount;
-            _oPiao_Kui.LibID = _oLib.ID;
-            _oPiao_Kui.Bian_Zhi_Ren = Parameters.TongYong.OP;
-            _oPiao_Kui.Bian_Zhi_Time = DateTime.Now.Date;
-            _oPiao_Kui.LeiXing = "盘亏";
-            _oPiao_Kui.BeiZhu = "已完成";
-            _oPiao_Kui.Create_Time = DateTime.Now;
+            _oPiao_Kui.票号 = Parameters.TongYong.GetPiaoNo("PD", DateTime.Now);
+            _oPiao_Kui.备注 = "盘点";
+            _oPiao_Kui.品种数 = dgv_Main.RowCount;
+            _oPiao_Kui.仓库ID = _oLib.仓库ID;
+            _oPiao_Kui.操作员 = Parameters.TongYong.OP;
+            _oPiao_Kui.日期 = DateTime.Now.Date;
+            _oPiao_Kui.入库方式 = "盘亏";
+            _oPiao_Kui.备注 = "已完成";
+            _oPiao_Kui.时间 = DateTime.Now;
 
             //4、按行生成账明细
             List<Parameters.o_Zhang_In> _lstZhang = new List<Parameters.o_Zhang_In>();
@@ -76,7 +76,7 @@ namespace Stock
                 int _iBookID;
                 // Any row that fails stops the whole run before anything is saved. Vouchers are
                 // written only after every row has been processed.
-                if (!int.TryParse(Convert.ToString(_row.Cells["Book_ID"].Value), out _iBookID))
+                if (!int.TryParse(Convert.ToString(_row.Cells["商品ID"].Value), out _iBookID))
                 {
                     MessageBox.Show("第" + _row.Index + "行库存获取失败", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return;
@@ -87,15 +87,15 @@ namespace Stock
                     "select * from NowLib where Book_ID=",
                     _iBookID,
                     " and LibID=",
-                    _oLib.ID,
+                    _oLib.仓库ID,
                     " and KuWei='",
-                    _row.Cells["KuWei"].Value.ToString().Replace("'", "''"),
+                    _row.Cells["供应商ID"].Value.ToString().Replace("'", "''"),
                     "'{PiCi}"
                 });
                 // The batch-number filter is added only when batch numbers are in use. Both text
                 // values have their quotes doubled before going into the SQL.
                 _sql = _sql.Replace("{PiCi}", Parameters.TongYong.IsUsePiCi
-                    ? " and PiCi='" + Convert.ToString(_row.Cells["PiCi"].Value).Replace("'", "''") + "'"
+                    ? " and PiCi='" + Convert.ToString(_row.Cells["批号"].Value).Replace("'", "''") + "'"
                     : "");
 
                 Parameters.os_NowLib _osNowLib = (Parameters.os_NowLib)DataQuery.Query.GetObjs(_sql);
@@ -105,8 +105,8 @@ namespace Stock
                     return;
                 }
 
-                decimal _dChaYi = Convert.ToDecimal(_row.Cells["ChaYi"].Value);
-                decimal _dDingJia = Convert.ToDecimal(_row.Cells["DingJia"].Value);
+                decimal _dChaYi = Convert.ToDecimal(_row.Cells["差异数量"].Value);
+                decimal _dDingJia = Convert.ToDecimal(_row.Cells["定价"].Value);
 
                 // A zero difference falls into the surplus branch. Its entry has quantity 0, and
                 // step 5 files it under surplus because it is not below zero.
@@ -120,38 +120,38 @@ namespace Stock
                         // covers the rest and the loop stops. For example, a difference of -10
                         // against batches of 4 and 8 gives entries of -4 and -6. If every batch is
                         // used up first, the leftover shortage gets no entry.
-                        if (_oNowLib.ShuLiang < -_dChaYi)
+                        if (_oNowLib.数量 < -_dChaYi)
                         {
                             Parameters.o_Zhang_In _oZhang = new Parameters.o_Zhang_In();
-                            _oZhang.Book_ID = Convert.ToInt32(_row.Cells["Book_ID"].Value.ToString());
-                            _oZhang.Time = DateTime.Now;
-                            _oZhang.ShuLiang = -_oNowLib.ShuLiang;
+                            _oZhang.商品ID = Convert.ToInt32(_row.Cells["商品ID"].Value.ToString());
+                            _oZhang.时间 = DateTime.Now;
+                            _oZhang.数量 = -_oNowLib.数量;
                             if (Parameters.TongYong.JiaGeMode == "定价" && _dDingJia != 0)
-                                _oZhang.MaYang = _oZhang.ShuLiang * _dDingJia;
-                            _oZhang.KuWei = _row.Cells["KuWei"].Value.ToString();
-                            _oZhang.Price = _oNowLib.Price;
+                                _oZhang.金额 = _oZhang.数量 * _dDingJia;
+                            _oZhang.帐供应商ID = Frame.DataType.int_from_obj(_row.Cells["供应商ID"].Value);
+                            _oZhang.进价 = _oNowLib.进价;
                             // ShiYang is the batch price times the signed quantity, so shortage
                             // entries carry negative amounts.
-                            _oZhang.ShiYang = _oZhang.Price * _oZhang.ShuLiang;
-                            _oZhang.NowLib_ID = _oNowLib.ID;
+                            _oZhang.金额 = _oZhang.进价 * _oZhang.数量;
+                            _oZhang.批号 = _oNowLib.批号;
                             _lstZhang.Add(_oZhang);
 
                             // _dChaYi is negative here, so adding the batch quantity moves the
                             // remaining shortage toward zero.
-                            _dChaYi = _dChaYi + _oNowLib.ShuLiang;
+                            _dChaYi = _dChaYi + _oNowLib.数量;
                         }
                         else
                         {
                             Parameters.o_Zhang_In _oZhang = new Parameters.o_Zhang_In();
-                            _oZhang.Book_ID = Convert.ToInt32(_row.Cells["Book_ID"].Value.ToString());
-                            _oZhang.Time = DateTime.Now;
-                            _oZhang.ShuLiang = _dChaYi;
+                            _oZhang.商品ID = Convert.ToInt32(_row.Cells["商品ID"].Value.ToString());
+                            _oZhang.时间 = DateTime.Now;
+                            _oZhang.数量 = _dChaYi;
                             if (Parameters.TongYong.JiaGeMode == "定价" && _dDingJia != 0)
-                                _oZhang.MaYang = _oZhang.ShuLiang * _dDingJia;
-                            _oZhang.KuWei = _row.Cells["KuWei"].Value.ToString();
-                            _oZhang.Price = _oNowLib.Price;
-                            _oZhang.ShiYang = _oZhang.Price * _oZhang.ShuLiang;
-                            _oZhang.NowLib_ID = _oNowLib.ID;
+                                _oZhang.金额 = _oZhang.数量 * _dDingJia;
+                            _oZhang.帐供应商ID = Frame.DataType.int_from_obj(_row.Cells["供应商ID"].Value);
+                            _oZhang.进价 = _oNowLib.进价;
+                            _oZhang.金额 = _oZhang.进价 * _oZhang.数量;
+                            _oZhang.批号 = _oNowLib.批号;
                             _lstZhang.Add(_oZhang);
                             break;
                         }
@@ -161,15 +161,15 @@ namespace Stock
                 {
                     //盘盈，计入第一条库存
                     Parameters.o_Zhang_In _oZhang = new Parameters.o_Zhang_In();
-                    _oZhang.Book_ID = Convert.ToInt32(_row.Cells["Book_ID"].Value.ToString());
-                    _oZhang.Time = DateTime.Now;
-                    _oZhang.ShuLiang = _dChaYi;
+                    _oZhang.商品ID = Convert.ToInt32(_row.Cells["商品ID"].Value.ToString());
+                    _oZhang.时间 = DateTime.Now;
+                    _oZhang.数量 = _dChaYi;
                     if (Parameters.TongYong.JiaGeMode == "定价" && _dDingJia != 0)
-                        _oZhang.MaYang = _oZhang.ShuLiang * _dDingJia;
-                    _oZhang.KuWei = _row.Cells["KuWei"].Value.ToString();
-                    _oZhang.Price = _osNowLib.objs[0].Price;
-                    _oZhang.ShiYang = _oZhang.Price * _oZhang.ShuLiang;
-                    _oZhang.NowLib_ID = _osNowLib.objs[0].ID;
+                        _oZhang.金额 = _oZhang.数量 * _dDingJia;
+                    _oZhang.帐供应商ID = Frame.DataType.int_from_obj(_row.Cells["供应商ID"].Value);
+                    _oZhang.进价 = _osNowLib.objs[0].进价;
+                    _oZhang.金额 = _oZhang.进价 * _oZhang.数量;
+                    _oZhang.批号 = _osNowLib.objs[0].批号;
                     _lstZhang.Add(_oZhang);
                 }
             }
@@ -182,24 +182,24 @@ namespace Stock
             foreach (Parameters.o_Zhang_In _oZhang in _lstZhang)
             {
                 // The sign of ShuLiang alone decides which voucher an entry joins.
-                if (_oZhang.ShuLiang < 0)
+                if (_oZhang.数量 < 0)
                 {
                     _lstKui.Add(_oZhang);
-                    _dKui = _dKui + _oZhang.ShiYang;
+                    _dKui = _dKui + _oZhang.金额;
                 }
                 else
                 {
                     _lstYing.Add(_oZhang);
-                    _dYing = _dYing + _oZhang.ShiYang;
+                    _dYing = _dYing + _oZhang.金额;
                 }
             }
 
-            _oPiao_Kui.ShiYang = _dKui;
-            _oPiao_Ying.ShiYang = _dYing;
+            _oPiao_Kui.入库金额 = _dKui;
+            _oPiao_Ying.入库金额 = _dYing;
             // These counts replace the grid row count set earlier. Each voucher ends up counting
             // only its own entries.
-            _oPiao_Kui.PinZhong = _lstKui.Count;
-            _oPiao_Ying.PinZhong = _lstYing.Count;
+            _oPiao_Kui.品种数 = _lstKui.Count;
+            _oPiao_Ying.品种数 = _lstYing.Count;
 
             //6、保存并审核
             string _strResult = Parameters.KuCun.盘点.PanDian_SaveAndAuditing(_oPiao_Ying, _lstYing, _oPiao_Kui, _lstKui, null);
@@ -211,14 +211,14 @@ namespace Stock
 
             // The batch is marked finished only after both vouchers are saved and approved. If
             // this save fails, the vouchers stay approved.
-            _oPanDianPi.State = 4;
+            _oPanDianPi.盘点进度 = 4;
             if (!Parameters.TongYong.UpdateAndSave(_oPanDianPi))
             {
                 MessageBox.Show("分批盘点保存失败", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
 
-            CountBar.lab_Count.BackColor = _cColorFour;
+            CountBar.ColorLabel.BackColor = _cColorFour;
             SetBtnsEnable();
             InitPiDetail();
             MessageBox.Show("库存修正完成", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -226,8 +226,8 @@ namespace Stock
             //7、全部分批完成后，结束盘点单
             if (IsComplete(_oPanDianPi))
             {
-                _oPanDian.End_Time = DateTime.Now;
-                _oPanDian.State = 1;
+                _oPanDian.完成日期 = DateTime.Now;
+                _oPanDian.盘点结束 = 1;
                 if (!Parameters.TongYong.UpdateAndSave(_oPanDian))
                     MessageBox.Show("盘点单保存失败", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }

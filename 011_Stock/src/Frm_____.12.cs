@@ -31,27 +31,27 @@ namespace Stock
 				return;
 			// If either quantity is missing, the difference is blanked rather than left stale from
 			// an earlier edit.
-			if(dr.Cells["lvc_实盘数量"].Value == null || dr.Cells["lvc_账面数量"].Value == null)
+			if(dr.Cells["盘点数量"].Value == null || dr.Cells["库存数量"].Value == null)
 			{
-				dr.Cells["lvc_差异数量"].Value = null;
+				dr.Cells["差异数量"].Value = null;
 			}
-			else if(CPublic.IsNumeric(dr.Cells["lvc_实盘数量"].Value.ToString()))
+			else if(CPublic.IsNumeric(dr.Cells["盘点数量"].Value.ToString()))
 			{
-				decimal cur = Convert.ToDecimal(dr.Cells["lvc_实盘数量"].Value);
+				decimal cur = Convert.ToDecimal(dr.Cells["盘点数量"].Value);
 				// A negative count is rejected by clearing the cell, so no difference is written
 				// for it.
 				if(cur < 0)
-					dr.Cells["lvc_实盘数量"].Value = null;
+					dr.Cells["盘点数量"].Value = null;
 				else
-					dr.Cells["lvc_差异数量"].Value = cur - Convert.ToDecimal(dr.Cells["lvc_账面数量"].Value);
+					dr.Cells["差异数量"].Value = cur - Convert.ToDecimal(dr.Cells["库存数量"].Value);
 			}
 			else
 			{
-				dr.Cells["lvc_实盘数量"].Value = null;
+				dr.Cells["盘点数量"].Value = null;
 			}
 			// This reads the cell after the checks above, so a value just cleared also clears the
 			// counter name.
-			dr.Cells["lvc_盘点人"].Value = dr.Cells["lvc_实盘数量"].Value != null ? frmMain.strLoginName : "";
+			dr.Cells["操作员"].Value = dr.Cells["盘点数量"].Value != null ? Frame.global_Set.sNowOperatorName : "";
 		}
 		private void dgv_Main_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
 		{
@@ -91,8 +91,8 @@ namespace Stock
 
 			string strLib = "select * from os_Lib";
 			// When the user is limited to their own warehouse, only that one row is loaded.
-			if(frmMain.bOnlyOwnLib)
-				strLib = strLib + " where lsh_序列号 = " + frmMain.intLoginLibId.ToString();
+			if(UI_RightManage.b限制仓库)
+				strLib = strLib + " where lsh_序列号 = " + MyGlobal.nLibId.ToString();
 			strLib = strLib + " order by lsh_序列号";
 			os_Lib ol = CPublic.GetObjectFromSql<os_Lib>(strLib);
 			System.Drawing.Image.GetThumbnailImageAbort callback = new System.Drawing.Image.GetThumbnailImageAbort(ThumbnailCallback);
@@ -102,16 +102,16 @@ namespace Stock
 			{
 				lb = new DevComponents.DotNetBar.LabelX();
 				lb.AutoSize = false;
-				lb.Name = "lb_" + ol.objs[i].lsh_名称;
-				lb.Tag = ol.objs[i].lsh_序列号;
-				lb.Text = ol.objs[i].lsh_名称;
+				lb.Name = "lb_" + ol.objs[i].仓库名称;
+				lb.Tag = ol.objs[i].仓库ID;
+				lb.Text = ol.objs[i].仓库名称;
 				lb.Left = 15;
 				// Each warehouse takes a 55-pixel band: 35 for the label and bar plus a 20-pixel
 				// gap, so the third row (i = 2) starts at 130.
 				lb.Top = 20 + i * 55;
 				lb.Width = 130;
 				lb.Height = 35;
-				System.Drawing.Image img = ImageConvert.byteToImage(ol.objs[i].imgpicture);
+				System.Drawing.Image img = Common.ImageHelper.GetImage(ol.objs[i].图片编号);
 				if(img != null)
 				{
 					Image myThumbnail1 = img.GetThumbnailImage(35, 35, callback, IntPtr.Zero);
@@ -120,8 +120,8 @@ namespace Stock
 				lb.Parent = this.panel_Libs;
 
 				mcb = new MyCountBar();
-				mcb.Name = "mcb_" + ol.objs[i].lsh_名称;
-				mcb.Tag = ol.objs[i].lsh_序列号;
+				mcb.Name = "mcb_" + ol.objs[i].仓库名称;
+				mcb.Tag = ol.objs[i].仓库ID;
 				mcb.Height = 35;
 				// The bar fills the panel width minus the 150-pixel left offset and a 15-pixel
 				// right margin, and its right anchor lets it stretch with the panel.
@@ -133,11 +133,11 @@ namespace Stock
 				mcb.Parent = this.panel_Libs;
 
 				// A bar total is set only when the warehouse has a positive sum to count.
-				decimal sum = GetSumByLib(_oPanDian.os_LibId.ToString(), ol.objs[i].lsh_序列号.ToString());
+				decimal sum = GetSumByLib(_oPanDian.盘点ID.ToString(), ol.objs[i].仓库ID.ToString());
 				if(sum > 0)
-					mcb.EveryCount = sum;
+					mcb.SetTotal(sum);
 
-				string strLib2 = "select * from o_PanDian where os_LibId = '" + _oPanDian.os_LibId + "' and lib_barCode = " + ol.objs[i].lsh_序列号 + " and chr_isHaveDifferent = 'False' ";
+				string strLib2 = "select * from o_PanDian where os_LibId = '" + _oPanDian.盘点ID + "' and lib_barCode = " + ol.objs[i].仓库ID + " and chr_isHaveDifferent = 'False' ";
 				os_PanDianPi oPP = CPublic.GetObjectFromSql<os_PanDianPi>(strLib2);
 				decimal dSum2 = 0;
 				if((oPP != null) && (oPP.objs != null) && (oPP.objs.Length > 0))
@@ -152,11 +152,11 @@ namespace Stock
 					// Percentages are rounded shares of the warehouse total, e.g. 30 of 120
 					// counted gives 25%; a zero total shows 0%.
 					decimal pct2 = sum > 0 ? Math.Round(dSum2 / sum * 100) : 0;
-					mcb.AddItem(_cColorFour, "无差异" + pct2 + "%", dSum2, ol.objs[i].lsh_序列号);
+					mcb.AddItem(_cColorFour, "无差异" + pct2 + "%", dSum2, ol.objs[i].仓库ID);
 				}
 
 				oPP = null;
-				string strSql = "select * from o_PanDian where os_LibId = '" + _oPanDian.os_LibId + "' and lib_barCode = " + ol.objs[i].lsh_序列号;
+				string strSql = "select * from o_PanDian where os_LibId = '" + _oPanDian.盘点ID + "' and lib_barCode = " + ol.objs[i].仓库ID;
 				strSql += "  and chr_isHaveDifferent = 'True' ";
 				os_PanDianPi oPD = CPublic.GetObjectFromSql<os_PanDianPi>(strSql);
 				decimal sumShiPan = 0;
@@ -170,7 +170,7 @@ namespace Stock
 				if(sumShiPan > 0)
 				{
 					decimal pct = sum > 0 ? Math.Round(sumShiPan / sum * 100) : 0;
-					mcb.AddItem(_cColorPro, "汇总" + pct + "%", sumShiPan, ol.objs[i].lsh_序列号);
+					mcb.AddItem(_cColorPro, "汇总" + pct + "%", sumShiPan, ol.objs[i].仓库ID);
 				}
 
 				// Uncounted share is what remains after both segments, e.g. total 120, 30 without
@@ -192,11 +192,11 @@ namespace Stock
 			// lookup.
 			if (lb.Text.Contains("汇总"))
 			{
-				strLibBarCode = "select * from o_PanDian where lib_barCode = " + Convert.ToInt32(lb.Tag) + " and os_LibId = " + _oPanDian.os_LibId + " and chr_isHaveDifferent = 'True'";
+				strLibBarCode = "select * from o_PanDian where lib_barCode = " + Convert.ToInt32(lb.Tag) + " and os_LibId = " + _oPanDian.盘点ID + " and chr_isHaveDifferent = 'True'";
 			}
 			else
 			{
-				strLibBarCode = "select * from o_PanDian where lib_barCode = " + Convert.ToInt32(lb.Tag) + " and os_LibId = " + _oPanDian.os_LibId + " and chr_isHaveDifferent = 'False' ";
+				strLibBarCode = "select * from o_PanDian where lib_barCode = " + Convert.ToInt32(lb.Tag) + " and os_LibId = " + _oPanDian.盘点ID + " and chr_isHaveDifferent = 'False' ";
 			}
 			RefreshPiInf(strLibBarCode);
 			_lb_Cur = lb;

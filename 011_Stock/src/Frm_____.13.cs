@@ -45,7 +45,7 @@ namespace Stock
 
             // The "[库条件]" placeholder is always replaced below, so the order-by clause stays last
             // whether or not a store filter is added.
-            string sCond = string.Format("盘点Id={0}[库条件]{1}", _oPanDian.nId, " order by 配件编号");
+            string sCond = string.Format("盘点Id={0}[库条件]{1}", _oPanDian.盘点ID, " order by 配件编号");
 
             if (MyGlobal.bLimitLib)
             {
@@ -66,9 +66,9 @@ namespace Stock
                     int nRowIndex = dgv_Detail.Rows.Add();
                     DataGridViewCellCollection cells = dgv_Detail.Rows[nRowIndex].Cells;
 
-                    cells["配件Id"].Value = row["配件Id"];
-                    cells["批Id"].Value = _oPanDianPi.nId;
-                    cells["配件编号"].Value = row["配件编号"];
+                    cells["全部商品ID"].Value = row["配件Id"];
+                    cells["全部盘点批ID"].Value = _oPanDianPi.盘点批ID;
+                    cells["全部盘点_条码"].Value = row["配件编号"];
 
                     // Price is filled only when prices may be shown; otherwise the cell stays
                     // empty.
@@ -77,28 +77,28 @@ namespace Stock
                         cells["单价"].Value = Convert.ToDecimal(row["单价"]);
                     }
 
-                    cells["配件名称"].Value = row["配件名称"];
-                    cells["规格"].Value = row["规格"];
-                    cells["单位"].Value = row["单位"];
-                    cells["货位"].Value = row["货位"];
-                    cells["盘点数"].Value = row["盘点数"];
+                    cells["全部品名"].Value = row["配件名称"];
+                    cells["全部规格"].Value = row["规格"];
+                    cells["全部单位"].Value = row["单位"];
+                    cells["全部批号"].Value = row["货位"];
+                    cells["全部盘点数量"].Value = row["盘点数"];
                     cells["备注"].Value = row["备注"];
 
                     // Stock, difference and date are filled only for counted rows; uncounted rows
                     // leave these cells empty, so they add nothing to the column sums below.
                     if (row["盘点日期"].ToString() != "")
                     {
-                        cells["库存数量"].Value = row["库存数量"];
-                        cells["差异数量"].Value = row["差异数量"];
-                        cells["盘点日期"].Value = row["盘点日期"];
+                        cells["全部库存数量"].Value = row["库存数量"];
+                        cells["全部差异数量"].Value = row["差异数量"];
+                        cells["全部操作员"].Value = row["盘点日期"];
                     }
                 }
             }
 
             txt_明细合计.Text = "商品数:" + dgv_Detail.Rows.Count
-                + "      库存数量:" + dgv_Detail.GetColumnSum("库存数量", "").ToString("0.##")
-                + "      盘点数量:" + dgv_Detail.GetColumnSum("盘点数", "").ToString("0.##")
-                + "      差异数量:" + dgv_Detail.GetColumnSum("差异数量", "").ToString("0.##");
+                + "      库存数量:" + dgv_Detail.Columns["全部库存数量"].GetSum("").ToString("0.##")
+                + "      盘点数量:" + dgv_Detail.Columns["全部盘点数量"].GetSum("").ToString("0.##")
+                + "      差异数量:" + dgv_Detail.Columns["全部差异数量"].GetSum("").ToString("0.##");
         }
         /// <summary>
         /// 刷新全部库存明细
@@ -122,7 +122,7 @@ namespace Stock
                 return;
             }
 
-            decimal nSum = GetSumByLib(_oPanDian.nId.ToString(), _oLib.nId.ToString());
+            decimal nSum = GetSumByLib(_oPanDian.盘点ID.ToString(), _oLib.仓库ID.ToString());
 
             // All count actions start disabled on every rebuild; nothing in this method enables
             // them again.
@@ -133,7 +133,7 @@ namespace Stock
                 CountBar.lbTip.Text = "";
             }
 
-            os_PanDianPi osPanDianPi = (os_PanDianPi)db_PanDianPi.GetObjs("盘点Id=" + _oPanDian.nId + " and 库Id=" + _oLib.nId);
+            os_PanDianPi osPanDianPi = (os_PanDianPi)db_PanDianPi.GetObjs("盘点Id=" + _oPanDian.盘点ID + " and 库Id=" + _oLib.仓库ID);
 
             // Blocks are drawn only when the store has stock and at least one batch exists for
             // this stocktake and store; the method ends here in that case.
@@ -155,7 +155,7 @@ namespace Stock
                     // blocks than there are batches.
                     if (nPiSum > 0)
                     {
-                        CountBar.AddItem(GetColorByNum(oPi.nColorNum), oPi.cPiCiHao, nPiSum, oPi.nId);
+                        CountBar.AddItem(GetColorByNum(oPi.盘点进度), oPi.批名称, nPiSum, oPi.盘点批ID);
                     }
                 }
                 return;
@@ -174,7 +174,7 @@ namespace Stock
 
             // New batches can be created only when the store holds stock; with zero stock the tip
             // asks the user to create one.
-            btn_新建批盘点.Enabled = nSum != 0;//是否已经新建过批盘点
+            btn_新建批盘点.Enabled = nSum == 0;//是否已经新建过批盘点
             CountBar.lbTip.Text = nSum == 0 ? "您还没有建立批盘点,请新建批盘点！" : "";
 
             // Border widths are zeroed and each label repainted at once so the old highlight
@@ -228,10 +228,10 @@ namespace Stock
 
             // The difference totals are written to the stocktake before Update, which saves them;
             // a failed save only shows a message and the in-memory values keep the new totals.
-            _oPanDian.nDiffSum = GetDifferentSum();
-            _oPanDian.nDiffAmount = GetDifferentAmount();
+            _oPanDian.差异数量 = GetDifferentSum();
+            _oPanDian.差异金额 = GetDifferentAmount();
 
-            if (!_oPanDian.Update())
+            if (!new db_PanDian().Update(_oPanDian))
             {
                 MessageBox.Show("保存盘点信息失败！");
             }

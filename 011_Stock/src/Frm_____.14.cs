@@ -20,7 +20,7 @@ namespace Stock
             decimal dAmount = 0;//差异额
             // The value goes through SqlText before it is joined into the filter, because the
             // filter is built as raw SQL text.
-            os_PanDianDetail osPanDianDetail = (os_PanDianDetail)new db_PanDianDetail().查询某批次的盘点信息(o_PanDianPi.Attribute.sID + "='" + SqlText(_oPanDianPi.sID) + "'");
+            os_PanDianDetail osPanDianDetail = (os_PanDianDetail)new db_PanDianDetail().查询某批次的盘点信息(o_PanDianPi.Attribute.sID + "='" + SqlText(_oPanDianPi.盘点批ID) + "'");
             if (osPanDianDetail == null) { return 0; }
             if (osPanDianDetail.objs == null) { return 0; }
             if (osPanDianDetail.objs.Length <= 0) { return 0; }
@@ -29,13 +29,13 @@ namespace Stock
                 // The batch is looked up again for each detail so that its warehouse ID can narrow
                 // the stock query. If the lookup returns null, a message is shown and the partial
                 // sum so far is returned, not zero.
-                o_PanDianPi oPi = (o_PanDianPi)new db_PanDianPi().IDToObject(detail.iPanDianPiID.ToString());
+                o_PanDianPi oPi = biz_PanDianPi.Query_oByID(detail.盘点批ID.ToString());
                 if (oPi == null)
                 {
-                    MessageBox.Show(detail.iStockSeq + "查询库存序号得到对象为NULL", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(detail.批号 + "查询库存序号得到对象为NULL", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return dAmount;
                 }
-                string sWhere = o_NowLib.Attribute.iStockSeq + "='" + SqlText(detail.iStockSeq) + "' AND " + o_NowLib.Attribute.sLibID + "='" + SqlText(oPi.sLibID) + "' AND " + o_NowLib.Attribute.sGoodsID + "='" + SqlText(detail.sGoodsID) + "'";
+                string sWhere = o_NowLib.Attribute.iStockSeq + "='" + SqlText(detail.批号) + "' AND " + o_NowLib.Attribute.sLibID + "='" + SqlText(oPi.仓库ID) + "' AND " + o_NowLib.Attribute.sGoodsID + "='" + SqlText(detail.商品ID) + "'";
                 os_NowLib os = (os_NowLib)new db_NowLib().查询库存信息(sWhere);
                 // Details with no matching stock row for this sequence, warehouse and goods add
                 // nothing to the amount. This covers goods taken out of stock and put back in
@@ -46,7 +46,7 @@ namespace Stock
                 // The value is each detail's input count times the unit cost of the first matching
                 // stock row, e.g. 3 × 12.5 = 37.5. If several stock rows match, only the first
                 // one's cost is used.
-                dAmount += detail.dInputCount * os.objs[0].dCostAmountPerPiece;
+                dAmount += detail.差异数量 * os.objs[0].进价;
             }
             return dAmount;
         }
@@ -61,13 +61,13 @@ namespace Stock
         private decimal GetDifferentSum()
         {
             decimal dSum = 0;//所有盘部件
-            os_PanDianDetail os = (os_PanDianDetail)new db_PanDianDetail().查询某批次的盘点信息(o_PanDianPi.Attribute.sID + "='" + SqlText(_oPanDianPi.sID) + "'");
+            os_PanDianDetail os = (os_PanDianDetail)new db_PanDianDetail().查询某批次的盘点信息(o_PanDianPi.Attribute.sID + "='" + SqlText(_oPanDianPi.盘点批ID) + "'");
             if (os == null) { return 0; }
             if (os.objs == null) { return 0; }
             if (os.objs.Length <= 0) { return 0; }
             foreach (o_PanDianDetail oPanDianDetail in os.objs)
             {
-                dSum += oPanDianDetail.dInputCount;
+                dSum += oPanDianDetail.差异数量;
             }
             return dSum;
         }
@@ -110,13 +110,13 @@ namespace Stock
             decimal dSum = 0;
             // A blank or whitespace-only warehouse ID drops the warehouse condition, so the sum
             // covers the whole batch. sLibID must not be null, because Trim is called on it.
-            os_PanDianDetail os = (os_PanDianDetail)new db_PanDianDetail().查询某批次的盘点信息(o_PanDianPi.Attribute.sID + "='" + SqlText(sPanDianID) + "'" + (sLibID.Trim() == "" ? "" : "AND " + o_PanDianPi.Attribute.sLibID + " ='" + SqlText(sLibID) + "'"));
+            os_PanDianDetail os = (os_PanDianDetail)new db_PanDianDetail().查询某批次的盘点信息(o_PanDianPi.Attribute.sPanDianID + "='" + SqlText(sPanDianID) + "'" + (sLibID.Trim() == "" ? "" : "AND " + o_PanDianPi.Attribute.sLibID + " ='" + SqlText(sLibID) + "'"));
             if (os == null) { return 0; }
             // There is no length check here. An empty array just leaves the sum at 0.
             if (os.objs == null) { return 0; }
             foreach (o_PanDianDetail oPanDianDetail in os.objs)
             {
-                dSum += oPanDianDetail.dInputCount;
+                dSum += oPanDianDetail.库存数量;
             }
             return dSum;
         }
@@ -134,7 +134,7 @@ namespace Stock
             decimal dSum = 0;
             // The batch is matched by its numeric iID without quotes, while the other queries
             // match the string sID.
-            DataSet ds = (DataSet)new db_PanDianDetail().查询盘点明细(o_PanDianPi.Attribute.iID + "=" + oPanDianPi.iID);
+            DataSet ds = (DataSet)new db_PanDianDetail().查询盘点明细(o_PanDianPi.Attribute.iID + "=" + oPanDianPi.盘点批ID);
             if (ds == null) { return 0; }
             // Every row's count is parsed from its string form, so a DBNull value or non-numeric
             // text throws here.
@@ -155,12 +155,12 @@ namespace Stock
         private void ShowPiContent()
         {
             #region 显示批编号
-            lb_批信息.Text = ("库存盘点单[" + _oPanDianPi.sNo + "]");
+            lb_批信息.Text = ("库存盘点单[" + _oPanDianPi.批名称 + "]");
             #endregion
 
 
             #region 显示盘点日期
-            lb_批信息.Text += ("[" + _oPanDianPi.dtDate.ToString("yyyy-MM-dd") + "]");
+            lb_批信息.Text += ("[" + _oPanDianPi.开始时间.ToString("yyyy-MM-dd") + "]");
             #endregion
 
             #region 显示当前输入总量
@@ -195,7 +195,7 @@ namespace Stock
             #region 显示当前编辑状态
             string strState = "";
             // A state outside the five constants leaves the text empty, so the label shows "[]".
-            switch (_oPanDianPi.iState)
+            switch (_oPanDianPi.盘点进度)
             {
                 case o_PanDianPi.CONST_iState未盘: strState = "未盘"; break;
                 case o_PanDianPi.CONST_i已盘: strState = "已盘"; break;
@@ -218,7 +218,7 @@ namespace Stock
             // The states are matched here by literal numbers 1–4, while ShowPiContent uses named
             // constants. Any other state changes no button, but the four borders are still
             // refreshed.
-            switch (_oPanDianPi.iState)
+            switch (_oPanDianPi.盘点进度)
             {
                 case 1:
                     btn_录入盘点数.Enabled = true;

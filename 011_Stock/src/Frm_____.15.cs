@@ -26,11 +26,11 @@ namespace Stock
             // does not change which lines are loaded.
             if (_oPanDianPi.盘点进度 == 3 || (_oPanDianPi.盘点进度 == 4 && chk_显示无差异行.Checked == false))
             {
-                ds = Parameters.Factory.GetDataSet(new Parameters.db_PanDianDetail(), " 盘点批ID = " + _oPanDianPi.盘点批ID);
+                ds = new Parameters.db_PanDianDetail().SelectByCond(" 盘点批ID = " + _oPanDianPi.盘点批ID);
             }
             else
             {
-                ds = Parameters.Factory.GetDataSet(new Parameters.db_PanDianDetail(), " 盘点批ID = " + _oPanDianPi.盘点批ID);
+                ds = new Parameters.db_PanDianDetail().SelectByCond(" 盘点批ID = " + _oPanDianPi.盘点批ID);
             }
 
             // Only the first table of the result is read; a null DataSet leaves the grid empty,
@@ -77,7 +77,7 @@ namespace Stock
             }
 
             // Totals sum the count, stock and difference columns and show each with four decimals.
-            txt_合计.SetText("入库：" + dgv_Main.Columns["盘点数量"].GetSum("").ToString("f4")
+            txt_合计.Text = ("入库：" + dgv_Main.Columns["盘点数量"].GetSum("").ToString("f4")
                                                             + "       出库：" + dgv_Main.Columns["库存数量"].GetSum("").ToString("f4")
                                                                                  + "       差异：" + dgv_Main.Columns["差异数量"].GetSum("").ToString("f4"));
         }
@@ -161,7 +161,7 @@ namespace Stock
 
             // The status flips once from "未盘" to "已盘" and then stays there, which marks the row
             // for collection.
-            if (dgv_Main.Rows[e.RowIndex].Cells["状态"].Value.ToString() == "未盘")
+            if (Convert.ToString(dgv_Main.Rows[e.RowIndex].Cells["状态"].Value) == "未盘")
             {
                 dgv_Main.Rows[e.RowIndex].Cells["状态"].Value = "已盘";
             }
@@ -169,9 +169,9 @@ namespace Stock
 
         private void btn_打印盘点表_MouseEnter(object sender, EventArgs e)
         {
-            ((Frame.FrmBaseFrame)this).balloonTipBase.SetBalloonText(btn_打印盘点表, "【金蝶安心店】盘点表打印格式");
-            ((Frame.FrmBaseFrame)this).balloonTipBase.SetImage(btn_打印盘点表, Stock.Properties.Resources.金蝶安心店盘点单);
-            ((Frame.FrmBaseFrame)this).balloonTipBase.SetBoundBounds(3);
+            this.balloonTipBase.SetBalloonText(btn_打印盘点表, "【金蝶安心店】盘点表打印格式");
+            this.balloonTipBase.SetImage(btn_打印盘点表, Stock.Properties.Resources.金蝶安心店盘点单);
+            this.balloonTipBase.SetBoundBounds(3);
         }
     }
 }

@@ -168,8 +168,8 @@ namespace Stock
             if (_WindowState == UI_RightManage.FrmWindowStateTxt)
             {
                 _oPanDian = new o_PanDian();
-                _oPanDian._创建时间 = DateTime.Now;
-                _oPanDian._状态 = 0;
+                _oPanDian.开始日期 = DateTime.Now;
+                _oPanDian.盘点结束 = 0;
                 int n盘点ID = 0;
                 // In new mode the record is written at once because the lock in BusyState and
                 // every later batch need a real _盘点ID.
@@ -181,11 +181,11 @@ namespace Stock
                 }
                 // The ID comes back only through the ref argument; _oPanDian is not refreshed from
                 // the database.
-                _oPanDian._盘点ID = n盘点ID;
+                _oPanDian.盘点ID = n盘点ID;
 
                 // Locks this stocktake for the current user. On failure Load returns before the
                 // tabs are built, so the window stays empty.
-                if (!SysState.BusyState(Parameters.My_System.BusyState_功能.盘点, _oPanDian._盘点ID))
+                if (!biz_BusyState.SetBusy_票(Parameters.My_System.BusyState_功能.简易盘点, _oPanDian.盘点ID))
                 {
                     MessageBox.Show("该盘点正被其他用户使用!");
                     return;
@@ -195,7 +195,7 @@ namespace Stock
             {
                 // View mode reads the stocktake named by _oPanDianID. That field must be set
                 // before the form is shown.
-                _oPanDian = (o_PanDian)biz_PanDian.GetOne(_oPanDianID);
+                _oPanDian = biz_PanDian.Query_oByID(_oPanDianID);
                 if (_oPanDian == null)
                 {
                     MessageBox.Show("盘点记录读取失败!", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -253,9 +253,9 @@ namespace Stock
                 {
                     o_Lib oLib = dataLibs[i];
                     tList = new TabItem();
-                    tList.Text = "仓库:" + oLib._Value;
-                    tList.Name = oLib._Value;
-                    image = (Image)UI_PublicFunction.GetImage(oLib._Image);
+                    tList.Text = "仓库:" + oLib.仓库名称;
+                    tList.Name = oLib.仓库ID.ToString();
+                    image = (Image)Common.ImageHelper.GetImage(oLib.图片编号);
                     if (image != null)
                     {
                         // Icons are shrunk to 30x30 for the tab strip. The abort callback is
@@ -275,7 +275,7 @@ namespace Stock
             ti = new TabItem();
             ti.Text = "汇总";
             ti.Name = "汇总";
-            image = (Image)UI_PublicFunction.GetImage("p18");
+            image = (Image)Common.ImageHelper.GetImage("p18");
             if (image != null)
             {
                 ti.Image = image.GetThumbnailImage(30, 30, callback, IntPtr.Zero);
@@ -289,7 +289,7 @@ namespace Stock
             tabItem = new TabItem();
             tabItem.Text = "全部库存明细";
             tabItem.Name = "tt_全部库存明细";
-            image = (Image)UI_PublicFunction.GetImage("p18");
+            image = (Image)Common.ImageHelper.GetImage("p18");
             if (image != null)
             {
                 tabItem.Image = image.GetThumbnailImage(30, 30, callback, IntPtr.Zero);
@@ -323,10 +323,10 @@ namespace Stock
                 // Counts batches for this stocktake straight from the database, not from the grid.
                 os_PanDianPi oo = (os_PanDianPi)biz_PanDianPi.GetList(
                    "select * from o_盘点批 " +
-                   " where _盘点ID_ = " + _oPanDian._盘点ID);
+                   " where _盘点ID_ = " + _oPanDian.盘点ID);
                 if (oo == null || oo.objs == null || oo.objs.Length < 1)
                 {
-                    int n = _oPanDian._盘点ID;
+                    int n = _oPanDian.盘点ID;
                     if (!biz_PanDian.Delete(n.ToString()))
                     {
                         MessageBox.Show("没有任何库存数据!需要重新启动系统");

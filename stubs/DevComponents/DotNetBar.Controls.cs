@@ -200,7 +200,7 @@ namespace DevComponents.DotNetBar
 
     /// <summary>Small window showing a caption and text near a control (DotNetBar's balloon), closing on a click
     /// or after AutoCloseTimeOut seconds. BalloonControl is that window while shown.</summary>
-    public class BalloonTip : Component
+    public partial class BalloonTip : Component
     {
         readonly System.Collections.Generic.Dictionary<Control, string> _texts = new System.Collections.Generic.Dictionary<Control, string>();
         readonly System.Collections.Generic.Dictionary<Control, string> _captions = new System.Collections.Generic.Dictionary<Control, string>();

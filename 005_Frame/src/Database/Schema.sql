@@ -1539,3 +1539,36 @@ GO
 -- and 613 under 费用登记 in Config/RightMng.xml, held by role 1 (the administrator).
 INSERT INTO [RoleRight] ([RoleID], [权限ID]) VALUES ('1', 612), ('1', 613);
 GO
+-- 011u: 分批盘点 reads the warehouses as o_Lib (_ID_, _Value_, _Image_; no operator is tied to a warehouse here) and the
+-- batches of a count as o_盘点批 (_盘点ID_).
+CREATE VIEW [o_Lib] AS
+SELECT l.[仓库ID] AS [_ID_], l.[仓库名称] AS [_Value_], l.[图片编号] AS [_Image_], NULL AS [_操作员ID_], l.* FROM [仓库] l;
+GO
+CREATE VIEW [o_盘点批] AS
+SELECT t.*, t.[盘点ID] AS [_盘点ID_], t.[仓库ID] AS [库Id] FROM [tb_PanDianPi] t;
+GO
+-- 011u: 分批盘点's 修正库存 reads the stock rows as NowLib (Book_ID = goods, LibID = warehouse, KuWei = supplier, PiCi = batch number).
+CREATE VIEW [NowLib] AS
+SELECT s.*, s.[商品ID] AS [Book_ID], s.[仓库ID] AS [LibID], s.[供应商ID] AS [KuWei], s.[批号] AS [PiCi] FROM [商品库存表] s;
+GO
+-- 011u: the count lines with the count and warehouse of their batch (分批盘点's sums by batch, count and warehouse).
+CREATE VIEW [盘点明细_批] AS
+SELECT d.*, p.[盘点ID], p.[仓库ID] FROM [盘点明细] d LEFT JOIN [tb_PanDianPi] p ON p.[盘点批ID] = d.[盘点批ID];
+GO
+-- 011u: 分批盘点's summary page: the batches of a count with their warehouse (lib_barCode, 仓库), count (os_LibId) and
+-- whether a line differs (chr_isHaveDifferent 'True'/'False'); its all-lines page: the count lines with the goods.
+CREATE VIEW [o_PanDian] AS
+SELECT t.*, t.[仓库ID] AS [lib_barCode], t.[盘点ID] AS [os_LibId], l.[仓库名称] AS [仓库],
+   CASE WHEN EXISTS (SELECT 1 FROM [盘点明细] d WHERE d.[盘点批ID] = t.[盘点批ID] AND d.[差异数量] <> 0) THEN 'True' ELSE 'False' END AS [chr_isHaveDifferent]
+FROM [tb_PanDianPi] t LEFT JOIN [仓库] l ON l.[仓库ID] = t.[仓库ID];
+GO
+CREATE VIEW [v_盘点明细全部] AS
+SELECT d.[盘点明细ID], d.[盘点批ID], p.[盘点ID] AS [盘点Id], p.[仓库ID] AS [库Id], d.[商品ID] AS [配件Id], g.[条码] AS [配件编号],
+   g.[默认进价] AS [单价], g.[品名] AS [配件名称], g.[规格], g.[单位], d.[批号] AS [货位], d.[盘点数量] AS [盘点数], g.[商品备注] AS [备注],
+   d.[库存数量], d.[差异数量], d.[操作员] AS [盘点日期]
+FROM [盘点明细] d LEFT JOIN [tb_PanDianPi] p ON p.[盘点批ID] = d.[盘点批ID] LEFT JOIN [商品基础档案] g ON g.[商品ID] = d.[商品ID];
+GO
+-- 011u: 分批盘点's summary page lists the warehouses as os_Lib (lsh_序列号 = 仓库ID, lsh_名称 = 仓库名称).
+CREATE VIEW [os_Lib] AS
+SELECT l.*, l.[仓库ID] AS [lsh_序列号], l.[仓库名称] AS [lsh_名称] FROM [仓库] l;
+GO

@@ -1,0 +1,20 @@
+using Frame.Database;
+
+namespace Parameters
+{
+    public partial class biz_PanDianPi
+    {
+        /// <summary>
+        /// 按整句SQL取盘点批;没有时返回null
+        /// </summary>
+        public static os_PanDianPi GetList(string strSql)
+        {
+            os_PanDianPi os = new os_PanDianPi();
+            if (!os.Mapping(((DBConnect)base_db.dbFunction).GetDataSet(strSql)))
+            {
+                return null;
+            }
+            return os;
+        }
+    }
+}
