@@ -301,13 +301,14 @@ namespace System.Data.OleDb
             }
         }
 
-        /// <summary>insert t (...) -> insert into t; delete t -> delete from t; update t set t.a = ... -> set a = ...</summary>
+        /// <summary>insert t (...) -> insert into t; delete t -> delete from t; delete t from t -> delete from t; update t set t.a = ... -> set a = ...</summary>
         static void Dml(List<Tok> t, int f)
         {
             int g = Next(t, f + 1);
             if (g >= t.Count) return;
             if (t[f].Is("insert") && !t[g].Is("into")) t.Insert(g, new Tok(K.Word, "into "));
             else if (t[f].Is("delete") && (t[g].K == K.Word || t[g].K == K.QId) && !t[g].Is("from") && !At(t, Next(t, g + 1), "from")) t.Insert(g, new Tok(K.Word, "from "));
+            else if (t[f].Is("delete") && (t[g].K == K.Word || t[g].K == K.QId) && !t[g].Is("from")) t.RemoveRange(g, Next(t, g + 1) - g);   // delete t from t where ... -> delete from t where ...
             else if (t[f].Is("update"))
             {
                 int set = g, d = 0;

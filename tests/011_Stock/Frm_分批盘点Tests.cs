@@ -1,9 +1,12 @@
 using System;
 using System.Linq;
+using System.Reflection;
+using MainSpace;
 using System.Windows.Forms;
 using Common;
 using Parameters;
 using Stock;
+using Tests.Finance004;
 using Tests.ItemsSetting006;
 using Xunit;
 using static Tests.Stock_.PurchaseSet;
@@ -86,6 +89,65 @@ namespace Tests.Stock_
             Assert.Equal(6m, Convert.ToDecimal(bills.Rows[1][1]));
             Assert.Equal(4, biz_PanDianPi.GetList("select * from o_盘点批").objs[0].盘点进度);
             frm.Close();
+        }
+
+        // A batch whose goods range holds no stock is deleted as soon as it is made, with a message.
+        [Fact]
+        public void BatchWithoutStockIsDeleted()
+        {
+            NewAccountSet();
+            biz_Right.os_NowOperatorRights = new os_Right();
+            Assert.True(biz_GoodsType.Add(new o_GoodsType { 名称 = "饮料", 分类编号 = "01" }));
+            int id = 0;
+            Assert.True(biz_Goods.Add(new o_Goods { 品名 = "可乐", 分类编号 = "01" }, ref id));
+
+            bool shown = false;
+            Items.Answer("MessageBoxForm", m => { shown = true; m.DialogResult = DialogResult.OK; });   // 本批没有库存商品
+            Frm_分批盘点 frm = OpenWithBatch();
+            Assert.True(shown);
+            Assert.Null(biz_PanDianPi.GetList("select * from o_盘点批"));
+            frm.Close();
+        }
+
+        // Before the recount (录入复盘数) 修正库存 books nothing.
+        [Fact]
+        public void NoBookingBeforeTheRecount()
+        {
+            NewAccountSet();
+            biz_Right.os_NowOperatorRights = new os_Right();
+            Assert.True(biz_GoodsType.Add(new o_GoodsType { 名称 = "饮料", 分类编号 = "01" }));
+            int cola = Goods("可乐", 10, 2);
+            Frm_分批盘点 frm = OpenWithBatch();
+            Click(frm, "btn_录入盘点数_Click");
+            Count(Get<DataGridView>(frm, "dgv_Main"), cola, 8);
+            Click(frm, "btn_修正库存_Click");
+            Assert.Equal(10, Stock(cola));
+            Assert.Equal(0, Convert.ToInt32(base_db_GetTable("SELECT count(*) FROM 入库票").Rows[0][0]));
+            frm.Close();
+        }
+
+        // The menu entry 分批盘点 (Config\RightMng.xml) opens the form in the main window with a tab a warehouse.
+        [Fact]
+        public void MenuOpensTheForm()
+        {
+            typeof(PurchasingMenuTests).GetMethod("NewProgramFolder", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+            MainForm main = new MainForm();
+            main.FrmReg = new Frm_UseReg();
+            FormDriver.AnswerOk(() => main.Show());
+            try
+            {
+                MenuStrip menu = (MenuStrip)typeof(MainForm).GetField("m_MainMenu", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(main);
+                menu.Items.Cast<ToolStripMenuItem>().SelectMany(t => t.DropDownItems.OfType<ToolStripMenuItem>()).First(i => i.Text == "分批盘点").PerformClick();
+                Frm_分批盘点 frm = (Frm_分批盘点)main.MdiChildren.First(f => f is Frm_分批盘点);
+                var tabs = Get<global::DevComponents.DotNetBar.TabStrip>(frm, "tab_Libs").Tabs;
+                Assert.Equal("仓库:" + biz_Lib.Query_oByID("1").仓库名称, tabs[0].Text);
+                frm.Close();
+            }
+            finally
+            {
+                typeof(MainForm).GetField("_is_提示退出", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, false);
+                main.Close();
+            }
         }
 
         static System.Data.DataTable base_db_GetTable(string sql)
