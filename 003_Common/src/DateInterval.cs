@@ -13,7 +13,7 @@ namespace Common
     /// Date-range picker with from/to fields, a preset menu and a range dialog. It raises
     /// ValueChanged whenever either field changes.
     /// </summary>
-    public class DateInterval : UserControl
+    public partial class DateInterval : UserControl
     {
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.Label lb_至;

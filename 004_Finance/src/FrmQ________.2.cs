@@ -97,7 +97,7 @@ namespace Finance
                 int 票数 = 应付付收单对象.GetPiaoCount(付款ID);
                 if (票数 == 1)
                 {
-                    row.Cells["备注"].Value = "票号：" + 应付付收单对象.GetPiaoNo(付款ID);
+                    row.Cells["备注"].Value = "票号：" + 应付付收单对象.Select_In票号By付款记录ID(付款ID);
                 }
                 else if (票数 > 1)
                 {
@@ -126,7 +126,7 @@ namespace Finance
                 return;
             }
             string 条件 = "票ID=" + 票编号.ToString() + " and 收款或付款='付款'";
-            Parameters.os_YingSF_rec 应付付收单Array = (Parameters.os_YingSF_rec)Finance.Finance_Client.FinanceVDataClient.GetYingSFk_Record_Array(条件);
+            Parameters.os_YingSF_rec 应付付收单Array = (Parameters.os_YingSF_rec)Parameters.biz_YingSF_rec.Query_应收付记录(条件);
             if (应付付收单Array == null || 应付付收单Array.objs == null || 应付付收单Array.objs.Length == 0)
             {
                 MessageBox.Show("没有对应的付款单！");

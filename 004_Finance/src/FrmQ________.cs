@@ -60,8 +60,8 @@ namespace Finance
         {
             common_grid.SetGridBaseStyle(dgv_往来, false); //设置DataGridView的基本属性
 
-            date_日期.DateBegin = DateTime.Now.AddMonths(-1);
-            date_日期.DateEnd = DateTime.Now;
+            date_日期._BeginDate = DateTime.Now.AddMonths(-1);
+            date_日期._EndDate = DateTime.Now;
             dgv_往来.AddSpanHeader(3, 4, "应付");
             dgv_往来.AddSpanHeader(9, 9, "付款");
         }
@@ -88,7 +88,7 @@ namespace Finance
                 return;
             }
 
-            Parameters.o_Supplier o_supplier = Manage_Supplier.Get_Supplier_供应商(_供应商ID.ToString());    //得到当前选中供应商
+            Parameters.o_Supplier o_supplier = Parameters.biz_Supplier.Query_oByID(_供应商ID.ToString());    //得到当前选中供应商
             if (o_supplier == null)
             {
                 return;
@@ -99,9 +99,9 @@ namespace Finance
             // Both ends compare against date-only strings, so the range includes the begin and end
             // days as text values.
             par[0] = "select * from Finance.V_往来记录_应付 where 日期>='";
-            par[1] = date_日期.DateBegin.ToString("yyyy-MM-dd");
+            par[1] = date_日期._BeginDate.ToString("yyyy-MM-dd");
             par[2] = "' and 日期<='";
-            par[3] = date_日期.DateEnd.ToString("yyyy-MM-dd");
+            par[3] = date_日期._EndDate.ToString("yyyy-MM-dd");
             par[4] = "'";
             string sql = string.Concat(par);
             // Supplier ID is an int, so appending it directly keeps the filter numeric.
@@ -114,7 +114,7 @@ namespace Finance
                 sql += " and 类型串 like '付%'";
             }
 
-            System.Data.DataSet ds = Manage_DataBase_records.Get_DataSet(new Parameters.db_YingSF_rec(), sql);//查询数据
+            System.Data.DataSet ds = Frame.Database.base_db.dbFunction.GetDataSet(sql);//查询数据
             txt_往来.Text = "";
             Parameters.db_YingSF_rec rec = new Parameters.db_YingSF_rec();
             // A null DataSet clears the grid and summary instead of keeping the previous
@@ -166,10 +166,10 @@ namespace Finance
                     // Audited records show only their status; others show one related code
                     // directly, or a count when there are several, and nothing when there are
                     // none.
-                    int 关联数 = rec.GetRelatedCount(单据编码);
+                    int 关联数 = rec.GetPiaoCount(单据编码);
                     if (关联数 == 1)
                     {
-                        row.Cells["说明"].Value = "关联单据：" + rec.GetRelatedCode(单据编码);
+                        row.Cells["说明"].Value = "关联单据：" + rec.Select_In票号By付款记录ID(单据编码);
                     }
                     else if (关联数 > 1)
                     {
@@ -180,10 +180,10 @@ namespace Finance
 
             // Totals are read from the bound grid after status marking, so they cover exactly the
             // rows shown.
-            decimal 期初应付 = Common.Increment.ReturnGridvwCellDecimal(dgv_往来, "期初应付", ""); ;
-            decimal 本期应付 = Common.Increment.ReturnGridvwCellDecimal(dgv_往来, "本期应付", "");
-            decimal 本期付款 = Common.Increment.ReturnGridvwCellDecimal(dgv_往来, "本期付款", "");
-            decimal 期末应付 = Common.Increment.ReturnGridvwCellDecimal(dgv_往来, "期末应付", "");
+            decimal 期初应付 = dgv_往来.getColumnSum("期初应付", ""); ;
+            decimal 本期应付 = dgv_往来.getColumnSum("本期应付", "");
+            decimal 本期付款 = dgv_往来.getColumnSum("本期付款", "");
+            decimal 期末应付 = dgv_往来.getColumnSum("期末应付", "");
 
             txt_往来.Text = txt_往来.Text + " 期初应付 " + 期初应付.ToString("0.00") + " 本期应付 " + 本期应付.ToString("0.00") + " 本期付款 " + 本期付款.ToString("0.00") + " 期末应付 " + 期末应付.ToString("0.00") + " 元";
         }
@@ -231,12 +231,12 @@ namespace Finance
             单据编码 = this.dgv_往来.SelectedRows[0].Cells["单据编码"].Value.ToString();
             if (单据编码 == "") return false;
 
-            o_YingSF_rec y = (o_YingSF_rec)Q_Detail.Get(单据编码);
+            o_YingSF_rec y = (o_YingSF_rec)biz_YingSF_rec.Query_oByID(单据编码);
             if (y == null) return false;
 
             // The permission check runs only after the record has been loaded, so an empty or
             // unknown code returns silently without a message.
-            if (!Manage_Right.HasRight(Manage_Right.CurrentUser, "财务", "作废往来记录"))
+            if (!biz_Right.os_NowOperatorRights.HaveRight("财务", "作废往来记录"))
             {
                 MessageBox.Show("您没有作废往来记录的权限！");
                 return false;

@@ -497,9 +497,9 @@ namespace Finance
 			// 
 			// date_日期
 			// 
-			this.date_日期.StartDate = new System.DateTime(2010, 6, 17, 0, 0, 0, 0);
-			this.date_日期.EndDate = new System.DateTime(2010, 6, 17, 11, 32, 46, 136);
-			this.date_日期.Value = new System.DateTime(2010, 6, 17, 11, 32, 46, 136);
+			this.date_日期._BeginDate = new System.DateTime(2010, 6, 17, 0, 0, 0, 0);
+			this.date_日期._EndDate = new System.DateTime(2010, 6, 17, 11, 32, 46, 136);
+			this.date_日期._CurrentDate = new System.DateTime(2010, 6, 17, 11, 32, 46, 136);
 			this.date_日期.Checked = true;
 			this.date_日期.BackColor = System.Drawing.Color.Transparent;
 			this.date_日期.Font = new System.Drawing.Font("宋体", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
@@ -534,18 +534,18 @@ namespace Finance
 			// 
 			this.dgvToolButton3.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
 			this.dgvToolButton3.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-			this.dgvToolButton3.DataGridView = this.dgv_往来;
+			this.dgvToolButton3.dgv_Using = this.dgv_往来;
 			this.dgvToolButton3.Image = null;
 			this.dgvToolButton3.ImageVisible = true;
 			this.dgvToolButton3.Location = new System.Drawing.Point(808, 3);
-			this.dgvToolButton3.MenuDirection = System.Windows.Forms.ToolStripDropDownDirection.Default;
+			this.dgvToolButton3.menuLocation = System.Windows.Forms.ToolStripDropDownDirection.Default;
 			this.dgvToolButton3.Name = "dgvToolButton3";
-			this.dgvToolButton3.PrintTitle = "";
+			this.dgvToolButton3.TheHeaderText = "";
 			this.dgvToolButton3.Size = new System.Drawing.Size(70, 23);
 			this.dgvToolButton3.TabIndex = 80;
 			this.dgvToolButton3.Text = "工具";
-			this.dgvToolButton3.Title = "";
-			this.dgvToolButton3.ToolTipText = "";
+			this.dgvToolButton3.ExcelCaption = "";
+			this.dgvToolButton3.Tooltip = "";
 			// 
 			// txt_往来
 			// 

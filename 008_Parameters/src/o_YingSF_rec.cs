@@ -7,7 +7,7 @@ namespace Parameters
     /// One payment or receipt record for a partner. It is filled field by field from a DataRow
     /// through Mapping.
     /// </summary>
-    public class o_YingSF_rec
+    public partial class o_YingSF_rec
     {
         private int _付款记录ID;
         public int 付款记录ID

@@ -1539,3 +1539,32 @@ GO
 -- and 613 under 费用登记 in Config/RightMng.xml, held by role 1 (the administrator).
 INSERT INTO [RoleRight] ([RoleID], [权限ID]) VALUES ('1', 612), ('1', 613);
 GO
+-- 004c: the payable ledger FrmQ_往来记录_应付 (Finance.V_往来记录_应付; the OleDb stand-in drops the schema prefix): one row
+-- for each audited stock-in bill of a supplier (what it owes) and one for each payment to a supplier (ysView, 付款), under
+-- the names the form reads; 日期 is the day alone, as the form compares it with 'yyyy-MM-dd'. A payment's 单据编码 is its
+-- 付款记录ID; it is 已作废 once voided (已红冲 = 1).
+CREATE VIEW [V_往来记录_应付] AS
+SELECT p.[入库票ID] AS [入库票ID_票], p.[供应商ID] AS [供应商ID_票], p.[日期] AS [日期_排列], p.[票号] AS [票号_票], s.[名称] AS [供应商名称],
+  p.[入库金额] AS [采购金额], p.[欠款额] AS [欠款额_票], p.[操作员] AS [操作员_票], '采购票' AS [收付款],
+  '' AS [付款对象_单], '' AS [付款单号_单], '' AS [付款方式_单], NULL AS [付款额_单], NULL AS [优惠额_单], '' AS [付款人_单], '' AS [收款人_单],
+  '' AS [操作员_单], '' AS [备注_单], NULL AS [付款记录ID], '' AS [来源], '' AS [记录类型],
+  date(p.[日期]) AS [日期], p.[供应商ID], '已审核' AS [状态], 1 AS [是否显示], '应付' AS [类型串], '应付' AS [往来类型], '采购票' AS [票类型],
+  p.[入库票ID] AS [票ID], p.[票号], p.[票号] AS [应付编码], '' AS [单据编码], '' AS [收款或付款], '' AS [说明], p.[备注],
+  0 AS [期初应付], p.[入库金额] AS [本期应付], 0 AS [本期付款], p.[入库金额] AS [期末应付]
+FROM [入库票] p LEFT JOIN [供应商资料] s ON s.[供应商ID] = p.[供应商ID] WHERE p.[票状态] = '已审核'
+UNION ALL
+SELECT NULL, NULL, y.[日期], '', s.[名称], NULL, NULL, '', '付款',
+  s.[名称], y.[单据号], y.[付款方式], y.[金额], y.[优惠额], y.[付款人], y.[收款人], y.[操作员], y.[备注], y.[付款记录ID], y.[来源], y.[来源],
+  date(y.[日期]), y.[单位ID], CASE WHEN y.[已红冲] = 1 THEN '已作废' ELSE '已审核' END, 1, '付款', '付款', 'PayBook',
+  NULL, y.[单据号], '', CAST(y.[付款记录ID] AS TEXT), '付款', '', y.[备注],
+  0, 0, CASE WHEN y.[已红冲] = 1 THEN 0 ELSE y.[金额] END, CASE WHEN y.[已红冲] = 1 THEN 0 ELSE -(y.[金额] + y.[优惠额]) END
+FROM [ysView] y LEFT JOIN [供应商资料] s ON s.[供应商ID] = y.[单位ID] WHERE y.[收款或付款] = '付款';
+GO
+-- 004c: the stock-in bills with the payment records that paid them (db_YingSF_rec.Select_In票号By付款记录ID)
+CREATE VIEW [CaiGouPiao] AS
+SELECT p.*, d.[付款记录ID] FROM [入库票] p JOIN [YingSF_rec_detail] d ON d.[关联票ID] = p.[入库票ID]
+  JOIN [ysView] y ON y.[付款记录ID] = d.[付款记录ID] AND y.[收款或付款] = '付款';
+GO
+-- 004c: the payment record a bill line belongs to, as 付款记录.KillRecord_* select the lines (App_sid)
+ALTER TABLE [YingSF_rec_detail] ADD COLUMN [App_sid] INTEGER GENERATED ALWAYS AS ([付款记录ID]) VIRTUAL;
+GO
