@@ -21,11 +21,11 @@ namespace DataQuery
         private void FrmQ_销售查询_Load(object sender, EventArgs e)
         {
             //权限设置
-            _IsHave_进价利润查看权 = FRight.IsHaveRight(StringsInfo.self.PersonalInformation_LoginInfo.p_userName,
-                                                       UserPowersInfo.SaleQueryGroup, UserPowersInfo.SaleQuery_进价利润查看);
+            _IsHave_进价利润查看权 = RightManage.RightCheck.IsHaveRight(
+                                                       "权限查看", "模块辅助权限表_进价利润查看");
 
-            _ISHave_全仓库查询权 = FRight.IsHaveRight(StringsInfo.self.PersonalInformation_LoginInfo.p_userName,
-                                                       UserPowersInfo.SaleQueryGroup, UserPowersInfo.SaleQuery_全仓库查询);
+            _ISHave_全仓库查询权 = RightManage.RightCheck.IsHaveRight(
+                                                       "权限查看", "模块辅助权限表_查询全仓库信息");
 
             //查询条件设置
             cb_票状态.SelectedIndex = 0;//默认显示全部
@@ -42,10 +42,10 @@ namespace DataQuery
         private void myInit()
         {
             cb_仓库_明细.Text = "全部仓库";
-            if (!_ISHave_全仓库查询权 && G.getForm登陆的.AllowUseStore && G.getForm登陆的.cyjID != 0)
+            if (!_ISHave_全仓库查询权 && Sys.Is多店仓 && Frame.global_Set.LimitLibID != 0)
             {
                 cb_仓库_明细.Enabled = false;
-                cb_仓库_明细.SelectedValue = G.getForm登陆的.cyjID;
+                cb_仓库_明细.SelectedValue = Frame.global_Set.LimitLibID;
             }
 
             dgv_票.MultiSelect = false;//票单独选择
@@ -55,19 +55,19 @@ namespace DataQuery
             //查询条件
             DateTime prevMonth = DateTime.Now.AddMonths(-1);
             DateTime beginDate = DateTime.Parse(prevMonth.ToString("yyyy-MM-dd") + " 00:00:00");
-            dtp_日期_采购明细.BeginDate = beginDate;
-            dtp_日期1.BeginDate = beginDate;
+            dtp_日期_采购明细._BeginDate = beginDate;
+            dtp_日期1._BeginDate = beginDate;
             DateTime endDate = DateTime.Now;
-            dtp_日期_采购明细.EndDate = endDate;
-            dtp_日期1.EndDate = endDate;
+            dtp_日期_采购明细._EndDate = endDate;
+            dtp_日期1._EndDate = endDate;
 
             RefreshData_Piao();
             RefreshData_AllMingXi();
 
             //默认显示所有票
-            Query_销售单.DefaultWhere();
+            Query_销售单.ChangeCond();
 
-            Query_销售明细.DefaultWhere();
+            Query_销售明细.ChangeCond();
         }
         #endregion
         #region refreshdata
@@ -80,27 +80,27 @@ namespace DataQuery
             string conds = "";
             string[] cond =
                 {
-                    " and sj后台.销售前置单 d_dateapply>='", "",
-                    "' and 销售后台.销售前置单 d_dateapply<='",
+                    " and 录入日期>='", "",
+                    "' and 录入日期<='",
                     "", "'"
                 };
-            cond[1] = dtp_日期1.BeginDate.ToString("yyyy-MM-dd");
-            cond[3] = dtp_日期1.EndDate.ToString("yyyy-MM-dd");
+            cond[1] = dtp_日期1._BeginDate.ToString("yyyy-MM-dd");
+            cond[3] = dtp_日期1._EndDate.ToString("yyyy-MM-dd");
             conds = string.Concat(cond);
 
             if (cb_票状态.Text != "全部")
-                conds += " and c_zhang f_state" + cb_票状态.Text + "";
+                conds += " and 状态='" + cb_票状态.Text + "'";
 
             if (chk_顾客.Checked && txt_顾客.Text.Trim() != "")
-                conds += " and 销售后台.采购前置单 c_company=" + _oCustomer.p_id.ToString();
+                conds += " and 顾客ID=" + _oCustomer.顾客ID.ToString();
 
             if (txt_拼音码.Text.Trim() != "")
-                conds += G.GetPinYinCond(txt_拼音码.Text, "c_company");
+                conds += Sys.GetPinYinCond(txt_拼音码.Text, "助记符");
 
-            if (!_ISHave_全仓库查询权 && G.getForm登陆的.AllowUseStore && G.getForm登陆的.cyjID != 0)
-                conds += " and 销售后台.采购前置单 l_cangku=" + G.getForm登陆的.cyjID.ToString();
+            if (!_ISHave_全仓库查询权 && Sys.Is多店仓 && Frame.global_Set.LimitLibID != 0)
+                conds += " and 仓库ID=" + Frame.global_Set.LimitLibID.ToString();
 
-            conds += " " + Query_销售单.MyWhere;
+            conds += " and " + Query_销售单.getWhere();
             return conds;
         }
         /// <summary>
@@ -112,27 +112,27 @@ namespace DataQuery
             string conds = "";
             if (cb_票状态明细.Text != "全部")
             {
-                conds = " and c_zhang f_state" + cb_票状态明细.Text + "";
+                conds = " and 状态='" + cb_票状态明细.Text + "'";
             }
-            string[] cond = { conds, " and db_dateapply>='", "", "' and 销售后台.销售前置单 d_dateapply<='", "", "'" };
-            cond[2] = dtp_日期_采购明细.BeginDate.ToString("yyyy-MM-dd");
-            cond[4] = dtp_日期_采购明细.EndDate.ToString("yyyy-MM-dd");
+            string[] cond = { conds, " and 录入日期>='", "", "' and 录入日期<='", "", "'" };
+            cond[2] = dtp_日期_采购明细._BeginDate.ToString("yyyy-MM-dd");
+            cond[4] = dtp_日期_采购明细._EndDate.ToString("yyyy-MM-dd");
             conds = string.Concat(cond);
 
             if (chk_顾客_采购明细.Checked && txt_顾客_采购明细.Text.Trim() != "")
             {
-                conds += " and 销售后台.采购前置单 c_company=" + _oCustomer.p_id.ToString();
+                conds += " and 顾客ID=" + _oCustomer.顾客ID.ToString();
             }
 
             if (txt_拼音码_销售明细.Text.Trim() != "")
-                conds += " and db_ware_name like '%" + txt_拼音码_销售明细.Text.Trim().Replace("'", "''") + "%'";
+                conds += " and 品名 like '%" + txt_拼音码_销售明细.Text.Trim().Replace("'", "''") + "%'";
 
             if (cb_仓库_明细.Text.Trim() != "全部仓库")
             {
-                conds += " and 销售后台.销售前置单 l_cangku=" + Convert.ToInt32(cb_仓库_明细.SelectedValue);
+                conds += " and 仓库ID=" + Convert.ToInt32(cb_仓库_明细.SelectedValue);
             }
 
-            conds += " " + Query_销售明细.MyWhere;
+            conds += " and " + Query_销售明细.getWhere();
             return conds;
         }
         /// <summary>
@@ -150,8 +150,8 @@ namespace DataQuery
 
                 txt_票合计.Text = "合计："
                                   + "票张数: [" + dgv_票.RowCount.ToString() + "]  "
-                                  + "票商品金额: [" + DataGridHandler.GetColumnSum(dgv_票, "商品金额", "").ToString() + "]  "
-                                  + "票实结金额: [" + DataGridHandler.GetColumnSum(dgv_票, "实结金额", "").ToString("0.00") + "]"
+                                  + "票商品金额: [" + Frame.CommFun.GetSumFrom_Dgv(dgv_票, "订单金额", "").ToString() + "]  "
+                                  + "票实结金额: [" + Frame.CommFun.GetSumFrom_Dgv(dgv_票, "实结金额", "").ToString("0.00") + "]"
                                   + "";
             }
             else
@@ -161,9 +161,9 @@ namespace DataQuery
                 txt_票合计.Text = "";
             }
 
-            string str = "订单日期:" + dtp_日期1.BeginDate.ToString("yyyy-MM-dd") + " 至:" + dtp_日期1.EndDate.ToString("yyyy-MM-dd");
-            dgvToolButton_销售单.SetPrintTitle(str);
-            dgvToolButton_销售单.SetPrintFooter(txt_票合计.Text);
+            string str = "订单日期:" + dtp_日期1._BeginDate.ToString("yyyy-MM-dd") + " 至:" + dtp_日期1._EndDate.ToString("yyyy-MM-dd");
+            dgvToolButton_销售单.TheHeaderText = str;
+            dgvToolButton_销售单.TheEndText = txt_票合计.Text;
         }
         /// <summary>
         /// 查询订单明细
@@ -214,8 +214,8 @@ namespace DataQuery
 
                 txt_明细合计.Text = "合计：" +
                                     "行数: [" + dgv_全部明细.RowCount + "]  "
-                                    + "折扣金额: [" + DataGridHandler.GetColumnSum(dgv_全部明细, "折扣金额", "").ToString("0.00") + "]  "
-                                    + "合计金额: [" + DataGridHandler.GetColumnSum(dgv_全部明细, "合计金额", "").ToString("0.00");
+                                    + "折扣金额: [" + Frame.CommFun.GetSumFrom_Dgv(dgv_全部明细, "折扣金额", "").ToString("0.00") + "]  "
+                                    + "合计金额: [" + Frame.CommFun.GetSumFrom_Dgv(dgv_全部明细, "金额", "").ToString("0.00");
             }
             else
             {
@@ -223,12 +223,12 @@ namespace DataQuery
                 txt_明细合计.Text = "";
             }
 
-            string str = "订单日期:" + dtp_日期_采购明细.BeginDate.ToString("yyyy-MM-dd") + " 至:" +
-                         dtp_日期_采购明细.EndDate.ToString("yyyy-MM-dd");
+            string str = "订单日期:" + dtp_日期_采购明细._BeginDate.ToString("yyyy-MM-dd") + " 至:" +
+                         dtp_日期_采购明细._EndDate.ToString("yyyy-MM-dd");
 
-            dgvToolButton_销售明细.SetPrintTitle(str);
+            dgvToolButton_销售明细.TheHeaderText = str;
 
-            dgvToolButton_销售明细.SetPrintFooter(txt_明细合计.Text);
+            dgvToolButton_销售明细.TheEndText = txt_明细合计.Text;
         }
         #endregion
 
@@ -241,7 +241,7 @@ namespace DataQuery
             if (f.oCustomer != null)
             {
                 _oCustomer = f.oCustomer;
-                txt_顾客.Text = _oCustomer.p_companyNmae;
+                txt_顾客.Text = _oCustomer.顾客名称;
             }
         }
         #endregion
@@ -264,7 +264,7 @@ namespace DataQuery
             if (f.oCustomer != null)
             {
                 _oCustomer = f.oCustomer;
-                txt_顾客_采购明细.Text = _oCustomer.p_companyNmae;
+                txt_顾客_采购明细.Text = _oCustomer.顾客名称;
             }
         }
         #endregion

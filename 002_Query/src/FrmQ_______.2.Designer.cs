@@ -591,7 +591,8 @@ namespace DataQuery
 		label6.TabIndex = 76;
 		label6.Text = "仓库名:";
 		cb_仓库_明细.DrawMode = DrawMode.OwnerDrawFixed;
-		cb_仓库_明细.DropDownStyle = ComboBoxStyle.DropDownList;
+		cb_仓库_明细.ContentType = Common.EnumContentType.仓库;
+		cb_仓库_明细.DropDownStyle = ComboBoxStyle.DropDown;
 		cb_仓库_明细.FormattingEnabled = true;
 		cb_仓库_明细.ItemHeight = 17;
 		cb_仓库_明细.Location = new System.Drawing.Point(73, 155);
@@ -666,7 +667,7 @@ namespace DataQuery
 		Query_销售明细.Name = "Query_销售明细";
 		Query_销售明细.Size = new System.Drawing.Size(229, 31);
 		Query_销售明细.TabIndex = 75;
-		Query_销售明细.QueryEvents += new Common.MagicQuery.NewCondQueryHanlder(Query_销售明细_MagicQuery查询事件);
+		Query_销售明细.MagicQuery查询事件 += new Common.MagicQuery.NewCondQueryHanlder(Query_销售明细_MagicQuery查询事件);
 		dtp_日期_采购明细.BackColor = Color.Transparent;
 		dtp_日期_采购明细.Font = new System.Drawing.Font("微软雅黑", 10.5f, FontStyle.Regular, GraphicsUnit.Point, 134);
 		dtp_日期_采购明细.Location = new System.Drawing.Point(59, 4);
@@ -723,7 +724,7 @@ namespace DataQuery
 		Query_销售单.Name = "Query_销售单";
 		Query_销售单.Size = new System.Drawing.Size(229, 31);
 		Query_销售单.TabIndex = 70;
-		Query_销售单.QueryEvents += new Common.MagicQuery.NewCondQueryHanlder(Query_销售单_MagicQuery查询事件);
+		Query_销售单.MagicQuery查询事件 += new Common.MagicQuery.NewCondQueryHanlder(Query_销售单_MagicQuery查询事件);
 		cb_票状态.DisplayMember = "Text";
 		cb_票状态.DrawMode = DrawMode.OwnerDrawFixed;
 		cb_票状态.DropDownStyle = ComboBoxStyle.DropDownList;

@@ -40,19 +40,19 @@ namespace DataQuery
         {
             if (dgv_票.RowCount < 0) return;
             if (dgv_票.CurrentRow == null) return;
-            int i = CommonDataOpr.GetintObj(dgv_票.CurrentRow.Cells["dgv_票_pi_object_id"].Value);
+            int i = Frame.DataType.int_from_obj(dgv_票.CurrentRow.Cells["订单票ID_销售单"].Value);
             Parameters.o_Piao_Out_Order o = null;
             // An id below 1 counts as no order, so printing stops here.
             if (i < 1) return;
             // The order is looked up only among objects already read. If it is not found there,
             // the user is asked to select an order and nothing is printed.
-            o = (Parameters.o_Piao_Out_Order)CHK.GetObjInReadedList("o_Piao_Out_Order", i);
+            o = Parameters.biz_Piao_Out_Order.Query_oByID(i.ToString());
             if (o == null)
             {
                 MessageBox.Show("请选择在进行打印操作!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
-            Print_Piao(i);
+            PrintSalesOrder(i);
         }
     }
 }

@@ -6,7 +6,7 @@ using Frame.Database;
 
 namespace Parameters
 {
-    public class db_Piao_Out_Order : Frame.Database.base_db
+    public partial class db_Piao_Out_Order : Frame.Database.base_db
     {
 
         /// <summary>

@@ -8,7 +8,7 @@ namespace Parameters
     /// <summary>
     /// 销售订单帐数据库类
     /// </summary>
-    public class db_Zhang_Out_Order : base_db
+    public partial class db_Zhang_Out_Order : base_db
     {
         public db_Zhang_Out_Order()
         {
