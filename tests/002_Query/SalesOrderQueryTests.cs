@@ -46,7 +46,6 @@ namespace Tests.Query_
                 Assert.Contains("票商品金额: [68", Field<TextBoxLine>(frm, "txt_票合计").Text);   // 50 + 18
 
                 票.CurrentCell = 票.Rows[0].Cells["票号_销售单"];                   // XD001's lines
-                Call(frm, "RefreshData_MingXi");
                 var lines = ((DataTable)Field<DataGridViewX>(frm, "dgv_明细").DataSource).Rows.Cast<DataRow>().ToList();
                 Assert.Equal(2, lines.Count);
 
