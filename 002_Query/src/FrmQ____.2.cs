@@ -7,6 +7,7 @@ using Common;
 using Parameters;
 using Frame;
 using grproLib;
+using Stock;
 
 
 
@@ -86,29 +87,29 @@ namespace DataQuery
                 dt = dtp_报表日期.Value;
                 title = dt.ToString("yyyy年MM月dd日") + "tp_营业收入统计";
             }
-            f.dataReg_AddParameters("控件参数标题", title);
+            f.SetPara("控件参数标题", title);
 
             // With no summary row, parameters 1 to 6 are never set, so the report keeps whatever
             // defaults its template has.
             if (dt_汇总 != null && dt_汇总.Rows.Count > 0)
             {
                 //已退药比例
-                f.dataReg_AddParameters("存储过程参数1", dt_汇总.Rows[0]["已退药比例"].ToString());
+                f.SetPara("存储过程参数1", dt_汇总.Rows[0]["已退药比例"].ToString());
                 //盘亏比例
-                f.dataReg_AddParameters("存储过程参数2", dt_汇总.Rows[0]["盘亏比例"].ToString());
+                f.SetPara("存储过程参数2", dt_汇总.Rows[0]["盘亏比例"].ToString());
                 //已打印发票
-                f.dataReg_AddParameters("存储过程参数3", dt_汇总.Rows[0]["已打印发票"].ToString());
-                f.dataReg_AddParameters("存储过程参数4", dt_汇总.Rows[0]["已退药金额"].ToString());
-                f.dataReg_AddParameters("存储过程参数5", dt_汇总.Rows[0]["盘亏金额"].ToString());
-                f.dataReg_AddParameters("存储过程参数6", "0");
+                f.SetPara("存储过程参数3", dt_汇总.Rows[0]["已打印发票"].ToString());
+                f.SetPara("存储过程参数4", dt_汇总.Rows[0]["已退药金额"].ToString());
+                f.SetPara("存储过程参数5", dt_汇总.Rows[0]["盘亏金额"].ToString());
+                f.SetPara("存储过程参数6", "0");
             }
-            f.Refresh_View(getDataTable_分库详细统计());
+            f.fill_From_DataTable(getDataTable_分库详细统计());
 
             //前后台收付款统计
             f_收付款 = new Frm_PrintBase("收付款统计表", "", printType.landscape);
-            f_收付款.dataReg_AddParameters("控件参数标题", "前后台收付款统计");
+            f_收付款.SetPara("控件参数标题", "前后台收付款统计");
             dt_收付款 = getDataTable_前后台收付款统计();
-            f_收付款.Refresh_View(dt_收付款);
+            f_收付款.fill_From_DataTable(dt_收付款);
             // A missing sub-report template stops the refresh before ReportObject is replaced. The
             // print buttons then still use the previous report, or none at all.
             if (!f.AddSubReport(f_收付款, "收付款统计"))
@@ -119,20 +120,20 @@ namespace DataQuery
 
             //月统计
             f2 = new Frm_PrintBase("月统计表", "", printType.landscape);
-            f2.dataReg_AddParameters("控件参数标题", "实收金额");
+            f2.SetPara("控件参数标题", "实收金额");
             // Any type other than outpatient is passed on as the inpatient report.
             ds = new db_NowLib().get_药房药剂科报表_月这些数据(getSQLCond_报表_日期(), CurrentReportType == "门诊药房报表" ? "门诊药房报表" : "住院药房报表");
-            if (ds != null) f2.Refresh_View(ds.Tables[0]);
+            if (ds != null) f2.fill_From_DataTable(ds.Tables[0]);
             if (!f.AddSubReport(f2, "月统计"))
             {
                 MessageBox.Show("报表文件不存在！");
                 return;
             }
 
-            f.Refresh_Report();
+            f.Load_Report();
             // This is kept for the print buttons. Printing before any preview has been built would
             // find it unset.
-            ReportObject = (GridppReport)f._ReportObject;
+            ReportObject = (GridppReport)f.GridppReport;
             // The report goes to the daily panel only when the selected tab's text reads exactly
             // "tp_营业收入统计". Every other case goes to the monthly panel.
             if (tab_Main.SelectedTab.ToString() == "tp_营业收入统计") panel_日报表.Controls.Add(f);
@@ -196,12 +197,12 @@ namespace DataQuery
                 dgv_净利润.DataSource = ds.Tables[0];
                 // The totals come from VisibleTotal, so they follow the rows the grid shows, not
                 // the whole table. The count is the grid's RowCount.
-                txt_净利润合计.MyText = "总计：" + dgv_净利润.RowCount + "次    进货：" + dgv_净利润.VisibleTotal("简单进货总价", "").ToString("N") + "  销售：" + dgv_净利润.VisibleTotal("简单销售总价", "").ToString("N") + "  利润：" + dgv_净利润.VisibleTotal("简单进销差额", "").ToString("N") + "  预付款：" + dgv_净利润.VisibleTotal("应收金额", "").ToString("N") + "  实收：" + dgv_净利润.VisibleTotal("实收金额", "").ToString("N") + "！";
+                txt_净利润合计.Text = "总计：" + dgv_净利润.RowCount + "次    进货：" + dgv_净利润.GetSum("简单进货总价", "").ToString("N") + "  销售：" + dgv_净利润.GetSum("简单销售总价", "").ToString("N") + "  利润：" + dgv_净利润.GetSum("简单进销差额", "").ToString("N") + "  预付款：" + dgv_净利润.GetSum("应收金额", "").ToString("N") + "  实收：" + dgv_净利润.GetSum("实收金额", "").ToString("N") + "！";
             }
             else
             {
                 dgv_净利润.DataSource = null;
-                txt_净利润合计.MyText = "";
+                txt_净利润合计.Text = "";
             }
         }
 

@@ -176,13 +176,13 @@ namespace DataQuery
                 // Totals are summed from the rows bound to the grid and shown to four decimal
                 // places; the row count is read after binding.
                 this.txt_汇总统计.Text = "已得到 " + this.dgv_汇总统计.RowCount + " 行记录 期初总值:"
-                    + Helper.SumColumn(this.dgv_汇总统计, "期初总值", "").ToString("F4")
-                    + " 期末总值:" + Helper.SumColumn(this.dgv_汇总统计, "期末总值", "").ToString("F4")
-                    + " 店铺销售成本:" + Helper.SumColumn(this.dgv_汇总统计, "店铺销售成本", "").ToString("F4")
+                    + this.dgv_汇总统计.GetSum("期初总值", "").ToString("F4")
+                    + " 期末总值:" + this.dgv_汇总统计.GetSum("期末总值", "").ToString("F4")
+                    + " 店铺销售成本:" + this.dgv_汇总统计.GetSum("店铺销售成本", "").ToString("F4")
                     + " ";
                 this.txt_汇总统计.Text = this.txt_汇总统计.Text
-                    + " 采购金额:" + Helper.SumColumn(this.dgv_汇总统计, "采购金额", "").ToString("F4")
-                    + " 销售金额:" + Helper.SumColumn(this.dgv_汇总统计, "销售金额", "").ToString("F4")
+                    + " 采购金额:" + this.dgv_汇总统计.GetSum("采购金额", "").ToString("F4")
+                    + " 销售金额:" + this.dgv_汇总统计.GetSum("销售金额", "").ToString("F4")
                     + " ";
             }
             else
@@ -207,9 +207,9 @@ namespace DataQuery
                 // Rows count if they are submitted or approved, plus back-office documents left in
                 // the cashier-submitted state; front-desk documents in that state stay out.
                 string[] strA = { "((单据状态 in ('已提交','已审核') or (前后台标识 = '后台' and 单据状态 = '收银台代提交单据'))) and 业务日期 >=cast('",
-                                  dtp_进销存统计.m_date.ToString("yyyy-MM-dd"),
+                                  dtp_进销存统计._BeginDate.ToString("yyyy-MM-dd"),
                                   "' as date) and 业务日期 <=cast('",
-                                  dtp_进销存统计.m_date2.ToString("yyyy-MM-dd"),
+                                  dtp_进销存统计._EndDate.ToString("yyyy-MM-dd"),
                                   "' as date)"};
                 SQLcond =  string.Concat(strA);
             }
@@ -217,10 +217,10 @@ namespace DataQuery
             {
                 // Combo text ends in a one-character unit suffix after the number, which is
                 // dropped before parsing; empty text makes Substring(0, -1) throw.
-                year_Start = Helper.StrToInt(cb_进销存起始年.Text.Substring(0, cb_进销存起始年.Text.Length-1));
-                month_Start = Helper.StrToInt(cb_进销存起始月.Text.Substring(0, cb_进销存起始月.Text.Length - 1));
-                year_End = Helper.StrToInt(cb_进销存结束年.Text.Substring(0, cb_进销存结束年.Text.Length-1));
-                month_End = Helper.StrToInt(cb_进销存结束月.Text.Substring(0, cb_进销存结束月.Text.Length - 1));
+                year_Start = Frame.DataType.strToInt(cb_进销存起始年.Text.Substring(0, cb_进销存起始年.Text.Length-1));
+                month_Start = Frame.DataType.strToInt(cb_进销存起始月.Text.Substring(0, cb_进销存起始月.Text.Length - 1));
+                year_End = Frame.DataType.strToInt(cb_进销存结束年.Text.Substring(0, cb_进销存结束年.Text.Length-1));
+                month_End = Frame.DataType.strToInt(cb_进销存结束月.Text.Substring(0, cb_进销存结束月.Text.Length - 1));
                 // Day 1 is always valid for any month, so these dates only carry the year and
                 // month; an out-of-range parsed year or month makes the constructor throw.
                 t1 = new DateTime(year_Start, month_Start, 1);
@@ -296,7 +296,7 @@ namespace DataQuery
                 // Both branches refresh; they differ only in whether the extra-cost column is made
                 // visible. When it is not store accounting, the column keeps whatever visibility
                 // it had before.
-                if (Frame.StartUp.t_成本核算 == Frame.Type_成本核算.门店.ToString())  //查询门店日报表。
+                if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.门店.ToString())  //查询门店日报表。
                 {
                     this.dgv_汇总统计.Columns["额外成本"].Visible = true;
                     Refresh_汇总统计();

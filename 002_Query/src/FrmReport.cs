@@ -175,19 +175,19 @@ namespace DataQuery
 
             // Only the cash entry is followed by spaces; the remaining entries are joined with no
             // separator.
-            this.txt_收付款统计.Text = this.txt_收付款统计.Text + "现金" + ":" + this.dgv_收付款统计.Sum("现金", "").ToString("0.00") + "    ";
-            this.txt_收付款统计.Text = this.txt_收付款统计.Text + "信用卡" + ":" + this.dgv_收付款统计.Sum("信用卡", "").ToString("0.00") + "";
-            this.txt_收付款统计.Text = this.txt_收付款统计.Text + "借记卡" + ":" + this.dgv_收付款统计.Sum("借记卡", "").ToString("0.00") + "";
-            this.txt_收付款统计.Text = this.txt_收付款统计.Text + "支付宝" + ":" + this.dgv_收付款统计.Sum("支付宝", "").ToString("0.00") + "";
-            this.txt_收付款统计.Text = this.txt_收付款统计.Text + "中信付" + ":" + this.dgv_收付款统计.Sum("中信付", "").ToString("0.00") + "";
-            this.txt_收付款统计.Text = this.txt_收付款统计.Text + "微信" + ":" + this.dgv_收付款统计.Sum("微信", "").ToString("0.00") + "";
-            this.txt_收付款统计.Text = this.txt_收付款统计.Text + "抵用券" + ":" + this.dgv_收付款统计.Sum("抵用券", "").ToString("0.00") + "";
+            this.txt_收付款统计.Text = this.txt_收付款统计.Text + "现金" + ":" + this.dgv_收付款统计.GetSum("现金", "").ToString("0.00") + "    ";
+            this.txt_收付款统计.Text = this.txt_收付款统计.Text + "信用卡" + ":" + this.dgv_收付款统计.GetSum("信用卡", "").ToString("0.00") + "";
+            this.txt_收付款统计.Text = this.txt_收付款统计.Text + "借记卡" + ":" + this.dgv_收付款统计.GetSum("借记卡", "").ToString("0.00") + "";
+            this.txt_收付款统计.Text = this.txt_收付款统计.Text + "支付宝" + ":" + this.dgv_收付款统计.GetSum("支付宝", "").ToString("0.00") + "";
+            this.txt_收付款统计.Text = this.txt_收付款统计.Text + "中信付" + ":" + this.dgv_收付款统计.GetSum("中信付", "").ToString("0.00") + "";
+            this.txt_收付款统计.Text = this.txt_收付款统计.Text + "微信" + ":" + this.dgv_收付款统计.GetSum("微信", "").ToString("0.00") + "";
+            this.txt_收付款统计.Text = this.txt_收付款统计.Text + "抵用券" + ":" + this.dgv_收付款统计.GetSum("抵用券", "").ToString("0.00") + "";
             // Points are shown as a whole number, while every other amount has two decimals.
-            this.txt_收付款统计.Text = this.txt_收付款统计.Text + "积点" + ":" + this.dgv_收付款统计.Sum("积点", "").ToString("0") + "";
-            this.txt_收付款统计.Text = this.txt_收付款统计.Text + "会员折扣" + ":" + this.dgv_收付款统计.Sum("会员折扣", "").ToString("0.00") + "";
-            this.txt_收付款统计.Text = this.txt_收付款统计.Text + "积分金额" + ":" + this.dgv_收付款统计.Sum("积分金额", "").ToString("0.00") + "";
-            this.txt_收付款统计.Text = this.txt_收付款统计.Text + "扣其它" + ":" + this.dgv_收付款统计.Sum("扣其它", "").ToString("0.00") + "";
-            this.txt_收付款统计.Text = this.txt_收付款统计.Text + "合计" + ":" + this.dgv_收付款统计.Sum("合计", "").ToString("0.00") + "";
+            this.txt_收付款统计.Text = this.txt_收付款统计.Text + "积点" + ":" + this.dgv_收付款统计.GetSum("积点", "").ToString("0") + "";
+            this.txt_收付款统计.Text = this.txt_收付款统计.Text + "会员折扣" + ":" + this.dgv_收付款统计.GetSum("会员折扣", "").ToString("0.00") + "";
+            this.txt_收付款统计.Text = this.txt_收付款统计.Text + "积分金额" + ":" + this.dgv_收付款统计.GetSum("积分金额", "").ToString("0.00") + "";
+            this.txt_收付款统计.Text = this.txt_收付款统计.Text + "扣其它" + ":" + this.dgv_收付款统计.GetSum("扣其它", "").ToString("0.00") + "";
+            this.txt_收付款统计.Text = this.txt_收付款统计.Text + "合计" + ":" + this.dgv_收付款统计.GetSum("合计", "").ToString("0.00") + "";
 
 
             // The comparison lines are added only for the finance desk, and only for a payment
@@ -252,8 +252,8 @@ namespace DataQuery
                 // 23:59:59. The fragment begins with " and" because it is appended to an existing
                 // WHERE clause in the SQL file.
                 string[] bufCond = { " and o.[DateTime] >= '", "", "' and o.[DateTime] <= '", "", " 23:59:59'" };
-                bufCond[1] = dtp_收付款统计.StartDate.ToString("yyyy-MM-dd");
-                bufCond[3] = dtp_收付款统计.EndDate.ToString("yyyy-MM-dd");
+                bufCond[1] = dtp_收付款统计._BeginDate.ToString("yyyy-MM-dd");
+                bufCond[3] = dtp_收付款统计._EndDate.ToString("yyyy-MM-dd");
                 ret = String.Concat(bufCond);
             }
             else

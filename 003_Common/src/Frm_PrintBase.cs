@@ -11,7 +11,7 @@ namespace Common
     /// <summary>
     /// 单据打印窗口：按报表名称读取打印模板(ReportPath下的 .grf)，设置参数和明细数据后预览或直接打印
     /// </summary>
-    public class Frm_PrintBase : FrmBaseFrame
+    public partial class Frm_PrintBase : FrmBaseFrame
     {
         /// <summary>
         /// 是否显示工具条

@@ -12,7 +12,7 @@ namespace DevComponents.DotNetBar
     public class TabStripTabChangedEventArgs : EventArgs { }
 
     /// <summary>One tab header; AttachedControl is the page shown while it is selected.</summary>
-    public class TabItem : Component
+    public partial class TabItem : Component
     {
         string _text = "";
         bool _visible = true;

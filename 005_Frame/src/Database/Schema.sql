@@ -1672,3 +1672,101 @@ SELECT z.[订单帐ID], o.[订单票ID], o.[票号], o.[单据号], o.[顾客ID]
     WHERE p.[订单票ID] = z.[订单票ID] AND s.[商品ID] = z.[商品ID]), 0) AS [未出库]
 FROM [订单明细表] z JOIN [销售订单查询] o ON o.[订单票ID] = z.[订单票ID] LEFT JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID];
 GO
+-- 002d: the daily/monthly business report (FrmQ_日报表). 日报进销存: each bill line (stock-in, sale, transfer out and in)
+-- under the names the report's conditions read (业务日期 the day, 单据状态 the bill state: a draft '草稿', a
+-- void '作废', any other bill '已审核' (an audited stock-in keeps no state text here); 前后台标识 '后台': no front-desk flag), with its figures (purchase, purchase return, loss/overflow (+ overflow, - loss), transfer
+-- (- out of a warehouse, + into one), sales, sales return, cost, profit; 调整成本/额外成本 none here); 日报库存值: each
+-- movement of the stock (单品流通) at its cost, + in, - out, whose running sum is the stock value.
+CREATE VIEW [日报进销存] AS
+SELECT date(p.[日期]) AS [业务日期], CASE WHEN p.[票状态] IN ('草稿', '作废') THEN p.[票状态] ELSE '已审核' END AS [单据状态], '后台' AS [前后台标识], p.[仓库ID], ifnull(w.[仓库名称], '') AS [仓库名称],
+  z.[商品ID], ifnull(g.[品名], '') AS [品名],
+  CASE WHEN ifnull(p.[入库方式], '') NOT IN ('采购退货', '报损', '报溢', '盘盈', '盘亏', '库存初始化') AND z.[金额] >= 0 THEN z.[金额] ELSE 0 END AS [采购金额],
+  CASE WHEN p.[入库方式] = '采购退货' OR (ifnull(p.[入库方式], '') NOT IN ('报损', '报溢', '盘盈', '盘亏', '库存初始化') AND z.[金额] < 0) THEN abs(z.[金额]) ELSE 0 END AS [采购退货],
+  CASE WHEN p.[入库方式] IN ('报溢', '盘盈') THEN abs(z.[金额]) WHEN p.[入库方式] IN ('报损', '盘亏') THEN -abs(z.[金额]) ELSE 0 END AS [报损报溢],
+  0 AS [调库金额], 0 AS [销售金额], 0 AS [销售退货], 0 AS [成本金额], 0 AS [利润], 0 AS [调整成本], 0 AS [店铺销售成本], 0 AS [额外成本]
+FROM [device_Zhang_In] z JOIN [入库票] p ON p.[入库票ID] = z.[入库票ID]
+  LEFT JOIN [仓库] w ON w.[仓库ID] = p.[仓库ID] LEFT JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID]
+UNION ALL
+SELECT date(p.[日期]), CASE WHEN p.[票状态] IN ('草稿', '作废') THEN p.[票状态] ELSE '已审核' END, '后台', p.[仓库ID], ifnull(w.[仓库名称], ''), z.[商品ID], ifnull(g.[品名], ''), 0, 0, 0, 0,
+  CASE WHEN z.[销售金额] >= 0 THEN z.[销售金额] ELSE 0 END, CASE WHEN z.[销售金额] < 0 THEN -z.[销售金额] ELSE 0 END,
+  z.[成本金额], z.[利润], 0, z.[成本金额], 0
+FROM [销售帐] z JOIN [piao_out] p ON p.[销售票ID] = z.[销售票ID]
+  LEFT JOIN [仓库] w ON w.[仓库ID] = p.[仓库ID] LEFT JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID]
+UNION ALL
+SELECT date(p.[日期]), CASE WHEN p.[票状态] IN ('草稿', '作废') THEN p.[票状态] ELSE '已审核' END, '后台', p.[从仓库ID], ifnull(w.[仓库名称], ''), z.[商品ID], ifnull(g.[品名], ''), 0, 0, 0,
+  -z.[金额], 0, 0, 0, 0, 0, 0, 0
+FROM [T_Inventory_To] z JOIN [T_Piao_To] p ON p.[调库票ID] = z.[调库票ID]
+  LEFT JOIN [仓库] w ON w.[仓库ID] = p.[从仓库ID] LEFT JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID]
+UNION ALL
+SELECT date(p.[日期]), CASE WHEN p.[票状态] IN ('草稿', '作废') THEN p.[票状态] ELSE '已审核' END, '后台', p.[到仓库ID], ifnull(w.[仓库名称], ''), z.[商品ID], ifnull(g.[品名], ''), 0, 0, 0,
+  z.[金额], 0, 0, 0, 0, 0, 0, 0
+FROM [T_Inventory_To] z JOIN [T_Piao_To] p ON p.[调库票ID] = z.[调库票ID]
+  LEFT JOIN [仓库] w ON w.[仓库ID] = p.[到仓库ID] LEFT JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID];
+GO
+CREATE VIEW [日报库存值] AS
+SELECT [日期], [仓库ID], [商品ID], CASE WHEN [商品数量] < 0 THEN -abs([成本金额]) ELSE abs([成本金额]) END AS [金额] FROM [单品流通];
+GO
+-- 002d: 日报利润明细: each bill's share of the month's net profit (日报表's net-profit tab and its month report): a sale
+-- (sales, receivable, received, gross profit, returns, printed), a purchase (purchase total, purchase discount), a
+-- loss or overflow bill (loss less overflow at cost), an expense recorded by hand in the cash book (其他费用: its
+-- category's 支出, entered as a negative amount); 日期时间
+-- and [DateTime] the bill's time, as the report's two conditions name it. Drafts stay out.
+CREATE VIEW [日报利润明细] AS
+SELECT datetime(p.[日期]) AS [日期时间], datetime(p.[日期]) AS [DateTime], p.[仓库ID], ifnull(w.[仓库名称], '') AS [仓库名称],
+  0 AS [简单进货总价], p.[销售金额] AS [简单销售总价], p.[销售金额] AS [应收金额], p.[收款额] AS [实收金额], p.[利润] AS [销售毛利],
+  p.[成本金额] AS [销售成本], CASE WHEN p.[销售金额] < 0 THEN -p.[销售金额] ELSE 0 END AS [销售退货], 0 AS [其他费用],
+  0 AS [报溢报损成本], 0 AS [采购不计库存成本], 0 AS [采购优惠], CASE WHEN p.[打印次数] > 0 THEN 1 ELSE 0 END AS [已打印]
+FROM [piao_out] p LEFT JOIN [仓库] w ON w.[仓库ID] = p.[仓库ID] WHERE ifnull(p.[票状态], '') <> '草稿'
+UNION ALL
+SELECT datetime(p.[日期]), datetime(p.[日期]), p.[仓库ID], ifnull(w.[仓库名称], ''),
+  CASE WHEN ifnull(p.[入库方式], '') NOT IN ('报损', '报溢', '盘盈', '盘亏', '库存初始化') THEN p.[入库金额] ELSE 0 END, 0, 0, 0, 0, 0, 0, 0,
+  CASE WHEN p.[入库方式] IN ('报损', '盘亏') THEN abs(p.[入库金额]) WHEN p.[入库方式] IN ('报溢', '盘盈') THEN -abs(p.[入库金额]) ELSE 0 END,
+  0, CASE WHEN ifnull(p.[入库方式], '') NOT IN ('报损', '报溢', '盘盈', '盘亏', '库存初始化') THEN p.[优惠额] ELSE 0 END, 0
+FROM [入库票] p LEFT JOIN [仓库] w ON w.[仓库ID] = p.[仓库ID] WHERE ifnull(p.[票状态], '') <> '草稿'
+UNION ALL
+SELECT datetime(f.[日期]), datetime(f.[日期]), 0, '', 0, 0, 0, 0, 0, 0, 0, -f.[金额], 0, 0, 0, 0
+FROM [FinanceRecord] f WHERE (f.[收入或支出] = '支出' OR f.[金额] < 0) AND f.[已作废] = 0 AND f.[自动记录] = 0 AND f.[经营分类ID] <> -2;
+GO
+-- 002d: the collections of the business report by day and by month (the report's query files Query/qry_收支_by_date.sql
+-- and qry_收支_by_month.sql, shipped as views of the same name): each operator's receipts (ysView 收款, or a payment
+-- record whose money came into an account, FinanceRecord 金额 > 0; not voided) by
+-- payment method (会员折扣 the discounts given, 扣其它 the other methods, 积点 none here), 上账X the part of it booked to an
+-- account in the cash book (FinanceRecord of the receipt); [DateTime] the day (by month the month's first day).
+CREATE VIEW [日报收款明细] AS
+SELECT y.*, date(y.[日期]) AS [日], strftime('%Y-%m', y.[日期]) AS [月],
+  CASE WHEN EXISTS (SELECT 1 FROM [FinanceRecord] f WHERE f.[付款记录ID] = y.[付款记录ID] AND f.[已作废] = 0) THEN 1 ELSE 0 END AS [已上账]
+FROM [ysView] y WHERE y.[已红冲] = 0 AND (y.[收款或付款] = '收款'
+  OR EXISTS (SELECT 1 FROM [FinanceRecord] f WHERE f.[付款记录ID] = y.[付款记录ID] AND f.[已作废] = 0 AND f.[金额] > 0));
+GO
+CREATE VIEW [qry_收支_by_date] AS
+SELECT [日] AS [DateTime], [日] AS [日期], [操作员] AS [员工],
+  sum(CASE WHEN [付款方式] = '现金' THEN [金额] ELSE 0 END) AS [现金], sum(CASE WHEN [付款方式] = '信用卡' THEN [金额] ELSE 0 END) AS [信用卡],
+  sum(CASE WHEN [付款方式] = '借记卡' THEN [金额] ELSE 0 END) AS [借记卡], sum(CASE WHEN [付款方式] = '支付宝' THEN [金额] ELSE 0 END) AS [支付宝],
+  sum(CASE WHEN [付款方式] = '中信付' THEN [金额] ELSE 0 END) AS [中信付], sum(CASE WHEN [付款方式] = '微信' THEN [金额] ELSE 0 END) AS [微信],
+  sum(CASE WHEN [付款方式] = '抵用券' THEN [金额] ELSE 0 END) AS [抵用券], sum([优惠额]) AS [会员折扣],
+  sum(CASE WHEN [付款方式] = '积分' THEN [金额] ELSE 0 END) AS [积分金额],
+  sum(CASE WHEN [付款方式] NOT IN ('现金', '信用卡', '借记卡', '支付宝', '中信付', '微信', '抵用券', '积分') THEN [金额] ELSE 0 END) AS [扣其它],
+  0 AS [积点], sum([金额]) AS [合计],
+  sum(CASE WHEN [付款方式] = '现金' THEN [金额] * [已上账] ELSE 0 END) AS [上账现金], sum(CASE WHEN [付款方式] = '信用卡' THEN [金额] * [已上账] ELSE 0 END) AS [上账信用卡],
+  sum(CASE WHEN [付款方式] = '借记卡' THEN [金额] * [已上账] ELSE 0 END) AS [上账借记卡], sum(CASE WHEN [付款方式] = '支付宝' THEN [金额] * [已上账] ELSE 0 END) AS [上账支付宝],
+  sum(CASE WHEN [付款方式] = '中信付' THEN [金额] * [已上账] ELSE 0 END) AS [上账中信付], sum(CASE WHEN [付款方式] = '微信' THEN [金额] * [已上账] ELSE 0 END) AS [上账微信],
+  sum(CASE WHEN [付款方式] = '抵用券' THEN [金额] * [已上账] ELSE 0 END) AS [上账抵用券], sum([优惠额] * [已上账]) AS [上账会员折扣],
+  sum(CASE WHEN [付款方式] NOT IN ('现金', '信用卡', '借记卡', '支付宝', '中信付', '微信', '抵用券', '积分') THEN [金额] * [已上账] ELSE 0 END) AS [上账扣其它]
+FROM [日报收款明细] GROUP BY [日], [操作员];
+GO
+CREATE VIEW [qry_收支_by_month] AS
+SELECT [月] || '-01' AS [DateTime], [月] AS [日期], [操作员] AS [员工],
+  sum(CASE WHEN [付款方式] = '现金' THEN [金额] ELSE 0 END) AS [现金], sum(CASE WHEN [付款方式] = '信用卡' THEN [金额] ELSE 0 END) AS [信用卡],
+  sum(CASE WHEN [付款方式] = '借记卡' THEN [金额] ELSE 0 END) AS [借记卡], sum(CASE WHEN [付款方式] = '支付宝' THEN [金额] ELSE 0 END) AS [支付宝],
+  sum(CASE WHEN [付款方式] = '中信付' THEN [金额] ELSE 0 END) AS [中信付], sum(CASE WHEN [付款方式] = '微信' THEN [金额] ELSE 0 END) AS [微信],
+  sum(CASE WHEN [付款方式] = '抵用券' THEN [金额] ELSE 0 END) AS [抵用券], sum([优惠额]) AS [会员折扣],
+  sum(CASE WHEN [付款方式] = '积分' THEN [金额] ELSE 0 END) AS [积分金额],
+  sum(CASE WHEN [付款方式] NOT IN ('现金', '信用卡', '借记卡', '支付宝', '中信付', '微信', '抵用券', '积分') THEN [金额] ELSE 0 END) AS [扣其它],
+  0 AS [积点], sum([金额]) AS [合计],
+  sum(CASE WHEN [付款方式] = '现金' THEN [金额] * [已上账] ELSE 0 END) AS [上账现金], sum(CASE WHEN [付款方式] = '信用卡' THEN [金额] * [已上账] ELSE 0 END) AS [上账信用卡],
+  sum(CASE WHEN [付款方式] = '借记卡' THEN [金额] * [已上账] ELSE 0 END) AS [上账借记卡], sum(CASE WHEN [付款方式] = '支付宝' THEN [金额] * [已上账] ELSE 0 END) AS [上账支付宝],
+  sum(CASE WHEN [付款方式] = '中信付' THEN [金额] * [已上账] ELSE 0 END) AS [上账中信付], sum(CASE WHEN [付款方式] = '微信' THEN [金额] * [已上账] ELSE 0 END) AS [上账微信],
+  sum(CASE WHEN [付款方式] = '抵用券' THEN [金额] * [已上账] ELSE 0 END) AS [上账抵用券], sum([优惠额] * [已上账]) AS [上账会员折扣],
+  sum(CASE WHEN [付款方式] NOT IN ('现金', '信用卡', '借记卡', '支付宝', '中信付', '微信', '抵用券', '积分') THEN [金额] * [已上账] ELSE 0 END) AS [上账扣其它]
+FROM [日报收款明细] GROUP BY [月], [操作员];
+GO
