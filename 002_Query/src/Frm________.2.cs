@@ -30,9 +30,9 @@ namespace DataQuery
             }
             else
             {
-                DateTime td = dtp_日期.PlanTime_Begin;
+                DateTime td = dtp_日期._BeginDate;
                 beginTime = td.ToString("yyyy-MM-dd");
-                DateTime DT = dtp_日期.PlanTime_end;
+                DateTime DT = dtp_日期._EndDate;
                 endTime = DT.ToString("yyyy-MM-dd");
             }
 
@@ -52,7 +52,7 @@ namespace DataQuery
             _SQLstr = _SQLstr + " and quantity > 0";
             // The filter chosen in the query control is appended with "and", so CheckedSQLWhere
             // must return a non-empty condition or the SQL ends in a bare "and".
-            _SQLstr = _SQLstr + " and " + Query_近效期商品.CheckedSQLWhere;
+            _SQLstr = _SQLstr + " and " + Query_近效期商品.getWhere();
             data = (DataSet)(mynow.GetTable(_SQLstr));
             if (data != null)
             {
@@ -108,7 +108,7 @@ namespace DataQuery
             if ((tree_Goods.SelectedNode != null) && (tree_Goods.SelectedNode.Level != 0) && (tree_Goods.SelectedNode.Tag != null))
             {
                 Parameters.o_GoodsType gt = (Parameters.o_GoodsType)tree_Goods.SelectedNode.Tag;
-                returnvalue = returnvalue + " AND goods_class=" + gt.ID + "";
+                returnvalue = returnvalue + " AND goods_class=" + gt.分类ID + "";
             }
             return returnvalue;
         }
@@ -133,7 +133,7 @@ namespace DataQuery
             }
             dgv_库存预警.DataSource = ds.Tables[0];
             // The money total is the sum of the ThirdPerson column, formatted to two decimals.
-            txt_预警提醒_合计.Text = "合计" + dgv_库存预警.Rows.Count + "条，金额合计" + TextBoxLineMinus.SumColumn(dgv_库存预警, "ThirdPerson", "").ToString("0.00");
+            txt_预警提醒_合计.Text = "合计" + dgv_库存预警.Rows.Count + "条，金额合计" + dgv_库存预警.GetSum("ThirdPerson", "").ToString("0.00");
         }
 
         #endregion
@@ -192,9 +192,9 @@ namespace DataQuery
             // Orders are included up to and including the delivery date, compared as a yyyy-MM-dd
             // string.
             cond = "OrderTime <='" + dtp_交货日期.Value.ToString("yyyy-MM-dd") + "'";
-            cond = cond + " and " + Query_订单.CheckedSQLWhere;
+            cond = cond + " and " + Query_订单.getWhere();
 
-            DataSet ds = (DataSet)(new Parameters.db_Piao_In_Order()).GetOrderTable(cond);
+            DataSet ds = (DataSet)(new Parameters.db_Piao_In_Order()).Select_到期订单(cond);
             if ((ds == null))
             {
                 dgv_订单.DataSource = null;
@@ -215,18 +215,18 @@ namespace DataQuery
             #region save
             // Convert.ToInt32 throws on non-numeric text, and that would interrupt the form
             // closing before the later settings are written.
-            UserProfile.WriteProfileInt("近效期提醒", "Setting", "几个月之内", Convert.ToInt32(int_几个月之内.Text));
-            UserProfile.WriteProfileInt("近效期提醒", "Setting", "近效期提醒", chk_近效期提醒.Checked ? 1 : 0);
-            UserProfile.WriteProfileInt("近效期提醒", "Setting", "库存预警", chk_库存预警.Checked ? 1 : 0);
-            UserProfile.WriteProfileInt("近效期提醒", "Setting", "到期订单", chk_到期订单.Checked ? 1 : 0);
-            UserProfile.WriteProfileInt("近效期提醒", "Setting", "顾客生日", chk_顾客生日.Checked ? 1 : 0);
-            UserProfile.WriteProfileInt("近效期提醒", "Setting", "提醒顾客欠款", chk_提醒顾客欠款.Checked ? 1 : 0);
-            UserProfile.WriteProfileString("近效期提醒", "Setting", "提醒方式", cb_欠款预警日期.Text);
-            UserProfile.WriteProfileString("近效期提醒", "Setting", "金额大于", txt_欠款金额大于.Text);
-            UserProfile.WriteProfileInt("近效期提醒", "Setting", "提醒顾客进货时间", chk_提醒顾客进货时间.Checked ? 1 : 0);
+            CommonX.SaveReg("近效期提醒", "Setting", "几个月之内", Convert.ToInt32(int_几个月之内.Text));
+            CommonX.SaveReg("近效期提醒", "Setting", "近效期提醒", chk_近效期提醒.Checked ? 1 : 0);
+            CommonX.SaveReg("近效期提醒", "Setting", "库存预警", chk_库存预警.Checked ? 1 : 0);
+            CommonX.SaveReg("近效期提醒", "Setting", "到期订单", chk_到期订单.Checked ? 1 : 0);
+            CommonX.SaveReg("近效期提醒", "Setting", "顾客生日", chk_顾客生日.Checked ? 1 : 0);
+            CommonX.SaveReg("近效期提醒", "Setting", "提醒顾客欠款", chk_提醒顾客欠款.Checked ? 1 : 0);
+            CommonX.SaveReg("近效期提醒", "Setting", "提醒方式", cb_欠款预警日期.Text);
+            CommonX.SaveReg("近效期提醒", "Setting", "金额大于", txt_欠款金额大于.Text);
+            CommonX.SaveReg("近效期提醒", "Setting", "提醒顾客进货时间", chk_提醒顾客进货时间.Checked ? 1 : 0);
             // This value is parsed from free text, so an empty or non-numeric entry throws at this
             // point.
-            UserProfile.WriteProfileInt("近效期提醒", "Setting", "欠款超时设置", Convert.ToInt32(txt_多少天内没有进货.Text));
+            CommonX.SaveReg("近效期提醒", "Setting", "欠款超时设置", Convert.ToInt32(txt_多少天内没有进货.Text));
             #endregion
         }
         #endregion 

@@ -331,7 +331,7 @@ namespace DataQuery
             ((IDisposable)e).Dispose();
         }
         internal static void DisposeForm(object e, bool i) {
-            ((FrmBaseFrame)e).Dispose(i);
+            ((Frm_近效期商品查询)e).Dispose(i);
         }
         internal static void SuspendControlLayout(object e) {
             ((Control)e).SuspendLayout();

@@ -215,7 +215,7 @@ namespace DataQuery
         private void Frm_近效期商品查询_Load(object sender, EventArgs e)
         {
             //权限：进价利润查看权
-            _IsHave_进价利润查看权 = Right.bl权限.Have权限("进价利润查看权", "进价利润查看权");
+            _IsHave_进价利润查看权 = RightCheck.IsHaveRight("进价利润查看权", "进价利润查看权");
             if (!_IsHave_进价利润查看权)
             {
                 // The cost columns are removed rather than hidden, so any later code that looks up
@@ -226,16 +226,16 @@ namespace DataQuery
             }
 
             //有效期范围：今天到一个月后
-            dtp_日期.开始日期 = DateTime.Now;
+            dtp_日期._BeginDate = DateTime.Now;
             // The window runs from now to the same day next month. AddMonths clamps to the month's
             // end, so 31 Jan gives 28 or 29 Feb.
-            dtp_日期.结束日期 = DateTime.Now.AddMonths(1);
+            dtp_日期._EndDate = DateTime.Now.AddMonths(1);
             this.int_几个月之内.Text = "1";
             dgv_近效期商品.IsShowCheckBox(false);
 
             #region===查询数据源
-            Query_近效期商品.Init();
-            Query_订单.Init();
+            Query_近效期商品.refresh_Dgv所有列();
+            Query_订单.refresh_Dgv所有列();
             #endregion
 
             //选择有效期范围
@@ -243,7 +243,7 @@ namespace DataQuery
 
             // The goods tree is loaded before the search button is clicked, so the first stock
             // warning search runs with the tree already filled.
-            tree_Goods.LoadTree();
+            tree_Goods.Refresh_Tree();
             dgv_库存预警.IsShowCheckBox(false);
 
             //搜索条件
@@ -263,14 +263,14 @@ namespace DataQuery
             Query_到期订单();
 
             //欠款预警
-            chk_提醒顾客欠款.Checked = MySqlDB.IniRW.Read("Config", "预警指标配置", "提醒顾客欠款", 0) == 1 ? true : false;
+            chk_提醒顾客欠款.Checked = CommonX.LoadReg("Config", "预警指标配置", "提醒顾客欠款", 0) == 1 ? true : false;
             // An empty string is the fallback when the key is absent.
-            string 欠款预警日期 = MySqlDB.IniRW.Read("Config", "预警指标配置", "欠款预警日期", "");
+            string 欠款预警日期 = CommonX.LoadReg("Config", "预警指标配置", "欠款预警日期", "");
             cb_欠款预警日期.Text = 欠款预警日期;
             decimal 欠款金额大于;
             // If the setting is missing or not a number, TryParse leaves 0, and the box shows
             // "0.00".
-            decimal.TryParse(MySqlDB.IniRW.Read("Config", "预警指标配置", "欠款金额大于", ""), out 欠款金额大于);
+            decimal.TryParse(CommonX.LoadReg("Config", "预警指标配置", "欠款金额大于", ""), out 欠款金额大于);
             txt_欠款金额大于.Text = 欠款金额大于.ToString("0.00");
             dgv_顾客欠款.IsShowCheckBox(false);
             // SelectedIndex is set just before the debt query runs, so the query sees the first
@@ -279,9 +279,9 @@ namespace DataQuery
             Query_顾客欠款();
 
             //顾客上次进货时间查询
-            chk_提醒顾客进货时间.Checked = MySqlDB.IniRW.Read("Config", "预警指标配置", "提醒顾客进货时间", 0) == 1 ? true : false;
+            chk_提醒顾客进货时间.Checked = CommonX.LoadReg("Config", "预警指标配置", "提醒顾客进货时间", 0) == 1 ? true : false;
             // Falls back to 30 days when the setting is absent.
-            txt_多少天内没有进货.Text = MySqlDB.IniRW.Read("Config", "预警指标配置", "多少天内没有进货", 30).ToString();
+            txt_多少天内没有进货.Text = CommonX.LoadReg("Config", "预警指标配置", "多少天内没有进货", 30).ToString();
             dgv_顾客上次进货时间查询.IsShowCheckBox(false);
             Query_顾客上次进货时间查询();
         }
@@ -291,24 +291,24 @@ namespace DataQuery
         private void Frm_近效期商品查询_Shown(object sender, EventArgs e)
         {
             //近效期ini
-            if (Parameters.GV动态.启用批次)
+            if (Frame.global_Set.Is_启用有效期)
             {
                 // This overwrites the "1" set in Load. The near-expiry query only runs when
                 // batches are enabled. Otherwise the first tab is hidden and its grid stays empty,
                 // so it is never highlighted.
-                this.int_几个月之内.Text = MySqlDB.IniRW.Read("Config", "预警指标配置", "int_几个月之内", 1).ToString();
+                this.int_几个月之内.Text = CommonX.LoadReg("Config", "预警指标配置", "int_几个月之内", 1).ToString();
                 refresh_近效期_Data();
             }
             else
                 tabItem1.Visible = false;
 
             //提醒内容： 选项页
-            chk_近效期提醒.Checked = MySqlDB.IniRW.Read("Config", "预警指标配置", "近效期提醒", 0) == 1 ? true : false;
+            chk_近效期提醒.Checked = CommonX.LoadReg("Config", "预警指标配置", "近效期提醒", 0) == 1 ? true : false;
             // The stock warning option defaults to on. The other reminder options default to off
             // when the ini has no value.
-            chk_库存预警.Checked = MySqlDB.IniRW.Read("Config", "预警指标配置", "库存预警", 1) == 1 ? true : false;
-            chk_到期订单.Checked = MySqlDB.IniRW.Read("Config", "预警指标配置", "到期订单", 0) == 1 ? true : false;
-            chk_顾客生日.Checked = MySqlDB.IniRW.Read("Config", "预警指标配置", "顾客生日", 0) == 1 ? true : false;
+            chk_库存预警.Checked = CommonX.LoadReg("Config", "预警指标配置", "库存预警", 1) == 1 ? true : false;
+            chk_到期订单.Checked = CommonX.LoadReg("Config", "预警指标配置", "到期订单", 0) == 1 ? true : false;
+            chk_顾客生日.Checked = CommonX.LoadReg("Config", "预警指标配置", "顾客生日", 0) == 1 ? true : false;
 
             // This must run before the tabs are highlighted below, since it completes the
             // last-purchase grid that the final check reads.

@@ -32,4 +32,24 @@ namespace DataQuery
             dgv.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
         }
     }
+    /// <summary>
+    /// 表格的勾选列
+    /// </summary>
+    internal static partial class dgvCheckBox
+    {
+        /// <summary>
+        /// 显示或去掉最前面的勾选列"选择"
+        /// </summary>
+        public static void IsShowCheckBox(this DataGridView dgv, bool isShow)
+        {
+            if (isShow && !dgv.Columns.Contains("选择"))
+            {
+                dgv.Columns.Insert(0, new DataGridViewCheckBoxColumn { Name = "选择", HeaderText = "选择", Width = 40 });
+            }
+            else if (!isShow && dgv.Columns.Contains("选择"))
+            {
+                dgv.Columns.Remove("选择");
+            }
+        }
+    }
 }

@@ -160,5 +160,21 @@ namespace Parameters
             }
             return ds;
         }
+
+        /// <summary>
+        /// 近效期商品(近效期提醒页):有效期(validity)、数量(quantity)等在条件内的库存行(视图 近效期商品)
+        /// </summary>
+        public DataSet GetTable(string cond)
+        {
+            return ((DBConnect)dbFunction).GetDataSet("SELECT * FROM [近效期商品] WHERE " + cond + " ORDER BY [validity], [商品ID]");
+        }
+
+        /// <summary>
+        /// 库存预警(库存预警页):库存低于预警下限的商品(视图 库存预警);cond 为空或以 and 开头;topCount 0 为全部
+        /// </summary>
+        public DataSet GetTable(string cond, int topCount)
+        {
+            return ((DBConnect)dbFunction).GetDataSet("SELECT " + (topCount == 0 ? "" : "TOP " + topCount + " ") + "* FROM [库存预警] WHERE 1 = 1" + cond + " ORDER BY [商品ID]");
+        }
     }
 }

@@ -21,7 +21,7 @@ namespace Parameters
         /// <returns></returns>
         public DataSet Select_到期订单(string cond)
         {
-            string strSql = @"$[select * from V_到期订单 where ";
+            string strSql = @"select * from V_到期订单 where ";
             strSql = strSql + cond;
             return dbFunction.GetDataSet(strSql);
         }

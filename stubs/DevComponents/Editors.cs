@@ -47,7 +47,7 @@ namespace DevComponents.Editors
     }
 
     /// <summary>An integer input: a NumericUpDown whose Value, bounds and step are ints (no bounds by default).</summary>
-    public class IntegerInput : NumericUpDown, NumericInputBase
+    public partial class IntegerInput : NumericUpDown, NumericInputBase
     {
         public IntegerInput()
         {

@@ -169,6 +169,7 @@ namespace System.Data.OleDb
                         if (t[i].Is("?") || (t[i].K == K.Var && !t[i].S.StartsWith("@@"))) t[i] = new Tok(K.Var, "@p" + marker++);
                 if (t[f].Is("create") && At(t, g, "table")) CreateTable(t);
                 Names(t);
+                NumericCompare(t);
                 // A date at midnight is the date itself, as SQL Server compares them, so dates kept as text compare alike:
                 // '2020-01-02 00:00:00' -> '2020-01-02'.
                 for (int i = 0; i < t.Count; i++)

@@ -1770,3 +1770,54 @@ SELECT [月] || '-01' AS [DateTime], [月] AS [日期], [操作员] AS [员工],
   sum(CASE WHEN [付款方式] NOT IN ('现金', '信用卡', '借记卡', '支付宝', '中信付', '微信', '抵用券', '积分') THEN [金额] * [已上账] ELSE 0 END) AS [上账扣其它]
 FROM [日报收款明细] GROUP BY [月], [操作员];
 GO
+-- 002d: the reminders (Frm_近效期商品查询). 近效期商品: each stock row in hand with its expiry (validity, yyyy-MM-dd) and
+-- quantity, the goods, warehouse and supplier; 库存预警: goods whose stock is below their warning level (预警下限 > 0),
+-- psnsign/goods_name/goods_class the pinyin code, name and category its search reads, ThirdPerson the stock's value at
+-- cost; v_customer: the customers with BirthDay their birthday as yyyyMMdd (its last five figures the month and day);
+-- V_到期订单: the purchase and sales orders not completed, OrderTime the delivery day; Query_POS_顾客上次进货时间查询: each
+-- customer with his last sales bill (上次进货时间/上次收货时间 its time) and the days since.
+CREATE VIEW [近效期商品] AS
+SELECT s.[库存ID], s.[商品ID], s.[仓库ID], ifnull(w.[仓库名称], '') AS [仓库名称], date(s.[有效期]) AS [validity], s.[有效期],
+  s.[数量] AS [quantity], ifnull(g.[品名], '') AS [品名], ifnull(g.[规格], '') AS [规格], ifnull(g.[单位], '') AS [单位],
+  ifnull(t.[名称], '') AS [分类], s.[数量], s.[进价], s.[数量] * s.[进价] AS [金额], ifnull(g.[零售价], 0) AS [零售价],
+  s.[数量] * ifnull(g.[零售价], 0) AS [零售金额], ifnull(g.[条码], '') AS [条码], s.[批号], s.[入库日期] AS [进货日期],
+  ifnull(v.[名称], '') AS [供应商], ifnull(g.[商家编码], '') AS [商家编码], ifnull(g.[商品备注], '') AS [商品备注]
+FROM [商品库存表] s LEFT JOIN [商品基础档案] g ON g.[商品ID] = s.[商品ID] LEFT JOIN [仓库] w ON w.[仓库ID] = s.[仓库ID]
+  LEFT JOIN [商品的分类] t ON t.[分类编号] = g.[分类编号] LEFT JOIN [供应商资料] v ON v.[供应商ID] = s.[供应商ID]
+WHERE s.[有效期] IS NOT NULL;
+GO
+CREATE VIEW [库存预警] AS
+SELECT g.[商品ID], g.[拼音码] AS [psnsign], g.[品名] AS [goods_name], ifnull(t.[分类ID], 0) AS [goods_class], g.[品名], g.[规格], g.[单位],
+  ifnull((SELECT sum(s.[数量]) FROM [商品库存表] s WHERE s.[商品ID] = g.[商品ID]), 0) AS [数量], g.[预警下限], ifnull(t.[名称], '') AS [分类],
+  g.[品牌], g.[商品备注] AS [备注], g.[拼音码], g.[条码], g.[商家编码],
+  ifnull((SELECT sum(s.[数量] * s.[进价]) FROM [商品库存表] s WHERE s.[商品ID] = g.[商品ID]), 0) AS [ThirdPerson]
+FROM [商品基础档案] g LEFT JOIN [商品的分类] t ON t.[分类编号] = g.[分类编号]
+WHERE g.[已停用] = 0 AND g.[预警下限] > 0
+  AND ifnull((SELECT sum(s.[数量]) FROM [商品库存表] s WHERE s.[商品ID] = g.[商品ID]), 0) < g.[预警下限];
+GO
+CREATE VIEW [v_customer] AS
+SELECT c.[顾客ID], c.[顾客名称], c.[生日], c.[联系电话], c.[顾客地址], c.[顾客备注], ifnull(t.[类型名称], '') AS [顾客类型], c.[所属区域],
+  c.[积分], c.[已停用], c.[拼音码], c.[条码], ifnull(e.[姓名], '') AS [默认业务员], strftime('%Y%m%d', c.[生日]) AS [BirthDay]
+FROM [Customer（顾客资料表）] c LEFT JOIN [顾客类型表] t ON t.[顾客类型ID] = c.[顾客类型ID] LEFT JOIN [员工] e ON e.[员工ID] = c.[默认业务员ID]
+WHERE c.[生日] IS NOT NULL AND c.[已停用] = 0;
+GO
+CREATE VIEW [V_到期订单] AS
+SELECT o.[订单票ID] AS [订单票id], '采购订单' AS [类型], o.[票号], o.[交货日期], ifnull(s.[名称], '') AS [供应商or顾客], o.[品种数], o.[订单金额],
+  o.[操作员], o.[单据号], o.[录入日期], o.[备注], o.[状态], date(o.[交货日期]) AS [OrderTime]
+FROM [t_Piao_In_Order] o LEFT JOIN [供应商资料] s ON s.[供应商ID] = o.[供应商ID]
+WHERE o.[交货日期] IS NOT NULL AND ifnull(o.[状态], '') NOT IN ('已完成', '作废')
+UNION ALL
+SELECT o.[订单票ID], '销售订单', o.[票号], o.[交货日期], ifnull(c.[顾客名称], ''), o.[品种数], o.[订单金额],
+  o.[操作员], o.[单据号], o.[录入日期], o.[备注], o.[状态], date(o.[交货日期])
+FROM [订单票表] o LEFT JOIN [Customer（顾客资料表）] c ON c.[顾客ID] = o.[顾客ID]
+WHERE o.[交货日期] IS NOT NULL AND ifnull(o.[状态], '') NOT IN ('已完成', '作废');
+GO
+CREATE VIEW [Query_POS_顾客上次进货时间查询] AS
+SELECT c.[顾客ID], c.[顾客名称] AS [name], c.[顾客名称], c.[拼音码], c.[条码], p.[日期] AS [上次进货时间], p.[日期] AS [上次收货时间],
+  CAST(julianday(date('now', 'localtime')) - julianday(date(p.[日期])) AS INTEGER) AS [至今未发生交易天数], c.[联系电话], c.[顾客地址],
+  c.[顾客备注], ifnull(t.[类型名称], '') AS [顾客类型], c.[所属区域], c.[应收额] AS [欠款金额], c.[积分], c.[生日]
+FROM [Customer（顾客资料表）] c
+  JOIN [piao_out] p ON p.[销售票ID] = (SELECT x.[销售票ID] FROM [piao_out] x WHERE x.[顾客ID] = c.[顾客ID] AND ifnull(x.[票状态], '') <> '草稿'
+    ORDER BY x.[日期] DESC, x.[销售票ID] DESC LIMIT 1)
+  LEFT JOIN [顾客类型表] t ON t.[顾客类型ID] = c.[顾客类型ID];
+GO
