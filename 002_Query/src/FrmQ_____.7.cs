@@ -109,7 +109,7 @@ namespace DataQuery
         {
             // The discount choice is saved under this form's name before the customer ranking is
             // reloaded with it.
-            t_SystemProfile.WriteValue(t_SystemProfile.System_zh_CN, this.Name, t1.t_考虑优惠额, cb_是否考虑优惠额.ComboBoxEx_Text());
+            CommonFunction.Fuc_保存默认字符串("System_zh_CN", this.Name, t1.t_考虑优惠额, cb_是否考虑优惠额.Text);
             RefreshDgv_顾客排行();
         }
         #endregion
@@ -132,12 +132,12 @@ namespace DataQuery
         {
             string strComm = "";
             //品名
-            strComm = CommBase.JoinComm(strComm, Query_滞销商品.CommGoods);
+            strComm = CommBase.JoinComm(strComm, Query_滞销商品.getWhere());
 
             Parameters.o_GoodsType goodtype = null;
             // The selected node's Tag is cast to o_GoodsType; a node without a Tag leaves goodtype
             // null and no category filter is added.
-            if (Tree_goods_滞销商品.SelNode != null) { goodtype = (o_GoodsType)Tree_goods_滞销商品.SelNode.Tag; }
+            if (Tree_goods_滞销商品.SelectedNode != null) { goodtype = (o_GoodsType)Tree_goods_滞销商品.SelectedNode.Tag; }
             if (goodtype != null)
             {
                 strComm = CommBase.JoinComm(strComm, "", DB_FIELD._idGoodsType, "=", o_GoodsType.NodeId(goodtype));
@@ -158,9 +158,9 @@ namespace DataQuery
             Comm[3] = "";
             Comm[4] = "";
             Comm[0] = t1.t_滞销商品查询结果;
-            Comm[1] = "" + dtp_滞销品.BeginDate.ToString(t1.fmtShortDate);
+            Comm[1] = "" + dtp_滞销品._BeginDate.ToString(t1.fmtShortDate);
             Comm[2] = " 至 ";
-            Comm[3] = "" + dtp_滞销品.EndDate.ToString(t1.fmtShortDate);
+            Comm[3] = "" + dtp_滞销品._EndDate.ToString(t1.fmtShortDate);
             Comm[4] = "" + txt_滞销品品名.Text;
 
             // The title joins the heading, the date range and the name filter, even though sTitle
@@ -170,10 +170,10 @@ namespace DataQuery
             string comm = "";//时间查询
             // Date bounds are wrapped in # delimiters, so this filter uses Access-style date
             // literals built from the local DateTime string format.
-            comm = CommBase.JoinComm(comm, "", DB_FIELD._tMakeOrderDate, ">=#" + dtp_滞销品.BeginDate.Date.ToString() + "#", null, "And");
+            comm = CommBase.JoinComm(comm, "", DB_FIELD._tMakeOrderDate, ">=#" + dtp_滞销品._BeginDate.Date.ToString() + "#", null, "And");
             // The end bound is pushed to 23:59:59 so orders made at any time on the end date are
             // included; with only EndDate.Date, that day would be cut off at midnight.
-            comm = CommBase.JoinComm(comm, "", DB_FIELD._tMakeOrderDate, "<=#" + dtp_滞销品.EndDate.Date.AddHours(23).AddMinutes(59).AddSeconds(59).ToString() + "#", null, "And");
+            comm = CommBase.JoinComm(comm, "", DB_FIELD._tMakeOrderDate, "<=#" + dtp_滞销品._EndDate.Date.AddHours(23).AddMinutes(59).AddSeconds(59).ToString() + "#", null, "And");
 
             //调用 商品销售统计的 超级查看器方法查看滞销品
             DataSet ds = new db_NowLib().SelectGoodsLifeDetail2(comm, strComm);

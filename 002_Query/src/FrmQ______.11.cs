@@ -245,7 +245,7 @@ namespace DataQuery
         private void FrmQ_销售排行榜_Load(object sender, EventArgs e)
         {
             InitWindow();
-            Query_滞销商品.Operation = new BLL.SYS_PublicOperation(Parameters.o_Tree_Type.o_商品);
+            Query_滞销商品.dgv_Using = dgv_滞销品;
         }
 
         /// <summary>
@@ -254,7 +254,7 @@ namespace DataQuery
         /// </summary>
         private void FrmQ_销售排行榜_Shown(object sender, EventArgs e)
         {
-            custTree.Operation = new CustomerOperation();
+            custTree.Refresh_Tree();
             RefreshDgv_商品排行();
         }
 
@@ -294,7 +294,7 @@ namespace DataQuery
                 Parameters.o_GoodsType goodsType = (Parameters.o_GoodsType)(Tree_Goods_商品排行.SelectedNode.Tag);
                 // Prefixing "" turns a null TypeNo into an empty string before the quotes are
                 // escaped.
-                string typeNo = ("" + goodsType.TypeNo).Replace("'", "''");
+                string typeNo = ("" + goodsType.分类编号).Replace("'", "''");
                 // A LIKE match on TypeNoParents also picks up goods in every subcategory whose
                 // parent chain contains this type number.
                 s = s + " and goods.TypeNoParents LIKE '%' + '" + typeNo + "' + '%'";
@@ -317,9 +317,9 @@ namespace DataQuery
             string[] ss2 = new string[5]
              {
          " and WHOLE.Date1 >='",
-         dtp_商品排行.dtp_begin.Value.Date.ToString("yyyy-MM-dd"),
+         dtp_商品排行._BeginDate.Date.ToString("yyyy-MM-dd"),
          "' and WHOLE.Date1 <'",
-         dtp_商品排行.dtp_end.Value.Date.ToString("yyyy-MM-dd"),
+         dtp_商品排行._EndDate.Date.ToString("yyyy-MM-dd"),
          "'"
              };
             s = string.Concat(ss2);
@@ -328,11 +328,11 @@ namespace DataQuery
             // either the current period or the earlier one, never both.
             if (is推算)
             {
-                DateTime begin = dtp_商品排行.dtp_begin.Value.Date;
+                DateTime begin = dtp_商品排行._BeginDate.Date;
                 DateTime a = begin.AddDays(-1.0);
                 // Only whole days count, because both values are taken at .Date before
                 // subtracting.
-                TimeSpan ss = dtp_商品排行.dtp_end.Value.Date.Subtract(dtp_商品排行.dtp_begin.Value.Date);
+                TimeSpan ss = dtp_商品排行._EndDate.Date.Subtract(dtp_商品排行._BeginDate.Date);
                 // Worked example: with begin = day D and end = D+10, ss.Days is 10, a is D-1 and b
                 // is D-11. The filter is then D-11 <= Date1 < D-1.
                 DateTime b = a.AddDays(-ss.Days);

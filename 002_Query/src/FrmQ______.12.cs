@@ -15,16 +15,16 @@ namespace DataQuery
 
             string[] strs = new string[5];
             strs[0] = " and ";
-            strs[1] = dtp_顾客排行.S_DateTime.ToString(Lib.Common.CommonFun.DateFormatDay);
+            strs[1] = dtp_顾客排行._BeginDate.ToString(Common.CommonFunction.DateFormatDay);
             strs[2] = " , ";
-            strs[3] = dtp_顾客排行.E_DateTime.ToString(Lib.Common.CommonFun.DateFormatDay);
+            strs[3] = dtp_顾客排行._EndDate.ToString(Common.CommonFunction.DateFormatDay);
             strs[4] = " and shanchu=0";
             strWhere = string.Concat(strs);
 
             if (is推算)
             {
-                DateTime dt1 = dtp_顾客排行.S_DateTime.AddDays(-1);  //昨天
-                TimeSpan ts = dtp_顾客排行.E_DateTime - dtp_顾客排行.S_DateTime;
+                DateTime dt1 = dtp_顾客排行._BeginDate.AddDays(-1);  //昨天
+                TimeSpan ts = dtp_顾客排行._EndDate - dtp_顾客排行._BeginDate;
                 // The prior period has as many days as the chosen one and ends the day before it
                 // starts. For example, 10 to 19 March gives ts.Days = 9 and dt1 = 9 March, so the
                 // prior period is 28 February to 9 March (non-leap year).
@@ -32,15 +32,15 @@ namespace DataQuery
 
                 string[] strs推算 = new string[5];
                 strs推算[0] = " and ";
-                strs推算[1] = dtp开始.ToString(Lib.Common.CommonFun.DateFormatDay);
+                strs推算[1] = dtp开始.ToString(Common.CommonFunction.DateFormatDay);
                 strs推算[2] = " , ";
-                strs推算[3] = dt1.ToString(Lib.Common.CommonFun.DateFormatDay);
+                strs推算[3] = dt1.ToString(Common.CommonFunction.DateFormatDay);
                 strs推算[4] = " and shanchu=0";
                 // This replaces the current-period clause, so the returned condition covers only
                 // the prior period.
                 strWhere = string.Concat(strs推算);
 
-                string spandtp = "前期：" + dtp开始.ToString(Lib.Common.CommonFun.DateFormatDay) + " 至 " + dt1.ToString(Lib.Common.CommonFun.DateFormatDay);
+                string spandtp = "前期：" + dtp开始.ToString(Common.CommonFunction.DateFormatDay) + " 至 " + dt1.ToString(Common.CommonFunction.DateFormatDay);
 
                 // Side effect: both column headers show the prior period's range, and they are
                 // only updated when the prior period is computed.
@@ -81,15 +81,15 @@ namespace DataQuery
                     pCustTree = (Parameters.o_CustomerTree)custTree.SelectedNode.Tag;
                     // Only nodes with a positive ID narrow by category code prefix. The root level
                     // never filters.
-                    if (pCustTree.ID > 0)
-                        strWhere = strWhere + " and 分类代码 like '" + pCustTree.Code.Replace("'", "''") + "%'";
+                    if (pCustTree.分类ID > 0)
+                        strWhere = strWhere + " and 分类代码 like '" + pCustTree.分类编号.Replace("'", "''") + "%'";
                 }
             }
 
             if (cb_是否考虑优惠额.Text.ToString() == "考虑优惠额")
                 b考虑优惠额 = true;
 
-            dsSales = Lib.Common.CommonFun.ReadSqlFun(new Parameters.db_Customer(),
+            dsSales = Common.CommonFunction.ReadSqlFun(new Parameters.db_Customer(),
                 get_顾客排行_票条件(false), strWhere, b考虑优惠额);
 
             // An empty query result also clears the ticket and detail grids, so no stale rows from
@@ -110,7 +110,7 @@ namespace DataQuery
 
             if (chk_计算前期.Checked)
             {
-                dsReceive = Lib.Common.CommonFun.ReadSqlFun(new Parameters.db_Customer(),
+                dsReceive = Common.CommonFunction.ReadSqlFun(new Parameters.db_Customer(),
                     get_顾客排行_票条件(true), strWhere, b考虑优惠额);
 
                 frm进度 = null;
@@ -140,10 +140,10 @@ namespace DataQuery
                         dv1.RowFilter = strFilter;
                         DataTable dt1 = dv1.ToTable();
                         if (dt1 != null && dt1.Rows.Count != 0)
-                            dec推算应收 = Lib.Common.CommonFun.DecTryParse(dt1.Rows[0]["金额"].ToString());
+                            dec推算应收 = Common.CommonFunction.DecTryParse(dt1.Rows[0]["金额"].ToString());
                     }
 
-                    decimal dec本期 = Lib.Common.CommonFun.DecTryParse(dr1["金额"].ToString());
+                    decimal dec本期 = Common.CommonFunction.DecTryParse(dr1["金额"].ToString());
                     dr1["推算应收"] = dec推算应收;
 
                     // With no prior amount the divisor becomes 1, so growth equals the current
@@ -154,7 +154,7 @@ namespace DataQuery
                     dr1["增长率"] = dec增长率;
 
                     if (frm进度 != null)
-                        frm进度.SetProgress(dsSales.Tables[0].Rows.Count, i);
+                        frm进度.AddValue(dsSales.Tables[0].Rows.Count, i);
                 }
 
                 if (frm进度 != null)
@@ -172,7 +172,7 @@ namespace DataQuery
                 + " 元 ";
 
             // The profit total is only shown to users with the 查看毛利 right.
-            if (RightManage.RightInfo.GetInstance().HasRight("销售排行榜", "查看毛利"))
+            if (RightManage.RightCheck.IsHaveRight("销售排行榜", "查看毛利"))
             {
                 txt_顾客排行.Text = txt_顾客排行.Text + " 毛利：" + dgv_顾客排行.GetSumValue("毛利", "").ToString("F2") + " 元 ";
             }
@@ -193,7 +193,7 @@ namespace DataQuery
             decimal dec样式;
             foreach (DataGridViewRow dr in dgv_顾客排行.Rows)
             {
-                dec样式 = Lib.Common.CommonFun.DecTryParse(dr.Cells["dgc_增长率"].Value.ToString());
+                dec样式 = Common.CommonFunction.DecTryParse(dr.Cells["dgc_增长率"].Value.ToString());
                 // Zero growth leaves the cell's colour unchanged. Red marks growth and green marks
                 // decline.
                 if (dec样式 < 0) dr.Cells["dgc_推算应收"].Style.BackColor = Color.Green;
@@ -212,16 +212,16 @@ namespace DataQuery
 
             string[] strs = new string[5];
             strs[0] = " and ";
-            strs[1] = dtp_顾客排行_票.S_DateTime.ToString(Lib.Common.CommonFun.DateFormatDay);
+            strs[1] = dtp_顾客排行_票._BeginDate.ToString(Common.CommonFunction.DateFormatDay);
             strs[2] = " , ";
-            strs[3] = dtp_顾客排行_票.E_DateTime.ToString(Lib.Common.CommonFun.DateFormatDay);
+            strs[3] = dtp_顾客排行_票._EndDate.ToString(Common.CommonFunction.DateFormatDay);
             strs[4] = " and shanchu=0";
             str = string.Concat(strs);
 
             str = str + " and 客户代码='" + dgv_顾客排行.SelectSingleRow().Cells["客户代码"].Value.ToString().Replace("'", "''");
             str = str + "'";
 
-            dsX = Lib.Common.CommonFun.ReadSqlFun(new Parameters.db_YingSF_rec(), str);
+            dsX = Common.CommonFunction.ReadSqlFun(new Parameters.db_YingSF_rec(), str);
             if (dsX == null)
             {
                 dgv_明细.DataSource = null;
@@ -234,8 +234,8 @@ namespace DataQuery
             }
 
             txt_合计票.Text = "合 计 票 数：" + dgv_明细.RowCount.ToString()
-                + " 数量：" + dgv_明细.GetSumValue("数量", "").ToString("N2") + " 件    总金额："
-                + dgv_明细.GetSumValue("单价合计", "").ToString("N2") + " 元";
+                + " 数量：" + dgv_明细.GetSum("数量", "").ToString("N2") + " 件    总金额："
+                + dgv_明细.GetSum("单价合计", "").ToString("N2") + " 元";
         }
 
     }

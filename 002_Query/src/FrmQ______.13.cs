@@ -26,9 +26,9 @@ namespace DataQuery
                 return;
             }
 
-            wherestr = wherestr + string.Format(" and  lrq>='{0}'", this.dtp_顾客排行_票.起始日期.ToString("yyyy-MM-dd"));
+            wherestr = wherestr + string.Format(" and  lrq>='{0}'", this.dtp_顾客排行_票._BeginDate.ToString("yyyy-MM-dd"));
             // The end date is exclusive: records dated on 结束日期 itself are left out.
-            wherestr = wherestr + string.Format(" and  lrq<'{0}'", this.dtp_顾客排行_票.结束日期.ToString("yyyy-MM-dd"));
+            wherestr = wherestr + string.Format(" and  lrq<'{0}'", this.dtp_顾客排行_票._EndDate.ToString("yyyy-MM-dd"));
             DataSet source = Factory.CreateUIDataManager(new db_Piao_Out(), wherestr, true);
             if (source == null)
             {
@@ -46,9 +46,9 @@ namespace DataQuery
                 " 标价：{2}\r\n" + 
                 " 实收：{3}",
                  this.dgv_票.RowCount, 
-                 this.dgv_票.Sum_cell("s_原价", "0"), 
-                 this.dgv_票.Sum_cell("s_标价", "0"), 
-                 this.dgv_票.Sum_cell("s_实收", "0")
+                 this.dgv_票.GetSum("s_原价", ""), 
+                 this.dgv_票.GetSum("s_标价", ""), 
+                 this.dgv_票.GetSum("s_实收", "")
                  );
         }
 
@@ -57,8 +57,8 @@ namespace DataQuery
         {
             // The receipt date range follows the ranking range so the receipts listed match the
             // period the ranking was computed over.
-            this.dtp_顾客排行_票.起始日期 = this.dtp_顾客排行.起始日期;
-            this.dtp_顾客排行_票.结束日期 = this.dtp_顾客排行.结束日期;
+            this.dtp_顾客排行_票._BeginDate = this.dtp_顾客排行._BeginDate;
+            this.dtp_顾客排行_票._EndDate = this.dtp_顾客排行._EndDate;
             this.RefreshDgv_顾客排行();
         }
 
@@ -100,7 +100,7 @@ namespace DataQuery
             // the cell is not an integer.
             frmD_PiaoDetail._票ID = (int.Parse((票ID))).ToString();
             frmD_PiaoDetail._票类型 = FrmD_PiaoDetail.PiaoType.在售;
-            frmD_PiaoDetail.Execute();
+            frmD_PiaoDetail.ShowDialog();
         }
         
         [MethodImpl(MethodImplOptions.NoInlining)]

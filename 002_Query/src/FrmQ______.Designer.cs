@@ -19,11 +19,11 @@ namespace DataQuery
             DataSet ds = q.get商品销售排行带利润(get_票查询条件(false), get_商品查询条件(), rb_区分供应商.Checked == true);
             if (ds == null) { dgv_商品排行.DataSource = null; txt_商品排行.Text = ""; return; }
 
-            ds.T0().Columns.Add("上期销售金额", typeof(decimal));
-            ds.T0().Columns.Add("增长率", typeof(decimal));
+            ds.Tables[0].Columns.Add("上期销售金额", typeof(decimal));
+            ds.Tables[0].Columns.Add("增长率", typeof(decimal));
 
             DataSet ds0 = q.get商品销售排行带利润(get_票查询条件(true), get_商品查询条件(), rb_区分供应商.Checked == true);
-            foreach (DataRow row in ds.T0().Rows)
+            foreach (DataRow row in ds.Tables[0].Rows)
             {
                 string filter = "商品ID = " + row["商品ID"].ToString();
                 if (rb_区分供应商.Checked) filter = filter + " and 供应商ID = " + row["供应商ID"].ToString();
@@ -45,13 +45,13 @@ namespace DataQuery
                 singleValue = singleValue * 100;
                 row["增长率"] = singleValue;
             }
-            dgv_商品排行.DataSource = ds.T0();
+            dgv_商品排行.DataSource = ds.Tables[0];
 
             txt_商品排行.Text = "共有记录" + dgv_商品排行.AllRowsCount() + "条，" 
                 + "销售金额" + dgv_商品排行.GetSum("销售金额", "").ToString("N4") + "，"
                 + "毛利" + dgv_商品排行.GetSum("毛利", "").ToString("N2") + "，";
 
-            if (RightManage.RightHelper.HasRight(RightManage.RightHelper.CurrentUser(), "成本", "查看"))
+            if (RightManage.RightCheck.IsHaveRight("成本", "查看"))
                 txt_商品排行.Text = txt_商品排行.Text + "成本" + dgv_商品排行.GetSum("成本", "").ToString("N2") + "，";
 
             setDGV商品排行背景色();
@@ -65,9 +65,9 @@ namespace DataQuery
         {
             foreach (DataGridViewRow dr in dgv_商品排行.Rows)
             {
-                Decimal singleValue = decimal.Parse(dr.Cells["增长率"].Value.ToString());
-                if (singleValue > 0) dr.Cells["上期销售金额"].Style.BackColor = System.Drawing.Color.Red;
-                if (singleValue < 0) dr.Cells["上期销售金额"].Style.BackColor = System.Drawing.Color.Green;
+                Decimal singleValue = decimal.Parse(dr.Cells["增减_前期"].Value.ToString());
+                if (singleValue > 0) dr.Cells["销售量_前期"].Style.BackColor = System.Drawing.Color.Red;
+                if (singleValue < 0) dr.Cells["销售量_前期"].Style.BackColor = System.Drawing.Color.Green;
             }
         }
         
@@ -98,8 +98,8 @@ namespace DataQuery
         {
             string s商品分类 = "";
             bool byXlType = false;
-            string s查询条件 = "单据日期 >= '" + dtp_分类排行.BeginDate.ToString("yyyy-MM-dd")
-                + " 0:00:00' and 单据日期 <= '" + dtp_分类排行.EndDate.ToString("yyyy-MM-dd")
+            string s查询条件 = "单据日期 >= '" + dtp_分类排行._BeginDate.ToString("yyyy-MM-dd")
+                + " 0:00:00' and 单据日期 <= '" + dtp_分类排行._EndDate.ToString("yyyy-MM-dd")
                 + " 23:59:59'";
 
             if (Tree_Goods_分类排行.SelectedNode != null
@@ -107,7 +107,7 @@ namespace DataQuery
                 && Tree_Goods_分类排行.SelectedNode.Tag != null)
             {
                 o_GoodsType goodsType = (o_GoodsType)Tree_Goods_分类排行.SelectedNode.Tag;
-                s查询条件 = s查询条件 + " and 分类名称 like '" + ("" + goodsType.分类名称).Replace("'", "''") + "%'";
+                s查询条件 = s查询条件 + " and 分类名称 like '" + ("" + goodsType.名称).Replace("'", "''") + "%'";
             }
 
             if (s查询条件.Contains(" and 分类名称 like '"))
@@ -124,16 +124,16 @@ namespace DataQuery
             DataSet ds = q.get商品类别销售排行JA(s查询条件, s商品分类, byXlType);
             if (ds == null) { dgv_分类排行.DataSource = null; txt_销售排行.Text = ""; return; }
 
-            dgv_分类排行.DataSource = ds.T0();
-            txt_销售排行.Text = "共有记录" + dgv_分类排行.AllRowsCount() + "条，"
+            dgv_分类排行.DataSource = ds.Tables[0];
+            txt_销售排行.Text = "共有记录" + dgv_分类排行.RowCount + "条，"
                 + "销售数量" + dgv_分类排行.GetSum("数量", "").ToString("N4") + "，"
                 + "销售金额" + dgv_分类排行.GetSum("销售金额", "").ToString("N2") + "，";
         }
 
         private void btn_查询_分类排行_Click(object sender, EventArgs e)
         {
-            dtp_分类排行_帐.BeginDate = dtp_分类排行.BeginDate;
-            dtp_分类排行_帐.EndDate = dtp_分类排行.EndDate;
+            dtp_分类排行_帐._BeginDate = dtp_分类排行._BeginDate;
+            dtp_分类排行_帐._EndDate = dtp_分类排行._EndDate;
 
             RefreshDgv_分类排行();
         }
@@ -147,8 +147,8 @@ namespace DataQuery
         {
             if (dgv_分类排行.CurrentRow == null) return;
 
-            string s查询 = "select * from V_JA往来帐 where 单据日期 >= '" + dtp_分类排行_帐.BeginDate.ToString("yyyy-MM-dd")
-                + " 0:00:00' and 单据日期 <= '" + dtp_分类排行_帐.EndDate.ToString("yyyy-MM-dd")
+            string s查询 = "select * from V_JA往来帐 where 单据日期 >= '" + dtp_分类排行_帐._BeginDate.ToString("yyyy-MM-dd")
+                + " 0:00:00' and 单据日期 <= '" + dtp_分类排行_帐._EndDate.ToString("yyyy-MM-dd")
                 + " 23:59:59'";
             s查询 = s查询 + " and 分类名称 like '" + dgv_分类排行.CurrentRow.Cells["分类名称"].Value.ToString().Replace("'", "''") + "%'";
 
@@ -156,9 +156,9 @@ namespace DataQuery
             DataSet ds = q.get供应商往来帐JA(s查询);
             if (ds == null) { dgv_全部明细.DataSource = null; txt_合计分类排行帐.Text = ""; return; }
 
-            dgv_全部明细.DataSource = ds.T0();
+            dgv_全部明细.DataSource = ds.Tables[0];
 
-            txt_合计分类排行帐.Text = "共有记录" + dgv_全部明细.AllRowsCount() + "条";
+            txt_合计分类排行帐.Text = "共有记录" + dgv_全部明细.RowCount + "条";
         }
         #endregion
     }

@@ -1672,3 +1672,43 @@ SELECT z.[订单帐ID], o.[订单票ID], o.[票号], o.[单据号], o.[顾客ID]
     WHERE p.[订单票ID] = z.[订单票ID] AND s.[商品ID] = z.[商品ID]), 0) AS [未出库]
 FROM [订单明细表] z JOIN [销售订单查询] o ON o.[订单票ID] = z.[订单票ID] LEFT JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID];
 GO
+-- 002e: the sales ranking (FrmQ_销售排行榜). 销售排行: each line of a sales bill under the names its goods ranking reads
+-- (alias WHOLE: Date1 the day, counttable '1' for an audited bill, 单据日期 the bill's date and time, 供应商简称 the line's
+-- supplier); V_JA往来帐: the lines of the audited sales with their goods' category (分类名称), for the category ranking;
+-- 顾客销售 / 顾客销售明细 / 顾客销售票: the sales bills, lines and bills of each customer (客户代码 the customer's ID,
+-- 分类代码 its category code, shanchu 1 for a bill not audited, lrq the day; s_原价 before discount, s_标价 at the
+-- goods' retail price, s_实收 received).
+CREATE VIEW [销售排行] AS
+SELECT z.[销售帐ID], z.[销售票ID], p.[顾客ID], p.[仓库ID], z.[商品ID], z.[帐供应商ID] AS [供应商ID], ifnull(s.[名称], '') AS [供应商简称],
+  date(p.[日期]) AS [Date1], p.[日期] AS [单据日期], CASE WHEN p.[票状态] = '已审核' THEN '1' ELSE '0' END AS [counttable],
+  z.[数量], z.[卖价], z.[销售金额], z.[成本金额], z.[利润]
+FROM [销售帐] z JOIN [piao_out] p ON p.[销售票ID] = z.[销售票ID] LEFT JOIN [供应商资料] s ON s.[供应商ID] = z.[帐供应商ID];
+GO
+CREATE VIEW [V_JA往来帐] AS
+SELECT p.[日期] AS [单据日期], date(p.[日期]) AS [日期], p.[票号], ifnull(t.[名称], '') AS [分类名称], z.[商品ID], ifnull(g.[品名], '') AS [品名],
+  ifnull(g.[规格], '') AS [规格], ifnull(g.[单位], '') AS [单位], z.[数量], z.[进价], z.[卖价], z.[销售金额], z.[成本金额], z.[利润],
+  ifnull(c.[顾客名称], '') AS [顾客], p.[业务员], ifnull(w.[仓库名称], '') AS [仓库名称], p.[备注]
+FROM [销售帐] z JOIN [piao_out] p ON p.[销售票ID] = z.[销售票ID] LEFT JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID]
+  LEFT JOIN [商品的分类] t ON t.[分类编号] = g.[分类编号] LEFT JOIN [Customer（顾客资料表）] c ON c.[顾客ID] = p.[顾客ID]
+  LEFT JOIN [仓库] w ON w.[仓库ID] = p.[仓库ID]
+WHERE p.[票状态] = '已审核';
+GO
+CREATE VIEW [顾客销售] AS
+SELECT p.[销售票ID], p.[顾客ID], p.[顾客ID] AS [客户代码], ifnull(c.[顾客名称], '') AS [客户名称], ifnull(c.[拼音码], '') AS [拼音码],
+  ifnull(c.[分类编号], '') AS [分类代码], date(p.[日期]) AS [日期], CASE WHEN p.[票状态] = '已审核' THEN 0 ELSE 1 END AS [shanchu],
+  ifnull((SELECT sum(z.[数量]) FROM [销售帐] z WHERE z.[销售票ID] = p.[销售票ID]), 0) AS [数量], p.[销售金额], p.[优惠额], p.[利润]
+FROM [piao_out] p LEFT JOIN [Customer（顾客资料表）] c ON c.[顾客ID] = p.[顾客ID];
+GO
+CREATE VIEW [顾客销售明细] AS
+SELECT b.[客户代码], b.[日期], b.[shanchu], p.[票号], ifnull(g.[品名], '') AS [品名], ifnull(g.[规格], '') AS [规格], z.[数量],
+  ifnull(g.[单位], '') AS [单位], z.[卖价] AS [单价], z.[销售金额] AS [单价合计], z.[利润], z.[批号], ifnull(g.[条码], '') AS [条码],
+  ifnull(g.[品牌], '') AS [品牌], ifnull(w.[仓库名称], '') AS [仓库名称], p.[时间]
+FROM [销售帐] z JOIN [顾客销售] b ON b.[销售票ID] = z.[销售票ID] JOIN [piao_out] p ON p.[销售票ID] = z.[销售票ID]
+  LEFT JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID] LEFT JOIN [仓库] w ON w.[仓库ID] = z.[仓库ID];
+GO
+CREATE VIEW [顾客销售票] AS
+SELECT p.[销售票ID] AS [票ID], p.[顾客ID], date(p.[日期]) AS [lrq], p.[票号], p.[品种数], p.[销售金额], p.[销售金额] + p.[优惠额] AS [s_原价],
+  ifnull((SELECT sum(z.[数量] * g.[零售价]) FROM [销售帐] z JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID] WHERE z.[销售票ID] = p.[销售票ID]), 0) AS [s_标价],
+  p.[收款额] AS [s_实收], p.[欠款额], p.[利润], p.[业务员], p.[收款员], p.[销售方式], p.[备注]
+FROM [piao_out] p WHERE p.[票状态] = '已审核';
+GO
