@@ -24,12 +24,12 @@ namespace DataQuery
         {
             // Price and amount columns are removed for this installation kind. Later code must not
             // look them up by name.
-            if (Global.SecondKind == "dorsaza")
+            if (global_Set.g_Str_软件类型 == "dorsaza")
             {
                 dgv_全部明细.Columns.Remove("单价");
                 dgv_全部明细.Columns.Remove("金额");
             }
-            if (!AppSetting.Instance.CheckConfigValue("程序标签", "obvovia"))
+            if (!(global_Set.Frame_iniFile.ReadString("AppSetting", "程序标签", "") == "obvovia"))
             {
                 dgv_全部明细.Columns.Remove("供应商ID");
             }
@@ -37,7 +37,7 @@ namespace DataQuery
             // expanded so every node is visible.
             this.Tree_Goods_商品排行.CollapseAll();
             this.TreeGoods_分类排行.CollapseAll();
-            this.TreeGoods_分类排行.ExpandAll(true);
+            this.TreeGoods_分类排行.ExpandAll();
             // Columns are defined in the designer, and auto generation would add every query
             // column.
             dgv_商品排行.AutoGenerateColumns = false;
@@ -48,16 +48,16 @@ namespace DataQuery
             dgv_明细.AutoGenerateColumns = false;
             // Each range defaults to one month back, starting at midnight, through now. Only the
             // date part reaches the query, so the end day is included whole.
-            dtp_商品排行.SetStartDate(System.DateTime.Parse(System.DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd") + " 00:00:00"));
-            dtp_商品排行.SetEndDate(System.DateTime.Now);
-            dtp_分类排行.SetStartDate(System.DateTime.Parse(System.DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd") + " 00:00:00"));
-            dtp_分类排行.SetEndDate(System.DateTime.Now);
-            dtp_供应商排行.SetStartDate(System.DateTime.Parse(System.DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd") + " 00:00:00"));
-            dtp_供应商排行.SetEndDate(System.DateTime.Now);
-            dtp_分类排行_帐.SetStartDate(System.DateTime.Parse(System.DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd") + " 00:00:00"));
-            dtp_分类排行_帐.SetEndDate(System.DateTime.Now);
-            dtp_供应商排行_票.SetStartDate(System.DateTime.Parse(System.DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd") + " 00:00:00"));
-            dtp_供应商排行_票.SetEndDate(System.DateTime.Now);
+            dtp_商品排行._BeginDate = System.DateTime.Parse(System.DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd") + " 00:00:00");
+            dtp_商品排行._EndDate = System.DateTime.Now;
+            dtp_分类排行._BeginDate = System.DateTime.Parse(System.DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd") + " 00:00:00");
+            dtp_分类排行._EndDate = System.DateTime.Now;
+            dtp_供应商排行._BeginDate = System.DateTime.Parse(System.DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd") + " 00:00:00");
+            dtp_供应商排行._EndDate = System.DateTime.Now;
+            dtp_分类排行_帐._BeginDate = System.DateTime.Parse(System.DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd") + " 00:00:00");
+            dtp_分类排行_帐._EndDate = System.DateTime.Now;
+            dtp_供应商排行_票._BeginDate = System.DateTime.Parse(System.DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd") + " 00:00:00");
+            dtp_供应商排行_票._EndDate = System.DateTime.Now;
             Refresh_商品排行();
         }
 
@@ -66,14 +66,14 @@ namespace DataQuery
             string str2 = "";
             // Dates are formatted as yyyy-MM-dd text and compared as strings inside the condition
             // passed to the query.
-            string[] textArray1 = new string[] { "日期 >= '", this.dtp_商品排行.StartDate.ToString("yyyy-MM-dd"), "' AND 日期 <= '", this.dtp_商品排行.EndDate.ToString("yyyy-MM-dd"), "'" };
+            string[] textArray1 = new string[] { "日期 >= '", this.dtp_商品排行._BeginDate.ToString("yyyy-MM-dd"), "' AND 日期 <= '", this.dtp_商品排行._EndDate.ToString("yyyy-MM-dd"), "'" };
             str2 = string.Concat(textArray1);
             // Level 0 is the tree root, which adds no goods filter, so selecting it ranks all
             // goods.
             if ((this.Tree_Goods_商品排行.SelectedNode != null) && (this.Tree_Goods_商品排行.SelectedNode.Level > 0) && (this.Tree_Goods_商品排行.SelectedNode.Tag != null))
             {
                 o_GoodsType type = (o_GoodsType) this.Tree_Goods_商品排行.SelectedNode.Tag;
-                str2 = str2 + " AND 商品ID in ('" + type.ID + "')";
+                str2 = str2 + " AND 分类ID in ('" + type.分类ID + "')";
             }
             return str2;
         }
@@ -108,8 +108,8 @@ namespace DataQuery
         {
             // The detail date picker is synced to the ranking range before refreshing, so the
             // detail list shown on row selection covers the same dates as the ranking.
-            this.dtp_分类排行_帐.SetStartDate(this.dtp_分类排行.StartDate);
-            this.dtp_分类排行_帐.SetEndDate(this.dtp_分类排行.EndDate);
+            this.dtp_分类排行_帐._BeginDate = this.dtp_分类排行._BeginDate;
+            this.dtp_分类排行_帐._EndDate = this.dtp_分类排行._EndDate;
             this.Refresh_分类排行();
         }
 
@@ -117,18 +117,18 @@ namespace DataQuery
         {
             string str = "";
             bool flag = false;
-            string[] textArray1 = new string[] { "日期 >= '", this.dtp_分类排行.StartDate.ToString("yyyy-MM-dd"), "' AND 日期 <= '", this.dtp_分类排行.EndDate.ToString("yyyy-MM-dd"), "'" };
+            string[] textArray1 = new string[] { "日期 >= '", this.dtp_分类排行._BeginDate.ToString("yyyy-MM-dd"), "' AND 日期 <= '", this.dtp_分类排行._EndDate.ToString("yyyy-MM-dd"), "'" };
             string cond = string.Concat(textArray1);
             if ((this.TreeGoods_分类排行.SelectedNode != null) && (this.TreeGoods_分类排行.SelectedNode.Level > 0) && (this.TreeGoods_分类排行.SelectedNode.Tag != null))
             {
                 o_GoodsType type = (o_GoodsType) this.TreeGoods_分类排行.SelectedNode.Tag;
-                cond = cond + " and 商品ID in ('" + type.ID + "')";
+                cond = cond + " and 分类ID in ('" + type.分类ID + "')";
             }
             // The category filter built just above is parsed back out so GetQueryParams2 receives
-            // the bare ID separately. The search depends on the exact text " and 商品ID in ('" and
+            // the bare ID separately. The search depends on the exact text " and 分类ID in ('" and
             // on the first "')" in cond, so changing the case or quoting in either place silently
             // leaves the ID empty.
-            if (cond.Contains(" and 商品ID in ('"))
+            if (cond.Contains(" and 分类ID in ('"))
             {
                 string str4 = "in ('";
                 string str5 = "')";
@@ -170,7 +170,7 @@ namespace DataQuery
             {
                 // The detail condition uses the detail date picker, not the ranking picker, so it
                 // follows whatever range was last copied or set there.
-                string[] textArray1 = new string[] { "日期 >= '", this.dtp_分类排行_帐.StartDate.ToString("yyyy-MM-dd"), "' AND 日期 <= '", this.dtp_分类排行_帐.EndDate.ToString("yyyy-MM-dd"), "'" };
+                string[] textArray1 = new string[] { "日期 >= '", this.dtp_分类排行_帐._BeginDate.ToString("yyyy-MM-dd"), "' AND 日期 <= '", this.dtp_分类排行_帐._EndDate.ToString("yyyy-MM-dd"), "'" };
                 string cond = string.Concat(textArray1);
                 // The ID cell is read with ToString, so the selected row must carry a non-null
                 // 商品ID value.
@@ -193,7 +193,7 @@ namespace DataQuery
         private string getCond_供应商排行()
         {
             string str2 = "";
-            string[] textArray1 = new string[] { "日期 >= '", this.dtp_供应商排行.StartDate.ToString("yyyy-MM-dd"), "' AND 日期 <= '", this.dtp_供应商排行.EndDate.ToString("yyyy-MM-dd"), "'" };
+            string[] textArray1 = new string[] { "日期 >= '", this.dtp_供应商排行._BeginDate.ToString("yyyy-MM-dd"), "' AND 日期 <= '", this.dtp_供应商排行._EndDate.ToString("yyyy-MM-dd"), "'" };
             str2 = string.Concat(textArray1);
             // The ORDER BY is appended to the condition, so callers must not add further clauses
             // after it.

@@ -24,7 +24,7 @@ namespace DataQuery
             this.dgv_供应商排行.DataSource = ds.Tables[0].DefaultView;
             // Both totals are summed from the grid after binding, so they reflect the rows the
             // grid shows, not a separate query result.
-            this.txt_供应商排行.Text = "共 " + this.dgv_供应商排行.RowCount + " 条记录，其中已购入 " + Common.dgv_Tools.getSumValue(this.dgv_供应商排行, "purchase", "").ToString("#0.00") + " 元，未购入 " + Common.dgv_Tools.getSumValue(this.dgv_供应商排行, "notPurchase", "").ToString("#0.00");
+            this.txt_供应商排行.Text = "共 " + this.dgv_供应商排行.RowCount + " 条记录，其中已购入 " + this.dgv_供应商排行.GetSum("purchase", "").ToString("#0.00") + " 元，未购入 " + this.dgv_供应商排行.GetSum("notPurchase", "").ToString("#0.00");
         }
 
         //刷新应收记录表格
@@ -33,9 +33,9 @@ namespace DataQuery
             if (this.dgv_供应商排行.CurrentCell == null) return;
             string[] param = new string[5];
             param[0] = "";
-            param[1] = this.dtp_供应商排行_票.结束日期.ToString("yyyy-MM-dd");
+            param[1] = this.dtp_供应商排行_票._EndDate.ToString("yyyy-MM-dd");
             param[2] = "";
-            param[3] = this.dtp_供应商排行_票.开始日期.ToString("yyyy-MM-dd");
+            param[3] = this.dtp_供应商排行_票._BeginDate.ToString("yyyy-MM-dd");
             param[4] = "";
             string str_条件 = string.Concat(param);
             // The condition string is the end date, then the start date, then the supplier ID,
@@ -50,7 +50,7 @@ namespace DataQuery
                 return;
             }
             this.dgv_明细.DataSource = ds.Tables[0].DefaultView;
-            this.txt_合计票.Text = "共 " + this.dgv_明细.RowCount.ToString() + " 条记录，合计票 " + Common.dgv_Tools.getSumValue(this.dgv_明细, "PiaoMoney", "").ToString("#0.00") + " 元，合计进货 " + Common.dgv_Tools.getSumValue(this.dgv_明细, "JinHuo", "").ToString("#0.00") + " 元 。";
+            this.txt_合计票.Text = "共 " + this.dgv_明细.RowCount.ToString() + " 条记录，合计票 " + this.dgv_明细.GetSum("PiaoMoney", "").ToString("#0.00") + " 元，合计进货 " + this.dgv_明细.GetSum("JinHuo", "").ToString("#0.00") + " 元 。";
         }
 
         //刷新票表格
@@ -59,9 +59,9 @@ namespace DataQuery
             if (this.dgv_供应商排行.CurrentCell == null) return;
             string[] param = new string[5];
             param[0] = "";
-            param[1] = this.dtp_供应商排行_票.结束日期.ToString("yyyy-MM-dd");
+            param[1] = this.dtp_供应商排行_票._EndDate.ToString("yyyy-MM-dd");
             param[2] = "";
-            param[3] = this.dtp_供应商排行_票.开始日期.ToString("yyyy-MM-dd");
+            param[3] = this.dtp_供应商排行_票._BeginDate.ToString("yyyy-MM-dd");
             param[4] = "";
             string str_条件 = string.Concat(param);
             str_条件 = str_条件 + "" + this.dgv_供应商排行.CurrentCell.OwningRow.Cells["供应商ID"].Value.ToString();
@@ -78,7 +78,7 @@ namespace DataQuery
             }
             this.dgv_票.DataSource = ds.Tables[0].DefaultView;
 
-            this.txt_合计票.Text = "共 " + this.dgv_票.RowCount + " 条记录，合计票 " + Common.dgv_Tools.getSumValue(this.dgv_票, "PiaoMoney", "").ToString("#0.00") + " 元，合计进货 " + Common.dgv_Tools.getSumValue(this.dgv_票, "JinHuo", "").ToString("#0.00") + " 元，合计退货 " + Common.dgv_Tools.getSumValue(this.dgv_票, "TuiHuo", "").ToString("#0.00") + " 元";
+            this.txt_合计票.Text = "共 " + this.dgv_票.RowCount + " 条记录，合计票 " + this.dgv_票.GetSum("PiaoMoney", "").ToString("#0.00") + " 元，合计进货 " + this.dgv_票.GetSum("JinHuo", "").ToString("#0.00") + " 元，合计退货 " + this.dgv_票.GetSum("TuiHuo", "").ToString("#0.00") + " 元";
         }
         //-------------------------------除初始化、动态生成控件以外的函数或事件--------------
 
@@ -86,8 +86,8 @@ namespace DataQuery
         {
             // The detail grids use their own date pickers; copying the ranking period here keeps
             // invoice and record queries on the same range that produced the ranking.
-            this.dtp_供应商排行_票.结束日期 = this.dtp_供应商排行.结束日期;
-            this.dtp_供应商排行_票.开始日期 = this.dtp_供应商排行.开始日期;
+            this.dtp_供应商排行_票._EndDate = this.dtp_供应商排行._EndDate;
+            this.dtp_供应商排行_票._BeginDate = this.dtp_供应商排行._BeginDate;
             this.Refresh_供应商排行();
             // Clearing both cached supplier IDs forces each detail grid to reload on its next
             // switch, since the period may have changed even if the supplier did not.
@@ -138,7 +138,7 @@ namespace DataQuery
             FrmD_PiaoDetail f = new FrmD_PiaoDetail();
             // The ID is round-tripped through an integer so the detail form receives a normalized
             // numeric string.
-            f._票ID = ("" + ID + "").ToInt32().ToString();
+            f._票ID = Frame.DataType.strToInt("" + ID + "").ToString();
             f._票类型 = FrmD_PiaoDetail.PiaoType.进;
             f.ShowDialog();
         }
@@ -168,7 +168,7 @@ namespace DataQuery
                 {
                     // The shared totals box may still hold the other grid's summary, so it is
                     // recomputed from this grid's current rows.
-                    this.txt_合计票.Text = "共 " + this.dgv_票.RowCount + " 条记录，合计票 " + Common.dgv_Tools.getSumValue(this.dgv_票, "PiaoMoney", "").ToString("#0.00") + " 元，合计进货 " + Common.dgv_Tools.getSumValue(this.dgv_票, "JinHuo", "").ToString("#0.00") + " 元，合计退货 " + Common.dgv_Tools.getSumValue(this.dgv_票, "TuiHuo", "").ToString("#0.00") + " 元";
+                    this.txt_合计票.Text = "共 " + this.dgv_票.RowCount + " 条记录，合计票 " + this.dgv_票.GetSum("PiaoMoney", "").ToString("#0.00") + " 元，合计进货 " + this.dgv_票.GetSum("JinHuo", "").ToString("#0.00") + " 元，合计退货 " + this.dgv_票.GetSum("TuiHuo", "").ToString("#0.00") + " 元";
                 }
             }
             else
@@ -201,7 +201,7 @@ namespace DataQuery
                 }
                 else
                 {
-                    this.txt_合计票.Text = "共 " + this.dgv_明细.RowCount.ToString() + " 条记录，合计票 " + Common.dgv_Tools.getSumValue(this.dgv_明细, "PiaoMoney", "").ToString("#0.00") + " 元，合计进货 " + Common.dgv_Tools.getSumValue(this.dgv_明细, "JinHuo", "").ToString("#0.00") + " 元 。";
+                    this.txt_合计票.Text = "共 " + this.dgv_明细.RowCount.ToString() + " 条记录，合计票 " + this.dgv_明细.GetSum("PiaoMoney", "").ToString("#0.00") + " 元，合计进货 " + this.dgv_明细.GetSum("JinHuo", "").ToString("#0.00") + " 元 。";
                 }
             }
             else

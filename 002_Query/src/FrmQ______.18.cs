@@ -45,7 +45,7 @@ namespace DataQuery
         }
         internal static void DisposeForm(object e, bool i)
         {
-            ((Frame.FrmBaseFrame)e).Dispose(i);
+            ((FrmQ_采购排行榜)e).Dispose(i);
         }
         /// <summary>
         /// Each suspend must be matched by a ResumeLayout on the same control, or layout stays

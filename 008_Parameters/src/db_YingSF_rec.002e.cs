@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using Frame.Database;
 
@@ -12,6 +13,18 @@ namespace Parameters
         {
             return (dbFunction as DBConnect).GetDataSet("select * from [顾客销售明细] where " + db_Customer.日期区间条件(s条件, "日期")
                 + " order by [日期], [票号]");
+        }
+
+        /// <summary>
+        /// 付给供应商的记录(ysView,未红冲)在日期区间(含两端)内:PiaoMoney 冲了的票额(金额加优惠额),JinHuo 付的金额
+        /// </summary>
+        public DataSet Select_供应商付款记录(DateTime dt开始, DateTime dt结束, int 供应商ID)
+        {
+            return (dbFunction as DBConnect).GetDataSet("select y.[付款记录ID], date(y.[日期]) as [日期], y.[来源], y.[单据号], y.[付款方式],"
+                + " y.[金额] + y.[优惠额] as [PiaoMoney], y.[金额] as [JinHuo], y.[优惠额], y.[操作员], y.[备注] from [ysView] y"
+                + " where y.[收款或付款] = '付款' and y.[已红冲] = 0 and y.[单位ID] = " + 供应商ID
+                + " and date(y.[日期]) >= '" + dt开始.ToString("yyyy-MM-dd") + "' and date(y.[日期]) <= '" + dt结束.ToString("yyyy-MM-dd") + "'"
+                + " order by y.[日期], y.[付款记录ID]");
         }
     }
 }

@@ -1712,3 +1712,23 @@ SELECT p.[销售票ID] AS [票ID], p.[顾客ID], date(p.[日期]) AS [lrq], p.[�
   p.[收款额] AS [s_实收], p.[欠款额], p.[利润], p.[业务员], p.[收款员], p.[销售方式], p.[备注]
 FROM [piao_out] p WHERE p.[票状态] = '已审核';
 GO
+-- 002e: the purchase ranking (FrmQ_采购排行榜). 采购排行: each line of a purchase bill neither draft nor void (采购明细查询
+-- 票状态 2), a
+-- return's quantity and amount negative, with the goods' category (分类ID, 分类名称), 单价 the cost, 票ID the bill;
+-- 重量: this program keeps no goods weight (0). 采购排行票: the bills of each supplier, bought in or draft (已入库 1 or 0),
+-- with PiaoMoney the bill's amount, JinHuo the purchase and TuiHuo the return amount.
+CREATE VIEW [采购排行] AS
+SELECT m.[单据号码] AS [票ID], m.[票号], m.[日期], m.[供应商ID], m.[供应商名称] AS [供应商], m.[商品ID], t.[分类ID],
+  ifnull(t.[名称], '') AS [分类名称], m.[品名], m.[规格], m.[单位], CASE WHEN m.[单据类型] = 'INR' THEN -m.[数量] ELSE m.[数量] END AS [数量],
+  m.[进价] AS [单价], CASE WHEN m.[单据类型] = 'INR' THEN -m.[金额] ELSE m.[金额] END AS [金额], 0 AS [重量], m.[批号]
+FROM (SELECT z.*, b.[供应商ID] FROM [采购明细查询] z JOIN [采购单查询] b ON b.[单据号码] = z.[单据号码]) m
+  LEFT JOIN [商品基础档案] g ON g.[商品ID] = m.[商品ID] LEFT JOIN [商品的分类] t ON t.[分类编号] = g.[分类编号]
+WHERE m.[票状态] = 2;
+GO
+CREATE VIEW [采购排行票] AS
+SELECT b.[单据号码] AS [票ID], b.[票号], b.[日期], b.[供应商ID], b.[供应商名称] AS [供应商], b.[入库方式], b.[状态],
+  CASE WHEN b.[票状态] = 2 THEN 1 ELSE 0 END AS [已入库], b.[采购金额] AS [PiaoMoney],
+  CASE WHEN b.[单据类型] = 'INP' THEN b.[采购金额] ELSE 0 END AS [JinHuo], CASE WHEN b.[单据类型] = 'INR' THEN b.[采购金额] ELSE 0 END AS [TuiHuo],
+  b.[付款额], b.[欠款额], b.[操作员], b.[备注]
+FROM [采购单查询] b WHERE b.[票状态] <> 0;
+GO
