@@ -26,13 +26,13 @@ namespace DataQuery
 
             // The start date is set to one month before today. Formatting it as yyyy-MM-dd and
             // parsing it back drops the time of day, so the range starts at midnight.
-            this.dtp_日期1.dtp_起始.Value = Convert.ToDateTime(System.DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd") + "");
-            this.dtp_日期1.SetDefaulDate(System.DateTime.Now);
+            this.dtp_日期1._BeginDate = Convert.ToDateTime(System.DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd") + "");
+            this.dtp_日期1._EndDate = System.DateTime.Now;
 
             this.cb_提成计算方式.SelectedItem = this.ci_按总金额;
             this.tabControl_业务员.SelectedTab = this.tab_销售提成;
 
-            bool isHaveRight = RightHelper.Instance.CheckRight("", "");
+            bool isHaveRight = RightCheck.IsHaveRight("", "");
             if (!isHaveRight)
             {
                 // Removes from the highest index down, so each removal leaves the lower indices
@@ -117,9 +117,9 @@ namespace DataQuery
             // inclusive comparisons on the yyyy-MM-dd date text, so a range of one day on each end
             // covers both days.
             sqlFilter_array[0] = @" AND t.动态单表.是否提成 = '1' AND t.动态单表.业务日期 >= '";
-            sqlFilter_array[1] = this.dtp_日期1.dtp_起始.Value.ToString("yyyy-MM-dd");
+            sqlFilter_array[1] = this.dtp_日期1._BeginDate.ToString("yyyy-MM-dd");
             sqlFilter_array[2] = @"' AND t.动态单表.业务日期 <= '";
-            sqlFilter_array[3] = this.dtp_日期1.dtp_截止.Value.ToString("yyyy-MM-dd");
+            sqlFilter_array[3] = this.dtp_日期1._EndDate.ToString("yyyy-MM-dd");
             sqlFilter_array[4] = @"'";
 
             string sql = string.Concat(sqlFilter_array);
@@ -128,7 +128,7 @@ namespace DataQuery
             sql = sql + @" AND t.动态单表.单据类型 IN ( '销售', '销售退货' )
 ";
 
-            DataSet ds = new db_TiCheng_Setting().Select_Multi(sql);
+            DataSet ds = new db_TiCheng_Setting().Select_单品提成金额(sql);
 
             // A null result clears the grid and the total box, so no rows from an earlier query
             // stay on screen.
@@ -153,9 +153,9 @@ namespace DataQuery
 
             string[] sqlFilter_array = new string[5];
             sqlFilter_array[0] = @" AND t.动态单表.是否提成 = '1' AND t.动态单表.业务日期 >= '";
-            sqlFilter_array[1] = this.dtp_日期1.dtp_起始.Value.ToString("yyyy-MM-dd");
+            sqlFilter_array[1] = this.dtp_日期1._BeginDate.ToString("yyyy-MM-dd");
             sqlFilter_array[2] = @"' AND t.动态单表.业务日期 <= '";
-            sqlFilter_array[3] = this.dtp_日期1.dtp_截止.Value.ToString("yyyy-MM-dd");
+            sqlFilter_array[3] = this.dtp_日期1._EndDate.ToString("yyyy-MM-dd");
             sqlFilter_array[4] = @"'";
 
             string sql = string.Concat(sqlFilter_array);
@@ -190,9 +190,9 @@ namespace DataQuery
 
             string[] sqlFilter_array = new string[5];
             sqlFilter_array[0] = @" AND t.动态单表.是否提成 = '1' AND t.动态单表.业务日期 >= '";
-            sqlFilter_array[1] = this.dtp_日期1.dtp_起始.Value.ToString("yyyy-MM-dd");
+            sqlFilter_array[1] = this.dtp_日期1._BeginDate.ToString("yyyy-MM-dd");
             sqlFilter_array[2] = @"' AND t.动态单表.业务日期 <= '";
-            sqlFilter_array[3] = this.dtp_日期1.dtp_截止.Value.ToString("yyyy-MM-dd");
+            sqlFilter_array[3] = this.dtp_日期1._EndDate.ToString("yyyy-MM-dd");
             sqlFilter_array[4] = @"'";
 
             string sql = string.Concat(sqlFilter_array);
@@ -220,9 +220,9 @@ namespace DataQuery
 
             string[] sqlFilter_array = new string[5];
             sqlFilter_array[0] = @" AND t.动态单表.是否提成 = '1' AND t.动态单表.业务日期 >= '";
-            sqlFilter_array[1] = this.dtp_日期1.dtp_起始.Value.ToString("yyyy-MM-dd");
+            sqlFilter_array[1] = this.dtp_日期1._BeginDate.ToString("yyyy-MM-dd");
             sqlFilter_array[2] = @"' AND t.动态单表.业务日期 <= '";
-            sqlFilter_array[3] = this.dtp_日期1.dtp_截止.Value.ToString("yyyy-MM-dd");
+            sqlFilter_array[3] = this.dtp_日期1._EndDate.ToString("yyyy-MM-dd");
             sqlFilter_array[4] = @"'";
 
             string sql = string.Concat(sqlFilter_array);
@@ -255,13 +255,13 @@ namespace DataQuery
             // for each date condition in the query.
             string[] sqlFilter_array = new string[9];
             sqlFilter_array[0] = "";
-            sqlFilter_array[1] = this.dtp_日期1.dtp_起始.Value.ToString("yyyy-MM-dd");
+            sqlFilter_array[1] = this.dtp_日期1._BeginDate.ToString("yyyy-MM-dd");
             sqlFilter_array[2] = "";
-            sqlFilter_array[3] = this.dtp_日期1.dtp_截止.Value.ToString("yyyy-MM-dd");
+            sqlFilter_array[3] = this.dtp_日期1._EndDate.ToString("yyyy-MM-dd");
             sqlFilter_array[4] = "";
-            sqlFilter_array[5] = this.dtp_日期1.dtp_起始.Value.ToString("yyyy-MM-dd");
+            sqlFilter_array[5] = this.dtp_日期1._BeginDate.ToString("yyyy-MM-dd");
             sqlFilter_array[6] = "";
-            sqlFilter_array[7] = this.dtp_日期1.dtp_截止.Value.ToString("yyyy-MM-dd");
+            sqlFilter_array[7] = this.dtp_日期1._EndDate.ToString("yyyy-MM-dd");
             sqlFilter_array[8] = "";
 
             string sql = string.Concat(sqlFilter_array);

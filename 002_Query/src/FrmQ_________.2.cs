@@ -23,8 +23,8 @@ namespace DataQuery
         {
             // Only the date part is used, so with Value2 on the 31st, sales made on the 31st
             // itself fall outside the range.
-            DateTime dt1 = dtp_日期1.Value1;
-            DateTime dt2 = dtp_日期1.Value2;
+            DateTime dt1 = dtp_日期1._BeginDate;
+            DateTime dt2 = dtp_日期1._EndDate;
             string[] s = new string[]
             {
                 "and ps._Time>='",
@@ -58,8 +58,8 @@ namespace DataQuery
             // Count, amount and weight are taken from the bound grid, so they always match the
             // rows on screen. Both sums are formatted to two decimals.
             txt_收款明细.Text = "合计 : 共 " +dgv_收款明细.RowCount + " 笔，钱：" +
-                          dgv_收款明细.Sum_Double("_实收款项", "").ToString("0.00") + " 元 重：" +
-                          dgv_收款明细.Sum_Double("_总重", "").ToString("0.00") + " 克";
+                          dgv_收款明细.GetSum("_实收款项", "").ToString("0.00") + " 元 重：" +
+                          dgv_收款明细.GetSum("_总重", "").ToString("0.00") + " 克";
         }
 
         private void btn_收款明细_Click(object sender, EventArgs e)

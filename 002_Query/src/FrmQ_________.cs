@@ -90,24 +90,24 @@ namespace DataQuery
             // show the previous product.
             if (dgv_单品提成.CurrentRow == null) { dgv_单品提成明细.DataSource = null; txt_单品合计.Text = ""; return; }
             // The date range is half-open, [BeginDate, EndDate), matching getCond_销售票.
-            sql = "日期>='" + dtp_日期1.BeginDate.ToString("yyyy-MM-dd")
-                + "' and 日期<'" + dtp_日期1.EndDate.ToString("yyyy-MM-dd")
+            sql = "日期>='" + dtp_日期1._BeginDate.ToString("yyyy-MM-dd")
+                + "' and 日期<'" + dtp_日期1._EndDate.ToString("yyyy-MM-dd")
                 + "'";
             sql = sql + " and 材质ID='" + SqlText(dgv_单品提成.CurrentRow.Cells["材质ID"].Value) + "'";
             sql = sql + " order by BillID";
-            od_dsFans = new db_TiCheng_Setting().GetListByWhere(sql);
+            od_dsFans = new db_TiCheng_Setting().Select_单品明细提成金额(sql);
             if (od_dsFans == null) { dgv_单品提成明细.DataSource = null; txt_单品合计.Text = ""; return; }
             dgv_单品提成明细.DataSource = od_dsFans.Tables[0];
             // Totals are summed from the bound grid. For that reason DataSource must be set first.
             txt_单品合计.Text = "合计记录数目=" + od_dsFans.Tables[0].Rows.Count.ToString()
-                + ";        合计数量=" + Pub.Get_db_Name(dgv_单品提成明细, "数量", "").ToString("0.00")
-                + ";        合计金额=" + Pub.Get_db_Name(dgv_单品提成明细, "金额", "").ToString("0.00");
+                + ";        合计数量=" + Frame.CommFun.GetSumFrom_Dgv(dgv_单品提成明细, "数量", "").ToString("0.00")
+                + ";        合计金额=" + Frame.CommFun.GetSumFrom_Dgv(dgv_单品提成明细, "金额", "").ToString("0.00");
         }
         string getCond_销售票()
         {
             string sql;
-            sql = "where 日期>='" + dtp_日期1.BeginDate.ToString("yyyy-MM-dd")
-                + "' and 日期<'" + dtp_日期1.EndDate.ToString("yyyy-MM-dd")
+            sql = "where 日期>='" + dtp_日期1._BeginDate.ToString("yyyy-MM-dd")
+                + "' and 日期<'" + dtp_日期1._EndDate.ToString("yyyy-MM-dd")
                 + "' and 业务员ID='" + SqlText(dgv_销售提成.CurrentRow.Cells["业务员ID"].Value)
                 + "'";
             return (sql);
@@ -123,16 +123,16 @@ namespace DataQuery
             if (od_dsFans == null) { dgv_销售票.DataSource = null; txt_销售票.Text = ""; return; }
             dgv_销售票.DataSource = od_dsFans.Tables[0];
             txt_销售票.Text = "合计记录数目=" + this.dgv_销售票.RowCount.ToString()
-                + ";        合计金额=" + Pub.Get_db_Name(dgv_销售票, "金额", "").ToString("0.00")
-                + ";        合计优惠=" + Pub.Get_db_Name(dgv_销售票, "优惠金额", "").ToString("0.00")
-                + ";        合计实收=" + Pub.Get_db_Name(dgv_销售票, "实收金额", "").ToString("0.00")
-                + ";        合计成本=" + Pub.Get_db_Name(dgv_销售票, "成本", "").ToString("0.00")
+                + ";        合计金额=" + Frame.CommFun.GetSumFrom_Dgv(dgv_销售票, "金额", "").ToString("0.00")
+                + ";        合计优惠=" + Frame.CommFun.GetSumFrom_Dgv(dgv_销售票, "优惠金额", "").ToString("0.00")
+                + ";        合计实收=" + Frame.CommFun.GetSumFrom_Dgv(dgv_销售票, "实收金额", "").ToString("0.00")
+                + ";        合计成本=" + Frame.CommFun.GetSumFrom_Dgv(dgv_销售票, "成本", "").ToString("0.00")
                 + ";";
             // Total amount carries no profit, so the profit total is appended only for the other
             // methods.
             if (cb_提成计算方式.SelectedItem == (object)ci_按总金额) { return; }
             txt_销售票.Text = txt_销售票.Text + "        合计利润="
-                + Pub.Get_db_Name(dgv_销售票, "利润", "").ToString("0.00") + ";";
+                + Frame.CommFun.GetSumFrom_Dgv(dgv_销售票, "利润", "").ToString("0.00") + ";";
         }
         /// <summary>
         /// Differs from Refresh_销售票 only in the query it calls and the qualified date filter. The
@@ -148,24 +148,24 @@ namespace DataQuery
             db_piao = new db_Piao_Out();
             // The range filter is applied twice, once to alias a and once to the unqualified 日期.
             // Both use the same half-open range.
-            sql = "where a.日期>='" + dtp_日期1.BeginDate.ToString("yyyy-MM-dd")
-                + "' and a.日期<'" + dtp_日期1.EndDate.ToString("yyyy-MM-dd")
-                + "' and 日期>='" + dtp_日期1.BeginDate.ToString("yyyy-MM-dd")
-                + "' and 日期<'" + dtp_日期1.EndDate.ToString("yyyy-MM-dd")
+            sql = "where a.日期>='" + dtp_日期1._BeginDate.ToString("yyyy-MM-dd")
+                + "' and a.日期<'" + dtp_日期1._EndDate.ToString("yyyy-MM-dd")
+                + "' and 日期>='" + dtp_日期1._BeginDate.ToString("yyyy-MM-dd")
+                + "' and 日期<'" + dtp_日期1._EndDate.ToString("yyyy-MM-dd")
                 + "' and 业务员ID='" + SqlText(dgv_销售提成.CurrentRow.Cells["业务员ID"].Value)
                 + "'";
             od_dsFans = db_piao.SaleReport_收款利润比(sql);
             if (od_dsFans == null) { dgv_销售票.DataSource = null; txt_销售票.Text = ""; return; }
             dgv_销售票.DataSource = od_dsFans.Tables[0];
             txt_销售票.Text = "合计记录数目=" + this.dgv_销售票.RowCount.ToString()
-                + ";        合计金额=" + Pub.Get_db_Name(dgv_销售票, "金额", "").ToString("0.00")
-                + ";        合计优惠=" + Pub.Get_db_Name(dgv_销售票, "优惠金额", "").ToString("0.00")
-                + ";        合计实收=" + Pub.Get_db_Name(dgv_销售票, "实收金额", "").ToString("0.00")
-                + ";        合计成本=" + Pub.Get_db_Name(dgv_销售票, "成本", "").ToString("0.00")
+                + ";        合计金额=" + Frame.CommFun.GetSumFrom_Dgv(dgv_销售票, "金额", "").ToString("0.00")
+                + ";        合计优惠=" + Frame.CommFun.GetSumFrom_Dgv(dgv_销售票, "优惠金额", "").ToString("0.00")
+                + ";        合计实收=" + Frame.CommFun.GetSumFrom_Dgv(dgv_销售票, "实收金额", "").ToString("0.00")
+                + ";        合计成本=" + Frame.CommFun.GetSumFrom_Dgv(dgv_销售票, "成本", "").ToString("0.00")
                 + ";";
             if (cb_提成计算方式.SelectedItem == (object)ci_按总金额) { return; }
             txt_销售票.Text = txt_销售票.Text + "        合计利润="
-                + Pub.Get_db_Name(dgv_销售票, "利润", "").ToString("0.00") + ";";
+                + Frame.CommFun.GetSumFrom_Dgv(dgv_销售票, "利润", "").ToString("0.00") + ";";
         }
         string getCond_销售明细() { return (getCond_销售票()); }
         void Refresh_销售明细()
@@ -182,8 +182,8 @@ namespace DataQuery
             dgv_销售明细.DataSource = od_dsFans.Tables[0];
             txt_销售明细.Text = "合计记录数目="
                 + dgv_销售明细.RowCount.ToString() + ";        合计数量="
-                + Pub.Get_db_Name(dgv_销售明细, "数量", "").ToString("0.00") + ";        合计金额="
-                + Pub.Get_db_Name(dgv_销售明细, "合计", "").ToString("0.00") + ";";
+                + Frame.CommFun.GetSumFrom_Dgv(dgv_销售明细, "数量", "").ToString("0.00") + ";        合计金额="
+                + Frame.CommFun.GetSumFrom_Dgv(dgv_销售明细, "合计", "").ToString("0.00") + ";";
 
         }//end void Refresh_销售明细()
     }

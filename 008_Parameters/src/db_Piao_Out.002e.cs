@@ -17,7 +17,7 @@ namespace Parameters
                 + "max(goods.[品名]) as [品名], max(goods.[品牌]) as [品牌], max(goods.[规格]) as [规格], max(goods.[单位]) as [单位],"
                 + " max(goods.[零售价]) as [售价], max(goods.[分类名称]) as [分类], max(goods.[条码]) as [条码], max(goods.[商家编码]) as [商家编码],"
                 + " sum(WHOLE.[数量]) as [销售数量], sum(WHOLE.[销售金额]) as [销售金额], sum(WHOLE.[成本金额]) as [成本], sum(WHOLE.[利润]) as [毛利],"
-                + " case when sum(WHOLE.[销售金额]) = 0 then 0 else sum(WHOLE.[利润]) * 100 / sum(WHOLE.[销售金额]) end as [毛利率]"
+                + " case when sum(WHOLE.[销售金额]) = 0 then 0 else sum(WHOLE.[利润]) * 100.0 / sum(WHOLE.[销售金额]) end as [毛利率]"
                 + " from [销售排行] WHOLE join (select g.*, g.[分类编号] as [TypeNoParents] from [Goods] g) goods on goods.[商品ID] = WHOLE.[商品ID]"
                 + " where 1=1" + s票条件 + s商品条件
                 + " group by WHOLE.[商品ID]" + (is区分供应商 ? ", WHOLE.[供应商ID]" : "")
@@ -43,7 +43,7 @@ namespace Parameters
             string cond = 零点日期(s查询条件);
             return (dbFunction as DBConnect).GetDataSet("select [分类名称], sum([数量]) as [数量], sum([销售金额]) as [销售金额],"
                 + " sum([成本金额]) as [成本金额], sum([利润]) as [利润],"
-                + " case when sum([销售金额]) = 0 then 0 else sum([利润]) * 100 / sum([销售金额]) end as [利润率]"
+                + " case when sum([销售金额]) = 0 then 0 else sum([利润]) * 100.0 / sum([销售金额]) end as [利润率]"
                 + " from [V_JA往来帐] where " + cond + " group by [分类名称] order by sum([销售金额]) desc");
         }
 

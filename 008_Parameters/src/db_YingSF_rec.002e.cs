@@ -26,5 +26,18 @@ namespace Parameters
                 + " and date(y.[日期]) >= '" + dt开始.ToString("yyyy-MM-dd") + "' and date(y.[日期]) <= '" + dt结束.ToString("yyyy-MM-dd") + "'"
                 + " order by y.[日期], y.[付款记录ID]");
         }
+
+        /// <summary>
+        /// 业务员已审核的销售票的明细(视图 业务员销售明细),where 为 "where ..." 条件;is按商品汇总 时每个商品一行
+        /// </summary>
+        public DataSet SaleReport_Items(string where, bool is按商品汇总)
+        {
+            if (is按商品汇总)
+            {
+                return (dbFunction as DBConnect).GetDataSet("select [商品ID], max([品名]) as [品名], max([规格]) as [规格], max([单位]) as [单位],"
+                    + " sum([数量]) as [数量], sum([合计]) as [合计] from [业务员销售明细] " + where + " and [是否提成] = '1' group by [商品ID] order by sum([合计]) desc");
+            }
+            return (dbFunction as DBConnect).GetDataSet("select * from [业务员销售明细] " + where + " and [是否提成] = '1' order by [日期], [BillID], [销售帐ID]");
+        }
     }
 }

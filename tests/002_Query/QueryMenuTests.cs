@@ -66,7 +66,7 @@ namespace Tests.Query_
                     ("库存查询", "FrmQ_NowLib"), ("采购查询", "FrmQ_采购查询"), ("销售查询", "FrmQ_销售查询"), ("采购订单查询", "FrmQ_采购订单查询"), ("销售订单查询", "FrmQ_销售订单查询"), ("网店销售查询", "FrmQ_网店销售查询"),
                     ("调库查询", "FrmQ_调库查询"), ("报损报溢查询", "FrmQ_报损报溢查询"), ("序列号管理", "FrmQ_序列号管理"),
                     ("商品进销情况报表", "FrmQ_商品进销情况报表"), ("单品流通表", "FrmQ_单品流通表"), ("进销存统计", "FrmQ_进销存统计"),
-                    ("销售排行榜", "FrmQ_销售排行榜"), ("采购排行榜", "FrmQ_采购排行榜") };
+                    ("销售排行榜", "FrmQ_销售排行榜"), ("采购排行榜", "FrmQ_采购排行榜"), ("业务员报表", "FrmQ_业务员报表") };
                 foreach (var (title, form) in forms)
                 {
                     ToolStripMenuItem item = Find(menu.Items, title);

@@ -1732,3 +1732,36 @@ SELECT b.[单据号码] AS [票ID], b.[票号], b.[日期], b.[供应商ID], b.[
   b.[付款额], b.[欠款额], b.[操作员], b.[备注]
 FROM [采购单查询] b WHERE b.[票状态] <> 0;
 GO
+-- 002e: the salesperson report (FrmQ_业务员报表). 业务员销售单: each sales bill with its salesperson (业务员ID the employee
+-- of that name, _ticketID the same), 业务日期 its day, 是否提成 '1' for an audited bill, 单据类型 销售 or 销售退货 (a negative
+-- amount), 限价利润 the profit at the goods' 普通限价, 提成比例 the salesperson's rate (%). 业务员销售明细: its lines
+-- (材质ID the goods, BillID the bill) with the goods' commission (TiCheng_Setting: 单品提成 a unit, 百分比提成 % of the
+-- amount) and 提成 = 数量 × 单品提成 + 金额 × 百分比提成 / 100. 业务员收款单: each receipt (ysView 收款) on a bill, by its
+-- date (业务日期, _Time), with the bill's salesperson (ID, _票内单据ID the bill, _实收款项 the amount on it; _总重: no
+-- weight here, 0): a record of the bill's customer marked 收款 or booked in the cash book as money in (the audit's
+-- record marks it by hidden strings, which are empty here).
+CREATE VIEW [业务员销售单] AS
+SELECT p.[销售票ID] AS [票ID], p.[票号], date(p.[日期]) AS [日期], date(p.[日期]) AS [业务日期], e.[员工ID] AS [业务员ID],
+  e.[员工ID] AS [_ticketID], p.[业务员], CASE WHEN p.[票状态] = '已审核' THEN '1' ELSE '0' END AS [是否提成],
+  CASE WHEN p.[销售金额] < 0 THEN '销售退货' ELSE '销售' END AS [单据类型], p.[顾客ID], p.[销售金额] AS [金额], p.[优惠额] AS [优惠金额],
+  p.[收款额] AS [实收金额], p.[欠款额], p.[成本金额] AS [成本], p.[利润],
+  ifnull((SELECT sum((g.[普通限价] - z.[进价]) * z.[数量]) FROM [销售帐] z JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID]
+    WHERE z.[销售票ID] = p.[销售票ID]), 0) AS [限价利润], ifnull(e.[提成比例], 0) AS [提成比例]
+FROM [piao_out] p LEFT JOIN [员工] e ON e.[姓名] = p.[业务员];
+GO
+CREATE VIEW [业务员销售明细] AS
+SELECT z.[销售帐ID], b.[票ID] AS [BillID], b.[票号], b.[日期], b.[业务日期], b.[业务员ID], b.[业务员], b.[是否提成], b.[单据类型],
+  z.[商品ID] AS [材质ID], z.[商品ID], ifnull(g.[品名], '') AS [品名], ifnull(g.[规格], '') AS [规格], ifnull(g.[单位], '') AS [单位],
+  z.[数量], z.[卖价] AS [单价], z.[销售金额] AS [金额], z.[销售金额] AS [合计], ifnull(t.[单品提成], 0) AS [单品提成],
+  ifnull(t.[百分比提成], 0) AS [百分比提成], z.[数量] * ifnull(t.[单品提成], 0) + z.[销售金额] * ifnull(t.[百分比提成], 0) / 100.0 AS [提成]
+FROM [销售帐] z JOIN [业务员销售单] b ON b.[票ID] = z.[销售票ID] LEFT JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID]
+  LEFT JOIN [TiCheng_Setting] t ON t.[商品ID] = z.[商品ID];
+GO
+CREATE VIEW [业务员收款单] AS
+SELECT y.[付款记录ID] AS [ID], y.[收款或付款], date(y.[日期]) AS [业务日期], date(y.[日期]) AS [_Time], y.[关联票ID],
+  CAST(y.[关联票ID] AS TEXT) AS [_票内单据ID], y.[修改金额] AS [_实收款项], y.[修改金额] AS [收款金额], 0 AS [_总重],
+  b.[业务员ID], b.[业务员], b.[票号], b.[是否提成], b.[单据类型], b.[提成比例]
+FROM [YingSF_ForQuery] y JOIN [业务员销售单] b ON b.[票ID] = y.[关联票ID]
+WHERE y.[已红冲] = 0 AND y.[单位ID] = b.[顾客ID]
+  AND (y.[收款或付款] = '收款' OR EXISTS (SELECT 1 FROM [FinanceRecord] f WHERE f.[付款记录ID] = y.[付款记录ID] AND f.[金额] > 0));
+GO
