@@ -1821,3 +1821,96 @@ FROM [Customer（顾客资料表）] c
     ORDER BY x.[日期] DESC, x.[销售票ID] DESC LIMIT 1)
   LEFT JOIN [顾客类型表] t ON t.[顾客类型ID] = c.[顾客类型ID];
 GO
+-- 002e: the sales ranking (FrmQ_销售排行榜). 销售排行: each line of a sales bill under the names its goods ranking reads
+-- (alias WHOLE: Date1 the day, counttable '1' for an audited bill, 单据日期 the bill's date and time, 供应商简称 the line's
+-- supplier); V_JA往来帐: the lines of the audited sales with their goods' category (分类名称), for the category ranking;
+-- 顾客销售 / 顾客销售明细 / 顾客销售票: the sales bills, lines and bills of each customer (客户代码 the customer's ID,
+-- 分类代码 its category code, shanchu 1 for a bill not audited, lrq the day; s_原价 before discount, s_标价 at the
+-- goods' retail price, s_实收 received).
+CREATE VIEW [销售排行] AS
+SELECT z.[销售帐ID], z.[销售票ID], p.[顾客ID], p.[仓库ID], z.[商品ID], z.[帐供应商ID] AS [供应商ID], ifnull(s.[名称], '') AS [供应商简称],
+  date(p.[日期]) AS [Date1], p.[日期] AS [单据日期], CASE WHEN p.[票状态] = '已审核' THEN '1' ELSE '0' END AS [counttable],
+  z.[数量], z.[卖价], z.[销售金额], z.[成本金额], z.[利润]
+FROM [销售帐] z JOIN [piao_out] p ON p.[销售票ID] = z.[销售票ID] LEFT JOIN [供应商资料] s ON s.[供应商ID] = z.[帐供应商ID];
+GO
+CREATE VIEW [V_JA往来帐] AS
+SELECT p.[日期] AS [单据日期], date(p.[日期]) AS [日期], p.[票号], ifnull(t.[名称], '') AS [分类名称], z.[商品ID], ifnull(g.[品名], '') AS [品名],
+  ifnull(g.[规格], '') AS [规格], ifnull(g.[单位], '') AS [单位], z.[数量], z.[进价], z.[卖价], z.[销售金额], z.[成本金额], z.[利润],
+  ifnull(c.[顾客名称], '') AS [顾客], p.[业务员], ifnull(w.[仓库名称], '') AS [仓库名称], p.[备注]
+FROM [销售帐] z JOIN [piao_out] p ON p.[销售票ID] = z.[销售票ID] LEFT JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID]
+  LEFT JOIN [商品的分类] t ON t.[分类编号] = g.[分类编号] LEFT JOIN [Customer（顾客资料表）] c ON c.[顾客ID] = p.[顾客ID]
+  LEFT JOIN [仓库] w ON w.[仓库ID] = p.[仓库ID]
+WHERE p.[票状态] = '已审核';
+GO
+CREATE VIEW [顾客销售] AS
+SELECT p.[销售票ID], p.[顾客ID], p.[顾客ID] AS [客户代码], ifnull(c.[顾客名称], '') AS [客户名称], ifnull(c.[拼音码], '') AS [拼音码],
+  ifnull(c.[分类编号], '') AS [分类代码], date(p.[日期]) AS [日期], CASE WHEN p.[票状态] = '已审核' THEN 0 ELSE 1 END AS [shanchu],
+  ifnull((SELECT sum(z.[数量]) FROM [销售帐] z WHERE z.[销售票ID] = p.[销售票ID]), 0) AS [数量], p.[销售金额], p.[优惠额], p.[利润]
+FROM [piao_out] p LEFT JOIN [Customer（顾客资料表）] c ON c.[顾客ID] = p.[顾客ID];
+GO
+CREATE VIEW [顾客销售明细] AS
+SELECT b.[客户代码], b.[日期], b.[shanchu], p.[票号], ifnull(g.[品名], '') AS [品名], ifnull(g.[规格], '') AS [规格], z.[数量],
+  ifnull(g.[单位], '') AS [单位], z.[卖价] AS [单价], z.[销售金额] AS [单价合计], z.[利润], z.[批号], ifnull(g.[条码], '') AS [条码],
+  ifnull(g.[品牌], '') AS [品牌], ifnull(w.[仓库名称], '') AS [仓库名称], p.[时间]
+FROM [销售帐] z JOIN [顾客销售] b ON b.[销售票ID] = z.[销售票ID] JOIN [piao_out] p ON p.[销售票ID] = z.[销售票ID]
+  LEFT JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID] LEFT JOIN [仓库] w ON w.[仓库ID] = z.[仓库ID];
+GO
+CREATE VIEW [顾客销售票] AS
+SELECT p.[销售票ID] AS [票ID], p.[顾客ID], date(p.[日期]) AS [lrq], p.[票号], p.[品种数], p.[销售金额], p.[销售金额] + p.[优惠额] AS [s_原价],
+  ifnull((SELECT sum(z.[数量] * g.[零售价]) FROM [销售帐] z JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID] WHERE z.[销售票ID] = p.[销售票ID]), 0) AS [s_标价],
+  p.[收款额] AS [s_实收], p.[欠款额], p.[利润], p.[业务员], p.[收款员], p.[销售方式], p.[备注]
+FROM [piao_out] p WHERE p.[票状态] = '已审核';
+GO
+-- 002e: the purchase ranking (FrmQ_采购排行榜). 采购排行: each line of a purchase bill neither draft nor void (采购明细查询
+-- 票状态 2), a
+-- return's quantity and amount negative, with the goods' category (分类ID, 分类名称), 单价 the cost, 票ID the bill;
+-- 重量: this program keeps no goods weight (0). 采购排行票: the bills of each supplier, bought in or draft (已入库 1 or 0),
+-- with PiaoMoney the bill's amount, JinHuo the purchase and TuiHuo the return amount.
+CREATE VIEW [采购排行] AS
+SELECT m.[单据号码] AS [票ID], m.[票号], m.[日期], m.[供应商ID], m.[供应商名称] AS [供应商], m.[商品ID], t.[分类ID],
+  ifnull(t.[名称], '') AS [分类名称], m.[品名], m.[规格], m.[单位], CASE WHEN m.[单据类型] = 'INR' THEN -m.[数量] ELSE m.[数量] END AS [数量],
+  m.[进价] AS [单价], CASE WHEN m.[单据类型] = 'INR' THEN -m.[金额] ELSE m.[金额] END AS [金额], 0 AS [重量], m.[批号]
+FROM (SELECT z.*, b.[供应商ID] FROM [采购明细查询] z JOIN [采购单查询] b ON b.[单据号码] = z.[单据号码]) m
+  LEFT JOIN [商品基础档案] g ON g.[商品ID] = m.[商品ID] LEFT JOIN [商品的分类] t ON t.[分类编号] = g.[分类编号]
+WHERE m.[票状态] = 2;
+GO
+CREATE VIEW [采购排行票] AS
+SELECT b.[单据号码] AS [票ID], b.[票号], b.[日期], b.[供应商ID], b.[供应商名称] AS [供应商], b.[入库方式], b.[状态],
+  CASE WHEN b.[票状态] = 2 THEN 1 ELSE 0 END AS [已入库], b.[采购金额] AS [PiaoMoney],
+  CASE WHEN b.[单据类型] = 'INP' THEN b.[采购金额] ELSE 0 END AS [JinHuo], CASE WHEN b.[单据类型] = 'INR' THEN b.[采购金额] ELSE 0 END AS [TuiHuo],
+  b.[付款额], b.[欠款额], b.[操作员], b.[备注]
+FROM [采购单查询] b WHERE b.[票状态] <> 0;
+GO
+-- 002e: the salesperson report (FrmQ_业务员报表). 业务员销售单: each sales bill with its salesperson (业务员ID the employee
+-- of that name, _ticketID the same), 业务日期 its day, 是否提成 '1' for an audited bill, 单据类型 销售 or 销售退货 (a negative
+-- amount), 限价利润 the profit at the goods' 普通限价, 提成比例 the salesperson's rate (%). 业务员销售明细: its lines
+-- (材质ID the goods, BillID the bill) with the goods' commission (TiCheng_Setting: 单品提成 a unit, 百分比提成 % of the
+-- amount) and 提成 = 数量 × 单品提成 + 金额 × 百分比提成 / 100. 业务员收款单: each receipt (ysView 收款) on a bill, by its
+-- date (业务日期, _Time), with the bill's salesperson (ID, _票内单据ID the bill, _实收款项 the amount on it; _总重: no
+-- weight here, 0): a record of the bill's customer marked 收款 or booked in the cash book as money in (the audit's
+-- record marks it by hidden strings, which are empty here).
+CREATE VIEW [业务员销售单] AS
+SELECT p.[销售票ID] AS [票ID], p.[票号], date(p.[日期]) AS [日期], date(p.[日期]) AS [业务日期], e.[员工ID] AS [业务员ID],
+  e.[员工ID] AS [_ticketID], p.[业务员], CASE WHEN p.[票状态] = '已审核' THEN '1' ELSE '0' END AS [是否提成],
+  CASE WHEN p.[销售金额] < 0 THEN '销售退货' ELSE '销售' END AS [单据类型], p.[顾客ID], p.[销售金额] AS [金额], p.[优惠额] AS [优惠金额],
+  p.[收款额] AS [实收金额], p.[欠款额], p.[成本金额] AS [成本], p.[利润],
+  ifnull((SELECT sum((g.[普通限价] - z.[进价]) * z.[数量]) FROM [销售帐] z JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID]
+    WHERE z.[销售票ID] = p.[销售票ID]), 0) AS [限价利润], ifnull(e.[提成比例], 0) AS [提成比例]
+FROM [piao_out] p LEFT JOIN [员工] e ON e.[姓名] = p.[业务员];
+GO
+CREATE VIEW [业务员销售明细] AS
+SELECT z.[销售帐ID], b.[票ID] AS [BillID], b.[票号], b.[日期], b.[业务日期], b.[业务员ID], b.[业务员], b.[是否提成], b.[单据类型],
+  z.[商品ID] AS [材质ID], z.[商品ID], ifnull(g.[品名], '') AS [品名], ifnull(g.[规格], '') AS [规格], ifnull(g.[单位], '') AS [单位],
+  z.[数量], z.[卖价] AS [单价], z.[销售金额] AS [金额], z.[销售金额] AS [合计], ifnull(t.[单品提成], 0) AS [单品提成],
+  ifnull(t.[百分比提成], 0) AS [百分比提成], z.[数量] * ifnull(t.[单品提成], 0) + z.[销售金额] * ifnull(t.[百分比提成], 0) / 100.0 AS [提成]
+FROM [销售帐] z JOIN [业务员销售单] b ON b.[票ID] = z.[销售票ID] LEFT JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID]
+  LEFT JOIN [TiCheng_Setting] t ON t.[商品ID] = z.[商品ID];
+GO
+CREATE VIEW [业务员收款单] AS
+SELECT y.[付款记录ID] AS [ID], y.[收款或付款], date(y.[日期]) AS [业务日期], date(y.[日期]) AS [_Time], y.[关联票ID],
+  CAST(y.[关联票ID] AS TEXT) AS [_票内单据ID], y.[修改金额] AS [_实收款项], y.[修改金额] AS [收款金额], 0 AS [_总重],
+  b.[业务员ID], b.[业务员], b.[票号], b.[是否提成], b.[单据类型], b.[提成比例]
+FROM [YingSF_ForQuery] y JOIN [业务员销售单] b ON b.[票ID] = y.[关联票ID]
+WHERE y.[已红冲] = 0 AND y.[单位ID] = b.[顾客ID]
+  AND (y.[收款或付款] = '收款' OR EXISTS (SELECT 1 FROM [FinanceRecord] f WHERE f.[付款记录ID] = y.[付款记录ID] AND f.[金额] > 0));
+GO
