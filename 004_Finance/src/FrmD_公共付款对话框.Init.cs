@@ -82,6 +82,7 @@ namespace Finance
             this.lb_实际收付金额.AutoSize = true;
             this.flow_Main.Controls.Add(this.lb_实际收付金额);
             this.txt_实际收付金额.Name = "txt_实际收付金额";
+            this.txt_实际收付金额.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             this.txt_实际收付金额.Text = "0";
             this.flow_Main.Controls.Add(this.txt_实际收付金额);
             this.lb_输入优惠额.Name = "lb_输入优惠额";
@@ -89,6 +90,7 @@ namespace Finance
             this.lb_输入优惠额.AutoSize = true;
             this.flow_Main.Controls.Add(this.lb_输入优惠额);
             this.txt_输入优惠额.Name = "txt_输入优惠额";
+            this.txt_输入优惠额.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             this.txt_输入优惠额.Text = "0";
             this.flow_Main.Controls.Add(this.txt_输入优惠额);
             this.lb_欠款金额.Name = "lb_欠款金额";
