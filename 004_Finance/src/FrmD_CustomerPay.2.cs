@@ -78,7 +78,7 @@ namespace Finance
             lb_预付金额.Visible = true;
             if (_oCustomer != null)
             {
-               txt_预付金额.Text = _oCustomer.K_预付款.ToString(GetString(662));
+               txt_预付金额.Text = _oCustomer.预收款.ToString(GetString(662));
             }
             return;
          }
@@ -142,7 +142,7 @@ namespace Finance
          }
          catch (Exception err)
          {
-            MyMsg.ShowMyMsgBox(err.Message);
+            MyMsg.Show(err.Message);
             return false;
          }
          return true;
@@ -160,11 +160,11 @@ namespace Finance
             string str_select = cb_付款方式.Text;
             ItemsSetting.Frm_ZiChan bankset = new ItemsSetting.Frm_ZiChan();
             bankset.ShowDialog();
-            ReloadItems(cb_付款方式);
+            cb_付款方式.refresh_data();
             cb_付款方式.Text = str_select;
             return;
          }
-         MyMsg.ShowMyMsgBox(GetString(2560));
+         MyMsg.Show(GetString(2560));
       }
 
       #endregion
@@ -181,8 +181,8 @@ namespace Finance
       }
       private void set_合计信息()
       {
-          txt_实际付款.Text = SumColumn(dgv_票, GetString(3012), "").ToString(GetString(662));
-          decimal obj = SumColumn(dgv_票, GetString(1356), "");
+          txt_实际付款.Text = GridHelper.Get列合计(dgv_票, GetString(3012), "").ToString(GetString(662));
+          decimal obj = GridHelper.Get列合计(dgv_票, GetString(1356), "");
           txt_优惠额.Text = obj.ToString(GetString(662));
 
           // The debt is derived after the paid and discount totals have been written back to their
@@ -217,7 +217,7 @@ namespace Finance
             bNegative = true;
             if (columnName == GetString(3012) && _OffSetAmount > new decimal(0))
             {
-               MyMsg.ShowMyMsgBox(GetString(2522));
+               MyMsg.Show(GetString(2522));
                dgv_票.CurrentCell.Value = 0;
                return false;
             }
@@ -226,7 +226,7 @@ namespace Finance
          {
             if (columnName == GetString(3012) && _OffSetAmount < new decimal(0))
             {
-               MyMsg.ShowMyMsgBox(GetString(2522));
+               MyMsg.Show(GetString(2522));
                dgv_票.CurrentCell.Value = 0;
                return false;
             }
@@ -265,7 +265,7 @@ namespace Finance
             // discount 10 gives paid 90.
             if (_Amount < _OffSetAmount + _Disc)
             {
-               MyMsg.ShowMyMsgBox(GetString(2522));
+               MyMsg.Show(GetString(2522));
                _OffSetAmount = _Amount - _Disc;
                dgv_票.CurrentRow.Cells[GetString(3012)].Value = bNegative ? -_OffSetAmount : _OffSetAmount;
                return false;

@@ -41,9 +41,9 @@ namespace Finance
             }
 
             // The amount chosen in the sub-dialog may not exceed the amount entered on this form.
-            if (frm._payMoney > Convert.ToDecimal(this.txt_金额.NumericText))
+            if (frm._payMoney > Convert.ToDecimal(this.txt_金额.Text))
             {
-                Parameters.Messager.ShowMessage("E5349");
+                MessageBox.Show("已超出欠款金额！");
                 return;
             }
 

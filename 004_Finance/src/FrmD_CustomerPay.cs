@@ -95,29 +95,29 @@ namespace Finance
             // read _oCustomer.
             if (_oCustomer == null)
             {
-                Frame.Msg.Warning("请先选择客户（供应商）！");
+                MessageBox.Show("请先选择客户（供应商）！");
                 return;
             }
-            int print = Lib.IO.File.Ini.ReadProfile("设置", "打印收付款内容", "收付款时打印按钮", 0);
+            int print = (int)IniSetting.LoadGlobalSet("打印收付款内容", "收付款时打印按钮", 0m);
             chk_收付款后打印.Checked = (print == 1);
-            _JinE_最大优惠 = Lib.IO.APP.CSV.get_消费优惠额(Frame.global_Set.sNowOperatorID);
+            _JinE_最大优惠 = biz_Operator.GetMaxYouHuiJinE(Frame.global_Set.sNowOperatorID);
 
-            cb_付款方式.IniData("付款方式");
+            cb_付款方式.refresh_data();
             cb_付款方式.Select();
-            _ID_经营分类 = Cmn.CommPub.subJingYingFanWei.get_经营分类ID(Common.Type_JingYing.零售);
+            _ID_经营分类 = CommonBiz.get_经营分类ID(Common.Type_JingYing.收入_销售收入);
 
             dtp_日期.Text = DateTime.Now.ToString("yyyy-MM-dd");
             // The date shown comes from the database helper's current time. The local-clock text
             // set on the line above is overwritten.
-            dtp_日期.Value = XtraDBConfig.Libdb_DBHelper.nowTime.ToDateTime("d", "yyyy-MM-dd");
+            dtp_日期.Value = Biz_Common.CurrentDate();
             // The total owed and the debt box both start at the full receivable, formatted to two
             // decimals.
             txt_金额.Text = txt_欠款额.Text = _JinE_总应收额.ToString("#0.00");
-            txt_名称.Text = _oCustomer.ToString();
+            txt_名称.Text = _oCustomer.顾客名称;
 
             // The customer's usual payment method is preselected. If it is not among the loaded
             // items the text stays empty, and the method falls back to cash.
-            cb_付款方式.SelectedValue = _oCustomer.付款方式ID;
+            cb_付款方式.SelectedValue = _oCustomer.默认资产分类ID;
             if (cb_付款方式.Text == "")
             {
                 cb_付款方式.Text = "现金";
@@ -135,34 +135,34 @@ namespace Finance
             // There are no tickets to pay against, so there is nothing to save.
             if (dgv_票.RowCount < 1)
             {
-                Frame.Msg.Warning("没有可付票，不需要付款！");
+                MessageBox.Show("没有可付票，不需要付款！");
                 return;
             }
             //求合计
             set_合计信息();
 
             //核对表格合计与输入金额
-            decimal sumJinE_本次付款额 = dgv_票.getSum("本次付款额", "");
+            decimal sumJinE_本次付款额 = GridHelper.Get列合计(dgv_票, "本次付款额", "");
             // The payment column total must equal the typed payment exactly. set_合计信息 runs first
             // so the summary boxes are current before the comparison.
-            if (sumJinE_本次付款额 != Frame.MyClass.Other.objToDecimal(txt_实际付款.Text))
+            if (sumJinE_本次付款额 != DataType.decimal_from_obj(txt_实际付款.Text))
             {
-                Frame.Msg.Warning("本次付款额合计与实际付款不一致！");
+                MessageBox.Show("本次付款额合计与实际付款不一致！");
                 return;
             }
-            decimal sumJinE_优惠额 = dgv_票.getSum("优惠额", "");
-            if (sumJinE_优惠额 != Frame.MyClass.Other.objToDecimal(txt_优惠额.Text))
+            decimal sumJinE_优惠额 = GridHelper.Get列合计(dgv_票, "优惠额", "");
+            if (sumJinE_优惠额 != DataType.decimal_from_obj(txt_优惠额.Text))
             {
-                Frame.Msg.Warning("优惠额合计与输入的优惠额不一致！");
+                MessageBox.Show("优惠额合计与输入的优惠额不一致！");
                 return;
             }
             // Remaining debt must equal the debt total minus this payment minus the discount.
             // Example: tickets owing 500.00, paying 300.00 with 20.00 off leaves 180.00, which
             // must match the debt box.
-            decimal sumJinE_剩余欠款额 = decimal.Subtract(decimal.Subtract(dgv_票.getSum("欠款额", ""), sumJinE_本次付款额), sumJinE_优惠额);
-            if (sumJinE_剩余欠款额 != Frame.MyClass.Other.objToDecimal(txt_欠款额.Text))
+            decimal sumJinE_剩余欠款额 = decimal.Subtract(decimal.Subtract(GridHelper.Get列合计(dgv_票, "欠款额", ""), sumJinE_本次付款额), sumJinE_优惠额);
+            if (sumJinE_剩余欠款额 != DataType.decimal_from_obj(txt_欠款额.Text))
             {
-                Frame.Msg.Warning("欠款额合计与应收付额不一致！");
+                MessageBox.Show("欠款额合计与应收付额不一致！");
                 return;
             }
 
@@ -173,13 +173,13 @@ namespace Finance
             foreach (DataGridViewRow iDataRow in dgv_票.Rows)
             {
                 if (iDataRow.Cells["本次付款额"].FormattedValue != null
-                    && Frame.MyClass.Other.objToDecimal(iDataRow.Cells["本次付款额"].FormattedValue.ToString()) != 0)
+                    && DataType.decimal_from_obj(iDataRow.Cells["本次付款额"].FormattedValue.ToString()) != 0)
                 {
                     isInput = true;
                     break;
                 }
                 if (iDataRow.Cells["优惠额"].FormattedValue == null) continue;
-                if (Frame.MyClass.Other.objToDecimal(iDataRow.Cells["优惠额"].FormattedValue.ToString()) != 0)
+                if (DataType.decimal_from_obj(iDataRow.Cells["优惠额"].FormattedValue.ToString()) != 0)
                 {
                     isInput = true;
                     break;
@@ -187,7 +187,7 @@ namespace Finance
             }
             if (isInput == false)
             {
-                Frame.Msg.Warning("请输入本次付款额或优惠额！");
+                MessageBox.Show("请输入本次付款额或优惠额！");
                 dgv_票.Focus();
                 return;
             }
@@ -195,38 +195,38 @@ namespace Finance
             // The result struct is rebuilt on each confirm, so values from an earlier attempt that
             // was cancelled never carry over.
             stru_收款信息 = new stru_付款参数集();
-            stru_收款信息.资产分类ID = Frame.MyClass.Other.objToInt(cb_付款方式.getId());
+            stru_收款信息.资产分类ID = DataType.int_from_obj(cb_付款方式.SelectedValue);
             stru_收款信息.使用预付款 = false;
             // With the prepaid method, the prepaid balance must cover the whole payment. The
             // struct is marked to draw on prepaid funds only after that check passes.
             if (this.Is_用预付款(cb_付款方式.Text))
             {
-                if (Frame.MyClass.Other.objToDecimal(txt_预付金额.Text) < Frame.MyClass.Other.objToDecimal(txt_实际付款.Text))
+                if (DataType.decimal_from_obj(txt_预付金额.Text) < DataType.decimal_from_obj(txt_实际付款.Text))
                 {
-                    Frame.Msg.Warning("预付金额不足！");
+                    MessageBox.Show("预付金额不足！");
                     return;
                 }
                 stru_收款信息.使用预付款 = true;
             }
-            stru_收款信息.财务记录类型 = Parameters.enumFinanceRec.付款;
+            stru_收款信息.财务记录类型 = Parameters.enumFinanceRec.顾客_销售;
             stru_收款信息.备注 = txt_备注.Text;
             stru_收款信息.付款方式 = cb_付款方式.Text;
             stru_收款信息.付款人 = txt_付款人.Text;
-            stru_收款信息.顾客或供应商 = _oCustomer.ToString();
-            stru_收款信息.顾客或供应商ID = _oCustomer.ID;
-            stru_收款信息.金额 = Frame.MyClass.Other.objToDecimal(txt_实际付款.Text);
+            stru_收款信息.顾客或供应商 = _oCustomer.顾客名称;
+            stru_收款信息.顾客或供应商ID = _oCustomer.顾客ID;
+            stru_收款信息.金额 = DataType.decimal_from_obj(txt_实际付款.Text);
             stru_收款信息.日期 = this.dtp_日期.Value.Date;
             stru_收款信息.收款人 = txt_收款人.Text;
-            stru_收款信息.优惠额 = Frame.MyClass.Other.objToDecimal(txt_优惠额.Text);
+            stru_收款信息.优惠额 = DataType.decimal_from_obj(txt_优惠额.Text);
 
             List<stru_单票付款信息> lsDanPiao = new List<stru_单票付款信息>();
             string strTipInfo = "";
             foreach (DataGridViewRow dgvRow in dgv_票.Rows)
             {
                 stru_单票付款信息 unit = new stru_单票付款信息();
-                decimal decJinE_欠款额 = Frame.MyClass.Other.objToDecimal(dgvRow.Cells["欠款额"].FormattedValue.ToString());
-                decimal decJinE_本次付款额 = Frame.MyClass.Other.objToDecimal(dgvRow.Cells["本次付款额"].FormattedValue.ToString());
-                decimal decJinE_优惠额 = Frame.MyClass.Other.objToDecimal(dgvRow.Cells["优惠额"].FormattedValue.ToString());
+                decimal decJinE_欠款额 = DataType.decimal_from_obj(dgvRow.Cells["欠款额"].FormattedValue.ToString());
+                decimal decJinE_本次付款额 = DataType.decimal_from_obj(dgvRow.Cells["本次付款额"].FormattedValue.ToString());
+                decimal decJinE_优惠额 = DataType.decimal_from_obj(dgvRow.Cells["优惠额"].FormattedValue.ToString());
                 #region 消息提示
                 // The message is built for every row but is shown only when that row fails the
                 // check below.
@@ -245,7 +245,7 @@ namespace Finance
                 if ((decJinE_欠款额 > 0 && decJinE_付款合计 > decJinE_欠款额)
                     || (decJinE_欠款额 < 0 && decJinE_付款合计 < decJinE_欠款额))
                 {
-                    Frame.Msg.Warning(strTipInfo);
+                    MessageBox.Show(strTipInfo);
                     dgv_票.ClearSelection();
                     // This moves the cursor to the payment cell of the failing row, so the user
                     // can correct it right away.
@@ -257,7 +257,7 @@ namespace Finance
                 // still pass the overpay check above.
                 if (decJinE_本次付款额 == 0 && decJinE_优惠额 == 0) continue;
                 unit.付款额 = decJinE_本次付款额;
-                unit.票ID = Frame.MyClass.Other.objToInt(dgvRow.Cells["销售票ID"].FormattedValue.ToString());
+                unit.票ID = DataType.int_from_obj(dgvRow.Cells["销售票ID"].FormattedValue.ToString());
                 unit.优惠额 = decJinE_优惠额;
                 lsDanPiao.Add(unit);
             }

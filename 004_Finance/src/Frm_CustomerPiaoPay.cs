@@ -44,16 +44,16 @@ namespace Finance
                 dgv_Main.Columns["_cb_利润率v"].Visible = false;
 
                 dgvToolButton y = this.dgvToolButton2;
-                y.HideColumns = y.HideColumns + ",_cb_票状态v,_cb_利润率v";
+                y.HideColumns(",_cb_票状态v,_cb_利润率v");
             }
             // Only the designer-defined columns are shown; dataset columns are not added
             // automatically.
             dgv_Main.AutoGenerateColumns = false;
 
-            this.dtp_日期.StartDate = DateTime.Now.AddMonths(-1);
-            this.dtp_日期.EndDate = DateTime.Now;
+            this.dtp_日期._BeginDate = DateTime.Now.AddMonths(-1);
+            this.dtp_日期._EndDate = DateTime.Now;
             this.cb_销售方式.SelectedIndex = 0;
-            this.lb_Caption.Text = "客户对票收款【" + _oCustomer._Str_客户名称 + "】";
+            this.lb_Caption.Text = "客户对票收款【" + _oCustomer.顾客名称 + "】";
 
             Refresh_期初应收();
             RefreshDgv();
@@ -63,22 +63,22 @@ namespace Finance
         {
             // The customer is reloaded from the server so the opening figures reflect the payment
             // just made. If the reload returns null, the text boxes keep their previous values.
-            _oCustomer = (o_Customer)InternetLogic.GetCustomerInfo(this._oCustomer._Int_客户ID.ToString());
+            _oCustomer = (o_Customer)InternetLogic.GetCustomerInfo(this._oCustomer.顾客ID.ToString());
 
             if (_oCustomer == null)
             {
                 return;
             }
 
-            this.txt_期初欠款额.Text = this._oCustomer._Sum_期初欠款额.ToString("0.00");
-            this.txt_期初已收额.Text = this._oCustomer._Sum_期初已收额.ToString("0.00");
-            this.txt_期初应收额.Text = this._oCustomer.GetYingShouYingFuE().ToString("0.00");
-            this.txt_期初优惠额.Text = this._oCustomer._Sum_期初优惠额.ToString("0.00");
+            this.txt_期初欠款额.Text = this._oCustomer.期初欠款额.ToString("0.00");
+            this.txt_期初已收额.Text = this._oCustomer.期初已收额.ToString("0.00");
+            this.txt_期初应收额.Text = this._oCustomer.期初应收额.ToString("0.00");
+            this.txt_期初优惠额.Text = this._oCustomer.期初优惠额.ToString("0.00");
         }
 
         private void btn_对期初收款_Click(object sender, EventArgs e)
         {
-            decimal yue_未收期初款 = this._oCustomer._Sum_期初欠款额;
+            decimal yue_未收期初款 = this._oCustomer.期初欠款额;
 
             // Collection proceeds only when the opening debt is positive; zero or negative opens
             // no dialog.
@@ -99,7 +99,7 @@ namespace Finance
                 return;
             }
 
-            stru_付款返回 ghui =(stru_付款返回) frm._stru_返回参数;
+            stru_付款返回 ghui = Parameters.CaiWu.期初收付款.Save_Transact_顾客_收期初欠款(frm._stru_返回参数);
 
             // An empty strMsg means success; any other text aborts before logging and refreshing.
             if (ghui.strMsg != "")
@@ -165,7 +165,7 @@ namespace Finance
 
         private void RefreshDgv()
         {
-            string sql = " 客户ID=" + _oCustomer._Int_客户ID.ToString();
+            string sql = " 客户ID=" + _oCustomer.顾客ID.ToString();
 
             if (this.chk_日期.Checked)
             {
@@ -174,9 +174,9 @@ namespace Finance
                 string[] y = new string[6];
                 y[0] = sql;
                 y[1] = " and 日期>='";
-                y[2] = dtp_日期.StartDate.ToString("yyyy-MM-dd");
+                y[2] = dtp_日期._BeginDate.ToString("yyyy-MM-dd");
                 y[3] = "' and 日期<='";
-                y[4] = dtp_日期.EndDate.ToString("yyyy-MM-dd");
+                y[4] = dtp_日期._EndDate.ToString("yyyy-MM-dd");
                 y[5] = "' ";
                 sql = string.Concat(y);
             }
@@ -196,7 +196,7 @@ namespace Finance
             DataSet ds;
 
             db_YingSF_rec rec = new db_YingSF_rec();
-            ds = rec.GetDataSet_All(_oCustomer._Int_客户ID.ToString(), this.chk_显示完全付款的票.Checked, sql);
+            ds = rec.GetDataSet_All(_oCustomer.顾客ID.ToString(), this.chk_显示完全付款的票.Checked, sql);
 
             // Tables[0] is read only after ds is known to be non-null; an empty result clears the
             // grid and the totals text.
@@ -205,10 +205,10 @@ namespace Finance
                 dgv_Main.DataSource = ds.Tables[0];
 
                 this.txt_合计PayFor.Text = "票共：" + this.dgv_Main.Rows.Count.ToString()
-                    + " 张，管道产品共：" + this.dgv_Main.Sum("XW金额", "").ToString()
-                    + "， 板材共：" + this.dgv_Main.Sum("BC金额", "").ToString()
-                    + "，水箱共：" + this.dgv_Main.Sum("SX金额", "").ToString()
-                    + "，整体橱柜共：" + this.dgv_Main.Sum("橱柜金额", "").ToString();
+                    + " 张，管道产品共：" + GridHelper.Get列合计(this.dgv_Main, "XW金额", "").ToString()
+                    + "， 板材共：" + GridHelper.Get列合计(this.dgv_Main, "BC金额", "").ToString()
+                    + "，水箱共：" + GridHelper.Get列合计(this.dgv_Main, "SX金额", "").ToString()
+                    + "，整体橱柜共：" + GridHelper.Get列合计(this.dgv_Main, "橱柜金额", "").ToString();
             }
             else
             {
@@ -216,9 +216,9 @@ namespace Finance
                 this.txt_合计PayFor.Text = "";
             }
 
-            dgvToolButton2.TitleSub = "日期：" + dtp_日期.StartDate.ToString("yyyy-MM-dd")
-                + " 至 " + dtp_日期.EndDate.ToString("yyyy-MM-dd");
-            dgvToolButton2.FootText = this.txt_合计PayFor.Text;
+            dgvToolButton2.TheHeaderText = "日期：" + dtp_日期._BeginDate.ToString("yyyy-MM-dd")
+                + " 至 " + dtp_日期._EndDate.ToString("yyyy-MM-dd");
+            dgvToolButton2.TheEndText = this.txt_合计PayFor.Text;
         }
 
         private void btn_对所有票付款_Click(object sender, EventArgs e)
@@ -245,7 +245,7 @@ namespace Finance
                 for (int i = 0; i < y.objs.Length; i++)
                 {
                     o_Piao_Out piao = y.objs[i];
-                    zonge = zonge + piao._JinE_未付金额;
+                    zonge = zonge + piao.欠款额;
                 }
             }
 
@@ -258,7 +258,7 @@ namespace Finance
             {
                 return;
             }
-            stru_付款返回 param = (stru_付款返回)frm.stru_收款信息;
+            stru_付款返回 param = Parameters.CaiWu.销售收款.Save_Transact_顾客_对销售票付款(frm.stru_收款信息);
 
             if (param.strMsg != "")
             {

@@ -1672,3 +1672,15 @@ SELECT z.[订单帐ID], o.[订单票ID], o.[票号], o.[单据号], o.[顾客ID]
     WHERE p.[订单票ID] = z.[订单票ID] AND s.[商品ID] = z.[商品ID]), 0) AS [未出库]
 FROM [订单明细表] z JOIN [销售订单查询] o ON o.[订单票ID] = z.[订单票ID] LEFT JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID];
 GO
+-- 004d: the sales bills (piao_out) under the names customer bill payment (Frm_CustomerPiaoPay: InternetLogic.GetPiaoCS
+-- reads Fpiao_id; FrmD_CustomerPay: db_Piao_Out.GetList) and the receivable ledger (FrmQ_往来记录_应收) read:
+-- 销售对象 the customer's name, 金额 the bill's amount, 首次付款 what was paid at the sale (received less the later
+-- payments against the bill), 操作员姓名, 营业日期 (yyyyMMdd), 操作员ID (-1 for a bill not audited: the ledger leaves it out)
+CREATE VIEW [销售票] AS
+SELECT p.*, p.[销售票ID] AS [Fpiao_id], ifnull(c.[顾客名称], '') AS [销售对象], p.[销售金额] AS [金额],
+  p.[收款额] - ifnull((SELECT sum(d.[修改金额]) FROM [YingSF_rec_detail] d JOIN [ysView] y ON y.[付款记录ID] = d.[付款记录ID]
+    WHERE d.[关联票ID] = p.[销售票ID] AND y.[单位ID] = p.[顾客ID] AND ifnull(y.[已红冲], 0) = 0), 0) AS [首次付款],
+  p.[操作员] AS [操作员姓名], strftime('%Y%m%d', p.[日期]) AS [营业日期],
+  CASE WHEN p.[票状态] = '已审核' THEN 0 ELSE -1 END AS [操作员ID]
+FROM [piao_out] p LEFT JOIN [Customer（顾客资料表）] c ON c.[顾客ID] = p.[顾客ID];
+GO

@@ -68,7 +68,7 @@ namespace Parameters.CaiWu
                 if (!biz_YingSF_rec_detail.Add(o_收付款明细))
                     throw new Exception("添加应收付记录信息错误");
             }
-            string str更新内容 = "收款金额:" + oYingSFrecRec.金额.ToString() + ",优惠额:" + oYingSFrecRec.优惠额.ToString();
+            string str更新内容 = "应收额=应收额-" + (oYingSFrecRec.金额 + oYingSFrecRec.优惠额).ToString();
             //顾客账户是否扣款，2011年3月4日
             if (stru_付款信息.使用预付款)
             {
@@ -79,7 +79,7 @@ namespace Parameters.CaiWu
                 {
                     throw new Exception(strRet);
                 }
-                str更新内容 = str更新内容 + ",预收款:" + oYingSFrecRec.金额.ToString();
+                str更新内容 = str更新内容 + ",预收款=预收款-" + oYingSFrecRec.金额.ToString();
             }
             if (!biz_Customer.Update_顾客(str更新内容, stru_付款信息.顾客或供应商ID.ToString()))
             {
