@@ -30,8 +30,8 @@ namespace Finance
 
 
             dgv_往来.isLocalMachine = false;
-            date_往来日期.start = t_Today.AddMonths(-1);
-            date_往来日期.end = t_Today;
+            date_往来日期._BeginDate = t_Today.AddMonths(-1);
+            date_往来日期._EndDate = t_Today;
 
 
             dgv_往来.formatColumn(3, 5, "销售额");
@@ -85,7 +85,7 @@ namespace Finance
                 "b.营业日期, b.操作员ID " +
                 "From 收款流水单 b " +
                 "Where b.顾客ID = {顾客ID} and isNull(b.销售票ID, 0) = 0" +
-                ") t Where t.营业日期 >= '" + date_往来日期.start.ToString("yyyyMMdd") + "' and t.营业日期 <= '" + date_往来日期.end.ToString("yyyyMMdd") + "'";
+                ") t Where t.营业日期 >= '" + date_往来日期._BeginDate.ToString("yyyyMMdd") + "' and t.营业日期 <= '" + date_往来日期._EndDate.ToString("yyyyMMdd") + "'";
             // Both branches of the union carry the placeholder, so Replace fills in every
             // occurrence.
             sql = sql.Replace("{顾客ID}", _i_顾客ID.ToString());
@@ -119,7 +119,7 @@ namespace Finance
             // 100, not 300, to the sales total.
             for (int i = 0; i < dgv_往来.Rows.Count; i++)
             {
-                int i_销售票ID = Check.Int32(Check.String(dgv_往来.Rows[i].Cells["销售票ID_票"].Value));
+                int i_销售票ID = DataType.int_from_obj(dgv_往来.Rows[i].Cells["销售票ID_票"].Value);
                 if (i_销售票ID == 0)
                     continue;
 
@@ -128,7 +128,7 @@ namespace Finance
                 // again later, which only clears it again.
                 for (int k = i; k < dgv_往来.Rows.Count; k++)
                 {
-                    int k_销售票ID = Check.Int32(Check.String(dgv_往来.Rows[k].Cells["销售票ID_票"].Value));
+                    int k_销售票ID = DataType.int_from_obj(dgv_往来.Rows[k].Cells["销售票ID_票"].Value);
                     if (k_销售票ID == 0 || k == i || k_销售票ID != i_销售票ID)
                         continue;
 

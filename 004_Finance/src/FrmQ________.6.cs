@@ -40,7 +40,7 @@ namespace Finance
                 return false;
             }
 
-            if (!RightHelper.HasRight(GlobalInfo.UserName, "应收往来", "作废"))
+            if (!RightCheck.有权限(global_Set.sNowOperatorID, "应收往来", "作废"))
             {
                 MessageBox.Show("没有作废权限！");
                 return false;

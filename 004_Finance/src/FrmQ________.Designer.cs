@@ -213,7 +213,7 @@ namespace Finance
             // 
             // 销售票ID_票
             // 
-            this.销售票ID_票.DataPropertyName = "销售票ID_票";
+            this.销售票ID_票.DataPropertyName = "销售票ID";
             dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             this.销售票ID_票.DefaultCellStyle = dataGridViewCellStyle3;
             this.销售票ID_票.HeaderText = "销售票ID";
@@ -223,7 +223,7 @@ namespace Finance
             // 
             // 顾客ID_票
             // 
-            this.顾客ID_票.DataPropertyName = "顾客ID_票";
+            this.顾客ID_票.DataPropertyName = "顾客ID";
             this.顾客ID_票.HeaderText = "顾客ID";
             this.顾客ID_票.Name = "顾客ID_票";
             this.顾客ID_票.ReadOnly = true;
@@ -231,6 +231,7 @@ namespace Finance
             // 
             // 日期_票
             // 
+            this.日期_票.DataPropertyName = "日期";
             this.日期_票.DefaultCellStyle = dataGridViewCellStyle4;
             this.日期_票.HeaderText = "销售日期";
             this.日期_票.Name = "日期_票";
@@ -239,7 +240,7 @@ namespace Finance
             // 
             // 票号_票
             // 
-            this.票号_票.DataPropertyName = "票号_票";
+            this.票号_票.DataPropertyName = "票号";
             dataGridViewCellStyle5.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             this.票号_票.DefaultCellStyle = dataGridViewCellStyle5;
             this.票号_票.HeaderText = "票号";
@@ -258,7 +259,7 @@ namespace Finance
             // 
             // 销售金额_票
             // 
-            this.销售金额_票.DataPropertyName = "销售金额_票";
+            this.销售金额_票.DataPropertyName = "销售金额";
             dataGridViewCellStyle6.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle6.Format = "N2";
             this.销售金额_票.DefaultCellStyle = dataGridViewCellStyle6;
@@ -270,7 +271,7 @@ namespace Finance
             // 
             // 首次付款_票
             // 
-            this.首次付款_票.DataPropertyName = "首次付款_票";
+            this.首次付款_票.DataPropertyName = "首次付款";
             dataGridViewCellStyle7.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle7.Format = "N2";
             this.首次付款_票.DefaultCellStyle = dataGridViewCellStyle7;
@@ -282,7 +283,7 @@ namespace Finance
             // 
             // 欠款额_票
             // 
-            this.欠款额_票.DataPropertyName = "欠款额_票";
+            this.欠款额_票.DataPropertyName = "欠款额";
             dataGridViewCellStyle8.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle8.Format = "N2";
             this.欠款额_票.DefaultCellStyle = dataGridViewCellStyle8;
@@ -294,7 +295,7 @@ namespace Finance
             // 
             // 操作员_票
             // 
-            this.操作员_票.DataPropertyName = "操作员_票";
+            this.操作员_票.DataPropertyName = "操作员";
             dataGridViewCellStyle9.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             this.操作员_票.DefaultCellStyle = dataGridViewCellStyle9;
             this.操作员_票.HeaderText = "操作员";
@@ -322,7 +323,7 @@ namespace Finance
             // 
             // 付款对象_单
             // 
-            this.付款对象_单.DataPropertyName = "付款对象_单";
+            this.付款对象_单.DataPropertyName = "付款对象";
             this.付款对象_单.HeaderText = "付款对象";
             this.付款对象_单.Name = "付款对象_单";
             this.付款对象_单.ReadOnly = true;
@@ -331,7 +332,7 @@ namespace Finance
             // 
             // 付款单号_单
             // 
-            this.付款单号_单.DataPropertyName = "付款单号_单";
+            this.付款单号_单.DataPropertyName = "付款单号";
             this.付款单号_单.HeaderText = "付款单号";
             this.付款单号_单.Name = "付款单号_单";
             this.付款单号_单.ReadOnly = true;
@@ -339,7 +340,7 @@ namespace Finance
             // 
             // 付款方式_单
             // 
-            this.付款方式_单.DataPropertyName = "付款方式_单";
+            this.付款方式_单.DataPropertyName = "付款方式";
             dataGridViewCellStyle11.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             this.付款方式_单.DefaultCellStyle = dataGridViewCellStyle11;
             this.付款方式_单.HeaderText = "付款方式";
@@ -350,7 +351,7 @@ namespace Finance
             // 
             // 付款额_单
             // 
-            this.付款额_单.DataPropertyName = "付款额_单";
+            this.付款额_单.DataPropertyName = "付款额";
             dataGridViewCellStyle12.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle12.Format = "N2";
             this.付款额_单.DefaultCellStyle = dataGridViewCellStyle12;
@@ -362,7 +363,7 @@ namespace Finance
             // 
             // 优惠额_单
             // 
-            this.优惠额_单.DataPropertyName = "优惠额_单";
+            this.优惠额_单.DataPropertyName = "优惠额";
             dataGridViewCellStyle13.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle13.Format = "N2";
             this.优惠额_单.DefaultCellStyle = dataGridViewCellStyle13;
@@ -374,7 +375,7 @@ namespace Finance
             // 
             // 付款人_单
             // 
-            this.付款人_单.DataPropertyName = "付款人_单";
+            this.付款人_单.DataPropertyName = "付款人";
             this.付款人_单.HeaderText = "付款人";
             this.付款人_单.Name = "付款人_单";
             this.付款人_单.ReadOnly = true;
@@ -384,7 +385,7 @@ namespace Finance
             // 
             // 收款人_单
             // 
-            this.收款人_单.DataPropertyName = "收款人_单";
+            this.收款人_单.DataPropertyName = "收款人";
             this.收款人_单.HeaderText = "收款人";
             this.收款人_单.Name = "收款人_单";
             this.收款人_单.ReadOnly = true;
@@ -394,7 +395,7 @@ namespace Finance
             // 
             // 操作员_单
             // 
-            this.操作员_单.DataPropertyName = "操作员_单";
+            this.操作员_单.DataPropertyName = "付款操作员";
             this.操作员_单.HeaderText = "操作员";
             this.操作员_单.Name = "操作员_单";
             this.操作员_单.ReadOnly = true;
@@ -403,7 +404,7 @@ namespace Finance
             // 
             // 备注_单
             // 
-            this.备注_单.DataPropertyName = "备注_单";
+            this.备注_单.DataPropertyName = "备注";
             this.备注_单.HeaderText = "备注";
             this.备注_单.Name = "备注_单";
             this.备注_单.ReadOnly = true;

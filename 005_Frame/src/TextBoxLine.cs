@@ -13,7 +13,7 @@ namespace Frame
     /// 带底线文本框控件
     /// </summary>
     [ToolboxItem(true)]
-    public class TextBoxLine : TextBoxX
+    public partial class TextBoxLine : TextBoxX
     {
         private Color _LineColor;
         /// <summary>

@@ -19,3 +19,82 @@ namespace Parameters
         }
     }
 }
+
+namespace Parameters
+{
+    public partial class db_YingSF_rec
+    {
+        /// <summary>执行一条查询（应收往来记录的列表）</summary>
+        public DataSet ExecuteDataSet(string strSql)
+        {
+            return dbFunction.GetDataSet(strSql);
+        }
+
+        /// <summary>一条收付款记录收付的票数</summary>
+        public int GetRecordCount(string str_付款记录ID)
+        {
+            return dbFunction.GetIntValue("SELECT count(*) FROM [YingSF_rec_detail] WHERE [付款记录ID] = " + Frame.DataType.strToInt(str_付款记录ID));
+        }
+
+        /// <summary>一条收款记录所收销售票的票号（第一张）</summary>
+        public string GetTicketNo(string str_付款记录ID)
+        {
+            DataSet ds = dbFunction.GetDataSet("SELECT p.[票号] FROM [YingSF_rec_detail] d JOIN [piao_out] p ON p.[销售票ID] = d.[关联票ID]"
+                + " WHERE d.[付款记录ID] = " + Frame.DataType.strToInt(str_付款记录ID) + " ORDER BY d.[关联票ID]");
+            if (ds == null || ds.Tables[0].Rows.Count == 0)
+            {
+                return "";
+            }
+            return ds.Tables[0].Rows[0][0].ToString();
+        }
+
+        /// <summary>一张销售票被收款的次数（未作废的收款记录）</summary>
+        public int Count_By_单据ID(string str_票ID)
+        {
+            return dbFunction.GetIntValue("SELECT count(*) FROM [YingSF_rec_detail] d JOIN [ysView] y ON y.[付款记录ID] = d.[付款记录ID]"
+                + " JOIN [piao_out] p ON p.[销售票ID] = d.[关联票ID] AND p.[顾客ID] = y.[单位ID]"
+                + " WHERE d.[关联票ID] = " + Frame.DataType.strToInt(str_票ID) + " AND ifnull(y.[已红冲], 0) = 0");
+        }
+
+        /// <summary>一张销售票的那次收款：日期、收款额、优惠额</summary>
+        public string Get_结款信息(string str_票ID)
+        {
+            DataSet ds = dbFunction.GetDataSet("SELECT y.[日期], d.[修改金额], d.[修改优惠额] FROM [YingSF_rec_detail] d JOIN [ysView] y ON y.[付款记录ID] = d.[付款记录ID]"
+                + " JOIN [piao_out] p ON p.[销售票ID] = d.[关联票ID] AND p.[顾客ID] = y.[单位ID]"
+                + " WHERE d.[关联票ID] = " + Frame.DataType.strToInt(str_票ID) + " AND ifnull(y.[已红冲], 0) = 0 ORDER BY y.[日期]");
+            if (ds == null || ds.Tables[0].Rows.Count == 0)
+            {
+                return "";
+            }
+            DataRow dr = ds.Tables[0].Rows[0];
+            return System.Convert.ToDateTime(dr[0]).ToString("yyyy-MM-dd") + " 收款 " + Frame.DataType.decimal_from_obj(dr[1]).ToString("0.00")
+                + " 优惠 " + Frame.DataType.decimal_from_obj(dr[2]).ToString("0.00");
+        }
+
+        /// <summary>一条收款记录所收的销售票里还有欠款的张数</summary>
+        public int Count_欠款销售票(int i_付款记录ID)
+        {
+            return dbFunction.GetIntValue("SELECT count(*) FROM [YingSF_rec_detail] d JOIN [ysView] y ON y.[付款记录ID] = d.[付款记录ID]"
+                + " JOIN [piao_out] p ON p.[销售票ID] = d.[关联票ID] AND p.[顾客ID] = y.[单位ID]"
+                + " WHERE d.[付款记录ID] = " + i_付款记录ID + " AND p.[欠款额] <> 0");
+        }
+
+        /// <summary>一条收款记录所收的销售票ID（逗号分隔）</summary>
+        public string Get_销售票IDs(int i_付款记录ID)
+        {
+            DataSet ds = dbFunction.GetDataSet("SELECT d.[关联票ID] FROM [YingSF_rec_detail] d JOIN [ysView] y ON y.[付款记录ID] = d.[付款记录ID]"
+                + " JOIN [piao_out] p ON p.[销售票ID] = d.[关联票ID] AND p.[顾客ID] = y.[单位ID]"
+                + " WHERE d.[付款记录ID] = " + i_付款记录ID + " ORDER BY d.[关联票ID]");
+            if (ds == null)
+            {
+                return "";
+            }
+            string ids = "";
+            foreach (DataRow dr in ds.Tables[0].Rows)
+            {
+                ids = ids == "" ? dr[0].ToString() : ids + "," + dr[0].ToString();
+            }
+            return ids;
+        }
+    }
+}
