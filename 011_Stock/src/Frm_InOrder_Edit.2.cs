@@ -19,7 +19,7 @@ namespace Stock
 
             // Only the first table of the result is read; an empty table adds no rows and still
             // returns true.
-            bizResult = (DataSet)new Parameters.db_Zhang_In_Order().GetList("Piao_In_Order_ID = " + inOrderPiaoID.ToString());
+            bizResult = new Parameters.db_Piao_In_Order().DoSearch明细("订单票ID = " + inOrderPiaoID.ToString());
             if (bizResult == null ) return false;
             if (bizResult.Tables.Count < 1) return false;
 
@@ -39,37 +39,28 @@ namespace Stock
             // placeholder, so the added row sits at Count-2; with no placeholder this index would
             // pick the wrong row.
             DataGridViewRow newRow = (DataGridViewRow)dgv_Main.Rows[dgv_Main.Rows.Count-2];
-            newRow.Cells["tb_ID"].Value = DataRow["ID"];//帐id
-            newRow.Cells["db_buy_order_ID"].Value = DataRow["Piao_In_Order_ID"];//购货单id
-            newRow.Cells["db_Shang_ID"].Value = DataRow["Shang_ID"];//商品名称id
-            newRow.Cells["tb_serial_no"].Value = DataRow["serial_no"];//相关的网上订单注册NO
+            newRow.Cells["订单帐ID"].Value = DataRow["订单帐ID"];//帐id
+            newRow.Cells["订单票ID"].Value = DataRow["订单票ID"];//购货单id
+            newRow.Cells["商品ID"].Value = DataRow["商品ID"];//商品名称id
+            newRow.Cells["拼音码"].Value = DataRow["助记符"];
+            newRow.Cells["品名"].Value = DataRow["品名"];
+            newRow.Cells["规格"].Value = DataRow["规格"];
+            newRow.Cells["单位"].Value = DataRow["单位"];
+            newRow.Cells["条码"].Value = DataRow["条码"];
+            newRow.Cells["品牌"].Value = DataRow["品牌"];
+            newRow.Cells["商品备注"].Value = DataRow["商品备注"];
 
-            newRow.Cells["db_Chang_ID"].Value = DataRow["Chang_ID"];//票据id
+            newRow.Cells["进价"].Value = DataRow["进价"];//进货单价
+            newRow.Cells["数量"].Value = DataRow["数量"];//进货量
+            newRow.Cells["金额"].Value = DataRow["金额"];
+            newRow.Cells["入库数量"].Value = DataRow["已入库"];
+            newRow.Cells["未入库数量"].Value = DataRow["未入库"];
 
-            newRow.Cells["db_Color"].Value = DataRow["Color"];//颜色
-            newRow.Cells["tb_Red"].Value = DataRow["Red"];//红
-            newRow.Cells["tb_Green"].Value = DataRow["Green"];//绿
-            newRow.Cells["tb_Blue"].Value = DataRow["Blue"];//蓝
-            newRow.Cells["tb_Color_Memo"].Value = DataRow["Color_Memo"];//颜色备注
-
-            newRow.Cells["db_Size"].Value = DataRow["Size"];//工艺
-            newRow.Cells["tb_Long"].Value = DataRow["Long"];//长度
-            newRow.Cells["tb_Wide"].Value = DataRow["Wide"];//宽度
-            newRow.Cells["tb_High"].Value = DataRow["High"];//高度
-            newRow.Cells["tb_Size_Memo"].Value = DataRow["Size_Memo"];//尺寸备注
-
-            newRow.Cells["tb_In_Price"].Value = DataRow["In_Price"];//进货单价
-            newRow.Cells["tb_In_Count"].Value = DataRow["In_Count"];//进货量
-
-            newRow.Cells["tb_Comment"].Value = DataRow["Memo"];//批注
-
-            newRow.Cells["db_Provider_ID"].Value = DataRow["Provider_ID"];//供应商id
-
-            newRow.Cells["tb_Customer_No"].Value = DataRow["Customer_No"];//顾客No
+            newRow.Cells["备注"].Value = DataRow["备注"];//批注
 
             // Loaded rows are marked unchanged so save_all_zhang skips them until an edit changes
             // the state.
-            newRow.Cells["tb_State"].Value = Verification.blank_Unchanged;//不变
+            newRow.Cells["要保存吗"].Value = Verification.blank_Unchanged;//不变
         }
         /// <summary>
         /// 保存帐到数据库
@@ -83,17 +74,17 @@ namespace Stock
             oInOrderZhang = new Parameters.o_Zhang_In_Order();
             // int.Parse throws on an empty cell, so tb_ID, db_buy_order_ID and db_Shang_ID must
             // all hold numbers; new rows need an id value before saving.
-            oInOrderZhang.ID = int.Parse(getCellText(dgv_row.Cells["tb_ID"]));
-            oInOrderZhang.Piao_In_Order_ID = int.Parse(getCellText(dgv_row.Cells["db_buy_order_ID"]));
+            oInOrderZhang.订单帐ID = Frame.DataType.int_from_obj(getCellText(dgv_row.Cells["订单帐ID"]));
+            oInOrderZhang.订单票ID = int.Parse(getCellText(dgv_row.Cells["订单票ID"]));
 
-            oInOrderZhang.Shang_ID = int.Parse(getCellText(dgv_row.Cells["db_Shang_ID"]));
+            oInOrderZhang.商品ID = int.Parse(getCellText(dgv_row.Cells["商品ID"]));
 
             // Convert.ToDecimal turns a null cell into 0 but throws on text that is not a number.
-            oInOrderZhang.In_Price = Convert.ToDecimal(dgv_row.Cells["tb_In_Price"].Value);
-            oInOrderZhang.In_Count = Convert.ToDecimal(dgv_row.Cells["tb_In_Count"].Value);
+            oInOrderZhang.进价 = Convert.ToDecimal(dgv_row.Cells["进价"].Value);
+            oInOrderZhang.数量 = Convert.ToDecimal(dgv_row.Cells["数量"].Value);
 
-            if (dgv_row.Cells["tb_Comment"].Value != null)
-                oInOrderZhang.Memo = dgv_row.Cells["tb_Comment"].Value.ToString();
+            if (dgv_row.Cells["备注"].Value != null)
+                oInOrderZhang.帐备注 = dgv_row.Cells["备注"].Value.ToString();
 
             bool blnResult;
 
@@ -103,15 +94,15 @@ namespace Stock
                 blnResult = Parameters.biz_Zhang_In_Order.Add(oInOrderZhang, ref InOrderZhangID);
                 // The id is written back before the result is checked, so a failed insert leaves 0
                 // in tb_ID while the row state stays as it was.
-                dgv_row.Cells["tb_ID"].Value = InOrderZhangID;//这样还可回退当前行的改动
+                dgv_row.Cells["订单帐ID"].Value = InOrderZhangID;//这样还可回退当前行的改动
                 if (blnResult == false) return false;
 
             } else if (editType == Verification.blank_Update) {
-                blnResult = oInOrderZhang.Update();
+                blnResult = new Parameters.db_Zhang_In_Order().Update(oInOrderZhang);
             }
             // Reached after an update whatever Update returned, so an update always reports
             // success and the row is marked unchanged.
-            dgv_row.Cells["tb_State"].Value = Verification.blank_Unchanged;
+            dgv_row.Cells["要保存吗"].Value = Verification.blank_Unchanged;
             return true;
         }
         /// <summary>
@@ -131,7 +122,7 @@ namespace Stock
         /// <returns>空串: 保存成功</returns>
         public string Save_PiaoZhang_采购订单(Parameters.o_Piao_In_Order oPiaoInOrder, string SaveState)
         {
-            BaseFrm.WaitForm.ShowWaitForm(BaseFrm.ShowWaitFormType.AutoClose, "票帐统一保存过程数据操纵中...", null, Form_A.formLoadingInfo);
+            this.Cursor = Cursors.WaitCursor;//票帐统一保存过程数据操纵中...
 
             try
             {
@@ -139,8 +130,8 @@ namespace Stock
 
                     DateTime dateTime;
                     // The order time comes from the database server clock, not the local machine.
-                    dateTime = CurrentTime_DbServer();
-                    oPiaoInOrder.In_Order_Time = dateTime;
+                    dateTime = Parameters.biz_Operator.GetServerDateTime();
+                    oPiaoInOrder.录入日期 = dateTime;
 
                     int orderID;
                     orderID = 0;
@@ -148,18 +139,18 @@ namespace Stock
                             Parameters.biz_Piao_In_Order.Add(oPiaoInOrder, ref orderID) == false
                     ) throw new Exception("调用 Parameters.biz_Piao_In_Order.Add 出错……");
                     // The new order id must be set before the loop below stamps it on each line.
-                    oPiaoInOrder.ID = orderID;
+                    oPiaoInOrder.订单票ID = orderID;
 
-                    if (Lcl_Business.biz_Pub_Busy_State_Save.Set(
-                            Parameters.My_System.BusyState_功能.调拨单,
-                            oPiaoInOrder.ID
+                    if (Parameters.My_System.忙状态控制.SetBusy_票(
+                            Parameters.My_System.BusyState_功能.订单打开,
+                            oPiaoInOrder.订单票ID
                         )== false) throw new Exception("状态服务启动出错……");
 
                 }
                 if (SaveState == Verification.blank_Update) {
                     bool bln;
 
-                    bln = Parameters.biz_Piao_In_Order.Update(oPiaoInOrder);
+                    bln = Parameters.biz_Piao_In_Order.Modify(oPiaoInOrder);
                     if (bln == false) throw new Exception("调用 Parameters.biz_Piao_In_Order.Update 出错……");
                 }
                 // Every line, including unchanged ones, gets the header id in the grid; only
@@ -167,7 +158,7 @@ namespace Stock
                 foreach (DataGridViewRow row in dgv_Main.Rows)
                 {
                     if (row.IsNewRow) continue;
-                    row.Cells["db_buy_order_ID"].Value = oPiaoInOrder.ID;
+                    row.Cells["订单票ID"].Value = oPiaoInOrder.订单票ID;
                 }
 
                 string Jieguo;
@@ -179,13 +170,13 @@ namespace Stock
                     "保存错误:" + Jieguo 
                     );
 
-                BaseFrm.WaitForm.CloseWaitForm();
+                this.Cursor = Cursors.Default;
                 return "";
 
             }
             catch (Exception ex)
             {
-                BaseFrm.WaitForm.CloseWaitForm();
+                this.Cursor = Cursors.Default;
                 // Errors come back as the message text; an empty string means success.
                 return ex.Message;
             }
@@ -203,7 +194,7 @@ namespace Stock
                     if (row.IsNewRow) continue;
                     // An empty state marks a line that has never been saved, which is inserted;
                     // unknown states are skipped.
-                    string state = getCellText(row.Cells["tb_State"]);
+                    string state = getCellText(row.Cells["要保存吗"]);
                     //【不变】 不保存；
                     if (state == Verification.blank_Unchanged) continue;
 
@@ -232,7 +223,7 @@ namespace Stock
 
                         // A failed delete only shows a message and the loop carries on; the list
                         // is cleared anyway.
-                        if ( Parameters.biz_Zhang_In_Order.Del(row_id) == false  )
+                        if ( Parameters.biz_Zhang_In_Order.Delete(row_id) == false  )
                             MessageBox.Show("删除记录时出现错误" );
                             
                     }
@@ -245,7 +236,7 @@ namespace Stock
                 int designIndex;
                 // Recycled rows have their state reset to empty, so if they are shown in the grid
                 // again they are inserted as new lines on the next save.
-                designIndex = dgv_Main.Columns["tb_State"].Index;
+                designIndex = dgv_Main.Columns["要保存吗"].Index;
 
                 foreach (DataGridViewRow row in this.lst_回收项) {
                     row.Cells[designIndex].Value = "";

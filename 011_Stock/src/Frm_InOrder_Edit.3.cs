@@ -36,7 +36,7 @@ namespace Stock
         {
             string info_初始化 = "";
 
-            new CommFun().ChangeDgv(dgv_Main);
+            CommFun.dgv_SetCellValueChanged(dgv_Main, false);
 
             //读取所选择的票
             if (_WindowState == "核对编辑" || _WindowState == "自己看自己")
@@ -44,7 +44,7 @@ namespace Stock
                 // Loading an existing order is assumed to fill _oPiaoInOrder; if it comes back
                 // null, the failure flag makes the Shown handler close the window, while loading
                 // still goes on with a blank order so later steps have an object.
-                _oPiaoInOrder = (Parameters.o_Piao_In_Order)lib.get_一条票信息(_PiaoInOrderID);
+                _oPiaoInOrder = Parameters.biz_Piao_In_Order.Query_oByID(_PiaoInOrderID);
                 if (_oPiaoInOrder == null)
                 {
                     MessageBox.Show("对不起,没有所选择的1号单,", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -56,29 +56,22 @@ namespace Stock
             if (_WindowState == "完整" || _oPiaoInOrder == null)
             {
                 _oPiaoInOrder = new o_Piao_In_Order();
-                _oPiaoInOrder.单据类型 = "折扣明细";
+                _oPiaoInOrder.状态 = "未审核";
             }
 
 
             //1-4 票的状态的控制
-            if (_WindowState == "自己看自己" || !lib.check_权限(CommFun.s_当前用户, "采购订单", "供应商预付款"))
+            if (_WindowState == "自己看自己" || !RightManage.RightCheck.IsHaveRight("采购订单", "供应商预付款"))
             {
                 btn_供应商预付款.Visible = false;
             }
 
-            // Orders of type "折扣明细" hide both costed columns. Every new order gets this type, so
-            // new orders never show them.
-            if (_oPiaoInOrder.单据类型 == "折扣明细")
-            {
-                dgv_Main.Columns[_Col核算进价].Visible = false;
-                dgv_Main.Columns[_Col核算金额].Visible = false;
-            }
 
 
             //本单的供应商
-            if (_oPiaoInOrder.供应商编号 > 0)
+            if (_oPiaoInOrder.供应商ID > 0)
             {
-                _oSupplier = (o_Supplier)lib.get_一个供应商(_oPiaoInOrder.供应商编号.ToString());
+                _oSupplier = biz_Supplier.Query_oByID(_oPiaoInOrder.供应商ID.ToString());
             }
 
             // The supplier falls back in order: the order's own supplier, then the default
@@ -86,7 +79,7 @@ namespace Stock
             // check, so this chain must run first.
             if (_oSupplier == null)
             {
-                o_Supplier o_供应商 = (o_Supplier)lib.get_默认供应商();
+                o_Supplier o_供应商 = biz_Supplier.GetDefaultSupplier();
                 if (o_供应商 == null)
                 {
                     _oSupplier = new o_Supplier();
@@ -98,17 +91,7 @@ namespace Stock
             }
 
 
-            if (!Frame.kankan_Code._testOk)
-            {
-                dgv_Main.Columns[_Col每手数量].ReadOnly = true;
-                dgv_Main.Columns[_Col进货单位].ReadOnly = true;
-            }
 
-            if (!Common.testSomething._testHenHao)
-            {
-                btn_供应商.Visible = false;
-                txt_供应商IME.ImeMode = ImeMode.On;
-            }
 
 
             //刷新票的显示
@@ -150,33 +133,33 @@ namespace Stock
             if (dgv_Main.CurrentRow.IsNewRow)
             {
                 dgv_Main.Rows.Add();
-                dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.RowCount - 2].Cells[_Col商品号];
+                dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.RowCount - 2].Cells["条码"];
             }
 
 
             //填写信息
-            dgv_Main.CurrentRow.Cells[_Col原始进价].Value = oGoods._原始进价;
-            dgv_Main.CurrentRow.Cells[_Col商品号].Value = oGoods._商品号;
-            dgv_Main.CurrentRow.Cells[_Col商品名称].Value = oGoods._商品名称;
-            dgv_Main.CurrentRow.Cells[_Col单位].Value = oGoods._单位;
-            dgv_Main.CurrentRow.Cells[_Col规格].Value = oGoods._规格;
-            dgv_Main.CurrentRow.Cells[_Col条码].Value = oGoods._条码;
-            dgv_Main.CurrentRow.Cells[_Col产地].Value = oGoods._产地;
-            dgv_Main.CurrentRow.Cells[_Col品牌].Value = oGoods._品牌;
-            dgv_Main.CurrentRow.Cells[_Col货位].Value = oGoods._商品货位;
-            dgv_Main.CurrentRow.Cells[_Col每手数量].Value = oGoods._每手数量;
+            dgv_Main.CurrentRow.Cells["商品ID"].Value = oGoods.商品ID;
+            dgv_Main.CurrentRow.Cells["商家编码"].Value = oGoods.商家编码;
+            dgv_Main.CurrentRow.Cells["品名"].Value = oGoods.品名;
+            dgv_Main.CurrentRow.Cells["单位"].Value = oGoods.单位;
+            dgv_Main.CurrentRow.Cells["规格"].Value = oGoods.规格;
+            dgv_Main.CurrentRow.Cells["条码"].Value = oGoods.条码;
+            dgv_Main.CurrentRow.Cells["拼音码"].Value = oGoods.拼音码;
+            dgv_Main.CurrentRow.Cells["品牌"].Value = oGoods.品牌;
+            dgv_Main.CurrentRow.Cells["商品备注"].Value = oGoods.商品备注;
+            dgv_Main.CurrentRow.Cells["进价"].Value = oGoods.默认进价;
 
-            dgv_Main.CurrentRow.Cells[_Col库存].Value = dec_库存数量;
+            dgv_Main.CurrentRow.Cells["库存数量"].Value = dec_库存数量;
 
 
             //按采购折扣核算进价及金额
-            if (CommFun.s_进价核算方式 == "采购折扣")
+            if (_oSupplier != null && _oSupplier.采购折扣 != 0)
             {
                 // Costing from the purchase discount is skipped when there is no supplier, and the
                 // goods still get added without a computed price.
                 if (_oSupplier != null)
                 {
-                    set_采购折扣核算进价及金额(dgv_Main.CurrentRow.Index, oGoods._采购折扣);
+                    set_采购折扣核算进价及金额(dgv_Main.CurrentRow.Index, oGoods.默认进价);
                 }
             }
         }
@@ -203,16 +186,16 @@ namespace Stock
         /// </summary>
         private string Init初始化通用外观()
         {
-            txt_供应商.Text = _oSupplier._供应商名称;
+            txt_供应商.Text = _oSupplier.名称;
 
-            btn_回收站.Image = CommFun.get_图片("回收站图标");
+            btn_回收站.Image = Frame.Properties.Resources.按钮_回收站;
             btn_回收站.Tooltip = "回收站";
 
             dgv_Main.AutoGenerateColumns = false;
 
 
             //2-2 读商品信息
-            if (Read_Zhang_To_Dgv(_oPiaoInOrder.ID) == false)
+            if (_oPiaoInOrder.订单票ID > 0 && Read_Zhang_To_Dgv(_oPiaoInOrder.订单票ID) == false)
             {
                 return "读取商品明细失败";
             }
@@ -231,7 +214,7 @@ namespace Stock
             if (_WindowState == "完整")
             {
                 dtp_日期.Value = DateTime.Now;
-                txt_票号.Text = "新单" + lib.get_新票号();
+                txt_票号.Text = "新单" + DateTime.Now.ToString("yyyyMMddHHmmss");
                 txt_经办人.Text = cb_经办人.Text;
                 cb_备注.Text = "";
                 txt_备注.Text = "";
@@ -239,9 +222,9 @@ namespace Stock
                 cb_仓库.Text = "未指定仓库";
                 // A default warehouse is used only when the number is nonzero and the option is
                 // on. Otherwise the text stays "未指定仓库".
-                if (CommFun.i_默认仓库号 != 0 && CommFun.b_启用默认仓库)
+                if (Frame.DataType.int_from_obj(Frame.global_Set.s默认仓库) != 0)
                 {
-                    cb_仓库.SelectedValue = CommFun.i_默认仓库号;
+                    cb_仓库.SelectedValue = Frame.DataType.int_from_obj(Frame.global_Set.s默认仓库);
                 }
                 txt_仓库.Text = cb_仓库.Text;
 
@@ -262,10 +245,10 @@ namespace Stock
                 return;
             }
 
-            int i_ID = _oPiaoInOrder.ID;
+            int i_ID = _oPiaoInOrder.订单票ID;
             // The order is re-read from its ID rather than reusing the cached object. If that read
             // fails, the old object and the current display stay as they are.
-            o_Piao_In_Order o_票 = (o_Piao_In_Order)lib.get_一条票信息(i_ID.ToString());
+            o_Piao_In_Order o_票 = biz_Piao_In_Order.Query_oByID(i_ID.ToString());
             if (o_票 == null)
             {
                 return;
@@ -274,7 +257,7 @@ namespace Stock
 
 
             txt_票号.Text = _oPiaoInOrder.票号;
-            dtp_日期.Value = _oPiaoInOrder.日期;
+            dtp_日期.Value = _oPiaoInOrder.录入日期;
             // DateTime.MinValue marks an unset delivery date, and in that case the picker keeps
             // its current value.
             if (_oPiaoInOrder.交货日期 != DateTime.MinValue)
@@ -290,9 +273,9 @@ namespace Stock
             cb_备注.Text = _oPiaoInOrder.备注;
             txt_备注.Text = _oPiaoInOrder.备注;
 
-            if (_oPiaoInOrder.仓库号 > 0)
+            if (_oPiaoInOrder.仓库ID > 0)
             {
-                cb_仓库.SelectedValue = _oPiaoInOrder.仓库号;
+                cb_仓库.SelectedValue = _oPiaoInOrder.仓库ID;
                 txt_仓库.Text = cb_仓库.Text;
             }
             else

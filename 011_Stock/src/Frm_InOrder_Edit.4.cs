@@ -53,13 +53,13 @@ namespace Stock
             this.txt_供应商IME.TabStop = false;
 
             dgv_Main.ReadOnly = true;
-            dgv_Main.Columns[Col_DocumentID.Name].Visible = false;
+            dgv_Main.Columns[btn_删除行.Name].Visible = false;
             this.dgvToolButton_表格设置.Enabled = false;
             dgv_Main.AllowUserToAddRows = false;
 
             lst_回收项.Clear();
             this.btn_回收站.Visible = false;
-            this.btn_回收站.Image = StockResource.ico_recovery;
+            this.btn_回收站.Image = Frame.Properties.Resources.按钮_回收站;
         }
 
           #endregion
@@ -74,12 +74,12 @@ namespace Stock
             dgv_Main.Select();
             this.txt_供应商IME.Select();
             this.txt_供应商IME.Focus();
-            if (_WindowState == FormWindowState.FSEdit)
+            if (_WindowState == Str_WindowState.具体单据修改)
             {
                 dgv_Main.Focus();
                 // The last row is the grid's new-row placeholder while editing, so the cursor
                 // lands ready for the next item.
-                this.dgv_Main.CurrentCell = this.dgv_Main.Rows[this.dgv_Main.Rows.Count - 1].Cells[Col_ID.Name];
+                this.dgv_Main.CurrentCell = this.dgv_Main.Rows[this.dgv_Main.Rows.Count - 1].Cells[条码.Name];
             }
         }
         #endregion
@@ -97,34 +97,34 @@ namespace Stock
 
             // Only an unapproved order is saved before printing; approved orders are printed as
             // stored, since their input fields are read-only.
-            if (_oPiaoInOrder.s_审核状态 == "未审核")
+            if (_oPiaoInOrder.状态 == "" || _oPiaoInOrder.状态 == "未审核")
             {
                 result_save = SavePiaoZhangData();
                 if (result_save != "")
                 {
-                    MyMessageBox.ShowErrorMessage(result_save);
+                    MessageBox.Show(result_save);
                     return;
                 }
             }
 
             // Re-read from storage so a failed or skipped save is caught here instead of printing
             // unsaved data.
-            o_入库单 = (o_Piao_In_Order)DocKeyDGet.GetObject("MainID=" + _oPiaoInOrder.MainID.ToString());
+            o_入库单 = biz_Piao_In_Order.Query_oByID(_oPiaoInOrder.订单票ID.ToString());
             if (o_入库单 == null)
             {
                 MessageBox.Show("请确认是否已经保存！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
 
-            if (_WindowState == FormWindowState.FSNew)
+            if (_WindowState == Str_WindowState.具体单据新增)
             {
-                _WindowState = FormWindowState.FSEdit;
+                _WindowState = Str_WindowState.具体单据修改;
             }
 
             // Keep the freshly loaded copy so later edits start from what was saved, not the
             // in-memory draft.
             _oPiaoInOrder = o_入库单;
-            DocPrint.Print入库单(DocKeyDGet.GetByMID(_PiaoInOrderID));
+            ToPrint.print_采购订单打印(_oPiaoInOrder.订单票ID);
         }
         #endregion
 
@@ -140,9 +140,9 @@ namespace Stock
             int n_DocKeyID;
 
             //只有未审核的单据可以删除
-            if (this._oPiaoInOrder.s_审核状态 != "未审核")
+            if (this._oPiaoInOrder.状态 != "" && this._oPiaoInOrder.状态 != "未审核")
             {
-                MessageBox.Show(this._oPiaoInOrder.s_审核状态 + "的单据不能删除！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(this._oPiaoInOrder.状态 + "的单据不能删除！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
 
@@ -152,10 +152,10 @@ namespace Stock
             }
 
             //未保存过的单据直接关闭
-            if (this._oPiaoInOrder.MainID != 0)
+            if (this._oPiaoInOrder.订单票ID != 0)
             {
-                n_DocKeyID = this._oPiaoInOrder.MainID;
-                result = iBasicPiaoData.DeletePiao(n_DocKeyID.ToString());
+                n_DocKeyID = this._oPiaoInOrder.订单票ID;
+                result = Parameters.CaiGou.采购订单.Delete_采购订单(n_DocKeyID.ToString());
                 if (result != "")
                 {
                     MessageBox.Show(result, "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -189,8 +189,8 @@ namespace Stock
 
             _oSupplier = frm.oSupplier;
 
-            this.txt_供应商.Text = _oSupplier.s_Supplier;
-            this.txt_供应商IME.Text = _oSupplier.s_PIM;
+            this.txt_供应商.Text = _oSupplier.名称;
+            this.txt_供应商IME.Text = _oSupplier.拼音码;
 
             SetSupplierInfo();
 
@@ -206,7 +206,7 @@ namespace Stock
 
         private void set_重新计算进价()
         {
-            if (SystemParameters.Get进价计算方式() != "按供应商折扣")
+            if (Frame.global_Set.is_仓库软件)
             {
                 return;
             }
@@ -233,11 +233,11 @@ namespace Stock
                 {
                     continue;
                 }
-                string str_商品ID = this.dgv_Main.Rows[i].Cells[Col_ID.Name].Value.ToString();
-                o_Goods o_商品信息 = (o_Goods)GoodsDGet.GetObjectById(str_商品ID);
+                string str_商品ID = this.dgv_Main.Rows[i].Cells[商品ID.Name].Value.ToString();
+                o_Goods o_商品信息 = biz_Goods.Query_oByID(str_商品ID);
                 // Always starts from the item's stored purchase price, so switching suppliers
                 // never compounds discounts.
-                set_采购折扣核算进价及金额(i, o_商品信息.n_Purchase);
+                set_采购折扣核算进价及金额(i, o_商品信息.默认进价);
             }
             // Row amounts change above, so the totals must be refreshed after the loop.
             set_刷新合计();
@@ -254,21 +254,21 @@ namespace Stock
             Decimal d_数量;
 
             //供应商没有设置折扣时按原价
-            d_采购折扣 = (_oSupplier.n_采购折扣 == 0) ? 1 : _oSupplier.n_采购折扣;
+            d_采购折扣 = (_oSupplier.采购折扣 == 0) ? 1 : _oSupplier.采购折扣;
             dec_入库价格 = dec_入库价格 * d_采购折扣;
 
             DataGridViewRow dr = this.dgv_Main.Rows[rowIndex];
             // An empty quantity counts as 0, so the amount becomes 0 instead of failing the
             // conversion.
-            object obj_数量 = (dr.Cells[Col_数量.Name].Value == null) ? "0" : dr.Cells[Col_数量.Name].Value.ToString();
+            object obj_数量 = (dr.Cells[数量.Name].Value == null) ? "0" : dr.Cells[数量.Name].Value.ToString();
             d_数量 = Convert.ToDecimal(obj_数量);
 
             // Example: unit price 17 and quantity 3 give an amount of 51.
             var dec_金额 = dec_入库价格 * d_数量;
 
             //设置进价栏位
-            dr.Cells[Col_入库价格.Name].Value = dec_入库价格;
-            dr.Cells[Col_金额.Name].Value = dec_金额;
+            dr.Cells[进价.Name].Value = dec_入库价格;
+            dr.Cells[金额.Name].Value = dec_金额;
         }
 
 

@@ -26,7 +26,7 @@ namespace Stock
 
             // Only unaudited orders can be audited, and nothing is done while the form is in
             // display-only mode.
-            if (this._oPiaoInOrder.单据状态 != db_单据状态.未审核) return;
+            if (this._oPiaoInOrder.状态 != db_单据状态.未审核) return;
             if (_WindowState.Equals(Str_WindowState.具体单据显示)) return;
 
             // The grid always holds the new-row placeholder, so a count of one or less means no
@@ -37,7 +37,7 @@ namespace Stock
                 dgv_Main.Focus();
                 return;
             }
-            if (HelpClass.Check_日期(dtp_日期.Value) == false) return;
+            if (Check_日期(dtp_日期.Value) == false) return;
 
             str = check_PiaoInfo();
             if (str != "")
@@ -72,11 +72,11 @@ namespace Stock
                 return;
             }
 
-            intIndex = _oPiaoInOrder.ID;
+            intIndex = _oPiaoInOrder.订单票ID;
             // The row is read back by ID after the save so later steps work on the stored state,
             // not the form's copy; the date is cut to its day part.
-            oPiao = (o_Piao_In_Order)Gy_BasicData.dataBase.GetDataSingle("select * from Piao_In_Order where id = " + intIndex.ToString());
-            oPiao.单据日期 = oPiao.单据日期.Date;
+            oPiao = biz_Piao_In_Order.Query_oByID(intIndex.ToString());
+            oPiao.录入日期 = oPiao.录入日期.Date;
             if (oPiao == null)
             {
                 MessageBoxEx.Show("读取单据信息失败！", "警告信息", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -89,10 +89,10 @@ namespace Stock
             }
             _oPiaoInOrder = oPiao;
 
-            intIndex = _oPiaoInOrder.ID;
+            intIndex = _oPiaoInOrder.订单票ID;
             // Any rows returned here are pre-sale return records for goods on this order; they are
             // shown and auditing stops, leaving the order saved but still unaudited.
-            dtTemp = (DataTable)Gy_BasicData.dataBase.GetDataTable(intIndex.ToString());
+            dtTemp = get_重复商品(intIndex);
             if (dtTemp != null)
             {
                 if (dtTemp.Rows.Count > 0)
@@ -111,17 +111,17 @@ namespace Stock
 
             // On a failed update the status is set back to unaudited so the in-memory order
             // matches the database.
-            _oPiaoInOrder.单据状态 = db_单据状态.已审核;
-            if (Gy_BasicData.dataBase.Update(_oPiaoInOrder, "Piao_In_Order") == false)
+            _oPiaoInOrder.状态 = db_单据状态.已审核;
+            if (biz_Piao_In_Order.Modify(_oPiaoInOrder) == false)
             {
                 MessageBoxEx.Show("审核入库失败！", "警告信息", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                _oPiaoInOrder.单据状态 = db_单据状态.未审核;
+                _oPiaoInOrder.状态 = db_单据状态.未审核;
                 return;
             }
 
             // After a successful audit the form reloads the order and switches to read-only
             // display, so a second click returns early at the status check.
-            _oPiaoInOrder = (o_Piao_In_Order)Gy_BasicData.dataBase.GetObject(oPiao.ID.ToString());
+            _oPiaoInOrder = biz_Piao_In_Order.Query_oByID(oPiao.订单票ID.ToString());
             _WindowState = Str_WindowState.具体单据显示;
             setControlsReadOnly();
 
@@ -158,7 +158,7 @@ namespace Stock
             FrmD_SelectGoodsX frm = new FrmD_SelectGoodsX();
             frm.set_批量添加(ref dgv_Main, "");
             frm._IniCode = strCode;
-            frm._scGoods = enum_选择商品类型.采购;
+            frm.set_窗口功能类型(Common.enum_选择商品类型.进库);
             decimal decValue = 0;
             DialogResult e = DialogResult.Cancel;
             o_Goods oGoods = null;
@@ -166,7 +166,7 @@ namespace Stock
             if (e == DialogResult.OK)
             {
                 oGoods = frm._oGoods;
-                decValue = HelpClass.get_货品数量(new db_NowLib(), oGoods.ID.ToString(), Functions.TypeConverter.ObjectToInt(cb_仓库.获得值()));
+                decValue = get_货品数量(oGoods.商品ID, Frame.DataType.int_from_obj(cb_仓库.SelectedValue));
 
                 Add_一行商品(oGoods, decValue);
                 if (dgv_Main.CurrentRow.Cells["数量"].Visible)
@@ -217,7 +217,7 @@ namespace Stock
                 tmprow = (DataGridViewRow)dgv_Main.Rows[i];
                 if (tmprow.IsNewRow) continue;
                 // A missing or non-numeric goods ID counts as zero, so such rows are removed.
-                if (Functions.TypeConverter.ObjectToInt(tmprow.Cells["商品ID"].Value) == 0)
+                if (Frame.DataType.int_from_obj(tmprow.Cells["商品ID"].Value) == 0)
                 {
                     dgv_Main.Rows.Remove(tmprow);
                     continue;
@@ -236,7 +236,7 @@ namespace Stock
             {
                 if (dgv_Main.Focused || dgv_Main.IsCurrentCellInEditMode)
                 {
-                    dgv_Main.MyMoveCellNext(-1, false);
+                    Dgv_移动单元格(dgv_Main, -1, false);
                     return true;
                 }
             }
@@ -244,7 +244,7 @@ namespace Stock
             {
                 if (dgv_Main.Focused || dgv_Main.IsCurrentCellInEditMode)
                 {
-                    dgv_Main.MyMoveCellNext(1, false);
+                    Dgv_移动单元格(dgv_Main, 1, false);
                     return true;
                 }
             }
@@ -256,14 +256,14 @@ namespace Stock
                 {
                     return false;
                 }
-                if (dgv_Main.CurrentCell.OwningColumn.Name == "商品代码")//代码
+                if (dgv_Main.CurrentCell.OwningColumn.Name == "条码")//代码
                 {
-                    SelectGoods((string)Common.HelpClass.ConvertFormatPerson(Convert.ToString(dgv_Main.CurrentCell.Value)));
+                    SelectGoods(Convert.ToString(dgv_Main.CurrentCell.Value));
                     return true;
                 }
                 else
                 {
-                    dgv_Main.MyMoveCellNext(1, true);
+                    Dgv_移动单元格(dgv_Main, 1, true);
                     return true;
 
                 }
@@ -284,14 +284,14 @@ namespace Stock
             decimal dcSpend;
             // Subtotal is quantity times tax-inclusive price, rounded to two places: 3 × 12.345 =
             // 37.035, which becomes 37.04. Empty cells count as zero.
-            if (dgv_Main.Columns[e.ColumnIndex].Name == ("数量") || dgv_Main.Columns[e.ColumnIndex].Name == ("含税单价"))
+            if (dgv_Main.Columns[e.ColumnIndex].Name == ("数量") || dgv_Main.Columns[e.ColumnIndex].Name == ("进价"))
             {
-                dcValue = Functions.TypeConverter.ObjectToDecimal(dgv_Main.Rows[e.RowIndex].Cells["数量"].Value);
-                dcSpend = Functions.TypeConverter.ObjectToDecimal(dgv_Main.Rows[e.RowIndex].Cells["含税单价"].Value);
+                dcValue = Frame.DataType.decimal_from_obj(dgv_Main.Rows[e.RowIndex].Cells["数量"].Value);
+                dcSpend = Frame.DataType.decimal_from_obj(dgv_Main.Rows[e.RowIndex].Cells["进价"].Value);
                 // The placeholder new row gets no subtotal.
                 if (!dgv_Main.CurrentRow.IsNewRow)
                 {
-                    dgv_Main.Rows[e.RowIndex].Cells["小计"].Value = Math.Round(dcValue * dcSpend, 2);
+                    dgv_Main.Rows[e.RowIndex].Cells["金额"].Value = Math.Round(dcValue * dcSpend, 2);
                 }
             }
         }

@@ -18,21 +18,21 @@ namespace Stock
              o_Supplier op;
              FrmD_公共付款对话框 pay;
              if (_oSupplier == null) return;
-             if (_oSupplier.ID == 0) return;
-             int id = _oSupplier.ID;
+             if (_oSupplier.供应商ID == 0) return;
+             int id = _oSupplier.供应商ID;
              // A supplier missing by ID ends here, before any busy mark is set.
-             op = (o_Supplier)o_Supplier.GetByID(id.ToString());
+             op = biz_Supplier.Query_oByID(id.ToString());
              if (op == null) return;
-             if (clsBusyState.IsBusy(BusyState_收付款.供应商预付款, op.ID))
+             if (TestBusy(BusyState_收付款.供应商预付款, op.供应商ID))
              {
-                 USF.消息框_警告提示("供应商付款单据正被他人处理");
+                 MessageBox.Show("供应商付款单据正被他人处理");
                  return;
              }
              // SetBusy can still fail even after IsBusy returned false; nothing is marked yet, so
              // returning here skips the release.
-             if (!clsBusyState.SetBusy(BusyState_收付款.供应商预付款, op.ID))
+             if (!SetBusy(BusyState_收付款.供应商预付款, op.供应商ID))
              {
-                 USF.消息框_警告提示("cv_有人单据处理状态ByFuc_");
+                 MessageBox.Show("cv_有人单据处理状态ByFuc_");
                  return;
              }
              pay = new FrmD_公共付款对话框(enumFinanceRec.预付款_付款单, op, null, 0m);
@@ -43,11 +43,11 @@ namespace Stock
              {
                  if (pay.ShowDialog() == DialogResult.Cancel) return;
                  stru_付款参数集 o = pay._stru_返回参数;
-                 stru_付款返回 p = (stru_付款返回)o.GetV();
-                 // An empty message leaves the remarks unchanged and the form open.
-                 if (p.strMsg.Trim() == "")
+                 stru_付款返回 p = (stru_付款返回)SavePrepayment(o);
+                 // A message means the save failed: it is shown and the remarks stay unchanged.
+                 if (p.strMsg.Trim() != "")
                  {
-                     USF.消息框_警告提示("回传信息");
+                     MessageBox.Show(p.strMsg);
                      return;
                  }
                  String str = "客户端撤销往来款" + o.金额 + "记录ID:" + o.付款方式 + "供货单位:";
@@ -56,13 +56,13 @@ namespace Stock
 
                  if (pay._IsPrint)
                  {
-                     FinanceDocs.打开当前单据编辑对话框(FinanceDocs.获取付款记录(p.Int_付款记录ID.ToString()), printType.NoPrt);
+                     PrintReceipt((o_YingSF_rec)QueryReceiptById(p.Int_付款记录ID.ToString()), printType.直接打印);
                  }
                  this.Close();
              }
              finally
              {
-                 if (!clsBusyState.SetFree(BusyState_收付款.供应商预付款)) USF.消息框_警告提示("cv_进入单据编辑序列错误请调试别人单据");
+                 if (!CancelBusy(BusyState_收付款.供应商预付款)) MessageBox.Show("cv_进入单据编辑序列错误请调试别人单据");
              }
          }
 

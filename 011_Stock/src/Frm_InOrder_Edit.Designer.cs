@@ -202,13 +202,13 @@ namespace Stock
             this.dgvToolButton_表格设置.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.dgvToolButton_表格设置.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.dgvToolButton_表格设置.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
-            this.dgvToolButton_表格设置.Tb = this.dgv_Main;
+            this.dgvToolButton_表格设置.dgv_Using = this.dgv_Main;
             this.dgvToolButton_表格设置.Location = new System.Drawing.Point(833, 21);
-            this.dgvToolButton_表格设置.DropDownDirection = System.Windows.Forms.ToolStripDropDownDirection.Default;
+            this.dgvToolButton_表格设置.menuLocation = System.Windows.Forms.ToolStripDropDownDirection.Default;
             this.dgvToolButton_表格设置.Name = "dgvToolButton_表格设置";
             this.dgvToolButton_表格设置.Size = new System.Drawing.Size(105, 23);
             this.dgvToolButton_表格设置.TabIndex = 48;
-            this.dgvToolButton_表格设置.Source = "";
+            this.dgvToolButton_表格设置.SaveName = "";
             // 
             // dgv_Main
             // 
@@ -650,7 +650,7 @@ namespace Stock
             // cb_经办人
             // 
             this.cb_经办人.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.cb_经办人.P_content = Common.EnumContentType.人员;
+            this.cb_经办人.ContentType = Common.EnumContentType.员工;
             this.cb_经办人.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.cb_经办人.FormattingEnabled = true;
             this.cb_经办人.ItemHeight = 17;
@@ -667,13 +667,12 @@ namespace Stock
             // 
             this.txt_单据号.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.txt_单据号.enInputType = Frame.TextNumBox.enumInputType.N_数字;
+            this.txt_单据号.InputType = Frame.TextNumBox.enumInputType.整数;
             this.txt_单据号.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.txt_单据号.IntegerStyle = true;
             this.txt_单据号.Location = new System.Drawing.Point(372, 36);
             this.txt_单据号.Name = "txt_单据号";
             this.txt_单据号.PreventEnterBeep = true;
-            this.txt_单据号.SingleInputFormat = Frame.TextNumBox.enum_字符输入控制.整数和小数;
+            this.txt_单据号.Input字符控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
             this.txt_单据号.Size = new System.Drawing.Size(93, 23);
             this.txt_单据号.TabIndex = 39;
             this.txt_单据号.TabStop = false;
@@ -949,7 +948,7 @@ namespace Stock
             // cb_仓库
             // 
             this.cb_仓库.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.cb_仓库.P_content = Common.EnumContentType.仓库;
+            this.cb_仓库.ContentType = Common.EnumContentType.仓库;
             this.cb_仓库.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.cb_仓库.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cb_仓库.FormattingEnabled = true;
@@ -1107,13 +1106,13 @@ namespace Stock
             this.btn_小资料.Location = new System.Drawing.Point(489, 5);
             this.btn_小资料.Name = "btn_小资料";
             this.btn_小资料.Size = new System.Drawing.Size(28, 23);
-            this.btn_小资料.Source = this.cb_备注;
+            this.btn_小资料.Set_绑定MyComboBox = this.cb_备注;
             this.btn_小资料.TabIndex = 34;
             // 
             // cb_备注
             // 
             this.cb_备注.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
-            this.cb_备注.P_content = Common.EnumContentType.备注;
+            this.cb_备注.ContentType = Common.EnumContentType.小资料;
             this.cb_备注.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.cb_备注.FormattingEnabled = true;
             this.cb_备注.ItemHeight = 17;
