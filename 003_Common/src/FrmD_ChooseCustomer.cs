@@ -259,7 +259,7 @@ namespace Common
     /// <summary>
     /// 选择供应商
     /// </summary>
-    public class FrmD_ChooseSupplier : FrmD_ChooseList
+    public partial class FrmD_ChooseSupplier : FrmD_ChooseList
     {
         /// <summary>
         /// 选中的供应商

@@ -6,7 +6,7 @@ using Frame;
 
 namespace Common
 {
-	public static class testSomething
+	public static partial class testSomething
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static bool dai_ma_right()

@@ -9,7 +9,7 @@ using Parameters;
 
 namespace Parameters
 {
-    public class db_Zhang_InNew : base_db
+    public partial class db_Zhang_InNew : base_db
     {
         /// <summary>
         /// 根据票号入库ID 返回 Dataset

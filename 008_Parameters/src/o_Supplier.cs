@@ -7,7 +7,7 @@ namespace Parameters
     /// A plain data holder for one supplier row; every field starts at 0 or "" so a property never
     /// returns null, even when Mapping skips it.
     /// </summary>
-    public class o_Supplier
+    public partial class o_Supplier
     {
         private int _供应商ID;
         private string _供应商分类;

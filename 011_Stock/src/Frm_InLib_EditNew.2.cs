@@ -17,30 +17,30 @@ namespace Stock
 		private void Get_已存在商品(DataGridViewRow row, DataTable dt_商品资料缓存)
 		{
 			string[] array2 = new string[11];
-			array2[0] = "物料名称 = '";
-			array2[1] = 转义引号(Strings.Trim(this.getCellText(row.Cells["物料名称"])));
-			array2[2] = "' and 物料类型 = '";
-			array2[3] = 转义引号(Strings.Trim(this.getCellText(row.Cells["物料类型"])));
-			array2[4] = "' and 物料编码 = '";
-			array2[5] = 转义引号(Strings.Trim(this.getCellText(row.Cells["物料编码"])));
-			array2[6] = "' and 入账批次 = '";
-			array2[7] = 转义引号(Strings.Trim(this.getCellText(row.Cells["入账批次"])));
-			array2[8] = "' and 序列时间 = '";
+			array2[0] = "品名 = '";
+			array2[1] = 转义引号(Strings.Trim(this.getCellText(row.Cells["品名"])));
+			array2[2] = "' and 规格 = '";
+			array2[3] = 转义引号(Strings.Trim(this.getCellText(row.Cells["规格"])));
+			array2[4] = "' and 单位 = '";
+			array2[5] = 转义引号(Strings.Trim(this.getCellText(row.Cells["单位"])));
+			array2[6] = "' and 品牌 = '";
+			array2[7] = 转义引号(Strings.Trim(this.getCellText(row.Cells["品牌"])));
+			array2[8] = "' and 分类编号 = '";
 			// Unlike the other key fields, 序列时间 is not trimmed, so stray spaces in that cell
 			// prevent a match.
-			array2[9] = 转义引号(this.getCellText(row.Cells["序列时间"]));
+			array2[9] = 转义引号(this.getCellText(row.Cells["分类编号"]));
 			array2[10] = "'";
 			string str = string.Concat(array2);
-			// The filter built above is replaced, not extended, when the data channel is "条码" or
-			// "物料节点", so only that single column is compared. If both checks matched, the later
+			// The filter built above is replaced, not extended, when the data channel is "商品条码" or
+			// "商家编码", so only that single column is compared. If both checks matched, the later
 			// one would win.
-			if (Operators.CompareString(this.di_Main.CurrentUser.XlsDataChannel, "条码", false) == 0)
+			if (Operators.CompareString(Frame.global_Set.str_重复检测, "商品条码", false) == 0)
 			{
 				str = "条码 = '" + 转义引号(Strings.Trim(this.getCellText(row.Cells["条码"]))) + "'";
 			}
-			if (Operators.CompareString(this.di_Main.CurrentUser.XlsDataChannel, "物料节点", false) == 0)
+			if (Operators.CompareString(Frame.global_Set.str_重复检测, "商家编码", false) == 0)
 			{
-				str = "物料节点 = '" + 转义引号(Strings.Trim(this.getCellText(row.Cells["物料节点"]))) + "'";
+				str = "商家编码 = '" + 转义引号(Strings.Trim(this.getCellText(row.Cells["商家编码"]))) + "'";
 			}
 			if (dt_商品资料缓存 != null)
 			{
@@ -57,19 +57,19 @@ namespace Stock
 					return;
 				}
 				// Only the first match is copied when several master rows share the key.
-				row.Cells["数量"].Value = array[0]["数量"];
+				row.Cells["商品ID"].Value = array[0]["商品ID"];
 				row.Cells["条码"].Value = array[0]["条码"];
 				row.Cells["单位"].Value = array[0]["单位"];
 				this.Draw_单元格(row, true);
 				return;
 			}
-			o_Goods o_Goods = LibTool.GetGoodsInfo(str + "");
+			o_Goods o_Goods = biz_Goods.Query_oByCond(str + "");
 			if (o_Goods == null)
 			{
 				this.Draw_单元格(row, false);
 				return;
 			}
-			row.Cells["数量"].Value = o_Goods.数量;
+			row.Cells["商品ID"].Value = o_Goods.商品ID;
 			row.Cells["条码"].Value = o_Goods.条码;
 			row.Cells["单位"].Value = o_Goods.单位;
 			this.Draw_单元格(row, true);
@@ -92,23 +92,23 @@ namespace Stock
 			// An unmatched row keeps its cells editable and is marked "是" for adding a sub-item.
 			if (!bl_存在)
 			{
-				row.Cells["添加子方圆"].Value = "是";
+				row.Cells["商品资料"].Value = "是";
 				return;
 			}
 			string[] array = new string[]
 			{
 				"条码",
 				"单位",
-				"物料名称",
-				"物料类型",
-				"物料编码",
-				"入账批次",
-				"物料节点",
+				"品名",
 				"规格",
-				"硬软类型",
-				"厂位",
-				"柜位",
-				"触点",
+				"单位",
+				"品牌",
+				"商家编码",
+				"规格",
+				"分类",
+				"副单位",
+				"零售价",
+				"分类编号",
 				"备注",
 				"品牌"
 			};
@@ -117,7 +117,7 @@ namespace Stock
 				row.Cells[text].Style.BackColor = Color.FromArgb(224, 224, 224);
 				row.Cells[text].ReadOnly = true;
 			}
-			row.Cells["添加子方圆"].Value = "否";
+			row.Cells["商品资料"].Value = "否";
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private string save_all_zhang()
@@ -132,14 +132,14 @@ namespace Stock
 				{
 					zfrm_进度条 = new Frm_进度条();
 					zfrm_进度条._str_标题 = "数据保存中……";
-					zfrm_进度条.Set_进度条_位置(this.dgv_Main.Rows.Count, 0);
+					zfrm_进度条.AddValue(this.dgv_Main.Rows.Count, 0);
 					zfrm_进度条.Show();
 				}
 				DataGridViewRow dataGridViewRow = null;
 				DataTable dataTable = null;
 				if (this.dgv_Main.Rows.Count > 100)
 				{
-					DataSet dataSet = new db_Goods().Open();
+					DataSet dataSet = new db_Goods().SelectAll();
 					if (dataSet != null)
 					{
 						dataTable = dataSet.Tables[0];
@@ -152,15 +152,15 @@ namespace Stock
 					{
 						if (zfrm_进度条 != null)
 						{
-							zfrm_进度条.Set_进度条_位置(this.dgv_Main.Rows.Count, num);
+							zfrm_进度条.AddValue(this.dgv_Main.Rows.Count, num);
 						}
-						string text = this.getCellText(dataGridViewRow.Cells["包装代码"]);
+						string text = this.getCellText(dataGridViewRow.Cells["要保存吗"]);
 						// An auto-split row is saved only when it is marked "是" and has a nonzero
 						// quantity. Its quantity is zeroed before lookup, then it is saved as
 						// "分解子方圆".
 						if (Operators.CompareString(text, "(自动分列)", false) == 0)
 						{
-							if (Operators.CompareString(this.getCellText(dataGridViewRow.Cells["添加子方圆"]), "是", false) != 0 || Conversions.ToDouble(dataGridViewRow.Cells["数量"].Value) == 0.0)
+							if (Operators.CompareString(this.getCellText(dataGridViewRow.Cells["商品资料"]), "是", false) != 0 || Conversions.ToDouble(dataGridViewRow.Cells["数量"].Value) == 0.0)
 							{
 								continue;
 							}
@@ -174,7 +174,7 @@ namespace Stock
 						}
 						// Rows whose 包装代码 holds any value other than "" or those two markers are
 						// looked up but not saved.
-						if (Operators.CompareString(text, "", false) == 0 && !this.saveRow(dataGridViewRow, "子方圆"))
+						if (Operators.CompareString(text, "", false) == 0 && !this.saveRow(dataGridViewRow, this.getCellText(dataGridViewRow.Cells["入库帐ID"]) == "" ? "新增" : "修改"))
 						{
 							throw new Exception("保存随箱商品失败！");
 						}
@@ -191,14 +191,14 @@ namespace Stock
 					for (int i = 0; i < this.deleted_帐.Count; i++)
 					{
 						string text2 = Conversions.ToString(this.deleted_帐[i]);
-						if (!Common.Tool.Sys.Tool.DeleteFile(text2))
+						if (!biz_Zhang_InNew.Delete(text2))
 						{
 							MessageBox.Show("删除失败！");
 						}
 					}
 					this.deleted_帐.Clear();
 				}
-				int columnIndex = this.dgv_Main.Columns["包装代码"].Index;
+				int columnIndex = this.dgv_Main.Columns["要保存吗"].Index;
 				foreach (DataGridViewRow dataGridViewRow2 in this.lst_回收项)
 				{
 					dataGridViewRow2.Cells[columnIndex].Value = "";

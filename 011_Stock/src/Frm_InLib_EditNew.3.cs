@@ -49,9 +49,9 @@ namespace Stock
             bool rResult = false;
             string text = null;
             int intResult = 0;
-            zhang.帐ID = Strs.GetValue(this.getCellText(row.Cells["帐ID"]));
-            zhang.仓库ID = Strs.GetValue(this.getCellText(row.Cells["仓库ID"]));
-            zhang.商品ID = Strs.GetValue(this.getCellText(row.Cells["商品ID"]));
+            zhang.入库帐ID = Frame.DataType.int_from_obj(row.Cells["入库帐ID"].Value);
+            zhang.入库票ID = Frame.DataType.int_from_obj(row.Cells["入库票ID"].Value);
+            zhang.商品ID = Frame.DataType.int_from_obj(row.Cells["商品ID"].Value);
             // Convert.ToDecimal turns a null cell into 0, but non-numeric text throws here rather
             // than being reported like the expiry date.
             zhang.数量 = Convert.ToDecimal(row.Cells["数量"].Value);
@@ -59,11 +59,11 @@ namespace Stock
             zhang.金额 = Convert.ToDecimal(row.Cells["金额"].Value);
             zhang.副数量 = Convert.ToDecimal(row.Cells["副数量"].Value);
             zhang.批号 = this.getCellText(row.Cells["批号"]).Trim();
-            zhang.产地 = this.getCellText(row.Cells["产地"]).Trim();
-            zhang.供应商ID = Strs.GetValue(this.getCellText(row.Cells["供应商ID"]));
+            zhang.序列号 = this.getCellText(row.Cells["序列号"]).Trim();
+            zhang.序号 = Frame.DataType.int_from_obj(row.Cells["序号"].Value);
             // The entry time is stamped at save time on every call, updates included, not taken
             // from the grid.
-            zhang.录入时间 = DateTime.Now;
+            zhang.时间 = DateTime.Now;
             zhang.单位 = this.getCellText(row.Cells["单位"]).Trim();
             zhang.分类编号 = this.getCellText(row.Cells["分类编号"]);
             zhang.副单位 = this.getCellText(row.Cells["副单位"]);
@@ -72,7 +72,7 @@ namespace Stock
             zhang.品名 = this.getCellText(row.Cells["品名"]).Trim();
             zhang.品牌 = this.getCellText(row.Cells["品牌"]).Trim();
             zhang.条码 = this.getCellText(row.Cells["条码"]).Trim();
-            zhang.帐备注 = this.getCellText(row.Cells["库存备注"]).Trim();
+            zhang.帐备注 = this.getCellText(row.Cells["商品备注"]).Trim();
             zhang.商家编码 = this.getCellText(row.Cells["商家编码"]).Trim();
             zhang.预警下限 = Convert.ToDecimal(row.Cells["预警下限"].Value);
             zhang.默认进价 = Convert.ToDecimal(row.Cells["默认进价"].Value);
@@ -88,11 +88,11 @@ namespace Stock
             {
                 try
                 {
-                    zhang.有效期 = DateTimes.GetDateTime(text);
+                    zhang.有效期 = Convert.ToDateTime(text);
                 }
                 catch
                 {
-                    MyMessageBox.ShowError("有效期必须为日期");
+                    MessageBox.Show("有效期必须为日期");
                     return false;
                 }
             }
@@ -105,7 +105,7 @@ namespace Stock
                 rResult = biz_Zhang_InNew.Add(zhang, ref intResult);
                 // The new ID is written back before the result is checked, so a failed add still
                 // overwrites 帐ID with whatever intResult holds.
-                row.Cells["帐ID"].Value = intResult;
+                row.Cells["入库帐ID"].Value = intResult;
                 if (!rResult)
                 {
                     return false;
@@ -115,9 +115,9 @@ namespace Stock
             {
                 // The result of Update is not checked, so the row is marked "已保存" and true is
                 // returned even when the update reports failure.
-                rResult = biz_Zhang_InNew.Update(zhang);
+                rResult = biz_Zhang_InNew.Modify(zhang);
             }
-            row.Cells["状态"].Value = "已保存";
+            row.Cells["商品资料"].Value = "已保存";
             return true;
         }
 
@@ -168,7 +168,7 @@ namespace Stock
             {
                 this.dgv_Main.CurrentRow.Cells["有效期"].Value = oZhang.有效期;
             }
-            this.dgv_Main.CurrentRow.Cells["库存备注"].Value = oZhang.帐备注;
+            this.dgv_Main.CurrentRow.Cells["商品备注"].Value = oZhang.帐备注;
             this.dgv_Main.CurrentRow.Cells["备注"].Value = oZhang.备注;
             // The category name is filled only when the number is non-empty and found in the
             // dictionary. Otherwise the 分类 cell stays empty.

@@ -41,12 +41,12 @@ namespace Stock
 		}
 		private void Frm_InLib_EditNew_Load(object sender, EventArgs e)
 		{
-			new CommFun().Set_DataGridView_Style(dgv_Main);
+			new CommFun()._New_DgvStyle(dgv_Main);
 			if (_WindowState == testSomething.YDqMANPspr7BUnhvB8d9(2692) || _WindowState == testSomething.YDqMANPspr7BUnhvB8d9(6896))
 			{
 				// Edit and view modes reload the voucher by id; when no voucher matches, a message
 				// is shown and the check below falls through to a new one.
-				_oPiaoIn = (o_Piao_In)o_Piao_In.GetById(_PiaoInID);
+				_oPiaoIn = (o_Piao_In)biz_Piao_In.Query_oByID(_PiaoInID);
 				if (_oPiaoIn == null)
 				{
 					MessageBox.Show(testSomething.YDqMANPspr7BUnhvB8d9(31400), testSomething.YDqMANPspr7BUnhvB8d9(2732), MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -66,9 +66,9 @@ namespace Stock
 				dgv_Main.Columns[testSomething.YDqMANPspr7BUnhvB8d9(8642)].Visible = false;
 				dgv_Main.Columns[testSomething.YDqMANPspr7BUnhvB8d9(8652)].Visible = false;
 			}
-			_IsHave_进价利润查看权 = RightCheck.IsHaveRight(LoginInfo.UserID, testSomething.YDqMANPspr7BUnhvB8d9(5938), testSomething.YDqMANPspr7BUnhvB8d9(5946));
-			_IsHave_日期修改权 = RightCheck.IsHaveRight(LoginInfo.UserID, testSomething.YDqMANPspr7BUnhvB8d9(5938), testSomething.YDqMANPspr7BUnhvB8d9(11186));
-			_IsHave_单据审核权 = RightCheck.IsHaveRight(LoginInfo.UserID, testSomething.YDqMANPspr7BUnhvB8d9(5938), testSomething.YDqMANPspr7BUnhvB8d9(11222));
+			_IsHave_进价利润查看权 = RightCheck.有权限(Frame.global_Set.sNowOperatorID, testSomething.YDqMANPspr7BUnhvB8d9(5938), testSomething.YDqMANPspr7BUnhvB8d9(5946));
+			_IsHave_日期修改权 = RightCheck.有权限(Frame.global_Set.sNowOperatorID, testSomething.YDqMANPspr7BUnhvB8d9(5938), testSomething.YDqMANPspr7BUnhvB8d9(11186));
+			_IsHave_单据审核权 = RightCheck.有权限(Frame.global_Set.sNowOperatorID, testSomething.YDqMANPspr7BUnhvB8d9(5938), testSomething.YDqMANPspr7BUnhvB8d9(11222));
 			if (!_IsHave_单据审核权)
 			{
 				btn_审核入库.Enabled = false;
@@ -90,13 +90,13 @@ namespace Stock
 			{
 				if (_oPiaoIn.供应商ID > 0)
 				{
-					_oSupplier = (o_Supplier)o_Supplier.GetById(_oPiaoIn.供应商ID.ToString());
+					_oSupplier = (o_Supplier)biz_Supplier.Query_oByID(_oPiaoIn.供应商ID.ToString());
 				}
 				// Falls back to the default supplier, then to an empty one, so _oSupplier is never
 				// null when SetSupplierInfo and Init初始化通用外观 read it.
 				if (_oSupplier == null)
 				{
-					o_Supplier o = (o_Supplier)o_Supplier.Get_Default();
+					o_Supplier o = (o_Supplier)biz_Supplier.Query_oByCond("默认供应商=1");
 					if (o == null)
 					{
 						_oSupplier = new o_Supplier();
@@ -139,20 +139,20 @@ namespace Stock
 			{
 				txt_供应商.Text = _oSupplier.名称;
 			}
-			btn_回收站.Image = CommFun.Get_Image(testSomething.YDqMANPspr7BUnhvB8d9(11844));
+			btn_回收站.Image = new Bitmap(1, 1);
 			btn_回收站.Tooltip = testSomething.YDqMANPspr7BUnhvB8d9(11858);
 			dtp_日期.Enabled = _IsHave_日期修改权;
 			dgv_Main.AutoGenerateColumns = false;
-			dgv_Main.AllowUserToAddRows = false;
+			dgv_Main.AllowUserToAddRows = true;
 			// Lines are read before the totals are refreshed, because set_刷新合计 works from the
 			// filled grid.
-			Read_Zhang_To_Dgv(_oPiaoIn.Id);
+			Read_Zhang_To_Dgv(_oPiaoIn.入库票ID);
 			set_刷新合计();
 			dgv_Main.Columns[testSomething.YDqMANPspr7BUnhvB8d9(2896)].HeaderCell.Style.ForeColor = Color.Blue;
 			dgv_Main.Columns[testSomething.YDqMANPspr7BUnhvB8d9(2950)].HeaderCell.Style.ForeColor = Color.Blue;
 			dgv_Main.Columns[testSomething.YDqMANPspr7BUnhvB8d9(2968)].HeaderCell.Style.ForeColor = Color.Blue;
 			dgv_Main.Columns[testSomething.YDqMANPspr7BUnhvB8d9(5260)].HeaderCell.Style.ForeColor = Color.Blue;
-			cb_备注.Load_Items(testSomething.YDqMANPspr7BUnhvB8d9(33004));
+			cb_备注.LoadHistory(testSomething.YDqMANPspr7BUnhvB8d9(33004));
 			// Reloads the header fields from the stored voucher, replacing what Load set up for
 			// this voucher.
 			if (_WindowState == testSomething.YDqMANPspr7BUnhvB8d9(2692) || _WindowState == testSomething.YDqMANPspr7BUnhvB8d9(6896))
@@ -161,11 +161,11 @@ namespace Stock
 			}
 			if (_WindowState == testSomething.YDqMANPspr7BUnhvB8d9(2762))
 			{
-				dtp_日期.Value = CommFun.Get_ServerDate();
-				txt_票号.Text = testSomething.YDqMANPspr7BUnhvB8d9(17074) + CommFun.Get_NewNo();
-				if (LoginInfo.Default_仓库ID != 0 && LoginInfo.IsUse_Default仓库)
+				dtp_日期.Value = DateTime.Today;
+				txt_票号.Text = testSomething.YDqMANPspr7BUnhvB8d9(17074) + DateTime.Now.ToString(CommFun.str_format_编码);
+				if (Frame.DataType.int_from_obj(Frame.global_Set.s默认仓库) != 0)
 				{
-					cb_仓库.SelectedValue = LoginInfo.Default_仓库ID;
+					cb_仓库.SelectedValue = Frame.DataType.int_from_obj(Frame.global_Set.s默认仓库);
 				}
 				txt_仓库.Text = cb_仓库.Text;
 				txt_采购员.Text = cb_采购员.Text;
@@ -174,19 +174,19 @@ namespace Stock
 			}
 			// The setting key grows with each visibility choice below, so every combination of
 			// hidden columns keeps its own saved grid layout.
-			dgvToolButton_表格设置.SettingKey = testSomething.YDqMANPspr7BUnhvB8d9(38024);
+			dgvToolButton_表格设置.SaveKey = testSomething.YDqMANPspr7BUnhvB8d9(38024);
 			dgv_Main.Columns[testSomething.YDqMANPspr7BUnhvB8d9(8670)].Visible = false;
-			dgvToolButton_表格设置.SettingKey = dgvToolButton_表格设置.SettingKey + testSomething.YDqMANPspr7BUnhvB8d9(38146);
+			dgvToolButton_表格设置.SaveKey = dgvToolButton_表格设置.SaveKey + testSomething.YDqMANPspr7BUnhvB8d9(38146);
 			if (!LoginInfo.IsShowExtendColumn)
 			{
 				dgv_Main.Columns[testSomething.YDqMANPspr7BUnhvB8d9(8680)].Visible = false;
-				dgvToolButton_表格设置.SettingKey = dgvToolButton_表格设置.SettingKey + testSomething.YDqMANPspr7BUnhvB8d9(11476);
+				dgvToolButton_表格设置.SaveKey = dgvToolButton_表格设置.SaveKey + testSomething.YDqMANPspr7BUnhvB8d9(11476);
 			}
 			if (LoginInfo.UserRole == testSomething.YDqMANPspr7BUnhvB8d9(3164))
 			{
-				dgvToolButton_表格设置.SettingKey = dgvToolButton_表格设置.SettingKey + testSomething.YDqMANPspr7BUnhvB8d9(11488);
+				dgvToolButton_表格设置.SaveKey = dgvToolButton_表格设置.SaveKey + testSomething.YDqMANPspr7BUnhvB8d9(11488);
 			}
-			txt_重复检测.Text = LoginInfo.重复检测;
+			txt_重复检测.Text = Frame.global_Set.str_重复检测;
 		}
 		private void Frm_InLib_EditNew_Shown(object sender, EventArgs e)
 		{
@@ -211,8 +211,8 @@ namespace Stock
 			{
 				return;
 			}
-			int num = _oPiaoIn.Id;
-			o_Piao_In piaoIn = (o_Piao_In)o_Piao_In.GetById(num.ToString());
+			int num = _oPiaoIn.入库票ID;
+			o_Piao_In piaoIn = (o_Piao_In)biz_Piao_In.Query_oByID(num.ToString());
 			if (piaoIn == null)
 			{
 				return;

@@ -18,12 +18,12 @@ namespace Stock
 
             #region 检测基本条件
 
-            if (_oPiaoIn.str_单据状态 != "未审核")
+            if (_oPiaoIn.状态 != "未审核")
             {
                 return;
             }
 
-            if (_WindowState == "ReadOnlyState")
+            if (_WindowState == "Read")
             {
                 return;
             }
@@ -37,7 +37,7 @@ namespace Stock
                 return;
             }
 
-            if (!clsPublic.CheckDate(dtp_日期.Value))
+            if (!Frame.DateFun.continue_DateError(dtp_日期.Value))
             {
                 return;
             }
@@ -72,7 +72,7 @@ namespace Stock
             int rowIndex = 0;
             int intIndex = 0;
             strError = check_ZhangInfo(ref rowIndex, ref intIndex);
-            if (strError != "OK")
+            if (strError != "")
             {
                 // Only the row number is reported; the reason string from the body check is not
                 // shown.
@@ -123,21 +123,21 @@ namespace Stock
                 return;
             }
 
-            o_Piao_In o入库单 = (o_Piao_In)clsPublic.GetPiaoInByWhere("Int_ID=" + _oPiaoIn.Int_ID.ToString());
+            o_Piao_In o入库单 = (o_Piao_In)biz_Piao_In.Query_oByCond("入库票ID=" + _oPiaoIn.入库票ID.ToString());
             if (o入库单 == null)
             {
                 MessageBox.Show("审核过程异常,无法审核该入库单据!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
 
-            if (_WindowState == "NewState")
+            if (_WindowState == "Add")
             {
-                _WindowState = "NormalState";
+                _WindowState = "Edit";
             }
 
             // Any rows returned here mean the receipt already has posted stock lines; the list is
             // shown and the click ends, so a receipt is never posted twice.
-            DataSet ds = (DataSet)clsPublic.Query(new db_Zhang_InNew(), _oPiaoIn.Int_ID);
+            DataSet ds = (DataSet)new db_Zhang_In().SelectZhangInfoByPiaoID(_oPiaoIn.入库票ID.ToString());
             if (ds != null && ds.Tables.Count != 0 && ds.Tables[0].Rows.Count != 0)
             {
                 FrmD_整单提示 frm整单信息 = new FrmD_整单提示();
@@ -171,7 +171,7 @@ namespace Stock
 
             #region 检测仓库是否正确
 
-            o_Lib o仓库 = (o_Lib)clsPublic.GetLib(_oPiaoIn.Int_仓库编号.ToString());
+            o_Lib o仓库 = (o_Lib)biz_Lib.Query_oByID(_oPiaoIn.仓库ID.ToString());
             if (o仓库 == null)
             {
                 cb_仓库.Select();
@@ -194,7 +194,7 @@ namespace Stock
                 }
                 // Rows that already carry a product ID above zero are existing products, so only
                 // new products are checked for code clashes here.
-                if (Tools.StrToInt(Convert.ToString(dr.Cells["商品ID"].Value)) > 0)
+                if (Frame.DataType.int_from_obj(dr.Cells["商品ID"].Value) > 0)
                 {
                     continue;
                 }
@@ -216,7 +216,7 @@ namespace Stock
                 // A new product's code is accepted only when no identity record holds it and no
                 // earlier new row in this grid used it; either kind of clash goes into the same
                 // warning list.
-                if (clsPublic.GetIdentityByWhere("vch_identity='" + str编码.Replace("'", "''") + "'") == null)
+                if (biz_Goods.Query_oByCond("商家编码='" + str编码.Replace("'", "''") + "'") == null)
                 {
                     list编码.Add(str编码);
                     continue;
@@ -259,7 +259,7 @@ namespace Stock
                     rec = enumFinanceRec.入库付款;
                 }
 
-                FrmD_公共付款对话框 frm金额 = new FrmD_公共付款对话框(rec, _oSupplier, null, o入库单);
+                FrmD_公共付款对话框 frm金额 = new FrmD_公共付款对话框(rec, _oSupplier, null, o入库单.入库金额);
                 frm金额._日期 = dtp_日期.Value.Date;
                 if (frm金额.ShowDialog() == DialogResult.Cancel)
                 {
@@ -277,7 +277,7 @@ namespace Stock
 
             // Any non-empty message means posting did not complete, so the form stays editable and
             // open.
-            stru_付款返回 返回 = Check_ZhangInfo_出库_入库(o入库单.Int_ID.ToString(), stru, _enum_库存初始化方式);
+            stru_付款返回 返回 = Check_ZhangInfo_出库_入库(o入库单.入库票ID.ToString(), stru, _enum_库存初始化方式);
             if (返回.strMsg != "")
             {
                 MessageBox.Show(返回.strMsg, "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -286,15 +286,15 @@ namespace Stock
 
             // The receipt is read again after posting so the form shows the stored state before it
             // is locked read-only.
-            _oPiaoIn = (o_Piao_In)clsPublic.GetPiaoIn(o入库单.Int_ID.ToString());
-            _WindowState = "ReadOnlyState";
+            _oPiaoIn = (o_Piao_In)biz_Piao_In.Query_oByID(o入库单.入库票ID.ToString());
+            _WindowState = "Read";
             setControlsReadOnly();
 
-            PlayDongHua(_PiaoType, _oPiaoIn.Int_单位ID, _oPiaoIn.Int_操作员ID);
+            PlayDongHua(_PiaoType, _oPiaoIn.入库金额, _oPiaoIn.欠款额);
 
             if (is打印)
             {
-                clsPublic.PrintBill(clsPublic.GetFinanceRec(返回.Int_付款记录ID.ToString()), printType.入库单);
+                Common.ToPrint.print_入库单(_oPiaoIn.入库票ID, _PiaoType);
             }
 
             this.Close();
@@ -309,7 +309,7 @@ namespace Stock
         /// </summary>
         private string check_条码_商家编码_重复检测项为空时()
         {
-            string s检测顺序 = clsPublic.Get重复检测项();
+            string s检测顺序 = Frame.global_Set.str_重复检测;
 
             if (s检测顺序 != "商品条码" && s检测顺序 != "商家编码")
             {
@@ -323,14 +323,14 @@ namespace Stock
                     continue;
                 }
 
-                if (s检测顺序 == "商品条码" && Convert.ToString(dgv_Main.Rows[i].Cells["商品条码"].Value) == "")
+                if (s检测顺序 == "商品条码" && Convert.ToString(dgv_Main.Rows[i].Cells["条码"].Value) == "")
                 {
-                    return Convert.ToString(dgv_Main.Rows[i].Cells["商品名称"].Value) + "，要检测的信息为空！请检查";
+                    return Convert.ToString(dgv_Main.Rows[i].Cells["品名"].Value) + "，要检测的信息为空！请检查";
                 }
 
                 if (s检测顺序 == "商家编码" && Convert.ToString(dgv_Main.Rows[i].Cells["商家编码"].Value) == "")
                 {
-                    return Convert.ToString(dgv_Main.Rows[i].Cells["商品名称"].Value) + "，要检测的信息为空！请检查";
+                    return Convert.ToString(dgv_Main.Rows[i].Cells["品名"].Value) + "，要检测的信息为空！请检查";
                 }
             }
 

@@ -18,7 +18,7 @@ namespace Stock
         private string Check_已存在商品()
         {
             db_Zhang_InNew _dbZhangIn = new db_Zhang_InNew();
-            DataSet ds = _dbZhangIn.ZhangIn_Select("入票编号=" + _oPiaoIn.n_Id.ToString()); 
+            DataSet ds = _dbZhangIn.SelectByCond("入库票ID=" + _oPiaoIn.入库票ID.ToString()); 
             int tmp_字段重复计数 = 0;
             string Check_Str = "";
 
@@ -31,8 +31,8 @@ namespace Stock
             //统计表格中的商品
             foreach (DataGridViewRow row in dgv_Main.Rows)
             {
-                // Rows whose 编号2 is empty are counted, and the new-row placeholder is counted too.
-                if (Convert.ToString(row.Cells["编号2"].Value) == "")
+                // Rows whose 商品ID is empty are counted, and the new-row placeholder is counted too.
+                if (Convert.ToString(row.Cells["商品ID"].Value) == "")
                 {                    
                     tmp_字段重复计数++;
                 }
@@ -67,43 +67,43 @@ namespace Stock
 
             foreach (DataGridViewRow row in dgv_Main.Rows)
             {
-                // Only rows with an empty 编号2 are checked.
-                if (Convert.ToString(row.Cells["编号2"].Value) != "")
+                // Only rows with an empty 商品ID are checked.
+                if (Convert.ToString(row.Cells["商品ID"].Value) != "")
                 {
                     continue;
                 }
 
-                tmp_商品编号 = Convert.ToString(row.Cells["id"].Value);
+                tmp_商品编号 = Convert.ToString(row.Cells["商品ID"].Value);
                 if (tmp_商品编号 == "")
                 {
                     continue;
                 }
 
-                _oGoods = o_goods.GetModel(tmp_商品编号);
+                _oGoods = biz_Goods.Query_oByID(tmp_商品编号);
                 if (_oGoods == null)
                 {
                     continue;
                 }
 
                 //商品选择了启用序列号管理属性                
-                if (_oGoods.n_启用序列号 != 1)
+                if (_oGoods.启用序列号 != 1)
                 {
                     continue;
                 }
 
                 // Check_Str is reassigned for each matching row, so the returned text reflects the
                 // last row that uses serial numbers.
-                Check_Str = _oGoods.s_序列号;
+                Check_Str = _oGoods.条码;
                 // The longer message is built only when 品种 or 序列号仓库 is non-empty. Otherwise s_序列号
                 // is used alone.
-                if (_oGoods.s_品种 != "" || _oGoods.s_序列号仓库 != "")
+                if (_oGoods.品名 != "" || _oGoods.规格 != "")
                 {
                     string[] message = new string[6];
                     message[0] = Check_Str;
                     message[1] = "商品\"";
-                    message[2] = _oGoods.s_品种;
+                    message[2] = _oGoods.品名;
                     message[3] = "\"已经启用序列号管理,请在\"";
-                    message[4] = _oGoods.s_序列号仓库;
+                    message[4] = _oGoods.规格;
                     message[5] = "\"里入库.";
                     Check_Str = String.Concat(message);
                 }
@@ -147,16 +147,16 @@ namespace Stock
                 dgv_Main.Rows.Add();
                 // Rows.Add() inserts ahead of the new-row placeholder, which stays last, so the
                 // added row sits at RowCount - 2.
-                dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.RowCount - 2].Cells["编号"];
+                dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.RowCount - 2].Cells["品名"];
             }
 
-            dgv_Main.CurrentRow.Cells["品种"].Value = f_SelectGoodsType._oGoodsType.s_品种;
-            // The 规格 cell receives the goods type's s_序列号仓库.
-            dgv_Main.CurrentRow.Cells["规格"].Value = f_SelectGoodsType._oGoodsType.s_序列号仓库;
+            dgv_Main.CurrentRow.Cells["分类"].Value = f_SelectGoodsType._oGoodsType.名称;
+            // The 分类编号 cell receives the goods type's number.
+            dgv_Main.CurrentRow.Cells["分类编号"].Value = f_SelectGoodsType._oGoodsType.分类编号;
 
-            if (dgv_Main.CurrentRow.Cells["编号"].Visible == true)
+            if (dgv_Main.CurrentRow.Cells["品名"].Visible == true)
             {
-                dgv_Main.CurrentCell = dgv_Main.CurrentRow.Cells["编号"];
+                dgv_Main.CurrentCell = dgv_Main.CurrentRow.Cells["品名"];
             }
 
             dgv_Main.BeginEdit(true);
@@ -241,22 +241,22 @@ namespace Stock
             decimal tmp_入库数量 = 0;
             decimal tmp_单价 = 0;
 
-            if (dgv_Main.Columns[e.ColumnIndex].Name != "实收数量" && dgv_Main.Columns[e.ColumnIndex].Name != "单价")
+            if (dgv_Main.Columns[e.ColumnIndex].Name != "数量" && dgv_Main.Columns[e.ColumnIndex].Name != "进价")
             {
                 return;
             }
 
-            tmp_入库数量 = Convert.ToDecimal(dgv_Main.Rows[e.RowIndex].Cells["实收数量"].Value);
+            tmp_入库数量 = Convert.ToDecimal(dgv_Main.Rows[e.RowIndex].Cells["数量"].Value);
             // A negative quantity is stored as its absolute value: -5 becomes 5. The cell is then
             // read again below.
             if (tmp_入库数量 < 0)
             {
-                dgv_Main.Rows[e.RowIndex].Cells["实收数量"].Value = Math.Abs(tmp_入库数量);
+                dgv_Main.Rows[e.RowIndex].Cells["数量"].Value = Math.Abs(tmp_入库数量);
             }
 
             //重新计算金额
-            tmp_入库数量 = Convert.ToDecimal(dgv_Main.Rows[e.RowIndex].Cells["实收数量"].Value);
-            tmp_单价 = Convert.ToDecimal(dgv_Main.Rows[e.RowIndex].Cells["单价"].Value);
+            tmp_入库数量 = Convert.ToDecimal(dgv_Main.Rows[e.RowIndex].Cells["数量"].Value);
+            tmp_单价 = Convert.ToDecimal(dgv_Main.Rows[e.RowIndex].Cells["进价"].Value);
 
             // The amount is not written while the current row is the new-row placeholder.
             if (dgv_Main.CurrentRow.IsNewRow == true)
@@ -265,7 +265,7 @@ namespace Stock
             }
 
             // The amount is quantity times price, rounded to two decimals: 3 × 1.25 gives 3.75.
-            dgv_Main.Rows[e.RowIndex].Cells["金额3"].Value = Frame_Operate.GetDecimalRound(tmp_入库数量 * tmp_单价, 2);
+            dgv_Main.Rows[e.RowIndex].Cells["金额"].Value = CommFun.To_四舍五入(tmp_入库数量 * tmp_单价, 2);
         }
 
         private void set_刷新合计()
@@ -279,8 +279,8 @@ namespace Stock
             else
             {
                 txt_品种.Text = (dgv_Main.Rows.Count - 1).ToString();
-                txt_数量.Text = Convert.ToDecimal(Frame_Operate.Columns_Sum(dgv_Main, "实收数量", "")).ToString("N3");
-                txt_金额.Text = Convert.ToDecimal(Frame_Operate.Columns_Sum(dgv_Main, "金额3", "")).ToString("N2");
+                txt_数量.Text = Convert.ToDecimal(CommFun.GetSumFrom_Dgv(dgv_Main, "数量", "")).ToString("N3");
+                txt_金额.Text = Convert.ToDecimal(CommFun.GetSumFrom_Dgv(dgv_Main, "金额", "")).ToString("N2");
             }
         }
 
@@ -289,7 +289,7 @@ namespace Stock
         /// </summary>     
         private void dgv_Main_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
-            SoundPlayer.Play("YuYin.Error");
+            System.Media.SystemSounds.Hand.Play();
 
             if (dgv_Main.CurrentCell != null)
             {

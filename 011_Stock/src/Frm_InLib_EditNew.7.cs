@@ -24,7 +24,7 @@ namespace Stock
                 return;
             }
 
-            if (_oPiaoIn.tt票账类型 != "供应商退货")
+            if (_oPiaoIn.入库方式 != "供应商退货")
             {
                 return;
             }
@@ -88,7 +88,7 @@ namespace Stock
             {
                 // A new bill with no rows at all closes quietly, since nothing has been stored for
                 // it yet.
-                if (_WindowState == "新建" && intErrLine < 1)
+                if (_WindowState == "Add" && intErrLine < 1)
                 {
                     return;
                 }
@@ -103,14 +103,14 @@ namespace Stock
                 }
 
                 // A new bill was never stored, so after confirmation there is nothing to delete.
-                if (_WindowState == "新建")
+                if (_WindowState == "Add")
                 {
                     return;
                 }
 
                 // An existing bill left with no valid rows is deleted; the form still closes even
                 // if the delete returns an error.
-                string strDelResult = DQ_InLib.DQ_Delete_PiaoIn(_oPiaoIn.int并发guid.ToString());
+                string strDelResult = Parameters.CaiGou.采购入库.Delete_PiaoZhang_采购入库(_oPiaoIn.入库票ID.ToString());
                 if (strDelResult != "")
                 {
                     MessageBox.Show(strDelResult);
@@ -155,12 +155,12 @@ namespace Stock
             // The progress window is updated once per row and closed after the loop.
             for (int i = 0; i < dgv_Main.Rows.Count; i++)
             {
-                if (dgv_Main.Rows[i].Cells["par_oGoods"].Value == null)
+                if (dgv_Main.Rows[i].Cells["条码"].Value == null)
                 {
                     continue;
                 }
 
-                str_barcode = dgv_Main.Rows[i].Cells["par_oGoods"].Value.ToString().Trim();
+                str_barcode = dgv_Main.Rows[i].Cells["条码"].Value.ToString().Trim();
                 if (str_barcode == "")
                 {
                     continue;
@@ -174,7 +174,7 @@ namespace Stock
                 }
                 catch (ArgumentException)
                 {
-                    str_return += dgv_Main.Rows[i].Cells["file_barcode"].Value.ToString() + "/";
+                    str_return += dgv_Main.Rows[i].Cells["条码"].Value.ToString() + "/";
                 }
 
                 string str_Info = "出现条码重复,重复条码为:" + str_barcode + "\n条码不能重复";
@@ -183,21 +183,21 @@ namespace Stock
                     str_Info = "出现条码重复:" + str_barcode + "\n";
                 }
 
-                o_Goods oGoods = DQ_Goods.DQ_Get_oGoods(str_Info);
+                o_Goods oGoods = biz_Goods.Query_oByCond("条码='" + str_barcode.Replace("'", "''") + "'");
                 if (oGoods != null)
                 {
-                    string str_file = dgv_Main.Rows[i].Cells["file_barcode"].Value.ToString();
+                    string str_file = dgv_Main.Rows[i].Cells["条码"].Value.ToString();
 
                     string[] strArr = new string[5];
                     strArr[0] = str_return;
                     strArr[1] = str_file;
                     strArr[2] = " ";
-                    strArr[3] = oGoods.str规格型号;
+                    strArr[3] = oGoods.规格;
                     strArr[4] = "\n";
                     str_return = string.Concat(strArr);
                 }
 
-                frm.SetProgress(dgv_Main.Rows.Count, i);
+                frm.AddValue(dgv_Main.Rows.Count, i);
             }
 
             frm.Close();
@@ -223,10 +223,10 @@ namespace Stock
                     continue;
                 }
 
-                if (isSpaceCell(dgvr, "file_barcode")
-                    || isSpaceCell(dgvr, "file_SalePrice")
-                    || isSpaceCell(dgvr, "库存数量")
-                    || isSpaceCell(dgvr, "file_InPrice"))
+                if (isSpaceCell(dgvr, "条码")
+                    || isSpaceCell(dgvr, "零售价")
+                    || isSpaceCell(dgvr, "数量")
+                    || isSpaceCell(dgvr, "进价"))
                 {
                     errLine = errLine + 1;
                     continue;
@@ -274,29 +274,29 @@ namespace Stock
                     continue;
                 }
 
-                if (isSpaceCell(dgvr, "file_barcode"))
+                if (isSpaceCell(dgvr, "条码"))
                 {
                     dgv_Main.Rows.Remove(dgvr);
                     continue;
                 }
 
-                if (isSpaceCell(dgvr, "file_SalePrice"))
+                if (isSpaceCell(dgvr, "零售价"))
                 {
                     dgv_Main.Rows.Remove(dgvr);
                     continue;
                 }
-                if (isSpaceCell(dgvr, "库存数量"))
+                if (isSpaceCell(dgvr, "数量"))
                 {
                     dgv_Main.Rows.Remove(dgvr);
                     continue;
                 }
 
-                if (isSpaceCell(dgvr, "file_InPrice"))
+                if (isSpaceCell(dgvr, "进价"))
                 {
                     dgv_Main.Rows.Remove(dgvr);
                     continue;
                 }
-                if (isSpaceCell(dgvr, "file_Remark"))
+                if (isSpaceCell(dgvr, "备注"))
                 {
                     dgv_Main.Rows.Remove(dgvr);
                     continue;
@@ -313,7 +313,7 @@ namespace Stock
             string str_Info = "";
             if (this._enum_库存初始化方式 == Enum_库存初始化方式.批量录入)
             {
-                if (_oSupplier == null || txt_供应商.Text == "" || _oSupplier.Guid < 1)
+                if (_oSupplier == null || txt_供应商.Text == "" || _oSupplier.供应商ID < 1)
                 {
                     str_Info = str_Info + "供应商错误,填入供应商不存在\n\r";
                 }

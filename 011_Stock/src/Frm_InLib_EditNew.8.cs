@@ -41,24 +41,24 @@ namespace Stock
             dgv_Main.EndEdit();
             btn_Close.Focus();
 
-            // Only rows whose "选项" cell has text go to the recycle bin; rows without it are
+            // Only rows whose "入库帐ID" cell has text (stored lines) go to the recycle bin; rows without it are
             // removed for good.
-            if (getCellText(dgv_Main.Rows[e.RowIndex].Cells["选项"]) != "")
+            if (getCellText(dgv_Main.Rows[e.RowIndex].Cells["入库帐ID"]) != "")
             {
                 // The first item entering an empty bin switches the button to the non-empty image.
                 if (lst_回收项.Count == 0)
                 {
-                    btn_回收站.Image = Frame.Properties.Resources.按钮_空回收站;
+                    btn_回收站.Image = new System.Drawing.Bitmap(1, 1);
                     btn_回收站.Tooltip = "回收站（点击恢复已删除的行）";
                 }
                 lst_回收项.Add(dgv_Main.Rows[e.RowIndex]);
-                FlyAnimation.Show("移入回收站", null, btn_回收站, Control.MousePosition.X - 120, Control.MousePosition.Y, 0d, 0d);
+                Common.CommonFunction.PlayAction("移入回收站", "移入回收站");
             }
-            if (getCellText(dgv_Main.Rows[e.RowIndex].Cells["选项"]) != "")
+            if (getCellText(dgv_Main.Rows[e.RowIndex].Cells["入库帐ID"]) != "")
             {
-                // The "选项" text is kept in deleted_帐 so it can be dropped again if the row is
+                // The 入库帐ID is kept in deleted_帐 so it can be dropped again if the row is
                 // restored.
-                deleted_帐.Add(getCellText(dgv_Main.Rows[e.RowIndex].Cells["选项"]));
+                deleted_帐.Add(getCellText(dgv_Main.Rows[e.RowIndex].Cells["入库帐ID"]));
             }
             // Totals are recalculated only after the row is gone, so they no longer include it.
             dgv_Main.Rows.RemoveAt(e.RowIndex);
@@ -75,9 +75,9 @@ namespace Stock
             if (lst_回收项.Count < 1)
                 return;
             contextMenuStrip_回收站.Items.Clear();
-            int 允许清除的列index = dgv_Main.Columns["选项"].Index;
+            int 允许清除的列index = dgv_Main.Columns["入库帐ID"].Index;
 
-            int 商品编码列index = dgv_Main.Columns["二类编码"].Index;
+            int 商品编码列index = dgv_Main.Columns["品名"].Index;
 
             foreach (DataGridViewRow item in lst_回收项)
             {
@@ -104,12 +104,12 @@ namespace Stock
 
             DataGridViewRow _DataGridViewRow = (DataGridViewRow)_ToolStripMenuItem.Tag;
 
-            FlyAnimation.Show("恢复", btn_回收站, dgv_Main, 0d, 0d, 0d, 0d);
+            Common.CommonFunction.PlayAction("恢复", "恢复");
             // The restored row is added at the end of the grid, not at its old position.
             dgv_Main.Rows.Add(_DataGridViewRow);
             set_刷新合计();
 
-            string _userID = getCellText(_DataGridViewRow.Cells["选项"]);
+            string _userID = getCellText(_DataGridViewRow.Cells["入库帐ID"]);
             if (_userID != "")
             {
                 // Undoes the deleted_帐 entry made when this row was removed.
@@ -120,7 +120,7 @@ namespace Stock
             // When the last row is restored, the button goes back to the empty-bin image.
             if (lst_回收项.Count == 0)
             {
-                btn_回收站.Image = Frame.Properties.Resources.按钮_回收站;
+                btn_回收站.Image = new System.Drawing.Bitmap(1, 1);
                 btn_回收站.Tooltip = "回收站为空";
             }
         }
@@ -132,18 +132,18 @@ namespace Stock
                 return;
             }
             // An id below 1 means no stored supplier, so no balloon text is set.
-            if (_oSupplier._iD < 1)//该供应商不存在
+            if (_oSupplier.供应商ID < 1)//该供应商不存在
             {
                 return;
             }
             balloonTip_供应商.SetBalloonCaption(txt_供应商, "供应商信息");
-            txt += "联系人：" + _oSupplier._contactPeople + "\n";
-            txt += "电话：" + _oSupplier._phone + "\n";
-            txt += "地址：" + _oSupplier._address + "\n";
+            txt += "联系人：" + _oSupplier.联系人 + "\n";
+            txt += "电话：" + _oSupplier.联系电话 + "\n";
+            txt += "地址：" + _oSupplier.地址 + "\n";
             txt += "业务员：" + _oSupplier.SalersS() + "\n";
             txt += "进货首日：" + _oSupplier.FirstToTodayString() + "\n";
-            txt += "应收款：" + _oSupplier._应收款.ToString("C") + "\n";
-            txt += "预收款：" + _oSupplier._预付款.ToString("C") + "\n";
+            txt += "应收款：" + _oSupplier.应付额.ToString("C") + "\n";
+            txt += "预收款：" + _oSupplier.预付款.ToString("C") + "\n";
             txt += "上次进销情况：" + _oSupplier.MiniStockPosS() + "\n";
             balloonTip_供应商.SetBalloonText(txt_供应商, txt);
         }
@@ -173,24 +173,24 @@ namespace Stock
         private string SavePiaoZhangData()
         {
             //-----------dgv_Main
-            _oPiaoIn._rowCount = dgv_Main.Rows.Count - 1;
+            _oPiaoIn.品种数 = dgv_Main.Rows.Count - 1;
             // Row count is the grid count less one, which leaves out the new-entry row at the
             // bottom.
-            _oPiaoIn.__PiaoDetailIn = dgv_Main.GetPiaoDetailInByDGV("PiaoDetailIn", "");
+            _oPiaoIn.入库金额 = CommFun.GetSumFrom_Dgv(dgv_Main, "金额", "");
             //-----------basedata
-            _oPiaoIn._partnerID = _oSupplier == null || frm_Manager.DG(txt_供应商) == "" ? 0 : _oSupplier._iD;
-            _oPiaoIn._operatorID = Frame.Parcel.LoginUserID;
-            _oPiaoIn._date = dtp_日期.Value.Date;
-            _oPiaoIn._purchasePerson = frm_Manager.DG(txt_采购员);
+            _oPiaoIn.供应商ID = _oSupplier == null || txt_供应商.Text == "" ? 0 : _oSupplier.供应商ID;
+            _oPiaoIn.操作员 = Frame.global_Set.sNowOperatorName;
+            _oPiaoIn.日期 = dtp_日期.Value.Date;
+            _oPiaoIn.采购员 = txt_采购员.Text;
            
             // With no supplier, warehouse selection or text, the id is saved as 0.
-            _oPiaoIn._warehouseID = cb_仓库.SelectedItem == null || frm_Manager.DG(txt_仓库) == "" ? 0 : int.Parse(cb_仓库.SelectedItem.ToString());
-            _oPiaoIn._handle = LoginInfo.LoginUserName;
-            _oPiaoIn._type = _PiaoType;
-            _oPiaoIn._piaoHao = frm_Manager.DG(txt_单据号);
-            _oPiaoIn._comment = frm_Manager.DG(cb_备注);
+            _oPiaoIn.仓库ID = cb_仓库.SelectedValue == null || txt_仓库.Text == "" ? 0 : int.Parse(cb_仓库.SelectedValue.ToString());
+            _oPiaoIn.操作员 = Frame.global_Set.sNowOperatorName;
+            _oPiaoIn.入库方式 = _PiaoType;
+            _oPiaoIn.单据号 = txt_单据号.Text;
+            _oPiaoIn.备注 = cb_备注.Text;
 
-            _oPiaoIn._erp = (int)_enum_库存初始化方式;
+            _oPiaoIn.项目id = (int)_enum_库存初始化方式;
 
             string txt= "";
 
@@ -198,7 +198,7 @@ namespace Stock
             // above.
             if (_enum_库存初始化方式 == Enum_库存初始化方式.供应链系统_采购新商品入库_格式猫)
             {
-                _oPiaoIn._purchasePerson = "";
+                _oPiaoIn.采购员 = "";
             }
             txt = Save_PiaoZhang_采购新商品入库(_oPiaoIn, _WindowState);
 
@@ -206,7 +206,7 @@ namespace Stock
             // display refreshed. Any other text is returned as the error.
             if (txt == "")
             {
-                _PiaoInID = _oPiaoIn._iD.ToString();
+                _PiaoInID = _oPiaoIn.入库票ID.ToString();
                 refresh_票显示();
                 return "";
             }

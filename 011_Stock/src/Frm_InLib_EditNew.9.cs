@@ -44,16 +44,16 @@ namespace Stock
                 return;
             }
 
-            if (dgv_Main.Columns[e.ColumnIndex].Name != "fld_商品ID")
+            if (dgv_Main.Columns[e.ColumnIndex].Name != "分类编号")
             {
                 return;
             }
 
             // A cell that already holds an ID is never overwritten; only null or empty cells
             // trigger the fill.
-            if (dgv_Main.Rows[e.RowIndex].Cells["fld_商品ID"].Value != null)
+            if (dgv_Main.Rows[e.RowIndex].Cells["分类编号"].Value != null)
             {
-                if (dgv_Main.Rows[e.RowIndex].Cells["fld_商品ID"].Value.ToString() != "")
+                if (dgv_Main.Rows[e.RowIndex].Cells["分类编号"].Value.ToString() != "")
                 {
                     return;
                 }
@@ -64,9 +64,9 @@ namespace Stock
             // clicking row 5 when row 2 holds an ID fills rows 5, 4 and 3.
             while (iFilledRow >= 0)
             {
-                if (dgv_Main.Rows[iFilledRow].Cells["fld_商品ID"].Value != null)
+                if (dgv_Main.Rows[iFilledRow].Cells["分类编号"].Value != null)
                 {
-                    if (dgv_Main.Rows[iFilledRow].Cells["fld_商品ID"].Value.ToString() != "")
+                    if (dgv_Main.Rows[iFilledRow].Cells["分类编号"].Value.ToString() != "")
                     {
                         break;
                     }
@@ -80,15 +80,15 @@ namespace Stock
                 return;
             }
 
-            objId = dgv_Main.Rows[iFilledRow].Cells["fld_商品ID"].Value.ToString();
+            objId = dgv_Main.Rows[iFilledRow].Cells["分类编号"].Value.ToString();
             // Convert.ToString turns a null name into an empty string, so a row with an ID but no
             // name still fills.
-            objName = Convert.ToString(dgv_Main.Rows[iFilledRow].Cells["fld_商品名称"].Value);
+            objName = Convert.ToString(dgv_Main.Rows[iFilledRow].Cells["分类"].Value);
 
             for (int i = e.RowIndex; i > iFilledRow; i--)
             {
-                dgv_Main.Rows[i].Cells["fld_商品ID"].Value = objId;
-                dgv_Main.Rows[i].Cells["fld_商品名称"].Value = objName;
+                dgv_Main.Rows[i].Cells["分类编号"].Value = objId;
+                dgv_Main.Rows[i].Cells["分类"].Value = objName;
             }
         }
         #endregion
@@ -114,7 +114,7 @@ namespace Stock
 
             Dictionary<string, string> dic = new Dictionary<string, string>();
 
-            os_GoodsType os = Frm_LoadExcel_新商品入库.os_GoodsTypes;
+            os_GoodsType os = biz_GoodsType.QueryAll();
             if (os != null && os.objs != null && os.objs.Length != 0)
             {
                 o_GoodsType[] o_GoodsTypes = os.objs;
@@ -122,7 +122,7 @@ namespace Stock
                 {
                     // Dictionary.Add throws if two goods types share a name, so duplicate names in
                     // the type list stop the import.
-                    dic.Add(goodsType.Goods_Name, goodsType.ID);
+                    dic.Add(goodsType.分类编号, goodsType.名称);
                 }
             }
 
@@ -134,7 +134,7 @@ namespace Stock
 
             // Existing goods are matched only after all imported rows are added, so every non-new
             // row, old and new, is checked against the same query result.
-            DataSet dsQuerry = (DataSet)new Parameters.db_Goods().querry_DataSet();
+            DataSet dsQuerry = (DataSet)new Parameters.db_Goods().SelectAll();
             if (dsQuerry != null)
             {
                 DataTable dtExist = dsQuerry.Tables[0];
@@ -250,16 +250,16 @@ namespace Stock
             {
                 if (dgv_Main.Rows[j].IsNewRow) continue;
 
-                // Rows with a positive fld_ID are skipped in every mode, so only rows without a
+                // Rows with a positive 商品ID are skipped in every mode, so only rows without a
                 // positive ID get the type. A null ID converts to 0.
-                if (Convert.ToInt32(dgv_Main.Rows[j].Cells["fld_ID"].Value) > 0) continue;
+                if (Convert.ToInt32(dgv_Main.Rows[j].Cells["商品ID"].Value) > 0) continue;
 
                 // Without overwrite, a row keeps any non-empty goods name.
                 if (!blOverwrite)
                 {
-                    if (dgv_Main.Rows[j].Cells["fld_商品名称"].Value != null)
+                    if (dgv_Main.Rows[j].Cells["分类"].Value != null)
                     {
-                        if (dgv_Main.Rows[j].Cells["fld_商品名称"].Value.ToString() != "")
+                        if (dgv_Main.Rows[j].Cells["分类"].Value.ToString() != "")
                         {
                             continue;
                         }
@@ -268,8 +268,8 @@ namespace Stock
 
                 // ogt is taken from the dialog after it returns OK; the loop assumes it is
                 // non-null.
-                dgv_Main.Rows[j].Cells["fld_商品名称"].Value = ogt.Goods_Name;
-                dgv_Main.Rows[j].Cells["fld_商品ID"].Value = ogt.ID;
+                dgv_Main.Rows[j].Cells["分类"].Value = ogt.名称;
+                dgv_Main.Rows[j].Cells["分类编号"].Value = ogt.分类编号;
             }
         }
 
@@ -284,12 +284,12 @@ namespace Stock
 
             if (dgv_Main.CurrentRow == null) return;
 
-            Convert.ToInt32(dgv_Main.CurrentRow.Cells["fld_ID"].Value);
+            Convert.ToInt32(dgv_Main.CurrentRow.Cells["商品ID"].Value);
 
-            objNew = Convert.ToString(dgv_Main.CurrentRow.Cells["fld_序列号"].Value);
+            objNew = Convert.ToString(dgv_Main.CurrentRow.Cells["序列号"].Value);
 
             // In 展示 state serial numbers are only shown, and the row is left unchanged.
-            if (_WindowState == "展示")
+            if (_WindowState == "Read")
             {
                 frmD_QuerySerial = new FrmD_QuerySerial();
                 frmD_QuerySerial._str_序列号 = objNew;
@@ -304,7 +304,7 @@ namespace Stock
             // The cell is changed only when the input dialog returns OK.
             if (frmD_InputSerial.ShowDialog() != DialogResult.OK) return;
             
-            dgv_Main.CurrentRow.Cells["fld_序列号"].Value = frmD_InputSerial._str_序列号s;
+            dgv_Main.CurrentRow.Cells["序列号"].Value = frmD_InputSerial._str_序列号s;
         }
             
         #endregion 

@@ -123,7 +123,7 @@ namespace Stock
             // data.
             if (ds_帐.Tables[0].Rows.Count > 100)
             {
-                ds_品种 = new db_Goods().全部商品();
+                ds_品种 = new db_Goods().SelectAll();
                 if (ds_品种 != null)
                 {
                     dt = (DataTable)ds_品种.Tables[0];
@@ -177,7 +177,7 @@ namespace Stock
 
             // Existing-goods details are filled in only when the form is not in the "编辑" state. In
             // that state the grid keeps exactly the values stored on the receipt line.
-            if (_WindowState != "编辑")
+            if (_WindowState != "Edit")
                 this.Get_已存在商品(row, dt_商品资料缓存);
         }
 
@@ -189,16 +189,16 @@ namespace Stock
             // Everything from here to Commit runs in one transaction. That covers the receipt
             // header, its log entry, the print registration and every line. Any exception rolls
             // all of it back.
-            TransactionObject.BeginTransaction();
+            Frame.Database.base_db.dbFunction.BeginTransaction();
             try
             {
                 #region 保存单据总表
                 //新建商品入库票
-                if (SaveState == "添加")
+                if (SaveState == "Add")
                 {
                     // A new receipt gets its ID here, before any line is stamped. The line loop
                     // below copies this ID into every row's 入库票ID cell.
-                    oPiaoIn.商品入库票ID = PubQueryCom.buildID(db_Piao_In.tb_PiaoName, PubQueryCom.GetCompanyReginCode());
+                    oPiaoIn.入库票ID = PubQueryCom.buildID(db_Piao_In.tb_PiaoName, PubQueryCom.GetCompanyReginCode());
                     int i = 0;
                     if (!biz_Piao_In.Add(oPiaoIn, ref i))
                     {
@@ -209,30 +209,30 @@ namespace Stock
                     // Add.
                     db_Piao_In.InsertPiao_InLog(oPiaoIn, i);
 
-                    if (!biz_DaYinGuanLi.AddPrint(Parameters.My_System.BusyState_功能._2_采购新商品入库, _oPiaoIn.商品入库票ID))
+                    if (!Parameters.My_System.忙状态控制.SetBusy_票(Parameters.My_System.BusyState_功能._2_采购新商品入库, _oPiaoIn.入库票ID))
                     {
                         throw new Exception("申请打印权限失败，请检查");
                     }
                 }
 
                 //更新编辑采购单的对应的商品入库票和入库帐    
-                if (SaveState == "编辑")
+                if (SaveState == "Edit")
                 {
                     // The stored copy is re-read inside the transaction. A receipt removed since
                     // the form opened is reported instead of being updated.
-                    o_Piao_In 数据库原_oPiao = (o_Piao_In)biz_Piao_In.GetOne_PiaoZhang(oPiaoIn.商品入库票ID.ToString());
+                    o_Piao_In 数据库原_oPiao = (o_Piao_In)biz_Piao_In.Query_oByID(oPiaoIn.入库票ID.ToString());
                     if (数据库原_oPiao == null)
                     {
                         throw new Exception("单据已被删除，请刷新重试");
                     }
 
-                    if (数据库原_oPiao.任务状态 != "已作废")
+                    if (数据库原_oPiao.票状态 == "已作废")
                     {
                         throw new Exception("该单据已被作废，不能再修改");
                     }
 
 
-                    if (!UpdataDatabase(oPiaoIn))
+                    if (!biz_Piao_In.Modify(oPiaoIn))
                     {
                         throw new Exception("更新单据失败！请刷新查看,检查");
                     }
@@ -247,12 +247,12 @@ namespace Stock
                 // skipped by the check keep their old 入库票ID and 序号 values.
                 foreach (DataGridViewRow dgv_Row in dgv_Main.Rows)
                 {
-                    if (LogicObject.IsEffectiveInLibRow(dgv_Row))
+                    if (dgv_Row.IsNewRow)
                     {
                         continue;
                     }
 
-                    dgv_Row.Cells["入库票ID"].Value = oPiaoIn.商品入库票ID;
+                    dgv_Row.Cells["入库票ID"].Value = oPiaoIn.入库票ID;
                     dgv_Row.Cells["序号"].Value = rowNumber++;
                 }
 
@@ -266,7 +266,7 @@ namespace Stock
 
                 #endregion
 
-                TransactionObject.Commit();
+                Frame.Database.base_db.dbFunction.Commit();
                 // The result is set to empty only after Commit returns. If Commit throws, the
                 // catch block still returns its message.
                 stopper_2 = "";
@@ -276,7 +276,7 @@ namespace Stock
                 // The rollback is given the exception. Its message becomes the return value, so
                 // callers treat an empty string as success and any other text as the reason it
                 // failed.
-                TransactionObject.Rollback(ex);
+                Frame.Database.base_db.dbFunction.RollBack(ex);
                 stopper_2 = ex.Message;
             }
             return stopper_2;

@@ -54,30 +54,30 @@ namespace Stock
         /// </summary>
         private void Init_DanWei_Data()
         {
-            os_doc_small_items os_单位 = (os_doc_small_items)C_DataQuery.GetStockInItem(EnumDocSmall.单位.ToString());
+            os_doc_small_items os_单位 = (os_doc_small_items)biz_doc_small_items.QueryByClass("单位");
             if (os_单位 != null && os_单位.objs != null && os_单位.objs.Length > 0)
             {
                 foreach (o_doc_small_items item in os_单位.objs)
                 {
-                    ((DataGridViewComboBoxColumn)dgv_Main.Columns[EnumStockInLib.单位.ToString()]).Items.Add(item.GetStringData());
+                    ((DataGridViewComboBoxColumn)dgv_Main.Columns[EnumStockInLib.单位.ToString()]).Items.Add(item.名称);
                 }
             }
 
-            os_doc_small_items os_colors = (os_doc_small_items)C_DataQuery.GetStockInItem(EnumDocSmall.颜色.ToString());
+            os_doc_small_items os_colors = (os_doc_small_items)biz_doc_small_items.QueryByClass("品牌");
             if (os_colors != null && os_colors.objs != null && os_colors.objs.Length > 0)
             {
                 foreach (o_doc_small_items o in os_colors.objs)
                 {
-                    ((DataGridViewComboBoxColumn)dgv_Main.Columns[EnumStockInLib.颜色.ToString()]).Items.Add(o.GetStringData());
+                    ((DataGridViewComboBoxColumn)dgv_Main.Columns[EnumStockInLib.品牌.ToString()]).Items.Add(o.名称);
                 }
             }
 
-            os_doc_small_items os_sizes = (os_doc_small_items)C_DataQuery.GetStockInItem(EnumDocSmall.尺码.ToString());
+            os_doc_small_items os_sizes = (os_doc_small_items)biz_doc_small_items.QueryByClass("单位");
             if (os_sizes != null && os_sizes.objs != null && os_sizes.objs.Length > 0)
             {
                 foreach (o_doc_small_items o in os_sizes.objs)
                 {
-                    ((DataGridViewComboBoxColumn)dgv_Main.Columns[EnumStockInLib.尺码.ToString()]).Items.Add(o.GetStringData());
+                    ((DataGridViewComboBoxColumn)dgv_Main.Columns[EnumStockInLib.副单位.ToString()]).Items.Add(o.名称);
                 }
             }
         }
@@ -91,7 +91,7 @@ namespace Stock
             string cellName = dgv_Main[dgv_Main.CurrentCell.ColumnIndex, dgv_Main.CurrentCell.RowIndex].OwningColumn.Name;
             // The size column is matched by the literal "尺码", not through EnumStockInLib. If
             // nothing is selected and the list has items, the first entry is picked.
-            if (cellName == EnumStockInLib.单位.ToString() || cellName == "尺码")
+            if (cellName == EnumStockInLib.单位.ToString() || cellName == "副单位")
             {
                 System.Windows.Forms.ComboBox combo = e.Control as System.Windows.Forms.ComboBox;
                 if (combo != null && combo.Items.Count > 0 && combo.SelectedIndex < 0)
@@ -109,7 +109,7 @@ namespace Stock
                     // 30.
                     item.MaxDropDownItems = 12;
                 }
-                if (cellName == EnumStockInLib.颜色.ToString())
+                if (cellName == EnumStockInLib.品牌.ToString())
                 {
                     DataGridViewComboBoxEditingControl item2 = e.Control as DataGridViewComboBoxEditingControl;
                     item2.MaxDropDownItems = 30;
@@ -144,8 +144,8 @@ namespace Stock
 
             if ((cellName == (EnumStockInLib.进价.ToString())
                 || cellName == (EnumStockInLib.零售价.ToString())
-                || cellName == (EnumStockInLib.覆盖价.ToString())
-                || cellName == (EnumStockInLib.批发价.ToString())))
+                || cellName == (EnumStockInLib.默认进价.ToString())
+                || cellName == (EnumStockInLib.参考售价1.ToString())))
             {
                 d = 4;
             }
@@ -154,7 +154,7 @@ namespace Stock
                 return;
             }
 
-            Frame.MyControls.DataGridViewRules.InputJudge(dgv_Main, e, d);
+            CommFun.KeyPress_只允许数字录入(dgv_Main, e, d);
         }
         /// <summary>
         /// Outside view mode the document is saved first. A non-empty result is an error message
@@ -162,7 +162,7 @@ namespace Stock
         /// </summary>
         private void btn_打印入库单_Click(object sender, EventArgs e)
         {
-            if (_WindowState != (string)("查看"))
+            if (_WindowState != (string)("Read"))
             {
                 string str = SavePiaoZhangData();
                 if (str != "")
@@ -172,24 +172,23 @@ namespace Stock
                 }
 
                 //查询最新的票据
-                o_Piao_In oo = (o_Piao_In)C_DataQuery.GetSingleFrameData((string)("入库单据详细信息"), _oPiaoIn.sPIM.ToString());
+                o_Piao_In oo = (o_Piao_In)biz_Piao_In.Query_oByID(_oPiaoIn.入库票ID.ToString());
                 if (oo == null)
                 {
-                    Frame.MyControls.MsgDlg.ShowMsg((string)("单据不存在。"), (string)("错误"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                    MessageBox.Show((string)("单据不存在。"), (string)("错误"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                     return;
                 }
 
                 // After a save in edit mode, the form switches to view mode.
-                if (_WindowState == (string)("修改"))
+                if (_WindowState == (string)("Edit"))
                 {
-                    _WindowState = (string)("查看");
+                    _WindowState = (string)("Read");
                 }
                 _oPiaoIn = oo;
             }
 
             #region 打印
-            Print_InLib p = new Print_InLib();
-            p.printData(_oPiaoIn, _oSupplier, Frame.MyControls.PrintPreview.PrintType.入库单);
+            Common.ToPrint.print_入库单(_oPiaoIn.入库票ID, _PiaoType);
             #endregion
 
         }
@@ -199,9 +198,9 @@ namespace Stock
         /// </summary>
         private void btn_删除单据_Click(object sender, EventArgs e)
         {
-            if (_oPiaoIn.sYSAuditState == (string)("执行"))
+            if (_oPiaoIn.状态 == (string)("已审核"))
             {
-                Frame.MyControls.MsgDlg.ShowMsg((string)("单据已审核，不能删除。"), (string)("错误"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                MessageBox.Show((string)("单据已审核，不能删除。"), (string)("错误"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                 return;
             }
 
@@ -211,13 +210,13 @@ namespace Stock
                 // An sPIM of 0 means the document was never stored, so there is nothing to delete
                 // on the server and the form just closes. A non-empty result from the delete call
                 // is an error, and the form stays open.
-                if (_oPiaoIn.sPIM != 0)
+                if (_oPiaoIn.入库票ID != 0)
                 {
-                    int sPIMnum = _oPiaoIn.sPIM;
-                    string str = (string)C_Stock.Del_PiaoInLibByOuterData(sPIMnum.ToString());
+                    int sPIMnum = _oPiaoIn.入库票ID;
+                    string str = (string)Parameters.CaiGou.采购入库.Delete_PiaoZhang_采购入库(sPIMnum.ToString());
                     if (str != "")
                     {
-                        Frame.MyControls.MsgDlg.ShowMsg(str, (string)("错误"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                        MessageBox.Show(str, (string)("错误"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                         return;
                     }
                     _oPiaoIn = null;
@@ -244,8 +243,8 @@ namespace Stock
             else
             {
                 _oSupplier = f_cs.oSupplier;
-                txt_供应商.Text = _oSupplier.供应商名称;
-                txt_供应商IME.Text = _oSupplier.IME.ToString();
+                txt_供应商.Text = _oSupplier.名称;
+                txt_供应商IME.Text = _oSupplier.拼音码.ToString();
 
                 SetSupplierInfo();
 
