@@ -11,9 +11,10 @@ using static Tests.Stock_.PurchaseSet;
 namespace Tests.Stock_
 {
     // Job: new-goods stock-in (menu 采购入库, FunctionName 张三: the list's 新商品入库 opens Frm_InLib_EditNew inside it).
-    // Supplier, warehouse and buyer are chosen, the lines come in as the Excel import (Frm_LoadExcel_新商品入库) hands
-    // them (Add_新增一行商品), 审核入库 saves the bill with its lines (入_账_主), enters the goods not yet entered and
-    // puts the lines into stock at their cost.
+    // Supplier, warehouse and buyer are chosen, the lines come in from the Excel import (Frm_LoadExcel_新商品入库, which
+    // hands them to Add_新增一行商品) or are typed; 审核入库 saves the bill with its lines (入_账_主), enters the goods not
+    // yet entered and puts the lines into stock at their cost. (Under the string table's stand-in the rights the window
+    // asks for are hidden names, so its 审核入库 button stays disabled: the tests press its handler.)
     [Collection("Database")]
     public class NewGoodsStockInTests
     {
@@ -61,17 +62,52 @@ namespace Tests.Stock_
             return o == null ? 0 : o.数量;
         }
 
+        // The lines come from the Excel import as 从Excel导入 opens it (Frm_LoadExcel_新商品入库: the sheet chosen, 下一步,
+        // 导入数据 and its confirmation); a line typed by hand gets its amount from quantity
+        // and price as the cell is left.
         [Fact]
-        public void NewGoodsBill_AuditEntersTheGoodsAndPutsThemIntoStockAtTheirCost()
+        public void NewGoodsBill_LinesFromTheExcelImportAndByHand_AuditEntersTheGoodsAndPutsThemIntoStockAtTheirCost()
         {
             Frm_InLib_EditNew edit = NewBill();
-            Header(edit);
-            var classes = new System.Collections.Generic.Dictionary<string, string> { { "01", "饮料" } };
-            edit.Add_新增一行商品(Line("6901", "矿泉水", 10, 2.5m), classes);
-            edit.Add_新增一行商品(Line("6902", "果汁", 4, 3m), classes);
-            DataGridView dgv = Get<DataGridView>(edit, "dgv_Main");
-            Assert.Equal("饮料", dgv.Rows[0].Cells["分类"].Value);
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xlsx");
+            Xlsx.Write(path, new System.Collections.Generic.List<string[]> { new[] { "新商品入库导入" }, SheetHeader, SheetLine("6901", "矿泉水", "10", "2.5", "01") });
+            bool driven = false;
+            var t = new Timer { Interval = 200 };
+            t.Tick += (o, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    var import = f as Frm_LoadExcel_新商品入库;
+                    if (import != null && !driven)
+                    {
+                        driven = true;
+                        Get<TextBox>(import, "txt_Excel文件路径").Text = path;          // as 浏览... leaves it
+                        Get<ComboBox>(import, "cb_ExcelWorkSheet").DataSource = Call(import, "LoadExcelTableName");
+                        Click(import, "btn_下一步_Click");
+                        import.BeginInvoke(new Action(() => Click(import, "btn_导入数据_Click")));
+                    }
+                    else if (import == null && f.Modal) f.DialogResult = DialogResult.OK;   // 是否导入正确数据？ OK
+                }
+            };
+            t.Start();
+            try { Click(edit, "btn_从Excel导入_Click"); } finally { t.Stop(); t.Dispose(); }
+            System.IO.File.Delete(path);
 
+            DataGridView dgv = Get<DataGridView>(edit, "dgv_Main");
+            Assert.Equal(2, dgv.Rows.Count);                                      // the line and the new-line row
+            Assert.Equal("矿泉水", dgv.Rows[0].Cells["品名"].Value);
+            Assert.Equal(25m, dgv.Rows[0].Cells["金额"].Value);
+            Assert.Equal("1", Get<Control>(edit, "txt_品种").Text);
+
+            dgv.Rows.Add();
+            DataGridViewRow row = dgv.Rows[1];
+            row.Cells["条码"].Value = "6902"; row.Cells["品名"].Value = "果汁"; row.Cells["零售价"].Value = "5";
+            row.Cells["数量"].Value = "4"; row.Cells["进价"].Value = "3";
+            dgv.CurrentCell = row.Cells["进价"];
+            Call(edit, "dgv_Main_CellValidated", dgv, new DataGridViewCellEventArgs(dgv.Columns["进价"].Index, 1));
+            Assert.Equal(12m, row.Cells["金额"].Value);
+
+            Header(edit);
             Audit(edit);
             o_Piao_In bill = biz_Piao_In.Query_oByCond("新商品标志=1");
             Assert.Equal("采购入库", bill.入库方式);
@@ -83,13 +119,27 @@ namespace Tests.Stock_
 
             o_Goods water = biz_Goods.Query_oByID(biz_Goods.Query_oByCond("条码='6901'").商品ID.ToString());
             Assert.Equal("矿泉水", water.品名);
-            Assert.Equal("01", water.分类编号);
+            Assert.Equal("瓶", water.单位);
             Assert.Equal(5m, water.零售价);
             decimal cost;
             Assert.Equal(10m, Stock(water.商品ID, out cost));
             Assert.Equal(2.5m, cost);
             Assert.Equal(4m, Stock(biz_Goods.Query_oByCond("条码='6902'").商品ID, out cost));
+            Assert.Equal(3m, cost);
             Assert.Equal("Read", edit._WindowState);
+        }
+
+        static readonly string[] SheetHeader = {
+            "*商品编号", "*商品名称", "*进货数量", "*进货单价", "*库存数量", "*库存上限", "*库存下限", "*平均单价", "*商品售价", "*会员价",
+            "商品编码", "商品名称", "门店编码", "大区", "备注", "地区", "规格", "销售价", "分类编码", "单位", "数量", "进价",
+            "批发价", "会员价", "配送价", "成本价", "最低价", "折扣", "供应商", "批号", "快捷码", "分类编号", "小类", "类型" };
+
+        static string[] SheetLine(string code, string name, string qty, string price, string classNo)
+        {
+            return new[] {
+                code, name, qty, price, "", "", "", "", "5", "",
+                code, name, "S01", "华东", "", "", "500ml", "5", "1", "瓶", qty, price,
+                "4", "4.5", "3.5", price, "3", "1", "甲供应商", "", "7", classNo, "", "" };
         }
 
         // A line of goods already entered (same name, spec, unit, brand and class) is booked onto that goods item.
