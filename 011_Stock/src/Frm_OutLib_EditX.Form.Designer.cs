@@ -371,7 +371,7 @@ namespace Stock
             this.btn_选择商品.Location = new System.Drawing.Point(0, 0);
             this.btn_选择商品.Size = new System.Drawing.Size(20, 20);
             this.btn_选择商品.Text = "…";
-            this.Controls.Add(this.btn_选择商品);
+            this.panel_Main.Controls.Add(this.btn_选择商品);
             this.btn_选择商品.Visible = false;
             this.btn_选择商品.Click += new System.EventHandler(this.btn_选择商品_Click);
             this.btn_选择商品.Enter += new System.EventHandler(this.btn_选择商品_Enter);
@@ -381,9 +381,9 @@ namespace Stock
             this.btn_商品菜单.Text = "商品";
             this.panel_Bottom.Controls.Add(this.btn_商品菜单);
             this.btn_商品菜单.Click += new System.EventHandler(this.btn_商品菜单_Click);
-            this.Controls.Add(this.dgv_Main);
-            this.Controls.Add(this.panel_Bottom);
-            this.Controls.Add(this.panel_Top);
+            this.panel_Main.Controls.Add(this.dgv_Main);
+            this.panel_Main.Controls.Add(this.panel_Bottom);
+            this.panel_Main.Controls.Add(this.panel_Top);
             this.ClientSize = new System.Drawing.Size(860, 520);
             this.Name = "Frm_OutLib_EditX";
             this.Text = "销售出库单";
