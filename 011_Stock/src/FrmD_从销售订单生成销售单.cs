@@ -124,7 +124,7 @@ namespace Stock
                     z.序号 = ++i;
                     z.时间 = DateTime.Now;
                     z.数量 = Frame.DataType.decimal_from_obj(dr["数量"]);
-                    z.卖价 = Frame.DataType.decimal_from_obj(dr["单价"]);
+                    z.卖价 = Frame.DataType.decimal_from_obj(dr["售价"]);
                     z.折前售价 = Frame.DataType.decimal_from_obj(dr["售价"]);
                     z.折扣 = Frame.DataType.decimal_from_obj(dr["折扣"]);
                     z.帐备注 = Convert.ToString(dr["帐备注"]);

@@ -56,14 +56,14 @@ namespace Stock
                     System.Windows.Forms.MessageBox.Show("请先选择订单！");
                     return;
                 }
-                i = Convert.ToInt32(this.dgv_订单审核.SelectedRows[0].Cells[PubClasses.sql_出库单.序号].Value.ToString());
+                i = Convert.ToInt32(this.dgv_订单审核.SelectedRows[0].Cells["int_Id"].Value.ToString());
             }
             // dic_tag单据集 is keyed by the string form of the number, so the int is converted before
             // lookup.
-            o_Piao_Out_Order oPiaoOutOrder = (Parameters.o_Piao_Out_Order)CommonClass.Data_Operate.dPublicDataSet.dic_tag单据集[i.ToString()];
+            o_Piao_Out_Order oPiaoOutOrder = biz_Piao_Out_Order.Query_oByID(i.ToString());
             if (oPiaoOutOrder == null)
             {
-                CommonClass.frmMessageBox.ShowMessageBox("订单不存在！", "警告", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("订单不存在！", "警告", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             o_Piao_Out piao = null;
@@ -75,7 +75,7 @@ namespace Stock
             }
             if (piao == null)
             {
-                CommonClass.frmMessageBox.ShowMessageBox("生成销售单失败！", "警告", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("生成销售单失败！", "警告", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             if (this._Global_窗体样式 != enum_窗体样式_大图标或列表.大图标)
@@ -117,7 +117,7 @@ namespace Stock
                 this._ClosePoint = this.dgv_订单生成销售单.PointToScreen(this._UserMousePostion);
                 i = Convert.ToInt32(this.dgv_订单生成销售单.SelectedRows[0].Cells["id"].Value.ToString());
             }
-            o_Piao_Out piao = (o_Piao_Out)CommonClass.Data_Operate.dPublicDataSet.dic_int单据集[i];
+            o_Piao_Out piao = biz_Piao_Out.Query_oByID(i.ToString());
             if (piao == null)
             {
                 System.Windows.Forms.MessageBox.Show("单据不存在！");
@@ -127,14 +127,14 @@ namespace Stock
             int state = 0;
             // The busy check must come before opening. Otherwise two users could edit the same
             // slip. The number shown is the occupying state code.
-            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.销售出库单, piao.Sql_ID, ref state))
+            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.销售出库单, piao.销售票ID, ref state))
             {
                 System.Windows.Forms.MessageBox.Show("单据正被占用（" + state + "），请稍后再试！");
                 return;
             }
             // Only draft slips open editable. The list is reloaded afterwards because editing can
             // change the slip's state or contents.
-            if (piao.单据状态 == "草稿")
+            if (piao.票状态 == "草稿")
             {
                 this.Open_出库单(Frm_OutOrder.State_窗口票状态.修改, piao);
                 this.ReFresh_list审核订单对应出库单();
@@ -174,11 +174,11 @@ namespace Stock
             ListViewItem lstvi = this.lstv_已审核.SelectedItems[0];
             if (lstvi.Tag == null)
             {
-                CommonClass.frmMessageBox.ShowMessageBox("单据 " + lstvi.Text + " 无效，不能删除！", "警告", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("单据 " + lstvi.Text + " 无效，不能删除！", "警告", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             int tag序号 = Convert.ToInt32(lstvi.Tag);
-            Parameters.o_Piao_Out_Order oPiaoOutOrder = (Parameters.o_Piao_Out_Order)CommonClass.Data_Operate.dPublicDataSet.dic_tag单据集[tag序号.ToString()];
+            Parameters.o_Piao_Out_Order oPiaoOutOrder = biz_Piao_Out_Order.Query_oByID(tag序号.ToString());
             if (oPiaoOutOrder == null)
             {
                 System.Windows.Forms.MessageBox.Show("单据不存在！");
@@ -191,9 +191,9 @@ namespace Stock
             }
             // Only approved orders may be deleted. A different status means another change
             // happened, so the lists are reloaded.
-            if (oPiaoOutOrder.单据状态 != "已审核")
+            if (oPiaoOutOrder.状态 != "已审核")
             {
-                System.Windows.Forms.MessageBox.Show("单据状态为：" + oPiaoOutOrder.单据状态);
+                System.Windows.Forms.MessageBox.Show("单据状态为：" + oPiaoOutOrder.状态);
                 this.refresh_List草稿();
                 this.refresh_List已审核();
                 this.refresh_List已完成();
@@ -207,15 +207,15 @@ namespace Stock
                 System.Windows.Forms.MessageBox.Show("单据正被占用（" + state + "），请稍后再试！");
                 return;
             }
-            if (CommonClass.frmMessageBox.ShowMessageBox("确定要将选中的票作废吗？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel)
+            if (MessageBox.Show("确定要将选中的票作废吗？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel)
             {
                 return;
             }
-            string sMsg = (string)PubClasses.Del_Data.Del_票据_Order(tag序号.ToString());
+            string sMsg = Del_票据_Order(tag序号.ToString());
             // An empty message means the delete succeeded. Any text is the error to show.
             if (sMsg != "")
             {
-                CommonClass.frmMessageBox.ShowMessageBox(sMsg, "警告", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(sMsg, "警告", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             this.refresh_List已审核();
@@ -232,7 +232,7 @@ namespace Stock
                     return;
                 }
                 this.txt_顾客.Tag = frm.oCustomer;
-                this.txt_顾客.Text = frm.oCustomer.名称;
+                this.txt_顾客.Text = frm.oCustomer.顾客名称;
                 this.btn_顾客.Text = "清除";
                 this.refresh_List已审核();
                 return;

@@ -24,7 +24,7 @@ namespace Stock
                 if (lstv_出库单_完成订单.SelectedItems.Count<1)
                     return;
                 // The pointer position is stored in _ClosePoint before the slip opens.
-                _ClosePoint = Common.Common.GetMousePosInControl(this.lstv_出库单_完成订单, _UserMousePostion);
+                _ClosePoint = this.lstv_出库单_完成订单.PointToScreen(_UserMousePostion);
                 int_票ID = Convert.ToInt32(lstv_出库单_完成订单.SelectedItems[0].Text);
             }
             else
@@ -33,32 +33,32 @@ namespace Stock
                     return;
                 if (dgv_订单对应的销售单.SelectedRows.Count <1)
                     return;
-                _ClosePoint = Common.Common.GetMousePosInControl(this.dgv_订单对应的销售单, _UserMousePostion);
+                _ClosePoint = this.dgv_订单对应的销售单.PointToScreen(_UserMousePostion);
                 // The "出库单ID" cell must hold an integer, or Convert.ToInt32 throws.
                 int_票ID = Convert.ToInt32(dgv_订单对应的销售单.SelectedRows[0].Cells["出库单ID"].Value.ToString());
             }
 
             // The ID goes through as a string. Null means the slip no longer exists, so the list
             // is reloaded to drop the stale entry.
-            o_piao = (Parameters.o_Piao_Out)Common.Common.TableToObject(int_票ID.ToString());
+            o_piao = Parameters.biz_Piao_Out.Query_oByID(int_票ID.ToString());
             if (o_piao == null)
             {
-                Common.Common.MessageForm_Show("没有找到出库单！");
+                MessageBox.Show("没有找到出库单！");
                 Refresh_list完成订单对应出库单();
                 return;
             }
 
             int ss = 0;
             // A busy slip is refused. ss receives the number of the operator who holds it.
-            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.出库, o_piao.int_Id, ref ss))
+            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.出库, o_piao.销售票ID, ref ss))
             {
-                Common.Common.MessageForm_Show(string.Format("此单正被编号为{0}的操作员使用", ss));
+                MessageBox.Show(string.Format("此单正被编号为{0}的操作员使用", ss));
                 return;
             }
             // An empty result from the audit check means the slip may still be changed, so it
             // opens for editing and the list is refreshed afterwards. Any message opens it
             // read-only instead.
-            if (Common.Common.StringIsEmpty(Parameters.My_System.流程.实现.销售流程.本配置文件.审核检查实体(o_piao), ""))
+            if (string.IsNullOrEmpty(审核检查实体(o_piao)))
             {
                 Open_出库单(State_窗口票状态.修改, o_piao);
                 Refresh_list完成订单对应出库单();
@@ -136,7 +136,7 @@ namespace Stock
             // Approval is only allowed from the draft tab, whatever is selected elsewhere.
             if (tab_订单.SelectedTab != this.tab_草稿)
             {
-                Common.Common.MessageForm_Show("请在草稿中选择订单！");
+                MessageBox.Show("请在草稿中选择订单！");
                 return;
             }
             string str_ = "";
@@ -145,14 +145,14 @@ namespace Stock
                 #region *** 大图表 ***
                 if (this.lstv_草稿.CheckedItems.Count < 1 || this.lstv_草稿.SelectedItems.Count < 1)
                 {
-                    Common.Common.MessageForm_Show("没有选择订单！");
+                    MessageBox.Show("没有选择订单！");
                     return;
                 }
                 // Approval works on exactly one order, so a multiple selection is rejected rather
                 // than trimmed.
                 if (this.lstv_草稿.SelectedItems.Count > 1)
                 {
-                    Common.Common.MessageForm_Show("只能选择一个订单！");
+                    MessageBox.Show("只能选择一个订单！");
                     return;
                 }
                 str_ = lstv_草稿.SelectedItems[0].Text;
@@ -163,12 +163,12 @@ namespace Stock
                 #region *** 分栏 ***
                 if (this.dgv_订单草稿.Rows.Count < 1 || this.dgv_订单草稿.SelectedRows.Count < 1)
                 {
-                    Common.Common.MessageForm_Show("没有选择订单！");
+                    MessageBox.Show("没有选择订单！");
                     return;
                 }
                 if (this.dgv_订单草稿.SelectedRows.Count > 1)
                 {
-                    Common.Common.MessageForm_Show("只能选择一个订单！");
+                    MessageBox.Show("只能选择一个订单！");
                     return;
                 }
                 str_ = this.dgv_订单草稿.SelectedRows[0].Cells["订单ID"].Value.ToString();
@@ -176,36 +176,36 @@ namespace Stock
             }
            
             // A null result means no order has this ID. The message echoes the raw ID text.
-            Parameters.o_Piao_Out_Order o_订单 = (Parameters.o_Piao_Out_Order)Common.Common.TableToObject(str_);
+            Parameters.o_Piao_Out_Order o_订单 = Parameters.biz_Piao_Out_Order.Query_oByID(str_);
             if (o_订单 == null)
             {
-                Common.Common.MessageForm_Show(Common.Common.CombinationString("没有找到订单：", str_));
+                MessageBox.Show("没有找到订单：" + str_);
                 return;
             }
             //检查此单是否能进行审核
-            str_ = this.checkCode_审核(o_订单.int_Id);
-            if (!Common.Common.StringIsEmpty(str_, ""))
+            str_ = this.checkCode_审核(o_订单.订单票ID);
+            if (!string.IsNullOrEmpty(str_))
             {
-                Common.Common.MessageForm_Show(str_);
+                MessageBox.Show(str_);
                 return;
             }
-            if (Common.Common.MessageForm_Show("是否要审核此订单？", "", System.Windows.Forms.MessageBoxButtons.OKCancel) == System.Windows.Forms.DialogResult.Cancel)
+            if (MessageBox.Show("是否要审核此订单？", "", System.Windows.Forms.MessageBoxButtons.OKCancel) == System.Windows.Forms.DialogResult.Cancel)
                 return;
             // The checks run again after the confirmation dialog because the order is reloaded by
             // ID each time, and its state or busy flag may have changed while the dialog waited
             // for the user.
-            str_ = this.checkCode_审核(o_订单.int_Id);
-            if (!Common.Common.StringIsEmpty(str_, ""))
+            str_ = this.checkCode_审核(o_订单.订单票ID);
+            if (!string.IsNullOrEmpty(str_))
             {
-                Common.Common.MessageForm_Show(str_);
+                MessageBox.Show(str_);
                 return;
             }
 
             ///审核此订单
-            o_订单.str_状态 = "已审核";
-            if (!Parameters.My_System.流程.实现.销售流程.本配置文件.提交实体(o_订单, "出库订单"))
+            o_订单.状态 = "已审核";
+            if (!Parameters.biz_Piao_Out_Order.Modify(o_订单))
             {
-                Common.Common.MessageForm_Show("审核失败！");
+                MessageBox.Show("审核失败！");
                 return;
             }
             // Approval moves the order from drafts to approved, so both lists and the approved
@@ -221,7 +221,7 @@ namespace Stock
         /// </summary>
         string checkCode_审核(int int_订单票ID)
         {
-            Parameters.o_Piao_Out_Order o_订单 = (Parameters.o_Piao_Out_Order)Common.Common.TableToObject(int_订单票ID.ToString());
+            Parameters.o_Piao_Out_Order o_订单 = Parameters.biz_Piao_Out_Order.Query_oByID(int_订单票ID.ToString());
             #region *** 消息返回 ***
             if (o_订单 == null)
             {
@@ -230,38 +230,38 @@ namespace Stock
                 refresh_List已完成();
                 return "审核失败：✎没有找到订单！";
             }
-            if (!Common.Common.StringIsEmpty(Parameters.My_System.流程.实现.销售流程.本配置文件.审核检查实体(o_订单), ""))
+            if (!string.IsNullOrEmpty(审核检查实体(o_订单)))
             {
                 refresh_List草稿();
                 refresh_List已审核();
                 refresh_List已完成();
-                return Common.Common.CombinationString("审核失败：✎", Parameters.My_System.流程.实现.销售流程.本配置文件.审核检查实体(o_订单));
+                return "审核失败：✎" + 审核检查实体(o_订单);
             }
 
             int ss = 0;
             // The busy test uses the order function here, not the slip function used when opening
             // slips.
-            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.出库订单, o_订单.int_Id, ref ss))
+            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.出库订单, o_订单.订单票ID, ref ss))
             {
                 return string.Format("此单正被编号为{0}的操作员使用", ss);
             }
 
             // Any date past DateTime.MinValue counts as completed, so a completed order can never
             // be approved again.
-            if (o_订单.Date.Date > System.DateTime.MinValue)
+            if (o_订单.状态 == "已完成")
             {
                 return "审核失败：✎此订单已完成";
             }
-            if (o_订单.int_审核人ID <= 0)
+            if (Get当前用户Id() <= 0)
             {
                 return "审核失败：✎此订单没有审核人！";
             }
 
             // A non-empty outbound status blocks approval, and its text begins the message.
-            string str_ = Common.Common.Check_订单出库状态(o_订单.int_Id.ToString());
-            if (!Common.Common.StringIsEmpty(str_, ""))
+            string str_ = Check_订单出库状态(o_订单.订单票ID.ToString());
+            if (!string.IsNullOrEmpty(str_))
             {
-                return Common.Common.CombinationString(str_, "，不能审核！");
+                return str_ + "，不能审核！";
             }
             #endregion
             return "";
@@ -273,7 +273,7 @@ namespace Stock
             // Completion is only allowed from the approved tab.
             if (tab_订单.SelectedTab != this.tab_已审核)
             {
-                Common.Common.MessageForm_Show("请在已审核中选择订单！");
+                MessageBox.Show("请在已审核中选择订单！");
                 return;
             }
 
@@ -285,7 +285,7 @@ namespace Stock
                 // selected item is completed.
                 if (this.lstv_已审核.CheckedItems.Count < 1 || this.lstv_已审核.SelectedItems.Count < 1)
                 {
-                    Common.Common.MessageForm_Show("没有选择订单！");
+                    MessageBox.Show("没有选择订单！");
                     return;
                 }
                 int_ = Convert.ToInt32(lstv_已审核.SelectedItems[0].Text);
@@ -295,42 +295,42 @@ namespace Stock
             {
                 if (this.dgv_订单审核.Rows.Count < 1 || this.dgv_订单审核.SelectedRows.Count < 1)
                 {
-                    Common.Common.MessageForm_Show("没有选择订单！");
+                    MessageBox.Show("没有选择订单！");
                     return;
                 }
                 int_ = Convert.ToInt32(this.dgv_订单审核.SelectedRows[0].Cells["审核订单ID"].Value.ToString());
             }
 
-            Parameters.o_Piao_Out_Order o_订单 = (Parameters.o_Piao_Out_Order)Common.Common.TableToObject(int_.ToString());
+            Parameters.o_Piao_Out_Order o_订单 = Parameters.biz_Piao_Out_Order.Query_oByID(int_.ToString());
             if (o_订单 == null)
             {
-                Common.Common.MessageForm_Show(string.Concat("没有找到订单：", int_));
+                MessageBox.Show(string.Concat("没有找到订单：", int_));
                 return;
             }
 
             //检查此单能否完成
-            var str_ = this.chkeckCode_完成(o_订单.int_Id);
-            if (!Common.Common.StringIsEmpty(str_, ""))
+            var str_ = this.chkeckCode_完成(o_订单.订单票ID);
+            if (!string.IsNullOrEmpty(str_))
             {
-                Common.Common.MessageForm_Show(str_);
+                MessageBox.Show(str_);
                 return;
             }
-            if (Common.Common.MessageForm_Show("是否要完成此订单？", "", System.Windows.Forms.MessageBoxButtons.OKCancel) == System.Windows.Forms.DialogResult.Cancel)
+            if (MessageBox.Show("是否要完成此订单？", "", System.Windows.Forms.MessageBoxButtons.OKCancel) == System.Windows.Forms.DialogResult.Cancel)
                 return;
             // The checks repeat after confirmation for the same reason as in approval: the dialog
             // can stay open while the stored order changes.
-            str_ = this.chkeckCode_完成(o_订单.int_Id);
-            if (!Common.Common.StringIsEmpty(str_, ""))
+            str_ = this.chkeckCode_完成(o_订单.订单票ID);
+            if (!string.IsNullOrEmpty(str_))
             {
-                Common.Common.MessageForm_Show(str_);
+                MessageBox.Show(str_);
                 return;
             }
 
             //完成订单
-            o_订单.str_状态 = "已完成";
-            if (!Parameters.My_System.流程.实现.销售流程.本配置文件.提交实体(o_订单, "出库订单"))
+            o_订单.状态 = "已完成";
+            if (!Parameters.biz_Piao_Out_Order.Modify(o_订单))
             {
-                Common.Common.MessageForm_Show("完成失败！");
+                MessageBox.Show("完成失败！");
                 return;
             }
             // Completion moves the order from approved to completed, so both lists and their slip

@@ -21,7 +21,7 @@ namespace Stock
             Parameters.o_Piao_Out_Order o_Piao_Out_Order_Temp;
             int int_bussiness_ID;
 
-            o_Piao_Out_Order_Temp = (Parameters.o_Piao_Out_Order)SqlHelper.GetFieldValue(String_Enum.get_string(List_string.To_dbo, List_string._o_PiaoOutOrder), int_订单票ID);
+            o_Piao_Out_Order_Temp = Parameters.biz_Piao_Out_Order.Query_oByID(int_订单票ID.ToString());
             if (o_Piao_Out_Order_Temp == null)
             {
                 // The list views no longer match the database, so all three lists are reloaded
@@ -31,18 +31,18 @@ namespace Stock
                 refresh_List已完成();
                 return (String_Enum.get_string(List_string.订单票不存在, List_string._错误标识));
             }
-            if (o_Piao_Out_Order_Temp.f_State != "已审核")
+            if (o_Piao_Out_Order_Temp.状态 != "已审核")
             {
                 refresh_List草稿();
                 refresh_List已审核();
                 refresh_List已完成();
-                return (String_Enum.get_string(List_string.订单票状态错误, List_string._错误标识, o_Piao_Out_Order_Temp.f_State));
+                return (String_Enum.get_string(List_string.订单票状态错误, List_string._错误标识, o_Piao_Out_Order_Temp.状态));
             }
 
             // TestBusy_票 fills this through ref with the id of the task holding the order, and
             // that id is shown in the message.
             int_bussiness_ID = 0;
-            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.订单出库, o_Piao_Out_Order_Temp.flag_ID, ref int_bussiness_ID))
+            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.订单出库, o_Piao_Out_Order_Temp.订单票ID, ref int_bussiness_ID))
             { return (String_Enum.get_string(List_string.订单票忙时返回字符串, List_string._错误标识, int_bussiness_ID, List_string._错误描, List_string.正在服务_语义)); }
 
             return ("");
@@ -92,7 +92,7 @@ namespace Stock
 
             // The order is loaded here only to get flag_ID. The check below reads the database
             // again by that id.
-            o_Piao_Out_Order_Temp = (Parameters.o_Piao_Out_Order)SqlHelper.GetFieldValue(String_Enum.get_string(List_string.To_dbo, List_string._o_PiaoOutOrder), oPiaoOutOrderID);
+            o_Piao_Out_Order_Temp = Parameters.biz_Piao_Out_Order.Query_oByID(oPiaoOutOrderID.ToString());
             if (o_Piao_Out_Order_Temp == null)
             {
                 MessageBox.Show(String_Enum.get_string(List_string.数据库中没有该订单票, List_string._错误标识, oPiaoOutOrderID));
@@ -100,7 +100,7 @@ namespace Stock
             }
 
             //****步骤一: 验证订单票是否可以反完成.
-            string_Code = checkCode_反完成(o_Piao_Out_Order_Temp.flag_ID);
+            string_Code = checkCode_反完成(o_Piao_Out_Order_Temp.订单票ID);
             // An empty string from checkCode_反完成 means the order may be reverted.
             if (string_Code != "") { MessageBox.Show(string_Code); return; }
 
@@ -108,13 +108,13 @@ namespace Stock
             if (MessageBox.Show(String_Enum.get_string(List_string.是否反完成, List_string._语义), "", MessageBoxButtons.OKCancel) == DialogResult.Cancel) return;
 
             //**步骤三: 确认后再次验证.
-            string_Code = checkCode_反完成(o_Piao_Out_Order_Temp.flag_ID);
+            string_Code = checkCode_反完成(o_Piao_Out_Order_Temp.订单票ID);
             if (string_Code != "") { MessageBox.Show(string_Code); return; }
 
             // Undoing completion moves the order back to the approved state, the state
             // checkCode_反完成 does not accept.
-            o_Piao_Out_Order_Temp.f_State = "已审核";
-            if (!SqlHelper.Update(o_Piao_Out_Order_Temp, String_Enum.get_string(List_string.To_dbo, List_string._o_PiaoOutOrder)))
+            o_Piao_Out_Order_Temp.状态 = "已审核";
+            if (!Parameters.biz_Piao_Out_Order.Modify(o_Piao_Out_Order_Temp))
             {
                 MessageBox.Show(String_Enum.get_string(List_string.反完成保存失败, List_string._错误标识));
                 return;
@@ -137,7 +137,7 @@ namespace Stock
             Parameters.o_Piao_Out_Order o_Piao_Out_Order_Temp;
             int int_bussiness_ID;
 
-            o_Piao_Out_Order_Temp = (Parameters.o_Piao_Out_Order)SqlHelper.GetFieldValue(String_Enum.get_string(List_string.To_dbo, List_string._o_PiaoOutOrder), int_订单票ID);
+            o_Piao_Out_Order_Temp = Parameters.biz_Piao_Out_Order.Query_oByID(int_订单票ID.ToString());
             if (o_Piao_Out_Order_Temp == null)
             {
                 refresh_List草稿();
@@ -146,17 +146,17 @@ namespace Stock
                 Refresh_list完成订单对应出库单();
                 return (String_Enum.get_string(List_string.订单票不存在, List_string._错误标识));
             }
-            if (o_Piao_Out_Order_Temp.f_State != "完成")
+            if (o_Piao_Out_Order_Temp.状态 != "已完成")
             {
                 refresh_List草稿();
                 refresh_List已审核();
                 refresh_List已完成();
                 Refresh_list完成订单对应出库单();
-                return (String_Enum.get_string(List_string.订单票状态错误, List_string._错误标识, o_Piao_Out_Order_Temp.f_State));
+                return (String_Enum.get_string(List_string.订单票状态错误, List_string._错误标识, o_Piao_Out_Order_Temp.状态));
             }
 
             int_bussiness_ID = 0;
-            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.订单出库, o_Piao_Out_Order_Temp.flag_ID, ref int_bussiness_ID))
+            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.订单出库, o_Piao_Out_Order_Temp.订单票ID, ref int_bussiness_ID))
             { return (String_Enum.get_string(List_string.订单票忙时返回字符串, List_string._错误标识, int_bussiness_ID, List_string._错误描, List_string.正在服务_语义)); }
 
             return ("");
@@ -177,7 +177,7 @@ namespace Stock
 
             // The user must first pass this dialog. If it returns false, nothing is read or
             // changed.
-            bool_Result = KjWindow.needDialog(String_Enum.get_string(List_string.是否反审核查询窗口, List_string._语义), String_Enum.get_string(List_string.窗口输入项目), true);
+            bool_Result = MessageBox.Show(String_Enum.get_string(List_string.是否反审核查询窗口, List_string._语义), String_Enum.get_string(List_string.窗口输入项目), MessageBoxButtons.OKCancel) == DialogResult.OK;
             if (!bool_Result)
             {
                 MessageBox.Show(String_Enum.get_string(List_string.取消反审核, List_string._错误标识));
@@ -206,7 +206,7 @@ namespace Stock
             }
             #endregion
 
-            o_Piao_Out_Order_Temp = (Parameters.o_Piao_Out_Order)SqlHelper.GetFieldValue(String_Enum.get_string(List_string.To_dbo, List_string._o_PiaoOutOrder), int_订单票单号);
+            o_Piao_Out_Order_Temp = Parameters.biz_Piao_Out_Order.Query_oByID(int_订单票单号.ToString());
             if (o_Piao_Out_Order_Temp == null)
             {
                 MessageBox.Show(String_Enum.get_string(List_string.所需反审核的订单票不存在, List_string._错误标识, int_订单票单号));
@@ -214,20 +214,20 @@ namespace Stock
             }
 
             //****步骤一: 验证订单票是否可以反审核.
-            string_Code = checkCode_反审核(o_Piao_Out_Order_Temp.flag_ID);
+            string_Code = checkCode_反审核(o_Piao_Out_Order_Temp.订单票ID);
             if (string_Code != "") { MessageBox.Show(string_Code); return; }
 
             //**步骤二: 用户确认.
             if (MessageBox.Show(String_Enum.get_string(List_string.是否反审核, List_string._语义), "", MessageBoxButtons.OKCancel) == DialogResult.Cancel) return;
 
             //**步骤三: 确认后再次验证.
-            string_Code = checkCode_反审核(o_Piao_Out_Order_Temp.flag_ID);
+            string_Code = checkCode_反审核(o_Piao_Out_Order_Temp.订单票ID);
             if (string_Code != "") { MessageBox.Show(string_Code); return; }
 
             // The draft state text comes from String_Enum, while the checks compare against
             // literals.
-            o_Piao_Out_Order_Temp.f_State = String_Enum.get_string(List_string.草稿状态);
-            if (!SqlHelper.Update(o_Piao_Out_Order_Temp, String_Enum.get_string(List_string.To_dbo, List_string._o_PiaoOutOrder)))
+            o_Piao_Out_Order_Temp.状态 = String_Enum.get_string(List_string.草稿状态);
+            if (!Parameters.biz_Piao_Out_Order.Modify(o_Piao_Out_Order_Temp))
             {
                 MessageBox.Show(String_Enum.get_string(List_string.反审核保存失败, List_string._错误标识));
                 return;
@@ -248,7 +248,7 @@ namespace Stock
             string string_SonCode;
             Parameters.os_Piao_Out os_Piao_Out_Temp;
 
-            o_Piao_Out_Order_Temp = (Parameters.o_Piao_Out_Order)SqlHelper.GetFieldValue(String_Enum.get_string(List_string.To_dbo, List_string._o_PiaoOutOrder), int_订单票ID);
+            o_Piao_Out_Order_Temp = Parameters.biz_Piao_Out_Order.Query_oByID(int_订单票ID.ToString());
             if (o_Piao_Out_Order_Temp == null)
             {
                 refresh_List草稿();
@@ -259,24 +259,24 @@ namespace Stock
             }
 
             //非已审核状态, 不可以反审核.
-            if (o_Piao_Out_Order_Temp.f_State != "已审核")
+            if (o_Piao_Out_Order_Temp.状态 != "已审核")
             {
                 refresh_List草稿();
                 refresh_List已审核();
                 ReFresh_list审核订单对应出库单();
                 refresh_List已完成();
-                return (String_Enum.get_string(List_string.订单票状态错误, List_string._错误标识, o_Piao_Out_Order_Temp.f_State));
+                return (String_Enum.get_string(List_string.订单票状态错误, List_string._错误标识, o_Piao_Out_Order_Temp.状态));
             }
 
             int_bussiness_ID = 0;
-            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.订单出库, o_Piao_Out_Order_Temp.flag_ID, ref int_bussiness_ID))
+            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.订单出库, o_Piao_Out_Order_Temp.订单票ID, ref int_bussiness_ID))
                 return (String_Enum.get_string(List_string.订单票忙时返回字符串, List_string._错误标识, int_bussiness_ID, List_string._错误描, List_string.正在服务_语义));
 
             //从数据库获得该订单票对应的出库单.
-            string_SonCode = String_Enum.get_string(List_string.To_dbo, List_string._os_PiaoOut, List_string.p_订单票_外键, o_Piao_Out_Order_Temp.flag_ID);
+            string_SonCode = "订单票ID=" + o_Piao_Out_Order_Temp.订单票ID;
             // Any non-null delivery slip for this order blocks reverting approval, because the
             // slip depends on the approved order.
-            os_Piao_Out_Temp = (Parameters.os_Piao_Out)SqlHelper.GetFieldValue(string_SonCode);
+            os_Piao_Out_Temp = Parameters.biz_Piao_Out.Query_osByCond(string_SonCode);
 
             //已经存在出库单, 不可以反审核.
             if (os_Piao_Out_Temp != null) return (String_Enum.get_string(List_string.已审核的订单票所属销售票错误_已存在, List_string._错误标识));
@@ -306,7 +306,7 @@ namespace Stock
                 //用户点击修改时，不存在所选的项。
                 if (oPiaoOutOrder == null) return;
 
-                if (!Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.订单出库, oPiaoOutOrder.flag_ID))
+                if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.订单出库, oPiaoOutOrder.订单票ID))
                 {
                     MessageBox.Show(String_Enum.get_string(List_string.已经完成的票不可修改, List_string._错误标识));
                     return;
@@ -329,9 +329,9 @@ namespace Stock
             // A Form must have TopLevel set to false before it can be added to another control's
             // Controls collection. WinForms throws otherwise.
             _FrmOutOrderEdit.TopLevel = false;
-            _FrmOutOrderEdit._WindowState = state_窗口票状态.ToString();
+            _FrmOutOrderEdit._WindowState = state_窗口票状态 == State_窗口票状态.新增 ? FrmStock_Manager.ShowStatus_Add : state_窗口票状态 == State_窗口票状态.修改 ? FrmStock_Manager.ShowStatus_Revise : FrmStock_Manager.ShowStatus_Audit;
             // In new-order mode there is no order, so the editor gets an empty id.
-            _FrmOutOrderEdit._PiaoOutID = oPiaoOutOrder != null ? oPiaoOutOrder.flag_ID.ToString() : "";
+            _FrmOutOrderEdit._PiaoOutID = oPiaoOutOrder != null ? oPiaoOutOrder.订单票ID.ToString() : "";
             _FrmOutOrderEdit.Show();
 
             panel_编辑窗口容器.Controls.Add(_FrmOutOrderEdit);

@@ -25,11 +25,11 @@ namespace Stock
         {
             // The busy lock is released before the editor closes. If the release fails, the user
             // is warned but closing goes on anyway.
-            if (!清忙碌状态(Parameters.My_System.BusyState_功能.订单打开))
+            if (!Parameters.My_System.忙状态控制.ReleaseBusy_票(Parameters.My_System.BusyState_功能.订单打开))
             {
                 MessageBox.Show(GetString(4822));
             }
-            btn_新票.Enabled = true;
+            btn_新票.Visible = true;
             panel_Top.Visible = true;
 
             if (null != _FrmOutOrderEdit)
@@ -38,7 +38,7 @@ namespace Stock
             }
             // The editor returned no ticket, or one with an empty number or state, so only the
             // drafts are reloaded and the cursor position is left alone.
-            if (null == _oPiaoOutOrder || _oPiaoOutOrder.Piao_No == "" || _oPiaoOutOrder.State_Piao == "")
+            if (null == _oPiaoOutOrder || _oPiaoOutOrder.票号 == "" || _oPiaoOutOrder.状态 == "")
             {
                 refresh_List草稿();
                 ClearAll_入库票窗口打开操作所使用的变量();
@@ -47,11 +47,11 @@ namespace Stock
 
             // Which list is refreshed depends on the ticket state text the editor returns. The
             // texts come from GetString, so changing those strings changes the branch taken.
-            if (_oPiaoOutOrder.State_Piao == GetString(5964))
+            if (_oPiaoOutOrder.状态 == GetString(5964))
             {
                 refresh_List草稿();
             }
-            else if (_oPiaoOutOrder.State_Piao == GetString(1788))
+            else if (_oPiaoOutOrder.状态 == GetString(1788))
             {
                 // A newly added ticket that comes back in this state never sat in the draft list,
                 // so only the approved list is refreshed.
@@ -102,7 +102,7 @@ namespace Stock
                 // Only modify mode takes the busy lock on the outbound ticket. Read-only opens
                 // take no lock, so two users can view the same ticket.
                 if (Frm_OutOrder.State_窗口票状态.修改 == state_窗口票状态
-                    && !置忙碌状态(Parameters.My_System.BusyState_功能.出库单打开, _oPiaoOut.Auto_Id))
+                    && !Parameters.My_System.忙状态控制.SetBusy_票(Parameters.My_System.BusyState_功能.出库单打开, _oPiaoOut.销售票ID))
                 {
                     MessageBox.Show(GetString(4798));
                     return;
@@ -124,7 +124,7 @@ namespace Stock
             _FrmOutLibEdit = new Frm_OutLib_EditX();
 
             // A null ticket gives filter 0.
-            filter = (null == _oPiaoOut) ? 0 : _oPiaoOut.Auto_Id;
+            filter = (null == _oPiaoOut) ? 0 : _oPiaoOut.销售票ID;
             if (Frm_OutOrder.State_窗口票状态.修改 == state_窗口票状态)
             {
                 _FrmOutLibEdit = new Frm_OutLib_EditX(filter);
@@ -155,13 +155,13 @@ namespace Stock
             int filter = 0;
             System.Windows.Forms.ListView list = null;
 
-            if (!清忙碌状态(Parameters.My_System.BusyState_功能.出库单打开))
+            if (!Parameters.My_System.忙状态控制.ReleaseBusy_票(Parameters.My_System.BusyState_功能.出库单打开))
             {
                 MessageBox.Show(GetString(4822));
             }
             if (null != _FrmOutLibEdit)
             {
-                _oPiaoOut = (o_Piao_Out)_FrmOutLibEdit.do_OutList票关闭操作(((enum_出库票状态)_FrmOutLibEdit._state_PiaoOut).ToString());
+                _oPiaoOut = _FrmOutLibEdit._o数据层.oPiao;
             }
 
             // If neither the approved nor the finished tab is active, list stays null and filter
@@ -205,7 +205,7 @@ namespace Stock
             // reloaded even when nothing came back.
             refresh_List出库单(filter, list);
 
-            if (null == _oPiaoOut || _oPiaoOut.Piao_No == "" || _oPiaoOut.State_Piao == "")
+            if (null == _oPiaoOut || _oPiaoOut.票号 == "" || _oPiaoOut.票状态 == "")
             {
                 ClearAll_入库票窗口打开操作所使用的变量();
                 return;

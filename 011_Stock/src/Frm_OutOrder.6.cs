@@ -143,7 +143,7 @@ namespace Stock
                 if (this.dgv_订单生成销售单.Rows.Count <= 0) return;
                 // Deleting is allowed only when the first grid row's sales-order number is empty.
                 // A null cell value would throw here.
-                if (this.dgv_订单生成销售单.Rows[0].Cells[(int)DGV_订单生成销售单.销售单号].Value.ToString() == "")
+                if (this.dgv_订单生成销售单.Rows[0].Cells["销售单号"].Value.ToString() == "")
                 {
                     this.btn_删除草稿销售单.Enabled = true;
                 }
@@ -179,15 +179,15 @@ namespace Stock
             // is on. Otherwise the empty where-clause loads every employee.
             if (Frame.global_Set.str_本机业务员ID != "")
             {
-                if (Frame.global_Set.isOpen(LimitPersons.业务员))
+                if (Frame.global_Set.str_本机业务员ID != "")
                 {
                     // Single quotes in the local salesperson ID are doubled before it goes into
                     // the SQL literal. Without this, an ID containing a quote would break the
                     // WHERE clause.
-                    sqlWhere = " WHERE Employee_ID IN ('" + (Frame.global_Set.str_本机业务员ID ?? "").Replace("'", "''") + "')";
+                    sqlWhere = " 员工ID IN ('" + (Frame.global_Set.str_本机业务员ID ?? "").Replace("'", "''") + "')";
                 }
             }
-            Parameters.os_Employee os_Employee = (Parameters.os_Employee)Global_Base.EmployeeProxy.LoadOS(sqlWhere);
+            Parameters.os_Employee os_Employee = Parameters.biz_Employee.Query_osByCond(sqlWhere == "" ? "1=1" : sqlWhere);
             this.Menu_业务员.Items.Clear();
             // A null result still gives a one-item menu, so the user can always pick "所有人".
             if (os_Employee == null)
@@ -205,7 +205,7 @@ namespace Stock
                 for (int i = 0; i < os_Employee.objs.Length; i++)
                 {
                     ToolStripMenuItem toolStripMenuItem = new ToolStripMenuItem();
-                    toolStripMenuItem.Text = os_Employee.objs[i].CName;
+                    toolStripMenuItem.Text = os_Employee.objs[i].姓名;
                     toolStripMenuItem.Tag = os_Employee.objs[i];
                     toolStripMenuItem.Click += new EventHandler(toolStripMenuItem_Click);
                     menuToolStrips[i + 1] = toolStripMenuItem;
@@ -233,7 +233,7 @@ namespace Stock
             this.btn_业务员.Text = "业务员";
             if (o_Employee != null)
             {
-                this.btn_业务员.Text = o_Employee.CName;
+                this.btn_业务员.Text = o_Employee.姓名;
             }
             refresh_List已审核();
         }

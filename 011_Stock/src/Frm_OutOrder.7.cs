@@ -176,52 +176,52 @@ namespace Stock
                     break;
             }
 
-            o_Piao_Out_Order 票账实体 = (o_Piao_Out_Order)Factory.Inst.GetPiaoZhangObject_订单出库票(票账ID.ToString());
+            o_Piao_Out_Order 票账实体 = biz_Piao_Out_Order.Query_oByID(票账ID.ToString());
             if (票账实体 == null)
                 return;
             o_Customer 票账客户单位 = null;
             // A customer ID of zero or less means there is no customer, and the Chinese name falls
             // back to an empty string.
-            if (票账实体.客户ID > 0)
-                票账客户单位 = (o_Customer)CustomerUnitFactory.Objects.GetCustomerByCustomerID(票账实体.客户ID.ToString());
+            if (票账实体.顾客ID > 0)
+                票账客户单位 = biz_Customer.Query_oByID(票账实体.顾客ID.ToString());
 
             // The second argument is passed empty. The first table of the result supplies both the
             // line items and the total amount.
-            DataSet ds = new db_Zhang_Out_Order().DataSetGetInZhangInfo(票账ID.ToString(), "");
+            DataSet ds = new db_Zhang_Out_Order().QueryMingXi(票账ID.ToString());
             if (ds == null || ds.Tables.Count < 1)
             {
                 this._FrmD_浮窗显示票账信息.Visible = false;
                 return;
             }
             o_票账信息 显示信息 = new o_票账信息();
-            显示信息.Set票账类型(enum_浮窗显示票账类型.出库订单);
-            显示信息.Set票账ID(票账实体.票账ID.ToString());
-            显示信息.Set出库单号(票账实体.单号);
-            显示信息.Set出库日期(票账实体.出库日期.ToString("yyyy-MM-dd"));
+            显示信息._票账类型 = enum_浮窗显示票账类型.出库订单;
+            显示信息._票ID = 票账实体.订单票ID.ToString();
+            显示信息._票号 = 票账实体.票号;
+            显示信息._日期 = 票账实体.录入日期.ToString("yyyy-MM-dd");
             if (票账客户单位 != null)
-                显示信息.Set单位名称中文(票账客户单位.中文名称);
+                显示信息._客户或供应商 = 票账客户单位.顾客名称;
             else
-                显示信息.Set单位名称中文("");
-            显示信息.Set经办人(票账实体.经办人);
-            显示信息.Set备注(票账实体.备注);
-            显示信息.Set交货日期(票账实体.交货日期.ToString("yyyy-MM-dd"));
-            显示信息.Set单位名称英文("");
-            显示信息.Set合同号(票账实体.合同号);
-            显示信息.Set件数(票账实体.件数.ToString());
+                显示信息._客户或供应商 = "";
+            显示信息._采购员或业务员 = 票账实体.经办人;
+            显示信息._备注信息 = 票账实体.备注;
+            显示信息._交货日期 = 票账实体.交货日期.ToString("yyyy-MM-dd");
+            显示信息._仓库信息 = "";
+            显示信息._单据号 = 票账实体.单据号;
+            显示信息._合计品种 = 票账实体.品种数.ToString();
             // The total is summed from the line "金额" column rather than read from the order, e.g.
             // lines of 12.5 and 7.5 show "20.00".
-            显示信息.Set总金额(DataTableHelper.SumColumn(ds.Tables[0], "金额").ToString("0.00"));
+            显示信息._合计金额 = DataType.decimal_from_obj(ds.Tables[0].Compute("sum(金额)", "")).ToString("0.00");
             // Unlike the amount, the total quantity is taken from the order entity, not summed
             // from the lines.
-            显示信息.Set总数量(票账实体.总数量.ToString("0.00"));
-            显示信息.Set明细表(ds.Tables[0]);
+            显示信息._合计数量 = DataType.decimal_from_obj(ds.Tables[0].Compute("sum(数量)", "")).ToString("0.00");
+            显示信息._账明细数据 = ds.Tables[0];
 
             // The panel is made visible before it receives the new data.
             if (!this._FrmD_浮窗显示票账信息.Visible)
             {
                 this._FrmD_浮窗显示票账信息.Visible = true;
             }
-            this._FrmD_浮窗显示票账信息.Set浮窗票账信息(显示信息);
+            this._FrmD_浮窗显示票账信息.Show_票账信息(显示信息);
         }
         #endregion 订单浮动窗口
     }

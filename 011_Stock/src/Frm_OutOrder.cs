@@ -77,20 +77,20 @@ namespace Stock
                     }
                     else
                     {
-                        MyMessageBox.Show("发生错误!请联系开发人员!(供应商票:17)");
+                        MessageBox.Show("发生错误!请联系开发人员!(供应商票:17)");
                         continue;
                     }
-                    o_Piao_Out_Order o_piao_sell = (o_Piao_Out_Order)Methodm.GetObjectById(int_票Id.ToString());
+                    o_Piao_Out_Order o_piao_sell = biz_Piao_Out_Order.Query_oByID(int_票Id.ToString());
                     if (o_piao_sell == null)
                     {
 
-                        MyMessageBox.Show("发生错误!请联系开发人员!(供应商票:16)");
+                        MessageBox.Show("发生错误!请联系开发人员!(供应商票:16)");
                         continue;
                     }
                     // Only status 1 is handled as a draft here.
-                    if (o_piao_sell.int_订单状态Id.ToString()!="1")
+                    if (o_piao_sell.状态 != "未审核")
                     {
-                        MyMessageBox.Show("发生错误!请联系开发人员!(供应商票:16)");
+                        MessageBox.Show("发生错误!请联系开发人员!(供应商票:16)");
                         continue;
                     }
                     int tryId = 0;
@@ -99,10 +99,10 @@ namespace Stock
                     // message.
                     if (My_System.忙状态控制.TestBusy_票(My_System.BusyState_功能.供应商票窗口, int_票Id, ref tryId))
                     {
-                        MyMessageBox.Show("票" + o_piao_sell.str_客户订单编号 + "正处于被:" + tryId + "锁定!");
+                        MessageBox.Show("票" + o_piao_sell.票号 + "正处于被:" + tryId + "锁定!");
                         continue;
                     }
-                    string strTryMessage = (string)Methodm.Method_GetUseNameById(int_票Id.ToString());
+                    string strTryMessage = PublicMet.DelPiaoOutOrder(int_票Id.ToString());
                     // Any non-empty text means the record is in use. The item is skipped and the
                     // text is shown as the reason.
                     if (strTryMessage != "")
@@ -138,24 +138,24 @@ namespace Stock
                 // Grid mode acts only on the first selected row, so the checks below use return
                 // rather than continue.
                 int int_票Id = Convert.ToInt32(dgv_订单草稿.SelectedRows[0].Cells["int_Id"].Value.ToString());
-                o_Piao_Out_Order o_piao_sell = (o_Piao_Out_Order)Methodm.GetObjectById(int_票Id.ToString());
+                o_Piao_Out_Order o_piao_sell = biz_Piao_Out_Order.Query_oByID(int_票Id.ToString());
                 if (o_piao_sell == null)
                 {
-                    MyMessageBox.Show("发生错误!请联系开发人员!(供应商票:16)");
+                    MessageBox.Show("发生错误!请联系开发人员!(供应商票:16)");
                     return;
                 }
-                if (o_piao_sell.int_订单状态Id.ToString() != "1")
+                if (o_piao_sell.状态 != "未审核")
                 {
-                    MyMessageBox.Show("发生错误!请联系开发人员!(供应商票:16)");
+                    MessageBox.Show("发生错误!请联系开发人员!(供应商票:16)");
                     return;
                 }
                 int tryId = 0;
                 if (My_System.忙状态控制.TestBusy_票(My_System.BusyState_功能.供应商票窗口, int_票Id, ref tryId))
                 {
-                    MyMessageBox.Show("票" + o_piao_sell.str_客户订单编号 + "正处于被:" + tryId + "锁定!");
+                    MessageBox.Show("票" + o_piao_sell.票号 + "正处于被:" + tryId + "锁定!");
                     return;
                 }
-                string strTryMessage = (string)Methodm.Method_GetUseNameById(int_票Id.ToString());
+                string strTryMessage = PublicMet.DelPiaoOutOrder(int_票Id.ToString());
                 if (strTryMessage != "")
                 {
                     MessageBox.Show(strTryMessage, My_System.GlobalManage.Global_消息框标题, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -196,10 +196,10 @@ namespace Stock
                     MessageBox.Show("发生错误!请联系开发人员!(供应商票:17)" + item_List.Index + "订单单号", My_System.GlobalManage.Global_消息框标题, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     continue;
                 }
-                o_Piao_Out_Order o_piao_sell = (o_Piao_Out_Order)Methodm.GetObjectById(int_票Id.ToString());
+                o_Piao_Out_Order o_piao_sell = biz_Piao_Out_Order.Query_oByID(int_票Id.ToString());
                 // A missing order, or a status other than 1, means the draft changed elsewhere.
                 // All three lists are reloaded so the display matches, and the loop goes on.
-                if (o_piao_sell == null || o_piao_sell.int_订单状态Id.ToString() != "1")
+                if (o_piao_sell == null || o_piao_sell.状态 != "未审核")
                 {
                     refresh_List草稿();
                     refresh_List已审核();
@@ -212,7 +212,7 @@ namespace Stock
                 {
                     continue;
                 }
-                string strTryMessage = (string)Methodm.Method_GetUseNameById(int_票Id.ToString());
+                string strTryMessage = PublicMet.DelPiaoOutOrder(int_票Id.ToString());
                 if (strTryMessage != "")
                 {
                     MessageBox.Show(strTryMessage, My_System.GlobalManage.Global_消息框标题, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -223,7 +223,7 @@ namespace Stock
             }
             if (num < 1)
             {
-                MyMessageBox.Show("没有删除任何草稿!");
+                MessageBox.Show("没有删除任何草稿!");
                 return;
             }
             // id counts every item visited, including ones skipped for a missing Tag, so num1 is
@@ -232,7 +232,7 @@ namespace Stock
             int num1 = id - num;
             if (num1 > 0)
             {
-                MyMessageBox.Show("另外可能有" + num1.ToString() + "个票正在被编辑无法删除!");
+                MessageBox.Show("另外可能有" + num1.ToString() + "个票正在被编辑无法删除!");
             }
             refresh_List草稿();
         }
@@ -304,10 +304,10 @@ namespace Stock
                 _ClosePoint = dgv_订单审核.PointToScreen(_UserMousePostion);
                 int_票Id = Convert.ToInt32(dgv_订单审核.SelectedRows[0].Cells["int_Id"].Value.ToString());
             }
-            o_Piao_Out_Order o_piao_sell = (o_Piao_Out_Order)Methodm.GetObjectById(int_票Id.ToString());
+            o_Piao_Out_Order o_piao_sell = biz_Piao_Out_Order.Query_oByID(int_票Id.ToString());
             if (o_piao_sell == null)
             {
-                MyMessageBox.Show("发生错误!未找到该票!");
+                MessageBox.Show("发生错误!未找到该票!");
                 refresh_List草稿();
                 refresh_List已审核();
                 refresh_List已完成();
@@ -315,9 +315,9 @@ namespace Stock
             }
             // Only orders in status 2 open read-only. Any other status means the order moved on,
             // so every list is reloaded instead.
-            if (o_piao_sell.int_订单状态Id.ToString() != "2")
+            if (o_piao_sell.状态 != "已审核")
             {
-                MyMessageBox.Show("该票状态已改变:" + o_piao_sell.int_订单状态Id.ToString());
+                MessageBox.Show("该票状态已改变:" + o_piao_sell.状态);
                 refresh_List草稿();
                 refresh_List已审核();
                 refresh_List已完成();
@@ -326,9 +326,9 @@ namespace Stock
             int busy_id = 0;
             // An order being edited by another user is not opened even for viewing. The message
             // names the user id that holds it.
-            if (My_System.忙状态控制.TestBusy_票(My_System.BusyState_功能.供应商票窗口, o_piao_sell.int_Id, ref busy_id))
+            if (My_System.忙状态控制.TestBusy_票(My_System.BusyState_功能.供应商票窗口, o_piao_sell.订单票ID, ref busy_id))
             {
-                MyMessageBox.Show("该票已被用户:" + busy_id + "编辑,请稍候再进行查看!");
+                MessageBox.Show("该票已被用户:" + busy_id + "编辑,请稍候再进行查看!");
                 return;
             }
 

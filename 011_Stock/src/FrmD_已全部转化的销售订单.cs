@@ -1,0 +1,92 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using Parameters;
+
+namespace Stock
+{
+    /// <summary>
+    /// 已全部转化的销售订单：已审核、每种商品都已全部生成销售单（未出库为 0）的订单，可按业务员、顾客筛选；
+    /// “完成”把选中的订单标为已完成
+    /// </summary>
+    public class FrmD_已全部转化的销售订单 : Frame.FrmBaseDialog
+    {
+        public o_Employee _oEmployee;
+        public o_Customer _oCustomer;
+
+        DataGridView dgv_订单;
+        Button btn_完成;
+        Button btn_关闭;
+
+        public FrmD_已全部转化的销售订单()
+        {
+            InitializeComponent();
+        }
+
+        private void InitializeComponent()
+        {
+            this.dgv_订单 = new DataGridView();
+            this.btn_完成 = new Button();
+            this.btn_关闭 = new Button();
+            Panel panel_Bottom = new Panel();
+            ((System.ComponentModel.ISupportInitialize)(this.dgv_订单)).BeginInit();
+            this.SuspendLayout();
+            this.dgv_订单.Name = "dgv_订单";
+            this.dgv_订单.Dock = DockStyle.Fill;
+            this.dgv_订单.ReadOnly = true;
+            this.dgv_订单.AllowUserToAddRows = false;
+            this.dgv_订单.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            panel_Bottom.Dock = DockStyle.Bottom;
+            panel_Bottom.Height = 36;
+            this.btn_完成.Name = "btn_完成";
+            this.btn_完成.Text = "完成";
+            this.btn_完成.Location = new System.Drawing.Point(300, 6);
+            this.btn_完成.Size = new System.Drawing.Size(100, 24);
+            this.btn_完成.Click += new EventHandler(this.btn_完成_Click);
+            this.btn_关闭.Name = "btn_关闭";
+            this.btn_关闭.Text = "关闭";
+            this.btn_关闭.Location = new System.Drawing.Point(410, 6);
+            this.btn_关闭.Size = new System.Drawing.Size(80, 24);
+            this.btn_关闭.DialogResult = DialogResult.Cancel;
+            panel_Bottom.Controls.Add(this.btn_完成);
+            panel_Bottom.Controls.Add(this.btn_关闭);
+            this.Controls.Add(this.dgv_订单);
+            this.Controls.Add(panel_Bottom);
+            this.CancelButton = this.btn_关闭;
+            this.ClientSize = new System.Drawing.Size(600, 360);
+            this.Name = "FrmD_已全部转化的销售订单";
+            this.Text = "已全部转化的销售订单";
+            this.Load += new EventHandler(this.FrmD_已全部转化的销售订单_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.dgv_订单)).EndInit();
+            this.ResumeLayout(false);
+        }
+
+        private void FrmD_已全部转化的销售订单_Load(object sender, EventArgs e)
+        {
+            refresh_订单();
+        }
+
+        private void refresh_订单()
+        {
+            dgv_订单.DataSource = ParamQuery.Table("select o.订单票ID, o.票号, o.单据号, o.顾客名称, o.录入日期, o.交货日期, o.订单金额, o.业务员 from 销售订单查询 o"
+                + " where o.状态='已审核' and (@p0='0' or o.顾客ID=@p0) and (@p1='' or o.业务员=@p1)"
+                + " and exists (select 1 from 销售订单明细查询 z where z.订单票ID=o.订单票ID)"
+                + " and not exists (select 1 from 销售订单明细查询 z where z.订单票ID=o.订单票ID and z.未出库>0) order by o.订单票ID desc",
+                _oCustomer == null ? 0 : _oCustomer.顾客ID, _oEmployee == null ? "" : _oEmployee.姓名);
+            if (dgv_订单.Columns.Contains("订单票ID")) dgv_订单.Columns["订单票ID"].Visible = false;
+        }
+
+        /// <summary>选中的订单标为已完成</summary>
+        private void btn_完成_Click(object sender, EventArgs e)
+        {
+            foreach (DataGridViewRow row in dgv_订单.SelectedRows)
+            {
+                o_Piao_Out_Order o = biz_Piao_Out_Order.Query_oByID(row.Cells["订单票ID"].Value.ToString());
+                if (o == null || o.状态 != "已审核") continue;
+                o.状态 = "已完成";
+                biz_Piao_Out_Order.Modify(o);
+            }
+            refresh_订单();
+        }
+    }
+}

@@ -1,0 +1,160 @@
+// Job: the sales-order list (Stock.Frm_OutOrder, menu 销售订单) opened the way the menu opens it: 新订单 opens the order
+// editor inside the list, where an order is entered and audited; the audited order is listed, 生成销售单 makes a draft
+// outbound bill of it and opens it in the outbound bill editor; the bill is listed under the order; 完成 moves the order
+// to the completed list and 反完成 back. Then the rules: an order with a bill can't be unaudited or voided; one without
+// can (反审核 puts it back to a draft, 作废 voids it).
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Frame;
+using Parameters;
+using Stock;
+using Tests.ItemsSetting006;
+using Xunit;
+
+namespace Tests.Stock_
+{
+    [Collection("Database")]
+    public class SalesOrderListTests
+    {
+        // Answers every message box with OK (or Cancel while cancel is set) and keeps their texts.
+        static Timer AnswerAll(List<string> shown, Func<bool> cancel = null)
+        {
+            Timer t = new Timer { Interval = 50 };
+            t.Tick += delegate
+            {
+                Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.GetType().Name == "MessageBoxForm" && x.Visible);
+                if (f == null) return;
+                shown.Add(f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(f) as string);
+                f.DialogResult = cancel != null && cancel() ? DialogResult.Cancel : DialogResult.OK;
+            };
+            t.Start();
+            return t;
+        }
+
+        static Frm_OutOrder Open()
+        {
+            var list = new Frm_OutOrder();
+            list.Execute(null, new ControlParameters { Caption = "销售订单", FunctionName = "销售订单" });
+            return list;
+        }
+
+        static void Select(ListView lstv, int id)
+        {
+            foreach (ListViewItem i in lstv.Items) i.Selected = false;
+            ListViewItem item = lstv.Items.Cast<ListViewItem>().Single(x => x.Text == id.ToString());
+            item.Checked = true;
+            item.Selected = true;
+        }
+
+        static int NewAuditedOrder(Frm_OutOrder list, int goodsID, int customerID)
+        {
+            Items.Call(list, "btn_草稿_Click", null, EventArgs.Empty);
+            Items.Click(list, "btn_新票");
+            var frm = Items.Field<Frm_OutOrder_Edit>(list, "_FrmOutOrderEdit");
+            Assert.Same(frm.Parent, Items.Field<Panel>(list, "panel_编辑窗口容器"));
+            typeof(Frm_OutOrder_Edit).GetField("_oCustomer", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .SetValue(frm, biz_Customer.Query_oByID(customerID.ToString()));
+            var dgv = Items.Field<DataGridView>(frm, "dgv_Main");
+            dgv.CurrentCell = dgv.Rows[dgv.RowCount - 1].Cells["品名"];
+            Items.Call(frm, "Add_一行商品", biz_Goods.Query_oByID(goodsID.ToString()));
+            dgv.CurrentRow.Cells["数量"].Value = 3m;
+            Items.Call(frm, "dgv_Main_CellEndEdit", dgv, new DataGridViewCellEventArgs(dgv.Columns["数量"].Index, dgv.CurrentRow.Index));
+            var shown = new List<string>();
+            Timer t = AnswerAll(shown);
+            Items.Click(frm, "btn_销售收款");                 // 审核
+            frm.Close();                                     // the list takes its place again
+            t.Stop();
+            Assert.False(Items.Field<Panel>(list, "panel_编辑窗口容器").Visible);
+            Items.Call(list, "btn_已审核_Click", null, EventArgs.Empty);
+            return frm._oPiaoOutOrderA.订单票ID;
+        }
+
+        [Fact]
+        public void EnterAndAuditAnOrder_MakeABillOfIt_Complete_Uncomplete()
+        {
+            Items.NewAccountSet();
+            global_Set.sNowOperatorName = "管理员";
+            global_Set.sNowOperatorID = "1";
+            int goodsID = 0;
+            Assert.True(biz_Goods.Add(new o_Goods { 品名 = "A", 条码 = "6901", 零售价 = 9, 默认进价 = 2 }, ref goodsID));
+            Assert.Equal("", Parameters.KuCun.库存管理.SaveNowLib(new o_NowLib { 商品ID = goodsID, 仓库ID = 1, 数量 = 10, 进价 = 2 }, Parameters.KuCun.库存管理.Enum是否允许新增库存.允许新增库存));
+            int customerID = 0;
+            Assert.True(biz_Customer.Add(new o_Customer { 顾客名称 = "张三" }, ref customerID));
+
+            Frm_OutOrder list = Open();
+            int id = NewAuditedOrder(list, goodsID, customerID);
+            Assert.Equal("已审核", biz_Piao_Out_Order.Query_oByID(id.ToString()).状态);
+            var audited = Items.Field<ListView>(list, "lstv_已审核");
+            Select(audited, id);
+
+            Items.Click(list, "btn_新入库票");                 // 生成销售单
+            var bill = Items.Field<Frm_OutLib_EditX>(list, "_FrmOutLibEdit");
+            Assert.Same(bill.Parent, Items.Field<Panel>(list, "panel_编辑窗口容器"));
+            o_Piao_Out piao = biz_Piao_Out.Query_osByCond("订单票ID=" + id).objs.Single();
+            Assert.Equal("草稿", piao.票状态);
+            Assert.Equal(customerID, piao.顾客ID);
+            Assert.Equal(27, piao.销售金额);
+            bill.Close();
+            Assert.False(Items.Field<Panel>(list, "panel_编辑窗口容器").Visible);
+            Select(audited, id);
+            Assert.Equal(piao.销售票ID.ToString(), Items.Field<ListView>(list, "lstv_出库单_审核订单").Items.Cast<ListViewItem>().Single().Text);
+
+            var shown = new List<string>();
+            Timer t = AnswerAll(shown);
+            Select(audited, id);
+            Items.Click(list, "btn_完成");
+            Assert.Equal("已完成", biz_Piao_Out_Order.Query_oByID(id.ToString()).状态);
+            Assert.Empty(audited.Items);
+            Items.Call(list, "btn_已完成_Click", null, EventArgs.Empty);
+            Select(Items.Field<ListView>(list, "lstv_已完成"), id);
+            Items.Click(list, "btn_反完成");
+            t.Stop();
+            Assert.Equal("已审核", biz_Piao_Out_Order.Query_oByID(id.ToString()).状态);
+            list.Close();
+        }
+
+        [Fact]
+        public void AnOrderWithABillCantBeUnauditedOrVoided_OneWithoutCan()
+        {
+            Items.NewAccountSet();
+            global_Set.sNowOperatorName = "管理员";
+            global_Set.sNowOperatorID = "1";
+            int goodsID = 0;
+            Assert.True(biz_Goods.Add(new o_Goods { 品名 = "A", 条码 = "6901", 零售价 = 9 }, ref goodsID));
+            Assert.Equal("", Parameters.KuCun.库存管理.SaveNowLib(new o_NowLib { 商品ID = goodsID, 仓库ID = 1, 数量 = 10, 进价 = 2 }, Parameters.KuCun.库存管理.Enum是否允许新增库存.允许新增库存));
+            int customerID = 0;
+            Assert.True(biz_Customer.Add(new o_Customer { 顾客名称 = "张三" }, ref customerID));
+            Frm_OutOrder list = Open();
+            int withBill = NewAuditedOrder(list, goodsID, customerID);
+            Assert.Equal("", FrmD_从销售订单生成销售单.Create_销售票(withBill).ErrMsg ?? "");
+            int without = NewAuditedOrder(list, goodsID, customerID);
+            var audited = Items.Field<ListView>(list, "lstv_已审核");
+
+            var shown = new List<string>();
+            Timer t = AnswerAll(shown);
+            Select(audited, withBill);
+            Items.Field<Control>(list, "btn_反审核").Enabled = true;   // the menu definition here grants 销售反审核权 to no one
+            Items.Click(list, "btn_反审核");
+            Assert.Contains(shown, s => s.Contains("已生成销售单"));
+            Assert.Equal("已审核", biz_Piao_Out_Order.Query_oByID(withBill.ToString()).状态);
+            Select(audited, withBill);
+            Items.Click(list, "btn_删除已审核");
+            Assert.Contains(shown, s => s.Contains("不能删除"));
+            Assert.Equal("已审核", biz_Piao_Out_Order.Query_oByID(withBill.ToString()).状态);
+
+            Select(audited, without);
+            Items.Field<Control>(list, "btn_反审核").Enabled = true;
+            Items.Click(list, "btn_反审核");
+            Assert.Equal("未审核", biz_Piao_Out_Order.Query_oByID(without.ToString()).状态);
+            int another = NewAuditedOrder(list, goodsID, customerID);
+            Select(audited, another);
+            Items.Click(list, "btn_删除已审核");
+            t.Stop();
+            Assert.Equal("已作废", biz_Piao_Out_Order.Query_oByID(another.ToString()).状态);
+            Assert.DoesNotContain(audited.Items.Cast<ListViewItem>(), i => i.Text == another.ToString());
+            list.Close();
+        }
+    }
+}
