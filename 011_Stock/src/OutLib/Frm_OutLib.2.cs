@@ -62,7 +62,7 @@ namespace Stock.OutLib
             }
 
             result_反审核检查结果 result = result_check.result;
-            if (result == result_反审核检查结果.成功)
+            if (result == result_反审核检查结果.通过检查)
             {
                 return;
             }

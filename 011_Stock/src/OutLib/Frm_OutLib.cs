@@ -34,9 +34,9 @@ namespace Stock.OutLib
 
             // The warehouse filter applies only when a warehouse is set (ID not 0) and filtering
             // by warehouse is switched on.
-            if (Parameters.My_System.当前库房ID != 0 && Parameters.My_System.按库房过滤)
+            if (Frame.global_Set.LimitLibID != 0)
             {
-                _Where += " and 库房ID = " + Parameters.My_System.当前库房ID.ToString();
+                _Where += " and 库房ID = " + Frame.global_Set.LimitLibID.ToString();
             }
 
             // Each date option sets only a lower bound from midnight of that day. For example,
@@ -160,7 +160,7 @@ namespace Stock.OutLib
                 {
                     return;
                 }
-                _o_Piao_Out = Parameters.db_Piao_Out.GetModel(dgv_草稿.CurrentRow.Cells["colID_草稿"].Value.ToString());
+                _o_Piao_Out = Parameters.biz_Piao_Out.Query_oByID(dgv_草稿.CurrentRow.Cells["销售票ID_销售单"].Value.ToString());
             }
             else
             {
@@ -172,7 +172,7 @@ namespace Stock.OutLib
                 {
                     return;
                 }
-                _o_Piao_Out = Parameters.db_Piao_Out.GetModel(lstv_草稿.SelectedItems[0].Tag.ToString());
+                _o_Piao_Out = Parameters.biz_Piao_Out.Query_oByID(lstv_草稿.SelectedItems[0].Tag.ToString());
             }
 
             if (_o_Piao_Out == null)
@@ -184,9 +184,9 @@ namespace Stock.OutLib
 
             // Only a slip in state "小盒" may be reopened. Otherwise its state has changed, so both
             // lists are reloaded.
-            if (_o_Piao_Out.单据状态 != "小盒")
+            if (_o_Piao_Out.票状态 != "小盒")
             {
-                MessageBox.Show("单据当前状态为：" + _o_Piao_Out.单据状态);
+                MessageBox.Show("单据当前状态为：" + _o_Piao_Out.票状态);
                 refresh_List草稿();
                 refresh_List已入库();
                 return;
@@ -195,7 +195,7 @@ namespace Stock.OutLib
             _busyIndex = 0;
             // This is refused while another operation on this slip type is busy. _busyIndex
             // reports which one.
-            if (Parameters.My_System.忙状态控制.TestBusy_票(_myBusyState, _o_Piao_Out.类型, ref _busyIndex))
+            if (Parameters.My_System.忙状态控制.TestBusy_票(_myBusyState, _o_Piao_Out.销售票ID, ref _busyIndex))
             {
                 MessageBox.Show("当前有操作正在进行(" + _busyIndex + ")，请稍后再试。");
                 return;
@@ -203,7 +203,7 @@ namespace Stock.OutLib
 
             State_PiaoOut _state = new State_PiaoOut();
             // The slip form opens only if initialisation succeeds.
-            if (_state.Init打开(_o_Piao_Out.类型))
+            if (_state.Init打开(_o_Piao_Out.销售票ID))
             {
                 Open_销售票(_state);
             }
@@ -224,7 +224,7 @@ namespace Stock.OutLib
                 {
                     return;
                 }
-                _o_Piao_Out = Parameters.db_Piao_Out.GetModel(dgv_审核.CurrentRow.Cells["colID_审核"].Value.ToString());
+                _o_Piao_Out = Parameters.biz_Piao_Out.Query_oByID(dgv_审核.CurrentRow.Cells["销售票ID_审核"].Value.ToString());
             }
             else
             {
@@ -236,7 +236,7 @@ namespace Stock.OutLib
                 {
                     return;
                 }
-                _o_Piao_Out = Parameters.db_Piao_Out.GetModel(lstv_已收款.SelectedItems[0].Tag.ToString());
+                _o_Piao_Out = Parameters.biz_Piao_Out.Query_oByID(lstv_已收款.SelectedItems[0].Tag.ToString());
             }
 
             if (_o_Piao_Out == null)
@@ -247,16 +247,16 @@ namespace Stock.OutLib
             }
 
             // Only slips in state "已执行" can be viewed. Any other state reloads both lists.
-            if (_o_Piao_Out.单据状态 != "已执行")
+            if (_o_Piao_Out.票状态 != "已执行")
             {
-                MessageBox.Show("单据当前状态为：" + _o_Piao_Out.单据状态);
+                MessageBox.Show("单据当前状态为：" + _o_Piao_Out.票状态);
                 refresh_List草稿();
                 refresh_List已入库();
                 return;
             }
 
             _busyIndex = 0;
-            if (Parameters.My_System.忙状态控制.TestBusy_票(_myBusyState, _o_Piao_Out.类型, ref _busyIndex))
+            if (Parameters.My_System.忙状态控制.TestBusy_票(_myBusyState, _o_Piao_Out.销售票ID, ref _busyIndex))
             {
                 MessageBox.Show("当前有操作正在进行(" + _busyIndex + ")，请稍后再试。");
                 return;
@@ -264,7 +264,7 @@ namespace Stock.OutLib
 
             State_PiaoOut _state = new State_PiaoOut();
             // The slip form opens only if initialisation succeeds.
-            if (_state.Init查看(_o_Piao_Out.类型))
+            if (_state.Init查看(_o_Piao_Out.销售票ID))
             {
                 Open_销售票(_state);
             }
