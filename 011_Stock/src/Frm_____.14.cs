@@ -267,6 +267,7 @@ namespace Stock
                     btn_打印复盘表.Visible = btn_打印盘点表.Visible = true;
                     break;
             }
+            btn_工具.Visible = lb_合计.Visible = txt_合计.Visible = dgv_Main.Visible = true;
             // Each border label is redrawn explicitly so the new border widths show at once.
             lb_边框1.Refresh();
             lb_边框2.Refresh();

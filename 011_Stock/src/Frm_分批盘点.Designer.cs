@@ -237,6 +237,7 @@ namespace Stock
             this.dgv_Main.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgv_Main.Name = "dgv_Main";
             this.dgv_Main.RowHeadersWidth = 30;
+            this.dgv_Main.RowTemplate.DefaultCellStyle.Font = new System.Drawing.Font("宋体", 9F);
             this.tabControlPanel1.Controls.Add(this.dgv_Main);
             this.panel_批信息.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel_批信息.Name = "panel_批信息";

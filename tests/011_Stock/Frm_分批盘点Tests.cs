@@ -70,6 +70,7 @@ namespace Tests.Stock_
             Frm_分批盘点 frm = OpenWithBatch();
             DataGridView dgv = Get<DataGridView>(frm, "dgv_Main");
             Click(frm, "btn_录入盘点数_Click");
+            Assert.True(dgv.Visible);   // the count grid shows once a batch is chosen
             Assert.Equal(2, dgv.Rows.Count);
             Assert.False(dgv.Columns["盘点数量"].ReadOnly);
             Count(dgv, cola, 8);
