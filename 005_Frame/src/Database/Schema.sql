@@ -1947,12 +1947,12 @@ CREATE VIEW [o_YingSF] AS
 SELECT y.*, y.[付款记录ID] AS [ID], y.[日期] AS [_考核时限] FROM [ysView] y;
 GO
 
--- 011x: the sales bills under the names the second sales-bill list (Stock.OutLib.Frm_OutLib, db_Piao_Out.GetList) reads:
+-- 011x: the sales bills (销售票) under the names the second sales-bill list (Stock.OutLib.Frm_OutLib, db_Piao_Out.GetList) reads:
 -- 类型 the bill's 销售方式, 库房ID its store, createtime/开单时间 its time, Base_Total its amount, FullName the customer,
 -- 收款/优惠/欠款 what was paid, given off and is owed; 电子称号 (a scale number) the program has nowhere: empty
 CREATE VIEW [V_销售票列表] AS
 SELECT p.*, p.[销售票ID] AS [ID], p.[销售方式] AS [类型], p.[仓库ID] AS [库房ID], p.[时间] AS [createtime], p.[时间] AS [开单时间],
-  p.[销售金额] AS [Base_Total], '' AS [电子称号], ifnull(c.[顾客名称], '') AS [FullName], p.[收款额] AS [收款], p.[优惠额] AS [优惠],
+  p.[销售金额] AS [Base_Total], '' AS [电子称号], p.[销售对象] AS [FullName], p.[收款额] AS [收款], p.[优惠额] AS [优惠],
   p.[欠款额] AS [欠款]
-FROM [piao_out] p LEFT JOIN [Customer（顾客资料表）] c ON c.[顾客ID] = p.[顾客ID];
+FROM [销售票] p;
 GO
