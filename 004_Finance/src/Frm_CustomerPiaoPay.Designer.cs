@@ -104,33 +104,33 @@ namespace Finance
             this.chk_日期.CheckedChanged += new System.EventHandler(this.CheckBox_CheckedChanged);
             this.dtp_日期.Location = new System.Drawing.Point(70, 4);
             this.dtp_日期.Name = "dtp_日期";
-            this.dtp_日期.Size = new System.Drawing.Size(260, 28);
+            this.dtp_日期.Size = new System.Drawing.Size(410, 28);
             // 
             // lb_销售方式 / cb_销售方式
             // 
-            this.lb_销售方式.Location = new System.Drawing.Point(340, 10);
+            this.lb_销售方式.Location = new System.Drawing.Point(490, 10);
             this.lb_销售方式.Name = "lb_销售方式";
             this.lb_销售方式.Size = new System.Drawing.Size(55, 20);
             this.lb_销售方式.Text = "销售方式";
             this.cb_销售方式.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cb_销售方式.Items.AddRange(new object[] { "全部", "销售出库", "销售退货" });
-            this.cb_销售方式.Location = new System.Drawing.Point(400, 6);
+            this.cb_销售方式.Location = new System.Drawing.Point(550, 6);
             this.cb_销售方式.Name = "cb_销售方式";
             this.cb_销售方式.Size = new System.Drawing.Size(90, 22);
             // 
             // lb_票号 / txt_票号
             // 
-            this.lb_票号.Location = new System.Drawing.Point(500, 10);
+            this.lb_票号.Location = new System.Drawing.Point(650, 10);
             this.lb_票号.Name = "lb_票号";
             this.lb_票号.Size = new System.Drawing.Size(40, 20);
             this.lb_票号.Text = "票号";
-            this.txt_票号.Location = new System.Drawing.Point(545, 6);
+            this.txt_票号.Location = new System.Drawing.Point(695, 6);
             this.txt_票号.Name = "txt_票号";
             this.txt_票号.Size = new System.Drawing.Size(100, 22);
             // 
             // chk_显示完全付款的票
             // 
-            this.chk_显示完全付款的票.Location = new System.Drawing.Point(655, 8);
+            this.chk_显示完全付款的票.Location = new System.Drawing.Point(805, 8);
             this.chk_显示完全付款的票.Name = "chk_显示完全付款的票";
             this.chk_显示完全付款的票.Size = new System.Drawing.Size(140, 22);
             this.chk_显示完全付款的票.Text = "显示完全付款的票";
