@@ -176,6 +176,27 @@ namespace Tests.Stock_
             Assert.Equal("Add", edit._WindowState);
         }
 
+        // A new goods line whose merchant code an entered goods item already has is refused: the bill is saved, nothing is
+        // entered or put into stock.
+        [Fact]
+        public void Audit_RefusesANewGoodsWhoseCodeIsTaken()
+        {
+            Frm_InLib_EditNew edit = NewBill();
+            int goodsID = 0;
+            Assert.True(biz_Goods.Add(new o_Goods { 品名 = "可乐", 商家编码 = "A01", 条码 = "6900" }, ref goodsID));
+            Header(edit);
+            o_Zhang_InNew line = Line("6901", "矿泉水", 10, 2.5m);
+            line.商家编码 = "A01";
+            edit.Add_新增一行商品(line, new System.Collections.Generic.Dictionary<string, string>());
+
+            Audit(edit);                                                         // 以下新商品编码已存在或重复: A01
+            o_Piao_In bill = biz_Piao_In.Query_oByCond("新商品标志=1");
+            Assert.NotNull(bill);
+            Assert.Equal(0, biz_Zhang_InNew.Query_oByCond("入库票ID=" + bill.入库票ID).商品ID);
+            Assert.Null(biz_Goods.Query_oByCond("品名='矿泉水'"));
+            Assert.Equal("Edit", edit._WindowState);
+        }
+
         // A bill already booked is not booked twice: its stock-in lines stand, so a second 审核入库 stops.
         [Fact]
         public void ABookedBill_IsNotBookedTwice()
