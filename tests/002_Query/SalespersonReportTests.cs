@@ -59,6 +59,7 @@ namespace Tests.Query_
                 var 销售提成 = Field<DataGridViewEx>(frm, "dgv_销售提成");
                 DataRow[] people = Rows(销售提成);
                 Assert.Equal(new[] { 李四, 张三 }, people.Select(r => Convert.ToInt32(r["业务员ID"])).ToArray());   // 50 before 40
+                Assert.Equal("李四", people[0]["业务员"]);
                 Assert.Equal(50m, Convert.ToDecimal(people[0]["金额"]));
                 Assert.Equal(5m, Convert.ToDecimal(people[0]["提成"]));          // 50 × 10%
                 Assert.Equal(40m, Convert.ToDecimal(people[1]["金额"]));
