@@ -64,7 +64,7 @@ namespace DataQuery
     /// <summary>
     /// 查询条件文字的整理
     /// </summary>
-    internal static class ConvertE
+    internal static partial class ConvertE
     {
         /// <summary>拼音码、编码的查询文字:大写</summary>
         public static string ToSearchStr(string str)
