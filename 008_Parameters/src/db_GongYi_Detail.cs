@@ -4,7 +4,7 @@ using System.Data;
 namespace Parameters
 {
     //数据 工艺规程原料或产成品 表，
-    public class db_GongYi_Detail : base_db
+    public partial class db_GongYi_Detail : base_db
     {
         public db_GongYi_Detail()
         {

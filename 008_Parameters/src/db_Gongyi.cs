@@ -8,7 +8,7 @@ namespace Parameters
     /// <summary>
     /// 加工工艺数据库类
     /// </summary>
-    public class db_Gongyi : base_db
+    public partial class db_Gongyi : base_db
     {
         public db_Gongyi()
         {

@@ -60,9 +60,9 @@ namespace Stock
             //显示工艺名称
             this.lb_Caption.Text = "加工:" + this._oGongyi.工艺名称;
 
-            bool have维护功 = MyRight.IsHaveRight(Globar.LoginUserInfo_全局变量.User_Role_ID, "工艺记录", "增删改");
+            bool have维护功 = RightCheck.IsHaveRight("工艺记录", "增删改");
 
-            _IsHave_日期修改权 = MyRight.IsHaveRight(Globar.LoginUserInfo_全局变量.User_Role_ID, "工艺记录", "日期修改权");
+            _IsHave_日期修改权 = RightCheck.IsHaveRight("工艺记录", "日期修改权");
 
             // This must run before the date is assigned, so the permission setting applies to the
             // control.
@@ -71,17 +71,17 @@ namespace Stock
             dtp_日期.Value = DateTime.Now;
 
             //管理员 不受限制
-            if (!MyRight.Is_超级管理员())
+            if (!Frame.global_Set.is_管理员)
             {
                 // The product price column is locked for everyone except the super administrator.
                 // The material price column is locked for anyone without the add/delete/modify
                 // right.
-                MyDataGridView.SetColumn不允许修改该列(dgv_产品.Columns["进价"], false);
+                dgv_产品.Columns["进价"].ReadOnly = true;
             }
 
             if (!have维护功)
             {
-                MyDataGridView.SetColumn不允许修改该列(dgv_原料.Columns["进价_原料"], false);
+                dgv_原料.Columns["进价_原料"].ReadOnly = true;
             }
 
             // The controls start out disabled until a successful calculation.
@@ -102,7 +102,7 @@ namespace Stock
 
             // Zero or negative counts are rejected here, so the scaling in Refresh_Data always
             // multiplies by a positive number.
-            if (Convert.ToDecimal(txt_加工数量.number) <= 0)
+            if (Convert.ToDecimal(txt_加工数量.Decimal) <= 0)
             {
                 DataQuery.Show.msg("请录入加工成品数量。");
                 txt_加工数量.Focus();
@@ -162,7 +162,7 @@ namespace Stock
 
                 // The entered count is re-read for every material row. Every row therefore scales
                 // by the same number of finished units.
-                decm_加工数量 = Convert.ToDecimal(txt_加工数量.number);
+                decm_加工数量 = Convert.ToDecimal(txt_加工数量.Decimal);
 
                 //原料实际数量=单份原料数×份数
                 decm_循环实际数量 = Frame.CommFun.To_四舍五入(decm_循环计划数量 * decm_加工数量, 4);
@@ -170,7 +170,7 @@ namespace Stock
                 int_循环仓库ID = Convert.ToInt32(drGongyiDetail["仓库ID"]);
                 int_循环商品ID = Convert.ToInt32(drGongyiDetail["商品ID"]);
 
-                oGoods = (o_Goods)Parameters.KuCun.库存管理.Get_Goods信息(int_循环商品ID.ToString());
+                oGoods = (o_Goods)Parameters.biz_Goods.Query_oByID(int_循环商品ID.ToString());
                 if (oGoods == null)
                 {
                     DataQuery.Show.msg("未找到商品，商品ID：" + int_循环商品ID.ToString());
@@ -180,7 +180,7 @@ namespace Stock
 
                 list_批次库存 = null;
                 //如果不计库存不用循环相应个批次
-                if ((int)oGoods._int是否服务性商品 == 1)
+                if ((int)oGoods.不计算库存 == 1)
                 {
                     list_批次库存 = new List<o_NowLib>();
 
@@ -189,7 +189,7 @@ namespace Stock
                     // the default, so the price cell of this row is left editable.
                     o_NowLib oNowLib = new o_NowLib();
                     oNowLib.商品ID = int_循环商品ID;
-                    oNowLib.进价 = oGoods.进价;
+                    oNowLib.进价 = oGoods.默认进价;
                     // The service-goods row uses the unrounded product of plan quantity and count,
                     // while stocked goods use the 4-place rounded value. With plan 0.33333 and
                     // count 3, this row gets 0.99999 and a stocked row gets 1.0000.
@@ -215,7 +215,7 @@ namespace Stock
                 // Batch rows are appended to the grid material by material as the loop runs. An
                 // early return in a later iteration happens after earlier materials were already
                 // added, which is why the failure paths clear the data.
-                AddRow_Dgv_原料(list_批次库存, drGongyiDetail, (int)oGoods._int是否服务性商品 == 1);
+                AddRow_Dgv_原料(list_批次库存, drGongyiDetail, (int)oGoods.不计算库存 == 1);
             }
 
             DataTable dataTable_成品 = dsProduct.Tables[0];
@@ -226,7 +226,7 @@ namespace Stock
             dataTable_成品.Columns.Remove("备注");
             dataTable_成品.Columns.Add("批号", Type.GetType("System.String"));
 
-            decimal decm_成品加工数量 = Convert.ToDecimal(txt_加工数量.number);
+            decimal decm_成品加工数量 = Convert.ToDecimal(txt_加工数量.Decimal);
             foreach (DataRow drProduct in dataTable_成品.Rows)
             {
                 // Template quantities are per single finished unit. They are multiplied by the

@@ -22,8 +22,8 @@ namespace Stock
             if (o_lib == null)
                 return;
             // The warehouse ID and name are written together so the row stays consistent.
-            dgv_原料.CurrentRow.Cells["仓库ID"].Value = o_lib.ID;
-            dgv_原料.CurrentRow.Cells["仓库"].Value = o_lib.名称;
+            dgv_原料.CurrentRow.Cells["仓库ID"].Value = o_lib.仓库ID;
+            dgv_原料.CurrentRow.Cells["仓库"].Value = o_lib.仓库名称;
         }
 
         private void dgv_产品_CellClick(object sender, DataGridViewCellEventArgs e)

@@ -48,7 +48,7 @@ namespace Stock
         /// </summary>
         private void dgv_原料_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
-            Error(StockMes.mes3034);
+            DataQuery.Show.msg(StockMes.mes3034);
 
             if (dgv_原料.CurrentCell != null)
             {
@@ -60,7 +60,7 @@ namespace Stock
 
         private void dgv_产品_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
-            Error(StockMes.mes3034);
+            DataQuery.Show.msg(StockMes.mes3034);
 
             if (dgv_产品.CurrentCell != null)
             {
@@ -76,21 +76,21 @@ namespace Stock
             // per-row quantities.
             if (string.IsNullOrEmpty(txt_工艺名称.Text))
             {
-                Error(StockMes.mes3064);
+                DataQuery.Show.msg(StockMes.mes3064);
                 txt_工艺名称.Focus();
                 return;
             }
 
             if (dgv_原料.Rows.Count < 1)
             {
-                Error(StockMes.mes3086);
+                DataQuery.Show.msg(StockMes.mes3086);
                 btn_增加原料.Focus();
                 return;
             }
 
             if (dgv_产品.Rows.Count < 1)
             {
-                Error(StockMes.mes3106);
+                DataQuery.Show.msg(StockMes.mes3106);
                 bnt_增加产品.Focus();
                 return;
             }
@@ -141,7 +141,7 @@ namespace Stock
                 // user lands on it.
                 if (decimal_合计数量 <= 0)
                 {
-                    Error(str_原料或产品 + StockMes.mes3126 + row.Cells[StockMes.mes2886 + str_原料或产品].Value.ToString() + StockMes.mes3132);
+                    DataQuery.Show.msg(str_原料或产品 + StockMes.mes3126 + row.Cells[StockMes.mes2886 + str_原料或产品].Value.ToString() + StockMes.mes3132);
                     dgv.ClearSelection();
                     dgv.Focus();
                     row.Cells[StockMes.mes2958 + str_原料或产品].Selected = true;
@@ -154,7 +154,7 @@ namespace Stock
                 {
                     if (row.Cells[StockMes.mes2988].Value == null || row.Cells[StockMes.mes2988].Value.ToString() == "")
                     {
-                        Error(str_原料或产品 + StockMes.mes3126 + row.Cells[StockMes.mes2886 + str_原料或产品].Value.ToString() + StockMes.mes3148);
+                        DataQuery.Show.msg(str_原料或产品 + StockMes.mes3126 + row.Cells[StockMes.mes2886 + str_原料或产品].Value.ToString() + StockMes.mes3148);
                         return false;
                     }
                 }
@@ -170,19 +170,19 @@ namespace Stock
                 _oGongyi = new o_Gongyi();
             }
 
-            _oGongyi.Mingcheng = txt_工艺名称.Text;
-            _oGongyi.Beizhu = txt_备注.Text;
+            _oGongyi.工艺名称 = txt_工艺名称.Text;
+            _oGongyi.备注 = txt_备注.Text;
 
-            if (chk_停用.Checked)
+            if (!chk_停用.Checked)
             {
-                _oGongyi.Tingyong = "启用";
+                _oGongyi.是否停用 = "启用";
             }
             else
             {
-                _oGongyi.Tingyong = "停用";
+                _oGongyi.是否停用 = "停用";
             }
 
-            DbTran.Instance.BeginTran();
+            Frame.Database.base_db.dbFunction.BeginTransaction();
 
             try
             {
@@ -190,7 +190,7 @@ namespace Stock
 
                 // The ID check means a save that failed after Add, then retried, still counts as
                 // new only while ID is 0. Otherwise the template is updated.
-                if (_str_新增或修改.Equals("新增") && this._oGongyi.ID == 0)
+                if (_str_新增或修改.Equals("新增") && this._oGongyi.工艺ID == 0)
                 {
                     int ID_ = 0;
 
@@ -199,11 +199,11 @@ namespace Stock
                         throw new Exception(_str_新增或修改 + StockMes.mes3170);
                     }
 
-                    this._oGongyi.ID = ID_;
+                    this._oGongyi.工艺ID = ID_;
                 }
                 else
                 {
-                    if (!biz_Gongyi.Update(this._oGongyi))
+                    if (!biz_Gongyi.Modify(this._oGongyi))
                     {
                         throw new Exception(StockMes.mes3182);
                     }
@@ -212,26 +212,26 @@ namespace Stock
                 // Details are written only after the header, because a new template gets its ID
                 // from Add and the detail rows need that ID. Any non-empty message is thrown, so
                 // Rollback undoes the header and both detail sets together.
-                Save_ = Save_明细(dgv_原料, "原料", this._oGongyi.ID);
+                Save_ = Save_明细(dgv_原料, "原料", this._oGongyi.工艺ID);
                 if (Save_ != "")
                 {
                     throw new Exception(Save_);
                 }
 
-                Save_ = Save_明细(dgv_产品, "产品", this._oGongyi.ID);
+                Save_ = Save_明细(dgv_产品, "产品", this._oGongyi.工艺ID);
                 if (Save_ != "")
                 {
                     throw new Exception(Save_);
                 }
 
-                DbTran.Instance.Commit();
+                Frame.Database.base_db.dbFunction.Commit();
 
                 return "";
 
             }
             catch (Exception ex)
             {
-                DbTran.Instance.Rollback(ex);
+                Frame.Database.base_db.dbFunction.RollBack(ex);
 
                 return ex.Message;
             }
@@ -246,7 +246,7 @@ namespace Stock
             // Existing detail rows of this type are deleted first so that the rows in the grid
             // fully replace them. This relies on running inside the transaction opened in Save, so
             // a later failure rolls back the delete as well.
-            if (!new db_GongYi_Detail().DeleteNoTran(int_工艺ID.ToString(), str_原料或产品))
+            if (!new db_GongYi_Detail().Delete_原料或产品By工艺ID(int_工艺ID.ToString(), str_原料或产品))
             {
                 return StockMes.mes3224;
             }
@@ -257,20 +257,20 @@ namespace Stock
                 o = new o_GongYi_Detail();
 
                 o.工艺ID = int_工艺ID;
-                o.DanWei = Convert.ToString(row.Cells[StockMes.mes2860 + str_原料或产品].Value);
-                o.Shi = Convert.ToDecimal(row.Cells[StockMes.mes2958 + str_原料或产品].Value);
-                o.ObjectType = str_原料或产品;
+                o.商品ID = Convert.ToInt32(row.Cells[StockMes.mes2860 + str_原料或产品].Value);
+                o.数量 = Convert.ToDecimal(row.Cells[StockMes.mes2958 + str_原料或产品].Value);
+                o.原料或产品 = str_原料或产品;
 
                 // Only raw-material rows carry an ObjectName. For product rows it stays at its
                 // default.
                 if (str_原料或产品 == "原料")
                 {
-                    o.ObjectName = Convert.ToString(row.Cells[StockMes.mes2976].Value);
+                    o.仓库ID = Convert.ToInt32(row.Cells[StockMes.mes2976].Value);
                 }
 
                 // A row whose Exit call returns false stops the loop at once, and the message
                 // names that row. Rows after it are not written.
-                if (o.Exit())
+                if (new db_GongYi_Detail().Insert(o))
                 {
                     continue;
                 }

@@ -39,10 +39,10 @@ namespace Stock
             }
 
             // The copy stops when no template object exists for this ID.
-            Parameters.o_Gongyi g = (Parameters.o_Gongyi)Server.Data.td5.table_对象取得工艺对象(str);
+            Parameters.o_Gongyi g = (Parameters.o_Gongyi)Parameters.KuCun.库存管理.Get_Gongyi信息(str);
             if (g == null)
             {
-                Funs.DebugWrite("无此工艺对象");
+                System.Diagnostics.Debug.WriteLine("无此工艺对象");
                 return;
             }
 

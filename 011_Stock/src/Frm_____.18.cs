@@ -25,8 +25,8 @@ namespace Stock
 
             // Default range starts at midnight seven days back, e.g. now 14:30 on day 10 gives day
             // 3 00:00:00.
-            dtp_日期.StartTime = Convert.ToDateTime(DateTime.Now.AddDays(-7).ToString("yyyy-MM-dd") + " 00:00:00");
-            dtp_日期.EndTime = DateTime.Now;
+            dtp_日期._BeginDate = Convert.ToDateTime(DateTime.Now.AddDays(-7).ToString("yyyy-MM-dd") + " 00:00:00");
+            dtp_日期._EndDate = DateTime.Now;
 
             Common.DataGridViewHelp.DgvUserSet(dgv_加工记录, 2, 8, "yyyy-MM-dd HH:mm:ss");
             Common.DataGridViewHelp.DgvUserSet(dgv_加工记录, 10, 8, "yyyy-MM-dd HH:mm:ss");
@@ -35,7 +35,7 @@ namespace Stock
             Common.DataGridViewHelp.DgvUserSet(dgv_加工前明细, 0, 4, "yyyy-MM-dd HH:mm:ss");
             Common.DataGridViewHelp.DgvUserSet(dgv_加工后明细, 0, 4, "yyyy-MM-dd HH:mm:ss");
 
-            bool flag有权限 = RightManage.RightCheck.HasRight(Frame.FrmBaseFrame.CurrentUser, "工艺管理", "查看加工记录");
+            bool flag有权限 = RightManage.RightCheck.IsHaveRight("工艺管理", "查看加工记录");
 
             // Without the right, the unit price and amount columns of the processing records are
             // hidden.
@@ -99,6 +99,8 @@ namespace Stock
                         dgv_main.Rows.Add();
                         dr1 = dgv_main.Rows[dgv_main.RowCount - 1];
                         dr1.Cells["UUID"].Value = dr["UUID"];
+                        dr1.Cells["工艺ID"].Value = dr["UUID"];
+                        dr1.Cells["仓库名称"].Value = dr["仓库名称"];
                         dr1.Cells["col品名"].Value = dr["产品品名"];
                         dr1.Cells["产品型号"].Value = dr["产品型号"];
 
@@ -152,11 +154,11 @@ namespace Stock
                     dr1.Cells["colN6"].Value = str加工后[2];
                 }
 
-                txt_合计.SetValue("总数：" + this.dgv_main.Rows.Count.ToString() + "条");
+                txt_合计.Text = ("总数：" + this.dgv_main.Rows.Count.ToString() + "条");
             }
             else
             {
-                txt_合计.SetValue("");
+                txt_合计.Text = ("");
             }
 
             // Reselect the edited template by UUID so the user stays on it after the reload.
@@ -185,12 +187,12 @@ namespace Stock
             if (ds != null)
             {
                 dgv_双窗口.DataSource = ds.Tables[0];
-                txt_合计.SetValue("总数：" + this.dgv_双窗口.Rows.Count.ToString() + "条");
+                txt_合计.Text = ("总数：" + this.dgv_双窗口.Rows.Count.ToString() + "条");
             }
             else
             {
                 dgv_双窗口.DataSource = null;
-                txt_合计.SetValue("");
+                txt_合计.Text = ("");
             }
 
             if (str_编辑工艺ID != "")

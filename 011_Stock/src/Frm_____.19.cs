@@ -199,26 +199,26 @@ namespace Stock
         /// </summary>
         private string Delete_工艺(string _工艺ID)
         {
-            DbHelperSQL.SetConnection(DbConn());
+            Frame.Database.base_db.dbFunction.BeginTransaction();
             try
             {
                 // Details go first so the header is never removed while its detail rows remain. A
                 // false return from either delete is turned into an exception so the catch block
                 // rolls back both steps.
-                if (!DataLogical.Method_Delete(new db_GongYi_Detail(), _工艺ID))
+                if (!new db_GongYi_Detail().DeleteBy工艺ID(_工艺ID))
                 {
                     throw new Exception("数据库执行失败！");
                 }
-                if (!DataLogical.Method_Delete(new db_GongYi(), _工艺ID))
+                if (!new db_Gongyi().Delete(_工艺ID))
                 {
                     throw new Exception("数据库执行失败！");
                 }
-                DbHelperSQL.CommitTransaction(DbConn());
+                Frame.Database.base_db.dbFunction.Commit();
                 return "";
             }
             catch (Exception ex)
             {
-                DbHelperSQL.RollbackTransaction(DbConn(), ex);
+                Frame.Database.base_db.dbFunction.RollBack(ex);
                 return ex.Message;
             }
         }
@@ -310,7 +310,7 @@ namespace Stock
             }
             dt.Rows.Add(row);
             Frm_PrintBase frm = new Frm_PrintBase("打印合同", "", printType.合同);
-            frm.传入数据(dt);
+            frm.fill_From_DataTable(dt);
             frm.Is_显示工具条 = true;
             frm.ShowDialog();
         }

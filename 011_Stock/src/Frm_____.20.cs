@@ -26,9 +26,9 @@ namespace Stock
             arrFilter[0] = "日期 >= '";
             // Dates are formatted with a fixed pattern so the filter string does not depend on the
             // machine's culture settings.
-            arrFilter[1] = dtp_日期.StartTime.ToString("yyyy-MM-dd");
+            arrFilter[1] = dtp_日期._BeginDate.ToString("yyyy-MM-dd");
             arrFilter[2] = "' and 日期 <= '";
-            arrFilter[3] = dtp_日期.EndTime.ToString("yyyy-MM-dd");
+            arrFilter[3] = dtp_日期._EndDate.ToString("yyyy-MM-dd");
             arrFilter[4] = "'";
             string strFilter = string.Concat(arrFilter);
             // Records marked as voided are always excluded.

@@ -1672,3 +1672,44 @@ SELECT z.[订单帐ID], o.[订单票ID], o.[票号], o.[单据号], o.[顾客ID]
     WHERE p.[订单票ID] = z.[订单票ID] AND s.[商品ID] = z.[商品ID]), 0) AS [未出库]
 FROM [订单明细表] z JOIN [销售订单查询] o ON o.[订单票ID] = z.[订单票ID] LEFT JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID];
 GO
+-- 011z: processing by craft templates (Frm_工艺管理, FrmD_工艺模板编辑, FrmD_加工). v_工艺明细: a template's lines
+-- (db_GongYi_Detail.GetList) with their goods and warehouse; 是否成品 is 1 for a product (原料或产品 '产品'), 0 for a raw
+-- material; 备注/有效期 are the columns the processing dialog reshapes.
+CREATE VIEW [v_工艺明细] AS
+SELECT d.[工艺明细ID], d.[工艺ID], d.[商品ID], d.[数量], d.[原料或产品], d.[仓库ID],
+  CASE d.[原料或产品] WHEN '产品' THEN 1 ELSE 0 END AS [是否成品], g.[品名], g.[规格], g.[品牌], g.[单位],
+  ifnull(l.[仓库名称], '') AS [仓库], g.[商品备注] AS [备注], NULL AS [有效期]
+FROM [db_GongYi_Detail] d JOIN [商品基础档案] g ON g.[商品ID] = d.[商品ID] LEFT JOIN [仓库] l ON l.[仓库ID] = d.[仓库ID];
+GO
+-- 011z: the template list (db_Gongyi.GetDataSetShequ): a row a template line, UUID the 工艺ID, 加工类型 0 a raw material,
+-- 产品品名/产品型号 the first product's, 工艺状态 1 for a stopped template, 仓库名称 the first raw material's warehouse ('无').
+CREATE VIEW [v_工艺模板] AS
+SELECT d.[工艺ID] AS [UUID], d.[工艺ID], t.[工艺名称], d.[工艺明细ID],
+  (SELECT p.[品名] FROM [v_工艺明细] p WHERE p.[工艺ID] = d.[工艺ID] AND p.[是否成品] = 1 ORDER BY p.[工艺明细ID] LIMIT 1) AS [产品品名],
+  (SELECT p.[规格] FROM [v_工艺明细] p WHERE p.[工艺ID] = d.[工艺ID] AND p.[是否成品] = 1 ORDER BY p.[工艺明细ID] LIMIT 1) AS [产品型号],
+  d.[是否成品] AS [加工类型], d.[品名], d.[规格], d.[数量], d.[单位],
+  CASE t.[是否停用] WHEN '停用' THEN 1 ELSE 0 END AS [工艺状态],
+  ifnull((SELECT r.[仓库] FROM [v_工艺明细] r WHERE r.[工艺ID] = d.[工艺ID] AND r.[是否成品] = 0 AND r.[仓库] <> ''
+    ORDER BY r.[工艺明细ID] LIMIT 1), '无') AS [仓库名称]
+FROM [v_工艺明细] d JOIN [GongYi] t ON t.[工艺ID] = d.[工艺ID];
+GO
+-- 011z: the processing records (db_Piao_Change.Select_加工记录): the lines of the 加工 bills (Piao_票转换 拆分或合并 '加工'),
+-- 序号 the bill, 状态 0 a raw material taken out (数量 < 0), 1 a product put in; 工艺名 the bill's 备注 (FrmD_加工 writes the
+-- template's name there); 片数 the quantity, 生产人员 the operator; the columns of another trade (厚度, 打磨, 净板) are empty.
+CREATE VIEW [v_加工记录] AS
+SELECT p.[转换票ID] AS [序号], date(p.[日期]) AS [日期], CASE WHEN z.[数量] < 0 THEN 0 ELSE 1 END AS [状态],
+  p.[备注] AS [工艺名], g.[品名], g.[拼音码], p.[备注], g.[条码] AS [编号], p.[操作员] AS [生产人员], '' AS [正打磨],
+  abs(z.[数量]) AS [片数], 0 AS [厚度], '' AS [反打磨], '' AS [正净板], '' AS [反净板], 0 AS [作废], p.[票号], z.[单价], z.[金额]
+FROM [Piao_票转换] p JOIN [Zhang_Change] z ON z.[转换票ID] = p.[转换票ID] LEFT JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID]
+WHERE p.[拆分或合并] = '加工';
+GO
+-- 011z: the 转换票 with the supplier its goods were bought from (db_Zhang_Change.Select_供应商ID, which KuCun.拆分合并加工.Do_加工
+-- gives the products of a processing): a row a bill over Piao_票转换, 帐供应商ID the first line's supplier (the bill's own
+-- when no line has one).
+CREATE VIEW [Zhang_Ticket] AS
+SELECT p.[转换票ID], p.[票号] AS [转换票编号], p.[日期], p.[票供应商ID] AS [供应商ID],
+  ifnull((SELECT z.[帐供应商ID] FROM [Zhang_Change] z WHERE z.[转换票ID] = p.[转换票ID] AND z.[帐供应商ID] <> 0
+    ORDER BY z.[转换帐ID] LIMIT 1), p.[票供应商ID]) AS [帐供应商ID],
+  0 AS [制单人ID], p.[时间] AS [制单日期], 1 AS [审核], p.[操作员] AS [制单操作], '' AS [审核操作], 0 AS [手工录入]
+FROM [Piao_票转换] p;
+GO

@@ -5,7 +5,7 @@ using Frame.Database;
 using Parameters.ShangPin;
 namespace Parameters.KuCun
 {
-    public static class 库存管理
+    public static partial class 库存管理
     {
         #region 库存变更成功后记录财务系统
 
