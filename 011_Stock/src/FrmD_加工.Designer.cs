@@ -109,6 +109,7 @@ namespace Stock
             this.lb_按钮提示.Size = new System.Drawing.Size(240, 20);
             this.lb_按钮提示.Text = "录入成品数量后按[计算]取出原料的库存";
             this.label2.Location = new System.Drawing.Point(490, 9);
+            this.label2.AutoSize = true;
             this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(36, 16);
             this.label2.Text = "日期";

@@ -57,6 +57,7 @@ namespace Stock
             this.panel_编辑.Controls.Add(this.bnt_增加产品);
             this.panel_编辑.Controls.Add(this.dgv_产品);
             this.label_名称.Location = new System.Drawing.Point(8, 10);
+            this.label_名称.AutoSize = true;
             this.label_名称.Name = "label_名称";
             this.label_名称.Size = new System.Drawing.Size(60, 16);
             this.label_名称.Text = "工艺名称";
@@ -64,10 +65,12 @@ namespace Stock
             this.txt_工艺名称.Name = "txt_工艺名称";
             this.txt_工艺名称.Size = new System.Drawing.Size(240, 21);
             this.chk_停用.Location = new System.Drawing.Point(320, 9);
+            this.chk_停用.AutoSize = true;
             this.chk_停用.Name = "chk_停用";
             this.chk_停用.Size = new System.Drawing.Size(60, 18);
             this.chk_停用.Text = "停用";
             this.label_备注.Location = new System.Drawing.Point(8, 38);
+            this.label_备注.AutoSize = true;
             this.label_备注.Name = "label_备注";
             this.label_备注.Size = new System.Drawing.Size(60, 16);
             this.label_备注.Text = "备注";
@@ -75,6 +78,7 @@ namespace Stock
             this.txt_备注.Name = "txt_备注";
             this.txt_备注.Size = new System.Drawing.Size(510, 21);
             this.label_原料.Location = new System.Drawing.Point(8, 68);
+            this.label_原料.AutoSize = true;
             this.label_原料.Name = "label_原料";
             this.label_原料.Size = new System.Drawing.Size(60, 16);
             this.label_原料.Text = "原料";
@@ -114,6 +118,7 @@ namespace Stock
             this.仓库.Name = "仓库";
             this.仓库.ReadOnly = true;
             this.label_产品.Location = new System.Drawing.Point(8, 230);
+            this.label_产品.AutoSize = true;
             this.label_产品.Name = "label_产品";
             this.label_产品.Size = new System.Drawing.Size(60, 16);
             this.label_产品.Text = "产品";
