@@ -205,6 +205,34 @@ namespace Tests.Stock_
             frm.Close();
         }
 
+        // 复制新增 opens the editor on a copy of the chosen template: saved, it is a second template with the same lines.
+        [Fact]
+        public void CopyMakesASecondTemplateWithTheSameLines()
+        {
+            NewAccountSet();
+            Watchdog();
+            biz_Right.os_NowOperatorRights = new os_Right();
+            int flour = Goods("面粉", 10, 2);
+            int bread = Goods("面包", 0, 0);
+            Frm_工艺管理 frm = WithTemplate(flour, bread);
+            Items.Answer("FrmD_工艺模板编辑", dlg =>
+            {
+                Assert.Equal("面粉", Get<DataGridView>(dlg, "dgv_原料").Rows[0].Cells["品名原料"].Value);
+                dlg.Controls.Find("txt_工艺名称", true)[0].Text = "烤面包2";
+                Click(dlg, "btn_Ok_Click");
+            });
+            Click(frm, "btn_复制新增_Click");
+
+            Assert.Equal(2, Get<DataGridView>(frm, "dgv_main").Rows.Count);
+            DataTable lines = Frame.Database.base_db.dbFunction.GetDataSet("SELECT 工艺ID, 商品ID, 数量, 原料或产品, 仓库ID FROM db_GongYi_Detail ORDER BY 工艺ID, 工艺明细ID").Tables[0];
+            Assert.Equal(4, lines.Rows.Count);
+            for (int i = 0; i < 2; i++)
+            {
+                Assert.Equal(lines.Rows[i][1].ToString() + lines.Rows[i][2] + lines.Rows[i][3] + lines.Rows[i][4], lines.Rows[i + 2][1].ToString() + lines.Rows[i + 2][2] + lines.Rows[i + 2][3] + lines.Rows[i + 2][4]);
+            }
+            frm.Close();
+        }
+
         // The menu entry 工艺管理 (Config\RightMng.xml) opens the form in the main window, its templates listed.
         [Fact]
         public void MenuOpensTheForm()
