@@ -189,6 +189,24 @@ namespace Stock
             Open_订单票(State_窗口票状态.只读, o);
         }
 
+        /// <summary>删除选中的、订单生成的草稿销售单</summary>
+        private void btn_删除草稿销售单_Click(object sender, EventArgs e)
+        {
+            if (lstv_出库单_审核订单.SelectedItems.Count < 1) return;
+            string id = lstv_出库单_审核订单.SelectedItems[0].Tag.ToString();
+            o_Piao_Out o = biz_Piao_Out.Query_oByID(id);
+            if (o == null || o.票状态 != CommString.PiaoState_草稿)
+            {
+                MessageBox.Show("只能删除草稿销售单！");
+                ReFresh_list审核订单对应出库单();
+                return;
+            }
+            if (MessageBox.Show("确定删除选中的销售单吗?", Parameters.My_System.GlobalManage.Global_消息框标题, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel) return;
+            string err = Parameters.XiaoShou.销售出库.Delete_PiaoZhang_销售出库(id);
+            if (err != "") MessageBox.Show(err);
+            ReFresh_list审核订单对应出库单();
+        }
+
         /// <summary>编辑窗口关闭（从容器里拿走）时收起容器，由容器的 VisibleChanged 做关闭后的事</summary>
         private void panel_编辑窗口容器_ControlRemoved(object sender, ControlEventArgs e)
         {

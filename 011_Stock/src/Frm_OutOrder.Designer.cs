@@ -245,6 +245,7 @@ namespace Stock
             this.btn_删除草稿销售单.Size = new System.Drawing.Size(84, 26);
             this.btn_删除草稿销售单.Name = "btn_删除草稿销售单";
             this.btn_删除草稿销售单.Text = "删除销售单";
+            this.btn_删除草稿销售单.Click += new System.EventHandler(this.btn_删除草稿销售单_Click);
             this.panel_已审核按钮.Controls.Add(this.btn_删除草稿销售单);
             this.btn_浮窗显示.Location = new System.Drawing.Point(636, 4);
             this.btn_浮窗显示.Size = new System.Drawing.Size(84, 26);

@@ -2,7 +2,7 @@
 // editor inside the list, where an order is entered and audited; the audited order is listed, 生成销售单 makes a draft
 // outbound bill of it and opens it in the outbound bill editor; the bill is listed under the order; 完成 moves the order
 // to the completed list and 反完成 back. Then the rules: an order with a bill can't be unaudited or voided; one without
-// can (反审核 puts it back to a draft, 作废 voids it).
+// can (反审核 puts it back to a draft, 作废 voids it), and the order's draft bill is deleted from the list.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -116,6 +116,27 @@ namespace Tests.Stock_
         }
 
         [Fact]
+        public void Menu_销售订单_OpensTheList()
+        {
+            PurchasingMenuTests.NewProgramFolder();
+            MainSpace.MainForm main = new MainSpace.MainForm();
+            main.FrmReg = new MainSpace.Frm_UseReg();
+            Tests.Finance004.FormDriver.AnswerOk(() => main.Show());
+            try
+            {
+                MenuStrip menu = (MenuStrip)typeof(MainSpace.MainForm).GetField("m_MainMenu", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(main);
+                PurchasingMenuTests.Item(menu, "销售管理(&X)", "销售订单").PerformClick();
+                Frm_OutOrder list = (Frm_OutOrder)main.MdiChildren.First(f => f is Frm_OutOrder);
+                Assert.True(Items.Field<Control>(list, "tab_订单").Visible);
+            }
+            finally
+            {
+                typeof(MainSpace.MainForm).GetField("_is_提示退出", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(main, false);
+                main.Close();
+            }
+        }
+
+        [Fact]
         public void AnOrderWithABillCantBeUnauditedOrVoided_OneWithoutCan()
         {
             Items.NewAccountSet();
@@ -143,6 +164,16 @@ namespace Tests.Stock_
             Items.Click(list, "btn_删除已审核");
             Assert.Contains(shown, s => s.Contains("不能删除"));
             Assert.Equal("已审核", biz_Piao_Out_Order.Query_oByID(withBill.ToString()).状态);
+
+            // its draft bill deleted from the list, the order can be unaudited
+            Select(audited, withBill);
+            Items.Field<ListView>(list, "lstv_出库单_审核订单").Items[0].Selected = true;
+            Items.Click(list, "btn_删除草稿销售单");
+            Assert.Null(biz_Piao_Out.Query_osByCond("订单票ID=" + withBill));
+            Select(audited, withBill);
+            Items.Field<Control>(list, "btn_反审核").Enabled = true;
+            Items.Click(list, "btn_反审核");
+            Assert.Equal("未审核", biz_Piao_Out_Order.Query_oByID(withBill.ToString()).状态);
 
             Select(audited, without);
             Items.Field<Control>(list, "btn_反审核").Enabled = true;
