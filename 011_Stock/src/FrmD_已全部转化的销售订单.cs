@@ -69,10 +69,11 @@ namespace Stock
         private void refresh_订单()
         {
             dgv_订单.DataSource = ParamQuery.Table("select o.订单票ID, o.票号, o.单据号, o.顾客名称, o.录入日期, o.交货日期, o.订单金额, o.业务员 from 销售订单查询 o"
-                + " where o.状态='已审核' and (@p0='0' or o.顾客ID=@p0) and (@p1='' or o.业务员=@p1)"
+                + " where o.状态='已审核' and (@p0='0' or o.顾客ID=@p1) and (@p2='' or o.业务员=@p3)"
                 + " and exists (select 1 from 销售订单明细查询 z where z.订单票ID=o.订单票ID)"
                 + " and not exists (select 1 from 销售订单明细查询 z where z.订单票ID=o.订单票ID and z.未出库>0) order by o.订单票ID desc",
-                _oCustomer == null ? 0 : _oCustomer.顾客ID, _oEmployee == null ? "" : _oEmployee.姓名);
+                _oCustomer == null ? "0" : _oCustomer.顾客ID.ToString(), _oCustomer == null ? "0" : _oCustomer.顾客ID.ToString(),
+                _oEmployee == null ? "" : _oEmployee.姓名, _oEmployee == null ? "" : _oEmployee.姓名);
             if (dgv_订单.Columns.Contains("订单票ID")) dgv_订单.Columns["订单票ID"].Visible = false;
         }
 

@@ -1,7 +1,7 @@
 // Job: the sales-order list (Stock.Frm_OutOrder, menu 销售订单) opened the way the menu opens it: 新订单 opens the order
 // editor inside the list, where an order is entered and audited; the audited order is listed, 生成销售单 makes a draft
 // outbound bill of it and opens it in the outbound bill editor; the bill is listed under the order; 完成 moves the order
-// to the completed list and 反完成 back. Then the rules: an order with a bill can't be unaudited or voided; one without
+// to the completed list and 反完成 back; 已全部转化 lists it (its bill took all) and completes it. Then the rules: an order with a bill can't be unaudited or voided; one without
 // can (反审核 puts it back to a draft, 作废 voids it), and the order's draft bill is deleted from the list.
 using System;
 using System.Collections.Generic;
@@ -112,6 +112,21 @@ namespace Tests.Stock_
             Items.Click(list, "btn_反完成");
             t.Stop();
             Assert.Equal("已审核", biz_Piao_Out_Order.Query_oByID(id.ToString()).状态);
+
+            // its bill took all of it: listed as fully converted, and 完成 there completes it
+            int rows = -1;
+            Items.Answer("FrmD_已全部转化的销售订单", f =>
+            {
+                var dgv = Items.Field<DataGridView>(f, "dgv_订单");
+                rows = dgv.Rows.Count;
+                dgv.Rows[0].Selected = true;
+                Items.Click(f, "btn_完成");
+                f.DialogResult = DialogResult.Cancel;
+            });
+            Items.Call(list, "btn_已审核_Click", null, EventArgs.Empty);
+            Items.Click(list, "btn_已全部转化的订单");
+            Assert.Equal(1, rows);
+            Assert.Equal("已完成", biz_Piao_Out_Order.Query_oByID(id.ToString()).状态);
             list.Close();
         }
 
