@@ -44,10 +44,10 @@ namespace Stock
             return DataType.int_from_obj(global_Set.sNowOperatorID);
         }
 
-        /// <summary>订单列表只列本操作员的订单：不能看别人单据的操作员（没有“查看他人单据”权）</summary>
+        /// <summary>订单列表只列本操作员的订单：有“只看本人单据”权的操作员（同销售单列表）</summary>
         private bool Get是否按用户过滤()
         {
-            return !Common.Glo.Is_有操作权限(Common.Glo.Get_操作员权限(), "销售管理", "查看他人单据");
+            return biz_Right.os_NowOperatorRights != null && biz_Right.os_NowOperatorRights.HaveRight("操作名称", "只看本人单据");
         }
 
         #region 列表
