@@ -68,5 +68,18 @@ namespace Tests.Parameters008
             Assert.Equal("仓库", row["仓库名称"]);
             Assert.Null(new db_NowLib().get_序列号管理("SAP_NowLib.库存ID=" + stockID + " and SAP_NowLib.数量>1"));
         }
+
+        [Fact]
+        public void AverageCost_WithoutStock_TakesTheHighestCostOfTheGoodsBatches()
+        {
+            NewAccountSet();
+            int goodsID = 0, otherID = 0, stockID = 0;
+            Assert.True(biz_Goods.Add(new o_Goods { 品名 = "米", 零售价 = 5 }, ref goodsID));
+            Assert.True(biz_Goods.Add(new o_Goods { 品名 = "面", 零售价 = 5 }, ref otherID));
+            Assert.True(biz_NowLib.Add(new o_NowLib { 商品ID = goodsID, 仓库ID = 1, 数量 = 0, 进价 = 3 }, ref stockID));
+            Assert.True(biz_NowLib.Add(new o_NowLib { 商品ID = goodsID, 仓库ID = 1, 数量 = 0, 进价 = 4 }, ref stockID));
+            Assert.True(biz_NowLib.Add(new o_NowLib { 商品ID = otherID, 仓库ID = 1, 数量 = 0, 进价 = 9 }, ref stockID));
+            Assert.Equal(4m, global::Parameters.ShangPin.成本核算.Get_平均成本价(goodsID.ToString()));
+        }
     }
 }

@@ -186,6 +186,20 @@ namespace Tests.Parameters008
         }
 
         [Fact]
+        public void SalesUnaudit_OfADraft_IsRefusedAndLeavesNoTransactionOpen()
+        {
+            NewAccountSet();
+            int goodsID = 0;
+            Assert.True(biz_Goods.Add(new o_Goods { 品名 = "A", 零售价 = 5 }, ref goodsID));
+            Assert.Equal("", 库存管理.SaveNowLib(new o_NowLib { 商品ID = goodsID, 仓库ID = 1, 数量 = 10, 进价 = 2 }, 库存管理.Enum是否允许新增库存.允许新增库存));
+            int piaoID = NewSale(goodsID, 3, 5);
+
+            Assert.Equal("要反审的销售票不是[审核]状态,不能反审.", 销售出库.Auditing_Trans_销售反审核(piaoID.ToString()));
+            Assert.Equal("", 销售出库.Auditing_Trans_销售审核(CashReceipt(piaoID, 15, NewCashAccount())));
+            Assert.Equal(7, Stock(goodsID, 1));
+        }
+
+        [Fact]
         public void SalesAudit_RefusesAnAuditedBillAndShortStock()
         {
             NewAccountSet();

@@ -20,12 +20,12 @@ namespace Parameters.ShangPin
             f_库存数量 = new db_NowLib().SelectByID_库存数量(str_商品ID);//取出批次当前库存数量总和
 
             // With stock, the average is total value / quantity, e.g. 1000 / 40 = 25. With no
-            // stock, a batch's 进价 is used, or 0 if none is found.
+            // stock, the highest 进价 of its batches is used, or 0 if none is found.
             if (f_库存数量 != 0)
                 f_值 = (goods.库存总金额) / f_库存数量;
             else
             {
-                o_NowLib oNowLib = biz_NowLib.Query_oByCond("成本价 desc" + goods.商品ID.ToString());
+                o_NowLib oNowLib = biz_NowLib.Query_oByCond("商品ID=" + goods.商品ID.ToString() + " order by 进价 desc");
                 if (oNowLib != null)
                     f_值 = oNowLib.进价;
             }

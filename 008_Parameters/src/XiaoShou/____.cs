@@ -553,17 +553,15 @@ namespace Parameters.XiaoShou
 				o_Piao_Out oPiaoOut = (o_Piao_Out)biz_Piao_Out.Query_oByID(str_票ID);
 				if (oPiaoOut == null)
 				{
-					// These early returns do not roll back the transaction that is already open,
-					// unlike the throws below.
-					return "销售票已经被删除了.";
+					throw new Frame.NoSendMessageException("销售票已经被删除了.");
 				}
 				if (oPiaoOut.票状态 != CommString.PiaoState_审核)
 				{
-					return "要反审的销售票不是[审核]状态,不能反审.";
+					throw new Frame.NoSendMessageException("要反审的销售票不是[审核]状态,不能反审.");
 				}
 				if (oPiaoOut.班组ID != 0)
 				{
-					return "销售票已经交班,不能反审.";
+					throw new Frame.NoSendMessageException("销售票已经交班,不能反审.");
 				}
 				//反审后的销售票的状态
 				oPiaoOut.票状态 = CommString.PiaoState_草稿;

@@ -277,13 +277,7 @@ namespace Stock.OutLib
         static object UXtM7KEr0TUNTdY6Mwa5(string id) { return biz_Piao_Out.Query_oByID(id); }
         static object hlUvnLEr4eq4SIauxRNe(string id) { return Parameters.XiaoShou.销售出库.Delete_PiaoZhang_销售出库(id); }
         static object TKbvINEZylK7kXvLsAAv(int id) { return GetReviewResult(id); }
-        // 反审核一张票：检查没通过（票不是已审核的）时这里只说明，不开事务
-        static object GHtR4OEZp391l4YG8sjC(string id)
-        {
-            o_Piao_Out p = biz_Piao_Out.Query_oByID(id);
-            if (p == null || p.票状态 != CommString.PiaoState_审核) return "要反审的销售票不是[审核]状态,不能反审.";
-            return Parameters.XiaoShou.销售出库.Auditing_Trans_销售反审核(id);
-        }
+        static object GHtR4OEZp391l4YG8sjC(string id) { return Parameters.XiaoShou.销售出库.Auditing_Trans_销售反审核(id); }
         static object OmlRJ2EZECkV1KX9kya7(o_Piao_Out old, o_Piao_Out piao) { return Parameters.XiaoShou.销售出库.CreateAllPiaoOut_销售出库(old, piao); }
         static object vZrbnoEZVuAViu3CmDus(o_Piao_Out old, o_Piao_Out piao) { return Parameters.XiaoShou.销售出库.CreateAllPiaoOut_销售退货(old, piao); }
         static bool Y64UE6EruTjq46CK7hkN(State_PiaoOut state, int id) { return state.Init打开(id); }
