@@ -214,7 +214,7 @@ namespace Parameters
         {
             int id;
             int.TryParse(str_订单票ID, out id);
-            string strSql = @"$[delete from t_Piao_In_Order ";
+            string strSql = @"delete from t_Piao_In_Order ";
             strSql = strSql + " where 订单票ID = " + id;
             return dbFunction.ExecuteSQL(strSql);
         }
@@ -225,7 +225,7 @@ namespace Parameters
         /// <returns></returns>
         public DataSet SelectAll()
         {
-            string strSql = @"$[select * ";
+            string strSql = @"select * ";
             strSql = strSql + " from t_Piao_In_Order ";
             strSql = strSql + " order by 订单票ID desc";
             return dbFunction.GetDataSet(strSql);
@@ -235,7 +235,7 @@ namespace Parameters
         {
             int id;
             int.TryParse(str_订单票ID, out id);
-            string strSql = @"$[select * ";
+            string strSql = @"select * ";
             strSql = strSql + " from t_Piao_In_Order ";
             strSql = strSql + " where 订单票ID = " + id;
             return dbFunction.GetDataSet(strSql);
@@ -248,7 +248,7 @@ namespace Parameters
         /// <returns></returns>
         public DataSet SelectByCond(string cond)
         {
-            string strSql = @"$[select * from t_Piao_In_Order where ";
+            string strSql = @"select * from t_Piao_In_Order where ";
             strSql = strSql + cond;
             return dbFunction.GetDataSet(strSql);
         }

@@ -29,7 +29,7 @@ namespace Stock
             o_Piao_In_Order oPiao = default(o_Piao_In_Order);
             ListView lstv = null;
 
-            if (!BusySateManange.check_busySate(My_System.BusyState_功能.入库单))
+            if (!Parameters.My_System.忙状态控制.ReleaseBusy_票(My_System.BusyState_功能.采购入库))
             {
                 playVoice("没有找到与此订单相关的入库单.");
             }
@@ -56,31 +56,31 @@ namespace Stock
                     lstv = lstv_入库单_完成订单;
                     oPiao = (o_Piao_In_Order)lstv_已完成.SelectedItems[0].Tag;
                 }
-                search_id = oPiao.Id.ToString();
+                search_id = oPiao.订单票ID.ToString();
             }
             else
             {
                 if (tab_订单.SelectedTab == tab_已审核)
                 {
                     lstv = lstv_入库单_审核订单;
-                    search_id = dgv_订单审核.SelectedRows[0].Cells["编号_订单入库"].Value.ToString();
+                    search_id = dgv_订单审核.SelectedRows[0].Cells["订单审核_订单票ID"].Value.ToString();
                 }
                 else if (tab_订单.SelectedTab == tab_完成)
                 {
                     lstv = lstv_入库单_完成订单;
-                    search_id = dgv_订单完成.SelectedRows[0].Cells["编号_订单完成"].Value.ToString();
+                    search_id = dgv_订单完成.SelectedRows[0].Cells["订单完成_订单票ID"].Value.ToString();
                 }
             }
-            oPiao = new o_Piao_In_Order(search_id);
+            oPiao = biz_Piao_In_Order.Query_oByID(search_id);
 
             panel_Top.Visible = true;
             // Refreshes the receipts of the order chosen on the current tab; the order is rebuilt
             // from search_id so both the icon view and the grid view reach it the same way.
-            refresh_List入库单(oPiao.Id, lstv);
+            refresh_List入库单(oPiao.订单票ID, lstv);
             // Clearing the editor references here ensures that the next time the edit panel is
             // hidden it does not close this receipt again.
             ClearAll_入库票窗口打开操作所使用的变量();
-            if (_oPiaoIn != null && _oPiaoIn.editID != "" && _oPiaoIn.state != "")
+            if (_oPiaoIn != null && _oPiaoIn.入库票ID != 0 && _oPiaoIn.入库方式 != "")
             {
                 Cursor.Position = _ClosePoint;
             }
@@ -135,17 +135,17 @@ namespace Stock
             lstv_草稿.Visible = true;
             dgv_订单草稿.DataSource = null;
 
-            search_where = "ownerID like '%' and state='草稿'";
-            if (Global_User.Id != 0 && Global_User.仅查看本人单据)
+            search_where = "操作员 like '%' and 状态='未审核'";
+            if (Is_仅查看本人单据())
             {
                 // With the per-user restriction the wildcard is replaced by the user's id, so
                 // "ownerID like '%'" matches every owner and "ownerID like '42'" matches only user
                 // 42.
-                search_where = search_where.Replace("%", Global_User.Id.ToString());
+                search_where = search_where.Replace("%", Frame.global_Set.sNowOperatorName.Replace("'", "''"));
             }
-            search_where += " order by Id desc";
+            search_where += " order by 订单票ID desc";
 
-            os_Piao_In_Order os = new os_Piao_In_Order(search_where);//入库订单
+            os_Piao_In_Order os = biz_Piao_In_Order.Query_osByCond(search_where);//入库订单
 
             // Selection handling is turned off while the grid is refilled, so row changes during
             // binding do not act on half-filled data.
@@ -155,7 +155,7 @@ namespace Stock
                 return;
             }
 
-            DataSet set = new Lib_Supplier().get_di_Supplier(new Parameters.db_Supplier());
+            DataSet set = new Parameters.db_Supplier().SelectAll();
 
             dgv_订单草稿.DataSource = os.objs;
             // A supplier id with no matching row makes the lookup throw; the catch leaves that
@@ -165,7 +165,7 @@ namespace Stock
                 try
                 {
                     //设置 供应商名 #1读取订单草稿
-                    dgv.Cells["供应商_订单入库"].Value = set.Tables[0].Select("编号 = " + dgv.Cells["供应商_订单入库"].Value.ToString())[0]["名称"].ToString();
+                    dgv.Cells["订单草稿_供应商名称"].Value = set.Tables[0].Select("供应商ID = " + dgv.Cells["订单草稿_供应商ID"].Value.ToString())[0]["名称"].ToString();
                     //修改草稿票中的供应商id替换成名字
                 }
                 catch (Exception)
@@ -184,7 +184,7 @@ namespace Stock
                 if (set != null)
                 {
                     dataView = set.Tables[0].DefaultView;
-                    dataView.RowFilter = "编号 = " + os.objs[i].supplierID.ToString();
+                    dataView.RowFilter = "供应商ID = " + os.objs[i].供应商ID.ToString();
                     table = dataView.ToTable();
                     if (table != null && table.Rows.Count != 0)
                     {

@@ -10,34 +10,34 @@ namespace Stock
     {
         private void refresh_List已审核()
         {
-            this.btn_完成.RpmdCheckEnable(false);
-            this.btn_查看已审核.RpmdCheckEnable(false);
-            this.btn_打开入库单.RpmdCheckEnable(false);
-            this.btn_反审核.RpmdCheckEnable(false);
-            this.btn_删除已审核.RpmdCheckEnable(false);
-            this.btn_新入库票.RpmdCheckEnable(false);
-            this.btn_删除草稿入库单.RpmdCheckEnable(false);
+            this.btn_完成.Enabled = false;
+            this.btn_查看已审核.Enabled = false;
+            this.btn_打开入库单.Enabled = false;
+            this.btn_反审核.Enabled = false;
+            this.btn_删除已审核.Enabled = false;
+            this.btn_新入库票.Enabled = false;
+            this.btn_删除草稿入库单.Enabled = false;
             this.lstv_已审核.Items.Clear();
             this.lstv_已审核.Groups.Clear();
             this.dgv_订单审核.DataSource = null;
             string sql = "";
 #region 查询条件设置
-            sql = sql + "where (ao_in_order.finance_out_in_time>='" + this.dtp_已审核.startString + "') and (ao_in_order.finance_out_in_time<='" + this.dtp_已审核.endString + "')";
+            sql = sql + "状态='已审核' and (录入日期>='" + this.dtp_已审核._strBeginDate + "') and (录入日期<'" + this.dtp_已审核._EndDate.AddDays(1).ToString("yyyy-MM-dd") + "')";
             if (txt_供应商.Tag != null)
             {
-                sql += " and ao_in_order.db_supplier_id=" + ((o_Supplier)txt_供应商.Tag).id;
+                sql += " and 供应商ID=" + ((o_Supplier)txt_供应商.Tag).供应商ID;
             }
             if (txt_票号.Text != "")
             {
                 string piaoNumber = txt_票号.Text.Replace("'", "''");
-                sql += " and ((stock_in_order.finance_piao_number='" + piaoNumber + "') or (ao_in_order.finance_piao_number='" + piaoNumber + "'))";
+                sql += " and ((票号='" + piaoNumber + "') or (单据号='" + piaoNumber + "'))";
             }
-            if (FrmManage.UserId != 0 && FrmManage.IsOwnOrdersOnly())
+            if (Is_仅查看本人单据())
             {
-                sql += " and ao_in_order.creater_id=" + FrmManage.UserId.ToString();
+                sql += " and 操作员='" + Frame.global_Set.sNowOperatorName.Replace("'", "''") + "'";
             }
-            sql += " order by ao_in_order.finance_out_in_time desc";
-            os_Piao_In_Order rs = (os_Piao_In_Order)db_Piao_In_Order.searchSql(sql);
+            sql += " order by 录入日期 desc";
+            os_Piao_In_Order rs = biz_Piao_In_Order.Query_osByCond(sql);
 #endregion
             if (rs == null)
             {
@@ -45,7 +45,7 @@ namespace Stock
                 this.do_订单草稿_选择(false);
                 return;
             }
-            DataSet vendors = (DataSet)new db_Supplier().QueryAllNameSql();
+            DataSet vendors = new db_Supplier().SelectAll();
             string month = "";
             int part = 0;
             int groupIndex = -1;
@@ -54,7 +54,7 @@ namespace Stock
             {
                 try
                 {
-                    a.Cells["kk"].Value = vendors.Tables[0].Select("supplier_id=" + a.Cells["supplier_id"].Value.ToString())[0]["xulie_number"].ToString();
+                    a.Cells["订单审核_供应商名称"].Value = vendors.Tables[0].Select("供应商ID=" + a.Cells["订单审核_供应商ID"].Value.ToString())[0]["名称"].ToString();
                 }
                 catch (Exception)
                 {
@@ -68,14 +68,14 @@ namespace Stock
                 if (vendors != null)
                 {
                     DataView dv = new DataView(vendors.Tables[0]);
-                    dv.RowFilter = "supplier_id=" + piao.supplier_id;
+                    dv.RowFilter = "供应商ID=" + piao.供应商ID;
                     if (dv.Count > 0)
                     {
-                        kk = dv[0]["xulie_number"].ToString();
+                        kk = dv[0]["名称"].ToString();
                     }
                 }
-                DateTime date = piao.finance_out_in_time.Date;
-                ListViewItem lvt = new ListViewItem(new string[] { kk, "", "票号:" + piao.finance_piao_number, "供应商:" + piao.vendor_object, "件数:" + piao.piece_count.ToString() + ", 重量:" + piao.total_kg.ToString("#0.00") });
+                DateTime date = piao.录入日期.Date;
+                ListViewItem lvt = new ListViewItem(new string[] { kk, "", "票号:" + piao.票号, "日期:" + piao.录入日期.ToString("yyyy-MM-dd"), "品种:" + piao.品种数.ToString() + ", 金额:" + piao.订单金额.ToString("#0.00") });
                 lvt.Tag = piao;
                 lvt.ImageKey = "piao";
                 if (month != date.ToString("yyyy-MM"))
@@ -83,7 +83,7 @@ namespace Stock
                     month = date.ToString("yyyy-MM");
                     if (date.Day > 20)
                     {
-                        this.lstv_已审核.Groups.Add("grp_" + month, month + " 21-" + Common.Utility.LastDayOfMonth(date).Day.ToString() + "日");
+                        this.lstv_已审核.Groups.Add("grp_" + month, month + " 21-" + DateTime.DaysInMonth(date.Year, date.Month).ToString() + "日");
                         part = 21;
                     }
                     else if (date.Day > 10)
@@ -119,7 +119,7 @@ namespace Stock
                 return;
             }
             o_Piao_In_Order selected = (o_Piao_In_Order)lstv_已审核.SelectedItems[0].Tag;
-            refresh_List入库单(selected.id, this.lstv_入库单_审核订单);
+            refresh_List入库单(selected.订单票ID, this.lstv_入库单_审核订单);
             dgv_订单审核_SelectionChanged(null, null);
         }
     }

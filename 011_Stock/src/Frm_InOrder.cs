@@ -19,6 +19,7 @@ namespace Stock
             订单_草稿,
             订单_已审核, 
             订单_已完成,
+            未设置,
         }
         /// <summary>
         /// All three rights start as true. Each is granted unless something later sets it to false,

@@ -44,6 +44,7 @@ namespace Stock
             string str = check_PiaoInfo();
             if (str != "") return str;
             dgv_Main.EndEdit();
+            DeleteNullRows();
             _oPiaoInOrder.供应商ID = _oSupplier.供应商ID;
             _oPiaoInOrder.录入日期 = dtp_日期.Value;
             _oPiaoInOrder.交货日期 = dtp_交货日期.Value;
@@ -416,6 +417,7 @@ namespace Stock
         private void Frm_InLib_Edit_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (_isDel || !Is可编辑() || _Is加载票时发生异常 || _oPiaoInOrder == null || e.CloseReason != CloseReason.UserClosing) return;
+            DeleteNullRows();
             if (check_ZhangInfo() == "请确定有效数据输入") return;
             if (MessageBox.Show("订单未审核，是否保存后关闭？", "提示", MessageBoxButtons.YesNo) != DialogResult.Yes) return;
             string str = SavePiaoZhangData();

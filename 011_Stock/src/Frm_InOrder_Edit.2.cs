@@ -14,6 +14,7 @@ namespace Stock
         private bool Read_Zhang_To_Dgv(int inOrderPiaoID)
         {
             DataSet bizResult;
+            dgv_Main.Rows.Clear();
             // Ids below 1 are treated as no order and nothing is loaded.
             if (inOrderPiaoID < 1) return false;
 

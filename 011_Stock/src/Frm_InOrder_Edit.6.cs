@@ -35,7 +35,7 @@ namespace Stock
                  MessageBox.Show("cv_有人单据处理状态ByFuc_");
                  return;
              }
-             pay = new FrmD_公共付款对话框(enumFinanceRec.预付款_付款单, op, null, 0m);
+             pay = new FrmD_公共付款对话框(enumFinanceRec.供应商_预付, op, null, 0m);
              pay._日期 = DateTime.Now.Date;
              // Every exit from here on, including Cancel, passes through finally, so the busy mark
              // set above is always released.

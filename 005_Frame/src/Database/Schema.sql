@@ -1672,3 +1672,7 @@ SELECT z.[订单帐ID], o.[订单票ID], o.[票号], o.[单据号], o.[顾客ID]
     WHERE p.[订单票ID] = z.[订单票ID] AND s.[商品ID] = z.[商品ID]), 0) AS [未出库]
 FROM [订单明细表] z JOIN [销售订单查询] o ON o.[订单票ID] = z.[订单票ID] LEFT JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID];
 GO
+-- 011v: the purchase order's right 采购订单/供应商预付款 (the order editor's supplier prepayment button), rights ID 311,
+-- held by role 1 (Config/RightMng.xml names it under 采购订单, 301).
+INSERT INTO [RoleRight] ([RoleID], [权限ID]) VALUES ('1', 311);
+GO

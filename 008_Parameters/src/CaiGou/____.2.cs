@@ -44,7 +44,7 @@ namespace Parameters.CaiGou
                 //删除子项
                 db_Zhang_In_Order db = new db_Zhang_In_Order();
                 // Line items go first, before their parent ticket is removed.
-                if (db.DeleteByCond("订单票ID=" + 订单票ID) == false)
+                if (db.DeleteByCond("where 订单票ID=" + 订单票ID) == false)
                 {
                     throw new Exception("订单票 '" + oPiaoInOrder.票号 + "' 下的张子项订单资源删除失败.");
                 }
