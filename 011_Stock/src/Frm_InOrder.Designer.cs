@@ -283,7 +283,7 @@ namespace Stock
             this.btn_查看入库单.Click += new System.EventHandler(this.btn_查看入库单_Click);
             this.panel12.Controls.Add(this.btn_查看入库单);
             // panel_TopBtns
-            this.panel_TopBtns.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panel_TopBtns.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel_TopBtns.Name = "panel_TopBtns";
             this.panel_TopBtns.Size = new System.Drawing.Size(1000, 36);
             this.panel2.Dock = System.Windows.Forms.DockStyle.Bottom;
@@ -842,13 +842,18 @@ namespace Stock
             this.MenuItem_详细信息.Click += new System.EventHandler(this.MenuItem_详细信息_Click);
             // Frm_InOrder
             this.ClientSize = new System.Drawing.Size(1000, 600);
+            // the lists fill the base's panel_Main, the buttons its panel_Top
+            this.panel_Main.Controls.Add(this.tab_订单);
+            this.panel_Top.Controls.Add(this.panel_TopBtns);
+            this.panel_TopBtns.BringToFront();
             this.Controls.Add(this.panel_编辑窗口容器);
-            this.Controls.Add(this.tab_订单);
-            this.Controls.Add(this.panel_TopBtns);
             this.Name = "Frm_InOrder";
             this.Text = "采购订单";
             this.Load += new System.EventHandler(this.Frm_InOrder_Load);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Frm_InOrder_FormClosing);
+            this.Controls.SetChildIndex(this.panel_Top, 0);
+            this.Controls.SetChildIndex(this.panel_Main, 0);
+            this.Controls.SetChildIndex(this.panel_编辑窗口容器, 0);
             this.ResumeLayout(false);
         }
     }

@@ -314,7 +314,13 @@ namespace Stock
 
         private void dgv_Main_CellEnter(object sender, DataGridViewCellEventArgs e)
         {
-            btn_选择商品.Visible = Is可编辑() && e.ColumnIndex >= 0 && dgv_Main.Columns[e.ColumnIndex].Name == "条码";
+            btn_选择商品.Visible = Is可编辑() && e.ColumnIndex >= 0 && e.RowIndex >= 0 && dgv_Main.Columns[e.ColumnIndex].Name == "条码";
+            if (!btn_选择商品.Visible) return;
+            // at the right of the barcode cell
+            Rectangle r = dgv_Main.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
+            btn_选择商品.Height = r.Height;
+            btn_选择商品.Location = new Point(dgv_Main.Left + r.Right - btn_选择商品.Width, dgv_Main.Top + r.Top);
+            btn_选择商品.BringToFront();
         }
 
         private void dgv_Main_CellLeave(object sender, DataGridViewCellEventArgs e)
