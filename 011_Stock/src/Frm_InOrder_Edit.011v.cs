@@ -44,6 +44,7 @@ namespace Stock
             string str = check_PiaoInfo();
             if (str != "") return str;
             dgv_Main.EndEdit();
+            DeleteNullRows();
             _oPiaoInOrder.供应商ID = _oSupplier.供应商ID;
             _oPiaoInOrder.录入日期 = dtp_日期.Value;
             _oPiaoInOrder.交货日期 = dtp_交货日期.Value;
@@ -313,7 +314,13 @@ namespace Stock
 
         private void dgv_Main_CellEnter(object sender, DataGridViewCellEventArgs e)
         {
-            btn_选择商品.Visible = Is可编辑() && e.ColumnIndex >= 0 && dgv_Main.Columns[e.ColumnIndex].Name == "条码";
+            btn_选择商品.Visible = Is可编辑() && e.ColumnIndex >= 0 && e.RowIndex >= 0 && dgv_Main.Columns[e.ColumnIndex].Name == "条码";
+            if (!btn_选择商品.Visible) return;
+            // at the right of the barcode cell
+            Rectangle r = dgv_Main.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
+            btn_选择商品.Height = r.Height;
+            btn_选择商品.Location = new Point(dgv_Main.Left + r.Right - btn_选择商品.Width, dgv_Main.Top + r.Top);
+            btn_选择商品.BringToFront();
         }
 
         private void dgv_Main_CellLeave(object sender, DataGridViewCellEventArgs e)
@@ -416,6 +423,7 @@ namespace Stock
         private void Frm_InLib_Edit_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (_isDel || !Is可编辑() || _Is加载票时发生异常 || _oPiaoInOrder == null || e.CloseReason != CloseReason.UserClosing) return;
+            DeleteNullRows();
             if (check_ZhangInfo() == "请确定有效数据输入") return;
             if (MessageBox.Show("订单未审核，是否保存后关闭？", "提示", MessageBoxButtons.YesNo) != DialogResult.Yes) return;
             string str = SavePiaoZhangData();

@@ -1997,3 +1997,7 @@ SELECT p.[转换票ID], p.[票号] AS [转换票编号], p.[日期], p.[票供�
   0 AS [制单人ID], p.[时间] AS [制单日期], 1 AS [审核], p.[操作员] AS [制单操作], '' AS [审核操作], 0 AS [手工录入]
 FROM [Piao_票转换] p;
 GO
+-- 011v: the purchase order's right 采购订单/供应商预付款 (the order editor's supplier prepayment button), rights ID 311,
+-- held by role 1 (Config/RightMng.xml names it under 采购订单, 301).
+INSERT INTO [RoleRight] ([RoleID], [权限ID]) VALUES ('1', 311);
+GO
