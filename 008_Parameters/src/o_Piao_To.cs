@@ -6,7 +6,7 @@ namespace Parameters
     /// <summary>
     /// 调库票实体
     /// </summary>
-    public class o_Piao_To
+    public partial class o_Piao_To
     {
         private int _调库票ID;
         private int _从仓库ID;

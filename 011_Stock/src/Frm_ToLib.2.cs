@@ -36,7 +36,7 @@ namespace Stock
                 clsFormSetting.ApplyDevSkin(StockAppCfg.Appearance.demoSkin);
 
                 //初始化权限控制管理对象
-                frmRightManage = new RightManage.RightManage();
+                frmRightManage = new RightManage.FormRightManage();
                 frmRightManage.BelongAPI = "ToLib/ToLib";
                 frmRightManage.frmMode = this;
                 frmRightManage.frmParentMode = this.Owner;
@@ -57,7 +57,7 @@ namespace Stock
         /// 窗体创建
         /// </summary>
         /// <param name="frmMain"></param>
-        protected override void OnFrameCreate(FrmBaseMain frmMain)
+        protected override void OnFrameCreate(FrmBaseFrame frmMain)
         {
             base.OnFrameCreate(frmMain);
 
@@ -78,7 +78,7 @@ namespace Stock
             {
                 // The top title is hidden while the look is applied and shown again at the end. If
                 // an exception occurs first, it stays hidden.
-                base.VisibleTopTitle = false;
+                base.panel_Top.Visible = false;
 
                 #region 窗体界面编辑
                 if (Parameters.StockAppCfg.Appearance.showMainBackImg)
@@ -122,10 +122,10 @@ namespace Stock
 
                 // Registers the form with the app-wide form tracker. The tracker's closed handler
                 // removes it again.
-                Parameters.System.clsAllFormExistence.existAllDicFromList(this);
-                this.FormClosed += Parameters.System.clsAllFormExistence.formClosed;
+                Frame.clsAllFormExistence.existAllDicFromList(this);
+                this.FormClosed += Frame.clsAllFormExistence.formClosed;
 
-                base.VisibleTopTitle = true;
+                base.panel_Top.Visible = true;
             }
             catch (Exception err)
             {
@@ -186,7 +186,7 @@ namespace Stock
                 }
                 string strBillID = lListViewItem.Tag.ToString();
 
-                Frm_ToLibInfo lFrm = new Frm_ToLibInfo();
+                Frm_ToLib_Edit lFrm = new Frm_ToLib_Edit();
                 lFrm.BillID = strBillID;
                 lFrm.BillStatus = Parameters.strBillStatus.查看;
                 showToLibInfoForm(lFrm);
@@ -206,7 +206,8 @@ namespace Stock
             try
             {
                 // Opens the editor in edit mode without passing a bill id.
-                Frm_ToLibInfo lFrm = new Frm_ToLibInfo();
+                Frm_ToLib_Edit lFrm = new Frm_ToLib_Edit();
+                if (lstv_草稿.SelectedItems.Count != 0) lFrm.BillID = lstv_草稿.SelectedItems[0].Tag.ToString();
                 lFrm.BillStatus = Parameters.strBillStatus.修改;
                 showToLibInfoForm(lFrm);
             }
@@ -229,7 +230,7 @@ namespace Stock
             try
             {
                 Frame.FrmWaiting.ShowWaitingForm();
-                Frm_ToLibInfo lFrm = new Frm_ToLibInfo();
+                Frm_ToLib_Edit lFrm = new Frm_ToLib_Edit();
                 lFrm.BillStatus = Parameters.strBillStatus.新增;
                 showToLibInfoForm(lFrm);
             }
@@ -251,7 +252,7 @@ namespace Stock
             try
             {
                 Frame.FrmWaiting.ShowWaitingForm();
-                Frm_ToLibInfo lFrm = new Frm_ToLibInfo(strOldBill);
+                Frm_ToLib_Edit lFrm = new Frm_ToLib_Edit(strOldBill);
                 lFrm.BillStatus = Parameters.strBillStatus.新增;
                 showToLibInfoForm(lFrm);
             }
@@ -281,7 +282,7 @@ namespace Stock
                 {
                     foreach (ListViewItem lLItem in lstv_草稿.SelectedItems)
                     {
-                        Parameters.KuCun.调库管理.DelToLib_PiaoZhang(lLItem.Tag.ToString());
+                        Parameters.KuCun.调库管理.DelToLib_PiaoZhang(CommDB.Get_PiaoToID_By_NO(lLItem.Tag.ToString()));
                     }
                     parameterFormData();
                 }
@@ -306,6 +307,7 @@ namespace Stock
             panel_编辑窗口容器.Controls.Clear();
             frm.ControlBox = false;
             panel_编辑窗口容器.Controls.Add(frm);
+            frm.Show();
             panel_编辑窗口容器.Visible = true;
             return true;
         }
@@ -597,7 +599,7 @@ namespace Stock
         {
             try
             {
-                Frm_ViewStockInOut lFrm = new Frm_ViewStockInOut();
+                DataQuery.FrmQ_调库查询 lFrm = new DataQuery.FrmQ_调库查询();
                 lFrm.ShowDialog(this);
                 lFrm.Dispose();
             }

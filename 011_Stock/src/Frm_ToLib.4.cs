@@ -20,7 +20,7 @@ namespace Stock
 
             foreach (ListViewItem item in this.lstv_草稿.Items)
             {
-                string result = Parameters.KuCun.调库管理.DelToLib_PiaoZhang(item.Tag.ToString());
+                string result = Parameters.KuCun.调库管理.DelToLib_PiaoZhang(CommDB.Get_PiaoToID_By_NO(item.Tag.ToString()));
                 if (result != "")
                 {
                     MessageBox.Show(result, "错误提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);

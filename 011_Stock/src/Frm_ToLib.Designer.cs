@@ -178,8 +178,8 @@ namespace Stock
             this.columnHeader7});
             this.lstv_草稿.Dock = System.Windows.Forms.DockStyle.Fill;
             this.lstv_草稿.Groups.AddRange(new System.Windows.Forms.ListViewGroup[] {
-            ((System.Windows.Forms.ListViewGroup)(resources.GetObject("resource.Groups"))),
-            ((System.Windows.Forms.ListViewGroup)(resources.GetObject("resource.Groups1")))});
+            new System.Windows.Forms.ListViewGroup("调出单", System.Windows.Forms.HorizontalAlignment.Left),
+            new System.Windows.Forms.ListViewGroup("调入单", System.Windows.Forms.HorizontalAlignment.Left)});
             this.lstv_草稿.HideSelection = false;
             this.lstv_草稿.LargeImageList = this.imageListMain;
             this.lstv_草稿.Location = new System.Drawing.Point(0, 70);
@@ -293,8 +293,8 @@ namespace Stock
             this.columnHeader14});
             this.lstv_已调库.Dock = System.Windows.Forms.DockStyle.Fill;
             this.lstv_已调库.Groups.AddRange(new System.Windows.Forms.ListViewGroup[] {
-            ((System.Windows.Forms.ListViewGroup)(resources.GetObject("resource.Groups2"))),
-            ((System.Windows.Forms.ListViewGroup)(resources.GetObject("resource.Groups3")))});
+            new System.Windows.Forms.ListViewGroup("调出单", System.Windows.Forms.HorizontalAlignment.Left),
+            new System.Windows.Forms.ListViewGroup("调入单", System.Windows.Forms.HorizontalAlignment.Left)});
             this.lstv_已调库.HideSelection = false;
             this.lstv_已调库.LargeImageList = this.imageListMain;
             this.lstv_已调库.Location = new System.Drawing.Point(0, 70);

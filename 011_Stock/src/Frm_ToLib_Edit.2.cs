@@ -38,17 +38,17 @@ namespace Stock
             }
             splitC_Main.Panel2Collapsed = true;
 
-            _IsHave_进价利润查看权 = Parameters.User_Com_Parameters.Is_显示权限(Parameters.global_User.User_Com,
-                        Parameters.User_Com_Parameters.strCom_Com,
-                        Parameters.User_Com_Parameters.strPageComFunctionDisplay_11_进价利润);
+            _IsHave_进价利润查看权 = Common.CommonFunction.Is_有权限(Frame.global_Set.sNowOperatorID,
+                        "调库",
+                        "v进价利润查看");
 
-            _IsHave_日期修改权 = Parameters.User_Com_Parameters.Is_显示权限(Parameters.global_User.User_Com,
-                        Parameters.User_Com_Parameters.strCom_Com,
-                        Parameters.User_Com_Parameters.strPageComFunctionDisplay_15_提货日期修改);
+            _IsHave_日期修改权 = Common.CommonFunction.Is_有权限(Frame.global_Set.sNowOperatorID,
+                        "调库",
+                        "v日期修改");
 
-            _IsHave_单据审核权 = Parameters.User_Com_Parameters.Is_显示权限(Parameters.global_User.User_Com,
-                        Parameters.User_Com_Parameters.strCom_Com,
-                        Parameters.User_Com_Parameters.strPageComFunctionDisplay_10_单据审核);
+            _IsHave_单据审核权 = Common.CommonFunction.Is_有权限(Frame.global_Set.sNowOperatorID,
+                        "调库",
+                        "v审核权");
 
             if (!_IsHave_单据审核权)
             {
@@ -68,8 +68,8 @@ namespace Stock
             // Cost columns are hidden unless the user may view purchase price and profit.
             if (!_IsHave_进价利润查看权)
             {
-                dgv_Main.Columns["col_进价"].Visible = false;
-                dgv_Main.Columns["col_进价金额"].Visible = false;
+                dgv_Main.Columns["进价"].Visible = false;
+                dgv_Main.Columns["金额"].Visible = false;
             }
             // Profit columns are shown only in the standard edition.
             if (Frame.global_Set.g_Str_软件类型 != "标准版")
@@ -82,12 +82,12 @@ namespace Stock
             if (_oPiaoTo == null)
             {
                 MessageBox.Show("加载单据失败!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                Frame.CommFun.WriteLog("调库单加载失败", true);
+                Frame.SaveLog.Write_App("调库单加载失败", true);
                 _Is加载票时发生异常 = true;
                 return;
             }
 
-            bool b = Read_Zhang_To_Dgv(_oPiaoTo.PiaoID);
+            bool b = Read_Zhang_To_Dgv(_oPiaoTo.调库票ID);
 
             if (!b)
             {
@@ -117,13 +117,13 @@ namespace Stock
                 }
                 else
                 {
-                    if (_oPiaoTo.PiaoState == "未审核")
+                    if (_oPiaoTo.票状态 == "未审核")
                     {
                         btn_审核.Text = "审核";
                     }
                     // A reviewed slip is locked, and the button is turned on again so it can be
                     // used to unreview.
-                    if (_oPiaoTo.PiaoState == "已审核")
+                    if (_oPiaoTo.票状态 == "已审核")
                     {
                         setPiaoReadOnly();
                         btn_审核.Text = "反审核";
@@ -146,14 +146,14 @@ namespace Stock
             // Column layouts are saved under a key that depends on the edition and the cost right,
             // so each combination keeps its own layout. For example, a chain-edition user without
             // the right uses "Frm_ToLib_Edit_dgv_Main_连锁_无进价".
-            dgvToolButton_表格设置.ComNameForReg = "Frm_ToLib_Edit_dgv_Main"; // 存储到注册表中的名称
+            dgvToolButton_表格设置.SaveName = "Frm_ToLib_Edit_dgv_Main"; // 存储到注册表中的名称
             if (Frame.global_Set.g_Str_软件类型 == "连锁版")
             {
-                dgvToolButton_表格设置.ComNameForReg = dgvToolButton_表格设置.ComNameForReg + "_连锁";
+                dgvToolButton_表格设置.SaveName = dgvToolButton_表格设置.SaveName + "_连锁";
             }
             if (!_IsHave_进价利润查看权)
             {
-                dgvToolButton_表格设置.ComNameForReg = dgvToolButton_表格设置.ComNameForReg + "_无进价";
+                dgvToolButton_表格设置.SaveName = dgvToolButton_表格设置.SaveName + "_无进价";
             }
         }
 
@@ -168,7 +168,7 @@ namespace Stock
             if (_WindowState == Parameters.en_WindowState.修改.ToString())
             {
                 dgv_Main.Focus();
-                dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.Rows.Count - 1].Cells["col_ID"];
+                dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.Rows.Count - 1].Cells["拼音码"];
             }
             // The form closes here rather than in Load when the slip or its lines failed to load.
             if (_Is加载票时发生异常)
@@ -188,17 +188,17 @@ namespace Stock
                     return;
                 }
 
-                txt_票号.Text = _oPiaoTo.PiaoNO;
-                dtp_日期.Value = _oPiaoTo.Piao_Date;
-                _oLibFrom = (Parameters.o_Lib)CommDB.Get_Lib_By_UID(_oPiaoTo.FromLibID.ToString());
-                _oLibTo = (Parameters.o_Lib)CommDB.Get_Lib_By_UID(_oPiaoTo.ToLibID.ToString());
+                txt_票号.Text = _oPiaoTo.票号;
+                dtp_日期.Value = _oPiaoTo.日期;
+                _oLibFrom = (Parameters.o_Lib)CommDB.Get_Lib_By_UID(_oPiaoTo.从仓库ID.ToString());
+                _oLibTo = (Parameters.o_Lib)CommDB.Get_Lib_By_UID(_oPiaoTo.到仓库ID.ToString());
                 if (_oLibFrom != null && _oLibTo != null)
                 {
-                    lb_从仓库.Text = _oLibFrom.LibName;
-                    lb_到仓库.Text = _oLibTo.LibName;
+                    lb_从仓库.Text = _oLibFrom.仓库名称;
+                    lb_到仓库.Text = _oLibTo.仓库名称;
                 }
-                cb_备注.Text = _oPiaoTo.PiaoMemo;
-                txt_备注.Text = _oPiaoTo.PiaoMemo;
+                cb_备注.Text = _oPiaoTo.备注;
+                txt_备注.Text = _oPiaoTo.备注;
             }
 
             // 增加单据时, 加载票号
@@ -211,15 +211,15 @@ namespace Stock
                 }
 
                 _oPiaoTo = new Parameters.o_Piao_To();
-                _oPiaoTo.PiaoState = "未审核";
+                _oPiaoTo.票状态 = "未审核";
                 // 提货日期
                 dtp_日期.Value = CommDB.GetNowTime();
                 txt_票号.Text = CommDB.GetPiaoNO("DK", CommDB.GetNowTime());
 
                 if (_oLibFrom != null && _oLibTo != null)
                 {
-                    lb_从仓库.Text = _oLibFrom.LibName;
-                    lb_到仓库.Text = _oLibTo.LibName;
+                    lb_从仓库.Text = _oLibFrom.仓库名称;
+                    lb_到仓库.Text = _oLibTo.仓库名称;
                 }
             }
         }
@@ -232,7 +232,7 @@ namespace Stock
         private void btn_删除单据_Click(object sender, EventArgs e)
         {
             // Settled slips cannot be deleted in any window state.
-            if (_oPiaoTo.PiaoState == "已结账")
+            if (_oPiaoTo.票状态 == "已结账")
             {
                 MessageBox.Show("已结账的单据不能删除!", "删除单据", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
@@ -251,7 +251,7 @@ namespace Stock
             }
 
             // A PiaoID of 0 means the slip was never saved, so there is no record to delete.
-            if (_oPiaoTo.PiaoID == 0)
+            if (_oPiaoTo.调库票ID == 0)
             {
                 return;
             }
@@ -260,7 +260,7 @@ namespace Stock
                 return;
             }
 
-            int piaoID = _oPiaoTo.PiaoID;
+            int piaoID = _oPiaoTo.调库票ID;
             // An empty string means success. Any other text is the reason shown to the user.
             string msg = (string)CommDB.Del_PiaoTo(piaoID.ToString());
             if (msg != "")

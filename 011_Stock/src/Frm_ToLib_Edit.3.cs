@@ -19,7 +19,7 @@ namespace Stock
         {
             // With custom transfer printing enabled, only a slip in view mode can be printed;
             // otherwise the slip is saved first.
-            if (Frame.global_Set.is_启用调库打印自定义 && (_WindowState != EF_WindowState.查阅.ToString()))
+            if (Frame.global_Set.is_启用调库打印自定义 && (_WindowState != Parameters.en_WindowState.浏览.ToString()))
             {
                 MsgBox.ShowDialog("请先保存当前票！");
                 return;
@@ -35,14 +35,14 @@ namespace Stock
 
             // Reload the slip from the database so printing uses the stored id and contents, not
             // the form's copy.
-            o_Piao_To outo = (o_Piao_To)db_Piao_To.sGetModel(_oPiaoTo.i_id.ToString());
+            o_Piao_To outo = (o_Piao_To)biz_Piao_To.Query_oByID(_oPiaoTo.调库票ID.ToString());
             if (outo == null)
             {
                 MsgBox.ShowDialog("打印失败！请检查打印设置中是否启用了自定义调库库存打印！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             _oPiaoTo = outo;
-            _PiaoToID = outo.i_id.ToString();
+            _PiaoToID = outo.调库票ID.ToString();
 
             if (_PiaoToID == "" || _PiaoToID == null)
             {
@@ -50,15 +50,15 @@ namespace Stock
                 return;
             }
             // The id is parsed with Convert.ToInt32, so it must be numeric text.
-            Common.fun_打印.f打印_票据_调库(Convert.ToInt32(_PiaoToID), Common.printType.Print);
+            Common.ToPrint.print_调库单(Convert.ToInt32(_PiaoToID), Common.printType.prType_预览_打印);
         }
 
         private void btn_选择商品_Click(object sender, EventArgs e)
         {
             string strCode = "";
-            if ((dgv_Main.CurrentRow != null) && (dgv_Main.CurrentRow.Cells["c条码"].Value != null))
+            if ((dgv_Main.CurrentRow != null) && (dgv_Main.CurrentRow.Cells["条码"].Value != null))
             {
-                strCode = dgv_Main.CurrentRow.Cells["c条码"].Value.ToString();
+                strCode = dgv_Main.CurrentRow.Cells["条码"].Value.ToString();
             }
             SelectGoods(strCode);
         }
@@ -78,8 +78,8 @@ namespace Stock
             f._IniCode = strCode;
             // The grid is passed by ref so the picker can add several rows directly.
             f.set_批量添加(ref this.dgv_Main, "Frm_ToLib_Edit");
-            f._选择商品类型 = Common.enum_选择商品类型.调库;
-            f._LibID = this._oLibFrom.i_id;
+            f.set_窗口功能类型(Common.enum_选择商品类型.调库);
+            f.set_仓库ID(this._oLibFrom.仓库ID);
 
             if (f.ShowDialog() == DialogResult.OK)
             {
@@ -87,7 +87,7 @@ namespace Stock
                 o_NowLib oNowLib = f._oNowLib;
 
                 // Disabled goods are rejected after selection, leaving the row unchanged.
-                if (oGoods.i_停用 == 1)
+                if (oGoods.已停用 == 1)
                 {
                     MsgBox.ShowDialog("该商品已停用！");
                     return;
@@ -97,16 +97,16 @@ namespace Stock
 
                 // After adding, focus moves to unit cost if visible; on cancel it returns to the
                 // barcode cell. Either way editing resumes and totals refresh.
-                if (this.dgv_Main.CurrentRow.Cells[this.c单位成本.Name].Visible)
+                if (this.dgv_Main.CurrentRow.Cells[this.进价.Name].Visible)
                 {
-                    this.dgv_Main.CurrentCell = this.dgv_Main.CurrentRow.Cells[this.c单位成本.Name];
+                    this.dgv_Main.CurrentCell = this.dgv_Main.CurrentRow.Cells[this.进价.Name];
                 }
             }
             else
             {
-                if (this.dgv_Main.CurrentRow.Cells["c条码"].Visible)
+                if (this.dgv_Main.CurrentRow.Cells["条码"].Visible)
                 {
-                    this.dgv_Main.CurrentCell = this.dgv_Main.CurrentRow.Cells["c条码"];
+                    this.dgv_Main.CurrentCell = this.dgv_Main.CurrentRow.Cells["条码"];
                 }
             }
 
@@ -116,7 +116,7 @@ namespace Stock
 
         private void btn_审核_Click(object sender, EventArgs e)
         {
-            if (_WindowState == EF_WindowState.查阅.ToString())
+            if (_WindowState == Parameters.en_WindowState.浏览.ToString())
             {
                 return;
             }
@@ -172,16 +172,16 @@ namespace Stock
                     return;
                 }
 
-                int_PiaoID = _oPiaoTo.i_id;
+                int_PiaoID = _oPiaoTo.调库票ID;
                 if (!Check_调库数量超出库存(int_PiaoID.ToString()))
                 {
                     return;
                 }
 
-                str_提示 = Stock.Common.fun_检查账目.check_StockItem(_oPiaoTo.i_id, s调库方式, _oPiaoTo.i_库房Id, _oPiaoTo.c_含税);
+                str_提示 = fun_检查账目.check_StockItem(_oPiaoTo.调库票ID, s调库方式, _oPiaoTo.从仓库ID);
                 if (str_提示 != "")
                 {
-                    FrmD_msgBox.ShowDialog(str_提示, "Frm_ToLib_Edit");
+                    MyMessageBox.Show(str_提示);
                     dgv_Main.Focus();
                     return;
                 }
@@ -189,7 +189,7 @@ namespace Stock
 
             // The total shown in the confirmation is the sum of the unit cost column, formatted to
             // two decimals, e.g. 12.5 and 3 give "15.50".
-            string str_确认 = "确定要" + s调库方式 + "当前调库单吗？合计：" + EX_DataGridView.SumColumn(dgv_Main, this.c单位成本.Name, "").ToString("0.00");
+            string str_确认 = "确定要" + s调库方式 + "当前调库单吗？合计：" + GetTotal(dgv_Main, this.金额.Name, "").ToString("0.00");
             if (MsgBox.ShowDialog(str_确认, "确定要覆盖当前账目吗？", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
             {
                 return;
@@ -198,7 +198,7 @@ namespace Stock
             #region 同步窗口
             // Re-read after the add branch, because SaveNowPiao may have replaced _oPiaoTo; for
             // other modes this assumes _oPiaoTo is already set.
-            int_PiaoID = _oPiaoTo.i_id;
+            int_PiaoID = _oPiaoTo.调库票ID;
 
             string str_提示1 = Check_是否门店调库(int_PiaoID.ToString(), s调库方式);
             if (str_提示1 != "")
@@ -212,7 +212,7 @@ namespace Stock
             if ((s调库方式 == global_Set.type_调库方式_增) && (global_Set.type_成本核算 == Frame.Type_成本核算.后台加权.ToString()))
             {
                 dgv_Main.Rows.Clear();
-                Read_Zhang_To_Dgv(_oPiaoTo.i_id);
+                Read_Zhang_To_Dgv(_oPiaoTo.调库票ID);
                 set_刷新合计();
             }
             #endregion
@@ -220,9 +220,9 @@ namespace Stock
             // Order matters: switch to read-only and release the joint-operation lock only after
             // all checks pass, then refresh the slip from the database so the form reflects the
             // stored sign-off state.
-            _WindowState = EF_WindowState.查阅.ToString();
+            _WindowState = Parameters.en_WindowState.浏览.ToString();
             JointOperation.Release("Frm_ToLib_Edit");
-            _oPiaoTo = (o_Piao_To)db_Piao_To.sGetModel(_oPiaoTo.i_id.ToString());
+            _oPiaoTo = (o_Piao_To)biz_Piao_To.Query_oByID(_oPiaoTo.调库票ID.ToString());
             setPiaoReadOnly();
             WidowsLoadData.CheckJLLD(this);
         }
@@ -244,7 +244,7 @@ namespace Stock
                 {
                     strError += "\r\n";
                 }
-                strError += Stock.Common.fun_检查账目.Get_超出库存提示(row.Cells[this.c条码.Name].Value.ToString(), row.Cells[this.c商品名.Name].Value.ToString(), row.Cells[this.c产地.Name].Value.ToString(), row.Cells[this.c批号.Name].Value.ToString(), Convert.ToDecimal(row.Cells[this.c数量.Name].Value.ToString()), Convert.ToDecimal(row.Cells[this.c单位成本.Name].Value.ToString()));
+                strError += fun_检查账目.Get_超出库存提示(row.Cells[this.条码.Name].Value.ToString(), row.Cells[this.品名.Name].Value.ToString(), row.Cells[this.规格.Name].Value.ToString(), row.Cells[this.批号.Name].Value.ToString(), Convert.ToDecimal(row.Cells[this.数量.Name].Value.ToString()), Convert.ToDecimal(row.Cells[this.进价.Name].Value.ToString()));
             }
             if (strError != "")
             {
@@ -321,9 +321,9 @@ namespace Stock
             }
             // Enter on the goods ID column forces barcode selection mode globally before opening
             // the picker with the typed text, so the setting persists for later selections.
-            if (dgv_Main.CurrentCell.OwningColumn.Name == c商品ID.Name)
+            if (dgv_Main.CurrentCell.OwningColumn.Name == 拼音码.Name)
             {
-                Frame.global_Set.type_商品选择模式 = Common.Type_商品选择方式.条码.ToString();
+                Frame.global_Set.type_商品选择模式 = Common.Type_商品选择方式.按编码.ToString();
                 SelectGoods(Convert.ToString(dgv_Main.CurrentCell.Value).Trim());
                 return true;
             }

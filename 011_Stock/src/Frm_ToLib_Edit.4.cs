@@ -30,7 +30,7 @@ namespace Stock
             }
 
             string columnName = dgv_Main.Columns[e.ColumnIndex].Name;
-            if (columnName != "Quantity" && columnName != "Price" && columnName != "UnitQuantity")
+            if (columnName != "数量" && columnName != "进价" && columnName != "副数量")
             {
                 return;
             }
@@ -38,25 +38,25 @@ namespace Stock
             DataGridViewRow row = dgv_Main.Rows[e.RowIndex];
             // Convert.ToDecimal returns 0 for null, so empty cells count as 0. DBNull or text that
             // cannot be parsed throws.
-            dec数量 = Convert.ToDecimal(row.Cells["Quantity"].Value);
-            dec换算数量 = Convert.ToDecimal(row.Cells["UnitQuantity"].Value);
-            dec单价 = Convert.ToDecimal(row.Cells["Price"].Value);
+            dec数量 = Convert.ToDecimal(row.Cells["数量"].Value);
+            dec换算数量 = Convert.ToDecimal(row.Cells["副数量"].Value);
+            dec单价 = Convert.ToDecimal(row.Cells["进价"].Value);
 
             if (GetUnitConversionSwitch() == "1")
             {
-                if (columnName == "Quantity"
-                    && row.Cells["GoodsID"].Value != null
-                    && row.Cells["GoodsID"].Value.ToString().Trim() != "")
+                if (columnName == "数量"
+                    && row.Cells["商品ID"].Value != null
+                    && row.Cells["商品ID"].Value.ToString().Trim() != "")
                 {
-                    goodsModel = (Parameters.o_Goods)GoodsBll.GetSingleGoodsIdModel(row.Cells["GoodsID"].Value.ToString());
-                    if (goodsModel != null && goodsModel.ConversionRate != 0)
+                    goodsModel = (Parameters.o_Goods)Parameters.biz_Goods.Query_oByID(row.Cells["商品ID"].Value.ToString());
+                    if (goodsModel != null && goodsModel.副单位比率 != 0)
                     {
                         // Converted quantity is quantity divided by the goods' conversion rate,
                         // cut to 2 places through "0.00" formatting, e.g. 10 / 3 gives 3.33. A
                         // rate of 0 leaves the cell unchanged, so there is no divide by zero.
-                        dec换算数量 = dec数量 / goodsModel.ConversionRate;
+                        dec换算数量 = dec数量 / goodsModel.副单位比率;
                         dec换算数量 = Convert.ToDecimal(dec换算数量.ToString("0.00"));
-                        row.Cells["UnitQuantity"].Value = dec换算数量;
+                        row.Cells["副数量"].Value = dec换算数量;
                     }
                 }
             }
@@ -65,20 +65,20 @@ namespace Stock
             // conversion blocks writes a cell per validation.
             if (GetUnitConversionSwitch() == "1")
             {
-                if (columnName == "UnitQuantity"
-                    && row.Cells["GoodsID"].Value != null
-                    && row.Cells["GoodsID"].Value.ToString().Trim() != ""
+                if (columnName == "副数量"
+                    && row.Cells["商品ID"].Value != null
+                    && row.Cells["商品ID"].Value.ToString().Trim() != ""
                     && IsAllowReverseConversion())
                 {
-                    retailModel = (Parameters.o_Goods)GoodsBll.GetSingleGoodsIdModel(row.Cells["GoodsID"].Value.ToString());
-                    if (retailModel != null && retailModel.ConversionRate != 0)
+                    retailModel = (Parameters.o_Goods)Parameters.biz_Goods.Query_oByID(row.Cells["商品ID"].Value.ToString());
+                    if (retailModel != null && retailModel.副单位比率 != 0)
                     {
                         // Reverse conversion multiplies back by the rate and is also cut to 2
                         // places, so a round trip can drift, e.g. 3.33 x 3 gives 9.99 instead of
                         // 10.
-                        dec数量 = dec换算数量 * retailModel.ConversionRate;
+                        dec数量 = dec换算数量 * retailModel.副单位比率;
                         dec数量 = Convert.ToDecimal(dec数量.ToString("0.00"));
-                        row.Cells["Quantity"].Value = dec数量;
+                        row.Cells["数量"].Value = dec数量;
                     }
                 }
             }
@@ -89,7 +89,7 @@ namespace Stock
             }
             // Amount is quantity times price rounded to 2 places, e.g. 3 x 1.255 = 3.765 gives
             // 3.77. It is skipped while the current row is the new row.
-            row.Cells["Amount"].Value = Math.Round(dec数量 * dec单价, 2);
+            row.Cells["金额"].Value = Math.Round(dec数量 * dec单价, 2);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -124,7 +124,7 @@ namespace Stock
             }
 
             string columnName = dgv_Main.CurrentCell.OwningColumn.Name;
-            if (columnName != "GoodsCode" && columnName != "GoodsName")
+            if (columnName != "拼音码" && columnName != "品名")
             {
                 btn_选择商品.Visible = false;
                 return;
@@ -239,7 +239,7 @@ namespace Stock
                 return;
             }
             columnName = (string)dgv_Main.Columns[dgv_Main.CurrentCell.ColumnIndex].Name;
-            if (columnName != "Quantity" && columnName != "UnitQuantity" && columnName != "Price")
+            if (columnName != "数量" && columnName != "副数量" && columnName != "进价")
             {
                 return;
             }

@@ -11,7 +11,7 @@ namespace Stock
 {
     public partial class Frm_ToLib_Edit : FrmBaseSizeFrame
     {
-        public string _WindowState = "new";
+        public string _WindowState = en_WindowState.增加.ToString();
         public string _PiaoToID = "0";
         public o_Lib _oLibFrom;
         public o_Lib _oLibTo;
@@ -37,7 +37,7 @@ namespace Stock
             {
                 txt_品种.Text = (dgv_Main.RowCount - 1).ToString();
                 txt_数量.Text = GetTotal(dgv_Main, "数量", "").ToString(("#0.####"));
-                txt_调库金额.Text = GetTotal(dgv_Main, "调库金额", "").ToString(("#0.####"));
+                txt_调库金额.Text = GetTotal(dgv_Main, "金额", "").ToString(("#0.####"));
                
             }
             
@@ -61,7 +61,7 @@ namespace Stock
                 if (getCellText(dr.Cells["商品ID"]) == ""
                     || getCellText(dr.Cells["数量"]) == ""
                     || getCellText(dr.Cells["进价"]) == ""
-                    || getCellText(dr.Cells["商品名称"]) == "")
+                    || getCellText(dr.Cells["品名"]) == "")
                 {
                     badRowCount++;
                     continue;
@@ -112,16 +112,16 @@ namespace Stock
         string SaveNowPiao()
         {
             string retMsg = "";
-            _oPiaoTo._LibFromID = _oLibFrom._Lib_ID;
-            _oPiaoTo._LibToID = _oLibTo._Lib_ID;
-            _oPiaoTo._C_Owner = FrmLogon.CurrentUserName;
-            _oPiaoTo._SaveTime = DateTime.Now;
+            _oPiaoTo.从仓库ID = _oLibFrom.仓库ID;
+            _oPiaoTo.到仓库ID = _oLibTo.仓库ID;
+            _oPiaoTo.操作员 = Frame.global_Set.sNowOperatorName;
+            _oPiaoTo.时间 = DateTime.Now;
 
-            _oPiaoTo._PiaoNumber = txt_票号.Text;
-            _oPiaoTo._Total_调库金额 = GetTotal(dgv_Main, "调库金额", "");
-            _oPiaoTo._PiaoDate = dtp_日期.Value.Date;
-            _oPiaoTo._C_Remark = cb_备注.Text;
-            _oPiaoTo._Count_商品种数 = get_帐品种数();
+            _oPiaoTo.票号 = txt_票号.Text;
+            _oPiaoTo.调库金额 = GetTotal(dgv_Main, "金额", "");
+            _oPiaoTo.日期 = dtp_日期.Value.Date;
+            _oPiaoTo.备注 = cb_备注.Text;
+            _oPiaoTo.品种数 = get_帐品种数();
 
             // The header fields must all be filled before this call, because the save reads them
             // from _oPiaoTo. A non-empty message aborts and leaves the window state and the ID
@@ -133,12 +133,12 @@ namespace Stock
             }
             // The ID is read only after the save succeeds. For a new slip it is assigned during
             // the save.
-            _PiaoToID = _oPiaoTo._PiaoID.ToString();
+            _PiaoToID = _oPiaoTo.调库票ID.ToString();
             // A new slip becomes "refresh" so the reload below treats it as an existing slip. Any
             // other state is passed through unchanged.
-            if (_WindowState == "new")
+            if (_WindowState == en_WindowState.增加.ToString())
             {
-                _WindowState = "refresh";
+                _WindowState = en_WindowState.修改.ToString();
             }
             InitPiaoState(_WindowState, _PiaoToID);
             return "";
@@ -182,8 +182,8 @@ namespace Stock
             if (dgv_Main.RowCount < 1) return;
             if (dgv_Main.CurrentRow == null) return;
             if (dgv_Main.CurrentRow.IsNewRow) return;
-            if (_WindowState == "modify") return;
-            if (string.Equals(_oPiaoTo._C_Check, "商品ID")) return;
+            if (_WindowState == en_WindowState.浏览.ToString()) return;
+            if (string.Equals(_oPiaoTo.票状态, "商品ID")) return;
 
             // The negative offsets open the menu above the button with its right edge aligned to
             // the button. For example, with a 200-wide menu and an 80-wide button, x = -120 and y
@@ -214,19 +214,19 @@ namespace Stock
             int iGoodsID = Convert.ToInt32(dgv_Main.CurrentRow.Cells["商品ID"].Value);
             decimal dGoodsCount = Convert.ToDecimal(dgv_Main.CurrentRow.Cells["数量"].Value);
             decimal dPrice = Convert.ToDecimal(dgv_Main.CurrentRow.Cells["进价"].Value);
-            string sStr = Convert.ToString(dgv_Main.CurrentRow.Cells["序列号组"].Value);
+            string sStr = Convert.ToString(dgv_Main.CurrentRow.Cells["序列号"].Value);
             if (iGoodsID <1)
             {
                 return;
             }
 
-            o_Goods oGoods = GoodsManage.GetGoodsByID(iGoodsID.ToString());
+            o_Goods oGoods = biz_Goods.Query_oByID(iGoodsID.ToString());
             if (oGoods == null)
             {
                 MessageBox.Show("找不到商品: " + iGoodsID + " !");
                 return;
             }
-            if (oGoods._Goods_IsSerial == 0)
+            if (oGoods.启用序列号 == 0)
             {
                 MessageBox.Show("序列号功能需从显示界面选中一个商品才可用!");
                 return;
@@ -235,7 +235,7 @@ namespace Stock
             Common.FrmD_SelectSerial _FrmD_SelectSerial = new Common.FrmD_SelectSerial();
             // Serials are picked from the source warehouse because that is where the goods leave
             // from.
-            _FrmD_SelectSerial._int_仓库ID = this._oLibFrom._Lib_ID;
+            _FrmD_SelectSerial._int_仓库ID = this._oLibFrom.仓库ID;
             _FrmD_SelectSerial._int_商品ID = iGoodsID;
             _FrmD_SelectSerial._deci_商品数量 = dGoodsCount;
             _FrmD_SelectSerial._deci_进价 = dPrice;
@@ -244,7 +244,7 @@ namespace Stock
             if (_FrmD_SelectSerial.ShowDialog() == DialogResult.OK)
             {
                 // The serial list is written back only on OK. Cancelling keeps the previous value.
-                dgv_Main.CurrentRow.Cells["序列号组"].Value = _FrmD_SelectSerial._str_序列号s;
+                dgv_Main.CurrentRow.Cells["序列号"].Value = _FrmD_SelectSerial._str_序列号s;
             }
         }
 
@@ -313,7 +313,7 @@ namespace Stock
                 AddOwnedForm(_FrmD_商品图片);
             }
 
-            _FrmD_商品图片.LoadPicture(dgv_Main.CurrentRow == null ?
+            _FrmD_商品图片.Show_图片(dgv_Main.CurrentRow == null ?
                     "0" : getCellText(dgv_Main.CurrentRow.Cells["商品ID"]));
 
             _FrmD_商品图片.Visible = true;

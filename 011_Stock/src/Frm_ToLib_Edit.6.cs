@@ -142,7 +142,7 @@ namespace Stock
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void DisposeForm(object e, bool o)
         {
-            ((FrmBaseSizeFrame) e).Dispose(o);
+            ((Frm_ToLib_Edit) e).Dispose(o);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -208,7 +208,7 @@ namespace Stock
             this.dgvToolButton_表格设置.MyMenu = null;
             this.dgvToolButton_表格设置.PopupEnabled = true;
             this.dgvToolButton_表格设置.Location = new Point(683, 21);
-            this.dgvToolButton_表格设置.PopupAlignment = ToolStripDropDownDirection.Default;
+            this.dgvToolButton_表格设置.menuLocation = ToolStripDropDownDirection.Default;
             this.dgvToolButton_表格设置.Name = "dgvToolButton_表格设置";
             this.dgvToolButton_表格设置.Symbol = "";
             this.dgvToolButton_表格设置.Size = new Size(105, 23);
@@ -739,7 +739,7 @@ namespace Stock
             this.cb_备注.AutoLoad = true;
             this.cb_备注.AutoSave = true;
             this.cb_备注.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-            this.cb_备注.ContentType = EnumContentType.Rem;
+            this.cb_备注.ContentType = EnumContentType.小资料;
             this.cb_备注.DisplayMember = "内容";
             this.cb_备注.DrawMode = DrawMode.OwnerDrawFixed;
             this.cb_备注.Font = new Font("黑体", 10.5f);
@@ -761,7 +761,7 @@ namespace Stock
             this.btn_小资料.Location = new Point(382, 8);
             this.btn_小资料.Name = "btn_小资料";
             this.btn_小资料.Tag = this.cb_备注;
-            this.btn_小资料.SmallClass = Small_Class.备注;
+            this.btn_小资料.Set_资料分类 = Small_Class.备注;
             this.btn_小资料.Size = new Size(28, 23);
             this.btn_小资料.TabIndex = 80;
             this.lb_备注.Anchor = AnchorStyles.Left | AnchorStyles.Right;

@@ -1672,3 +1672,17 @@ SELECT z.[订单帐ID], o.[订单票ID], o.[票号], o.[单据号], o.[顾客ID]
     WHERE p.[订单票ID] = z.[订单票ID] AND s.[商品ID] = z.[商品ID]), 0) AS [未出库]
 FROM [订单明细表] z JOIN [销售订单查询] o ON o.[订单票ID] = z.[订单票ID] LEFT JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID];
 GO
+-- 011y: the transfer list (Stock.Frm_ToLib) reads its bills as pub_order_stockinout_main: one row per transfer ticket
+-- (T_Piao_To), BillID its 票号, InoutId its 调库票ID; a ticket still 已保存 is a draft (TableType 1), a booked one is
+-- listed as its transfer out (TO) and, once booked into the target warehouse (已审核), its transfer in (TI) (TableType 2)
+CREATE VIEW [pub_order_stockinout_main] AS
+SELECT p.[票号] AS [BillID], p.[调库票ID] AS [InoutId], 'TO' AS [Out_Type], '' AS [Out_Type_Base],
+  CASE WHEN ifnull(p.[票状态], '') IN ('', '已保存') THEN '1' ELSE '2' END AS [TableType], p.[时间] AS [CreateDate],
+  p.[操作员] AS [UserName], p.[备注] AS [Remark], '' AS [BillIDPast], '0' AS [Is_Delete],
+  p.[操作员] AS [ckandrkid], p.[操作员] AS [rkandckid], p.[从仓库ID], p.[到仓库ID], p.[票状态]
+FROM [T_Piao_To] p
+UNION ALL
+SELECT p.[票号], p.[调库票ID], 'TI', '', '2', p.[时间], p.[操作员], p.[备注], '', '0', p.[操作员], p.[操作员],
+  p.[从仓库ID], p.[到仓库ID], p.[票状态]
+FROM [T_Piao_To] p WHERE p.[票状态] = '已审核';
+GO
