@@ -205,7 +205,7 @@ namespace Stock
         {
             try
             {
-                // Opens the editor in edit mode without passing a bill id.
+                // Opens the selected draft in the editor in edit mode.
                 Frm_ToLib_Edit lFrm = new Frm_ToLib_Edit();
                 if (lstv_草稿.SelectedItems.Count != 0) lFrm.BillID = lstv_草稿.SelectedItems[0].Tag.ToString();
                 lFrm.BillStatus = Parameters.strBillStatus.修改;

@@ -142,6 +142,34 @@ namespace Tests.Stock_
             list.Close();
         }
 
+        // The main window's menu 库存管理 > 调库 opens the list; its 新票 opens the editor inside it.
+        [Fact]
+        public void TheMenuOpensTheListAndTheListTheEditor()
+        {
+            PurchasingMenuTests.NewProgramFolder();
+            Assert.True(biz_Lib.Add(new o_Lib { 仓库名称 = "B" }));                // a new bill goes from the first warehouse to the second
+            MainSpace.MainForm main = new MainSpace.MainForm();
+            main.FrmReg = new MainSpace.Frm_UseReg();
+            Tests.Finance004.FormDriver.AnswerOk(() => main.Show());
+            try
+            {
+                MenuStrip menu = (MenuStrip)typeof(MainSpace.MainForm).GetField("m_MainMenu", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(main);
+                PurchasingMenuTests.Item(menu, "库存管理(&K)", "调库").PerformClick();
+                Frm_ToLib list = (Frm_ToLib)main.MdiChildren.First(f => f is Frm_ToLib);
+                Application.DoEvents();
+                Click(list, "btn_新票_Click");
+                Frm_ToLib_Edit edit = Editor(list);
+                Assert.True(edit.Visible);
+                Assert.Equal("仓库", Get<Control>(edit, "lb_从仓库").Text);
+                Assert.Equal("B", Get<Control>(edit, "lb_到仓库").Text);
+            }
+            finally
+            {
+                typeof(MainSpace.MainForm).GetField("_is_提示退出", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(main, false);
+                main.Close();
+            }
+        }
+
         [Fact]
         public void DraftsAreDeletedFromTheListBookedBillsAreNot()
         {
