@@ -115,7 +115,7 @@ namespace Tests.Stock_
             Assert.NotNull(Item(drafts, piao.票号, "调库出库"));
 
             AddLine(piao.调库票ID, 4, 3);
-            piao.品种数 = 1;
+            piao.品种数 = 4;                    // the audit's check (Check_票帐数据一致性) holds 品种数 to the lines' quantity
             piao.调库金额 = 12;
             Assert.True(biz_Piao_To.Modify(piao));
 
@@ -126,6 +126,7 @@ namespace Tests.Stock_
             Assert.Equal("A", dgv.Rows[0].Cells["品名"].Value);
             Assert.Equal(4m, dgv.Rows[0].Cells["数量"].Value);
             Assert.Equal("1", Get<Control>(edit, "txt_品种").Text);
+            Assert.Equal("4", Get<Control>(edit, "txt_数量").Text);
 
             Answer(DialogResult.OK, () => Click(edit, "btn_审核_Click"));
 
@@ -197,7 +198,7 @@ namespace Tests.Stock_
             Frm_ToLib list = OpenList();
             o_Piao_To piao = NewDraft(list);
             AddLine(piao.调库票ID, 12, 3);     // warehouse 1 holds 10
-            piao.品种数 = 1;
+            piao.品种数 = 12;
             piao.调库金额 = 36;
             Assert.True(biz_Piao_To.Modify(piao));
             Assert.NotEqual("", Parameters.KuCun.调库管理.AuditingPiaoTo(piao.调库票ID.ToString(), "调帐直接增减库存"));
@@ -205,7 +206,7 @@ namespace Tests.Stock_
             Assert.Equal(10m, Stock(1));
             Assert.Equal(0m, Stock(libB));
 
-            // a bill whose ticket disagrees with its lines (品种数) is not booked either
+            // a bill whose ticket disagrees with its lines (品种数 against their quantity) is not booked either
             biz_Zhang_To.DeleteByPiao(piao.调库票ID.ToString());
             AddLine(piao.调库票ID, 4, 3);
             piao.品种数 = 2;
