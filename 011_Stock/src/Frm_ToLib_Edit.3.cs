@@ -158,7 +158,7 @@ namespace Stock
                 }
 
                 string str_账目 = check_ZhangInfo();
-                if (str_账目 != "OK")
+                if (str_账目 != "")
                 {
                     MsgBox.ShowDialog("账目检查未通过！");
                     dgv_Main.Focus();

@@ -143,6 +143,40 @@ namespace Tests.Stock_
             list.Close();
         }
 
+        // With transfer audit levels (and the stock-view right) 审核录入 saves the bill, checks it and books it out of the
+        // source only: the bill waits for the target to sign (审核未通过) and is listed as its transfer out.
+        [Fact]
+        public void WithAuditLevelsTheFirstAuditBooksOutOnly()
+        {
+            Frm_ToLib list = OpenList();
+            o_Piao_To piao = NewDraft(list);
+            AddLine(piao.调库票ID, 1, 3);
+            ListView drafts = Get<ListView>(list, "lstv_草稿");
+            Item(drafts, piao.票号, "调库出库").Selected = true;
+            Click(list, "btn_打开_Click");
+            Frm_ToLib_Edit edit = Editor(list);
+            global_Set.is_查看库存权限 = true;
+            global_Set.int_调库审核级别 = 1;
+            try
+            {
+                Answer(DialogResult.OK, () => Click(edit, "btn_审核_Click"));
+            }
+            finally
+            {
+                global_Set.is_查看库存权限 = false;
+                global_Set.int_调库审核级别 = 0;
+            }
+            o_Piao_To saved = biz_Piao_To.Query_oByID(piao.调库票ID.ToString());
+            Assert.Equal("审核未通过", saved.票状态);
+            Assert.Equal(1, saved.品种数);
+            Assert.Equal(9m, Stock(1));
+            Assert.Equal(0m, Stock(libB));
+            ListView booked = Get<ListView>(list, "lstv_已调库");
+            Assert.NotNull(Item(booked, piao.票号, "调库出库"));
+            Assert.Null(Item(booked, piao.票号, "调库入库"));
+            list.Close();
+        }
+
         // The main window's menu 库存管理 > 调库 opens the list; its 新票 opens the editor inside it.
         [Fact]
         public void TheMenuOpensTheListAndTheListTheEditor()
