@@ -9,6 +9,21 @@ namespace Stock
         private RightManage.FormRightManage frmRightManage;
 
         /// <summary>
+        /// 列表的设计器自带标题栏和主面板(panel_Top、panel_Main):框架基类的主面板不用,
+        /// 编辑窗口的容器放进列表的主面板、铺满(显示编辑窗口时两个单据列表隐藏)
+        /// </summary>
+        protected override void OnLoad(System.EventArgs e)
+        {
+            base.panel_Main.Visible = false;
+            panel_Main.Dock = DockStyle.Fill;
+            panel_Main.BringToFront();
+            panel_Main.Controls.Add(panel_编辑窗口容器);
+            panel_编辑窗口容器.Dock = DockStyle.Fill;
+            panel_编辑窗口容器.BringToFront();
+            base.OnLoad(e);
+        }
+
+        /// <summary>
         /// 重新读调库单列表(编辑窗口审核后)
         /// </summary>
         internal void RefreshBills()
