@@ -6,7 +6,7 @@ namespace DataQuery
     /// <summary>
     /// 数据表计算
     /// </summary>
-    public static class DataTableFunction
+    public static partial class DataTableFunction
     {
         /// <summary>
         /// 一列的合计(空值和非数字不计)

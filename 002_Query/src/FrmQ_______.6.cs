@@ -36,13 +36,13 @@ namespace DataQuery
             // removed so the date text matches the stored 年月 form when compared as strings.
             string[] s_Cond_FinanceRecord_1 = new string[5];
             s_Cond_FinanceRecord_1[0] = ("年月 >= '");
-            s_Cond_FinanceRecord_1[1] = (EscapeLiteral(this.date_日期资产.textBox_从.Text.Replace("-", "")));
+            s_Cond_FinanceRecord_1[1] = (EscapeLiteral(this.date_日期资产._strBeginDate.Replace("-", "")));
             s_Cond_FinanceRecord_1[2] = ("' and 年月 <= '");
-            s_Cond_FinanceRecord_1[3] = (EscapeLiteral(this.date_日期资产.textBox_到.Text.Replace("-", "")));
+            s_Cond_FinanceRecord_1[3] = (EscapeLiteral(this.date_日期资产._strEndDate.Replace("-", "")));
             s_Cond_FinanceRecord_1[4] = ("'");
             s_Cond = (string.Concat(s_Cond_FinanceRecord_1));
 
-            ds_History = (DataSet)(new db_FinanceRecord()).get_DataSet(s_Cond, 0);
+            ds_History = (DataSet)(new db_FinanceRecord()).FuckBase_Select(s_Cond, 0);
             // If the history query returns null, the grid is left unfilled and no error is raised.
             if (null == ds_History)
             {
@@ -108,13 +108,13 @@ namespace DataQuery
 
             string[] s_Cond_FinanceRecord_2 = new string[5];
             s_Cond_FinanceRecord_2[0] = ("年月 >= '");
-            s_Cond_FinanceRecord_2[1] = (EscapeLiteral(this.date_日期经营.textBox_从.Text.Replace("-", "")));
+            s_Cond_FinanceRecord_2[1] = (EscapeLiteral(this.date_日期经营._strBeginDate.Replace("-", "")));
             s_Cond_FinanceRecord_2[2] = ("' and 年月 <= '");
-            s_Cond_FinanceRecord_2[3] = (EscapeLiteral(this.date_日期经营.textBox_到.Text.Replace("-", "")));
+            s_Cond_FinanceRecord_2[3] = (EscapeLiteral(this.date_日期经营._strEndDate.Replace("-", "")));
             s_Cond_FinanceRecord_2[4] = ("'");
             s_Cond = (string.Concat(s_Cond_FinanceRecord_2));
 
-            ds_History = (DataSet)(new db_FinanceRecord()).get_DataSet(s_Cond, 0);
+            ds_History = (DataSet)(new db_FinanceRecord()).FuckBase_Select(s_Cond, 0);
             if (null == ds_History)
             {
                 return;
@@ -206,9 +206,8 @@ namespace DataQuery
                 if (this.tree_资产.SelectedNode != null
                     && this.tree_资产.SelectedNode.Tag.ToString() != "0")
                 {
-                    // These three codes are compared as quoted strings. Any other tag goes through
-                    // Convert.ToInt32 and is compared as a number, and a non-numeric tag throws
-                    // there.
+                    // These three codes are compared as quoted strings. A record node's tag (its ID)
+                    // is compared as a number; a group node's text tag adds no condition.
                     if (this.tree_资产.SelectedNode.Tag.ToString() == "6777")
                     {
                         s_Cond_MaterialReceive_5 = s_Cond_MaterialReceive_5 + " and 财务编码 = '6777'";
@@ -221,7 +220,7 @@ namespace DataQuery
                     {
                         s_Cond_MaterialReceive_5 = s_Cond_MaterialReceive_5 + " and 财务编码 = '6521'";
                     }
-                    else if (this.tree_资产.SelectedNode.Tag != null)
+                    else if (this.tree_资产.SelectedNode.Tag is int)
                     {
                         s_Cond_MaterialReceive_5 = s_Cond_MaterialReceive_5 + " and 财务编码 = " + Convert.ToInt32(this.tree_资产.SelectedNode.Tag);
                     }
@@ -231,9 +230,9 @@ namespace DataQuery
                 string[] s_Cond_0 = new string[6];
                 s_Cond_0[0] = (s_资产);
                 s_Cond_0[1] = (" and 年月 >= '");
-                s_Cond_0[2] = (EscapeLiteral(this.date_日期资产.textBox_从.Text.Replace("-", "")));
+                s_Cond_0[2] = (EscapeLiteral(this.date_日期资产._strBeginDate.Replace("-", "")));
                 s_Cond_0[3] = ("' and 年月 <= '");
-                s_Cond_0[4] = (EscapeLiteral(this.date_日期资产.textBox_到.Text.Replace("-", "")));
+                s_Cond_0[4] = (EscapeLiteral(this.date_日期资产._strEndDate.Replace("-", "")));
                 s_Cond_0[5] = ("'");
                 s_Cond_MaterialReceive_5 = (string.Concat(s_Cond_0));
                 // When voided items are hidden, 作废 rows are dropped, and 毁损/报废 rows remain only
@@ -242,9 +241,9 @@ namespace DataQuery
                     + (chk_显示作废项资产.Checked ? "" : " and  费用类型 <> '作废'  and  ((费用类型 <> '毁损'  and  费用类型 <> '报废') or 数量增减 < 0 )");  // 报废和毁损，只显示减少的部分
 
                 // The classification control's condition is appended as given, with no escaping.
-                if (this.Query_资产分类.get_Condition != "")
+                if (this.Query_资产分类.getWhere() != "")
                 {
-                    s_Cond_MaterialReceive_5 = s_Cond_MaterialReceive_5 + " and " + this.Query_资产分类.get_Condition;
+                    s_Cond_MaterialReceive_5 = s_Cond_MaterialReceive_5 + " and " + this.Query_资产分类.getWhere();
                 }
             }
             else
@@ -260,7 +259,7 @@ namespace DataQuery
                     {
                         s_Cond_MaterialReceive_5 = s_Cond_MaterialReceive_5 + " and 财务编码 = '6569'";
                     }
-                    else if (this.tree_经营.SelectedNode.Tag != null)
+                    else if (this.tree_经营.SelectedNode.Tag is int)
                     {
                         s_Cond_MaterialReceive_5 = s_Cond_MaterialReceive_5 + " and 财务编码 = " + Convert.ToInt32(this.tree_经营.SelectedNode.Tag);
                     }
@@ -270,17 +269,17 @@ namespace DataQuery
                 string[] s_Cond_2 = new string[6];
                 s_Cond_2[0] = (s_经营);
                 s_Cond_2[1] = (" and 年月 >= '");
-                s_Cond_2[2] = (EscapeLiteral(this.date_日期经营.textBox_从.Text.Replace("-", "")));
+                s_Cond_2[2] = (EscapeLiteral(this.date_日期经营._strBeginDate.Replace("-", "")));
                 s_Cond_2[3] = ("' and 年月 <= '");
-                s_Cond_2[4] = (EscapeLiteral(this.date_日期经营.textBox_到.Text.Replace("-", "")));
+                s_Cond_2[4] = (EscapeLiteral(this.date_日期经营._strEndDate.Replace("-", "")));
                 s_Cond_2[5] = ("'");
                 s_Cond_MaterialReceive_5 = (string.Concat(s_Cond_2));
                 s_Cond_MaterialReceive_5 = s_Cond_MaterialReceive_5
                     + (chk_显示作废项经营.Checked ? "" : " and  费用类型 <> '作废'  and  ((费用类型 <> '毁损'  and  费用类型 <> '报废') or 数量增减 < 0 )");  // 报废和毁损，只显示减少的部分
 
-                if (this.query_经营分类.get_Condition != "")
+                if (this.query_经营分类.getWhere() != "")
                 {
-                    s_Cond_MaterialReceive_5 = s_Cond_MaterialReceive_5 + " and " + this.query_经营分类.get_Condition;
+                    s_Cond_MaterialReceive_5 = s_Cond_MaterialReceive_5 + " and " + this.query_经营分类.getWhere();
                 }
             }
 

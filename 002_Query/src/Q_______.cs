@@ -20,15 +20,15 @@ namespace DataQuery
             // record count and includes no blank new-row line.
             dgv_资产.AllowUserToAddRows = dgv_经营.AllowUserToAddRows = false;
 
-            Query_资产分类.Fuck_Load();
-            query_经营分类.Fuck_Load();
+            Query_资产分类.refresh_Dgv所有列();
+            query_经营分类.refresh_Dgv所有列();
 
             InitTree资产();
             InitTree经营();
 
             // Both tabs default to the range from one month ago until now.
-            date_日期资产.DateFrom = date_日期经营.DateFrom = DateTime.Now.AddMonths(-1);
-            date_日期资产.DateTo = date_日期经营.DateTo = DateTime.Now;
+            date_日期资产._BeginDate = date_日期经营._BeginDate = DateTime.Now.AddMonths(-1);
+            date_日期资产._EndDate = date_日期经营._EndDate = DateTime.Now;
         }
 
         void InitTree资产()

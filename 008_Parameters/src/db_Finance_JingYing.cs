@@ -8,7 +8,7 @@ namespace Parameters
     /// db_Finance_JingYing 的摘要说明。
     /// </summary>
     
-    public class db_Finance_JingYing:base_db
+    public partial class db_Finance_JingYing:base_db
     {
 
         public DataSet SelectByConds(string cond)

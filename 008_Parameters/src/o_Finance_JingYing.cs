@@ -6,7 +6,7 @@ namespace Parameters
     /// Plain record for one income or expense category row; every field starts at 0 or "" so
     /// unmapped columns keep a defined value instead of null.
     /// </summary>
-    public class o_Finance_JingYing
+    public partial class o_Finance_JingYing
     {
          int _经营分类ID ;
          string _收入或支出 ;

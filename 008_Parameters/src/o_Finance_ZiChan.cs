@@ -7,7 +7,7 @@ namespace Parameters
     /// <summary>
     /// o_Finance_ZiChan 的摘要说明。
     /// </summary>
-    public class o_Finance_ZiChan
+    public partial class o_Finance_ZiChan
     {
         #region 字段
         private int _资产分类ID;

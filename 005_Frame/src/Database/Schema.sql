@@ -1956,3 +1956,21 @@ SELECT p.*, p.[销售票ID] AS [ID], p.[销售方式] AS [类型], p.[仓库ID] 
   p.[欠款额] AS [欠款]
 FROM [销售票] p;
 GO
+
+-- 002f: the expense register FrmQ_费用登记查询 (db_FinanceRecord.FuckBase_Select): each cash-book record (FinanceRecord)
+-- under the names its SQL reads. 财务编码 the record's own category on its side: a record with a business category
+-- (income/expense) that category's 经营分类ID, a record without one (a transfer, 经营分类ID -2) its account's 资产分类ID
+-- (the two ID ranges overlap: a node's ID picks the records of both sides that carry it); 年月 the day yyyyMMdd;
+-- 签名提交 1 (every record is booked as it is entered); 费用类型 '作废' for a voided record, else 收入/支出;
+-- 数量增减 the amount; 资产编码 the category's name ('' for a transfer); 原表索引 the record's ID counted downward,
+-- so that the two records of a transfer (booked out, then in) are each other's neighbours; 计量单位 the account's name.
+CREATE VIEW [V_费用登记] AS
+SELECT f.[费用记录ID], CASE WHEN f.[经营分类ID] > 0 THEN f.[经营分类ID] ELSE f.[资产分类ID] END AS [财务编码],
+  strftime('%Y%m%d', f.[日期]) AS [年月], 1 AS [签名提交], CASE WHEN f.[已作废] <> 0 THEN '作废' ELSE f.[收入或支出] END AS [费用类型],
+  f.[金额] AS [数量增减], CASE WHEN f.[经营分类ID] > 0 THEN ifnull(j.[名称], '') ELSE '' END AS [资产编码],
+  -f.[费用记录ID] AS [原表索引], ifnull(z.[名称], '') AS [计量单位], date(f.[日期]) AS [日期], ifnull(z.[名称], '') AS [资产分类],
+  CASE WHEN f.[经营分类ID] = -2 THEN '流转' ELSE ifnull(j.[名称], '') END AS [经营分类], f.[收入或支出], f.[金额], f.[余额],
+  f.[经办人], f.[操作员], f.[备注]
+FROM [FinanceRecord] f LEFT JOIN [Finance_ZiChan] z ON z.[资产分类ID] = f.[资产分类ID]
+  LEFT JOIN [Finance_JingYing] j ON j.[经营分类ID] = f.[经营分类ID];
+GO
