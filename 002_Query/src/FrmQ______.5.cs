@@ -197,10 +197,10 @@ namespace DataQuery
             {
                 if (columnName.Trim() == "")
                     continue;
-                columns = columns + "" + columnName + "";
+                columns = columns + "'" + columnName.Replace("'", "''") + "',";
             }
-            columns = columns + "";
-            cond = cond + "" + columns;
+            columns = columns + "''";
+            cond = cond + "kscd_name in (" + columns + ") and ";
 
             if (iscolumnsName("sr_l", _ColumnNames_曲线图))
             {
@@ -221,9 +221,9 @@ namespace DataQuery
 
             // Both bounds are formatted as year, separator, month, so they compare against ks_rq
             // in that same form.
-            cond += "kj_nd_kj.ks_rq >= " + this.dtp_曲线图.BeginDate.ToString("yyyy"+Frame.global_kj.date_splitstr+"MM");
+            cond += "kj_nd_kj.ks_rq >= '" + this.dtp_曲线图._BeginDate.ToString("yyyy"+Frame.global_kj.date_splitstr+"MM") + "'";
 
-            cond += "kj_nd_kj.ks_rq <= " + this.dtp_曲线图.EndDate.ToString("yyyy"+Frame.global_kj.date_splitstr+"MM");
+            cond += " and kj_nd_kj.ks_rq <= '" + this.dtp_曲线图._EndDate.ToString("yyyy"+Frame.global_kj.date_splitstr+"MM") + "'";
 
 
             return cond;

@@ -46,9 +46,9 @@ namespace DataQuery
             conds[0] = "select * from transact_data where sign = '出账' and cast(to_char(transact_date, 'YYYYMMDD') as integer) >= ";
             // The start and end dates are written in the same yyyyMMdd form so they compare with
             // the integer cast in the query.
-            conds[1] = dtp_资金流动表.StartDate.ToString("yyyyMMdd");
+            conds[1] = dtp_资金流动表._BeginDate.ToString("yyyyMMdd");
             conds[2] = " and cast(to_char(transact_date, 'YYYYMMDD') as integer) <= ";
-            conds[3] = dtp_资金流动表.EndDate.ToString("yyyyMMdd");
+            conds[3] = dtp_资金流动表._EndDate.ToString("yyyyMMdd");
             conds[4] = " order by transact_date";
             sql = string.Concat(conds);
 
@@ -124,8 +124,8 @@ namespace DataQuery
             // is zero, and picking "数量" (line 111) drops rows whose number is zero.
             resultValue = resultValue + " and transact_medical_name != '就诊费'" + (iscolumnsName("金额", _ColumnNames_资金使用统计) ? moneyCond : "");
             resultValue = resultValue + " and (sign = '收入' or sign = '出账')" + (iscolumnsName("数量", _ColumnNames_资金使用统计) ? numberCond : "");
-            resultValue = resultValue + " and cast(to_char(transact_date, 'YYYYMMDD') as integer) >= " + dtp_资金使用统计.StartDate.ToString("yyyyMMdd");
-            resultValue = resultValue + " and cast(to_char(transact_date, 'YYYYMMDD') as integer) <= " + dtp_资金使用统计.EndDate.ToString("yyyyMMdd");
+            resultValue = resultValue + " and cast(to_char(transact_date, 'YYYYMMDD') as integer) >= " + dtp_资金使用统计._BeginDate.ToString("yyyyMMdd");
+            resultValue = resultValue + " and cast(to_char(transact_date, 'YYYYMMDD') as integer) <= " + dtp_资金使用统计._EndDate.ToString("yyyyMMdd");
 
             return resultValue;
         }
@@ -163,8 +163,8 @@ namespace DataQuery
             resultValue = resultValue + " in " + columnsCond;
             resultValue = resultValue + " and transact_medical_name != '就诊费'" + (iscolumnsName("金额", _ColumnNames_资金使用统计) ? moneyCond : "");
             resultValue = resultValue + " and (sign = '收入' or sign = '出账')" + (iscolumnsName("数量", _ColumnNames_资金使用统计) ? numberCond : "");
-            resultValue = resultValue + " and cast(to_char(transact_date, 'YYYYMMDD') as integer) >= " + dtp_资金使用统计.StartDate.ToString("yyyyMMdd");
-            resultValue = resultValue + " and cast(to_char(transact_date, 'YYYYMMDD') as integer) <= " + dtp_资金使用统计.EndDate.ToString("yyyyMMdd");
+            resultValue = resultValue + " and cast(to_char(transact_date, 'YYYYMMDD') as integer) >= " + dtp_资金使用统计._BeginDate.ToString("yyyyMMdd");
+            resultValue = resultValue + " and cast(to_char(transact_date, 'YYYYMMDD') as integer) <= " + dtp_资金使用统计._EndDate.ToString("yyyyMMdd");
 
             return resultValue;
         }

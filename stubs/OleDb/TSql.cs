@@ -759,7 +759,7 @@ namespace System.Data.OleDb
             if (registered) return;
             registered = true;
             foreach (var f in new[] { typeof(FGetDate), typeof(FDateDiff), typeof(FDateAdd), typeof(FDatePart), typeof(FYear), typeof(FMonth),
-                                      typeof(FDay), typeof(FLen), typeof(FCharIndex), typeof(FLeft), typeof(FRight), typeof(FConvert) })
+                                      typeof(FDay), typeof(FLen), typeof(FCharIndex), typeof(FLeft), typeof(FRight), typeof(FConvert), typeof(FToChar) })
                 SqliteFunction.RegisterFunction(f);
         }
     }

@@ -70,7 +70,7 @@ namespace Tests.Query_
                     ("商品进销情况报表", "FrmQ_商品进销情况报表"), ("单品流通表", "FrmQ_单品流通表"), ("进销存统计", "FrmQ_进销存统计"),
                     ("日报表", "FrmQ_日报表"), ("近效期商品查询", "Frm_近效期商品查询"),
                     ("销售排行榜", "FrmQ_销售排行榜"), ("采购排行榜", "FrmQ_采购排行榜"), ("业务员报表", "FrmQ_业务员报表"),
-                    ("费用登记查询", "FrmQ_费用登记查询") };
+                    ("费用登记查询", "FrmQ_费用登记查询"), ("费用曲线图", "FrmQ_费用曲线图") };
                 foreach (var (title, form) in forms)
                 {
                     ToolStripMenuItem item = Find(menu.Items, title);

@@ -1974,3 +1974,28 @@ SELECT f.[费用记录ID], CASE WHEN f.[经营分类ID] > 0 THEN f.[经营分类
 FROM [FinanceRecord] f LEFT JOIN [Finance_ZiChan] z ON z.[资产分类ID] = f.[资产分类ID]
   LEFT JOIN [Finance_JingYing] j ON j.[经营分类ID] = f.[经营分类ID];
 GO
+-- 002f: the expense curves FrmQ_费用曲线图. transact_data: each cash-book record in use (FinanceRecord, not voided) under
+-- the names its two grid pages read: transact_date its date; sign '收入' (an amount in), '出账' (an amount out) or
+-- '流转' (a transfer between accounts); transact_medical_name the item (the record's note, 备注); transact_direction
+-- its business category; transact_number 1 (one record); transact_summoney and sum_money the amount (unsigned).
+-- 住院号数 and 病人数 (hospital counts) have no counterpart here: 0.
+CREATE VIEW [transact_data] AS
+SELECT f.[费用记录ID], f.[日期] AS [transact_date],
+  CASE WHEN f.[经营分类ID] = -2 THEN '流转' WHEN f.[金额] < 0 THEN '出账' ELSE '收入' END AS [sign],
+  f.[备注] AS [transact_medical_name], CASE WHEN f.[经营分类ID] = -2 THEN '流转' ELSE ifnull(j.[名称], '') END AS [transact_direction],
+  1 AS [transact_number], abs(f.[金额]) AS [transact_summoney], abs(f.[金额]) AS [sum_money], 0 AS [住院号数], 0 AS [病人数],
+  ifnull(z.[名称], '') AS [资产分类], f.[操作员]
+FROM [FinanceRecord] f LEFT JOIN [Finance_JingYing] j ON j.[经营分类ID] = f.[经营分类ID]
+  LEFT JOIN [Finance_ZiChan] z ON z.[资产分类ID] = f.[资产分类ID]
+WHERE f.[已作废] = 0;
+GO
+-- 002f: the curve page's list (FrmBaseFrame.GetList over kj_nd_kj): each month's (期间 yyyyMM, ks_rq yyyy-MM) total of
+-- each business category (kscd_name) over the records in use, unsigned (xs), in the order of the months.
+CREATE VIEW [kj_nd_kj] AS
+SELECT strftime('%Y%m', f.[日期]) AS [期间], strftime('%Y-%m', f.[日期]) AS [ks_rq], j.[名称] AS [kscd_name],
+  sum(abs(f.[金额])) AS [xs]
+FROM [FinanceRecord] f JOIN [Finance_JingYing] j ON j.[经营分类ID] = f.[经营分类ID]
+WHERE f.[已作废] = 0
+GROUP BY strftime('%Y%m', f.[日期]), strftime('%Y-%m', f.[日期]), j.[名称]
+ORDER BY strftime('%Y%m', f.[日期]), j.[名称];
+GO
