@@ -56,14 +56,14 @@ namespace DataQuery
             // 
             // dtp_曲线图
             // 
-            this.dtp_曲线图.Location = new System.Drawing.Point(6, 4);
+            this.dtp_曲线图.Location = new System.Drawing.Point(440, 4);
             this.dtp_曲线图._IsHorizontal = true;
             this.dtp_曲线图.Name = "dtp_曲线图";
             // 
             // btn_查询
             // 
             this.btn_查询.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
-            this.btn_查询.Location = new System.Drawing.Point(340, 4);
+            this.btn_查询.Location = new System.Drawing.Point(6, 4);
             this.btn_查询.Size = new System.Drawing.Size(80, 23);
             this.btn_查询.Text = "查询";
             this.btn_查询.Click += new System.EventHandler(this.btn_查询_Click);
@@ -72,7 +72,7 @@ namespace DataQuery
             // btn_选择曲线
             // 
             this.btn_选择曲线.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
-            this.btn_选择曲线.Location = new System.Drawing.Point(426, 4);
+            this.btn_选择曲线.Location = new System.Drawing.Point(92, 4);
             this.btn_选择曲线.Size = new System.Drawing.Size(80, 23);
             this.btn_选择曲线.Text = "选择曲线";
             this.btn_选择曲线.Click += new System.EventHandler(this.btn_选择曲线_Click);
@@ -81,7 +81,7 @@ namespace DataQuery
             // cb_显示数据值
             // 
             this.cb_显示数据值.AutoSize = true;
-            this.cb_显示数据值.Location = new System.Drawing.Point(514, 7);
+            this.cb_显示数据值.Location = new System.Drawing.Point(180, 7);
             this.cb_显示数据值.Text = "显示数据值";
             this.cb_显示数据值.CheckedChanged += new System.EventHandler(this.cb_显示数据值_CheckedChanged_1);
             this.cb_显示数据值.Name = "cb_显示数据值";
@@ -90,7 +90,7 @@ namespace DataQuery
             // 
             this.cb_金额显示.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cb_金额显示.Items.AddRange(new object[] { "元", "万元" });
-            this.cb_金额显示.Location = new System.Drawing.Point(610, 5);
+            this.cb_金额显示.Location = new System.Drawing.Point(270, 5);
             this.cb_金额显示.Size = new System.Drawing.Size(70, 20);
             this.cb_金额显示.SelectedIndexChanged += new System.EventHandler(this.cb_金额显示_SelectedIndexChanged);
             this.cb_金额显示.Name = "cb_金额显示";
@@ -98,7 +98,7 @@ namespace DataQuery
             // btn_打印
             // 
             this.btn_打印.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
-            this.btn_打印.Location = new System.Drawing.Point(690, 4);
+            this.btn_打印.Location = new System.Drawing.Point(350, 4);
             this.btn_打印.Size = new System.Drawing.Size(80, 23);
             this.btn_打印.Text = "打印";
             this.btn_打印.Click += new System.EventHandler(this.btn_打印_Click);
@@ -111,14 +111,14 @@ namespace DataQuery
             // 
             // dtp_资金流动表
             // 
-            this.dtp_资金流动表.Location = new System.Drawing.Point(6, 4);
+            this.dtp_资金流动表.Location = new System.Drawing.Point(92, 4);
             this.dtp_资金流动表._IsHorizontal = true;
             this.dtp_资金流动表.Name = "dtp_资金流动表";
             // 
             // btn_查询_资金流动表
             // 
             this.btn_查询_资金流动表.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
-            this.btn_查询_资金流动表.Location = new System.Drawing.Point(340, 4);
+            this.btn_查询_资金流动表.Location = new System.Drawing.Point(6, 4);
             this.btn_查询_资金流动表.Size = new System.Drawing.Size(80, 23);
             this.btn_查询_资金流动表.Text = "查询";
             this.btn_查询_资金流动表.Click += new System.EventHandler(this.btn_查询_资金流动表_Click);
@@ -142,7 +142,7 @@ namespace DataQuery
             // 
             // dtp_资金使用统计
             // 
-            this.dtp_资金使用统计.Location = new System.Drawing.Point(6, 4);
+            this.dtp_资金使用统计.Location = new System.Drawing.Point(300, 4);
             this.dtp_资金使用统计._IsHorizontal = true;
             this.dtp_资金使用统计.Name = "dtp_资金使用统计";
             // 
@@ -150,7 +150,7 @@ namespace DataQuery
             // 
             this.cb_分类统计.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cb_分类统计.Items.AddRange(new object[] { "分月统计", "按经营分类统计" });
-            this.cb_分类统计.Location = new System.Drawing.Point(340, 5);
+            this.cb_分类统计.Location = new System.Drawing.Point(6, 5);
             this.cb_分类统计.Size = new System.Drawing.Size(110, 20);
             this.cb_分类统计.SelectedIndexChanged += new System.EventHandler(this.cb_分类统计_SelectedIndexChanged);
             this.cb_分类统计.Name = "cb_分类统计";
@@ -158,7 +158,7 @@ namespace DataQuery
             // btn_查询_资金使用统计
             // 
             this.btn_查询_资金使用统计.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
-            this.btn_查询_资金使用统计.Location = new System.Drawing.Point(460, 4);
+            this.btn_查询_资金使用统计.Location = new System.Drawing.Point(126, 4);
             this.btn_查询_资金使用统计.Size = new System.Drawing.Size(80, 23);
             this.btn_查询_资金使用统计.Text = "查询";
             this.btn_查询_资金使用统计.Click += new System.EventHandler(this.btn_查询_资金使用统计_Click);
@@ -167,7 +167,7 @@ namespace DataQuery
             // btn_选择项目_资金使用统计
             // 
             this.btn_选择项目_资金使用统计.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
-            this.btn_选择项目_资金使用统计.Location = new System.Drawing.Point(546, 4);
+            this.btn_选择项目_资金使用统计.Location = new System.Drawing.Point(212, 4);
             this.btn_选择项目_资金使用统计.Size = new System.Drawing.Size(80, 23);
             this.btn_选择项目_资金使用统计.Text = "选择项目";
             this.btn_选择项目_资金使用统计.Click += new System.EventHandler(this.btn_选择项目_资金使用统计_Click);

@@ -221,14 +221,14 @@ namespace DataQuery
             // 
             // date_日期资产
             // 
-            this.date_日期资产.Location = new System.Drawing.Point(6, 4);
+            this.date_日期资产.Location = new System.Drawing.Point(110, 4);
             this.date_日期资产.Name = "date_日期资产";
             this.date_日期资产._IsHorizontal = true;
             // 
             // chk_显示作废项资产
             // 
             this.chk_显示作废项资产.AutoSize = true;
-            this.chk_显示作废项资产.Location = new System.Drawing.Point(340, 7);
+            this.chk_显示作废项资产.Location = new System.Drawing.Point(6, 7);
             this.chk_显示作废项资产.Name = "chk_显示作废项资产";
             this.chk_显示作废项资产.Text = "显示作废项";
             this.chk_显示作废项资产.CheckedChanged += new System.EventHandler(this.chk_显示作废项资产_CheckedChanged);
@@ -420,14 +420,14 @@ namespace DataQuery
             // 
             // date_日期经营
             // 
-            this.date_日期经营.Location = new System.Drawing.Point(6, 4);
+            this.date_日期经营.Location = new System.Drawing.Point(110, 4);
             this.date_日期经营.Name = "date_日期经营";
             this.date_日期经营._IsHorizontal = true;
             // 
             // chk_显示作废项经营
             // 
             this.chk_显示作废项经营.AutoSize = true;
-            this.chk_显示作废项经营.Location = new System.Drawing.Point(340, 7);
+            this.chk_显示作废项经营.Location = new System.Drawing.Point(6, 7);
             this.chk_显示作废项经营.Name = "chk_显示作废项经营";
             this.chk_显示作废项经营.Text = "显示作废项";
             this.chk_显示作废项经营.CheckedChanged += new System.EventHandler(this.chk_显示作废项经营_CheckedChanged);
