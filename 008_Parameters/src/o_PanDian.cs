@@ -4,7 +4,7 @@ namespace Parameters
     using System.Data;
     using System.Runtime.CompilerServices;
 
-    public class o_PanDian
+    public partial class o_PanDian
     {
         private int _盘点ID;
         private DateTime _开始日期;

@@ -48,40 +48,40 @@ namespace Stock
 				return;
 			}
 
-			if (dtr.Cells["iv_计量单位件"].Value == null)
+			if (dtr.Cells["实盘数"].Value == null)
 			{
-				dtr.Cells["iv_差异数量"].Value = null;
+				dtr.Cells["差异数量"].Value = null;
 			}
-			else if (dtr.Cells["iv_计量单位kg"].Value == null)
+			else if (dtr.Cells["库存数量"].Value == null)
 			{
-				dtr.Cells["iv_差异数量"].Value = null;
+				dtr.Cells["差异数量"].Value = null;
 			}
-			else if (!IsNumber(dtr.Cells["iv_计量单位件"].Value.ToString()))
+			else if (!IsNumber(dtr.Cells["实盘数"].Value.ToString()))
 			{
-				dtr.Cells["iv_计量单位件"].Value = null;
+				dtr.Cells["实盘数"].Value = null;
 			}
 			else
 			{
-				decimal diff_number = Convert.ToDecimal(dtr.Cells["iv_计量单位件"].Value);
+				decimal diff_number = Convert.ToDecimal(dtr.Cells["实盘数"].Value);
 
 				// A negative count is dropped along with its difference, so the row's status below
 				// becomes blank.
 				if (diff_number < 0)
 				{
-					dtr.Cells["iv_计量单位件"].Value = null;
-					dtr.Cells["iv_差异数量"].Value = null;
+					dtr.Cells["实盘数"].Value = null;
+					dtr.Cells["差异数量"].Value = null;
 				}
 				else
 				{
-					decimal diff_kg = Convert.ToDecimal(dtr.Cells["iv_计量单位kg"].Value);
+					decimal diff_kg = Convert.ToDecimal(dtr.Cells["库存数量"].Value);
 
-					dtr.Cells["iv_差异数量"].Value = diff_number - diff_kg;
+					dtr.Cells["差异数量"].Value = diff_number - diff_kg;
 				}
 			}
 
 			// The row is marked "修改" only while a counted value remains. A cleared count leaves
 			// the status empty.
-			dtr.Cells["P_盘点状态"].Value = dtr.Cells["iv_计量单位件"].Value != null ? "修改" : "";
+			dtr.Cells["P_盘点状态"].Value = dtr.Cells["实盘数"].Value != null ? "修改" : "";
 
 			// Set even when the count was cleared, so the next category change still saves the
 			// row.
@@ -111,7 +111,7 @@ namespace Stock
 
 			if (y.IsMatch(strNumber))
 			{
-				return false;
+				return true;
 			}
 
 			if (zz.IsMatch(strNumber))

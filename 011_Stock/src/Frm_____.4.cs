@@ -34,7 +34,7 @@ namespace Stock
             lb_保存提示.Refresh();
             // The filter starts from the current batch ID, and each checked option appends one
             // more condition, so every filter narrows the same batch.
-            string sNewColumnName = string.Concat(GetString(17034), _oCurrentPanDianPi.ID.ToString());
+            string sNewColumnName = string.Concat(GetString(17034), _oCurrentPanDianPi.盘点批ID.ToString());
             sNewColumnName = string.Concat(sNewColumnName, chk_只显示差异行.Checked ? GetString(17686) : "");
             if (tree_Goods.SelectedNode != null)
             {
@@ -42,7 +42,7 @@ namespace Stock
             }
             if ((object)oGoodsType != null)
             {
-                sNewColumnName = string.Concat(sNewColumnName, GetString(17718), oGoodsType.Code, GetString(17774));
+                sNewColumnName = string.Concat(sNewColumnName, GetString(17718), oGoodsType.分类编号, GetString(17774));
             }
             // A search made only of spaces adds no condition, but a non-blank search keeps its
             // spaces, since sKey comes from the untrimmed text.
@@ -72,7 +72,7 @@ namespace Stock
             {
                 sNewColumnName = string.Concat(sNewColumnName, GetString(18102));
             }
-            dsPanDianDetail = new db_PanDianDetail().GetList(sNewColumnName);
+            dsPanDianDetail = new db_PanDianDetail().GetData(sNewColumnName);
             // Detached while rows are filled so that writing cell values does not fire the change
             // handler once per cell; it is attached again only after the totals are written, so an
             // exception before that leaves the handler off.
@@ -85,7 +85,7 @@ namespace Stock
                     DataRow drDetail = dsPanDianDetail.Tables[0].Rows[i];
                     DataGridViewRow dgvRow = dgv_Main.Rows[nRowIndex];
                     dgvRow.Cells[GetString(16098)].Value = drDetail[GetString(16098)];
-                    dgvRow.Cells[GetString(16114)].Value = _oCurrentPanDianPi.ID;
+                    dgvRow.Cells[GetString(16114)].Value = _oCurrentPanDianPi.盘点批ID;
                     dgvRow.Cells[GetString(2874)].Value = drDetail[GetString(2874)];
                     dgvRow.Cells[GetString(2896)].Value = drDetail[GetString(2896)];
                     dgvRow.Cells[GetString(2914)].Value = drDetail[GetString(2914)];
@@ -104,7 +104,7 @@ namespace Stock
                     dgvRow.Cells[GetString(16184)].Value = Convert.ToString(drDetail[GetString(16184)]);
                     // These three cells are filled only for one system type; otherwise they keep
                     // their empty default.
-                    if (Get_系统类型() == GetString(11276))
+                    if (Frame.global_Set.g_Str_软件类型 == GetString(11276))
                     {
                         dgvRow.Cells[GetString(16142)].Value = drDetail[GetString(9358)];
                         dgvRow.Cells[GetString(16156)].Value = drDetail[GetString(9400)];

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using Frame;
 using Parameters;
-using Caching;
 using DevComponents.DotNetBar;
 using System.Data.OleDb;
 using System.Data.Odbc;
@@ -25,7 +24,7 @@ namespace Stock
         {
             #region 参数设置
             _oPanDianID = "";
-            _WindowState = Caching.My_WindowState.WindowState_新增;
+            _WindowState = My_WindowState.WindowState_新增;
             #endregion
 
             #region 开始设置
@@ -39,7 +38,7 @@ namespace Stock
         {
             #region 设置
                new CommFun().DoubleBuffered(dgv_Main);
-               _IsHave_单据审核权 = RightManage.RightCheck.Check_Right(Caching.My_User_Session.User, "简易盘点", "单据审核");
+               _IsHave_单据审核权 = RightManage.RightCheck.有权限(Frame.global_Set.sNowOperatorID, "简易盘点", "单据审核");
                this.cb_商品停用.SelectedIndex = 0;
                this.tree_Goods.Init_Tree();
                _oCurrentPanDian = set_当前盘点();
@@ -54,11 +53,11 @@ namespace Stock
                }
                // The selected tab's Tag holds the warehouse ID set when the tabs were built, so
                // the cache lookup uses it directly.
-               _oCurrentLib = (Parameters.o_Lib)Caching.BaseDataCache.Lib_Get("ID=" + this.tab_Libs.SelectedTab.Tag.ToString());
+               _oCurrentLib = (Parameters.o_Lib)Parameters.biz_Lib.Query_oByID(this.tab_Libs.SelectedTab.Tag.ToString());
                // When no count could be created or loaded, IsInitOk stays false and the Shown
                // handler closes the form.
                if (_oCurrentPanDian == null) return;
-               _oCurrentPanDianPi = set_当前盘点批(_oCurrentPanDian.ID_盘点, _oCurrentLib.ID);
+               _oCurrentPanDianPi = set_当前盘点批(_oCurrentPanDian.盘点ID, _oCurrentLib.仓库ID);
                if (_区分供应商 == 1 || _区分批号 == 1)
                {
                    this.btn_盘点机导入.Visible = false;
@@ -73,13 +72,13 @@ namespace Stock
             // or no count.
             if (!IsInitOk) { this.Close(); return; }
             // Cost and amount columns are removed for every version type except the standard one.
-            if (Parameters.My_System.版本类型 != "标准版")
+            if (Frame.global_Set.en_版本名称.ToString() != "标准版")
             {
                 this.dgv_Main.Columns.Remove("成本价");
                 this.dgv_Main.Columns.Remove("库存金额");
                 this.dgv_Main.Columns.Remove("盈亏金额");
             }
-            this.dgv_Main.Columns["批号"].Visible = Parameters.My_System.启用批号;
+            this.dgv_Main.Columns["批号"].Visible = Frame.global_Set.Is_启用有效期;
             Refresh_盘点商品列表();
             set_简易盘点批状态();
             if (!_IsHave_单据审核权)
@@ -109,8 +108,8 @@ namespace Stock
             {
                 _o盘点 = new Parameters.o_PanDian();
                 {
-                    _o盘点.系统名称 = Hd_BaseInfo_HelpDll.Hd_Sys.get_Sys_Name;
-                    _o盘点.状态 = 0;
+                    _o盘点.系统名称 = Frame.global_Set.programName;
+                    _o盘点.盘点结束 = 0;
                     _o盘点.类型名称 = "o_PanDianPi";
                     _o盘点.区分供应商 = _区分供应商;
                     _o盘点.区分批号 = _区分批号;
@@ -122,16 +121,16 @@ namespace Stock
                 }
                 // The ID produced by Add is written back so later batch lookups and the busy check
                 // use the saved count.
-                _o盘点.ID_盘点 = ID;//生成盘点后ID的重新赋值
+                _o盘点.盘点ID = ID;//生成盘点后ID的重新赋值
                 // A newly created count is returned only if the busy check succeeds; otherwise the
                 // user is told another user holds it and null is returned.
-                if (CheckBusy.Check(Parameters.My_System.BusyState_功能.简易盘点, _o盘点.ID_盘点)) return _o盘点;
+                if (!Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.简易盘点, _o盘点.盘点ID) && Parameters.My_System.忙状态控制.SetBusy_票(Parameters.My_System.BusyState_功能.简易盘点, _o盘点.盘点ID)) return _o盘点;
                 MessageBox.Show("该盘点正在被其他用户操作！");
                 return null;
             }
             else if (_WindowState == My_WindowState.WindowState_选择)
             {
-                _o盘点 = (o_PanDian)Parameters.biz_PanDian.Load(_oPanDianID);
+                _o盘点 = (o_PanDian)Parameters.biz_PanDian.Query_oByID(_oPanDianID);
                 if (_o盘点 == null)
                 {
                     MessageBox.Show(Frame.CommRes.获取信息失败, Frame.CommRes.系统信息, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -146,17 +145,17 @@ namespace Stock
         {
             Parameters.o_PanDianPi _o盘点批 = null;
             string[] objs = new string[5];
-            objs[0] = Parameters.my_SimpleDB_Base.供应商ID;
+            objs[0] = "盘点ID=";
             objs[1] = ID_盘点.ToString();
-            objs[2] = Parameters.my_SimpleDB_Base.仓库ID;
+            objs[2] = " and 仓库ID=";
             objs[3] = ID_仓库.ToString();
-            objs[4] = Parameters.my_SimpleDB_Base.盘点ID;
+            objs[4] = "";
             // The five strings are passed in name/value order to build the lookup key for the
             // batch of this count and warehouse.
-            string s = Burden.CommonQueryBLL.get_TableIDFromCode(objs);
+            string s = string.Concat(objs);
 
             // An existing batch is reused; a new one is built only when the load returns null.
-            _o盘点批 = (o_PanDianPi)Parameters.biz_PanDianPi.Load(s);
+            _o盘点批 = (o_PanDianPi)Parameters.db_PanDianPi.GetObjs(s)?.objs[0];
             if (_o盘点批 != null)
             {
                 return _o盘点批;
@@ -164,14 +163,14 @@ namespace Stock
 
             _o盘点批 = new Parameters.o_PanDianPi();
             {
-                _o盘点批.ID_盘点 = ID_盘点;
-                _o盘点批.ID_仓库 = ID_仓库;
-                _o盘点批.库管员 = Caching.My_User_Session.User.ID2.ToString();
+                _o盘点批.盘点ID = ID_盘点;
+                _o盘点批.仓库ID = ID_仓库;
+                _o盘点批.盘点人员 = Frame.global_Set.sNowOperatorName;
                 _o盘点批.类型名称 = "o_PanDianPi";
 
                 // An empty error string means the batch passed the check; any other text aborts
                 // and returns null.
-                string ErrInfo = Burden.Check_IDBLL.Check_HadProviderLibBatch(_o盘点批, _区分供应商, _区分批号, true);
+                string ErrInfo = Parameters.KuCun.盘点.NewPanDian_Pi(_o盘点批, "");
                 if (ErrInfo != "")
                 {
                     MessageBox.Show("生成盘点批失败：" + ErrInfo);
@@ -199,13 +198,13 @@ namespace Stock
             //选择库房
             Where = " 1=1";
             // Users limited to one warehouse only get a tab for that warehouse.
-            if (Caching.My_User_Session.Is_限定仓库)
+            if (Frame.global_Set.LimitLibID > 0)
             {
-                Where = Where + Parameters.my_SimpleDB_Base.仓库ID + Caching.My_User_Session.ID_限定仓库.ToString();
+                Where = Where + " and 仓库ID=" + Frame.global_Set.LimitLibID.ToString();
             }
-            Where = Where + " and (" + Parameters.my_SimpleDB_Base.LIB_ID + " like '%" + Define.UserDefine.FillNullID + "%')";
+            Where = Where + " and (" + "仓库ID" + " like '%" + "" + "%')";
 
-            _obs = (Parameters.os_Lib)Parameters.bizBase_LibQuery.Load(Where);
+            _obs = (Parameters.os_Lib)Parameters.biz_Lib.Query_osByCond(Where);
             // The abort callback always returns false, so thumbnail creation is never cancelled.
             Image.GetThumbnailImageAbort myCb = new Image.GetThumbnailImageAbort(ThumbnailCallback);
 
@@ -214,10 +213,10 @@ namespace Stock
                 foreach (Parameters.o_Lib _oLib1 in _obs.objs)
                 {
                     DevComponents.DotNetBar.TabItem ti = new DevComponents.DotNetBar.TabItem();
-                    ti.Name = "tab_" + _oLib1.库名;
-                    ti.Text = _oLib1.库名;
-                    ti.Tag = _oLib1.ID;
-                    Image img = (Image)Frame.CommRes.show(_oLib1.ID2);
+                    ti.Name = "tab_" + _oLib1.仓库名称;
+                    ti.Text = _oLib1.仓库名称;
+                    ti.Tag = _oLib1.仓库ID;
+                    Image img = (Image)Common.ImageHelper.GetImage(_oLib1.图片编号);
                     if (img != null)
                     {
                         // Warehouse images are shrunk to 30 by 30 pixels for the tab icon.
@@ -229,7 +228,7 @@ namespace Stock
                     // batch is created.
                     if (this._oCurrentPanDian != null)
                     {
-                        set_当前盘点批(_oCurrentPanDian.ID_盘点, _oLib1.ID);
+                        set_当前盘点批(_oCurrentPanDian.盘点ID, _oLib1.仓库ID);
                     }
                 }
             }
@@ -245,8 +244,8 @@ namespace Stock
             // Entries for the warehouse being left are saved before the current warehouse and
             // batch are switched.
             Save_盘点商品列表(null);
-            this._oCurrentLib = (Parameters.o_Lib)Caching.BaseDataCache.Lib_Get("ID=" + this.tab_Libs.SelectedTab.Tag.ToString());
-            _oCurrentPanDianPi = set_当前盘点批(_oCurrentPanDian.ID_盘点, _oCurrentLib.ID);
+            this._oCurrentLib = (Parameters.o_Lib)Parameters.biz_Lib.Query_oByID(this.tab_Libs.SelectedTab.Tag.ToString());
+            _oCurrentPanDianPi = set_当前盘点批(_oCurrentPanDian.盘点ID, _oCurrentLib.仓库ID);
             Refresh_盘点商品列表();
             set_简易盘点批状态();
         }
@@ -262,7 +261,7 @@ namespace Stock
             if (_oCurrentPanDianPi == null) return;
             // A finished batch is read-only and shows only difference rows; stock can no longer be
             // corrected.
-            if (_oCurrentPanDianPi.状态 == 已盘点)
+            if (_oCurrentPanDianPi.盘点进度 == 已盘点)
             {
                 this.dgv_Main.Columns["实盘数"].DefaultCellStyle.BackColor = Color.FromArgb(224, 224, 224);
                 this.dgv_Main.Columns["实盘数"].ReadOnly = true;
