@@ -202,7 +202,7 @@ namespace Stock
             {
                 Where = Where + " and 仓库ID=" + Frame.global_Set.LimitLibID.ToString();
             }
-            Where = Where + " and (" + "仓库ID" + " like '%" + "" + "%')";
+            Where = Where + " and (仓库ID like '%%')";
 
             _obs = (Parameters.os_Lib)Parameters.biz_Lib.Query_osByCond(Where);
             // The abort callback always returns false, so thumbnail creation is never cancelled.
