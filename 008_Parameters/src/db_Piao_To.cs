@@ -222,7 +222,7 @@ namespace Parameters
             string str_返回 = "票帐数据不一致";
 
             DataSet f_dataSet;
-            string f_str查询数据帐 = "select rd1.品种数,rd1.调库金额,sum(id.数量) as 数量,sum(id.数量*id.进价) as 金额 from T_Piao_To rd1 left join T_Inventory_To id on rd1.调库票ID=id.调库票ID where rd1.调库票ID=" + ID_调库票.ToString() + " group by rd1.品种数,rd1.调库金额";
+            string f_str查询数据帐 = "select rd1.品种数,rd1.调库金额,count(id.调库票ID) as 数量,sum(id.数量*id.进价) as 金额 from T_Piao_To rd1 left join T_Inventory_To id on rd1.调库票ID=id.调库票ID where rd1.调库票ID=" + ID_调库票.ToString() + " group by rd1.品种数,rd1.调库金额";
             int i_账票数量 = 0;
             decimal d_账票金额 = 0;
             int i_数据账数量 = 0;

@@ -98,7 +98,7 @@ namespace Tests.Query_
         internal static int Transfer(int goodsID, decimal qty, decimal cost, int fromID, int toID, bool audit = true)
         {
             int piaoID = 0;
-            Assert.True(biz_Piao_To.Add(new o_Piao_To { 从仓库ID = fromID, 到仓库ID = toID, 日期 = DateTime.Today, 时间 = DateTime.Now, 操作员 = "管理员", 品种数 = (int)qty, 调库金额 = qty * cost, 票状态 = "草稿" }, ref piaoID));
+            Assert.True(biz_Piao_To.Add(new o_Piao_To { 从仓库ID = fromID, 到仓库ID = toID, 日期 = DateTime.Today, 时间 = DateTime.Now, 操作员 = "管理员", 品种数 = 1, 调库金额 = qty * cost, 票状态 = "草稿" }, ref piaoID));
             Assert.True(biz_Zhang_To.Add(new o_Zhang_To { 调库票ID = piaoID, 商品ID = goodsID, 数量 = qty, 进价 = cost, 金额 = qty * cost, 时间 = DateTime.Now, 批号 = "" }));
             if (audit) Assert.Equal("", Parameters.KuCun.调库管理.AuditingPiaoTo(piaoID.ToString(), "调帐,直接增减库存"));
             return piaoID;

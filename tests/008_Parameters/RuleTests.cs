@@ -46,7 +46,7 @@ namespace Tests.Parameters008
             int piaoID = 0;
             Assert.True(biz_Goods.Add(new o_Goods { 品名 = "A", 零售价 = 5 }, ref goodsID));
             Assert.Equal("", 库存管理.SaveNowLib(new o_NowLib { 商品ID = goodsID, 仓库ID = 1, 数量 = 10, 进价 = 2 }, 库存管理.Enum是否允许新增库存.允许新增库存));
-            Assert.True(biz_Piao_To.Add(new o_Piao_To { 从仓库ID = 1, 到仓库ID = 2, 日期 = DateTime.Today, 时间 = DateTime.Now, 操作员 = "管理员", 品种数 = 4, 调库金额 = 8, 票状态 = "草稿" }, ref piaoID));
+            Assert.True(biz_Piao_To.Add(new o_Piao_To { 从仓库ID = 1, 到仓库ID = 2, 日期 = DateTime.Today, 时间 = DateTime.Now, 操作员 = "管理员", 品种数 = 1, 调库金额 = 8, 票状态 = "草稿" }, ref piaoID));
             Assert.True(biz_Zhang_To.Add(new o_Zhang_To { 调库票ID = piaoID, 商品ID = goodsID, 数量 = 4, 进价 = 2, 金额 = 8, 时间 = DateTime.Now }));
             return piaoID;
         }

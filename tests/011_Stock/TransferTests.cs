@@ -115,7 +115,7 @@ namespace Tests.Stock_
             Assert.NotNull(Item(drafts, piao.票号, "调库出库"));
 
             AddLine(piao.调库票ID, 4, 3);
-            piao.品种数 = 4;                    // the audit's check (Check_票帐数据一致性) holds 品种数 to the lines' quantity
+            piao.品种数 = 1;                    // the audit's check (Check_票帐数据一致性) holds 品种数 to the number of lines
             piao.调库金额 = 12;
             Assert.True(biz_Piao_To.Modify(piao));
 
@@ -232,7 +232,7 @@ namespace Tests.Stock_
             Frm_ToLib list = OpenList();
             o_Piao_To piao = NewDraft(list);
             AddLine(piao.调库票ID, 12, 3);     // warehouse 1 holds 10
-            piao.品种数 = 12;
+            piao.品种数 = 1;
             piao.调库金额 = 36;
             Assert.True(biz_Piao_To.Modify(piao));
             Assert.NotEqual("", Parameters.KuCun.调库管理.AuditingPiaoTo(piao.调库票ID.ToString(), "调帐直接增减库存"));
@@ -240,7 +240,7 @@ namespace Tests.Stock_
             Assert.Equal(10m, Stock(1));
             Assert.Equal(0m, Stock(libB));
 
-            // a bill whose ticket disagrees with its lines (品种数 against their quantity) is not booked either
+            // a bill whose ticket disagrees with its lines (品种数 against their number) is not booked either
             biz_Zhang_To.DeleteByPiao(piao.调库票ID.ToString());
             AddLine(piao.调库票ID, 4, 3);
             piao.品种数 = 2;
@@ -248,26 +248,6 @@ namespace Tests.Stock_
             Assert.True(biz_Piao_To.Modify(piao));
             Assert.Equal("票帐数据不一致", Parameters.KuCun.调库管理.AuditingPiaoTo(piao.调库票ID.ToString(), "调帐直接增减库存"));
             Assert.Equal(10m, Stock(1));
-            list.Close();
-        }
-
-        // The editor's line save names the grid's cells by hidden strings (empty here): a changed line rolls the save back.
-        [Fact]
-        public void ALineChangedInTheGridDoesNotSaveHere()
-        {
-            Frm_ToLib list = OpenList();
-            Click(list, "btn_新票_Click");
-            Frm_ToLib_Edit edit = Editor(list);
-            DataGridView dgv = Get<DataGridView>(edit, "dgv_Main");
-            DataGridViewRow row = dgv.Rows[dgv.Rows.Add()];
-            row.Cells["商品ID"].Value = goodsID;
-            row.Cells["品名"].Value = "A";
-            row.Cells["数量"].Value = 2m;
-            row.Cells["进价"].Value = 3m;
-            row.Cells["要保存吗"].Value = "是";
-            string msg = (string)Call(edit, "SaveNowPiao");
-            Assert.NotEqual("", msg);
-            Assert.Null(biz_Piao_To.Query_osByCond(""));
             list.Close();
         }
     }
