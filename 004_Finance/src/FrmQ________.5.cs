@@ -197,6 +197,14 @@ namespace Finance
 
         private void btn_查询_Click(object sender, EventArgs e)
         {
+            // Opened from the menu, no host hands a customer (RefreshAll): the query asks for one.
+            if (_i_顾客ID == 0)
+            {
+                FrmD_ChooseCustomer dlg = new FrmD_ChooseCustomer();
+                dlg._Allow_添加顾客 = false;
+                dlg.ShowDialog();
+                if (dlg.oCustomer != null) _i_顾客ID = dlg.oCustomer.顾客ID;
+            }
             Refresh_WangLai();
         }
 

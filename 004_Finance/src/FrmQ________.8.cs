@@ -128,7 +128,18 @@ namespace Finance
 
 		private void chk_显示作废往来记录_CheckedChanged(object sender, EventArgs e) { this.Refresh_WangLai(); }
 
-		private void btn_查询_Click(object sender, EventArgs e) { this.Refresh_WangLai(); }
+		private void btn_查询_Click(object sender, EventArgs e)
+		{
+			// Opened from the menu, no host hands a supplier (RefreshAll): the query asks for one.
+			if (this._供应商ID == 0)
+			{
+				Common.FrmD_ChooseSupplier dlg = new Common.FrmD_ChooseSupplier();
+				dlg._Allow_添加供应商 = false;
+				dlg.ShowDialog();
+				if (dlg.oSupplier != null) this._供应商ID = dlg.oSupplier.供应商ID;
+			}
+			this.Refresh_WangLai();
+		}
 
 		#region 刷新往来记录
 		private void Refresh_WangLai()

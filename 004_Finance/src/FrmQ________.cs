@@ -190,6 +190,14 @@ namespace Finance
 
         private void btn_查询_Click(object sender, EventArgs e)
         {
+            // Opened from the menu, no host hands a supplier (RefreshAll): the query asks for one.
+            if (this._供应商ID == 0)
+            {
+                FrmD_ChooseSupplier dlg = new FrmD_ChooseSupplier();
+                dlg._Allow_添加供应商 = false;
+                dlg.ShowDialog();
+                if (dlg.oSupplier != null) this._供应商ID = dlg.oSupplier.供应商ID;
+            }
             this.Refresh_WangLai();
         }
 

@@ -27,8 +27,15 @@ namespace Finance
 
         void Frm_CustomerPiaoPay_Load(object sender, EventArgs e)
         {
-            // Everything below relies on _oCustomer, so the form must be given a customer before
-            // loading.
+            // Everything below relies on _oCustomer: opened from the menu, no customer is given, so
+            // one is chosen here.
+            if (_oCustomer == null)
+            {
+                FrmD_ChooseCustomer dlg = new FrmD_ChooseCustomer();
+                dlg._Allow_添加顾客 = false;
+                dlg.ShowDialog();
+                _oCustomer = dlg.oCustomer;
+            }
             if (_oCustomer == null)
             {
                 InternetLogic.ShowInForm("请先选择客户！");

@@ -18,7 +18,15 @@ namespace Finance
            
         private void Frm_SuppliePiaoPay_Load(object sender, System.EventArgs e)
         {
-            // Without a supplier the form stays empty, since every query below needs its ID.
+            // Without a supplier the form stays empty, since every query below needs its ID: opened
+            // from the menu, none is given, so one is chosen here.
+            if (this._oSupplier.供应商ID == 0)
+            {
+                FrmD_ChooseSupplier dlg = new FrmD_ChooseSupplier();
+                dlg._Allow_添加供应商 = false;
+                dlg.ShowDialog();
+                this._oSupplier = dlg.oSupplier;
+            }
             if (this._oSupplier == null)
             {
                 MessageBox.Show("请先选择供应商");

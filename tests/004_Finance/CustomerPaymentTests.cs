@@ -45,16 +45,18 @@ namespace Tests.Finance004
         }
 
         [Fact]
-        public void BillList_ListsTheOwedBills_AReceiptPaysThem_TheReceivableAndTheAccountAgree()
+        public void BillList_FromTheMenu_ListsTheChosenCustomersOwedBills_AReceiptPaysThem_TheReceivableAndTheAccountAgree()
         {
             CashBookTests.NewAccountSet();
             biz_Right.os_NowOperatorRights = new os_Right();
+            NewCustomer("李四", 0);
             int customerID = NewCustomer("张三", 150);
             int a = NewBill(customerID, 100, 100), b = NewBill(customerID, 80, 50), paid = NewBill(customerID, 60, 0);
 
-            using (var frm = new Frm_CustomerPiaoPay { _oCustomer = biz_Customer.Query_oByID(customerID.ToString()) })
+            using (var frm = new Frm_CustomerPiaoPay())
             {
-                frm.Show();
+                FormDriver.Choose("张三", () => FormDriver.OpenFromMenu(frm));
+                Assert.Equal(customerID, frm._oCustomer.顾客ID);
                 Assert.Equal(new[] { a.ToString(), b.ToString() }, ListedBills(frm));
 
                 stru_付款返回 ret = 销售收款.Save_Transact_顾客_对销售票付款(Receipt(customerID,

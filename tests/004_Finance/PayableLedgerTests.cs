@@ -1,4 +1,4 @@
-// The payable ledger of 004 (FrmQ_往来记录_应付): for the supplier it is given (RefreshAll), the audited stock-in bills
+// The payable ledger of 004 (FrmQ_往来记录_应付): for the supplier it is given (RefreshAll) or, opened from the menu, chosen on 查询, the audited stock-in bills
 // and the payments to the supplier in the date range, with the totals under the grid; void of a payment made against
 // bills puts the bills' debt and the paying account back, so the ledger's closing payable again matches the bills.
 using System;
@@ -50,17 +50,19 @@ namespace Tests.Finance004
         }
 
         [Fact]
-        public void Ledger_ListsTheBillsAndThePayment_TheClosingPayableIsWhatTheBillsStillOwe()
+        public void Ledger_FromTheMenu_ListsTheChosenSuppliersBillsAndPayment_TheClosingPayableIsWhatTheBillsStillOwe()
         {
-            int supplierID = Supplier();
+            int supplierID = Supplier(), otherID = 0;
+            Assert.True(biz_Supplier.Add(new o_Supplier { 名称 = "供应商B", 默认资产分类ID = 1 }, ref otherID));
             int a = NewBill(supplierID, 100);
             NewBill(supplierID, 50);
+            NewBill(otherID, 70);
             Pay(supplierID, a, 100);
 
             using (var frm = new FrmQ_往来记录_应付())
             {
-                frm.Show();
-                frm.RefreshAll(supplierID);
+                FormDriver.OpenFromMenu(frm);
+                FormDriver.Choose("供应商A", () => FormDriver.Field<Button>(frm, "btn_查询").PerformClick());
                 DataGridView dgv = FormDriver.Field<DataGridView>(frm, "dgv_往来");
                 Assert.Equal(3, dgv.Rows.Count);
                 DataGridViewRow payment = dgv.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["往来类型"].Value.ToString() == "付款");

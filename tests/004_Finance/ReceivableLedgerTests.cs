@@ -1,5 +1,5 @@
 // The receivable ledger of 004 (FrmQ_往来记录_应收): a customer's sales bills, each with the receipts that paid it
-// (views 销售票 and 收款流水单, block `-- 004d:`), as its RefreshAll lists them; the footer's totals count each bill
+// (views 销售票 and 收款流水单, block `-- 004d:`), as it lists them for the customer chosen on 查询 when opened from the menu; the footer's totals count each bill
 // once; 仅显示应收收款记录 leaves the bills no receipt paid; no customer lists nothing.
 using System;
 using System.Linq;
@@ -36,7 +36,7 @@ namespace Tests.Finance004
         }
 
         [Fact]
-        public void Ledger_ListsTheBillsWithTheirReceipts_TheTotalsCountEachBillOnce()
+        public void Ledger_FromTheMenu_ListsTheChosenCustomersBillsWithTheirReceipts_TheTotalsCountEachBillOnce()
         {
             CashBookTests.NewAccountSet();
             int customerID = 0;
@@ -45,10 +45,14 @@ namespace Tests.Finance004
             Receive(customerID, a, 60);
             Receive(customerID, a, 30);
 
+            int otherID = 0;
+            Assert.True(biz_Customer.Add(new o_Customer { 顾客名称 = "李四", 默认资产分类ID = 1 }, ref otherID));
+            NewBill(otherID, "S3", 70, 70);
+
             using (var frm = new FrmQ_往来记录_应收())
             {
-                frm.Show();
-                frm.RefreshAll(customerID);
+                FormDriver.OpenFromMenu(frm);
+                FormDriver.Choose("张三", () => FormDriver.Field<Button>(frm, "btn_查询").PerformClick());
                 DataGridView dgv = frm.dgv_往来;
                 // bill S1 once for each receipt (its amount on the first row only), bill S2 with none
                 Assert.Equal(new[] { "S1", "", "S2" }, Rows(dgv, "票号_票"));

@@ -52,16 +52,18 @@ namespace Tests.Finance004
             Assert.Equal(-130, CashBookTests.Balance(1));
         }
             [Fact]
-        public void BillList_PaysTheTickedBillInFull_ItThenDropsFromTheOwedBills()
+        public void BillList_FromTheMenu_PaysTheChosenSuppliersTickedBillInFull_ItThenDropsFromTheOwedBills()
         {
             CashBookTests.NewAccountSet();
-            int supplierID = 0;
+            int supplierID = 0, otherID = 0;
+            Assert.True(biz_Supplier.Add(new o_Supplier { 名称 = "供应商B", 默认资产分类ID = 1 }, ref otherID));
             Assert.True(biz_Supplier.Add(new o_Supplier { 名称 = "供应商A", 默认资产分类ID = 1 }, ref supplierID));
             int a = NewBill(supplierID, 100), b = NewBill(supplierID, 50);
+            NewBill(otherID, 70);
 
-            using (var frm = new Frm_SuppliePiaoPay { _oSupplier = biz_Supplier.Query_oByID(supplierID.ToString()) })
+            using (var frm = new Frm_SuppliePiaoPay())
             {
-                frm.Show();
+                FormDriver.Choose("供应商A", () => FormDriver.OpenFromMenu(frm));
                 DataGridView dgv = FormDriver.Field<DataGridView>(frm, "dgv_PayFor");
                 Assert.Equal(2, dgv.Rows.Count);
                 dgv.Rows[1].Cells["选中"].Value = 1;                       // the bill of 50
