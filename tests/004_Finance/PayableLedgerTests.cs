@@ -68,6 +68,24 @@ namespace Tests.Finance004
                 DataGridViewRow payment = dgv.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["往来类型"].Value.ToString() == "付款");
                 Assert.Equal("已审核", payment.Cells["说明"].Value);
                 Assert.Contains("本期应付 150.00 本期付款 100.00 期末应付 50.00", FormDriver.Field<Frame.TextBoxLine>(frm, "txt_往来").Text);
+
+                // the payment row's 收款或付款 cell opens the payment's details (FrmD_YingSF_PiaoDetail): the bill it paid
+                string[] detail = null;
+                var t = new Timer { Interval = 200 };
+                t.Tick += (s, e) =>
+                {
+                    var d = Application.OpenForms.OfType<FrmD_YingSF_PiaoDetail>().FirstOrDefault(f => f.Visible);
+                    if (d == null) return;
+                    t.Stop();
+                    detail = FormDriver.Field<DataGridView>(d, "dgv_detail_One").Rows.Cast<DataGridViewRow>()
+                        .Select(r => r.Cells["票号"].Value + ":" + Convert.ToDecimal(r.Cells["本次付款"].Value).ToString("0")).ToArray();
+                    d.Close();
+                };
+                t.Start();
+                typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(dgv, new object[] { new DataGridViewCellEventArgs(dgv.Columns["收款或付款"].Index, payment.Index) });
+                t.Dispose();
+                Assert.Equal(new[] { "R100:100" }, detail);
             }
             Assert.Equal(0, biz_Piao_In.Query_oByID(a.ToString()).欠款额);
             Assert.Equal(-100, CashBookTests.Balance(1));
