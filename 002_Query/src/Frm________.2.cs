@@ -215,18 +215,18 @@ namespace DataQuery
             #region save
             // Convert.ToInt32 throws on non-numeric text, and that would interrupt the form
             // closing before the later settings are written.
-            CommonX.SaveReg("近效期提醒", "Setting", "几个月之内", Convert.ToInt32(int_几个月之内.Text));
-            CommonX.SaveReg("近效期提醒", "Setting", "近效期提醒", chk_近效期提醒.Checked ? 1 : 0);
-            CommonX.SaveReg("近效期提醒", "Setting", "库存预警", chk_库存预警.Checked ? 1 : 0);
-            CommonX.SaveReg("近效期提醒", "Setting", "到期订单", chk_到期订单.Checked ? 1 : 0);
-            CommonX.SaveReg("近效期提醒", "Setting", "顾客生日", chk_顾客生日.Checked ? 1 : 0);
-            CommonX.SaveReg("近效期提醒", "Setting", "提醒顾客欠款", chk_提醒顾客欠款.Checked ? 1 : 0);
-            CommonX.SaveReg("近效期提醒", "Setting", "提醒方式", cb_欠款预警日期.Text);
-            CommonX.SaveReg("近效期提醒", "Setting", "金额大于", txt_欠款金额大于.Text);
-            CommonX.SaveReg("近效期提醒", "Setting", "提醒顾客进货时间", chk_提醒顾客进货时间.Checked ? 1 : 0);
+            CommonX.SaveReg("Config", "预警指标配置", "int_几个月之内", Convert.ToInt32(int_几个月之内.Text));
+            CommonX.SaveReg("Config", "预警指标配置", "近效期提醒", chk_近效期提醒.Checked ? 1 : 0);
+            CommonX.SaveReg("Config", "预警指标配置", "库存预警", chk_库存预警.Checked ? 1 : 0);
+            CommonX.SaveReg("Config", "预警指标配置", "到期订单", chk_到期订单.Checked ? 1 : 0);
+            CommonX.SaveReg("Config", "预警指标配置", "顾客生日", chk_顾客生日.Checked ? 1 : 0);
+            CommonX.SaveReg("Config", "预警指标配置", "提醒顾客欠款", chk_提醒顾客欠款.Checked ? 1 : 0);
+            CommonX.SaveReg("Config", "预警指标配置", "欠款预警日期", cb_欠款预警日期.Text);
+            CommonX.SaveReg("Config", "预警指标配置", "欠款金额大于", txt_欠款金额大于.Text);
+            CommonX.SaveReg("Config", "预警指标配置", "提醒顾客进货时间", chk_提醒顾客进货时间.Checked ? 1 : 0);
             // This value is parsed from free text, so an empty or non-numeric entry throws at this
             // point.
-            CommonX.SaveReg("近效期提醒", "Setting", "欠款超时设置", Convert.ToInt32(txt_多少天内没有进货.Text));
+            CommonX.SaveReg("Config", "预警指标配置", "多少天内没有进货", Convert.ToInt32(txt_多少天内没有进货.Text));
             #endregion
         }
         #endregion 

@@ -732,6 +732,7 @@ namespace DataQuery
             this.txt_欠款金额大于.Location = new System.Drawing.Point(252, 8);
             this.txt_欠款金额大于.Size = new System.Drawing.Size(80, 23);
             this.txt_欠款金额大于.Name = "txt_欠款金额大于";
+            this.txt_欠款金额大于.Text = "0.00";
             this.txt_欠款金额大于.InputType = Frame.TextNumBox.enumInputType.小数;
             this.txt_欠款金额大于.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             this.label11.Controls.Add(this.btn_查询_顾客欠款);
@@ -826,6 +827,7 @@ namespace DataQuery
             this.txt_多少天内没有进货.Location = new System.Drawing.Point(276, 8);
             this.txt_多少天内没有进货.Size = new System.Drawing.Size(50, 23);
             this.txt_多少天内没有进货.Name = "txt_多少天内没有进货";
+            this.txt_多少天内没有进货.Text = "30";
             this.label16.Controls.Add(this.btn_查询_顾客上次进货时间查询);
             this.btn_查询_顾客上次进货时间查询.Location = new System.Drawing.Point(334, 7);
             this.btn_查询_顾客上次进货时间查询.Size = new System.Drawing.Size(70, 25);

@@ -19,10 +19,17 @@ namespace Tests.Query_
             Assert.True(Frame.Database.base_db.dbFunction.ExecuteSQL(sql), sql);
         }
 
+        // the settings the form saves on closing and loads on opening (the registry is shared by every test run here)
+        static void NoSavedSettings()
+        {
+            Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(@"Software\" + Application.ProductName + @"\Config\预警指标配置", false);
+        }
+
         [Fact]
         public void Reminders_ListWhatIsDueFromTheBills()
         {
             NewAccountSet();
+            NoSavedSettings();
             int a = 0, b = 0;
             Assert.True(biz_Goods.Add(new o_Goods { 品名 = "A", 零售价 = 5, 预警下限 = 10 }, ref a));
             Assert.True(biz_Goods.Add(new o_Goods { 品名 = "B", 零售价 = 5, 预警下限 = 2 }, ref b));
@@ -69,9 +76,10 @@ namespace Tests.Query_
         }
 
         [Fact]
-        public void Reminders_FollowTheRightsThePeriodAndTheAmount()
+        public void Reminders_FollowTheRightsThePeriodAndTheAmount_ClosingKeepsThemForTheNextOpening()
         {
             NewAccountSet();
+            NoSavedSettings();
             int a = Goods("A", 5);
             StockIn(a, 4, 2);
             int sale = Sale(a, 1, 5, 2, date: DateTime.Today.AddDays(-10));
@@ -99,6 +107,15 @@ namespace Tests.Query_
                 Field<Frame.TextNumBox>(frm, "txt_欠款金额大于").Text = "3";           // more than is owed
                 Call(frm, "btn_查询_顾客欠款_Click", null, EventArgs.Empty);
                 Assert.Equal(0, debt.Rows.Count);
+                frm.Close();
+            }
+            using (var frm = new DataQuery.Frm_近效期商品查询())
+            {
+                frm.Show();
+                Application.DoEvents();
+                Assert.Equal("2", Field<global::DevComponents.Editors.IntegerInput>(frm, "int_几个月之内").Text);
+                Assert.Equal("3.00", Field<Frame.TextNumBox>(frm, "txt_欠款金额大于").Text);
+                Assert.Equal(0, Field<DataGridView>(frm, "dgv_顾客欠款").Rows.Count);
                 frm.Close();
             }
         }
