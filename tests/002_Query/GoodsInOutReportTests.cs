@@ -23,6 +23,7 @@ namespace Tests.Query_
             StockIn(a, 10, 2);
             StockIn(b, 4, 7);
             Sale(a, 3, 5, 2);
+            LossOverflowQueryTests.Bill("报损", "BS001", a, 1, 2, DateTime.Today);   // a loss: no purchase
 
             using (var frm = new DataQuery.FrmQ_商品进销情况报表())
             {
@@ -30,7 +31,7 @@ namespace Tests.Query_
                 Call(frm, "btn_查询_Click", null, EventArgs.Empty);
                 var dgv = Field<DataGridViewEx>(frm, "dgv_Main");
                 string total = Field<TextBoxLine>(frm, "txt_合计").Text;
-                Assert.Contains("采购数量14.000", total);                           // 10 + 4
+                Assert.Contains("采购数量14.000", total);                           // 10 + 4, not the loss
                 Assert.Contains("成本金额48.00", total);                            // 20 + 28
                 Assert.Contains("销售数量3.00", total);
                 Assert.Contains("销售金额15.00", total);

@@ -14,7 +14,7 @@ namespace Tests.Query_
     public class LossOverflowQueryTests
     {
         // A loss or overflow bill (入库票 with that 入库方式) of qty of one goods at cost, as the loss/overflow form saves it.
-        static int Bill(string 入库方式, string 票号, int goodsID, decimal qty, decimal cost, DateTime date)
+        internal static int Bill(string 入库方式, string 票号, int goodsID, decimal qty, decimal cost, DateTime date)
         {
             int piaoID = 0;
             Assert.True(biz_Piao_In.Add(new o_Piao_In { 入库方式 = 入库方式, 票号 = 票号, 仓库ID = 1, 日期 = date, 时间 = date, 操作员 = "管理员", 品种数 = 1, 入库金额 = qty * cost }, ref piaoID));

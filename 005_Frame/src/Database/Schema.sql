@@ -1202,9 +1202,9 @@ SELECT z.[销售帐ID], p.[销售票ID], p.[票号], p.[日期] AS [单据日期
 FROM [销售帐] z JOIN [网店销售单] p ON p.[销售票ID] = z.[销售票ID] LEFT JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID];
 GO
 -- 002: the goods purchase/sales report (FrmQ_商品进销情况报表): the goods under the names it reads (商品编码 the
--- barcode, 商品种类 the category code, 编号 the goods), and every stock-in line and sales line of a bill that is
--- not a draft (商品进销流水): 单据日期 yyyy-MM-dd, 采购数量/成本价/成本金额 for stock-in, 销售数量/销售价/销售金额/
--- 利润/销售成本 for sales
+-- barcode, 商品种类 the category code, 编号 the goods), and every purchase line (a stock-in bill that is no loss,
+-- overflow or stock-count bill) and sales line of a bill that is not a draft (商品进销流水): 单据日期 yyyy-MM-dd,
+-- 采购数量/成本价/成本金额 for purchases, 销售数量/销售价/销售金额/利润/销售成本 for sales
 -- the goods picked for the report (db_Goods.Set_TmpGoods), a work table
 CREATE TABLE [TmpGoods] (
   [商品ID] INTEGER DEFAULT 0
@@ -1220,7 +1220,7 @@ SELECT 1 AS [类别], z.[入库帐ID] AS [明细ID], date(p.[日期]) AS [单据
   0 AS [销售数量], 0 AS [销售副数量], 0 AS [销售价], 0 AS [销售金额], 0 AS [利润], 0 AS [销售成本]
 FROM [device_Zhang_In] z JOIN [入库票] p ON p.[入库票ID] = z.[入库票ID]
   LEFT JOIN [供应商资料] s ON s.[供应商ID] = p.[供应商ID] LEFT JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID]
-WHERE ifnull(p.[票状态], '') <> '草稿'
+WHERE ifnull(p.[票状态], '') <> '草稿' AND ifnull(p.[入库方式], '') NOT IN ('报损', '报溢', '盘盈', '盘亏')
 UNION ALL
 SELECT 2, z.[销售帐ID], date(p.[日期]), date(p.[日期]), p.[票号], p.[单据号], p.[操作员],
   ifnull(c.[顾客名称], ''), p.[销售方式], z.[商品ID], ifnull(g.[条码], ''),
