@@ -1649,14 +1649,16 @@ ALTER TABLE [YingSF_rec_detail] ADD COLUMN [App_sid] INTEGER GENERATED ALWAYS AS
 GO
 -- 002c: sales orders (订单票表) and their lines (订单明细表) under the names the sales-order query (FrmQ_销售订单查询)
 -- reads: 录入日期 the day, 助记符 the customer's (orders) or the goods' (lines) pinyin code, 仓库ID the order's forced
--- store, 已销售/未出库 what the sales bills made from the order (piao_out.订单票ID) have sold of each goods
+-- store, 已销售/未出库 what the sales bills made from the order (piao_out.订单票ID) have sold of each goods, 实结金额
+-- what those bills (not drafts) came to after their discount, 折扣金额 a line's discount off the list price (折扣 the rate)
 CREATE VIEW [销售订单查询] AS
 SELECT o.[订单票ID], o.[订单票ID] AS [id], o.[票号], o.[单据号], o.[顾客ID], ifnull(c.[顾客名称], '') AS [顾客名称], ifnull(c.[拼音码], '') AS [助记符],
   ifnull(c.[所属区域], '') AS [顾客所属区域], ifnull(c.[联系人], '') AS [联系人], ifnull(t.[类型名称], '') AS [顾客类型],
   ifnull(c.[顾客地址], '') AS [顾客地址], ifnull(c.[联系电话], '') AS [联系电话], ifnull(c.[联系方式2], '') AS [联系电话2],
   ifnull(c.[分类编号], '') AS [顾客分类], date(o.[录入日期]) AS [录入日期], date(o.[交货日期]) AS [交货日期], o.[品种数],
   o.[订单金额], o.[经办人] AS [业务员], o.[操作员], o.[强制仓库ID] AS [仓库ID], ifnull(w.[仓库名称], '') AS [仓库名称],
-  o.[备注], o.[状态]
+  o.[备注], o.[状态], ifnull((SELECT sum(p.[销售金额] - p.[优惠额]) FROM [piao_out] p
+    WHERE p.[订单票ID] = o.[订单票ID] AND ifnull(p.[票状态], '') <> '草稿'), 0) AS [实结金额]
 FROM [订单票表] o LEFT JOIN [Customer（顾客资料表）] c ON c.[顾客ID] = o.[顾客ID]
   LEFT JOIN [顾客类型表] t ON t.[顾客类型ID] = c.[顾客类型ID] LEFT JOIN [仓库] w ON w.[仓库ID] = o.[强制仓库ID];
 GO
@@ -1666,6 +1668,7 @@ SELECT z.[订单帐ID], o.[订单票ID], o.[票号], o.[单据号], o.[顾客ID]
   o.[备注], z.[商品ID], ifnull(g.[拼音码], '') AS [助记符], ifnull(g.[品名], '') AS [品名], ifnull(g.[规格], '') AS [规格],
   ifnull(g.[单位], '') AS [单位], ifnull(g.[条码], '') AS [条码], ifnull(g.[品牌], '') AS [品牌], ifnull(g.[商品备注], '') AS [商品备注],
   ifnull(g.[条码], '') AS [商家编码], '' AS [有效期], z.[数量], z.[售价], z.[数量] * z.[售价] AS [金额], z.[帐备注],
+  CASE WHEN z.[折扣] > 0 THEN round(z.[数量] * z.[售价] / z.[折扣] - z.[数量] * z.[售价], 2) ELSE 0 END AS [折扣金额],
   ifnull((SELECT sum(s.[数量]) FROM [销售帐] s JOIN [piao_out] p ON p.[销售票ID] = s.[销售票ID]
     WHERE p.[订单票ID] = z.[订单票ID] AND s.[商品ID] = z.[商品ID]), 0) AS [已销售],
   z.[数量] - ifnull((SELECT sum(s.[数量]) FROM [销售帐] s JOIN [piao_out] p ON p.[销售票ID] = s.[销售票ID]
