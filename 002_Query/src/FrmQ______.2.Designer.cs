@@ -92,7 +92,7 @@ namespace DataQuery
             dataGridViewCellStyle1.Format = "C4";
             dataGridViewCellStyle1.NullValue = null;
             this.dataGridViewEx.DefaultCellStyle = dataGridViewCellStyle1;
-            this.dataGridViewEx.Location = new System.Drawing.Point(0, 70);
+            this.dataGridViewEx.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dataGridViewEx.Name = "dataGridViewEx";
             dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle2.BackColor = System.Drawing.SystemColors.Control;
@@ -226,7 +226,7 @@ namespace DataQuery
             // 
             this.label2.AutoSize = true;
             this.label2.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.label2.Location = new System.Drawing.Point(748, 8);
+            this.label2.Location = new System.Drawing.Point(292, 39);
             this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(20, 15);
             this.label2.TabIndex = 123;
@@ -264,7 +264,7 @@ namespace DataQuery
             this.datetime开始.Font = new System.Drawing.Font("Microsoft YaHei UI", 10F);
             this.datetime开始.Format = DevComponents.Editors.eDateTimePickerFormat.Custom;
             this.datetime开始.IsPopupCalendarOpen = false;
-            this.datetime开始.Location = new System.Drawing.Point(748, 5);
+            this.datetime开始.Location = new System.Drawing.Point(178, 36);
             this.datetime开始.MonthCalendar.BackgroundStyle.Class = "";
             this.datetime开始.MonthCalendar.CalendarDimensions = new System.Drawing.Size(1, 1);
             this.datetime开始.MonthCalendar.DisplayMonth = new System.DateTime(2011, 11, 1, 0, 0, 0, 0);
@@ -272,7 +272,7 @@ namespace DataQuery
             this.datetime开始.ShowUpDown = true;
             this.datetime开始.Size = new System.Drawing.Size(112, 25);
             this.datetime开始.TabIndex = 25;
-            this.datetime开始.Value = new System.DateTime(2012, 6, 8, 15, 17, 13, 0);
+            this.datetime开始.Value = System.DateTime.Today;
             // 
             // datetime结束
             // 
@@ -283,7 +283,7 @@ namespace DataQuery
             this.datetime结束.Font = new System.Drawing.Font("Microsoft YaHei UI", 10F);
             this.datetime结束.Format = DevComponents.Editors.eDateTimePickerFormat.Custom;
             this.datetime结束.IsPopupCalendarOpen = false;
-            this.datetime结束.Location = new System.Drawing.Point(806, 5);
+            this.datetime结束.Location = new System.Drawing.Point(314, 36);
             this.datetime结束.MonthCalendar.BackgroundStyle.Class = "";
             this.datetime结束.MonthCalendar.CalendarDimensions = new System.Drawing.Size(1, 1);
             this.datetime结束.MonthCalendar.DisplayMonth = new System.DateTime(2011, 11, 1, 0, 0, 0, 0);
@@ -291,7 +291,7 @@ namespace DataQuery
             this.datetime结束.ShowUpDown = true;
             this.datetime结束.Size = new System.Drawing.Size(120, 25);
             this.datetime结束.TabIndex = 25;
-            this.datetime结束.Value = new System.DateTime(2012, 6, 8, 15, 17, 19, 0);
+            this.datetime结束.Value = System.DateTime.Today;
             // 
             // radioButton日
             // 
@@ -401,7 +401,7 @@ namespace DataQuery
             this.panelEx2.Controls.Add(this.label2);
             this.panelEx2.Controls.Add(this.buttonItem查询员工);
             this.panelEx2.Font = new System.Drawing.Font("微软雅黑", 9F);
-            this.panelEx2.Location = new System.Drawing.Point(254, 70);
+            this.panelEx2.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelEx2.Name = "panelEx2";
             this.panelEx2.Size = new System.Drawing.Size(928, 70);
             this.panelEx2.Style.Alignment = System.Drawing.StringAlignment.Center;

@@ -50,7 +50,7 @@ namespace DataQuery
             btnX_打印.Image = global::Query.Properties.Resources.print;
             btnX_打印.ImageAlign = DevComponents.DotNetBar.eButtonImageAlignment.Left;
             btnX_打印.ImageFixedSize = new System.Drawing.Size(30, 30);
-            btnX_打印.Location = new System.Drawing.Point(946, 1);
+            btnX_打印.Location = new System.Drawing.Point(701, 1);
             btnX_打印.Name = "btnX_打印";
             btnX_打印.Size = new System.Drawing.Size(97, 64);
             btnX_打印.TabIndex = 81;

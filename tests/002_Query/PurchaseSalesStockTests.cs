@@ -33,7 +33,10 @@ namespace Tests.Query_
             using (var frm = new DataQuery.FrmQ_进销存统计())
             {
                 frm.Show();
-                Field<DateTimeInput>(frm, "datetime开始").Value = lastMonth.AddDays(1);
+                var 开始 = Field<DateTimeInput>(frm, "datetime开始");
+                Assert.Equal(DateTime.Today, 开始.Value.Date);                    // the pickers start at today,
+                Assert.False(Field<DataGridView>(frm, "dataGridViewEx").Bounds.IntersectsWith(开始.Parent.Bounds));   // clear of the grid
+                开始.Value = lastMonth.AddDays(1);
                 Field<DateTimeInput>(frm, "datetime结束").Value = DateTime.Today;
                 frm.btnX_搜索_Click(null, EventArgs.Empty);                    // by day (the default)
                 var dgv = Field<DataGridView>(frm, "dataGridViewEx");
