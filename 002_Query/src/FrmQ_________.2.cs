@@ -15,21 +15,19 @@ namespace DataQuery
 
         #region 收款
         /// <summary>
-        /// Builds the extra WHERE text for the selected commission row: a half-open date range
-        /// (start inclusive, end exclusive) plus that row's ticket ID. Single quotes in the ID are
+        /// Builds the extra WHERE text for the selected commission row: the date range (both ends
+        /// taken, as the summary takes them) plus that row's ticket ID. Single quotes in the ID are
         /// doubled so the value stays inside its SQL string literal.
         /// </summary>
         private string getCond_收款明细()
         {
-            // Only the date part is used, so with Value2 on the 31st, sales made on the 31st
-            // itself fall outside the range.
             DateTime dt1 = dtp_日期1._BeginDate;
             DateTime dt2 = dtp_日期1._EndDate;
             string[] s = new string[]
             {
                 "and ps._Time>='",
                 dt1.ToString("yyyy-MM-dd"),
-                "' and ps._Time<'",
+                "' and ps._Time<='",
                 dt2.ToString("yyyy-MM-dd"),
                 "' and pi._ticketID ='",
                 dgv_收款提成.CurrentRow.Cells["收款票ID"].Value.ToString().Replace("'", "''"),

@@ -89,9 +89,9 @@ namespace DataQuery
             // With no product selected, the detail grid and its totals are cleared so they do not
             // show the previous product.
             if (dgv_单品提成.CurrentRow == null) { dgv_单品提成明细.DataSource = null; txt_单品合计.Text = ""; return; }
-            // The date range is half-open, [BeginDate, EndDate), matching getCond_销售票.
+            // The date range takes both ends, as the summary does, matching getCond_销售票.
             sql = "日期>='" + dtp_日期1._BeginDate.ToString("yyyy-MM-dd")
-                + "' and 日期<'" + dtp_日期1._EndDate.ToString("yyyy-MM-dd")
+                + "' and 日期<='" + dtp_日期1._EndDate.ToString("yyyy-MM-dd")
                 + "'";
             sql = sql + " and 材质ID='" + SqlText(dgv_单品提成.CurrentRow.Cells["材质ID"].Value) + "'";
             sql = sql + " order by BillID";
@@ -107,7 +107,7 @@ namespace DataQuery
         {
             string sql;
             sql = "where 日期>='" + dtp_日期1._BeginDate.ToString("yyyy-MM-dd")
-                + "' and 日期<'" + dtp_日期1._EndDate.ToString("yyyy-MM-dd")
+                + "' and 日期<='" + dtp_日期1._EndDate.ToString("yyyy-MM-dd")
                 + "' and 业务员ID='" + SqlText(dgv_销售提成.CurrentRow.Cells["业务员ID"].Value)
                 + "'";
             return (sql);
@@ -147,11 +147,11 @@ namespace DataQuery
             if (dgv_销售提成.CurrentRow.Cells["业务员ID"].Value == null) { return; }
             db_piao = new db_Piao_Out();
             // The range filter is applied twice, once to alias a and once to the unqualified 日期.
-            // Both use the same half-open range.
+            // Both use the same range, both ends taken.
             sql = "where a.日期>='" + dtp_日期1._BeginDate.ToString("yyyy-MM-dd")
-                + "' and a.日期<'" + dtp_日期1._EndDate.ToString("yyyy-MM-dd")
+                + "' and a.日期<='" + dtp_日期1._EndDate.ToString("yyyy-MM-dd")
                 + "' and 日期>='" + dtp_日期1._BeginDate.ToString("yyyy-MM-dd")
-                + "' and 日期<'" + dtp_日期1._EndDate.ToString("yyyy-MM-dd")
+                + "' and 日期<='" + dtp_日期1._EndDate.ToString("yyyy-MM-dd")
                 + "' and 业务员ID='" + SqlText(dgv_销售提成.CurrentRow.Cells["业务员ID"].Value)
                 + "'";
             od_dsFans = db_piao.SaleReport_收款利润比(sql);

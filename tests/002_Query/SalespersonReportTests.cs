@@ -66,8 +66,7 @@ namespace Tests.Query_
                 Assert.Equal(2m, Convert.ToDecimal(people[1]["提成"]));          // 40 × 5%
                 Assert.Equal("2", Field<TextBox>(frm, "txt_合计_销售提成").Text);
 
-                Field<DateInterval>(frm, "dtp_日期1")._EndDate = DateTime.Today.AddDays(1);   // the bills' end day is not counted
-                销售提成.CurrentCell = 销售提成.Rows[1].Cells["业务员"];                      // 张三's bills and lines
+                销售提成.CurrentCell = 销售提成.Rows[1].Cells["业务员"];                      // 张三's bills and lines, ending today
                 Assert.Equal(2, Rows(Field<DataGridViewEx>(frm, "dgv_销售票")).Length);
                 Assert.Contains("合计金额=40.00", Field<TextBox>(frm, "txt_销售票").Text);
                 Assert.Contains("合计数量=4.00", Field<TextBox>(frm, "txt_销售明细").Text);
