@@ -173,7 +173,7 @@ namespace Frame
             string strInfo;
             // Delete and Edit do nothing when there are no records. Add is always allowed, so an
             // empty list can still get its first record.
-            if (itemCount_base >= 1) { strInfo = "确定要删除编号为“{0}”的这条记录吗？"; }
+            if (itemCount_base >= 1) { strInfo = string.Format("确定要删除编号为“{0}”的这条记录吗？", dg_Main[iNowPoint_base, 0]); }
             else { return; }
             System.Windows.Forms.DialogResult dr = System.Windows.Forms.MessageBox.Show(strInfo, "确认信息", System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Question);
             if (dr.Equals(DialogResult.Cancel)) { return; }

@@ -3,10 +3,13 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using System.Text.RegularExpressions;
 using Frame;
 using Frame.Database;
 using Parameters;
+using RightManage;
 using Xunit;
 
 namespace Tests.RightManage
@@ -43,7 +46,7 @@ namespace Tests.RightManage
         static int NewOperator(string name)
         {
             int id = 0;
-            Assert.True(biz_Operator.Add(new o_Operator { 姓名 = name, 输入码 = "x", 是否停用 = "否", 科室ID = 1 }, ref id));
+            Assert.True(biz_Operator.Add(new o_Operator { 姓名 = name, 输入码 = "x", 是否停用 = "否" }, ref id));
             return id;
         }
 
@@ -85,7 +88,7 @@ namespace Tests.RightManage
             Assert.Equal(2, biz_Operator.QueryByRoleID(roleID.ToString(), "不包含该角色的操作员").objs.Length);
 
             Assert.True(biz_OperatorRole.Add(new o_OperatorRole { 操作员ID = id, 角色ID = roleID, 权限值 = "" }));
-            Assert.Single(biz_Operator.QueryByRoleID(roleID.ToString(), "").objs);
+            Assert.Single(biz_Operator.QueryByRoleID(roleID.ToString(), "").objs);                              // 科室 0, as 操作员管理 adds him
             Assert.Single(biz_Operator.QueryByRoleID(roleID.ToString(), "不包含该角色的操作员").objs);   // the administrator
             Assert.Equal(id.ToString(), new db_Operator().SelectByRoleID(roleID.ToString(), "").Tables[0].Rows[0]["操作员ID"].ToString());
         }
@@ -99,6 +102,61 @@ namespace Tests.RightManage
             Assert.Equal("新功能", added.菜单标题);
             Assert.Equal(1, base_db.dbFunction.GetIntValue("select count(*) from RoleRight where 权限ID=" + added.权限ID));
             Assert.Equal("新功能", new db_Right().AllMenuInXML("权限ID=" + added.权限ID, true).Tables[0].Rows[0]["菜单标题"]);   // read back from the file
+        }
+
+        static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+        }
+
+        [Fact]
+        public void RightsForms_ListTheCatalogueMenusInTheirTreesAndTheBusinessRightsApart()
+        {
+            NewAccountSet();
+            using (var f = new Frm_Right())
+            {
+                f.Show();
+                Assert.Contains(Field<TreeView>(f, "tree_菜单").Nodes[0].Nodes.Cast<TreeNode>(), n => n.Text == "采购管理(&C)");
+                Assert.Contains(Field<DataGridView>(f, "dgv_业务").Rows.Cast<DataGridViewRow>(), r => (string)r.Cells["业务权限名称"].Value == "v进价利润查看");
+            }
+            using (var f = new Frm_OperatorRight())
+            {
+                f.Show();
+                TreeNode buy = Field<TreeView>(f, "tree_Menu").Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "采购管理(&C)");
+                Assert.DoesNotContain(buy.Nodes[0].Nodes.Cast<TreeNode>(), n => n.Text == "v进价利润查看");   // menus only
+                Assert.Contains(Field<DataGridView>(f, "dg_BizRight").Rows.Cast<DataGridViewRow>(), r => r.Cells["ID"].Value.ToString() == "4501");
+            }
+        }
+
+        [Fact]
+        public void RoleRights_ABusinessRightGivenToARoleIsHeldByItsOperators_AndGoesWhenTakenAway_Role1HoldsThemAll()
+        {
+            NewAccountSet();
+            int id = NewOperator("张三");
+            Assert.True(biz_Role.Add(new o_Role { 名称 = "收银员" }));
+            o_Role[] roles = biz_Role.QueryAll().objs;
+            int row = Array.FindIndex(roles, r => r.名称 == "收银员");
+            Assert.True(biz_OperatorRole.Add(new o_OperatorRole { 操作员ID = id, 角色ID = roles[row].角色ID, 权限值 = "" }));
+            using (var f = new Frm_RoleRight())
+            {
+                f.Show();
+                Field<DataGrid>(f, "dg_Role").CurrentRowIndex = row;
+                ComboBox cb = Field<ComboBox>(f, "cb_BizRight");
+                Assert.Null(Field<DataGrid>(f, "dg_BizRight").DataSource);
+                cb.SelectedValue = 4501;
+                typeof(Frm_RoleRight).GetMethod("btn_AddRight_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
+                Assert.True(biz_Right.QueryAllByOperator_强制读取(id.ToString()).HaveRight("销售管理", "销售反审核权"));
+
+                typeof(Frm_RoleRight).GetMethod("btn_DecRight_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
+                Assert.Null(biz_Right.QueryAllByOperator_强制读取(id.ToString()));
+
+                Field<DataGrid>(f, "dg_Role").CurrentRowIndex = Array.FindIndex(roles, r => r.名称 == "管理员");
+                Assert.Contains(Field<TreeView>(f, "tree_Menu").Nodes[0].Nodes.Cast<TreeNode>(), n => n.Text == "销售管理(&X)" && n.Checked);
+            }
+            os_Right admin = biz_Right.QueryAllByOperator_强制读取("1");
+            Assert.True(admin.HaveRight("采购入库", "v进价利润查看") && admin.HaveRight("采购入库", "v审核权"));
+            Assert.True(admin.HaveRight("销售管理", "销售反审核权") && admin.HaveRight("CSLXK", "新增商品"));
+            Assert.Equal(new db_Right().AllMenuInXML().Tables[0].Rows.Count, MenuAtLogin(1).Length);    // every right of the catalogue
         }
     }
 }

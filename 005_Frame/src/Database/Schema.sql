@@ -935,8 +935,9 @@ GO
 -- group reads empty, so a new set holds the staff-logging switch at its default (on)
 INSERT INTO [SetSave] ([Type], [BigID], [SmallID], [Value], [Discribe]) VALUES (0, 'Server', '保存员工操作', '1', '');
 GO
--- the administrator: no password yet (密码 holds SymmetryCrypt.MD5_Encrypt of the password: MD5 of '' in upper-case hex)
-INSERT INTO [YPI_科室表] ([科室ID], [科室名], [科室类型]) VALUES (1, '管理部', '');
+-- the administrator: no password yet (密码 holds SymmetryCrypt.MD5_Encrypt of the password: MD5 of '' in upper-case hex);
+-- 科室 0 is that of the operators 操作员管理 adds (it sets none), so the role's operator lists (db_Operator.SelectByRoleID) join them
+INSERT INTO [YPI_科室表] ([科室ID], [科室名], [科室类型]) VALUES (1, '管理部', ''), (0, '', '');
 GO
 INSERT INTO [YPI_Operator] ([操作员ID], [科室ID], [输入码], [权限类别], [姓名], [密码], [是否停用])
   VALUES (1, 1, 'gly', '管理员', '管理员', 'D41D8CD98F00B204E9800998ECF8427E', '否');
@@ -951,6 +952,9 @@ INSERT INTO [Operator] ([OperatorID], [RoleID], [权限ID]) VALUES ('1', '1', 0)
 GO
 -- the administrator's role holds every right of the menu definition (Config\RightMng.xml, 权限ID)
 INSERT INTO [RoleRight] ([RoleID], [权限ID]) VALUES ('1', 1), ('1', 101), ('1', 102), ('1', 103), ('1', 104), ('1', 105), ('1', 106), ('1', 107), ('1', 108), ('1', 109), ('1', 110), ('1', 111), ('1', 112), ('1', 113), ('1', 114), ('1', 115), ('1', 116), ('1', 117), ('1', 118), ('1', 119), ('1', 120), ('1', 121), ('1', 2), ('1', 201), ('1', 202), ('1', 203), ('1', 204), ('1', 205), ('1', 206), ('1', 207), ('1', 208), ('1', 209), ('1', 210), ('1', 211), ('1', 212), ('1', 213), ('1', 3), ('1', 301), ('1', 302), ('1', 303), ('1', 304), ('1', 4), ('1', 401), ('1', 402), ('1', 403), ('1', 5), ('1', 501), ('1', 502), ('1', 503), ('1', 504), ('1', 505), ('1', 506), ('1', 507), ('1', 508), ('1', 6), ('1', 601), ('1', 602), ('1', 603), ('1', 604), ('1', 605), ('1', 606), ('1', 607), ('1', 608), ('1', 609), ('1', 610), ('1', 611), ('1', 7), ('1', 701), ('1', 702), ('1', 703), ('1', 704), ('1', 705), ('1', 706), ('1', 707), ('1', 708), ('1', 709), ('1', 710), ('1', 711), ('1', 712), ('1', 713), ('1', 714), ('1', 715), ('1', 716), ('1', 717), ('1', 718), ('1', 719), ('1', 720);
+GO
+-- and every business right it names (权限类别/业务权限名称, the rights the forms check by name: IDs 1501 and on)
+INSERT INTO [RoleRight] ([RoleID], [权限ID]) VALUES ('1', 1501), ('1', 1502), ('1', 2501), ('1', 2502), ('1', 2503), ('1', 3501), ('1', 3502), ('1', 3503), ('1', 3504), ('1', 3505), ('1', 3506), ('1', 3507), ('1', 4501), ('1', 4502), ('1', 4503), ('1', 4504), ('1', 4505), ('1', 4506), ('1', 4507), ('1', 4508), ('1', 4509), ('1', 4510), ('1', 4511), ('1', 5501), ('1', 5502), ('1', 5503), ('1', 5504), ('1', 5505), ('1', 5506), ('1', 5507), ('1', 5508), ('1', 6501), ('1', 6502), ('1', 6503), ('1', 6504), ('1', 6505), ('1', 6506), ('1', 6507), ('1', 7501), ('1', 7502), ('1', 7503), ('1', 7504), ('1', 7505), ('1', 7506), ('1', 7507), ('1', 7508), ('1', 7509), ('1', 7510), ('1', 7511), ('1', 7512), ('1', 7513), ('1', 7514), ('1', 7515), ('1', 7516), ('1', 7517), ('1', 7518), ('1', 7519), ('1', 7520);
 GO
 -- employees not put in a department serve in every role of the employee pickers
 INSERT INTO [be_EmployeeDepartment] ([名称], [业务员], [采购员], [仓管员]) VALUES ('', 1, 1, 1);

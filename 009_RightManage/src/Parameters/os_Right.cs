@@ -121,8 +121,8 @@ namespace Parameters
                 {
                     var c = objs[i];
                     // Rows are filtered by exact category first, so an empty strType matches only
-                    // rows whose category is also empty, and a category other than the three
-                    // handled here never returns true.
+                    // rows whose category is also empty (menus, by title); any other category
+                    // compares the business permission name.
                     if (c.权限类别 != strType)
                     {
                         continue;
@@ -135,7 +135,7 @@ namespace Parameters
                             return true;
                         }
                     }
-                    else if (strType == "业务管理" && c.业务权限名称 == strName)
+                    else if (c.业务权限名称 == strName)
                     {
                         return true;
                     }
@@ -161,8 +161,7 @@ namespace Parameters
             {
                 var c = objs[i];
                 // The same category rules as HaveRight apply: empty type compares the menu title,
-                // while "业务管理" and "列表菜单" compare the business permission name; the first match in
-                // row order wins.
+                // any other category the business permission name; the first match in row order wins.
                 if (c.权限类别 != strType)
                 {
                     continue;
@@ -175,7 +174,7 @@ namespace Parameters
                         return c;
                     }
                 }
-                else if (strType == "业务管理" && c.业务权限名称 == strName)
+                else if (c.业务权限名称 == strName)
                 {
                     return c;
                 }

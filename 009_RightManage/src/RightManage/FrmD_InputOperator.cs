@@ -404,13 +404,13 @@ namespace RightManage
             {
                 return;
             }
-            if (global_Set.sNowOperatorID == _oOperator.操作员ID.ToString())
+            if (global_Set.sNowOperatorID == DataType.strToInt(txt_操作员ID.Text).ToString())
             {
                 MessageBox.Show("不能停用当前登录的操作员！");
                 chk_是否停用.Checked = false;
                 return;
             }
-            os_Operator osOperator = (os_Operator)biz_Operator.Query_osByCond("是否停用='否' and 操作员ID<>" + _oOperator.操作员ID.ToString());
+            os_Operator osOperator = (os_Operator)biz_Operator.Query_osByCond("是否停用='否' and 操作员ID<>" + DataType.strToInt(txt_操作员ID.Text).ToString());
             if (osOperator == null)
             {
                 MessageBox.Show("系统权限尚未加载,操作无效！");

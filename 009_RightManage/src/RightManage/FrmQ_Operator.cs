@@ -270,13 +270,13 @@ namespace RightManage
             imageListMain.ColorDepth = System.Windows.Forms.ColorDepth.Depth32Bit;
             // Image.FromFile throws if a picture file is missing, which stops the form from
             // loading.
-            img = Image.FromFile(Application.StartupPath + @"\picture\male.png");
+            img = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "picture", "male.png"));
             imageListMain.Images.Add("男性顾客", img);
-            img = Image.FromFile(Application.StartupPath + @"\picture\female.png");
+            img = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "picture", "female.png"));
             imageListMain.Images.Add("女性顾客", img);
-            img = Image.FromFile(Application.StartupPath + @"\picture\cms.png");
+            img = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "picture", "cms.png"));
             imageListMain.Images.Add("CMS", img);
-            img = Image.FromFile(Application.StartupPath + @"\picture\operator.png");
+            img = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "picture", "operator.png"));
             imageListMain.Images.Add("操作员", img);
         }
 

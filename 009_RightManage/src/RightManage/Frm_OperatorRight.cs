@@ -153,7 +153,7 @@ namespace RightManage
             string szMenuName;
             int i = 0;
             //一、模块权限
-            dsRight = new db_Right().SelectByCond("菜单树", "");
+            dsRight = new db_Right().SelectByCond("菜单权限", "");
             //二、权限原始树形结构
             if (dsRight == null) return;
             if (dsRight.Tables[0] == null) return;
@@ -274,7 +274,7 @@ namespace RightManage
             {
                 return;
             }
-            os_Right = Parameters.biz_Right.QueryByOperator("菜单树", iOperatorID.ToString());
+            os_Right = Parameters.biz_Right.QueryByOperator("菜单权限", iOperatorID.ToString());
             //全部按钮未选中状态
             SetTreeAll(tree_Menu.Nodes[0], false, Color.Black);
             // With no valid rights result, nothing is ticked from the tree query, but the role

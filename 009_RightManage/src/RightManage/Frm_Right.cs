@@ -84,7 +84,7 @@ namespace RightManage
         private void ShowAll_业务权限()
         {
             Parameters.os_Right os1 = null;
-            os1 = biz_Right.QueryByCond("权限", "");
+            os1 = biz_Right.QueryByCond("业务逻辑权限", "");
             dgv_业务.AutoGenerateColumns = false;
             if (os1 == null || !os1.isValid)
             {
