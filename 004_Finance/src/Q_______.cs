@@ -546,7 +546,7 @@ namespace Finance
         private void Add_异常应付(int i, decimal deci_统计应付额)
         {
             DataRow dr = _dt_预付差异.NewRow();
-            dr["供应商名称"] = _dt_供应商预付.Rows[i]["供应商名称"];
+            dr["供应商名称"] = _dt_供应商预付.Rows[i]["名称"];
             dr["供应商ID"] = _dt_供应商预付.Rows[i]["供应商ID"];
             dr["预付款"] = _dt_供应商预付.Rows[i]["预付款"];
             dr["统计预付款"] = deci_统计应付额;

@@ -163,7 +163,7 @@ namespace MainSpace
             // 
             // 票号
             // 
-            this.票号.DataPropertyName = "票号";
+            this.票号.DataPropertyName = "打开票ID";
             this.票号.HeaderText = "票号";
             this.票号.Name = "票号";
             this.票号.ReadOnly = true;

@@ -1303,19 +1303,36 @@ GO
 ALTER TABLE [供应商资料] ADD COLUMN [预付金额] DECIMAL(18,4) GENERATED ALWAYS AS ([期初预付额]) VIRTUAL;
 GO
 -- 007: the customer and supplier ledgers the data check's queries (db_YingSF_rec) read under another product's names
--- (AR_Debtors and AP_Creditors, the balances as the bills owe them, are 004's above). Here the ledger of a customer or
--- supplier is its own record: the balance moved since the opening amounts, the prepayment used and left.
+-- (AR_Debtors and AP_Creditors are 004's above). The recount comes from the bills and the payment records, not from the
+-- balances it is checked against: what each audited bill still owes (Check_应收_By票 / Check_应付_By票), and the
+-- prepayment moved by the records (Check_预收 / Check_预付): a record without bills is paid in or back, a payment with
+-- the prepayment (付款方式 预收款 / 预付款) draws on it; a red-reversed record counts nothing.
 CREATE VIEW [AR_WhseCustomer] AS
-SELECT c.[顾客ID], c.[应收额] - c.[期初欠款额] AS [应收金额] FROM [Customer（顾客资料表）] c;
+SELECT p.[顾客ID], p.[欠款额] AS [应收金额] FROM [piao_out] p WHERE p.[票状态] = '已审核';
 GO
 CREATE VIEW [GLCustomer] AS
-SELECT c.[顾客ID], c.[预收款] - c.[期初预收额] AS [已用预收额], c.[预收款] AS [可用预收额] FROM [Customer（顾客资料表）] c;
+SELECT c.[顾客ID], ifnull((SELECT sum(CASE WHEN y.[付款方式] LIKE '%预收%' THEN -y.[金额]
+     WHEN NOT EXISTS (SELECT 1 FROM [YingSF_rec_detail] d WHERE d.[付款记录ID] = y.[付款记录ID]) THEN y.[金额] ELSE 0 END)
+   FROM [ysView] y WHERE y.[单位ID] = c.[顾客ID] AND y.[收款或付款] = '收款' AND ifnull(y.[已红冲], 0) = 0), 0) AS [已用预收额],
+  c.[预收款] AS [可用预收额] FROM [Customer（顾客资料表）] c;
 GO
 CREATE VIEW [AP_WhseSupplier] AS
-SELECT s.[供应商ID], s.[应付额] - s.[期初欠款额] AS [应付金额] FROM [供应商资料] s;
+SELECT p.[供应商ID], p.[欠款额] AS [应付金额] FROM [入库票] p WHERE p.[票状态] = '已审核';
 GO
 CREATE VIEW [GLSupplier] AS
-SELECT s.[供应商ID], s.[预付款] - s.[期初预付额] AS [已用预付额], s.[预付款] AS [可用预付额] FROM [供应商资料] s;
+SELECT s.[供应商ID], ifnull((SELECT sum(CASE WHEN y.[付款方式] LIKE '%预付%' THEN -y.[金额]
+     WHEN NOT EXISTS (SELECT 1 FROM [YingSF_rec_detail] d WHERE d.[付款记录ID] = y.[付款记录ID]) THEN y.[金额] ELSE 0 END)
+   FROM [ysView] y WHERE y.[单位ID] = s.[供应商ID] AND y.[收款或付款] = '付款' AND ifnull(y.[已红冲], 0) = 0), 0) AS [已用预付额],
+  s.[预付款] AS [可用预付额] FROM [供应商资料] s;
+GO
+-- 007: 商品速查 (db_Goods.SelectInfByCond) and 拆分合并 read a goods item's category as 分类: its category code
+ALTER TABLE [商品基础档案] ADD COLUMN [分类] TEXT GENERATED ALWAYS AS ([分类编号]) VIRTUAL;
+GO
+-- 007: 票忙状态列表's 清除忙状态 deletes a terminal's busy bills from TERMBUSY by its number JC: the busy states
+CREATE VIEW [TERMBUSY] AS SELECT b.[本机号] AS [JC], b.[功能], b.[打开票ID] FROM [BusyState] b;
+GO
+CREATE TRIGGER [TERMBUSY_delete] INSTEAD OF DELETE ON [TERMBUSY]
+BEGIN DELETE FROM [BusyState] WHERE [本机号] = OLD.[JC]; END;
 GO
 -- 007: the serial numbers under the name the data check's goods query reads (未使用: a serial still in stock).
 CREATE VIEW [商品序列号表] AS
