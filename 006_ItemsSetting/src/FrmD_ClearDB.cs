@@ -96,12 +96,12 @@ namespace ItemsSetting
         private string[] Get_表格中文名称列表()
         {
             string str = "";
-            // Only checkboxes sitting directly inside a PanelEx child of panel_Main are scanned;
-            // an exact runtime type-name match is used, so a GroupPanel or a CheckBox subclass is
-            // skipped and never wiped.
+            // Only checkboxes sitting directly inside a GroupPanel child of panel_Main are scanned;
+            // an exact runtime type-name match is used, so a CheckBox subclass is skipped and never
+            // wiped.
             foreach (Control con in panel_Main.Controls)
             {
-                if (con.GetType().ToString() != "DevComponents.DotNetBar.PanelEx")
+                if (con.GetType().ToString() != "DevComponents.DotNetBar.Controls.GroupPanel")
                     continue;
                 foreach (Control con1 in con.Controls)
                 {
@@ -190,7 +190,7 @@ namespace ItemsSetting
             CheckBox chk;
             foreach (Control item in panel_Main.Controls)
             {
-                if (item.GetType().ToString() != "DevComponents.DotNetBar.PanelEx")
+                if (item.GetType().ToString() != "DevComponents.DotNetBar.Controls.GroupPanel")
                     continue;
                 foreach (Control con in item.Controls)
                 {
@@ -278,7 +278,7 @@ namespace ItemsSetting
 
             foreach (Control item in panel_Main.Controls)
             {
-                if (item.GetType().ToString() != "DevComponents.DotNetBar.PanelEx")
+                if (item.GetType().ToString() != "DevComponents.DotNetBar.Controls.GroupPanel")
                     continue;
 
                 foreach (Control con in item.Controls)
