@@ -161,6 +161,7 @@ namespace MainSpace
                     // Each '#' in the saved name is replaced by the id. For example, "btn_#" with
                     // id 12 becomes "btn_12".
                     btnTmp.Name = model.附加信息.Replace("#", model.权限ID.ToString());
+                    btnTmp.str_容器名称 = model.程序访问名称;
                     btnTmp.Text = model.菜单标题.ToString();
                     btnTmp.Parent = FrmButtons.panel_Main;
 

@@ -85,19 +85,23 @@ namespace MainSpace
             this.tim_Action.Tick += new System.EventHandler(this.tim_Action_Tick);
             this.tim_TestDog.Tick += new System.EventHandler(this.tim_TestDog_Tick);
             // 
-            // tabPanel_ToolBar: 四个大按钮(库存/资金/应收/应付)和导航标签
+            // tabPanel_ToolBar: 四个大按钮(库存/资金/应收/应付: Tag 为所开功能按钮的容器名称)和导航标签
             // 
             this.btn_库存.Name = "btn_库存";
             this.btn_库存.Text = "库存";
+            this.btn_库存.Tag = "DataQuery.FrmQ_NowLib";
             this.btn_库存.Location = new System.Drawing.Point(4, 4);
             this.btn_资金.Name = "btn_资金";
             this.btn_资金.Text = "资金";
+            this.btn_资金.Tag = "ItemsSetting.Frm_ZiChan";
             this.btn_资金.Location = new System.Drawing.Point(88, 4);
             this.btn_应收.Name = "btn_应收";
             this.btn_应收.Text = "应收";
+            this.btn_应收.Tag = "Finance.FrmQ_往来记录_应收";
             this.btn_应收.Location = new System.Drawing.Point(172, 4);
             this.btn_应付.Name = "btn_应付";
             this.btn_应付.Text = "应付";
+            this.btn_应付.Tag = "Finance.FrmQ_往来记录_应付";
             this.btn_应付.Location = new System.Drawing.Point(256, 4);
             foreach (DevComponents.DotNetBar.ButtonX b in new DevComponents.DotNetBar.ButtonX[] { this.btn_库存, this.btn_资金, this.btn_应收, this.btn_应付 })
             {

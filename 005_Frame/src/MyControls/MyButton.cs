@@ -18,7 +18,7 @@ namespace Frame
 
         /// <summary>所在标签页的名称</summary>
         public string _TabName = "";
-        /// <summary>所在容器的名称</summary>
+        /// <summary>所开功能的容器(窗口类)名称, 主界面按它找按钮打开功能</summary>
         public string str_容器名称 = "";
         /// <summary>单击时先做右键(锚定菜单)处理</summary>
         public bool isNeedRightClick;
