@@ -25,6 +25,7 @@ namespace MainSpace
         {
             //后台下载
             this.bw_Main.RunWorkerAsync();
+            Ini_初始预警();
 
             //在线客服引用
             if (Frame.global_Set.en_版本名称 == Frame.en_软件版本.商业版)

@@ -92,46 +92,17 @@ namespace MainSpace
 {
     public partial class Frm_AllButtons : Form
     {
-        // frm_AllButtons.3.cs stays out of the build (its alert counts and record counters query
-        // another product's tables); these members of it, which the button panel and the tool
-        // window use, are the one copy built.
-
-        /// <summary>
-        /// Drags the guide line while the left button is held in edit mode. old_x and old_y are the
-        /// grab offset inside pic_Lines, so the line keeps the same point under the cursor.
-        /// </summary>
-        private void panel_Main_MouseMove(object sender, MouseEventArgs e)
-        {
-            if (isEditMode)
-            {
-                if (e.Button == MouseButtons.Left)
-                {
-                    pic_Lines.Left = e.X - old_x;
-                    pic_Lines.Top = e.Y - old_y;
-                }
-            }
-        }
-
-        private void pic_Lines_MouseMove(object sender, MouseEventArgs e)
-        {
-            if (isEditMode)
-            {
-                // Adding the line's Left and Top turns its own coordinates into panel coordinates.
-                MouseEventArgs pE = new MouseEventArgs(e.Button, 1, e.X + pic_Lines.Left, e.Y + pic_Lines.Top, 1);
-                panel_Main_MouseMove(panel_Main, pE);
-            }
-        }
-
-        public int GetStartX()
-        {
-            int SouceWidth = 0;
-            return SouceWidth;
-        }
-
-        public int GetStartY()
-        {
-            int SouceHeight = 0;
-            return SouceHeight;
-        }
+        // 主页预警(Ini_初始预警)读的设置: Config.ini 的节与键; 保修预警查的表
+        const string ProjectSection = "主页预警";
+        const string Node13_出货预警时间 = "出货预警时间";
+        const string Node13_出货预警 = "出货预警";
+        const string Node13_出货预警上次时间 = "出货预警上次时间";
+        const string Node13_出库预警类型 = "出库预警类型";
+        const string Node13_出库天数 = "出库天数";
+        const string Node13_入库预警类型 = "入库预警类型";
+        const string Node13_入库天数 = "入库天数";
+        const string Node13_BaoXiuControl = "BaoXiuControl";
+        const string Node13_BaoXiu = "BaoXiu";
+        const string NowName_sql = "保修预警";
     }
 }

@@ -45,10 +45,13 @@ namespace MainSpace
             this.txt_查询商品信息.KeyDown += new KeyEventHandler(this.txt_查询商品信息_KeyDown);
             this.txt_查询商品信息.MouseEnter += new System.EventHandler(this.txt_查询商品信息_MouseEnter);
             this.txt_查询商品信息.MouseLeave += new System.EventHandler(this.txt_查询商品信息_MouseLeave);
-            this.btn_提醒.Name = "btn_提醒";
+            // btn_提醒_Click opens the window its Name names (the reminders); Ini_初始预警 enables it when alerts are due
+            this.btn_提醒.Name = "DataQuery.Frm_近效期商品查询";
             this.btn_提醒.Text = "催办通知";
             this.btn_提醒.Enabled = false;
+            this.btn_提醒.Click += new System.EventHandler(this.btn_提醒_Click);
             this.btn_计算器.Text = "计算器";
+            this.btn_计算器.Click += new System.EventHandler(this.btn_计算器_Click);
             this.btn_注册.Text = "注册";
             this.btn_注册.Click += new System.EventHandler(this.btn_注册_Click);
             this.btn_在线客服.Text = "在线客服";

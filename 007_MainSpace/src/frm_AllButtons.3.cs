@@ -57,7 +57,7 @@ namespace MainSpace
             int num = 0;
 
             string sql_Order_Net = Sql_ListAll.All_NetOrder_Count(0);
-            DataSet ds_Order_Net = db.ReadData(sql_Order_Net);
+            DataSet ds_Order_Net = Frame.Database.base_db.dbFunction.GetDataSet(sql_Order_Net);
 
             if (ds_Order_Net != null)
             {

@@ -1334,6 +1334,21 @@ GO
 CREATE TRIGGER [TERMBUSY_delete] INSTEAD OF DELETE ON [TERMBUSY]
 BEGIN DELETE FROM [BusyState] WHERE [本机号] = OLD.[JC]; END;
 GO
+-- 007: the main page's alert counts (Frm_AllButtons.Ini_初始预警) under the names its conditions read: the purchase
+-- orders (状态 '0' while no stock-in bill is made from one) by their delivery day (Date); the audited sales bills
+-- (status '1' while something is owed), dated (dates, Datex, ShipDate), Datejo the days from today to the bill's date;
+-- the stock batches by the day they sold out (SellDate, the warranty alert)
+CREATE VIEW [采购订单预警] AS
+SELECT o.[订单票ID], '0' AS [ignore], CASE WHEN EXISTS (SELECT 1 FROM [Zhang_In_Order] z WHERE z.[订单票ID] = o.[订单票ID])
+  THEN '1' ELSE '0' END AS [状态], o.[交货日期] AS [Date] FROM [t_Piao_In_Order] o;
+GO
+CREATE VIEW [出库预警] AS
+SELECT p.[销售票ID], CASE WHEN p.[欠款额] > 0 THEN '1' ELSE '0' END AS [status], '0' AS [ignroe], p.[日期] AS [dates],
+  p.[日期] AS [Datex], p.[日期] AS [ShipDate], julianday(p.[日期]) - julianday('now', 'localtime') AS [Datejo]
+FROM [piao_out] p WHERE p.[票状态] = '已审核';
+GO
+CREATE VIEW [保修预警] AS SELECT k.[库存ID], k.[销完日期] AS [SellDate], '0' AS [ignoreBaoXiu] FROM [商品库存表] k;
+GO
 -- 007: the serial numbers under the name the data check's goods query reads (未使用: a serial still in stock).
 CREATE VIEW [商品序列号表] AS
 SELECT t.*, CASE WHEN t.[状态] IN ('', '未使用', '在库') THEN 1 ELSE 0 END AS [未使用] FROM [序列号表] t;
