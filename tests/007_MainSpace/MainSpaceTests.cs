@@ -182,5 +182,51 @@ namespace Tests.MainSpace_
             Assert.True(base_db.dbFunction.ExecuteSQL("insert into [供应商资料]([供应商ID],[名称]) values (7,'s'); insert into [商品基础档案]([商品ID],[品名]) values (9,'g'); insert into [入库票]([入库票ID],[供应商ID]) values (5,7); insert into [device_Zhang_In]([入库票ID],[商品ID],[数量]) values (5,9,2)"));
             Assert.Equal(1, new db_Piao_In().GetCountLines());
         }
+    
+
+        [Fact]
+        public void MainWindow_TheTopButtonsOpenTheirForms_催办通知CountsADueOrderAndOpensTheReminders()
+        {
+            NewProgramFolder();
+            Assert.True(base_db.dbFunction.ExecuteSQL("insert into [订单票表] ([顾客ID], [票号], [交货日期]) values (1, 'D1', '2020-01-02')"));
+            global_Set.sNowOperatorID = "1";
+            global_Set.is_管理员 = true;
+            biz_OperatorRight.read_权限缓存("1");
+            MainForm main = new MainForm();
+            main.FrmReg = new Frm_UseReg();
+            main.Show();
+            try
+            {
+                foreach (var b in new[] { new[] { "btn_库存", "FrmQ_NowLib" }, new[] { "btn_资金", "Frm_ZiChan" }, new[] { "btn_应收", "FrmQ_往来记录_应收" }, new[] { "btn_应付", "FrmQ_往来记录_应付" } })
+                {
+                    ((Button)Field(main, b[0])).PerformClick();
+                    Assert.Contains(main.MdiChildren, f => f.GetType().Name == b[1]);
+                }
+                Button remind = (Button)Field(Field(main, "FrmButtons"), "btn_提醒");
+                Assert.Equal("催办通知(1)", remind.Text);
+                remind.PerformClick();
+                Assert.Contains(main.MdiChildren, f => f.GetType().Name == "Frm_近效期商品查询");
+            }
+            finally
+            {
+                foreach (Form f in main.MdiChildren) f.Close();
+                typeof(MainForm).GetField("_is_提示退出", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, false);
+                main.Close();
+            }
+        }
+
+        [Fact]
+        public void QuickGoodsSearch_FindsAGoodsByNameAndNothingForAnother()
+        {
+            NewProgramFolder();
+            Assert.True(base_db.dbFunction.ExecuteSQL("insert into [商品基础档案] ([条码], [品名], [分类编号]) values ('6901', '苹果汁', '01')"));
+            foreach (var search in new[] { new object[] { "苹果", 1 }, new object[] { "西瓜", 0 } })
+                using (FrmQ_查询商品信息 frm = new FrmQ_查询商品信息())                 // as the main page's 商品速查 box opens it
+                {
+                    frm.txt_编码.Text = (string)search[0];
+                    frm.Show();
+                    Assert.Equal(search[1], ((DataGridView)Field(frm, "dgv_商品")).Rows.Count);
+                }
+        }
     }
 }

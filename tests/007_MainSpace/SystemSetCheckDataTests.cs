@@ -272,5 +272,29 @@ namespace Tests.MainSpace_
                 CloseMain(main);
             }
         }
+    
+
+        [Fact]
+        public void DataCheck_FindsAPrepaymentThatThePaymentRecordsDoNotMakeUp()
+        {
+            NewProgramFolder();
+            // the supplier's 40 paid in is its record; the customer's 20 above the opening has none
+            Assert.True(base_db.dbFunction.ExecuteSQL("insert into 供应商资料 (名称, 预付款) values ('供货商', 40)"));
+            Assert.True(base_db.dbFunction.ExecuteSQL("insert into ysView (单位ID, 收款或付款, 付款方式, 金额) values (1, '付款', '现金', 40)"));
+            Assert.True(base_db.dbFunction.ExecuteSQL("insert into [Customer（顾客资料表）] (顾客名称, 预收款, 期初预收额) values ('预收客', 30, 10)"));
+            MainForm main = OpenMain();
+            try
+            {
+                Frm_CheckData frm = OpenFromMenu<Frm_CheckData>(main, "数据检查");
+                Answering(() => Call(frm, "btn_控制_Click"));
+                Assert.Equal("", Field<Label>(frm, "lb_供应商").Text);
+                Assert.Equal("1处", Field<Label>(frm, "lb_顾客").Text);
+                frm.Close();
+            }
+            finally
+            {
+                CloseMain(main);
+            }
+        }
     }
 }
