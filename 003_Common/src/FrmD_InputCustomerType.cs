@@ -77,6 +77,7 @@ namespace Common
             this.ClientSize = new System.Drawing.Size(320, 200);
             this.Name = "FrmD_InputCustomerType";
             this.Load += new EventHandler(this.FrmD_InputCustomerType_Load);
+            this.btn_Ok.DialogResult = DialogResult.None;
             this.btn_Ok.Click += new EventHandler(this.btn_Ok_Click);
             this.panel_Main.ResumeLayout(false);
             this.panel_Main.PerformLayout();
@@ -115,6 +116,7 @@ namespace Common
                 return;
             }
             _oCustomerType = o;
+            DialogResult = DialogResult.OK;
         }
     }
 }

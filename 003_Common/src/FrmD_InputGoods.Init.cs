@@ -1087,6 +1087,7 @@ namespace Common
             this.ClientSize = new System.Drawing.Size(620, 470);
             this.lb_Caption.Text = "商品资料";
             this.btn_Ok.Click += new System.EventHandler(this.btn_Ok_Click);
+            this.btn_Ok.DialogResult = System.Windows.Forms.DialogResult.None;
             // 
             // FrmD_InputGoods
             // 

@@ -45,6 +45,7 @@ namespace Common
             this.ClientSize = new System.Drawing.Size(360, 420);
             this.Name = "FrmD_InputSerial";
             this.Load += new EventHandler(this.FrmD_InputSerial_Load);
+            this.btn_Ok.DialogResult = DialogResult.None;
             this.btn_Ok.Click += new EventHandler(this.btn_Ok_Click);
             this.panel_Main.ResumeLayout(false);
             this.panel_Main.PerformLayout();

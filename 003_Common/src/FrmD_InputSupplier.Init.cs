@@ -382,6 +382,7 @@ namespace Common
             this.flow_Main.Controls.Add(this.label14);
             this.panel_Main.Controls.Add(this.flow_Main);
             this.btn_Ok.Click += new System.EventHandler(this.btn_Ok_Click);
+            this.btn_Ok.DialogResult = System.Windows.Forms.DialogResult.None;
             // 
             // FrmD_InputSupplier
             // 

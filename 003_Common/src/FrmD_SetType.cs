@@ -57,6 +57,7 @@ namespace Common
             this.ClientSize = new System.Drawing.Size(300, 300);
             this.Name = "FrmD_SetType";
             this.Load += new EventHandler(this.FrmD_SetType_Load);
+            this.btn_Ok.DialogResult = DialogResult.None;
             this.btn_Ok.Click += new EventHandler(this.btn_Ok_Click);
             this.panel_Main.ResumeLayout(false);
             this.ResumeLayout(false);
@@ -80,6 +81,7 @@ namespace Common
                 return;
             }
             _type_销售价格 = (Type_销售价格)this.lst_价格.SelectedItem;
+            DialogResult = DialogResult.OK;
         }
 
         private void lst_价格_DoubleClick(object sender, EventArgs e)

@@ -380,6 +380,7 @@ namespace Common
             this.panel_商品转换.Controls.Add(this.chk_指定批次);
             this.ClientSize = new System.Drawing.Size(600, 330);
             this.lb_Caption.Text = "拆分商品";
+            this.btn_Ok.DialogResult = System.Windows.Forms.DialogResult.None;
             this.btn_Ok.Click += new System.EventHandler(this.btn_Ok_Click);
             // 
             // FrmD_拆分

@@ -105,6 +105,7 @@ namespace MainSpace
             // 
             this.btn_Ok.Location = new System.Drawing.Point(23, 11);
             this.btn_Ok.Text = "确定";
+            this.btn_Ok.DialogResult = System.Windows.Forms.DialogResult.None;
             this.btn_Ok.Click += new System.EventHandler(this.btn_Ok_Click);
             // 
             // panel_Bottom

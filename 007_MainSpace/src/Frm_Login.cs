@@ -128,6 +128,7 @@ namespace MainSpace
             this.panel_Main.Controls.Add(this.label2);
             this.panel_Main.Controls.Add(this.txt_Password);
             this.btn_Ok.Text = "登录";
+            this.btn_Ok.DialogResult = DialogResult.None;
             this.btn_Ok.Click += new EventHandler(this.btn_Ok_Click);
             this.ClientSize = new System.Drawing.Size(320, 170);
             this.Name = "Frm_Login";

@@ -83,6 +83,7 @@ namespace Stock
                 return;
             }
             _sReturnText = txt_值.Text.Trim();
+            this.DialogResult = DialogResult.OK;
         }
 
         private void InitializeComponent()
@@ -93,6 +94,7 @@ namespace Stock
             this.txt_值 = new DevComponents.DotNetBar.Controls.TextBoxX();
             this.panel_Main.SuspendLayout();
             this.SuspendLayout();
+            this.btn_Ok.DialogResult = System.Windows.Forms.DialogResult.None;
             this.btn_Ok.Click += new System.EventHandler(this.btn_Ok_Click);
             this.lb_Caption.Text = "修改";
             this.panel_Main.Controls.Add(this.lb_信息名);

@@ -68,8 +68,9 @@ namespace Stock
             if (!Frame.global_Set.SaveAll_LocalSetting())
             {
                 MessageBox.Show("保存参数设置失败～！");
-                this.DialogResult = DialogResult.None;
+                return;
             }
+            this.DialogResult = DialogResult.OK;
         }
 
         /// <summary>

@@ -306,6 +306,7 @@ namespace Stock
             // 
             this.panel_Main.Controls.Add(this.tabControl1);
             this.tabControl1.BringToFront();
+            this.btn_Ok.DialogResult = System.Windows.Forms.DialogResult.None;
             this.btn_Ok.Click += new System.EventHandler(this.btn_Ok_Click);
             this.Load += new System.EventHandler(this.FrmD_SetPos_Load);
             this.Name = "FrmD_SetPos";

@@ -122,6 +122,40 @@ namespace Tests.MainSpace_
             Assert.Equal("", global_Set.sNowOperatorID);
         }
 
+        // Shown modally as Program.Start shows it (Mono closes a modal form once its DialogResult is set): a wrong
+        // password's message is answered, the login must still be open, and the right password then logs in.
+        [Fact]
+        public void Login_AWrongPasswordLeavesTheLoginOpenForAnotherTry()
+        {
+            NewProgramFolder();
+            global_Set.sNowOperatorID = "";
+            int step = 0;
+            bool openAfterRefusal = false;
+            using (Frm_Login login = new Frm_Login())
+            using (Timer press = new Timer { Interval = 100 })
+            using (Timer answer = new Timer { Interval = 100 })       // a timer does not tick inside its own handler
+            {
+                TextBox password = (TextBox)Field(login, "txt_Password");
+                answer.Tick += delegate
+                {
+                    Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
+                    if (box != null) box.DialogResult = DialogResult.OK;
+                };
+                press.Tick += delegate
+                {
+                    if (!login.Visible) return;
+                    if (++step == 1) password.Text = "x";
+                    else { openAfterRefusal = true; password.Text = ""; }
+                    ((Button)Field(login, "btn_Ok")).PerformClick();
+                };
+                answer.Start();
+                press.Start();
+                Assert.Equal(DialogResult.OK, login.ShowDialog());
+                Assert.True(openAfterRefusal);
+            }
+            Assert.Equal("1", global_Set.sNowOperatorID);
+        }
+
         [Fact]
         public void MenuDefinition_EveryEntryNamesAFormOfTheClient()
         {
