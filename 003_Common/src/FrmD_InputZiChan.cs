@@ -133,7 +133,7 @@ namespace Common
                 }
 
                 strStep = "资产类别";
-                this._oFinance_ZiChan.资产类别 = "账户";
+                this._oFinance_ZiChan.资产类别 = "银行账户";
                 strStep = "名称";
                 this._oFinance_ZiChan.名称 = this.txt_名称.Text;
                 strStep = "备注";

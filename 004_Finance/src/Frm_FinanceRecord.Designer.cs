@@ -725,7 +725,7 @@ namespace Finance
             // Frm_FinanceRecord
             //
             this.ClientSize = new System.Drawing.Size(900, 600);
-            this.Controls.Add(this.tabControl_Main);
+            this.panel_Main.Controls.Add(this.tabControl_Main);
             this.Name = "Frm_FinanceRecord";
             this.Text = "费用登记";
             this.Load += new System.EventHandler(this.Frm_FinanceRecord_Load);

@@ -49,6 +49,7 @@ namespace Tests.Finance004
             using (var frm = new Frm_FinanceRecord())
             {
                 frm.Show();
+                Assert.Same(FormDriver.Field<Control>(frm, "panel_Main"), FormDriver.Field<Control>(frm, "tabControl_Main").Parent);   // its pages stand in the frame's page, not under it
                 Assert.StartsWith("￥50", FormDriver.Field<Label>(frm, "lb_现金").Text);
                 Assert.StartsWith("￥20", FormDriver.Field<Label>(frm, "lb_银行").Text);
                 Assert.StartsWith("￥70", FormDriver.Field<Label>(frm, "lb_总资产").Text);

@@ -32,7 +32,7 @@ namespace Tests.ItemsSetting006
                 Answer("FrmD_InputZiChan", d => { d.Controls.Find("txt_名称", true)[0].Text = "工行卡"; Click(d, "btn_Ok"); });
                 Call(f, "btn_新增_Click", null, EventArgs.Empty);
                 Assert.Contains("工行卡", Column(dgv, "名称"));
-                Assert.Equal("账户", biz_Finance_ZiChan.Query_osByCond("名称='工行卡'").objs[0].资产类别);
+                Assert.Equal("银行账户", biz_Finance_ZiChan.Query_osByCond("名称='工行卡'").objs[0].资产类别);
 
                 dgv.ClearSelection();
                 dgv.Rows[Array.IndexOf(Column(dgv, "名称"), "工行卡")].Selected = true;
