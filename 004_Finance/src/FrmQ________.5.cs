@@ -184,15 +184,15 @@ namespace Finance
                     row.Cells["备注_单"].Value = i_记录数.ToString() + "张销售票";
             }
 
-            // These sums run after the duplicate amounts were zeroed above. The figure labelled
-            // 顾客欠款 is the sum of payment amounts, not outstanding debt.
+            // These sums run after the duplicate amounts were zeroed above. 顾客欠款 is what the
+            // sales leave owed after the payments and discounts.
             decimal sum_销售额 = dgv_往来.getColumnSum("销售金额_票", "");
             decimal sum_收款额 = dgv_往来.getColumnSum("首次付款_票", "");
             decimal sum_优惠额 = dgv_往来.getColumnSum("优惠额_单", "");
             decimal sum_付款额 = dgv_往来.getColumnSum("付款额_单", "");
 
             txt_往来.Text = txt_往来.Text + "总计:    销售额:    " + sum_销售额.ToString("0.00") + "    顾客收款:    " + sum_收款额.ToString("0.00") + "    销售优惠:    " + sum_优惠额.ToString("0.00") +
-                "    顾客欠款:    " + sum_付款额.ToString("0.00") + "";
+                "    顾客欠款:    " + (sum_销售额 - sum_收款额 - sum_优惠额 - sum_付款额).ToString("0.00") + "";
         }
 
         private void btn_查询_Click(object sender, EventArgs e)

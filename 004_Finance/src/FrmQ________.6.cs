@@ -21,14 +21,7 @@ namespace Finance
 
             // Only the first selected row is checked, so a multi-row selection is validated by its
             // first row alone.
-            string 状态 = dgv_往来.SelectedRows[0].Cells["状态"].Value.ToString();
-            if (状态 == "已作废" || 状态 == "已删除")
-            {
-                MessageBox.Show("状态为：" + 状态 + " 的记录，不能作废。");
-                return false;
-            }
-
-            string iD = dgv_往来.SelectedRows[0].Cells["ID"].Value.ToString();
+            string iD = dgv_往来.SelectedRows[0].Cells["付款记录ID"].Value.ToString();
             if (iD == "")
             {
                 return false;
@@ -37,6 +30,13 @@ namespace Finance
             o_YingSF_rec rec = o_YingSF_read_datas.Read_By_ID(iD);
             if (rec == null)
             {
+                return false;
+            }
+
+            string 状态 = rec.状态;
+            if (状态 == "已作废" || 状态 == "已删除")
+            {
+                MessageBox.Show("状态为：" + 状态 + " 的记录，不能作废。");
                 return false;
             }
 
@@ -89,6 +89,13 @@ namespace Finance
                 return false;
             }
 
+            string str_结果 = Parameters.CaiWu.付款记录.KillRecord_收款_应收应付(rec);
+            if (str_结果 != "")
+            {
+                MessageBox.Show("作废失败：" + str_结果);
+                return false;
+            }
+
             MessageBox.Show("已作废本条记录！");
 
             // Listeners are notified only after every check and the confirmation have passed.
@@ -114,7 +121,7 @@ namespace Finance
         {
             string 类型, 记录序号;
 
-            类型 = dgv_往来.Rows[rowIndex].Cells["类型"].Value.ToString();
+            类型 = dgv_往来.Rows[rowIndex].Cells["记录类型"].Value.ToString();
 
             记录序号 = "";
 
@@ -127,7 +134,7 @@ namespace Finance
             }
             else
             {
-                记录序号 = dgv_往来.Rows[rowIndex].Cells["ID"].Value.ToString();
+                记录序号 = dgv_往来.Rows[rowIndex].Cells["销售票ID_票"].Value.ToString();
             }
 
             // The type test runs after the ID is read, so an 期初 or 冲账 row still needs a non-null
@@ -191,8 +198,8 @@ namespace Finance
                     }
                 }
 
-                if (dgv_往来.Rows[i].Cells["ID"].Value == null
-                    || dgv_往来.Rows[i].Cells["ID"].Value.ToString().Trim() == "")
+                if (dgv_往来.Rows[i].Cells["付款记录ID"].Value == null
+                    || dgv_往来.Rows[i].Cells["付款记录ID"].Value.ToString().Trim() == "")
                 {
                     // Cell indexes 10 to 18 are shaded likewise, and the row is skipped since
                     // there is no ID to count settlements for.
@@ -203,11 +210,11 @@ namespace Finance
                     continue;
                 }
 
-                string 单据ID = dgv_往来.Rows[i].Cells["ID"].Value.ToString();
+                string 单据ID = dgv_往来.Rows[i].Cells["付款记录ID"].Value.ToString();
 
-                if (dgv_往来.Rows[i].Cells["类型"].Value.ToString() == "冲账")
+                if (dgv_往来.Rows[i].Cells["记录类型"].Value.ToString() == "冲账")
                 {
-                    dgv_往来.Rows[i].Cells["备注"].Value = "冲账";
+                    dgv_往来.Rows[i].Cells["备注_单"].Value = "冲账";
                     continue;
                 }
 
@@ -217,11 +224,11 @@ namespace Finance
 
                 if (iTmpCount == 1)
                 {
-                    dgv_往来.Rows[i].Cells["备注"].Value = "结款：" + db.Get_结款信息(单据ID);
+                    dgv_往来.Rows[i].Cells["备注_单"].Value = "结款：" + db.Get_结款信息(单据ID);
                 }
                 else if (iTmpCount > 1)
                 {
-                    dgv_往来.Rows[i].Cells["备注"].Value = iTmpCount.ToString() + " 笔结款";
+                    dgv_往来.Rows[i].Cells["备注_单"].Value = iTmpCount.ToString() + " 笔结款";
                 }
             }
         }

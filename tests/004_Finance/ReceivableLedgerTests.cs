@@ -1,6 +1,7 @@
 // The receivable ledger of 004 (FrmQ_往来记录_应收): a customer's sales bills, each with the receipts that paid it
 // (views 销售票 and 收款流水单, block `-- 004d:`), as it lists them for the customer chosen on 查询 when opened from the menu; the footer's totals count each bill
-// once; 仅显示应收收款记录 leaves the bills no receipt paid; no customer lists nothing.
+// once and 顾客欠款 is what is still owed; 仅显示应收收款记录 leaves the bills no receipt paid; no customer lists nothing;
+// 作废 on a receipt voids it (the bill owes again).
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -61,7 +62,7 @@ namespace Tests.Finance004
                 string total = FormDriver.Field<TextBox>(frm, "txt_往来").Text;
                 Assert.Contains("销售额:    150.00", total);
                 Assert.Contains("顾客收款:    50.00", total);
-                Assert.Contains("顾客欠款:    90.00", total);
+                Assert.Contains("顾客欠款:    10.00", total);              // 150 sold, 50 paid at the sale, 90 received later
 
                 FormDriver.Field<CheckBox>(frm, "chk_仅显示应收收款记录").Checked = true;
                 Assert.Equal(2, dgv.Rows.Count);
@@ -73,6 +74,30 @@ namespace Tests.Finance004
             Assert.Equal(10, biz_Piao_Out.Query_oByID(a.ToString()).欠款额);
             Assert.Equal(10, biz_Customer.Query_oByID(customerID.ToString()).应收额);
             Assert.Equal(90, CashBookTests.Balance(1));
+        }
+
+        [Fact]
+        public void Void_OfAReceipt_TheBillOwesAgain_TheFooterShowsIt()
+        {
+            CashBookTests.NewAccountSet();
+            int customerID = 0;
+            Assert.True(biz_Customer.Add(new o_Customer { 顾客名称 = "张三", 默认资产分类ID = 1, 应收额 = 150 }, ref customerID));
+            int a = NewBill(customerID, "S1", 150, 150);
+            Receive(customerID, a, 150);
+            Frame.global_Set.sNowOperatorID = "1";
+            biz_Right.os_NowOperatorRights = new os_Right { objs = new[] { new o_Right { 权限类别 = "应收往来", 业务权限名称 = "作废" } } };
+
+            using (var frm = new FrmQ_往来记录_应收())
+            {
+                FormDriver.OpenFromMenu(frm);
+                FormDriver.Choose("张三", () => FormDriver.Field<Button>(frm, "btn_查询").PerformClick());
+                Assert.Contains("顾客欠款:    0.00", FormDriver.Field<TextBox>(frm, "txt_往来").Text);
+                frm.dgv_往来.Rows[0].Selected = true;
+                FormDriver.AnswerOk(() => FormDriver.Field<Button>(frm, "btn_作废").PerformClick());
+                Assert.Contains("顾客欠款:    150.00", FormDriver.Field<TextBox>(frm, "txt_往来").Text);
+            }
+            Assert.Equal(150, biz_Piao_Out.Query_oByID(a.ToString()).欠款额);
+            Assert.Equal(0, CashBookTests.Balance(1));
         }
     }
 }

@@ -1928,7 +1928,8 @@ FROM [piao_out] p LEFT JOIN [Customer（顾客资料表）] c ON c.[顾客ID] = 
 GO
 -- 004d: the receipts against sales bills (收款流水单) under the names the receivable ledger's SQL reads: one row for each
 -- bill a receipt record (ysView, its bills in YingSF_rec_detail) paid (销售票ID, 付款额/优惠额 that bill's part), and
--- one for each receipt with no bill (收款或付款 '收款'); 营业日期 yyyyMMdd, 操作员ID -1 for a voided record (left out)
+-- one for each receipt with no bill (收款或付款 '收款'); 营业日期 yyyyMMdd, 操作员ID -1 for a voided record (left out;
+-- a voided receipt is no bill's receipt)
 CREATE VIEW [收款流水单] AS
 SELECT d.[关联票ID] AS [销售票ID], y.[单位ID] AS [顾客ID], ifnull(c.[顾客名称], '') AS [付款对象], y.[单据号] AS [票号], y.[付款方式],
   d.[修改金额] AS [付款额], d.[修改优惠额] AS [优惠额], y.[付款人], y.[收款人], y.[操作员] AS [操作人姓名], y.[备注], y.[付款记录ID],
@@ -1936,6 +1937,7 @@ SELECT d.[关联票ID] AS [销售票ID], y.[单位ID] AS [顾客ID], ifnull(c.[�
 FROM [YingSF_rec_detail] d JOIN [ysView] y ON y.[付款记录ID] = d.[付款记录ID]
   JOIN [piao_out] p ON p.[销售票ID] = d.[关联票ID] AND p.[顾客ID] = y.[单位ID]
   LEFT JOIN [Customer（顾客资料表）] c ON c.[顾客ID] = y.[单位ID]
+WHERE ifnull(y.[已红冲], 0) = 0
 UNION ALL
 SELECT NULL, y.[单位ID], ifnull(c.[顾客名称], ''), y.[单据号], y.[付款方式], y.[金额], y.[优惠额], y.[付款人], y.[收款人], y.[操作员], y.[备注],
   y.[付款记录ID], y.[来源], '收款', strftime('%Y%m%d', y.[日期]), CASE WHEN ifnull(y.[已红冲], 0) = 0 THEN 0 ELSE -1 END

@@ -337,12 +337,12 @@ namespace Parameters.CaiWu
 
                 }
 
-                // The customer update is driven by this message text. Advance-receipt payments
-                // append an extra part so the advance balance is reduced too.
-                string str_Msg_减少金额 = "减少1笔收款 金额：" + oRecord.金额 + " 优惠金额：" + oRecord.优惠额;
+                // The customer owes again what the receipt and its discount took off; a receipt
+                // paid from the advance returns it to the advance balance.
+                string str_Msg_减少金额 = "应收额=应收额+" + (oRecord.金额 + oRecord.优惠额).ToString();
                 if (oRecord.付款方式 == "预收款")
                 {
-                    str_Msg_减少金额 = str_Msg_减少金额 + " 作废预收：" + oRecord.金额.ToString();
+                    str_Msg_减少金额 = str_Msg_减少金额 + ",预收款=预收款+" + oRecord.金额.ToString();
                 }
                 string str_客户ID = oRecord.单位ID.ToString();
 
