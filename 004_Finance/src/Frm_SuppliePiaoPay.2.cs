@@ -91,15 +91,13 @@ namespace Finance
 
             // Set only after a payment is written without error.
             this._Is_已经收款 = true;
-            // When the dialog asks for no print, the slip message is shown even though the payment
-            // succeeded.
             if (v_FrmD_公共付款对话框._IsPrint)
             {
                 Common.ToPrint.print_收付款(Parameters.biz_YingSF_rec.Query_oByID(tv_資料.Int_付款记录ID.ToString()), Common.printType.prType_预览_打印);
             }
             else
             {
-                MessageBox.Show("已经付款,单打印失败");
+                MessageBox.Show("已经付款");
             }
         }
         private string GetSelectPiaoID()
@@ -243,7 +241,7 @@ namespace Finance
             }
             else
             {
-                MessageBox.Show("已经付款,单打印失败");
+                MessageBox.Show("已经付款");
             }
         }
 

@@ -68,6 +68,7 @@ namespace Tests.Finance004
                 Assert.Equal(2, dgv.Rows.Count);
                 dgv.Rows[1].Cells["选中"].Value = 1;                       // the bill of 50
 
+                var said = new System.Collections.Generic.List<string>();           // the messages it shows
                 var t = new Timer { Interval = 200 };
                 t.Tick += (s, e) =>
                 {
@@ -79,7 +80,12 @@ namespace Tests.Finance004
                             pay.Tag = "ok";
                             pay.BeginInvoke(new Action(() => FormDriver.OkButton(pay).PerformClick()));
                         }
-                        else if (f.Modal && !(f is FrmD_SupplierPay)) f.DialogResult = DialogResult.OK;
+                        else if (f.Modal && !(f is FrmD_SupplierPay))
+                        {
+                            if (f.Tag == null) said.Add(Convert.ToString(f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.GetValue(f)));
+                            f.Tag = "ok";
+                            f.DialogResult = DialogResult.OK;
+                        }
                     }
                 };
                 t.Start();
@@ -87,6 +93,7 @@ namespace Tests.Finance004
                 finally { t.Stop(); t.Dispose(); }
 
                 Assert.True(FormDriver.Field<bool>(frm, "_Is_已经收款"));
+                Assert.Equal("已经付款", said.Last());                        // no print was asked: no print error
                 Assert.Equal(new[] { a.ToString() }, dgv.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["票ID"].Value.ToString()).ToArray());
             }
             Assert.Equal(0, biz_Piao_In.Query_oByID(b.ToString()).欠款额);
