@@ -15,7 +15,7 @@ namespace Stock
         private string Init初始化通用外观()
         {
             dgv_Main.Enabled = false; 
-            btn_回收站.Text = "关 闭";
+            btn_Close.Text = "关 闭";
             dtp_日期.Enabled = true;
             if (_WindowState == FrmStock_Manager.ShowStatus_Audit || _WindowState == FrmStock_Manager.ShowStatus_Revise)
             {

@@ -167,7 +167,7 @@ namespace Stock
             // lb_Caption
             // 
             this.lb_Caption.Size = new System.Drawing.Size(994, 40);
-            this.lb_Caption.Text = "";
+            this.lb_Caption.Text = "销售订单";
             // 
             // panel_Main
             // 
@@ -189,7 +189,7 @@ namespace Stock
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(49, 14);
             this.label1.TabIndex = 0;
-            this.label1.Text = "";
+            this.label1.Text = "票号";
             // 
             // label2
             // 
@@ -199,7 +199,7 @@ namespace Stock
             this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(35, 14);
             this.label2.TabIndex = 0;
-            this.label2.Text = "";
+            this.label2.Text = "日期";
             // 
             // label3
             // 
@@ -219,7 +219,7 @@ namespace Stock
             this.label4.Name = "label4";
             this.label4.Size = new System.Drawing.Size(42, 14);
             this.label4.TabIndex = 1;
-            this.label4.Text = "";
+            this.label4.Text = "顾客";
             // 
             // label5
             // 
@@ -229,7 +229,7 @@ namespace Stock
             this.label5.Name = "label5";
             this.label5.Size = new System.Drawing.Size(49, 14);
             this.label5.TabIndex = 0;
-            this.label5.Text = "";
+            this.label5.Text = "业务员";
             // 
             // txt_票号
             // 
@@ -262,7 +262,7 @@ namespace Stock
             this.btn_顾客.Name = "btn_顾客";
             this.btn_顾客.Size = new System.Drawing.Size(36, 23);
             this.btn_顾客.TabIndex = 2;
-            this.btn_顾客.Text = "";
+            this.btn_顾客.Text = "...";
             this.btn_顾客.Visible = false;
             this.btn_顾客.Click += new System.EventHandler(this.btn_顾客_Click);
             // 
@@ -307,7 +307,7 @@ namespace Stock
             this.btn_顾客预收款.Name = "btn_顾客预收款";
             this.btn_顾客预收款.Size = new System.Drawing.Size(91, 23);
             this.btn_顾客预收款.TabIndex = 57;
-            this.btn_顾客预收款.Text = "";
+            this.btn_顾客预收款.Text = "顾客预收款";
             this.btn_顾客预收款.Click += new System.EventHandler(this.btn_顾客预收款_Click);
             // 
             // btn_从Excel导入
@@ -318,7 +318,7 @@ namespace Stock
             this.btn_从Excel导入.Name = "btn_从Excel导入";
             this.btn_从Excel导入.Size = new System.Drawing.Size(122, 23);
             this.btn_从Excel导入.TabIndex = 54;
-            this.btn_从Excel导入.Text = "";
+            this.btn_从Excel导入.Text = "从Excel导入";
             this.btn_从Excel导入.Click += new System.EventHandler(this.btn_从Excel导入_Click);
             // 
             // dgvToolButton_表格设置
@@ -335,7 +335,7 @@ namespace Stock
             this.dgvToolButton_表格设置.SaveName = "";
             this.dgvToolButton_表格设置.Size = new System.Drawing.Size(105, 23);
             this.dgvToolButton_表格设置.TabIndex = 49;
-            this.dgvToolButton_表格设置.Text = "";
+            this.dgvToolButton_表格设置.Text = "表格设置";
             this.dgvToolButton_表格设置.Tooltip = "";
             this.dgvToolButton_表格设置.Tag = "";
             // 
@@ -425,7 +425,7 @@ namespace Stock
             // 拼音码
             // 
             this.拼音码.DataPropertyName = "拼音码";
-            this.拼音码.HeaderText = "";
+            this.拼音码.HeaderText = "拼音码";
             this.拼音码.MaxInputLength = 100;
             this.拼音码.Name = "拼音码";
             this.拼音码.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
@@ -568,7 +568,7 @@ namespace Stock
             dataGridViewCellStyle15.Format = "0.00";
             this.售价.DefaultCellStyle = dataGridViewCellStyle15;
             this.售价.FillWeight = 55F;
-            this.售价.HeaderText = "";
+            this.售价.HeaderText = "单价";
             this.售价.MaxInputLength = 12;
             this.售价.Name = "售价";
             this.售价.Resizable = System.Windows.Forms.DataGridViewTriState.True;
@@ -667,7 +667,7 @@ namespace Stock
             dataGridViewCellStyle22.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
             dataGridViewCellStyle22.Format = "0.00";
             this.未出库数量.DefaultCellStyle = dataGridViewCellStyle22;
-            this.未出库数量.HeaderText = "";
+            this.未出库数量.HeaderText = "未出库数量";
             this.未出库数量.Name = "未出库数量";
             this.未出库数量.ReadOnly = true;
             this.未出库数量.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
@@ -729,7 +729,7 @@ namespace Stock
             this.btn_删除行.Name = "btn_删除行";
             this.btn_删除行.ReadOnly = true;
             this.btn_删除行.Resizable = System.Windows.Forms.DataGridViewTriState.True;
-            this.btn_删除行.Text = "";
+            this.btn_删除行.Text = "删除";
             this.btn_删除行.ToolTipText = "";
             this.btn_删除行.UseColumnTextForButtonValue = true;
             this.btn_删除行.Width = 41;
@@ -762,7 +762,7 @@ namespace Stock
             this.btn_删除单据.Name = "btn_删除单据";
             this.btn_删除单据.Size = new System.Drawing.Size(93, 23);
             this.btn_删除单据.TabIndex = 1;
-            this.btn_删除单据.Text = "";
+            this.btn_删除单据.Text = "删除单据";
             this.btn_删除单据.Click += new System.EventHandler(this.btn_删除单据_Click);
             // 
             // btn_打印销售单
@@ -772,7 +772,7 @@ namespace Stock
             this.btn_打印销售单.Name = "btn_打印销售单";
             this.btn_打印销售单.Size = new System.Drawing.Size(103, 54);
             this.btn_打印销售单.TabIndex = 1;
-            this.btn_打印销售单.Text = "";
+            this.btn_打印销售单.Text = "打印";
             this.btn_打印销售单.Click += new System.EventHandler(this.btn_打印销售单_Click);
             // 
             // btn_销售收款
@@ -782,7 +782,7 @@ namespace Stock
             this.btn_销售收款.Name = "btn_销售收款";
             this.btn_销售收款.Size = new System.Drawing.Size(103, 54);
             this.btn_销售收款.TabIndex = 1;
-            this.btn_销售收款.Text = "";
+            this.btn_销售收款.Text = "审核";
             this.btn_销售收款.Click += new System.EventHandler(this.btn_审核_Click);
             // 
             // txt_销售金额
@@ -858,7 +858,7 @@ namespace Stock
             this.label6.Name = "label6";
             this.label6.Size = new System.Drawing.Size(63, 14);
             this.label6.TabIndex = 0;
-            this.label6.Text = "";
+            this.label6.Text = "品种";
             // 
             // ImgPanel_Center
             // 
@@ -881,7 +881,7 @@ namespace Stock
             this.btn_选择商品.Name = "btn_选择商品";
             this.btn_选择商品.Size = new System.Drawing.Size(56, 24);
             this.btn_选择商品.TabIndex = 5;
-            this.btn_选择商品.Text = "";
+            this.btn_选择商品.Text = "选择商品";
             this.btn_选择商品.Click += new System.EventHandler(this.btn_选择商品_Click);
             // 
             // panel_PicTop
@@ -924,7 +924,7 @@ namespace Stock
             this.btn_业务员.Name = "btn_业务员";
             this.btn_业务员.Size = new System.Drawing.Size(36, 23);
             this.btn_业务员.TabIndex = 57;
-            this.btn_业务员.Text = "";
+            this.btn_业务员.Text = "...";
             this.btn_业务员.Click += new System.EventHandler(this.btn_业务员_Click);
             // 
             // txt_单据号
@@ -958,7 +958,7 @@ namespace Stock
             this.lb_单据号标示.Name = "lb_单据号标示";
             this.lb_单据号标示.Size = new System.Drawing.Size(49, 14);
             this.lb_单据号标示.TabIndex = 41;
-            this.lb_单据号标示.Text = "";
+            this.lb_单据号标示.Text = "单据号";
             // 
             // lb_单据号
             // 
@@ -1042,7 +1042,7 @@ namespace Stock
             this.label9.Name = "label9";
             this.label9.Size = new System.Drawing.Size(63, 14);
             this.label9.TabIndex = 38;
-            this.label9.Text = "";
+            this.label9.Text = "交货日期";
             // 
             // txt_交货日期
             // 
@@ -1355,7 +1355,7 @@ namespace Stock
             this.lb_PiaoTitle.Name = "lb_PiaoTitle";
             this.lb_PiaoTitle.Size = new System.Drawing.Size(89, 20);
             this.lb_PiaoTitle.TabIndex = 13;
-            this.lb_PiaoTitle.Text = "";
+            this.lb_PiaoTitle.Text = "销售订单";
             // 
             // lableLine2
             // 
@@ -1435,7 +1435,7 @@ namespace Stock
             this.KeyPreview = true;
             this.Name = "Frm_OutOrder_Edit";
             this.StartPosition = System.Windows.Forms.FormStartPosition.WindowsDefaultLocation;
-            this.Text = "";
+            this.Text = "销售订单";
             this.Shown += new System.EventHandler(this.Frm_OutLib_Edit_Shown);
             this.Load += new System.EventHandler(this.Frm_OutLib_Edit_Load);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Frm_OutLib_Edit_FormClosing);
