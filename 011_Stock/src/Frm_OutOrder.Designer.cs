@@ -115,6 +115,7 @@ namespace Stock
             this.tab_订单.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tab_订单.Name = "tab_订单";
             this.tab_订单.CanReorderTabs = false;
+            this.tab_订单.TabsVisible = false;
             // tab_草稿
             this.tabPanel_草稿.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabPanel_草稿.Name = "tabPanel_草稿";

@@ -261,6 +261,9 @@ namespace DevComponents.DotNetBar
         public bool CanReorderTabs { get { return _strip.CanReorderTabs; } set { _strip.CanReorderTabs = value; } }
         public Size FixedTabSize { get { return _strip.FixedTabSize; } set { _strip.FixedTabSize = value; _strip.Relayout(); } }
         public TabColorScheme ColorScheme { get { return _strip.ColorScheme; } }
+        /// <summary>false: no tab headers (the form switches the pages itself); the pages fill the control.</summary>
+        public bool TabsVisible { get { return _tabsVisible; } set { _tabsVisible = _strip.Visible = value; PerformLayout(); } }
+        bool _tabsVisible = true;
 
         void ISupportInitialize.BeginInit() { SuspendLayout(); }
         void ISupportInitialize.EndInit()
@@ -278,7 +281,7 @@ namespace DevComponents.DotNetBar
             {
                 _strip.Width = Width;   // the strip re-measures its rows at this width
                 _strip.Height = Math.Max(_strip.NeededSize, 1);
-                int top = _strip.Height;
+                int top = _tabsVisible ? _strip.Height : 0;
                 foreach (Control c in Controls)
                     if (c != _strip) c.SetBounds(0, top, Width, Math.Max(0, Height - top));
             }
