@@ -130,8 +130,7 @@ namespace Stock
             this.panel_GoodsList.SuspendLayout();
             this.panel_SellList.SuspendLayout();
             this.SuspendLayout();
-            // (added: no new-row line (the code counts RowCount as lines), the warehouse list, the buttons' caption templates read by initKey, the hidden discount and brand columns)
-            this.cb_仓库.ContentType = Common.EnumContentType.仓库;
+            // (added: no new-row line (the code counts RowCount as lines), the buttons' caption templates read by initKey, the hidden discount and brand columns)
             this.btn_收款.Tag = "收款 {0}";
             this.btn_顾客.Tag = "会员 {0}";
             this.btn_挂单.Tag = "挂单 {0}";
@@ -886,6 +885,7 @@ namespace Stock
             this.txt_备注.Size = new System.Drawing.Size(365, 26);
             this.txt_备注.TabIndex = 11;
             this.cb_仓库.DisplayMember = "Text";
+            this.cb_仓库.ContentType = Common.EnumContentType.仓库;   // (added: the warehouse list, shown by its names)
             this.cb_仓库.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.cb_仓库.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cb_仓库.FormattingEnabled = true;
