@@ -14,11 +14,11 @@ namespace DataQuery
 
         private void Frm_收银报表_Load(object sender, EventArgs e)
         {
-            // Assigning a different date here raises ValueChanged, so the report can load twice on
-            // open.
+            // Assigning a different date here raises ValueChanged, which loads the report; it is
+            // loaded here only when the date stood already.
             this.dtp_报表日期.Value = DateTime.Now.Date;
 
-            this.refresh();
+            if (this.panel_报表容器.Controls.Count == 0) this.refresh();
         }
 
         private void dtp_报表日期_ValueChanged(object sender, EventArgs e)
