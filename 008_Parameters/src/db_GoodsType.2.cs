@@ -37,12 +37,12 @@ namespace Parameters
 			}
 			else
 			{
-				temSQL="select top 1 分类编号 From 商品的分类 where 上级ID='"+parentType.分类编号.Replace("'","''")+"' Order By  分类ID Desc" ;
+				temSQL="select top 1 分类编号 From 商品的分类 where 上级ID="+parentType.分类ID+" Order By  分类ID Desc" ;
 				strR=dbFunction.GetStringValue(temSQL,false);
-				if(strR==parentType.分类编号){    //没有下级类时
+				if(strR==""){    //没有下级类时
 					return parentType.分类编号+"0001";
 				}
-				string lastPart=strR.Substring(parentType.分类编号.Length,3);
+				string lastPart=strR.Substring(parentType.分类编号.Length,4);
 				return parentType.分类编号+(Frame.DataType.strToInt(lastPart)+1).ToString("0000");
 			}
 			#endregion

@@ -55,6 +55,39 @@ namespace Tests.ItemsSetting006
             }
         }
 
+        // 新建子类 under a selected category: sub-categories take the parent's code and the next four digits,
+        // and a sub-category takes its own sub-category.
+        [Fact]
+        public void GoodsTypes_SubCategoriesGetCodesUnderTheirParent()
+        {
+            NewAccountSet();
+            global_Set.IInteraction = new Interaction();
+            using (Frm_SetGoodType f = new Frm_SetGoodType())
+            {
+                Call(f, "Frm_SetGoodType_Load", null, EventArgs.Empty);
+                GoodsTree tv = Field<GoodsTree>(f, "tv_商品分类");
+                foreach (string[] add in new[] { new[] { "全部", "饮料" }, new[] { "饮料", "果汁" }, new[] { "饮料", "茶" }, new[] { "果汁", "橙汁" } })
+                {
+                    tv.SelectedNode = Find(tv.Nodes, add[0]);
+                    Answer("FrmD_GoodType", d => { d.Controls.Find("txt_名称", true)[0].Text = add[1]; Click(d, "btn_Ok"); });
+                    Call(f, "btn_新增分类_Click", null, EventArgs.Empty);
+                }
+                Assert.Equal(new[] { "0001", "00010001", "00010002", "000100010001" },
+                    new[] { "饮料", "果汁", "茶", "橙汁" }.Select(n => biz_GoodsType.Query_oByCond("名称='" + n + "'").分类编号).ToArray());
+                Assert.Equal("橙汁", Find(tv.Nodes, "果汁").Nodes[0].Text);
+            }
+        }
+
+        static TreeNode Find(TreeNodeCollection nodes, string text)
+        {
+            foreach (TreeNode n in nodes)
+            {
+                TreeNode found = n.Text == text ? n : Find(n.Nodes, text);
+                if (found != null) return found;
+            }
+            return null;
+        }
+
         // 删除类型: a category its goods still use is refused; an unused one goes once confirmed.
         [Fact]
         public void GoodsTypes_DeleteRefusesOneInUse()
