@@ -50,7 +50,11 @@ namespace ItemsSetting
                 o_Customer o = new o_Customer();
                 o.顾客名称 = Cell(row, "顾客名称");
                 if (o.顾客名称 == "")
-                    continue;
+                {
+                    dgv_Main.CurrentCell = row.Cells["顾客名称"];
+                    MessageBox.Show("顾客名称不能为空，请修改后重新读取Excel！");
+                    return;
+                }
                 o.拼音码 = Cell(row, "拼音码");
                 o.条码 = Cell(row, "条码");
                 o.证件号码 = Cell(row, "证件号码");

@@ -63,6 +63,7 @@ namespace ItemsSetting
             // 
             // panel_Main
             // 
+            this.panel_Main.Size = new System.Drawing.Size(800, 460);    // the size it fills below the caption, so the anchored buttons keep their place
             this.panel_Main.Controls.Add(this.tabControl1);
             this.panel_Main.Controls.Add(this.lb_合计);
             this.panel_Main.Controls.Add(this.txt_合计);
@@ -231,7 +232,7 @@ namespace ItemsSetting
             // 
             // labelX4
             // 
-            this.labelX4.Location = new System.Drawing.Point(400, 5);
+            this.labelX4.Location = new System.Drawing.Point(560, 5);
             this.labelX4.Size = new System.Drawing.Size(640, 23);
             this.labelX4.Text = "请核对要导入的数据：";
             this.labelX4.Name = "labelX4";
@@ -286,7 +287,6 @@ namespace ItemsSetting
             this.txt_合计.Location = new System.Drawing.Point(10, 430);
             this.txt_合计.ReadOnly = true;
             this.txt_合计.Size = new System.Drawing.Size(260, 23);
-            this.txt_合计.Visible = false;
             this.txt_合计.Name = "txt_合计";
             // 
             // btn_上一步

@@ -24,21 +24,21 @@ namespace ItemsSetting
             }
             else
             {
-                btn_上一步.Visible = false;
+                btn_上一步.Enabled = false;
             }
-            btn_下一步.Visible = true;
-            // Checked again after stepping back, so landing on the first tab also hides the back
+            btn_下一步.Enabled = true;
+            // Checked again after stepping back, so landing on the first tab also disables the back
             // button.
             if (tabControl1.SelectedTabIndex == 0)
             {
-                btn_上一步.Visible = false;
+                btn_上一步.Enabled = false;
             }
 
-            btn_导入数据.Visible = btn_全不选.Visible = btn_全选.Visible = false;
+            btn_导入数据.Enabled = btn_全不选.Visible = btn_全选.Visible = false;
             lb_合计.Visible = txt_合计.Visible = false;
-            // The category button follows the import button, which was set false just above, so it
+            // The category button follows the import button, which was disabled just above, so it
             // is always hidden here.
-            btn_选择分类.Visible = btn_导入数据.Visible;
+            btn_选择分类.Visible = btn_导入数据.Enabled;
             lb_商品分类提示.Text = "";
 
             // A null table means no file is loaded, so the sheet list and path are left as they

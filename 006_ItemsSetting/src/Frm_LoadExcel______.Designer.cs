@@ -40,6 +40,7 @@ namespace ItemsSetting
             this.联系电话2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.panel_Main.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgv_Main)).BeginInit();
+            this.flp_步骤 = new System.Windows.Forms.FlowLayoutPanel();
             this.SuspendLayout();
             // 
             // lb_Caption
@@ -48,12 +49,23 @@ namespace ItemsSetting
             // 
             // panel_Main
             // 
+            this.panel_Main.Size = new System.Drawing.Size(800, 460);    // the size it fills below the caption, so the anchored controls keep their place
             this.panel_Main.Controls.Add(this.tabControl1);
             this.panel_Main.Controls.Add(this.lb_合计);
             this.panel_Main.Controls.Add(this.txt_合计);
-            this.panel_Main.Controls.Add(this.btn_上一步);
-            this.panel_Main.Controls.Add(this.btn_下一步);
-            this.panel_Main.Controls.Add(this.btn_导入数据);
+            this.panel_Main.Controls.Add(this.flp_步骤);
+            // 
+            // flp_步骤: the step buttons, shown and hidden step by step, flow from the right along the bottom
+            // 
+            this.flp_步骤.Controls.Add(this.btn_导入数据);
+            this.flp_步骤.Controls.Add(this.btn_下一步);
+            this.flp_步骤.Controls.Add(this.btn_上一步);
+            this.flp_步骤.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.flp_步骤.FlowDirection = System.Windows.Forms.FlowDirection.RightToLeft;
+            this.flp_步骤.BackColor = System.Drawing.Color.Transparent;
+            this.flp_步骤.Padding = new System.Windows.Forms.Padding(0, 4, 7, 0);
+            this.flp_步骤.Size = new System.Drawing.Size(800, 36);
+            this.flp_步骤.Name = "flp_步骤";
             // 
             // tabControl1
             // 
@@ -210,18 +222,15 @@ namespace ItemsSetting
             this.txt_合计.Location = new System.Drawing.Point(10, 430);
             this.txt_合计.ReadOnly = true;
             this.txt_合计.Size = new System.Drawing.Size(260, 23);
-            this.txt_合计.Visible = false;
             this.txt_合计.Name = "txt_合计";
             // 
             // btn_上一步
             // 
             this.btn_上一步.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.btn_上一步.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
-            this.btn_上一步.Location = new System.Drawing.Point(470, 430);
             this.btn_上一步.Size = new System.Drawing.Size(100, 23);
             this.btn_上一步.Text = "上一步";
             this.btn_上一步.Visible = false;
-            this.btn_上一步.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
             this.btn_上一步.Name = "btn_上一步";
             this.btn_上一步.Click += new System.EventHandler(this.btn_上一步_Click);
             // 
@@ -229,10 +238,8 @@ namespace ItemsSetting
             // 
             this.btn_下一步.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.btn_下一步.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
-            this.btn_下一步.Location = new System.Drawing.Point(580, 430);
             this.btn_下一步.Size = new System.Drawing.Size(100, 23);
             this.btn_下一步.Text = "下一步";
-            this.btn_下一步.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
             this.btn_下一步.Name = "btn_下一步";
             this.btn_下一步.Click += new System.EventHandler(this.btn_下一步_Click);
             // 
@@ -240,11 +247,9 @@ namespace ItemsSetting
             // 
             this.btn_导入数据.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.btn_导入数据.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
-            this.btn_导入数据.Location = new System.Drawing.Point(690, 430);
             this.btn_导入数据.Size = new System.Drawing.Size(100, 23);
             this.btn_导入数据.Text = "导入数据";
             this.btn_导入数据.Visible = false;
-            this.btn_导入数据.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
             this.btn_导入数据.Name = "btn_导入数据";
             this.btn_导入数据.Click += new System.EventHandler(this.btn_导入数据_Click);
             // 
@@ -349,5 +354,7 @@ namespace ItemsSetting
             this.panel_Main.ResumeLayout(false);
             this.ResumeLayout(false);
         }
+
+        private System.Windows.Forms.FlowLayoutPanel flp_步骤;
     }
 }

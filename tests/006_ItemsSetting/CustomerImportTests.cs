@@ -69,5 +69,23 @@ namespace Tests.ItemsSetting006
             }
             Assert.Null(biz_Customer.Query_oByCond("where 顾客名称='王五'"));
         }
+
+        // A row without a name stops the import with its message; the named rows are not saved either.
+        [Fact]
+        public void CustomerImport_RefusesARowWithoutAName()
+        {
+            string dir = NewAccountSet();
+            string file = Path.Combine(dir, "customers.xlsx");
+            ExcelFile.Write(file, "Sheet1", new[] { "顾客资料" }, new[] { "顾客名称", "条码" }, new[] { "王五", "C001" }, new[] { "", "C002" });
+            using (Frm_LoadExcel_顾客资料 f = Open(file))
+            {
+                bool shown = false;
+                Answer("MessageBoxForm", m => { shown = true; m.DialogResult = DialogResult.OK; });
+                Call(f, "btn_导入数据_Click", null, EventArgs.Empty);
+                Assert.True(shown);
+                Assert.NotEqual(DialogResult.OK, f.DialogResult);
+            }
+            Assert.Null(biz_Customer.Query_oByCond("where 顾客名称='王五'"));
+        }
     }
 }
