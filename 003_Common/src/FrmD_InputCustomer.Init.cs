@@ -5,7 +5,7 @@ namespace Common
         private System.Windows.Forms.FlowLayoutPanel flow_Main;
 
         /// <summary>
-        /// 设计器部分缺失：最简单的布局，代码用到的控件依次排列
+        /// 设计器部分缺失：代码用到的控件，顾客资料页两列、每个框在它的标签右边
         /// </summary>
         private void InitializeComponent()
         {
@@ -194,7 +194,7 @@ namespace Common
             // lb_Msg
             // 
             this.lb_Msg.Name = "lb_Msg";
-            this.lb_Msg.Text = "Msg";
+            this.lb_Msg.Text = "";
             // 
             // lb_所属区域
             // 
@@ -223,7 +223,7 @@ namespace Common
             // txt_折扣
             // 
             this.txt_折扣.Name = "txt_折扣";
-            this.txt_折扣.Text = "折扣";
+            this.txt_折扣.Text = "";
             // 
             // chk_是否允许欠款
             // 
@@ -310,7 +310,7 @@ namespace Common
             // txt_分类
             // 
             this.txt_分类.Name = "txt_分类";
-            this.txt_分类.Text = "分类";
+            this.txt_分类.Text = "";
             // 
             // btn_分类
             // 
@@ -330,7 +330,7 @@ namespace Common
             // label5
             // 
             this.label5.Name = "label5";
-            this.label5.Text = "label5";
+            this.label5.Text = "生日";
             // 
             // dtp_生日
             // 
@@ -352,7 +352,7 @@ namespace Common
             // label1
             // 
             this.label1.Name = "label1";
-            this.label1.Text = "label1";
+            this.label1.Text = "传真";
             // 
             // txt_联系电话2
             // 
@@ -361,7 +361,7 @@ namespace Common
             // label10
             // 
             this.label10.Name = "label10";
-            this.label10.Text = "label10";
+            this.label10.Text = "联系电话2";
             // 
             // txt_QQ
             // 
@@ -370,7 +370,7 @@ namespace Common
             // label8
             // 
             this.label8.Name = "label8";
-            this.label8.Text = "label8";
+            this.label8.Text = "QQ";
             // 
             // txt_Email
             // 
@@ -379,12 +379,12 @@ namespace Common
             // label7
             // 
             this.label7.Name = "label7";
-            this.label7.Text = "label7";
+            this.label7.Text = "Email";
             // 
             // label12
             // 
             this.label12.Name = "label12";
-            this.label12.Text = "label12";
+            this.label12.Text = "默认业务员";
             // 
             // cb_默认业务员
             // 
@@ -393,7 +393,7 @@ namespace Common
             // label11
             // 
             this.label11.Name = "label11";
-            this.label11.Text = "label11";
+            this.label11.Text = "默认付款方式";
             // 
             // cb_默认付款方式
             // 
@@ -406,7 +406,7 @@ namespace Common
             // label9
             // 
             this.label9.Name = "label9";
-            this.label9.Text = "label9";
+            this.label9.Text = "联系人";
             // 
             // txt_累计积分
             // 
@@ -415,7 +415,7 @@ namespace Common
             // label13
             // 
             this.label13.Name = "label13";
-            this.label13.Text = "label13";
+            this.label13.Text = "累计积分";
             // 
             // txt_累计消费金额
             // 
@@ -424,7 +424,7 @@ namespace Common
             // label14
             // 
             this.label14.Name = "label14";
-            this.label14.Text = "label14";
+            this.label14.Text = "累计消费金额";
             // 
             // txt_欠款限额
             // 
@@ -433,7 +433,7 @@ namespace Common
             // label15
             // 
             this.label15.Name = "label15";
-            this.label15.Text = "label15";
+            this.label15.Text = "欠款限额";
             // 
             // chk_是否积分
             // 
@@ -460,7 +460,7 @@ namespace Common
             // label6
             // 
             this.label6.Name = "label6";
-            this.label6.Text = "label6";
+            this.label6.Text = "期初预收额";
             this.tabItem_顾客.Text = "顾客";
             this.tabItem_附加信息.Text = "附加信息";
             this.售价.Text = "售价";
@@ -481,88 +481,237 @@ namespace Common
             this.信息.HeaderText = "信息";
             this.信息.DataPropertyName = "信息";
             // 
-            // flow_Main
+            // 布局：两页（顾客资料：每个框在它的标签右边，两列；附加信息：列表和它的按钮）
+            // 
+            this.tabItem_顾客.AttachedControl = this.tabControlPanel_顾客资料;
+            this.tabItem_附加信息.AttachedControl = this.tabControlPanel_附加信息;
+            this.tabControlPanel_顾客资料.TabItem = this.tabItem_顾客;
+            this.tabControlPanel_附加信息.TabItem = this.tabItem_附加信息;
+            this.tabControlPanel_顾客资料.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControlPanel_附加信息.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControl1.Tabs.Add(this.tabItem_顾客);
+            this.tabControl1.Tabs.Add(this.tabItem_附加信息);
+            this.tabControl1.Controls.Add(this.tabControlPanel_顾客资料);
+            this.tabControl1.Controls.Add(this.tabControlPanel_附加信息);
+            this.lb_顾客名称.Location = new System.Drawing.Point(8, 11);
+            this.lb_顾客名称.Size = new System.Drawing.Size(86, 20);
+            this.tabControlPanel_顾客资料.Controls.Add(this.lb_顾客名称);
+            this.txt_顾客名称.Location = new System.Drawing.Point(96, 8);
+            this.txt_顾客名称.Size = new System.Drawing.Size(150, 22);
+            this.tabControlPanel_顾客资料.Controls.Add(this.txt_顾客名称);
+            this.lb_开户日期.Location = new System.Drawing.Point(340, 11);
+            this.lb_开户日期.Size = new System.Drawing.Size(86, 20);
+            this.tabControlPanel_顾客资料.Controls.Add(this.lb_开户日期);
+            this.dtp_开户日期.Location = new System.Drawing.Point(428, 8);
+            this.dtp_开户日期.Size = new System.Drawing.Size(150, 22);
+            this.tabControlPanel_顾客资料.Controls.Add(this.dtp_开户日期);
+            this.lb_拼音码.Location = new System.Drawing.Point(8, 37);
+            this.lb_拼音码.Size = new System.Drawing.Size(86, 20);
+            this.tabControlPanel_顾客资料.Controls.Add(this.lb_拼音码);
+            this.txt_拼音码.Location = new System.Drawing.Point(96, 34);
+            this.txt_拼音码.Size = new System.Drawing.Size(150, 22);
+            this.tabControlPanel_顾客资料.Controls.Add(this.txt_拼音码);
+            this.btn_生成拼音码.Location = new System.Drawing.Point(250, 34);
+            this.btn_生成拼音码.Size = new System.Drawing.Size(84, 23);
+            this.tabControlPanel_顾客资料.Controls.Add(this.btn_生成拼音码);
+            this.label5.Location = new System.Drawing.Point(340, 37);
+            this.label5.Size = new System.Drawing.Size(86, 20);
+            this.tabControlPanel_顾客资料.Controls.Add(this.label5);
+            this.dtp_生日.Location = new System.Drawing.Point(428, 34);
+            this.dtp_生日.Size = new System.Drawing.Size(150, 22);
+            this.tabControlPanel_顾客资料.Controls.Add(this.dtp_生日);
+            this.lb_条码.Location = new System.Drawing.Point(8, 63);
+            this.lb_条码.Size = new System.Drawing.Size(86, 20);
+            this.tabControlPanel_顾客资料.Controls.Add(this.lb_条码);
+            this.txt_条码.Location = new System.Drawing.Point(96, 60);
+            this.txt_条码.Size = new System.Drawing.Size(150, 22);
+            this.tabControlPanel_顾客资料.Controls.Add(this.txt_条码);
+            this.label7.Location = new System.Drawing.Point(340, 63);
+            this.label7.Size = new System.Drawing.Size(86, 20);
+            this.tabControlPanel_顾客资料.Controls.Add(this.label7);
+            this.txt_Email.Location = new System.Drawing.Point(428, 60);
+            this.txt_Email.Size = new System.Drawing.Size(150, 22);
+            this.tabControlPanel_顾客资料.Controls.Add(this.txt_Email);
+            this.lb_证件号码.Location = new System.Drawing.Point(8, 89);
+            this.lb_证件号码.Size = new System.Drawing.Size(86, 20);
+            this.tabControlPanel_顾客资料.Controls.Add(this.lb_证件号码);
+            this.txt_证件号码.Location = new System.Drawing.Point(96, 86);
+            this.txt_证件号码.Size = new System.Drawing.Size(150, 22);
+            this.tabControlPanel_顾客资料.Controls.Add(this.txt_证件号码);
+            this.label12.Location = new System.Drawing.Point(340, 89);
+            this.label12.Size = new System.Drawing.Size(86, 20);
+            this.tabControlPanel_顾客资料.Controls.Add(this.label12);
+            this.cb_默认业务员.Location = new System.Drawing.Point(428, 86);
+            this.cb_默认业务员.Size = new System.Drawing.Size(150, 22);
+            this.tabControlPanel_顾客资料.Controls.Add(this.cb_默认业务员);
+            this.lb_顾客类型.Location = new System.Drawing.Point(8, 115);
+            this.lb_顾客类型.Size = new System.Drawing.Size(86, 20);
+            this.tabControlPanel_顾客资料.Controls.Add(this.lb_顾客类型);
+            this.cb_顾客类型.Location = new System.Drawing.Point(96, 112);
+            this.cb_顾客类型.Size = new System.Drawing.Size(150, 22);
+            this.tabControlPanel_顾客资料.Controls.Add(this.cb_顾客类型);
+            this.btn_顾客类型.Location = new System.Drawing.Point(250, 112);
+            this.btn_顾客类型.Size = new System.Drawing.Size(84, 23);
+            this.tabControlPanel_顾客资料.Controls.Add(this.btn_顾客类型);
+            this.label11.Location = new System.Drawing.Point(340, 115);
+            this.label11.Size = new System.Drawing.Size(86, 20);
+            this.tabControlPanel_顾客资料.Controls.Add(this.label11);
+            this.cb_默认付款方式.Location = new System.Drawing.Point(428, 112);
+            this.cb_默认付款方式.Size = new System.Drawing.Size(150, 22);
+            this.tabControlPanel_顾客资料.Controls.Add(this.cb_默认付款方式);
+            this.lb_折扣.Location = new System.Drawing.Point(8, 141);
+            this.lb_折扣.Size = new System.Drawing.Size(86, 20);
+            this.tabControlPanel_顾客资料.Controls.Add(this.lb_折扣);
+            this.txt_折扣.Location = new System.Drawing.Point(96, 138);
+            this.txt_折扣.Size = new System.Drawing.Size(150, 22);
+            this.tabControlPanel_顾客资料.Controls.Add(this.txt_折扣);
+            this.lb_期初应收额.Location = new System.Drawing.Point(340, 141);
+            this.lb_期初应收额.Size = new System.Drawing.Size(86, 20);
+            this.tabControlPanel_顾客资料.Controls.Add(this.lb_期初应收额);
+            this.txt_期初应收额.Location = new System.Drawing.Point(428, 138);
+            this.txt_期初应收额.Size = new System.Drawing.Size(150, 22);
+            this.tabControlPanel_顾客资料.Controls.Add(this.txt_期初应收额);
+            this.lb_分类.Location = new System.Drawing.Point(8, 167);
+            this.lb_分类.Size = new System.Drawing.Size(86, 20);
+            this.tabControlPanel_顾客资料.Controls.Add(this.lb_分类);
+            this.txt_分类.Location = new System.Drawing.Point(96, 164);
+            this.txt_分类.Size = new System.Drawing.Size(150, 22);
+            this.tabControlPanel_顾客资料.Controls.Add(this.txt_分类);
+            this.btn_分类.Location = new System.Drawing.Point(250, 164);
+            this.btn_分类.Size = new System.Drawing.Size(40, 23);
+            this.tabControlPanel_顾客资料.Controls.Add(this.btn_分类);
+            this.label6.Location = new System.Drawing.Point(340, 167);
+            this.label6.Size = new System.Drawing.Size(86, 20);
+            this.tabControlPanel_顾客资料.Controls.Add(this.label6);
+            this.txt_期初预收额.Location = new System.Drawing.Point(428, 164);
+            this.txt_期初预收额.Size = new System.Drawing.Size(150, 22);
+            this.tabControlPanel_顾客资料.Controls.Add(this.txt_期初预收额);
+            this.lb_所属区域.Location = new System.Drawing.Point(8, 193);
+            this.lb_所属区域.Size = new System.Drawing.Size(86, 20);
+            this.tabControlPanel_顾客资料.Controls.Add(this.lb_所属区域);
+            this.txt_所属区域.Location = new System.Drawing.Point(96, 190);
+            this.txt_所属区域.Size = new System.Drawing.Size(150, 22);
+            this.tabControlPanel_顾客资料.Controls.Add(this.txt_所属区域);
+            this.btn_小资料.Location = new System.Drawing.Point(250, 190);
+            this.btn_小资料.Size = new System.Drawing.Size(28, 23);
+            this.tabControlPanel_顾客资料.Controls.Add(this.btn_小资料);
+            this.lb_应收额.Location = new System.Drawing.Point(340, 193);
+            this.lb_应收额.Size = new System.Drawing.Size(86, 20);
+            this.tabControlPanel_顾客资料.Controls.Add(this.lb_应收额);
+            this.txt_应收额.Location = new System.Drawing.Point(428, 190);
+            this.txt_应收额.Size = new System.Drawing.Size(150, 22);
+            this.tabControlPanel_顾客资料.Controls.Add(this.txt_应收额);
+            this.label9.Location = new System.Drawing.Point(8, 219);
+            this.label9.Size = new System.Drawing.Size(86, 20);
+            this.tabControlPanel_顾客资料.Controls.Add(this.label9);
+            this.txt_联系人.Location = new System.Drawing.Point(96, 216);
+            this.txt_联系人.Size = new System.Drawing.Size(150, 22);
+            this.tabControlPanel_顾客资料.Controls.Add(this.txt_联系人);
+            this.lb_预收款.Location = new System.Drawing.Point(340, 219);
+            this.lb_预收款.Size = new System.Drawing.Size(86, 20);
+            this.tabControlPanel_顾客资料.Controls.Add(this.lb_预收款);
+            this.txt_预收款.Location = new System.Drawing.Point(428, 216);
+            this.txt_预收款.Size = new System.Drawing.Size(150, 22);
+            this.tabControlPanel_顾客资料.Controls.Add(this.txt_预收款);
+            this.lb_联系电话.Location = new System.Drawing.Point(8, 245);
+            this.lb_联系电话.Size = new System.Drawing.Size(86, 20);
+            this.tabControlPanel_顾客资料.Controls.Add(this.lb_联系电话);
+            this.txt_联系电话.Location = new System.Drawing.Point(96, 242);
+            this.txt_联系电话.Size = new System.Drawing.Size(150, 22);
+            this.tabControlPanel_顾客资料.Controls.Add(this.txt_联系电话);
+            this.lb_积分.Location = new System.Drawing.Point(340, 245);
+            this.lb_积分.Size = new System.Drawing.Size(86, 20);
+            this.tabControlPanel_顾客资料.Controls.Add(this.lb_积分);
+            this.txt_积分.Location = new System.Drawing.Point(428, 242);
+            this.txt_积分.Size = new System.Drawing.Size(150, 22);
+            this.tabControlPanel_顾客资料.Controls.Add(this.txt_积分);
+            this.label10.Location = new System.Drawing.Point(8, 271);
+            this.label10.Size = new System.Drawing.Size(86, 20);
+            this.tabControlPanel_顾客资料.Controls.Add(this.label10);
+            this.txt_联系电话2.Location = new System.Drawing.Point(96, 268);
+            this.txt_联系电话2.Size = new System.Drawing.Size(150, 22);
+            this.tabControlPanel_顾客资料.Controls.Add(this.txt_联系电话2);
+            this.label13.Location = new System.Drawing.Point(340, 271);
+            this.label13.Size = new System.Drawing.Size(86, 20);
+            this.tabControlPanel_顾客资料.Controls.Add(this.label13);
+            this.txt_累计积分.Location = new System.Drawing.Point(428, 268);
+            this.txt_累计积分.Size = new System.Drawing.Size(150, 22);
+            this.tabControlPanel_顾客资料.Controls.Add(this.txt_累计积分);
+            this.label1.Location = new System.Drawing.Point(8, 297);
+            this.label1.Size = new System.Drawing.Size(86, 20);
+            this.tabControlPanel_顾客资料.Controls.Add(this.label1);
+            this.txt_传真.Location = new System.Drawing.Point(96, 294);
+            this.txt_传真.Size = new System.Drawing.Size(150, 22);
+            this.tabControlPanel_顾客资料.Controls.Add(this.txt_传真);
+            this.label14.Location = new System.Drawing.Point(340, 297);
+            this.label14.Size = new System.Drawing.Size(86, 20);
+            this.tabControlPanel_顾客资料.Controls.Add(this.label14);
+            this.txt_累计消费金额.Location = new System.Drawing.Point(428, 294);
+            this.txt_累计消费金额.Size = new System.Drawing.Size(150, 22);
+            this.tabControlPanel_顾客资料.Controls.Add(this.txt_累计消费金额);
+            this.label8.Location = new System.Drawing.Point(8, 323);
+            this.label8.Size = new System.Drawing.Size(86, 20);
+            this.tabControlPanel_顾客资料.Controls.Add(this.label8);
+            this.txt_QQ.Location = new System.Drawing.Point(96, 320);
+            this.txt_QQ.Size = new System.Drawing.Size(150, 22);
+            this.tabControlPanel_顾客资料.Controls.Add(this.txt_QQ);
+            this.label15.Location = new System.Drawing.Point(340, 323);
+            this.label15.Size = new System.Drawing.Size(86, 20);
+            this.tabControlPanel_顾客资料.Controls.Add(this.label15);
+            this.txt_欠款限额.Location = new System.Drawing.Point(428, 320);
+            this.txt_欠款限额.Size = new System.Drawing.Size(150, 22);
+            this.tabControlPanel_顾客资料.Controls.Add(this.txt_欠款限额);
+            this.lb_顾客地址.Location = new System.Drawing.Point(8, 349);
+            this.lb_顾客地址.Size = new System.Drawing.Size(86, 20);
+            this.tabControlPanel_顾客资料.Controls.Add(this.lb_顾客地址);
+            this.txt_顾客地址.Location = new System.Drawing.Point(96, 346);
+            this.txt_顾客地址.Size = new System.Drawing.Size(482, 22);
+            this.tabControlPanel_顾客资料.Controls.Add(this.txt_顾客地址);
+            this.lb_顾客备注.Location = new System.Drawing.Point(8, 375);
+            this.lb_顾客备注.Size = new System.Drawing.Size(86, 20);
+            this.tabControlPanel_顾客资料.Controls.Add(this.lb_顾客备注);
+            this.txt_顾客备注.Location = new System.Drawing.Point(96, 372);
+            this.txt_顾客备注.Size = new System.Drawing.Size(482, 22);
+            this.tabControlPanel_顾客资料.Controls.Add(this.txt_顾客备注);
+            this.chk_是否允许欠款.Location = new System.Drawing.Point(96, 398);
+            this.chk_是否允许欠款.Size = new System.Drawing.Size(120, 22);
+            this.tabControlPanel_顾客资料.Controls.Add(this.chk_是否允许欠款);
+            this.chk_是否积分.Location = new System.Drawing.Point(220, 398);
+            this.chk_是否积分.Size = new System.Drawing.Size(90, 22);
+            this.tabControlPanel_顾客资料.Controls.Add(this.chk_是否积分);
+            this.chk_已停用.Location = new System.Drawing.Point(314, 398);
+            this.chk_已停用.Size = new System.Drawing.Size(80, 22);
+            this.tabControlPanel_顾客资料.Controls.Add(this.chk_已停用);
+            this.lb_默认顾客.Location = new System.Drawing.Point(428, 398);
+            this.lb_默认顾客.Size = new System.Drawing.Size(150, 22);
+            this.tabControlPanel_顾客资料.Controls.Add(this.lb_默认顾客);
+            this.lb_Msg.Location = new System.Drawing.Point(8, 427);
+            this.lb_Msg.Size = new System.Drawing.Size(560, 20);
+            this.tabControlPanel_顾客资料.Controls.Add(this.lb_Msg);
+            this.cb_选定价格.Location = new System.Drawing.Point(96, 112);
+            this.cb_选定价格.Size = new System.Drawing.Size(150, 22);
+            this.tabControlPanel_顾客资料.Controls.Add(this.cb_选定价格);
+            this.dgv_Main.Location = new System.Drawing.Point(8, 8);
+            this.dgv_Main.Size = new System.Drawing.Size(610, 400);
+            this.tabControlPanel_附加信息.Controls.Add(this.dgv_Main);
+            this.btn_新增.Location = new System.Drawing.Point(8, 416);
+            this.btn_新增.Size = new System.Drawing.Size(70, 23);
+            this.tabControlPanel_附加信息.Controls.Add(this.btn_新增);
+            this.btn_修改.Location = new System.Drawing.Point(88, 416);
+            this.btn_修改.Size = new System.Drawing.Size(70, 23);
+            this.tabControlPanel_附加信息.Controls.Add(this.btn_修改);
+            this.btn_删除.Location = new System.Drawing.Point(168, 416);
+            this.btn_删除.Size = new System.Drawing.Size(70, 23);
+            this.tabControlPanel_附加信息.Controls.Add(this.btn_删除);
+            this.ClientSize = new System.Drawing.Size(640, 580);
+            // 
+            // flow_Main: holds the pages, scrolling where the dialog is smaller
             // 
             this.flow_Main = new System.Windows.Forms.FlowLayoutPanel();
             this.flow_Main.AutoScroll = true;
             this.flow_Main.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.flow_Main.Controls.Add(this.lb_顾客名称);
-            this.flow_Main.Controls.Add(this.lb_拼音码);
-            this.flow_Main.Controls.Add(this.txt_拼音码);
-            this.flow_Main.Controls.Add(this.lb_条码);
-            this.flow_Main.Controls.Add(this.txt_条码);
-            this.flow_Main.Controls.Add(this.lb_证件号码);
-            this.flow_Main.Controls.Add(this.txt_证件号码);
-            this.flow_Main.Controls.Add(this.lb_顾客类型);
-            this.flow_Main.Controls.Add(this.lb_积分);
-            this.flow_Main.Controls.Add(this.txt_积分);
-            this.flow_Main.Controls.Add(this.lb_应收额);
-            this.flow_Main.Controls.Add(this.txt_应收额);
-            this.flow_Main.Controls.Add(this.lb_开户日期);
-            this.flow_Main.Controls.Add(this.lb_联系电话);
-            this.flow_Main.Controls.Add(this.txt_联系电话);
-            this.flow_Main.Controls.Add(this.lb_顾客地址);
-            this.flow_Main.Controls.Add(this.txt_顾客地址);
-            this.flow_Main.Controls.Add(this.lb_顾客备注);
-            this.flow_Main.Controls.Add(this.txt_顾客备注);
-            this.flow_Main.Controls.Add(this.lb_Msg);
-            this.flow_Main.Controls.Add(this.lb_所属区域);
-            this.flow_Main.Controls.Add(this.txt_期初应收额);
-            this.flow_Main.Controls.Add(this.lb_期初应收额);
-            this.flow_Main.Controls.Add(this.cb_顾客类型);
-            this.flow_Main.Controls.Add(this.lb_折扣);
-            this.flow_Main.Controls.Add(this.txt_折扣);
-            this.flow_Main.Controls.Add(this.chk_是否允许欠款);
-            this.flow_Main.Controls.Add(this.chk_已停用);
-            this.flow_Main.Controls.Add(this.txt_所属区域);
-            this.flow_Main.Controls.Add(this.lb_默认顾客);
-            this.flow_Main.Controls.Add(this.label3);
-            this.flow_Main.Controls.Add(this.label2);
-            this.flow_Main.Controls.Add(this.btn_小资料);
-            this.flow_Main.Controls.Add(this.dgv_Main);
-            this.flow_Main.Controls.Add(this.btn_删除);
-            this.flow_Main.Controls.Add(this.btn_新增);
-            this.flow_Main.Controls.Add(this.btn_修改);
+            this.tabControl1.Size = new System.Drawing.Size(630, 486);
             this.flow_Main.Controls.Add(this.tabControl1);
-            this.flow_Main.Controls.Add(this.tabControlPanel_顾客资料);
-            this.flow_Main.Controls.Add(this.tabControlPanel_附加信息);
-            this.flow_Main.Controls.Add(this.txt_预收款);
-            this.flow_Main.Controls.Add(this.lb_预收款);
-            this.flow_Main.Controls.Add(this.btn_顾客类型);
-            this.flow_Main.Controls.Add(this.txt_分类);
-            this.flow_Main.Controls.Add(this.btn_分类);
-            this.flow_Main.Controls.Add(this.lb_分类);
-            this.flow_Main.Controls.Add(this.label4);
-            this.flow_Main.Controls.Add(this.label5);
-            this.flow_Main.Controls.Add(this.dtp_生日);
-            this.flow_Main.Controls.Add(this.btn_生成拼音码);
-            this.flow_Main.Controls.Add(this.cb_选定价格);
-            this.flow_Main.Controls.Add(this.txt_传真);
-            this.flow_Main.Controls.Add(this.label1);
-            this.flow_Main.Controls.Add(this.txt_联系电话2);
-            this.flow_Main.Controls.Add(this.label10);
-            this.flow_Main.Controls.Add(this.txt_QQ);
-            this.flow_Main.Controls.Add(this.label8);
-            this.flow_Main.Controls.Add(this.txt_Email);
-            this.flow_Main.Controls.Add(this.label7);
-            this.flow_Main.Controls.Add(this.label12);
-            this.flow_Main.Controls.Add(this.cb_默认业务员);
-            this.flow_Main.Controls.Add(this.label11);
-            this.flow_Main.Controls.Add(this.cb_默认付款方式);
-            this.flow_Main.Controls.Add(this.txt_联系人);
-            this.flow_Main.Controls.Add(this.label9);
-            this.flow_Main.Controls.Add(this.txt_累计积分);
-            this.flow_Main.Controls.Add(this.label13);
-            this.flow_Main.Controls.Add(this.txt_累计消费金额);
-            this.flow_Main.Controls.Add(this.label14);
-            this.flow_Main.Controls.Add(this.txt_欠款限额);
-            this.flow_Main.Controls.Add(this.label15);
-            this.flow_Main.Controls.Add(this.chk_是否积分);
-            this.flow_Main.Controls.Add(this.dtp_开户日期);
-            this.flow_Main.Controls.Add(this.txt_顾客名称);
-            this.flow_Main.Controls.Add(this.label16);
-            this.flow_Main.Controls.Add(this.txt_期初预收额);
-            this.flow_Main.Controls.Add(this.label6);
             this.panel_Main.Controls.Add(this.flow_Main);
             this.btn_Ok.Click += new System.EventHandler(this.btn_Ok_Click);
             // 
