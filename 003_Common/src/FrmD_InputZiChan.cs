@@ -37,7 +37,7 @@ namespace Common
         {
             if (this.Save())
             {
-                ComRefresh_小资料仓库.Refresh_小资料仓库员工("资产信息");
+                ComRefresh_小资料仓库.Refresh_小资料仓库员工("付款方式");
                 this.DialogResult = DialogResult.OK;
                 this.Close();
             }

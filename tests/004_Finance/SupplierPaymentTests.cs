@@ -51,6 +51,39 @@ namespace Tests.Finance004
             Assert.Equal(20, biz_Piao_In.Query_oByID(b.ToString()).欠款额);
             Assert.Equal(-130, CashBookTests.Balance(1));
         }
+
+        // An account made in 资金帐户 (Frm_ZiChan's 新增, FrmD_InputZiChan) takes a transfer from the cash account and pays
+        // a supplier's bill.
+        [Fact]
+        public void AnAccountMadeInTheAccountList_TakesATransferAndPaysASupplier()
+        {
+            CashBookTests.NewAccountSet();
+            using (var list = new ItemsSetting.Frm_ZiChan())
+            {
+                Tests.ItemsSetting006.Items.Call(list, "Frm_ZiChan_Load", null, EventArgs.Empty);
+                Tests.ItemsSetting006.Items.Answer("FrmD_InputZiChan", d => { d.Controls.Find("txt_名称", true)[0].Text = "工行卡"; Tests.ItemsSetting006.Items.Click(d, "btn_Ok"); });
+                Tests.ItemsSetting006.Items.Call(list, "btn_新增_Click", null, EventArgs.Empty);
+            }
+            int bank = biz_Finance_ZiChan.Query_osByCond("名称='工行卡'").objs[0].资产分类ID;
+            Func<int, decimal, o_FinanceRecord> entry = (id, amount) => new o_FinanceRecord { 经营分类ID = -2, 资产分类ID = id, 日期 = DateTime.Today, 收入或支出 = "收", 金额 = amount, 操作员 = "管理员", 经办人 = "", 备注 = "" };
+            Assert.Equal("", Biz_Finance.Save_FinanceRecord_流转(entry(1, -100), entry(bank, 100)));
+            Assert.Equal(100, CashBookTests.Balance(bank));
+
+            int supplierID = 0;
+            Assert.True(biz_Supplier.Add(new o_Supplier { 名称 = "供应商A", 默认资产分类ID = bank }, ref supplierID));
+            int a = NewBill(supplierID, 60);
+            stru_付款参数集 pay;
+            using (var frm = new FrmD_SupplierPay { _oSupplier = biz_Supplier.Query_oByID(supplierID.ToString()), _strPiaoIDs = a.ToString(), _JinE_总应付金额 = 60 })
+            {
+                frm.Show();
+                Assert.Equal("工行卡", FormDriver.Field<ComboBox>(frm, "cb_付款方式").Text);
+                FormDriver.AnswerOk(() => FormDriver.OkButton(frm).PerformClick());
+                pay = frm.stru_付款信息;
+            }
+            Assert.Equal("", 采购付款.Save_Transact_供应商_对采购票收款(pay).strMsg);
+            Assert.Equal(0, biz_Piao_In.Query_oByID(a.ToString()).欠款额);
+            Assert.Equal(40, CashBookTests.Balance(bank));
+        }
             [Fact]
         public void BillList_FromTheMenu_PaysTheChosenSuppliersTickedBillInFull_ItThenDropsFromTheOwedBills()
         {
