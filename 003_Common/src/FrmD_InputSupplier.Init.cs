@@ -5,7 +5,7 @@ namespace Common
         private System.Windows.Forms.FlowLayoutPanel flow_Main;
 
         /// <summary>
-        /// 设计器部分缺失：最简单的布局，代码用到的控件依次排列
+        /// 设计器部分缺失：代码用到的控件，供应商资料页两列、每个框在它的标签右边
         /// </summary>
         private void InitializeComponent()
         {
@@ -75,7 +75,7 @@ namespace Common
             // lb_Msg
             // 
             this.lb_Msg.Name = "lb_Msg";
-            this.lb_Msg.Text = "Msg";
+            this.lb_Msg.Text = "";
             // 
             // txt_拼音码
             // 
@@ -162,7 +162,7 @@ namespace Common
             // label1
             // 
             this.label1.Name = "label1";
-            this.label1.Text = "label1";
+            this.label1.Text = "供应商分类";
             // 
             // txt_供应商分类
             // 
@@ -193,12 +193,12 @@ namespace Common
             // label5
             // 
             this.label5.Name = "label5";
-            this.label5.Text = "label5";
+            this.label5.Text = "税号";
             // 
             // label4
             // 
             this.label4.Name = "label4";
-            this.label4.Text = "label4";
+            this.label4.Text = "帐号";
             // 
             // tabControl1
             // 
@@ -252,7 +252,7 @@ namespace Common
             // label7
             // 
             this.label7.Name = "label7";
-            this.label7.Text = "label7";
+            this.label7.Text = "默认付款方式";
             // 
             // btn_生成拼音码
             // 
@@ -266,7 +266,7 @@ namespace Common
             // label8
             // 
             this.label8.Name = "label8";
-            this.label8.Text = "label8";
+            this.label8.Text = "联系电话2";
             // 
             // txt_联系电话2
             // 
@@ -280,7 +280,7 @@ namespace Common
             // label10
             // 
             this.label10.Name = "label10";
-            this.label10.Text = "label10";
+            this.label10.Text = "采购折扣";
             // 
             // txt_采购折扣
             // 
@@ -289,7 +289,7 @@ namespace Common
             // label11
             // 
             this.label11.Name = "label11";
-            this.label11.Text = "label11";
+            this.label11.Text = "期初预付额";
             // 
             // txt_期初预付额
             // 
@@ -324,62 +324,150 @@ namespace Common
             this.信息.HeaderText = "信息";
             this.信息.DataPropertyName = "信息";
             // 
-            // flow_Main
+            // 布局：两页（供应商资料：每个框在它的标签右边，两列；附加信息：列表和它的按钮）
+            // 
+            this.tabItem_供应商资料.AttachedControl = this.tabControlPanel_供应商资料;
+            this.tabItem_附加信息.AttachedControl = this.tabControlPanel_附加信息;
+            this.tabControlPanel_供应商资料.TabItem = this.tabItem_供应商资料;
+            this.tabControlPanel_附加信息.TabItem = this.tabItem_附加信息;
+            this.tabControlPanel_供应商资料.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControlPanel_附加信息.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControl1.Tabs.Add(this.tabItem_供应商资料);
+            this.tabControl1.Tabs.Add(this.tabItem_附加信息);
+            this.tabControl1.Controls.Add(this.tabControlPanel_供应商资料);
+            this.tabControl1.Controls.Add(this.tabControlPanel_附加信息);
+            this.lb_名称.Location = new System.Drawing.Point(8, 11);
+            this.lb_名称.Size = new System.Drawing.Size(86, 20);
+            this.tabControlPanel_供应商资料.Controls.Add(this.lb_名称);
+            this.txt_名称.Location = new System.Drawing.Point(96, 8);
+            this.txt_名称.Size = new System.Drawing.Size(150, 22);
+            this.tabControlPanel_供应商资料.Controls.Add(this.txt_名称);
+            this.lb_期初应付额.Location = new System.Drawing.Point(340, 11);
+            this.lb_期初应付额.Size = new System.Drawing.Size(86, 20);
+            this.tabControlPanel_供应商资料.Controls.Add(this.lb_期初应付额);
+            this.txt_期初应付额.Location = new System.Drawing.Point(428, 8);
+            this.txt_期初应付额.Size = new System.Drawing.Size(150, 22);
+            this.tabControlPanel_供应商资料.Controls.Add(this.txt_期初应付额);
+            this.lb_拼音码.Location = new System.Drawing.Point(8, 37);
+            this.lb_拼音码.Size = new System.Drawing.Size(86, 20);
+            this.tabControlPanel_供应商资料.Controls.Add(this.lb_拼音码);
+            this.txt_拼音码.Location = new System.Drawing.Point(96, 34);
+            this.txt_拼音码.Size = new System.Drawing.Size(150, 22);
+            this.tabControlPanel_供应商资料.Controls.Add(this.txt_拼音码);
+            this.btn_生成拼音码.Location = new System.Drawing.Point(250, 34);
+            this.btn_生成拼音码.Size = new System.Drawing.Size(84, 23);
+            this.tabControlPanel_供应商资料.Controls.Add(this.btn_生成拼音码);
+            this.label11.Location = new System.Drawing.Point(340, 37);
+            this.label11.Size = new System.Drawing.Size(86, 20);
+            this.tabControlPanel_供应商资料.Controls.Add(this.label11);
+            this.txt_期初预付额.Location = new System.Drawing.Point(428, 34);
+            this.txt_期初预付额.Size = new System.Drawing.Size(150, 22);
+            this.tabControlPanel_供应商资料.Controls.Add(this.txt_期初预付额);
+            this.label1.Location = new System.Drawing.Point(8, 63);
+            this.label1.Size = new System.Drawing.Size(86, 20);
+            this.tabControlPanel_供应商资料.Controls.Add(this.label1);
+            this.txt_供应商分类.Location = new System.Drawing.Point(96, 60);
+            this.txt_供应商分类.Size = new System.Drawing.Size(150, 22);
+            this.tabControlPanel_供应商资料.Controls.Add(this.txt_供应商分类);
+            this.btn_小资料.Location = new System.Drawing.Point(250, 60);
+            this.btn_小资料.Size = new System.Drawing.Size(28, 23);
+            this.tabControlPanel_供应商资料.Controls.Add(this.btn_小资料);
+            this.lb_应付额.Location = new System.Drawing.Point(340, 63);
+            this.lb_应付额.Size = new System.Drawing.Size(86, 20);
+            this.tabControlPanel_供应商资料.Controls.Add(this.lb_应付额);
+            this.txt_应付额.Location = new System.Drawing.Point(428, 60);
+            this.txt_应付额.Size = new System.Drawing.Size(150, 22);
+            this.tabControlPanel_供应商资料.Controls.Add(this.txt_应付额);
+            this.lb_联系人.Location = new System.Drawing.Point(8, 89);
+            this.lb_联系人.Size = new System.Drawing.Size(86, 20);
+            this.tabControlPanel_供应商资料.Controls.Add(this.lb_联系人);
+            this.txt_联系人.Location = new System.Drawing.Point(96, 86);
+            this.txt_联系人.Size = new System.Drawing.Size(150, 22);
+            this.tabControlPanel_供应商资料.Controls.Add(this.txt_联系人);
+            this.lb_预付款.Location = new System.Drawing.Point(340, 89);
+            this.lb_预付款.Size = new System.Drawing.Size(86, 20);
+            this.tabControlPanel_供应商资料.Controls.Add(this.lb_预付款);
+            this.txt_预付款.Location = new System.Drawing.Point(428, 86);
+            this.txt_预付款.Size = new System.Drawing.Size(150, 22);
+            this.tabControlPanel_供应商资料.Controls.Add(this.txt_预付款);
+            this.lb_联系电话.Location = new System.Drawing.Point(8, 115);
+            this.lb_联系电话.Size = new System.Drawing.Size(86, 20);
+            this.tabControlPanel_供应商资料.Controls.Add(this.lb_联系电话);
+            this.txt_联系电话.Location = new System.Drawing.Point(96, 112);
+            this.txt_联系电话.Size = new System.Drawing.Size(150, 22);
+            this.tabControlPanel_供应商资料.Controls.Add(this.txt_联系电话);
+            this.label10.Location = new System.Drawing.Point(340, 115);
+            this.label10.Size = new System.Drawing.Size(86, 20);
+            this.tabControlPanel_供应商资料.Controls.Add(this.label10);
+            this.txt_采购折扣.Location = new System.Drawing.Point(428, 112);
+            this.txt_采购折扣.Size = new System.Drawing.Size(150, 22);
+            this.tabControlPanel_供应商资料.Controls.Add(this.txt_采购折扣);
+            this.label8.Location = new System.Drawing.Point(8, 141);
+            this.label8.Size = new System.Drawing.Size(86, 20);
+            this.tabControlPanel_供应商资料.Controls.Add(this.label8);
+            this.txt_联系电话2.Location = new System.Drawing.Point(96, 138);
+            this.txt_联系电话2.Size = new System.Drawing.Size(150, 22);
+            this.tabControlPanel_供应商资料.Controls.Add(this.txt_联系电话2);
+            this.label7.Location = new System.Drawing.Point(340, 141);
+            this.label7.Size = new System.Drawing.Size(86, 20);
+            this.tabControlPanel_供应商资料.Controls.Add(this.label7);
+            this.cb_默认付款方式.Location = new System.Drawing.Point(428, 138);
+            this.cb_默认付款方式.Size = new System.Drawing.Size(150, 22);
+            this.tabControlPanel_供应商资料.Controls.Add(this.cb_默认付款方式);
+            this.lb_地址.Location = new System.Drawing.Point(8, 167);
+            this.lb_地址.Size = new System.Drawing.Size(86, 20);
+            this.tabControlPanel_供应商资料.Controls.Add(this.lb_地址);
+            this.txt_地址.Location = new System.Drawing.Point(96, 164);
+            this.txt_地址.Size = new System.Drawing.Size(482, 22);
+            this.tabControlPanel_供应商资料.Controls.Add(this.txt_地址);
+            this.label5.Location = new System.Drawing.Point(8, 193);
+            this.label5.Size = new System.Drawing.Size(86, 20);
+            this.tabControlPanel_供应商资料.Controls.Add(this.label5);
+            this.txt_税号.Location = new System.Drawing.Point(96, 190);
+            this.txt_税号.Size = new System.Drawing.Size(482, 22);
+            this.tabControlPanel_供应商资料.Controls.Add(this.txt_税号);
+            this.label4.Location = new System.Drawing.Point(8, 219);
+            this.label4.Size = new System.Drawing.Size(86, 20);
+            this.tabControlPanel_供应商资料.Controls.Add(this.label4);
+            this.txt_帐号.Location = new System.Drawing.Point(96, 216);
+            this.txt_帐号.Size = new System.Drawing.Size(482, 22);
+            this.tabControlPanel_供应商资料.Controls.Add(this.txt_帐号);
+            this.lb_供应商备注.Location = new System.Drawing.Point(8, 245);
+            this.lb_供应商备注.Size = new System.Drawing.Size(86, 20);
+            this.tabControlPanel_供应商资料.Controls.Add(this.lb_供应商备注);
+            this.txt_供应商备注.Location = new System.Drawing.Point(96, 242);
+            this.txt_供应商备注.Size = new System.Drawing.Size(482, 22);
+            this.tabControlPanel_供应商资料.Controls.Add(this.txt_供应商备注);
+            this.chk_已停用.Location = new System.Drawing.Point(96, 268);
+            this.chk_已停用.Size = new System.Drawing.Size(90, 22);
+            this.tabControlPanel_供应商资料.Controls.Add(this.chk_已停用);
+            this.chk_默认供应商.Location = new System.Drawing.Point(196, 268);
+            this.chk_默认供应商.Size = new System.Drawing.Size(120, 22);
+            this.tabControlPanel_供应商资料.Controls.Add(this.chk_默认供应商);
+            this.lb_Msg.Location = new System.Drawing.Point(8, 297);
+            this.lb_Msg.Size = new System.Drawing.Size(560, 20);
+            this.tabControlPanel_供应商资料.Controls.Add(this.lb_Msg);
+            this.dgv_Main.Location = new System.Drawing.Point(8, 8);
+            this.dgv_Main.Size = new System.Drawing.Size(610, 260);
+            this.tabControlPanel_附加信息.Controls.Add(this.dgv_Main);
+            this.btn_新增.Location = new System.Drawing.Point(8, 276);
+            this.btn_新增.Size = new System.Drawing.Size(70, 23);
+            this.tabControlPanel_附加信息.Controls.Add(this.btn_新增);
+            this.btn_修改.Location = new System.Drawing.Point(88, 276);
+            this.btn_修改.Size = new System.Drawing.Size(70, 23);
+            this.tabControlPanel_附加信息.Controls.Add(this.btn_修改);
+            this.btn_删除.Location = new System.Drawing.Point(168, 276);
+            this.btn_删除.Size = new System.Drawing.Size(70, 23);
+            this.tabControlPanel_附加信息.Controls.Add(this.btn_删除);
+            this.ClientSize = new System.Drawing.Size(640, 440);
+            // 
+            // flow_Main: holds the pages, scrolling where the dialog is smaller
             // 
             this.flow_Main = new System.Windows.Forms.FlowLayoutPanel();
             this.flow_Main.AutoScroll = true;
             this.flow_Main.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.flow_Main.Controls.Add(this.lb_Msg);
-            this.flow_Main.Controls.Add(this.txt_拼音码);
-            this.flow_Main.Controls.Add(this.lb_拼音码);
-            this.flow_Main.Controls.Add(this.lb_名称);
-            this.flow_Main.Controls.Add(this.txt_名称);
-            this.flow_Main.Controls.Add(this.lb_地址);
-            this.flow_Main.Controls.Add(this.txt_地址);
-            this.flow_Main.Controls.Add(this.lb_联系人);
-            this.flow_Main.Controls.Add(this.txt_联系人);
-            this.flow_Main.Controls.Add(this.lb_联系电话);
-            this.flow_Main.Controls.Add(this.txt_联系电话);
-            this.flow_Main.Controls.Add(this.txt_供应商备注);
-            this.flow_Main.Controls.Add(this.lb_供应商备注);
-            this.flow_Main.Controls.Add(this.lb_应付额);
-            this.flow_Main.Controls.Add(this.txt_应付额);
-            this.flow_Main.Controls.Add(this.lb_期初应付额);
-            this.flow_Main.Controls.Add(this.txt_期初应付额);
-            this.flow_Main.Controls.Add(this.chk_已停用);
-            this.flow_Main.Controls.Add(this.chk_默认供应商);
-            this.flow_Main.Controls.Add(this.label1);
-            this.flow_Main.Controls.Add(this.txt_供应商分类);
-            this.flow_Main.Controls.Add(this.label3);
-            this.flow_Main.Controls.Add(this.label2);
-            this.flow_Main.Controls.Add(this.btn_小资料);
-            this.flow_Main.Controls.Add(this.txt_税号);
-            this.flow_Main.Controls.Add(this.txt_帐号);
-            this.flow_Main.Controls.Add(this.label5);
-            this.flow_Main.Controls.Add(this.label4);
+            this.tabControl1.Size = new System.Drawing.Size(630, 346);
             this.flow_Main.Controls.Add(this.tabControl1);
-            this.flow_Main.Controls.Add(this.tabControlPanel_供应商资料);
-            this.flow_Main.Controls.Add(this.tabControlPanel_附加信息);
-            this.flow_Main.Controls.Add(this.dgv_Main);
-            this.flow_Main.Controls.Add(this.btn_删除);
-            this.flow_Main.Controls.Add(this.btn_修改);
-            this.flow_Main.Controls.Add(this.btn_新增);
-            this.flow_Main.Controls.Add(this.lb_预付款);
-            this.flow_Main.Controls.Add(this.txt_预付款);
-            this.flow_Main.Controls.Add(this.label6);
-            this.flow_Main.Controls.Add(this.label7);
-            this.flow_Main.Controls.Add(this.btn_生成拼音码);
-            this.flow_Main.Controls.Add(this.cb_默认付款方式);
-            this.flow_Main.Controls.Add(this.label8);
-            this.flow_Main.Controls.Add(this.txt_联系电话2);
-            this.flow_Main.Controls.Add(this.label9);
-            this.flow_Main.Controls.Add(this.label10);
-            this.flow_Main.Controls.Add(this.txt_采购折扣);
-            this.flow_Main.Controls.Add(this.label11);
-            this.flow_Main.Controls.Add(this.txt_期初预付额);
-            this.flow_Main.Controls.Add(this.label12);
-            this.flow_Main.Controls.Add(this.label13);
-            this.flow_Main.Controls.Add(this.label14);
             this.panel_Main.Controls.Add(this.flow_Main);
             this.btn_Ok.Click += new System.EventHandler(this.btn_Ok_Click);
             // 
