@@ -20,16 +20,14 @@ namespace Parameters
             // A missing account ID is treated as a program error, not as user input.
             if (oFin_ZiChan == null)
                 throw new Exception("程序错误！");
-            // Only these account categories may carry finance records ("账户" is the kind 资金帐户's
-            // dialog FrmD_InputZiChan saves). Any other category throws, and inside a transaction
-            // that rolls the save back.
+            // Only these account categories may carry finance records. Any other category throws,
+            // and inside a transaction that rolls the save back.
             if (oFin_ZiChan.资产类别 != "小金库"
                 && oFin_ZiChan.资产类别 != "正常订单成立"
                 && oFin_ZiChan.资产类别 != "订单退货成立"
                 && oFin_ZiChan.资产类别 != "导出开单成立"
                 && oFin_ZiChan.资产类别 != "导出订单退货成立"
                 && oFin_ZiChan.资产类别 != "银行账户"
-                && oFin_ZiChan.资产类别 != "账户"
                 && oFin_ZiChan.资产类别 != "微信账户"
                 && oFin_ZiChan.资产类别 != "支付宝账户")
                 throw new Exception("财务记录必须有'小金库/银行账户'的一个，而不是'" + oFin_ZiChan.资产类别 + "'");
