@@ -148,9 +148,9 @@ namespace Stock
       if (oGoodsType != null)
         dgv_Main.CurrentRow.Cells["分类"].Value = oGoodsType.名称;
 
-      // Return, transfer and stocktake receipts take price, shelf, dates and location from the
-      // existing stock record. Purchase receipts take the price from the goods record.
-      if (_PiaoType == K_str.PiaoType_采购退货 || _PiaoType == K_str.PiaoType_调拨入库 || _PiaoType == K_str.PiaoType_报溢入库)
+      // Return, transfer and stocktake (overflow, loss) receipts take price, shelf, dates and location from
+      // the existing stock record. Purchase receipts take the price from the goods record.
+      if (_PiaoType == K_str.PiaoType_采购退货 || _PiaoType == K_str.PiaoType_调拨入库 || _PiaoType == K_str.PiaoType_报溢入库 || _PiaoType == Str_Piao.In_报损)
       {
         if (oNowLib != null)
         {

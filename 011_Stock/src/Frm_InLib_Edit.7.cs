@@ -35,11 +35,11 @@ namespace Stock
                 FrmD_SelectGoodsVerTwo_1.dec_折扣 = _oSupplier.采购折扣;//如果非空，需要在选择商品界面计算完价钱时进行折扣  
             }
 
-            if (_PiaoType == "销售退货单" || _PiaoType == K_str.PiaoType_采购入库)
+            if (_PiaoType == "销售退货单" || _PiaoType == K_str.PiaoType_采购入库 || _PiaoType == K_str.PiaoType_报溢入库)
             {
                 FrmD_SelectGoodsVerTwo_1.set_窗口功能类型(Common.enum_选择商品类型.进库);
             }
-            if (_PiaoType == "销售单" || _PiaoType == K_str.PiaoType_采购退货)
+            if (_PiaoType == "销售单" || _PiaoType == K_str.PiaoType_采购退货 || _PiaoType == Str_Piao.In_报损)
             {
                 // Outbound bills pass the selected warehouse to the dialog. A null selection
                 // converts to 0.

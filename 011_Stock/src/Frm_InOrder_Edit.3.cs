@@ -194,8 +194,8 @@ namespace Stock
             dgv_Main.AutoGenerateColumns = false;
 
 
-            //2-2 读商品信息
-            if (_oPiaoInOrder.订单票ID > 0 && Read_Zhang_To_Dgv(_oPiaoInOrder.订单票ID) == false)
+            //2-2 读商品信息 (it clears the grid first: a new order starts with no row but the grid's new row)
+            if (Read_Zhang_To_Dgv(_oPiaoInOrder.订单票ID) == false && _oPiaoInOrder.订单票ID > 0)
             {
                 return "读取商品明细失败";
             }

@@ -136,6 +136,20 @@ namespace Tests.Stock_
             Assert.Single(biz_Piao_In.Query_osByCond("订单票ID=" + order.订单票ID).objs);
         }
 
+        // A new order's grid holds its new row alone: the supplier chosen first leaves nothing to reprice, the lines follow.
+        [Fact]
+        public void TheSupplierIsChosenBeforeTheLines()
+        {
+            Frm_InOrder list = OpenList();
+            Click(list, "btn_新票_Click");
+            Frm_InOrder_Edit edit = Get<Frm_InOrder_Edit>(list, "_FrmInOrderEdit");
+            Assert.True(Get<DataGridView>(edit, "dgv_Main").Rows.Cast<DataGridViewRow>().Single().IsNewRow);
+            FormDriver.Choose("S", () => Click(edit, "btn_供应商_Click"));
+            Assert.Equal("S", Get<Control>(edit, "txt_供应商").Text);
+            AddLine(edit, 10m, 3m);
+            Assert.Equal("30.00", Get<Control>(edit, "txt_金额").Text);
+        }
+
         [Fact]
         public void AnOrderClosedWithItsLinesIsKeptAsADraft_OpenedAndChangedAgain()
         {

@@ -31,6 +31,7 @@ namespace Tests.Stock_
             Assert.True(biz_Goods.Add(new o_Goods { 品名 = "A", 零售价 = 5 }, ref goodsID));
             Assert.True(biz_Supplier.Add(new o_Supplier { 名称 = "S" }, ref supplierID));
             Assert.True(biz_NowLib.Add(new o_NowLib { 商品ID = goodsID, 仓库ID = 1, 数量 = 5, 进价 = 3, 批号 = "", 入库日期 = DateTime.Today }));
+            biz_Right.os_NowOperatorRights = new os_Right();   // the rights the login reads (the goods picker asks them)
             return Open<Frm_InLib>(functionName);
         }
 
@@ -49,17 +50,45 @@ namespace Tests.Stock_
             return edit;
         }
 
-        static void AddLine(Frm_InLib_Edit edit, decimal quantity, decimal price)
+        static void AddLine(Frm_InLib_Edit edit, decimal quantity, decimal price, bool byPicker = false)
         {
             DataGridView dgv = Get<DataGridView>(edit, "dgv_Main");
             dgv.CurrentCell = dgv.Rows[dgv.Rows.Count - 1].Cells["条码"];
-            typeof(Frm_InLib_Edit).GetMethod("Add_一行商品", BindingFlags.Instance | BindingFlags.Public, null, new[] { typeof(o_Goods), typeof(o_NowLib) }, null)
+            if (byPicker) Pick(edit);
+            else typeof(Frm_InLib_Edit).GetMethod("Add_一行商品", BindingFlags.Instance | BindingFlags.Public, null, new[] { typeof(o_Goods), typeof(o_NowLib) }, null)
                 .Invoke(edit, new object[] { biz_Goods.Query_oByID(goodsID.ToString()), null });   // the picker's choice
             int row = dgv.Rows.Count - 2;
+            Assert.Equal(goodsID, Convert.ToInt32(dgv.Rows[row].Cells["商品ID"].Value));
             dgv.Rows[row].Cells["数量"].Value = quantity;
             Call(edit, "dgv_Main_CellEndEdit", dgv, new DataGridViewCellEventArgs(dgv.Columns["数量"].Index, row));
+            if (price == 0) return;
             dgv.Rows[row].Cells["进价"].Value = price;
             Call(edit, "dgv_Main_CellEndEdit", dgv, new DataGridViewCellEventArgs(dgv.Columns["进价"].Index, row));
+        }
+
+        // Opens the bill's goods picker as Enter on the line does and chooses its first goods (with the batch it lists);
+        // any other box (a picker given no rule shows an empty message and lists nothing) is closed.
+        static void Pick(Frm_InLib_Edit edit)
+        {
+            var t = new Timer { Interval = 200 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)))
+                {
+                    var picker = f as Common.FrmD_SelectGoodsX;
+                    if (picker == null || !picker.Visible || picker.Tag != null) { if (picker == null && f.Modal) f.DialogResult = DialogResult.Cancel; continue; }
+                    picker.Tag = "picked";
+                    DataGridView goods = Get<DataGridView>(picker, "dgv_Goods");
+                    if (goods.Rows.Count > 0) goods.CurrentCell = goods.Rows[0].Cells["品名"];
+                    picker.BeginInvoke(new Action(() =>
+                    {
+                        Call(picker, "btn_Ok_Click", null, EventArgs.Empty);
+                        if (picker.DialogResult != DialogResult.OK) picker.DialogResult = DialogResult.Cancel;
+                    }));
+                }
+            };
+            t.Start();
+            try { Call(edit, "SelectGoods", ""); } finally { t.Stop(); t.Dispose(); }
         }
 
         // Answers the payment dialog with its OK button (30 in cash, the bill's whole amount: nothing is left owing, so the
@@ -141,7 +170,7 @@ namespace Tests.Stock_
         {
             Frm_InLib list = OpenList("王五");
             Frm_InLib_Edit edit = NewBill(list, "报溢");
-            AddLine(edit, 10m, 3m);
+            AddLine(edit, 10m, 3m, true);
 
             FormDriver.AnswerOk(() => Click(edit, "btn_审核入库_Click"));
             o_Piao_In bill = biz_Piao_In.Query_oByCond("入库方式='报溢'");
@@ -153,6 +182,22 @@ namespace Tests.Stock_
             FormDriver.AnswerOk(() => Click(edit, "btnI_反审核当前单据_Click"));   // 确定反审核？ OK
             Assert.Equal(5m, Stock(out cost));
             Assert.Equal("Edit", edit._WindowState);                            // the bill is open for changes again
+        }
+        // 报损出库 (FunctionName 赵六): the picker lists the stock of the bill's warehouse and hands the batch, which gives
+        // the line its cost; the loss, typed as a negative quantity (as the stock count's 盘亏 lines are), leaves stock
+        // at the audit.
+        [Fact]
+        public void Loss_ThePickedBatchGivesTheCost_AuditTakesTheLineOutOfStock()
+        {
+            Frm_InLib list = OpenList("赵六");
+            Frm_InLib_Edit edit = NewBill(list, "报损");
+            AddLine(edit, -2m, 0m, true);
+            Assert.Equal(3m, Convert.ToDecimal(Get<DataGridView>(edit, "dgv_Main").Rows[0].Cells["进价"].Value));
+
+            FormDriver.AnswerOk(() => Click(edit, "btn_审核入库_Click"));
+            decimal cost;
+            Assert.Equal(3m, Stock(out cost));
+            Assert.Equal(-6m, biz_Piao_In.Query_oByCond("入库方式='报损'").入库金额);
         }
     }
 }
