@@ -174,6 +174,7 @@ namespace Stock
             this.btn_小资料.Visible = false;
             this.dtp_日期.Visible = false;
             this.ToolStripMenuItem_按金额计算单价.Visible = false;
+            this.ToolStripMenuItem_选择商品.Visible = false;
 
             // In read-only mode the picker is hidden, so the date is shown as yyyy-MM-dd text
             // instead, e.g. 2024-03-05.
@@ -199,6 +200,7 @@ namespace Stock
             this.dtp_日期.Visible = true;
 
             this.ToolStripMenuItem_按金额计算单价.Visible = true;
+            this.ToolStripMenuItem_选择商品.Visible = true;
             this.txt_日期.Text = this.dtp_日期.Value.ToString("yyyy-MM-dd");
 
             //表格设置

@@ -61,6 +61,7 @@ namespace Stock
             this.contextMenuStrip_商品菜单 = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.ToolStripMenuItem_显示图片 = new System.Windows.Forms.ToolStripMenuItem();
             this.ToolStripMenuItem_按金额计算单价 = new System.Windows.Forms.ToolStripMenuItem();
+            this.ToolStripMenuItem_选择商品 = new System.Windows.Forms.ToolStripMenuItem();
             this.上移ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.下移ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.btn_删除单据 = new DevComponents.DotNetBar.ButtonX();
@@ -500,12 +501,20 @@ namespace Stock
             // contextMenuStrip_商品菜单
             // 
             this.contextMenuStrip_商品菜单.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.ToolStripMenuItem_选择商品,
             this.ToolStripMenuItem_显示图片,
             this.ToolStripMenuItem_按金额计算单价,
             this.上移ToolStripMenuItem,
             this.下移ToolStripMenuItem});
             this.contextMenuStrip_商品菜单.Name = "contextMenuStrip_商品菜单";
             this.contextMenuStrip_商品菜单.Size = new System.Drawing.Size(197, 92);
+            // 
+            // ToolStripMenuItem_选择商品
+            // 
+            this.ToolStripMenuItem_选择商品.Name = "ToolStripMenuItem_选择商品";
+            this.ToolStripMenuItem_选择商品.Size = new System.Drawing.Size(196, 22);
+            this.ToolStripMenuItem_选择商品.Text = "选择商品";
+            this.ToolStripMenuItem_选择商品.Click += new System.EventHandler(this.ToolStripMenuItem_选择商品_Click);
             // 
             // ToolStripMenuItem_显示图片
             // 

@@ -196,6 +196,17 @@ namespace Stock
         {
             contextMenuStrip_商品菜单.Show(btn_商品菜单, 0, btn_商品菜单.Height);
         }
+
+        /// <summary>商品菜单 选择商品: the goods picker's choice (taken into stock) becomes a new line of the bill</summary>
+        private void ToolStripMenuItem_选择商品_Click(object sender, EventArgs e)
+        {
+            FrmD_SelectGoodsX frm = new FrmD_SelectGoodsX();
+            frm.set_窗口功能类型(enum_选择商品类型.进库);
+            if (frm.ShowDialog() != DialogResult.OK) return;
+            dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.Rows.Add()].Cells["品名"];
+            Add_一行商品(frm._oGoods, frm._oNowLib);
+            set_刷新合计();
+        }
         #endregion
 
         #region 表格

@@ -60,6 +60,7 @@ namespace Stock
         private System.Windows.Forms.PictureBox pic_Top;
         private DevComponents.DotNetBar.ButtonX btn_打印价签;
         private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItem_按金额计算单价;
+        private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItem_选择商品;
         private System.Windows.Forms.ToolStripMenuItem 上移ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 下移ToolStripMenuItem;
         private System.Windows.Forms.DataGridViewTextBoxColumn 入库帐ID;
@@ -83,7 +84,7 @@ namespace Stock
         private System.Windows.Forms.DataGridViewButtonColumn btn_删除行;
         private System.Windows.Forms.DataGridViewTextBoxColumn 序号;
         private System.Windows.Forms.DataGridViewTextBoxColumn 要保存吗;
-        public string _WindowState;
+        public string _WindowState = "新增";   // the menu opens a new bill
         public string _PiaoInID;
         private Parameters.o_Piao_In _oPiaoIn;
         private bool _isDel;
@@ -92,7 +93,7 @@ namespace Stock
         private bool _IsHave_单据审核权;
         private bool _Is_InitOk;
         private string _PiaoType;
-        private Parameters.My_System.BusyState_功能 _myBusyState;
+        private Parameters.My_System.BusyState_功能 _myBusyState = Parameters.My_System.BusyState_功能.库存初始化;
         private int _iCurrentEditRowIndex;
         private Common.FrmD_商品图片 _FrmD_商品图片;
 

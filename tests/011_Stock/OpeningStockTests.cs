@@ -92,5 +92,37 @@ namespace Tests.Stock_
             Assert.Equal(0m, Stock(goodsID, out cost));
             frm.Dispose();
         }
+        // The menu opens a new bill: 商品菜单's 选择商品 adds the goods picked as lines (at their default cost), the
+        // quantities are typed and 审核入库 stores the bill and puts the lines into stock (onto the goods' stock rows of
+        // that cost: a new bill's 入库方式 is not the hidden string that lets the audit open new rows).
+        [Fact]
+        public void NewBill_TakesTheGoodsPickedFromItsMenu_AuditPutsThemIntoStock()
+        {
+            NewAccountSet();
+            biz_Right.os_NowOperatorRights = new os_Right();
+            int a = 0, b = 0;
+            Assert.True(biz_Goods.Add(new o_Goods { 品名 = "A", 默认进价 = 3 }, ref a));
+            Assert.True(biz_Goods.Add(new o_Goods { 品名 = "B", 默认进价 = 4 }, ref b));
+            Assert.True(biz_NowLib.Add(new o_NowLib { 商品ID = a, 仓库ID = 1, 数量 = 1, 进价 = 3, 批号 = "", 入库日期 = DateTime.Today }));
+            Assert.True(biz_NowLib.Add(new o_NowLib { 商品ID = b, 仓库ID = 1, 数量 = 1, 进价 = 4, 批号 = "", 入库日期 = DateTime.Today }));
+            var frm = new Frm_InLib_INI_B();
+            frm.Execute(null, new ControlParameters { FunctionName = "期初库存", Caption = "" });
+            ComboBox lib = Get<ComboBox>(frm, "cb_仓库");
+            lib.SelectedValue = 1;                                             // the warehouse chosen
+            Get<Control>(frm, "txt_仓库").Text = lib.Text;
+            DataGridView dgv = Get<DataGridView>(frm, "dgv_Main");
+            StockInBillTests.Pick(() => Click(frm, "ToolStripMenuItem_选择商品_Click"), 0);
+            StockInBillTests.Pick(() => Click(frm, "ToolStripMenuItem_选择商品_Click"), 1);
+            Assert.Equal(new object[] { "A", "B" }, new[] { dgv.Rows[0].Cells["品名"].Value, dgv.Rows[1].Cells["品名"].Value });
+            Type(frm, dgv, 0, "数量", 10m);
+            Type(frm, dgv, 1, "数量", 6m);
+
+            FormDriver.AnswerOk(() => Click(frm, "btn_审核入库_Click"));
+            decimal cost;
+            Assert.Equal(11m, Stock(a, out cost));
+            Assert.Equal(3m, cost);
+            Assert.Equal(7m, Stock(b, out cost));
+            Assert.Equal(4m, cost);
+        }
     }
 }

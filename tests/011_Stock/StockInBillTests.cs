@@ -66,9 +66,14 @@ namespace Tests.Stock_
             Call(edit, "dgv_Main_CellEndEdit", dgv, new DataGridViewCellEventArgs(dgv.Columns["进价"].Index, row));
         }
 
-        // Opens the bill's goods picker as Enter on the line does and chooses its first goods (with the batch it lists);
+        // Opens the bill's goods picker (as Enter on the line does) and chooses its first goods (with the batch it lists);
         // any other box (a picker given no rule shows an empty message and lists nothing) is closed.
-        static void Pick(Frm_InLib_Edit edit)
+        internal static void Pick(Frm_InLib_Edit edit)
+        {
+            Pick(() => Call(edit, "SelectGoods", ""), 0);
+        }
+
+        internal static void Pick(Action open, int goodsRow)
         {
             var t = new Timer { Interval = 200 };
             t.Tick += (s, e) =>
@@ -79,7 +84,7 @@ namespace Tests.Stock_
                     if (picker == null || !picker.Visible || picker.Tag != null) { if (picker == null && f.Modal) f.DialogResult = DialogResult.Cancel; continue; }
                     picker.Tag = "picked";
                     DataGridView goods = Get<DataGridView>(picker, "dgv_Goods");
-                    if (goods.Rows.Count > 0) goods.CurrentCell = goods.Rows[0].Cells["品名"];
+                    if (goods.Rows.Count > goodsRow) goods.CurrentCell = goods.Rows[goodsRow].Cells["品名"];
                     picker.BeginInvoke(new Action(() =>
                     {
                         Call(picker, "btn_Ok_Click", null, EventArgs.Empty);
@@ -88,7 +93,7 @@ namespace Tests.Stock_
                 }
             };
             t.Start();
-            try { Call(edit, "SelectGoods", ""); } finally { t.Stop(); t.Dispose(); }
+            try { open(); } finally { t.Stop(); t.Dispose(); }
         }
 
         // Answers the payment dialog with its OK button (30 in cash, the bill's whole amount: nothing is left owing, so the
