@@ -141,7 +141,8 @@ namespace Parameters
         public DataSet SelectAll()
         {
             string sql = "SELECT ";
-            sql +="[员工].[姓名]  " +
+            sql +="[员工].[员工ID]  " +
+                 ",[员工].[姓名]  " +
                  ",[员工].[性别]  " +
                  ",[员工].[职务]  " +
                  ",[员工].[身份证号]  " +

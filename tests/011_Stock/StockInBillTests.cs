@@ -32,6 +32,8 @@ namespace Tests.Stock_
             Assert.True(biz_Supplier.Add(new o_Supplier { 名称 = "S" }, ref supplierID));
             Assert.True(biz_NowLib.Add(new o_NowLib { 商品ID = goodsID, 仓库ID = 1, 数量 = 5, 进价 = 3, 批号 = "", 入库日期 = DateTime.Today }));
             biz_Right.os_NowOperatorRights = new os_Right();   // the rights the login reads (the goods picker asks them)
+            Assert.True(biz_Employee.Add(new o_Employee { 姓名 = "张" }));   // the buyers the editor offers
+            Common.ComRefresh_小资料仓库.Refresh_小资料仓库员工("员工");
             return Open<Frm_InLib>(functionName);
         }
 
@@ -46,6 +48,7 @@ namespace Tests.Stock_
             ComboBox cb = Get<ComboBox>(edit, "cb_仓库");
             cb.SelectedValue = 1;
             Get<Control>(edit, "txt_仓库").Text = cb.Text;
+            Assert.Equal("张", Get<ComboBox>(edit, "cb_采购员").GetItemText(Get<ComboBox>(edit, "cb_采购员").Items[0]));
             Get<Control>(edit, "txt_采购员").Text = "张";
             return edit;
         }
