@@ -117,5 +117,57 @@ namespace Stock
             }
             IsNeedSave = false;
         }
+        /// <summary>
+        /// 修正库存: the typed counts are saved into the warehouse's batch and checked (every line counted), then the
+        /// differences are booked as a 盘盈 and a 盘亏 bill at the cost of their stock rows and audited (as 分批盘点 does);
+        /// the batch is then done (盘点进度 4)
+        /// </summary>
+        private void btn_修正库存_Click(object sender, EventArgs e)
+        {
+            if (_oCurrentPanDianPi == null || _oCurrentLib == null) return;
+            Save_盘点商品列表(null);
+            string sMsg = Parameters.KuCun.盘点.CheckPanDianPi(_oCurrentPanDianPi.盘点批ID);
+            if (sMsg != "")
+            {
+                MessageBox.Show("盘点检查未通过：" + sMsg, "提示");
+                return;
+            }
+            if (MessageBox.Show("将按差异数量生成盘盈单与盘亏单并审核，修正库存后不能再修改盘点数，是否继续？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel)
+                return;
+            List<o_Zhang_In> lst_盘盈 = new List<o_Zhang_In>(), lst_盘亏 = new List<o_Zhang_In>();
+            os_PanDianDetail os = new os_PanDianDetail();
+            os.Mapping(new db_PanDianDetail().SelectByCond("盘点批ID=" + _oCurrentPanDianPi.盘点批ID));
+            foreach (o_PanDianDetail o in os.objs)
+            {
+                if (o.差异数量 == 0) continue;
+                o_NowLib oNowLib = Parameters.KuCun.库存管理.Select_NowLib(new o_NowLib { 商品ID = o.商品ID, 仓库ID = _oCurrentLib.仓库ID, 批号 = o.批号 ?? "", 供应商ID = o.供应商ID });
+                o_Zhang_In oZhang = new o_Zhang_In { 商品ID = o.商品ID, 数量 = o.差异数量, 批号 = o.批号, 帐供应商ID = o.供应商ID, 时间 = DateTime.Now };
+                oZhang.进价 = oNowLib == null ? 0 : oNowLib.进价;
+                oZhang.金额 = oZhang.进价 * oZhang.数量;
+                (o.差异数量 < 0 ? lst_盘亏 : lst_盘盈).Add(oZhang);
+            }
+            sMsg = Parameters.KuCun.盘点.PanDian_SaveAndAuditing(New_盘点单("盘盈", lst_盘盈), lst_盘盈, New_盘点单("盘亏", lst_盘亏), lst_盘亏, null);
+            if (sMsg != "")
+            {
+                MessageBox.Show(sMsg + "，修正库存失败", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
+            _oCurrentPanDianPi.盘点进度 = 4;
+            if (!Parameters.TongYong.UpdateAndSave(_oCurrentPanDianPi))
+            {
+                MessageBox.Show("盘点批保存失败", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
+            set_简易盘点批状态();
+            MessageBox.Show("库存修正完成", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        /// <summary>a 盘盈 or 盘亏 bill of the current warehouse for the given lines</summary>
+        private o_Piao_In New_盘点单(string str_入库方式, List<o_Zhang_In> lst)
+        {
+            o_Piao_In o = new o_Piao_In { 票号 = Parameters.TongYong.GetPiaoNo("PD", DateTime.Now), 仓库ID = _oCurrentLib.仓库ID, 操作员 = Parameters.TongYong.OP, 日期 = DateTime.Now.Date, 时间 = DateTime.Now, 入库方式 = str_入库方式, 备注 = "已完成", 品种数 = lst.Count };
+            foreach (o_Zhang_In z in lst) o.入库金额 += z.金额;
+            return o;
+        }
     }
 }

@@ -85,7 +85,7 @@ namespace Stock
             this.btn_盘点机导入.Name = "btn_盘点机导入";
             this.btn_盘点机导入.Size = new System.Drawing.Size(80, 23);
             this.btn_盘点机导入.Text = "盘点机导入";
-            this.btn_修正库存.Location = new System.Drawing.Point(626, 5);
+            this.btn_修正库存.Location = new System.Drawing.Point(350, 32);   // in view beside the progress bar
             this.btn_修正库存.Name = "btn_修正库存";
             this.btn_修正库存.Size = new System.Drawing.Size(80, 23);
             this.btn_修正库存.Text = "修正库存";
@@ -99,7 +99,7 @@ namespace Stock
             this.lb_进度条百分比.Location = new System.Drawing.Point(326, 36);
             this.lb_进度条百分比.Name = "lb_进度条百分比";
             this.lb_保存提示.AutoSize = true;
-            this.lb_保存提示.Location = new System.Drawing.Point(410, 36);
+            this.lb_保存提示.Location = new System.Drawing.Point(440, 36);
             this.lb_保存提示.Name = "lb_保存提示";
             this.lb_保存提示.Visible = false;
             // panel_合计
@@ -151,6 +151,7 @@ namespace Stock
             this.tab_Libs.SelectedTabChanged += new DevComponents.DotNetBar.TabStrip.SelectedTabChangedEventHandler(this.tab_Libs_SelectedTabChanged);
             this.tree_Goods.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.tree_Goods_AfterSelect);
             this.chk_只显示差异行.CheckedChanged += new System.EventHandler(this.chk_只显示差异行_CheckedChanged);
+            this.btn_修正库存.Click += new System.EventHandler(this.btn_修正库存_Click);
             this.dgv_Main.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(this.dgv_Main_RowPostPaint);
             // Frm_简易盘点
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);

@@ -149,6 +149,35 @@ namespace Tests.Stock_
             Assert.Equal(0m, Convert.ToDecimal(Table("SELECT 盘点数量 FROM 盘点明细").Rows[0][0]));
         }
 
+        // 修正库存 saves the counts, books the difference as a 盘亏 bill at the stock row's cost and audits it (the stock
+        // falls to the count), and the batch is done: its counts can't be typed any more.
+        [Fact]
+        public void CorrectStockBooksTheDifference()
+        {
+            NewAccountSet();
+            biz_Right.os_NowOperatorRights = new os_Right();
+            int cola = Goods("可乐", 1, 10);
+            Frm_简易盘点 frm = new Frm_简易盘点();
+            Record.Exception(() => frm.Execute(null, new Frame.ControlParameters { FunctionName = "简易盘点", Caption = "" }));
+            DataGridViewRow row = frm.dgv_Main.Rows[0];
+            row.Cells["盘点明细ID"].Value = Table("SELECT 盘点明细ID FROM 盘点明细").Rows[0][0];
+            row.Cells["库存数量"].Value = 10m;
+            HandlerOn(frm);
+            Count(frm, row, "8");
+
+            Exception ex = null;
+            FormDriver.AnswerOk(() => ex = Record.Exception(() => Call(frm, "btn_修正库存_Click", null, EventArgs.Empty)));
+            Assert.IsType<ArgumentException>(ex.InnerException);   // the done batch's list, read again, stops at the hidden column names
+            o_NowLib stock = Parameters.KuCun.库存管理.Select_NowLib(new o_NowLib { 商品ID = cola, 仓库ID = 1 });
+            Assert.Equal(8m, stock.数量);
+            o_Piao_In bill = biz_Piao_In.Query_oByCond("入库方式='盘亏'");
+            Assert.Equal(-4m, bill.入库金额);
+            Assert.Equal(-2m, biz_Zhang_In.Query_oByCond("入库票ID=" + bill.入库票ID).数量);
+            Assert.Null(biz_Piao_In.Query_oByCond("入库方式='盘盈'"));
+            Assert.True(frm.dgv_Main.Columns["实盘数"].ReadOnly);
+            frm.Close();
+        }
+
         // With no warehouse to count the form says so and closes.
         [Fact]
         public void NoWarehouseClosesTheForm()
