@@ -408,6 +408,8 @@ namespace Stock
         private void dgv_Main_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
             if (!is_数值列(e.ColumnIndex)) return;
+            // Mono raises CellValidated before the typed value is in the cell: its rules (the bill type's sign) run on it here
+            dgv_Main_CellValidated(sender, e);
             DataGridViewRow r = dgv_Main.Rows[e.RowIndex];
             if (dgv_Main.Columns[e.ColumnIndex].Name != "金额")
                 r.Cells["金额"].Value = Math.Round(Frame.DataType.decimal_from_obj(r.Cells["数量"].Value) * Frame.DataType.decimal_from_obj(r.Cells["进价"].Value), 2);

@@ -173,6 +173,18 @@ namespace Tests.Stock_
             Assert.Equal(15m, Stock(out cost));
         }
 
+        // 采购退货 (FunctionName 李四): a quantity typed into a return line is taken as returned (negative), with its amount.
+        [Fact]
+        public void Return_ATypedQuantityIsTakenAsReturned()
+        {
+            Frm_InLib list = OpenList("李四");
+            Frm_InLib_Edit edit = NewBill(list, "采购退货");
+            AddLine(edit, 2m, 3m);
+            DataGridViewRow line = Get<DataGridView>(edit, "dgv_Main").Rows[0];
+            Assert.Equal(-2m, Convert.ToDecimal(line.Cells["数量"].Value));
+            Assert.Equal(-6m, Convert.ToDecimal(line.Cells["金额"].Value));
+        }
+
         [Fact]
         public void Overflow_AuditPutsTheLinesIntoStock_UnauditTakesThemOut()
         {
