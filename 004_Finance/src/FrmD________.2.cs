@@ -136,7 +136,7 @@ namespace Finance
             _stru_返回参数.备注 = txt_备注.Text;
             _stru_返回参数.付款方式 = cb_付款方式.Text;
             // Picks the display name from the party given (the rules name it "客户", not "顾客").
-            _stru_返回参数.顾客或供应商 = (_oCustomer != null) ? _oCustomer.顾客名称 : _oSupplier.名称;
+            _stru_返回参数.顾客或供应商 = (_oCustomer != null) ? _oCustomer.顾客名称 : _oSupplier?.名称;
             if (_oSupplier != null)
             {
                 _stru_返回参数.顾客或供应商ID = _oSupplier.供应商ID;
