@@ -204,7 +204,7 @@ namespace Parameters
             lastCode = (string)dbFunction.GetStringValue(parentCodeStr, false);
             if (lastCode == parentType.分类编号)
                 return parentType.分类编号 + "0000";
-            num = Frame.DataType.strToInt(lastCode.Substring(parentType.分类编号.Length, 3)) + 1;
+            num = Frame.DataType.strToInt(lastCode.Substring(parentType.分类编号.Length, 4)) + 1;
             return parentType.分类编号 + num.ToString("0000");
         }
 

@@ -88,5 +88,27 @@ namespace Tests.ItemsSetting006
             Assert.Equal(type, biz_Customer.Query_oByID(c.ToString()).顾客类型ID);
             Assert.NotEqual(type, biz_Customer.Query_oByID(b.ToString()).顾客类型ID);
         }
+
+        // Customer categories, made where the program edits them (顾客预收管理's tree, 添加下级分类): sibling
+        // sub-categories take the parent's code and the next four digits, each its own.
+        [Fact]
+        public void CustomerCategories_SiblingSubCategoriesGetTheirOwnCodes()
+        {
+            NewAccountSet();
+            biz_Right.os_NowOperatorRights = new os_Right();
+            using (var f = new Finance.Frm_顾客预收管理())
+            {
+                Call(f, "Frm_顾客预收管理_Load", null, EventArgs.Empty);
+                CustomerTree tv = Field<CustomerTree>(f, "custTree");
+                foreach (string[] add in new[] { new[] { "全部", "华东" }, new[] { "华东", "上海" }, new[] { "华东", "杭州" }, new[] { "华东", "南京" } })
+                {
+                    tv.SelectedNode = GoodsTypeTests.Find(tv.Nodes, add[0]);
+                    Answer("FrmD_CustomerTree", d => { d.Controls.Find("txt_名称", true)[0].Text = add[1]; Click(d, "btn_Ok"); });
+                    tv.ContextMenuStrip.Items[0].PerformClick();
+                }
+            }
+            Assert.Equal(new[] { "0000", "00000000", "00000001", "00000002" },
+                new[] { "华东", "上海", "杭州", "南京" }.Select(n => ((o_CustomerTree)biz_CustomerTree.Query_oByCond("where 名称='" + n + "'")).分类编号).ToArray());
+        }
     }
 }

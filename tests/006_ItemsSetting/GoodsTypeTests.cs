@@ -78,7 +78,7 @@ namespace Tests.ItemsSetting006
             }
         }
 
-        static TreeNode Find(TreeNodeCollection nodes, string text)
+        internal static TreeNode Find(TreeNodeCollection nodes, string text)
         {
             foreach (TreeNode n in nodes)
             {
