@@ -177,7 +177,7 @@ namespace Stock
             decCount = Convert.ToDecimal(dgvRow.Cells["副数量"].Value);
             decPrice = Convert.ToDecimal(dgvRow.Cells["进价"].Value);
 
-            // Sign rule for each bill type: sales and purchase returns keep quantity and packages
+            // Sign rule for each bill type: sales, purchase returns and losses keep quantity and packages
             // negative, while sales returns and purchase receipts keep them positive. Zero is left
             // as is.
             if (_PiaoType == "销售退货单")
@@ -190,7 +190,7 @@ namespace Stock
                 if (decNumber > 0) { dgvRow.Cells["数量"].Value = -decNumber; }
                 if (decCount > 0) { dgvRow.Cells["副数量"].Value = -decCount; }
             }
-            if (_PiaoType == K_str.PiaoType_采购退货)
+            if (_PiaoType == K_str.PiaoType_采购退货 || _PiaoType == Str_Piao.In_报损)
             {
                 if (decNumber > 0) { dgvRow.Cells["数量"].Value = -decNumber; }
                 if (decCount > 0) { dgvRow.Cells["副数量"].Value = -decCount; }

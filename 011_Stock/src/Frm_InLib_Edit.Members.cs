@@ -408,6 +408,7 @@ namespace Stock
         private void dgv_Main_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
             if (!is_数值列(e.ColumnIndex)) return;
+            if (Convert.ToString(dgv_Main.Rows[e.RowIndex].Cells[e.ColumnIndex].Value).Trim() == "") dgv_Main.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = null;   // an emptied cell is no number (Mono keeps "")
             // Mono raises CellValidated before the typed value is in the cell: its rules (the bill type's sign) run on it here
             dgv_Main_CellValidated(sender, e);
             DataGridViewRow r = dgv_Main.Rows[e.RowIndex];

@@ -245,6 +245,7 @@ namespace Stock
             this.tabControlPanel1.Controls.Add(this.panel_批信息);
             this.CountBar.Dock = System.Windows.Forms.DockStyle.Top;
             this.CountBar.Name = "CountBar";
+            this.CountBar.SelectedItemChanged += new Common.MyCountBar.ItemClickHandler(this.CountBar_SelectedItemChanged);
             this.CountBar.Size = new System.Drawing.Size(900, 30);
             this.tabControlPanel1.Controls.Add(this.CountBar);
             this.panel_A1.Dock = System.Windows.Forms.DockStyle.Top;
@@ -574,8 +575,8 @@ namespace Stock
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(900, 600);
-            this.Controls.Add(this.tabC_Main);
-            this.Controls.Add(this.tab_Libs);
+            this.panel_Main.Controls.Add(this.tabC_Main);
+            this.panel_Main.Controls.Add(this.tab_Libs);
             this.Name = "Frm_分批盘点";
             this.Text = "分批盘点";
             this.Load += new System.EventHandler(this.Frm_CheckLib_Edit_Load);

@@ -34,6 +34,18 @@ namespace Stock
         }
 
         /// <summary>
+        /// 点中管理条上的一批:它成为当前批,显示它的信息、可用的按钮和明细
+        /// </summary>
+        private void CountBar_SelectedItemChanged(Label lb)
+        {
+            _oPanDianPi = Parameters.biz_PanDianPi.Query_oByID(lb.Tag.ToString());
+            if (_oPanDianPi == null) return;
+            ShowPiContent();
+            SetBtnsEnable();
+            InitPiDetail();
+        }
+
+        /// <summary>
         /// 窗口上每个表格(dgv_Main自己画行号)的行头画上行号(从1起)
         /// </summary>
         private void AddOneGrid(Control parent)

@@ -204,14 +204,14 @@ namespace Tests.Stock_
             Assert.Equal("Edit", edit._WindowState);                            // the bill is open for changes again
         }
         // 报损出库 (FunctionName 赵六): the picker lists the stock of the bill's warehouse and hands the batch, which gives
-        // the line its cost; the loss, typed as a negative quantity (as the stock count's 盘亏 lines are), leaves stock
+        // the line its cost; the loss, typed as 2, is kept negative (as the stock count's 盘亏 lines are) and leaves stock
         // at the audit.
         [Fact]
         public void Loss_ThePickedBatchGivesTheCost_AuditTakesTheLineOutOfStock()
         {
             Frm_InLib list = OpenList("赵六");
             Frm_InLib_Edit edit = NewBill(list, "报损");
-            AddLine(edit, -2m, 0m, true);
+            AddLine(edit, 2m, 0m, true);
             Assert.Equal(3m, Convert.ToDecimal(Get<DataGridView>(edit, "dgv_Main").Rows[0].Cells["进价"].Value));
 
             FormDriver.AnswerOk(() => Click(edit, "btn_审核入库_Click"));
