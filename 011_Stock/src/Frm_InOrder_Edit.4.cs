@@ -258,10 +258,9 @@ namespace Stock
             dec_入库价格 = dec_入库价格 * d_采购折扣;
 
             DataGridViewRow dr = this.dgv_Main.Rows[rowIndex];
-            // An empty quantity counts as 0, so the amount becomes 0 instead of failing the
-            // conversion.
-            object obj_数量 = (dr.Cells[数量.Name].Value == null) ? "0" : dr.Cells[数量.Name].Value.ToString();
-            d_数量 = Convert.ToDecimal(obj_数量);
+            // An empty quantity (null, or "" where Mono ends an edit) counts as 0, so the amount becomes 0 instead of
+            // failing the conversion.
+            d_数量 = DataType.decimal_from_obj(dr.Cells[数量.Name].Value);
 
             // Example: unit price 17 and quantity 3 give an amount of 51.
             var dec_金额 = dec_入库价格 * d_数量;

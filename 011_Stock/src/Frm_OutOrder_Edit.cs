@@ -237,7 +237,7 @@ namespace Stock
 
             decimal 单价 = Parameters.biz_Goods.GetCustomerPrice(this._oCustomer.顾客类型ID.ToString(), oGoods.商品ID.ToString());
             this.dgv_Main.CurrentRow.Cells["售价"].Value = Convert.ToDouble(单价);
-            this.dgv_Main.CurrentRow.Cells["数量"].Value = 1;
+            this.dgv_Main.CurrentRow.Cells["数量"].Value = 1m;   // a decimal: Mono reads the cell's "1.00" back as the value's own type
 
             Parameters.o_GoodsType o类型 = (Parameters.o_GoodsType)Parameters.biz_GoodsType.Query_oByID(oGoods.分类1ID.ToString());
             if (o类型 != null)

@@ -150,6 +150,24 @@ namespace Tests.Stock_
             Assert.Equal("30.00", Get<Control>(edit, "txt_金额").Text);
         }
 
+        // Enter walks the new row's cells, ending each edit (Mono leaves "" in the quantity): the goods then picked there take
+        // the supplier's discount, the empty quantity counting as 0.
+        [Fact]
+        public void GoodsPickedIntoTheNewRowAfterEnterTakeTheSuppliersDiscount()
+        {
+            Frm_InOrder list = OpenList();
+            Frm_InOrder_Edit edit = NewOrder(list);
+            Get<o_Supplier>(edit, "_oSupplier").采购折扣 = 0.9m;
+            DataGridView dgv = Get<DataGridView>(edit, "dgv_Main");
+            dgv.CurrentCell = dgv.Rows[0].Cells["数量"];
+            dgv.BeginEdit(true);
+            dgv.EndEdit();
+            dgv.CurrentCell = dgv.Rows[0].Cells["条码"];
+            edit.Add_一行商品(biz_Goods.Query_oByID(goodsID.ToString()), 0m);   // the picker's choice
+            Assert.Equal(2.7m, Convert.ToDecimal(dgv.Rows[0].Cells["进价"].Value));
+            Assert.Equal(0m, Convert.ToDecimal(dgv.Rows[0].Cells["金额"].Value));
+        }
+
         [Fact]
         public void AnOrderClosedWithItsLinesIsKeptAsADraft_OpenedAndChangedAgain()
         {
