@@ -139,7 +139,7 @@ namespace MainSpace
             this.dgv_Main.Name = "dgv_Main";
             this.dgv_Main.ReadOnly = true;
             this.dgv_Main.RowHeadersWidth = 25;
-            this.dgv_Main.RowTemplate.Height = 19;
+            this.dgv_Main.RowTemplate.Height = 23;
             this.dgv_Main.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgv_Main.Size = new System.Drawing.Size(508, 265);
             this.dgv_Main.TabIndex = 1;

@@ -148,6 +148,9 @@ namespace Stock
             // The ID is taken after the save, so that in add mode the refresh below works on the
             // slip that was just written.
             _PiaoInID = _oPiaoIn.入库票ID.ToString();
+            // A stored bill is no longer a new one: a later save rewrites it, and the audit's end takes it as saved.
+            if (_WindowState == WindowState.Add)
+                _WindowState = WindowState.Update;
             refresh_票显示();
             return "";
         }

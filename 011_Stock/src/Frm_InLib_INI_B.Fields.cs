@@ -214,6 +214,7 @@ namespace Stock
         {
             if (!is_数值列(e.ColumnIndex)) return;
             DataGridViewRow r = dgv_Main.Rows[e.RowIndex];
+            if (Convert.ToString(r.Cells[e.ColumnIndex].Value).Trim() == "") r.Cells[e.ColumnIndex].Value = null;   // an emptied cell is no number (Mono keeps "")
             if (dgv_Main.Columns[e.ColumnIndex].Name != "金额")
                 r.Cells["金额"].Value = Math.Round(r.Cells["数量"].Value.ToDecimal() * r.Cells["进价"].Value.ToDecimal(), 2);
             set_刷新合计();

@@ -262,5 +262,30 @@ namespace Tests.MainSpace_
                     Assert.Equal(search[1], ((DataGridView)Field(frm, "dgv_商品")).Rows.Count);
                 }
         }
+
+        // 票忙状态列表 lists the bills open in an editor on some machine and draws each row's machine, job and bill (Mono
+        // draws no text in a row lower than its font's line).
+        [Fact]
+        public void BusyList_ShowsTheBusyBill()
+        {
+            NewProgramFolder();
+            Assert.True(Parameters.My_System.忙状态控制.SetBusy_票(Parameters.My_System.BusyState_功能.库存初始化, 5));   // as 期初库存 marks its bill
+            using (Frm_票忙状态列表 frm = new Frm_票忙状态列表())
+            {
+                frm.Execute(null, new ControlParameters { FunctionName = "票忙状态列表", Caption = "" });
+                frm.Show();
+                DataGridView dgv = (DataGridView)Field(frm, "dgv_Main");
+                Assert.Equal(new object[] { global_Set.ComputerNum.ToString(), "库存初始化", "5" }, dgv.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.FormattedValue));
+                using (var bmp = new System.Drawing.Bitmap(dgv.Width, dgv.Height))
+                {
+                    dgv.DrawToBitmap(bmp, new System.Drawing.Rectangle(0, 0, dgv.Width, dgv.Height));
+                    foreach (DataGridViewCell c in dgv.Rows[0].Cells)
+                    {
+                        var r = dgv.GetCellDisplayRectangle(c.ColumnIndex, 0, false);
+                        Assert.True(Enumerable.Range(r.Left, r.Width).Any(x => Enumerable.Range(r.Top, r.Height).Any(y => bmp.GetPixel(x, y).GetBrightness() < 0.3f)), c.OwningColumn.Name + " drawn blank");
+                    }
+                }
+            }
+        }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using Frame;
 using Parameters;
@@ -93,8 +94,9 @@ namespace Tests.Stock_
             frm.Dispose();
         }
         // The menu opens a new bill: 商品菜单's 选择商品 adds the goods picked as lines (at their default cost), the
-        // quantities are typed and 审核入库 stores the bill and puts the lines into stock (onto the goods' stock rows of
-        // that cost: a new bill's 入库方式 is not the hidden string that lets the audit open new rows).
+        // quantities are typed and 审核入库 stores the bill (no longer a new one: nothing is said after a good audit) and
+        // puts the lines into stock (onto the goods' stock rows of that cost: a new bill's 入库方式 is not the hidden string
+        // that lets the audit open new rows).
         [Fact]
         public void NewBill_TakesTheGoodsPickedFromItsMenu_AuditPutsThemIntoStock()
         {
@@ -116,8 +118,13 @@ namespace Tests.Stock_
             Assert.Equal(new object[] { "A", "B" }, new[] { dgv.Rows[0].Cells["品名"].Value, dgv.Rows[1].Cells["品名"].Value });
             Type(frm, dgv, 0, "数量", 10m);
             Type(frm, dgv, 1, "数量", 6m);
+            Type(frm, dgv, 1, "副数量", "");                                 // an edit left empty (Mono keeps "")
 
-            FormDriver.AnswerOk(() => Click(frm, "btn_审核入库_Click"));
+            var shown = new List<string>();
+            Timer t = SalesOrderListTests.AnswerAll(shown);
+            Click(frm, "btn_审核入库_Click");
+            t.Stop();
+            Assert.Equal(new[] { "审核后将不能对单据进行修改,是否要审核当前单据？" }, shown);   // no 单据未保存 after it
             decimal cost;
             Assert.Equal(11m, Stock(a, out cost));
             Assert.Equal(3m, cost);

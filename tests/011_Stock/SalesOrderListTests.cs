@@ -19,7 +19,7 @@ namespace Tests.Stock_
     public class SalesOrderListTests
     {
         // Answers every message box with OK (or Cancel while cancel is set) and keeps their texts.
-        static Timer AnswerAll(List<string> shown, Func<bool> cancel = null)
+        internal static Timer AnswerAll(List<string> shown, Func<bool> cancel = null)
         {
             Timer t = new Timer { Interval = 50 };
             t.Tick += delegate
