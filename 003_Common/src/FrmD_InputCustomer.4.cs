@@ -246,6 +246,9 @@ namespace Common
             if (_strOperatorType == "新增" || _strOperatorType == "复制新增" || _strOperatorType == "录入")
             {
                 int id = 0;
+                // 新顾客的期初应收额即其应收额和期初欠款额(同 修改期初应收额)，可在 顾客收款 的 对期初收款 中收
+                _oCustomer.应收额 = _oCustomer.期初应收额;
+                _oCustomer.期初欠款额 = _oCustomer.期初应收额;
                 b = biz_Customer.Add(_oCustomer, ref id);
                 if (b == false)
                 {

@@ -38,6 +38,12 @@ namespace Common
             o.联系电话 = txt_联系电话.Text.Trim();
             o.联系电话2 = txt_联系电话2.Text.Trim();
             o.期初应付额 = ToDecimal(txt_期初应付额.Text);
+            if (o.供应商ID == 0)
+            {
+                // 新供应商的期初应付额即其应付额和期初欠款额(同 修改期初应付额)，可在 供应商付款 的 期初付款 中付
+                o.应付额 = o.期初应付额;
+                o.期初欠款额 = o.期初应付额;
+            }
             o.期初预付额 = ToDecimal(txt_期初预付额.Text);
             o.供应商备注 = txt_供应商备注.Text.Trim();
             o.已停用 = chk_已停用.Checked ? 1 : 0;

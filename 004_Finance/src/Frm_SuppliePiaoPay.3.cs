@@ -54,6 +54,20 @@ namespace Finance
             btn_采购明细.PerformClick();
         }
 
+        /// <summary>
+        /// 选中 holds 1/0 (TrueValue/FalseValue), which Mono's check cell draws unticked (it reads only
+        /// bool values): the box is drawn here from the value.
+        /// </summary>
+        private void dgv_PayFor_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
+        {
+            if (e.RowIndex < 0 || e.ColumnIndex < 0 || dgv_PayFor.Columns[e.ColumnIndex].Name != "选中")
+                return;
+            e.Paint(e.ClipBounds, DataGridViewPaintParts.All & ~DataGridViewPaintParts.ContentForeground);
+            ControlPaint.DrawCheckBox(e.Graphics, e.CellBounds.X + (e.CellBounds.Width - 13) / 2, e.CellBounds.Y + (e.CellBounds.Height - 13) / 2, 13, 13,
+                Convert.ToString(e.Value) == "1" ? ButtonState.Checked : ButtonState.Normal);
+            e.Handled = true;
+        }
+
         private void 打印ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             string sID;

@@ -179,6 +179,8 @@ namespace Finance
             // 
             // check_All1
             // 
+            this.check_All1.dgv_ColumnName = "选中";
+            this.check_All1.dgv_Using = this.dgv_PayFor;
             this.check_All1.Location = new System.Drawing.Point(415, 38);
             this.check_All1.Name = "check_All1";
             this.check_All1.Size = new System.Drawing.Size(60, 20);
@@ -222,6 +224,7 @@ namespace Finance
             this.dgv_PayFor.RowHeadersVisible = false;
             this.dgv_PayFor.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgv_PayFor.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgv_PayFor_CellDoubleClick);
+            this.dgv_PayFor.CellPainting += new System.Windows.Forms.DataGridViewCellPaintingEventHandler(this.dgv_PayFor_CellPainting);
             // 
             // 入库票ID
             // 
@@ -236,6 +239,7 @@ namespace Finance
             this.选中.DataPropertyName = "选中";
             this.选中.HeaderText = "选中";
             this.选中.Name = "选中";
+            this.选中.ReadOnly = true;
             this.选中.TrueValue = 1;
             this.选中.FalseValue = 0;
             // 

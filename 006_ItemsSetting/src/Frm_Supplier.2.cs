@@ -248,9 +248,10 @@ namespace ItemsSetting
         private void refresh_List供应商(DataSet ds)
         {
             // Groups are rebuilt before items are added, because each item is assigned to a group
-            // looked up by its category.
-            refresh_供应商类型列表();
+            // looked up by its category. The old items go first: Mono lays out items whose group
+            // was cleared in no column, and divides by zero.
             lstv_供应商.Items.Clear();
+            refresh_供应商类型列表();
             if (ds == null)
                 return;
             int i;

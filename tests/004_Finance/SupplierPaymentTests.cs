@@ -99,6 +99,12 @@ namespace Tests.Finance004
                 FormDriver.Choose("供应商A", () => FormDriver.OpenFromMenu(frm));
                 DataGridView dgv = FormDriver.Field<DataGridView>(frm, "dgv_PayFor");
                 Assert.Equal(2, dgv.Rows.Count);
+                var all = FormDriver.Field<CheckBox>(frm, "check_All1");               // 全选 ticks every bill, a second click none
+                foreach (int v in new[] { 1, 0 })
+                {
+                    typeof(CheckBox).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(all, new object[] { EventArgs.Empty });
+                    Assert.All(dgv.Rows.Cast<DataGridViewRow>(), r => Assert.Equal(v, Convert.ToInt32(r.Cells["选中"].Value)));
+                }
                 dgv.Rows[1].Cells["选中"].Value = 1;                       // the bill of 50
 
                 var said = new System.Collections.Generic.List<string>();           // the messages it shows

@@ -44,6 +44,30 @@ namespace Tests.ItemsSetting006
             }
         }
 
+        // 新增 with an opening receivable: the customer owes it (应收额, 期初欠款额), and 顾客收款's 对期初收款 offers it for
+        // collection (it offered nothing).
+        [Fact]
+        public void Customers_AnOpeningReceivableIsOwedAndOfferedByTheOpeningReceipt()
+        {
+            NewAccountSet();
+            using (Frm_Customer f = Open())
+            {
+                Answer("FrmD_InputCustomer", d => { d.Controls.Find("txt_顾客名称", true)[0].Text = "陈七"; d.Controls.Find("txt_拼音码", true)[0].Text = "CQ"; d.Controls.Find("txt_期初应收额", true)[0].Text = "100"; Click(d, "btn_Ok"); });
+                Call(f, "btn_新增_Click", null, EventArgs.Empty);
+            }
+            o_Customer o = biz_Customer.Query_oByCond("where 顾客名称='陈七'");
+            Assert.Equal(new[] { 100m, 100m, 100m }, new[] { o.期初应收额, o.应收额, o.期初欠款额 });
+
+            decimal offered = 0;
+            using (var pay = new Finance.Frm_CustomerPiaoPay { _oCustomer = o })
+            {
+                pay.Execute(null, new Frame.ControlParameters { isMdiWindow = false });
+                Answer("FrmD_公共付款对话框", d => { offered = Field<decimal>(d, "_JinE_应收付"); d.DialogResult = DialogResult.Cancel; });
+                Call(pay, "btn_对期初收款_Click", null, EventArgs.Empty);
+            }
+            Assert.Equal(100m, offered);
+        }
+
         // 删除: the default (walk-in) customer is refused; an ordinary one is deleted once confirmed.
         [Fact]
         public void Customers_DeleteRefusesTheDefaultCustomer()

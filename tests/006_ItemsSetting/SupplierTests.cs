@@ -42,6 +42,30 @@ namespace Tests.ItemsSetting006
             Assert.NotNull(biz_Supplier.Query_oByCond("名称='华联批发'"));
         }
 
+        // 新增 with an opening payable: the supplier owes it (应付额, 期初欠款额), and 供应商付款's 期初付款 offers it for payment
+        // (it said 已经无期初欠款可以付).
+        [Fact]
+        public void Suppliers_AnOpeningPayableIsOwedAndOfferedByTheOpeningPayment()
+        {
+            NewAccountSet();
+            using (Frm_Supplier f = Open())
+            {
+                Answer("FrmD_InputSupplier", d => { d.Controls.Find("txt_名称", true)[0].Text = "华联批发"; d.Controls.Find("txt_期初应付额", true)[0].Text = "100"; Click(d, "btn_Ok"); });
+                Call(f, "btn_新增_Click", null, EventArgs.Empty);
+            }
+            o_Supplier o = biz_Supplier.Query_oByCond("名称='华联批发'");
+            Assert.Equal(new[] { 100m, 100m, 100m }, new[] { o.期初应付额, o.应付额, o.期初欠款额 });
+
+            decimal offered = 0;
+            using (var pay = new Finance.Frm_SuppliePiaoPay { _oSupplier = o })
+            {
+                pay.Execute(null, new Frame.ControlParameters { isMdiWindow = false });
+                Answer("FrmD_公共付款对话框", d => { offered = Field<decimal>(d, "_JinE_应收付"); d.DialogResult = DialogResult.Cancel; });
+                Call(pay, "btn_对期初付款_Click", null, EventArgs.Empty);
+            }
+            Assert.Equal(100m, offered);
+        }
+
         // 删除: a supplier a stock-in bill names is refused; an unused one is deleted once confirmed.
         [Fact]
         public void Suppliers_DeleteRefusesOneWithBills()
