@@ -29,6 +29,8 @@ namespace Tests.Query_
             StockIn(a, 10, 2);
             Sale(a, 3, 5, 2);
             Transfer(a, 4, 2, 1, w2);
+            int loss = LossOverflowQueryTests.Bill("报损", "BS1", a, -2, 2, DateTime.Today);   // the loss editor keeps it negative
+            Assert.Equal("", Parameters.CaiGou.采购入库.Auditing_报损_报溢(loss.ToString()));
 
             using (var frm = new DataQuery.FrmQ_进销存统计())
             {
@@ -41,7 +43,7 @@ namespace Tests.Query_
                 frm.btnX_搜索_Click(null, EventArgs.Empty);                    // by day (the default)
                 var dgv = Field<DataGridView>(frm, "dataGridViewEx");
                 Assert.Equal(2, dgv.Rows.Count);
-                Assert.Equal(new[] { 10m, 20m, 7m, 14m }, Row(dgv, 0));        // in 10 at 2; out the sale of 3 and the transfer of 4
+                Assert.Equal(new[] { 10m, 20m, 9m, 18m }, Row(dgv, 0));        // in 10 at 2; out the sale of 3, the transfer of 4, the loss of 2
                 Assert.Equal(new[] { 4m, 8m, 0m, 0m }, Row(dgv, 1));           // the transfer in
                 Assert.Equal("二号仓", dgv.Rows[1].Cells["clm仓库名称"].Value);
                 decimal stock = new db_NowLib().QuerySQL("select sum(数量) from 商品库存表").Tables[0].Rows.Cast<System.Data.DataRow>().Sum(r => Convert.ToDecimal(r[0]));
@@ -49,7 +51,7 @@ namespace Tests.Query_
 
                 Field<RadioButton>(frm, "radioButton月").Checked = true;          // by month: last month's bill counts
                 frm.btnX_搜索_Click(null, EventArgs.Empty);
-                Assert.Equal(new[] { 15m, 30m, 7m, 14m }, Row(dgv, 0));
+                Assert.Equal(new[] { 15m, 30m, 9m, 18m }, Row(dgv, 0));
                 Assert.Equal(stock, Row(dgv, 0)[0] + Row(dgv, 1)[0] - Row(dgv, 0)[2] - Row(dgv, 1)[2]);
                 frm.Close();
             }

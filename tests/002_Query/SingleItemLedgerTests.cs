@@ -1,4 +1,4 @@
-// 单品流通表 (FrmQ_单品流通表): every movement of one goods (stock-in, sale, transfer out and in) with the running
+// 单品流通表 (FrmQ_单品流通表): every movement of one goods (stock-in, loss, sale, transfer out and in) with the running
 // balance, which ends at the stock on hand; the warehouse filter keeps to one warehouse.
 using System;
 using System.Data;
@@ -23,6 +23,8 @@ namespace Tests.Query_
             StockIn(a, 10, 2);
             Sale(a, 3, 5, 2);
             Transfer(a, 4, 2, 1, w2);
+            int loss = LossOverflowQueryTests.Bill("报损", "BS1", a, -1, 2, DateTime.Today);   // the loss editor keeps it negative
+            Assert.Equal("", Parameters.CaiGou.采购入库.Auditing_报损_报溢(loss.ToString()));
 
             using (var frm = new DataQuery.FrmQ_单品流通表())
             {
@@ -31,10 +33,10 @@ namespace Tests.Query_
                 Call(frm, "btn_查询_Click", null, EventArgs.Empty);
                 var dgv = Field<DataGridViewX>(frm, "dgv_单品库存变化");
                 var rows = ((DataTable)dgv.DataSource).Rows.Cast<DataRow>().ToList();
-                Assert.Equal(new[] { -4m, -3m, 4m, 10m }, rows.Select(r => Convert.ToDecimal(r["商品数量"])).OrderBy(x => x).ToArray());
-                Assert.Equal(7m, Convert.ToDecimal(dgv.Rows[dgv.Rows.Count - 1].Cells["结余库存"].Value));   // 10 - 3 - 4 + 4
-                Assert.Equal("7", Field<Frame.MyControls.LableLine>(frm, "txt_库存量").Text);
-                Assert.Equal("最后库存:7 实际库存:7", Field<Label>(frm, "lb_提示").Text);
+                Assert.Equal(new[] { -4m, -3m, -1m, 4m, 10m }, rows.Select(r => Convert.ToDecimal(r["商品数量"])).OrderBy(x => x).ToArray());
+                Assert.Equal(6m, Convert.ToDecimal(dgv.Rows[dgv.Rows.Count - 1].Cells["结余库存"].Value));   // 10 - 3 - 4 + 4 - 1
+                Assert.Equal("6", Field<Frame.MyControls.LableLine>(frm, "txt_库存量").Text);
+                Assert.Equal("最后库存:6 实际库存:6", Field<Label>(frm, "lb_提示").Text);
 
                 Field<Common.MyComboBox>(frm, "cb_仓库").SelectedValue = w2;              // only the second warehouse: the transfer in
                 rows = ((DataTable)dgv.DataSource).Rows.Cast<DataRow>().ToList();

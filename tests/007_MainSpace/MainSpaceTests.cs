@@ -223,6 +223,8 @@ namespace Tests.MainSpace_
         {
             NewProgramFolder();
             Assert.True(base_db.dbFunction.ExecuteSQL("insert into [订单票表] ([顾客ID], [票号], [交货日期]) values (1, 'D1', '2020-01-02')"));
+            // two due purchase orders with a line each, one of them with a stock-in bill made from it: the other counts
+            Assert.True(base_db.dbFunction.ExecuteSQL("insert into [t_Piao_In_Order] ([订单票ID], [票号], [交货日期]) values (1, 'P1', '2020-01-02'), (2, 'P2', '2020-01-02'); insert into [Zhang_In_Order] ([订单票ID], [商品ID], [数量]) values (1, 1, 1), (2, 1, 1); insert into [入库票] ([订单票ID]) values (2)"));
             global_Set.sNowOperatorID = "1";
             global_Set.is_管理员 = true;
             biz_OperatorRight.read_权限缓存("1");
@@ -237,7 +239,7 @@ namespace Tests.MainSpace_
                     Assert.Contains(main.MdiChildren, f => f.GetType().Name == b[1]);
                 }
                 Button remind = (Button)Field(Field(main, "FrmButtons"), "btn_提醒");
-                Assert.Equal("催办通知(1)", remind.Text);
+                Assert.Equal("催办通知(2)", remind.Text);
                 remind.PerformClick();
                 Assert.Contains(main.MdiChildren, f => f.GetType().Name == "Frm_近效期商品查询");
             }

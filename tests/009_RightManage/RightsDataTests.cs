@@ -146,6 +146,8 @@ namespace Tests.RightManage
                 cb.SelectedValue = 4501;
                 typeof(Frm_RoleRight).GetMethod("btn_AddRight_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
                 Assert.True(biz_Right.QueryAllByOperator_强制读取(id.ToString()).HaveRight("销售管理", "销售反审核权"));
+                Tests.Finance004.FormDriver.AnswerOk(() => typeof(Frm_RoleRight).GetMethod("btn_AddRight_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty }));   // 已经存在此业务权限
+                Assert.Equal(1, base_db.dbFunction.GetIntValue("select count(*) from RoleRight where 权限ID=4501 and RoleID='" + roles[row].角色ID + "'"));
 
                 typeof(Frm_RoleRight).GetMethod("btn_DecRight_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
                 Assert.Null(biz_Right.QueryAllByOperator_强制读取(id.ToString()));

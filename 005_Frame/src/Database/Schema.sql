@@ -1343,7 +1343,7 @@ GO
 -- (status '1' while something is owed), dated (dates, Datex, ShipDate), Datejo the days from today to the bill's date;
 -- the stock batches by the day they sold out (SellDate, the warranty alert)
 CREATE VIEW [采购订单预警] AS
-SELECT o.[订单票ID], '0' AS [ignore], CASE WHEN EXISTS (SELECT 1 FROM [Zhang_In_Order] z WHERE z.[订单票ID] = o.[订单票ID])
+SELECT o.[订单票ID], '0' AS [ignore], CASE WHEN EXISTS (SELECT 1 FROM [入库票] p WHERE p.[订单票ID] = o.[订单票ID])
   THEN '1' ELSE '0' END AS [状态], o.[交货日期] AS [Date] FROM [t_Piao_In_Order] o;
 GO
 CREATE VIEW [出库预警] AS
@@ -1439,15 +1439,15 @@ SELECT z.[入库帐ID], b.[单据号码], b.[票号], b.[日期], b.[供应商],
 FROM [device_Zhang_In] z JOIN [采购单查询] b ON b.[单据号码] = z.[入库票ID] LEFT JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID];
 GO
 -- 002: the single-item ledger (FrmQ_单品流通表): the stock under the names it sums (Storage, 库存数量), and every
--- movement of a goods (单品流通): stock-in lines of bills that are not drafts (报损 counts out), sales lines of bills
--- that are not drafts, and audited transfers out of and into a warehouse; 商品数量 is positive in, negative out
+-- movement of a goods (单品流通): stock-in lines of bills that are not drafts (returns and losses stored negative), sales
+-- lines of bills that are not drafts, and audited transfers out of and into a warehouse; 商品数量 is positive in, negative out
 CREATE VIEW [Storage] AS
 SELECT k.*, k.[数量] AS [库存数量] FROM [商品库存表] k;
 GO
 CREATE VIEW [单品流通] AS
 SELECT 1 AS [类别], z.[入库帐ID] AS [明细ID], z.[商品ID], p.[仓库ID], ifnull(w.[仓库名称], '') AS [仓库], date(p.[日期]) AS [日期], p.[时间],
   CASE WHEN ifnull(p.[入库方式], '') = '' THEN '采购入库' ELSE p.[入库方式] END AS [原因], ifnull(s.[名称], '') AS [供应商或顾客],
-  CASE WHEN p.[入库方式] = '报损' THEN -z.[数量] ELSE z.[数量] END AS [商品数量], z.[副数量], z.[进价] AS [成本价], z.[金额] AS [成本金额],
+  z.[数量] AS [商品数量], z.[副数量], z.[进价] AS [成本价], z.[金额] AS [成本金额],
   0 AS [销售价], 0 AS [销售金额], p.[操作员], z.[批号]
 FROM [device_Zhang_In] z JOIN [入库票] p ON p.[入库票ID] = z.[入库票ID]
   LEFT JOIN [供应商资料] s ON s.[供应商ID] = p.[供应商ID] LEFT JOIN [仓库] w ON w.[仓库ID] = p.[仓库ID]
@@ -1614,11 +1614,12 @@ SELECT p.*, p.[销售票ID] AS [ID], CASE WHEN p.[票状态] = '已审核' THEN 
 FROM [piao_out] p LEFT JOIN [Customer（顾客资料表）] c ON c.[顾客ID] = p.[顾客ID];
 GO
 -- 002b: the purchase-sales-stock summary (FrmQ_进销存统计): each movement of the goods (单品流通) as in (进数量/进金额:
--- stock-in, transfer in) or out (出数量/出金额: sales, transfers out, loss), quantities positive, amounts at cost
+-- stock-in, transfer in) or out (出数量/出金额: sales, transfers out, returns, loss), quantities positive, amounts at cost
+-- (a stock-in line's amount is negative when it goes out, a sale's cost positive)
 CREATE VIEW [进销存统计] AS
 SELECT [日期], [仓库ID], [仓库], [商品ID],
   CASE WHEN [商品数量] > 0 THEN [商品数量] ELSE 0 END AS [进数量], CASE WHEN [商品数量] > 0 THEN [成本金额] ELSE 0 END AS [进金额],
-  CASE WHEN [商品数量] < 0 THEN -[商品数量] ELSE 0 END AS [出数量], CASE WHEN [商品数量] < 0 THEN [成本金额] ELSE 0 END AS [出金额]
+  CASE WHEN [商品数量] < 0 THEN -[商品数量] ELSE 0 END AS [出数量], CASE WHEN [商品数量] < 0 THEN abs([成本金额]) ELSE 0 END AS [出金额]
 FROM [单品流通];
 GO
 -- 011u: 分批盘点 reads the warehouses as o_Lib (_ID_, _Value_, _Image_; no operator is tied to a warehouse here) and the

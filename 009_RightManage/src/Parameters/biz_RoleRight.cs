@@ -10,7 +10,7 @@ namespace Parameters
         public static bool Add(o_RoleRight obj1)
         {
             db_RoleRight db = new db_RoleRight();
-            return db.Insert(obj1);
+            return !db.TestExist(obj1) && db.Insert(obj1);
         }
 
         public static bool Delete(string str_角色ID, string str_权限ID)
