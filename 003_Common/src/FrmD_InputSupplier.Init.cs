@@ -285,6 +285,7 @@ namespace Common
             // txt_采购折扣
             // 
             this.txt_采购折扣.Name = "txt_采购折扣";
+            this.txt_采购折扣.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             // 
             // label11
             // 

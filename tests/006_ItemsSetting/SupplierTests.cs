@@ -66,21 +66,22 @@ namespace Tests.ItemsSetting006
             Assert.Equal(100m, offered);
         }
 
-        // 修改 stores the dialog's phone and address (it said 更新供应商错误：更新失败！) and keeps the balances it locks.
+        // 修改 stores the dialog's phone and address (it said 更新供应商错误：更新失败！) and keeps the balances it locks; the
+        // discount 0.95 comes back as 95 (its box dropped the point: 9500).
         [Fact]
         public void Suppliers_EditStoresThePhoneAndKeepsTheBalances()
         {
             NewAccountSet();
             using (Frm_Supplier f = Open())
             {
-                Answer("FrmD_InputSupplier", d => { d.Controls.Find("txt_名称", true)[0].Text = "华联批发"; d.Controls.Find("txt_期初应付额", true)[0].Text = "100"; Click(d, "btn_Ok"); });
+                Answer("FrmD_InputSupplier", d => { d.Controls.Find("txt_名称", true)[0].Text = "华联批发"; d.Controls.Find("txt_期初应付额", true)[0].Text = "100"; d.Controls.Find("txt_采购折扣", true)[0].Text = "95"; Click(d, "btn_Ok"); });
                 Call(f, "btn_新增_Click", null, EventArgs.Empty);
                 Answer("FrmD_InputSupplier", d => { d.Controls.Find("txt_联系电话", true)[0].Text = "13900000009"; d.Controls.Find("txt_地址", true)[0].Text = "Dong Jie 8"; Click(d, "btn_Ok"); });
                 Call(f, "btn_修改_Click", null, EventArgs.Empty);
             }
             o_Supplier o = biz_Supplier.Query_oByCond("名称='华联批发'");
             Assert.Equal(new[] { "13900000009", "Dong Jie 8" }, new[] { o.联系电话, o.地址 });
-            Assert.Equal(new[] { 100m, 100m, 100m, 1m }, new[] { o.期初应付额, o.应付额, o.期初欠款额, o.采购折扣 });
+            Assert.Equal(new[] { 100m, 100m, 100m, 0.95m }, new[] { o.期初应付额, o.应付额, o.期初欠款额, o.采购折扣 });
         }
 
         // 删除: a supplier a stock-in bill names is refused; an unused one is deleted once confirmed.
