@@ -113,7 +113,7 @@ namespace Common
                 str_Conditon += "and 部门 in(select 名称 from be_EmployeeDepartment where 仓管员=1 )";
             }
 
-            ds = db.SelectByCond(str_Conditon);
+            ds = db.SelectByCond("1=1 " + str_Conditon);
             if (ds == null)
             {
                 dgv_Main.DataSource = null;

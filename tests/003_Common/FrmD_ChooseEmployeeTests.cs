@@ -1,0 +1,41 @@
+// The employee chooser (FrmD_ChooseEmployee) as the sales bill's '…' beside 业务员 opens it, on a fresh account set:
+// it lists the employees, its name filter narrows them, and the chosen one becomes the bill's 业务员.
+using System.Windows.Forms;
+using Common;
+using Parameters;
+using Stock;
+using Xunit;
+using static Tests.ItemsSetting006.Items;
+
+namespace Tests.Common_
+{
+    [Collection("Database")]
+    public class FrmD_ChooseEmployeeTests
+    {
+        [Fact]
+        public void SalesBill_ChooserListsAndFilters_ChosenBecomes业务员()
+        {
+            NewAccountSet();
+            int id = 0;
+            Assert.True(biz_Employee.Add(new o_Employee { 姓名 = "张三" }, ref id));
+            Assert.True(biz_Employee.Add(new o_Employee { 姓名 = "李四" }, ref id));
+            using (Frm_OutLib_EditX frm = new Frm_OutLib_EditX())
+            {
+                frm.Show();
+                string[] all = null, filtered = null;
+                Answer("FrmD_ChooseEmployee", d =>
+                {
+                    DataGridView dgv = Field<DataGridView>(d, "dgv_Main");
+                    all = Column(dgv, "姓名");
+                    Field<TextBox>(d, "txt_姓名").Text = "李";
+                    filtered = Column(dgv, "姓名");
+                    Click(d, "btn_Ok");
+                });
+                Click(frm, "btn_业务员");
+                Assert.Equal(new[] { "张三", "李四" }, all);
+                Assert.Equal(new[] { "李四" }, filtered);
+                Assert.Equal("李四", Field<ComboBox>(frm, "cb_业务员").Text);
+            }
+        }
+    }
+}
