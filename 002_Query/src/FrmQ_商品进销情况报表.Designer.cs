@@ -524,7 +524,7 @@ namespace DataQuery
             // 
             // 结余金额
             // 
-            this.结余金额.DataPropertyName = "结余金额";
+            this.结余金额.DataPropertyName = "结余进价";
             this.结余金额.HeaderText = "结余金额";
             this.结余金额.Name = "结余金额";
             this.结余金额.ReadOnly = true;

@@ -45,6 +45,7 @@ namespace Tests.Query_
                 Assert.Equal(2, rowsA.Count);                                     // the stock-in line, then the sale
                 Assert.Equal("10.00", Convert.ToString(rowsA[0]["结余数量"]));
                 Assert.Equal("7.00", Convert.ToString(rowsA[1]["结余数量"]));    // 10 - 3
+                Assert.Equal("14.00", Convert.ToString(dgv.Rows[((DataTable)dgv.DataSource).Rows.IndexOf(rowsA[1])].Cells["结余金额"].Value));   // 20 - 6
                 frm.Close();
             }
         }
