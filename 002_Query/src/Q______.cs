@@ -77,7 +77,7 @@ namespace DataQuery
             int int_产品条数;
             o_Goods oGoods;
 
-            int_产品条数 = Convert.ToInt32(this.txt_商品ID.Text.Trim());
+            int_产品条数 = this.txt_商品ID.Text.Trim() == "" ? 0 : Convert.ToInt32(this.txt_商品ID.Text.Trim());
             deci_统计数量 = 0;
             deci_统计金额 = 0;
             deci_序列号数量 = 0;

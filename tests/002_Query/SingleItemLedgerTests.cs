@@ -45,5 +45,30 @@ namespace Tests.Query_
                 frm.Close();
             }
         }
+
+        [Fact]
+        public void StockScan_WithAnEmptyIDChecksAllGoodsAndListsTheDifference()
+        {
+            NewAccountSet();
+            int a = Goods("A", 5), b = Goods("B", 9);
+            StockIn(a, 10, 2);
+            StockIn(b, 4, 7);
+            Assert.True(Frame.Database.base_db.dbFunction.ExecuteSQL("insert into 商品期末来源表 (商品ID, 期初库存量, 期初库存额) values (" + a + ", 10, 20), (" + b + ", 4, 28)"));
+            Assert.True(Frame.Database.base_db.dbFunction.ExecuteSQL("update 商品库存表 set 数量 = 数量 + 1 where 商品ID = " + b));   // b's stock no longer matches
+            string costing = Frame.global_Set.str_成本核算;
+            Frame.global_Set.str_成本核算 = Frame.Type_成本核算.移动平均.ToString();    // the check compares quantity and amount
+
+            using (var frm = new DataQuery.FrmQ_单品流通表())
+            {
+                frm.Show();
+                Field<CheckBox>(frm, "chk_查询异常库存").Checked = true;
+                Call(frm, "btn_控制进度条_Click", null, EventArgs.Empty);            // 商品ID left empty: all goods
+                var rows = Field<DataTable>(frm, "_dt_单品库存差异").Rows.Cast<DataRow>().ToList();
+                Assert.Equal(b.ToString(), rows.Single()["GCT_Storage_GoodsID"].ToString());
+                Assert.Equal("检查", Field<Button>(frm, "btn_控制进度条").Text);
+                frm.Close();
+            }
+            Frame.global_Set.str_成本核算 = costing;
+        }
     }
 }
