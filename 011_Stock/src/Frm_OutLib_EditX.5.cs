@@ -380,9 +380,9 @@ namespace Stock
         /// </summary>
         public void do_刷新合计()
         {
-            // Rows.Count includes the blank new-entry row, so a count of 1 or less means there are
-            // no goods lines.
-            if (dgv_Main.Rows.Count <= 1)
+            // The new-entry row (absent on an audited bill) is no goods line.
+            int int_品种 = dgv_Main.Rows.Count - (dgv_Main.NewRowIndex < 0 ? 0 : 1);
+            if (int_品种 <= 0)
             {
                 txt_销售金额.SetText("0");
                 txt_数量.SetText("0");
@@ -390,8 +390,7 @@ namespace Stock
                 return;
             }
 
-            // The new-entry row is excluded. For example, 4 grid rows count as 3 kinds of goods.
-            txt_品种.SetText((dgv_Main.Rows.Count - 1).ToString());
+            txt_品种.SetText(int_品种.ToString());
 
             // The quantity total is shown without decimals, and the amount is shown to 2 decimals.
             txt_数量.SetText(dgv_Main.GetSum("数量", "").ToString("0"));

@@ -163,11 +163,22 @@ namespace DevComponents.Editors.DateTimeAdv
             }
         }
 
-        /// <summary>A date picked while blank ends the blank state.</summary>
+        /// <summary>A date picked while blank ends the blank state. A changed value raises TextChanged too (as DotNetBar's
+        /// does; Mono's picker raises none): once, the framework's own that follows at the same value is dropped.</summary>
         protected override void OnValueChanged(EventArgs e)
         {
             SetEmpty(false);
             base.OnValueChanged(e);
+            base.OnTextChanged(e);
+            _textSentAt = base.Value;
+        }
+
+        DateTime? _textSentAt;
+        protected override void OnTextChanged(EventArgs e)
+        {
+            bool sent = _textSentAt == base.Value;
+            _textSentAt = null;
+            if (!sent) base.OnTextChanged(e);
         }
 
         public MonthCalendarItem MonthCalendar { get; } = new MonthCalendarItem();

@@ -96,6 +96,7 @@ namespace Tests.Stock_
             Assert.Equal(7, c.应收额);
             Assert.Equal(27, c.积分);
             Assert.True(dgv.ReadOnly);                              // an audited bill is shown read-only
+            Assert.Equal("1", frm.Controls.Find("txt_品种", true)[0].Text);   // its totals still count its line
 
             Items.Call(frm, "btnI_反审核当前单据_Click", null, EventArgs.Empty);
             Assert.Equal("草稿", biz_Piao_Out.Query_oByID(bill.销售票ID.ToString()).票状态);

@@ -44,6 +44,7 @@ namespace Tests.Stock_
             Assert.Equal("1", frm.Controls.Find("txt_品种", true)[0].Text);
             Assert.Equal("27.00", frm.Controls.Find("txt_销售金额", true)[0].Text);
 
+            Items.Field<global::DevComponents.Editors.DateTimeAdv.DateTimeInput>(frm, "dtp_交货日期").Value = new DateTime(2026, 1, 5);   // picked
             Items.Answer("MessageBoxForm", f => f.DialogResult = DialogResult.OK);   // 确定审核吗？
             Items.Click(frm, "btn_销售收款");
 
@@ -53,6 +54,7 @@ namespace Tests.Stock_
             Assert.Equal("已审核", saved.状态);
             Assert.Equal(customerID, saved.顾客ID);
             Assert.Equal(27, saved.订单金额);
+            Assert.Equal(new DateTime(2026, 1, 5), saved.交货日期.Date);
             o_Zhang_Out_Order line = biz_Zhang_Out_Order.Query_osByCond("订单票ID=" + order.订单票ID).objs.Single();
             Assert.Equal(goodsID, line.商品ID);
             Assert.Equal(3, line.数量);
