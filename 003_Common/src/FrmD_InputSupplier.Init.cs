@@ -121,6 +121,7 @@ namespace Common
             // txt_联系电话
             // 
             this.txt_联系电话.Name = "txt_联系电话";
+            this.txt_联系电话.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             // 
             // txt_供应商备注
             // 
@@ -139,6 +140,7 @@ namespace Common
             // txt_应付额
             // 
             this.txt_应付额.Name = "txt_应付额";
+            this.txt_应付额.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             // 
             // lb_期初应付额
             // 
@@ -148,6 +150,7 @@ namespace Common
             // txt_期初应付额
             // 
             this.txt_期初应付额.Name = "txt_期初应付额";
+            this.txt_期初应付额.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             // 
             // chk_已停用
             // 
@@ -243,6 +246,7 @@ namespace Common
             // txt_预付款
             // 
             this.txt_预付款.Name = "txt_预付款";
+            this.txt_预付款.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             // 
             // label6
             // 
@@ -271,6 +275,7 @@ namespace Common
             // txt_联系电话2
             // 
             this.txt_联系电话2.Name = "txt_联系电话2";
+            this.txt_联系电话2.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             // 
             // label9
             // 
@@ -295,6 +300,7 @@ namespace Common
             // txt_期初预付额
             // 
             this.txt_期初预付额.Name = "txt_期初预付额";
+            this.txt_期初预付额.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             // 
             // label12
             // 
