@@ -60,9 +60,9 @@ namespace Common
             }
 
             lb_Caption.Text = _strOperatorType + _strObjectName + "资料";
-            // Adding needs a preloaded record; without one the panel is disabled and Save is never
+            // Editing needs a preloaded record; without one the panel is disabled and Save is never
             // reached through it.
-            if (_strOperatorType == "增加" && _oLib == null)
+            if (_strOperatorType == "mod" && _oLib == null)
             {
                 lb_Msg.Text = "没有可显示的仓库资料.";
                 panel_Main.Enabled = false;
@@ -104,7 +104,7 @@ namespace Common
             _oLib = new o_Lib();
             try
             {
-                if (_strOperatorType == "增加")
+                if (_strOperatorType == "mod")
                 {
                     strField = "仓库ID：";
                     // An empty ID becomes int.MinValue rather than a parse failure, so the save

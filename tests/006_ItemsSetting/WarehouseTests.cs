@@ -65,5 +65,31 @@ namespace Tests.ItemsSetting006
                 Assert.Equal(before - 1, dgv.Rows.Count);
             }
         }
+
+        // 修改 (issue 52, point 3): a new name and 备注 change the selected warehouse and add none; a copy-add
+        // (the selected warehouse preloaded) still adds one.
+        [Fact]
+        public void Warehouses_EditChangesTheWarehouseAndCopyAddAdds()
+        {
+            NewAccountSet();
+            Assert.True(biz_Lib.Add(new o_Lib { 仓库名称 = "北库" }));
+            int id = biz_Lib.Query_oByCond("仓库名称='北库'").仓库ID, count = ((os_Lib)biz_Lib.QueryAll()).objs.Count();
+            using (Frm_Lib f = new Frm_Lib())
+            {
+                Call(f, "FrmQ_Lib_Load", null, EventArgs.Empty);
+                DataGridView dgv = Field<DataGridView>(f, "dgv_Main");
+                dgv.ClearSelection();
+                dgv.Rows[Array.IndexOf(Column(dgv, "仓库名称"), "北库")].Selected = true;
+                Answer("FrmD_InputLib", d => { d.Controls.Find("txt_仓库名称", true)[0].Text = "南库"; d.Controls.Find("txt_备注", true)[0].Text = "x"; Click(d, "btn_Ok"); });
+                Call(f, "btn_修改_Click", null, EventArgs.Empty);
+                Assert.Equal(count, ((os_Lib)biz_Lib.QueryAll()).objs.Count());
+                Assert.Equal("南库x", biz_Lib.Query_oByID(id.ToString()).仓库名称 + biz_Lib.Query_oByID(id.ToString()).备注);
+
+                dgv.Rows[Array.IndexOf(Column(dgv, "仓库名称"), "南库")].Selected = true;
+                Answer("FrmD_InputLib", d => { d.Controls.Find("txt_仓库名称", true)[0].Text = "西库"; Click(d, "btn_Ok"); });
+                Call(f, "Add", true);
+                Assert.Equal(count + 1, ((os_Lib)biz_Lib.QueryAll()).objs.Count());
+            }
+        }
     }
 }
