@@ -135,6 +135,7 @@ namespace Common
             // txt_证件号码
             // 
             this.txt_证件号码.Name = "txt_证件号码";
+            this.txt_证件号码.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             // 
             // lb_顾客类型
             // 
@@ -149,6 +150,7 @@ namespace Common
             // txt_积分
             // 
             this.txt_积分.Name = "txt_积分";
+            this.txt_积分.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             // 
             // lb_应收额
             // 
@@ -158,6 +160,7 @@ namespace Common
             // txt_应收额
             // 
             this.txt_应收额.Name = "txt_应收额";
+            this.txt_应收额.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             // 
             // lb_开户日期
             // 
@@ -172,6 +175,7 @@ namespace Common
             // txt_联系电话
             // 
             this.txt_联系电话.Name = "txt_联系电话";
+            this.txt_联系电话.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             // 
             // lb_顾客地址
             // 
@@ -181,6 +185,7 @@ namespace Common
             // txt_顾客地址
             // 
             this.txt_顾客地址.Name = "txt_顾客地址";
+            this.txt_顾客地址.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             // 
             // lb_顾客备注
             // 
@@ -190,6 +195,7 @@ namespace Common
             // txt_顾客备注
             // 
             this.txt_顾客备注.Name = "txt_顾客备注";
+            this.txt_顾客备注.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             // 
             // lb_Msg
             // 
@@ -204,6 +210,7 @@ namespace Common
             // txt_期初应收额
             // 
             this.txt_期初应收额.Name = "txt_期初应收额";
+            this.txt_期初应收额.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             // 
             // lb_期初应收额
             // 
@@ -296,6 +303,7 @@ namespace Common
             // txt_预收款
             // 
             this.txt_预收款.Name = "txt_预收款";
+            this.txt_预收款.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             // 
             // lb_预收款
             // 
@@ -348,6 +356,7 @@ namespace Common
             // txt_传真
             // 
             this.txt_传真.Name = "txt_传真";
+            this.txt_传真.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             // 
             // label1
             // 
@@ -357,6 +366,7 @@ namespace Common
             // txt_联系电话2
             // 
             this.txt_联系电话2.Name = "txt_联系电话2";
+            this.txt_联系电话2.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             // 
             // label10
             // 
@@ -366,6 +376,7 @@ namespace Common
             // txt_QQ
             // 
             this.txt_QQ.Name = "txt_QQ";
+            this.txt_QQ.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             // 
             // label8
             // 
@@ -375,6 +386,7 @@ namespace Common
             // txt_Email
             // 
             this.txt_Email.Name = "txt_Email";
+            this.txt_Email.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             // 
             // label7
             // 
@@ -402,6 +414,7 @@ namespace Common
             // txt_联系人
             // 
             this.txt_联系人.Name = "txt_联系人";
+            this.txt_联系人.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             // 
             // label9
             // 
@@ -411,6 +424,7 @@ namespace Common
             // txt_累计积分
             // 
             this.txt_累计积分.Name = "txt_累计积分";
+            this.txt_累计积分.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             // 
             // label13
             // 
@@ -420,6 +434,7 @@ namespace Common
             // txt_累计消费金额
             // 
             this.txt_累计消费金额.Name = "txt_累计消费金额";
+            this.txt_累计消费金额.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             // 
             // label14
             // 
@@ -429,6 +444,7 @@ namespace Common
             // txt_欠款限额
             // 
             this.txt_欠款限额.Name = "txt_欠款限额";
+            this.txt_欠款限额.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             // 
             // label15
             // 
@@ -447,6 +463,7 @@ namespace Common
             // txt_顾客名称
             // 
             this.txt_顾客名称.Name = "txt_顾客名称";
+            this.txt_顾客名称.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             // 
             // label16
             // 
@@ -456,6 +473,7 @@ namespace Common
             // txt_期初预收额
             // 
             this.txt_期初预收额.Name = "txt_期初预收额";
+            this.txt_期初预收额.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             // 
             // label6
             // 

@@ -68,6 +68,26 @@ namespace Tests.ItemsSetting006
             Assert.Equal(100m, offered);
         }
 
+        // 修改 of the address keeps the phone 021-5555 and the opening receivable 12.5 (their boxes dropped '.' and '-':
+        // 0215555 and 125 were written back).
+        [Fact]
+        public void Customers_EditKeepsThePhoneAndTheOpeningReceivable()
+        {
+            NewAccountSet();
+            int id = 0;
+            Assert.True(biz_Customer.Add(new o_Customer { 顾客名称 = "陈七", 拼音码 = "CQ", 联系电话 = "021-5555", 期初应收额 = 12.5m, 应收额 = 12.5m, 期初欠款额 = 12.5m }, ref id));
+            using (Frm_Customer f = Open())
+            {
+                Call(f, "btn_表格_Click", null, EventArgs.Empty);
+                Select(Field<DataGridView>(f, "dgv_Main"), id);
+                Answer("FrmD_InputCustomer", d => { d.Controls.Find("txt_顾客地址", true)[0].Text = "Dong Jie 8"; Click(d, "btn_Ok"); });
+                Call(f, "btn_修改_Click", null, EventArgs.Empty);
+            }
+            o_Customer o = biz_Customer.Query_oByID(id.ToString());
+            Assert.Equal(new[] { "Dong Jie 8", "021-5555" }, new[] { o.顾客地址, o.联系电话 });
+            Assert.Equal(12.5m, o.期初应收额);
+        }
+
         // 删除: the default (walk-in) customer is refused; an ordinary one is deleted once confirmed.
         [Fact]
         public void Customers_DeleteRefusesTheDefaultCustomer()
