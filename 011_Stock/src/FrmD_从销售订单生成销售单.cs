@@ -84,7 +84,7 @@ namespace Stock
         }
 
         /// <summary>
-        /// 按订单生成草稿销售票和帐（一个事务）；进价按商品的平均成本价
+        /// 按订单生成草稿销售票和帐（一个事务）；进价按商品有库存的批次（先订单的仓库；没有时按商品的平均成本价）
         /// </summary>
         public static o_Piao_Out Create_销售票(int int_订单票ID)
         {
@@ -129,7 +129,8 @@ namespace Stock
                     z.折扣 = Frame.DataType.decimal_from_obj(dr["折扣"]);
                     z.帐备注 = Convert.ToString(dr["帐备注"]);
                     z.销售金额 = Math.Round(z.数量 * z.卖价, 2);
-                    z.进价 = Parameters.ShangPin.成本核算.Get_平均成本价(z.商品ID.ToString());
+                    DataTable dtLib = ParamQuery.Table("select 进价 from 商品库存表 where 商品ID=@p0 and 数量>0 order by case when 仓库ID=@p1 then 0 else 1 end, 仓库ID, 库存ID", z.商品ID.ToString(), z.仓库ID.ToString());
+                    z.进价 = dtLib.Rows.Count > 0 && Frame.DataType.decimal_from_obj(dtLib.Rows[0]["进价"]) != 0 ? Frame.DataType.decimal_from_obj(dtLib.Rows[0]["进价"]) : Parameters.ShangPin.成本核算.Get_平均成本价(z.商品ID.ToString());
                     z.成本金额 = Math.Round(z.进价 * z.数量, 2);
                     z.利润 = z.销售金额 - z.成本金额;
                     int zid = 0;

@@ -2,7 +2,8 @@
 // editor inside the list, where an order is entered and audited; the audited order is listed, 生成销售单 makes a draft
 // outbound bill of it and opens it in the outbound bill editor; the bill is listed under the order; 完成 moves the order
 // to the completed list and 反完成 back; 已全部转化 lists it (its bill took all) and completes it. Then the rules: an order with a bill can't be unaudited or voided; one without
-// can (反审核 puts it back to a draft, 作废 voids it), and the order's draft bill is deleted from the list.
+// can (反审核 puts it back to a draft, 作废 voids it), and the order's draft bill is deleted from the list. The bill's lines
+// cost their batch's 进价.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -128,6 +129,27 @@ namespace Tests.Stock_
             Assert.Equal(1, rows);
             Assert.Equal("已完成", biz_Piao_Out_Order.Query_oByID(id.ToString()).状态);
             list.Close();
+        }
+
+        // issue 53: the bill's lines cost what the batch they go out of cost (5), not the average cost, which only 采购均价 keeps (0 here)
+        [Fact]
+        public void TheBillMadeFromAnOrderCostsTheBatchsPrice()
+        {
+            Items.NewAccountSet();
+            global_Set.sNowOperatorName = "管理员";
+            global_Set.sNowOperatorID = "1";
+            int goodsID = 0;
+            Assert.True(biz_Goods.Add(new o_Goods { 品名 = "A", 条码 = "6901", 零售价 = 9 }, ref goodsID));
+            Assert.Equal("", Parameters.KuCun.库存管理.SaveNowLib(new o_NowLib { 商品ID = goodsID, 仓库ID = 1, 数量 = 10, 进价 = 5 }, Parameters.KuCun.库存管理.Enum是否允许新增库存.允许新增库存));
+            int customerID = 0;
+            Assert.True(biz_Customer.Add(new o_Customer { 顾客名称 = "张三" }, ref customerID));
+            Frm_OutOrder list = Open();
+            o_Piao_Out piao = FrmD_从销售订单生成销售单.Create_销售票(NewAuditedOrder(list, goodsID, customerID));
+            list.Close();
+            o_Zhang_Out line = biz_Zhang_Out.Query_osByCond("销售票ID=" + piao.销售票ID).objs.Single();
+            Assert.Equal(5m, line.进价);
+            Assert.Equal(15m, line.成本金额);
+            Assert.Equal(12m, line.利润);
         }
 
         [Fact]
