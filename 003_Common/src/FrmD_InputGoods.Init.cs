@@ -143,6 +143,7 @@ namespace Common
             // txt_品名
             // 
             this.txt_品名.Name = "txt_品名";
+            this.txt_品名.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             // 
             // lb_品名
             // 
@@ -180,6 +181,7 @@ namespace Common
             // txt_规格
             // 
             this.txt_规格.Name = "txt_规格";
+            this.txt_规格.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             // 
             // lb_单位
             // 
@@ -681,6 +683,7 @@ namespace Common
             // txt_商品备注
             // 
             this.txt_商品备注.Name = "txt_商品备注";
+            this.txt_商品备注.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             this.txt_商品备注.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_商品备注_KeyDown);
             // 
             // txt_积分金额
@@ -701,6 +704,7 @@ namespace Common
             // txt_商家编码
             // 
             this.txt_商家编码.Name = "txt_商家编码";
+            this.txt_商家编码.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             // 
             // label27
             // 

@@ -94,6 +94,7 @@ namespace Common
             // txt_名称
             // 
             this.txt_名称.Name = "txt_名称";
+            this.txt_名称.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             // 
             // lb_地址
             // 
@@ -103,6 +104,7 @@ namespace Common
             // txt_地址
             // 
             this.txt_地址.Name = "txt_地址";
+            this.txt_地址.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             // 
             // lb_联系人
             // 
@@ -112,6 +114,7 @@ namespace Common
             // txt_联系人
             // 
             this.txt_联系人.Name = "txt_联系人";
+            this.txt_联系人.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             // 
             // lb_联系电话
             // 
@@ -126,6 +129,7 @@ namespace Common
             // txt_供应商备注
             // 
             this.txt_供应商备注.Name = "txt_供应商备注";
+            this.txt_供应商备注.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             // 
             // lb_供应商备注
             // 
@@ -188,10 +192,12 @@ namespace Common
             // txt_税号
             // 
             this.txt_税号.Name = "txt_税号";
+            this.txt_税号.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             // 
             // txt_帐号
             // 
             this.txt_帐号.Name = "txt_帐号";
+            this.txt_帐号.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             // 
             // label5
             // 

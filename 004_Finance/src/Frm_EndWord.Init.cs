@@ -94,6 +94,7 @@ namespace Finance
             this.label4.AutoSize = true;
             flow_input.Controls.Add(this.label4);
             this.txt_交班金额.Name = "txt_交班金额";
+            this.txt_交班金额.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             this.txt_交班金额.Text = "0";
             flow_input.Controls.Add(this.txt_交班金额);
             this.label5.Name = "label5";
@@ -107,6 +108,7 @@ namespace Finance
             this.label6.AutoSize = true;
             flow_input.Controls.Add(this.label6);
             this.txt_备注.Name = "txt_备注";
+            this.txt_备注.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             flow_input.Controls.Add(this.txt_备注);
             this.cb_接班操作员.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
             this.txt_备注.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_备注_KeyDown);

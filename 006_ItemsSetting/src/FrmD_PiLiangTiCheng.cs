@@ -91,6 +91,7 @@ namespace ItemsSetting
             this.txt_百分比提成.InputType = Frame.TextNumBox.enumInputType.小数;
             this.txt_百分比提成.Location = new System.Drawing.Point(170, 50);
             this.txt_百分比提成.Name = "txt_百分比提成";
+            this.txt_百分比提成.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             this.txt_百分比提成.Size = new System.Drawing.Size(149, 23);
             // 
             // chk_单品提成
@@ -107,6 +108,7 @@ namespace ItemsSetting
             this.txt_单品提成.InputType = Frame.TextNumBox.enumInputType.小数;
             this.txt_单品提成.Location = new System.Drawing.Point(170, 84);
             this.txt_单品提成.Name = "txt_单品提成";
+            this.txt_单品提成.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             this.txt_单品提成.Size = new System.Drawing.Size(149, 23);
             // 
             // FrmD_批量设置单品提成
