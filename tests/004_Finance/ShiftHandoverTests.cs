@@ -26,7 +26,7 @@ namespace Tests.Finance004
                 Assert.False(frm.IsDisposed);                         // the form stays open after its queries
                 Assert.Equal("25.00", FormDriver.Field<Control>(frm, "txt_收款金额").Text);
                 ComboBox next = FormDriver.Field<ComboBox>(frm, "cb_接班操作员");
-                FormDriver.Field<TextBox>(frm, "txt_交班金额").Text = "20";
+                FormDriver.Field<TextBox>(frm, "txt_交班金额").Text = "12.5";   // the box keeps its '.'
 
                 next.Text = FormDriver.Field<Control>(frm, "txt_交班操作员").Text;
                 FormDriver.AnswerOk(() => FormDriver.OkButton(frm).PerformClick());
@@ -38,7 +38,7 @@ namespace Tests.Finance004
 
             o_ChangeGroup shift = biz_ChangeGroup.QueryAll().objs.Single();
             Assert.Equal("张三", shift.接班操作员);
-            Assert.Equal(20, shift.交班金额);
+            Assert.Equal(12.5m, shift.交班金额);
             Assert.Equal(25, shift.收款金额);
             Assert.Equal(shift.班组ID, biz_Piao_Out.Query_oByID(piaoID.ToString()).班组ID);
         }
