@@ -1056,6 +1056,7 @@ namespace Stock
             this.txt_交货日期.Name = "txt_交货日期";
             this.txt_交货日期.Size = new System.Drawing.Size(112, 19);
             this.txt_交货日期.TabIndex = 39;
+            this.txt_交货日期.MouseEnter += new System.EventHandler(this.dtp_交货日期_MouseEnter);
             // 
             // cb_业务员
             // 

@@ -304,7 +304,7 @@ namespace Stock
 
         private void cb_业务员_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Return) dtp_交货日期.Focus();
+            if (e.KeyCode == Keys.Return) { dtp_交货日期_MouseEnter(sender, e); dtp_交货日期.Focus(); }
         }
 
         private void txt_日期_MouseEnter(object sender, EventArgs e)

@@ -4,6 +4,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 
@@ -113,7 +114,17 @@ namespace DevComponents.Editors.DateTimeAdv
         {
             SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             base.Format = DateTimePickerFormat.Short;
+            // Mono's drop-down calendar (a private field): a day picked there is a change even when it is the day held
+            // (DotNetBar's input starts with no date, so a first pick always changes it). Mono lays its day and weekday
+            // texts whole lines only, in cells one Font.Height high, and so draws none at most font sizes: let them overrun.
+            MonthCalendar calendar = typeof(DateTimePicker).GetField("month_calendar", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(this) as MonthCalendar;
+            if (calendar == null) return;
+            DropDown += (s, e) => _droppedAt = base.Value;
+            calendar.DateSelected += (s, e) => { if (base.Value == _droppedAt) OnValueChanged(EventArgs.Empty); };
+            StringFormat days = typeof(MonthCalendar).GetField("centered_format", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(calendar) as StringFormat;
+            if (days != null) days.FormatFlags &= ~StringFormatFlags.LineLimit;
         }
+        DateTime _droppedAt;
 
         public new eDateTimePickerFormat Format { get { return _format; } set { _format = value; if (!_empty) ApplyFormat(); } }
         public new string CustomFormat { get { return _customFormat; } set { _customFormat = value; if (!_empty) ApplyFormat(); } }
@@ -155,7 +166,7 @@ namespace DevComponents.Editors.DateTimeAdv
             {
                 case eDateTimePickerFormat.Short: base.Format = DateTimePickerFormat.Short; break;
                 case eDateTimePickerFormat.Long: base.Format = DateTimePickerFormat.Long; break;
-                case eDateTimePickerFormat.Custom: base.Format = DateTimePickerFormat.Custom; break;
+                case eDateTimePickerFormat.Custom: base.Format = string.IsNullOrEmpty(_customFormat) ? DateTimePickerFormat.Short : DateTimePickerFormat.Custom; break;   // no pattern: the short date
                 case eDateTimePickerFormat.DetailedDate:   // date with the time of day
                     base.Format = DateTimePickerFormat.Custom;
                     base.CustomFormat = System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern + " HH:mm:ss";

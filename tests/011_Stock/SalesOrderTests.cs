@@ -69,6 +69,25 @@ namespace Tests.Stock_
             frm.Dispose();
         }
         [Fact]
+        public void DeliveryDate_TodayPickedInTheCalendar_IsSaved()
+        {
+            int goodsID, customerID;
+            Frm_OutOrder_Edit frm = NewOrder(out goodsID, out customerID);
+            // the user drops the 交货日期 picker's calendar (its button) and clicks today's day in it
+            var dtp = Items.Field<global::DevComponents.Editors.DateTimeAdv.DateTimeInput>(frm, "dtp_交货日期");
+            System.Reflection.BindingFlags hidden = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            typeof(Control).GetMethod("OnMouseDown", hidden).Invoke(dtp, new object[] { new MouseEventArgs(MouseButtons.Left, 1, dtp.Width - 5, dtp.Height / 2, 0) });
+            var cal = (MonthCalendar)typeof(DateTimePicker).GetField("month_calendar", hidden).GetValue(dtp);
+            Assert.True(cal.Visible);
+            cal.SetDate(DateTime.Today);
+            typeof(MonthCalendar).GetMethod("OnDateSelected", hidden).Invoke(cal, new object[] { new DateRangeEventArgs(DateTime.Today, DateTime.Today) });
+
+            Items.Answer("MessageBoxForm", f => f.DialogResult = DialogResult.OK);   // 确定审核吗？
+            Items.Click(frm, "btn_销售收款");
+            Assert.Equal(DateTime.Today, biz_Piao_Out_Order.Query_oByID(frm._oPiaoOutOrderA.订单票ID.ToString()).交货日期.Date);
+            frm.Dispose();
+        }
+        [Fact]
         public void ImportLines_FromExcel_AddsTheMatchedGoodsWithQuantityAndPrice()
         {
             int goodsID, customerID;
