@@ -131,19 +131,26 @@ namespace Tests.Stock_
             list.Close();
         }
 
-        // issue 53: the bill's lines cost what the batch they go out of cost (5), not the average cost, which only 采购均价 keeps (0 here)
-        [Fact]
-        public void TheBillMadeFromAnOrderCostsTheBatchsPrice()
+        // a new account set with goods A in stock (10 at the given 进价) and a customer; the order list open
+        static Frm_OutOrder OpenWithStock(decimal price, out int goodsID, out int customerID)
         {
             Items.NewAccountSet();
             global_Set.sNowOperatorName = "管理员";
             global_Set.sNowOperatorID = "1";
-            int goodsID = 0;
+            goodsID = 0;
+            customerID = 0;
             Assert.True(biz_Goods.Add(new o_Goods { 品名 = "A", 条码 = "6901", 零售价 = 9 }, ref goodsID));
-            Assert.Equal("", Parameters.KuCun.库存管理.SaveNowLib(new o_NowLib { 商品ID = goodsID, 仓库ID = 1, 数量 = 10, 进价 = 5 }, Parameters.KuCun.库存管理.Enum是否允许新增库存.允许新增库存));
-            int customerID = 0;
+            Assert.Equal("", Parameters.KuCun.库存管理.SaveNowLib(new o_NowLib { 商品ID = goodsID, 仓库ID = 1, 数量 = 10, 进价 = price }, Parameters.KuCun.库存管理.Enum是否允许新增库存.允许新增库存));
             Assert.True(biz_Customer.Add(new o_Customer { 顾客名称 = "张三" }, ref customerID));
-            Frm_OutOrder list = Open();
+            return Open();
+        }
+
+        // issue 53: the bill's lines cost what the batch they go out of cost (5), not the average cost, which only 采购均价 keeps (0 here)
+        [Fact]
+        public void TheBillMadeFromAnOrderCostsTheBatchsPrice()
+        {
+            int goodsID, customerID;
+            Frm_OutOrder list = OpenWithStock(5, out goodsID, out customerID);
             o_Piao_Out piao = FrmD_从销售订单生成销售单.Create_销售票(NewAuditedOrder(list, goodsID, customerID));
             list.Close();
             o_Zhang_Out line = biz_Zhang_Out.Query_osByCond("销售票ID=" + piao.销售票ID).objs.Single();
@@ -176,15 +183,8 @@ namespace Tests.Stock_
         [Fact]
         public void AnOrderWithABillCantBeUnauditedOrVoided_OneWithoutCan()
         {
-            Items.NewAccountSet();
-            global_Set.sNowOperatorName = "管理员";
-            global_Set.sNowOperatorID = "1";
-            int goodsID = 0;
-            Assert.True(biz_Goods.Add(new o_Goods { 品名 = "A", 条码 = "6901", 零售价 = 9 }, ref goodsID));
-            Assert.Equal("", Parameters.KuCun.库存管理.SaveNowLib(new o_NowLib { 商品ID = goodsID, 仓库ID = 1, 数量 = 10, 进价 = 2 }, Parameters.KuCun.库存管理.Enum是否允许新增库存.允许新增库存));
-            int customerID = 0;
-            Assert.True(biz_Customer.Add(new o_Customer { 顾客名称 = "张三" }, ref customerID));
-            Frm_OutOrder list = Open();
+            int goodsID, customerID;
+            Frm_OutOrder list = OpenWithStock(2, out goodsID, out customerID);
             int withBill = NewAuditedOrder(list, goodsID, customerID);
             Assert.Equal("", FrmD_从销售订单生成销售单.Create_销售票(withBill).ErrMsg ?? "");
             int without = NewAuditedOrder(list, goodsID, customerID);
