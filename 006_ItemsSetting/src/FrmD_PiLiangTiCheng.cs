@@ -113,7 +113,7 @@ namespace ItemsSetting
             // 
             // FrmD_批量设置单品提成
             // 
-            this.ClientSize = new System.Drawing.Size(385, 180);
+            this.ClientSize = new System.Drawing.Size(385, 220);
             this.Name = "FrmD_批量设置单品提成";
             this.Text = "批量设置提成";
             this.panel_Main.ResumeLayout(false);
