@@ -180,7 +180,7 @@ namespace Finance
         private void RefreshHisRec()
         {
             //历史交接班记录
-            string filter = "交班时间>='" + this.dtp_日期._strBeginDate + "' and 交班时间<='" + this.dtp_日期._strEndDate + "'";
+            string filter = "交班时间>='" + this.dtp_日期._strBeginDate + "' and 交班时间<'" + this.dtp_日期._EndDate.AddDays(1).ToString("yyyy-MM-dd") + "'";
 
             Parameters.os_ChangeGroup par = biz_ChangeGroup.Query_osByCond(filter);
 

@@ -42,5 +42,17 @@ namespace Tests.Finance004
             Assert.Equal(25, shift.收款金额);
             Assert.Equal(shift.班组ID, biz_Piao_Out.Query_oByID(piaoID.ToString()).班组ID);
         }
+
+        [Fact]
+        public void History_AtItsDefaultRange_ListsTodaysHandover()
+        {
+            CashBookTests.NewAccountSet();
+            Assert.Equal("", biz_ChangeGroup.EndWork("张三", 12.5m, "", 0));
+            using (var frm = new Frm_EndWord())
+            {
+                frm.Show();
+                Assert.Equal(1, FormDriver.Field<DataGridView>(frm, "dgv_His").RowCount);
+            }
+        }
     }
 }
