@@ -29,8 +29,8 @@ namespace ItemsSetting
         /// </summary>
         private void refresh_列表和头像(DataSet ds)
         {
-            refresh_顾客类型列表();
             lstv_顾客.Items.Clear();
+            refresh_顾客类型列表();
             if (ds == null)
                 return;
             foreach (DataRow dr in ds.Tables[0].Rows)

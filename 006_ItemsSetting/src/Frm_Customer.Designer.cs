@@ -175,7 +175,6 @@ namespace ItemsSetting
             this.dgv_Main.ReadOnly = true;
             this.dgv_Main.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgv_Main.MultiSelect = false;
-            this.dgv_Main.ContextMenuStrip = this.menu_表格;
             this.dgv_Main.Name = "dgv_Main";
             this.dgv_Main.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgv_Main_CellDoubleClick);
             // 
@@ -280,7 +279,9 @@ namespace ItemsSetting
             // 
             this.Query_销售单.Location = new System.Drawing.Point(700, 6);
             this.Query_销售单.Size = new System.Drawing.Size(200, 28);
+            this.Query_销售单.is显示鼠标右键菜单 = false;
             this.Query_销售单.dgv_Using = this.dgv_Main;
+            this.dgv_Main.ContextMenuStrip = this.menu_表格;
             this.Query_销售单.Name = "Query_销售单";
             this.Query_销售单.MagicQuery查询事件 += new Common.MagicQuery.NewCondQueryHanlder(this.Query_销售单_MagicQuery查询事件);
             // 
