@@ -174,7 +174,6 @@ namespace ItemsSetting
             this.dgv_Main.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgv_Main.ReadOnly = true;
             this.dgv_Main.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dgv_Main.MultiSelect = false;
             this.dgv_Main.Name = "dgv_Main";
             this.dgv_Main.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgv_Main_CellDoubleClick);
             // 
