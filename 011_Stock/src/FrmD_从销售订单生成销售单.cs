@@ -6,7 +6,7 @@ using Parameters;
 namespace Stock
 {
     /// <summary>
-    /// 从已审核的销售订单生成销售单（草稿）：订单的顾客、仓库、业务员、商品、数量和单价；
+    /// 从已审核的销售订单生成销售单（草稿）：订单的顾客、仓库、业务员、商品、未出库的数量和单价；
     /// 确定后 _oPiaoOut 是新票（ErrMsg 为空）或出错的说明（ErrMsg）
     /// </summary>
     public class FrmD_从销售订单生成销售单 : Frame.FrmBaseDialog
@@ -84,7 +84,8 @@ namespace Stock
         }
 
         /// <summary>
-        /// 按订单生成草稿销售票和帐（一个事务）；进价按商品有库存的批次（先订单的仓库；没有时按商品的平均成本价）
+        /// 按订单各行的未出库（已生成的销售单，草稿也算）生成草稿销售票和帐（一个事务），都已出库时说明（ErrMsg）；
+        /// 进价按商品有库存的批次（先订单的仓库；没有时按商品的平均成本价）
         /// </summary>
         public static o_Piao_Out Create_销售票(int int_订单票ID)
         {
@@ -95,7 +96,12 @@ namespace Stock
                 oPiao.ErrMsg = "销售订单已经被删除了.";
                 return oPiao;
             }
-            DataTable dt = ParamQuery.Table("select * from 订单明细表 where 订单票ID=@p0 order by 订单帐ID", int_订单票ID.ToString());
+            DataTable dt = ParamQuery.Table("select z.*, q.未出库 from 订单明细表 z join 销售订单明细查询 q on q.订单帐ID=z.订单帐ID where z.订单票ID=@p0 and q.未出库>0 order by z.订单帐ID", int_订单票ID.ToString());
+            if (dt.Rows.Count < 1)
+            {
+                oPiao.ErrMsg = "订单的商品已全部出库！";
+                return oPiao;
+            }
             oPiao.顾客ID = oOrder.顾客ID;
             oPiao.订单票ID = oOrder.订单票ID;
             oPiao.仓库ID = oPiao.强制仓库ID = oOrder.强制仓库ID;
@@ -123,7 +129,7 @@ namespace Stock
                     z.仓库ID = oPiao.仓库ID;
                     z.序号 = ++i;
                     z.时间 = DateTime.Now;
-                    z.数量 = Frame.DataType.decimal_from_obj(dr["数量"]);
+                    z.数量 = Frame.DataType.decimal_from_obj(dr["未出库"]);
                     z.卖价 = Frame.DataType.decimal_from_obj(dr["售价"]);
                     z.折前售价 = Frame.DataType.decimal_from_obj(dr["售价"]);
                     z.折扣 = Frame.DataType.decimal_from_obj(dr["折扣"]);

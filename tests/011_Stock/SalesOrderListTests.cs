@@ -159,6 +159,40 @@ namespace Tests.Stock_
             Assert.Equal(12m, line.利润);
         }
 
+        // issue 57: 生成销售单 on an order its bills took all of is refused and adds no bill
+        [Fact]
+        public void AFullyBilledOrderIsBilledNoMore()
+        {
+            int goodsID, customerID;
+            Frm_OutOrder list = OpenWithStock(2, out goodsID, out customerID);
+            int id = NewAuditedOrder(list, goodsID, customerID);
+            FrmD_从销售订单生成销售单.Create_销售票(id);
+            var shown = new List<string>();
+            Timer t = AnswerAll(shown);
+            Select(Items.Field<ListView>(list, "lstv_已审核"), id);
+            Items.Click(list, "btn_新入库票");                 // 生成销售单
+            t.Stop();
+            list.Close();
+            Assert.Contains("订单的商品已全部出库！", shown);
+            Assert.Single(biz_Piao_Out.Query_osByCond("订单票ID=" + id).objs);
+        }
+
+        // issue 57: a bill that took part of the order's line (3, lowered to 1) leaves the rest (2) to the next bill
+        [Fact]
+        public void TheNextBillTakesWhatTheFirstLeft()
+        {
+            int goodsID, customerID;
+            Frm_OutOrder list = OpenWithStock(2, out goodsID, out customerID);
+            int id = NewAuditedOrder(list, goodsID, customerID);
+            list.Close();
+            o_Zhang_Out line = biz_Zhang_Out.Query_osByCond("销售票ID=" + FrmD_从销售订单生成销售单.Create_销售票(id).销售票ID).objs.Single();
+            line.数量 = 1;
+            Assert.True(biz_Zhang_Out.Modify(line));
+            o_Piao_Out second = FrmD_从销售订单生成销售单.Create_销售票(id);
+            Assert.Equal(1, second.品种数);
+            Assert.Equal(2m, biz_Zhang_Out.Query_osByCond("销售票ID=" + second.销售票ID).objs.Single().数量);
+        }
+
         [Fact]
         public void Menu_销售订单_OpensTheList()
         {
