@@ -222,7 +222,7 @@ namespace Tests.MainSpace_
         public void MainWindow_TheTopButtonsOpenTheirForms_催办通知CountsTheDueOrdersItsRemindersList()
         {
             NewProgramFolder();
-            Assert.True(base_db.dbFunction.ExecuteSQL("insert into [订单票表] ([顾客ID], [票号], [交货日期]) values (1, 'D1', '2020-01-02')"));
+            Assert.True(base_db.dbFunction.ExecuteSQL("insert into [订单票表] ([顾客ID], [票号], [交货日期]) values (1, 'D1', '2020-01-02'); insert into [订单明细表] ([订单票ID], [商品ID], [数量]) values (1, 1, 1)"));
             // three due purchase orders with a line each, one with a stock-in bill made from it: the other two count, the
             // 已完成 one as well (no bill names it)
             Assert.True(base_db.dbFunction.ExecuteSQL("insert into [t_Piao_In_Order] ([订单票ID], [票号], [交货日期], [状态]) values (1, 'P1', '2020-01-02', '已审核'), (2, 'P2', '2020-01-02', '已审核'), (3, 'P3', '2020-01-02', '已完成'); insert into [Zhang_In_Order] ([订单票ID], [商品ID], [数量]) values (1, 1, 1), (2, 1, 1), (3, 1, 1); insert into [入库票] ([订单票ID]) values (2)"));
