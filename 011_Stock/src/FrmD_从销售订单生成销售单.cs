@@ -14,8 +14,6 @@ namespace Stock
         public o_Piao_Out _oPiaoOut;
 
         DataGridView dgv_订单;
-        Button btn_确定;
-        Button btn_取消;
 
         public FrmD_从销售订单生成销售单()
         {
@@ -25,9 +23,6 @@ namespace Stock
         private void InitializeComponent()
         {
             this.dgv_订单 = new DataGridView();
-            this.btn_确定 = new Button();
-            this.btn_取消 = new Button();
-            Panel panel_Bottom = new Panel();
             ((System.ComponentModel.ISupportInitialize)(this.dgv_订单)).BeginInit();
             this.SuspendLayout();
             this.dgv_订单.Name = "dgv_订单";
@@ -37,23 +32,11 @@ namespace Stock
             this.dgv_订单.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.dgv_订单.MultiSelect = false;
             this.dgv_订单.CellDoubleClick += new DataGridViewCellEventHandler(this.dgv_订单_CellDoubleClick);
-            panel_Bottom.Dock = DockStyle.Bottom;
-            panel_Bottom.Height = 36;
-            this.btn_确定.Name = "btn_确定";
-            this.btn_确定.Text = "生成销售单";
-            this.btn_确定.Location = new System.Drawing.Point(300, 6);
-            this.btn_确定.Size = new System.Drawing.Size(100, 24);
-            this.btn_确定.Click += new EventHandler(this.btn_确定_Click);
-            this.btn_取消.Name = "btn_取消";
-            this.btn_取消.Text = "取消";
-            this.btn_取消.Location = new System.Drawing.Point(410, 6);
-            this.btn_取消.Size = new System.Drawing.Size(80, 24);
-            this.btn_取消.DialogResult = DialogResult.Cancel;
-            panel_Bottom.Controls.Add(this.btn_确定);
-            panel_Bottom.Controls.Add(this.btn_取消);
-            this.Controls.Add(this.dgv_订单);
-            this.Controls.Add(panel_Bottom);
-            this.CancelButton = this.btn_取消;
+            this.btn_Ok.Text = "生成销售单";
+            this.btn_Ok.DialogResult = DialogResult.None;
+            this.btn_Ok.Click += new EventHandler(this.btn_确定_Click);
+            this.panel_Main.Controls.Add(this.dgv_订单);
+            this.panel_Main.Controls.SetChildIndex(this.dgv_订单, 0);
             this.ClientSize = new System.Drawing.Size(600, 360);
             this.Name = "FrmD_从销售订单生成销售单";
             this.Text = "从销售订单生成销售单";
@@ -73,7 +56,7 @@ namespace Stock
 
         private void dgv_订单_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex >= 0) btn_确定.PerformClick();
+            if (e.RowIndex >= 0) btn_Ok.PerformClick();
         }
 
         private void btn_确定_Click(object sender, EventArgs e)

@@ -193,6 +193,33 @@ namespace Tests.Stock_
             Assert.Equal(2m, biz_Zhang_Out.Query_osByCond("销售票ID=" + second.销售票ID).objs.Single().数量);
         }
 
+        // issue 60: 销售出库's 来自零售提货生成销售单 lists the audited order in the dialog's panel_Main, above its buttons; its 生成销售单 opens the bill
+        [Fact]
+        public void TheSalesBillListMakesABillOfAnAuditedOrder()
+        {
+            int goodsID, customerID;
+            Frm_OutOrder orders = OpenWithStock(2, out goodsID, out customerID);
+            int id = NewAuditedOrder(orders, goodsID, customerID);
+            orders.Close();
+            var list = new Frm_OutLib();
+            list.Execute(null, new ControlParameters { Caption = "销售出库", FunctionName = "销售出库" });
+            int rows = -1;
+            bool placed = false;
+            Items.Answer("FrmD_从销售订单生成销售单", f =>
+            {
+                var dgv = Items.Field<DataGridView>(f, "dgv_订单");
+                rows = dgv.Rows.Count;
+                placed = dgv.Parent == Items.Field<Control>(f, "panel_Main") && dgv.Bottom <= Items.Field<Control>(f, "panel_Bottom").Top;
+                Items.Click(f, "btn_Ok");
+            });
+            Items.Click(list, "btn_从销售订单生成销售单");
+            Assert.Equal(1, rows);
+            Assert.True(placed);
+            Assert.Equal(27, biz_Piao_Out.Query_osByCond("订单票ID=" + id).objs.Single().销售金额);
+            Application.OpenForms.OfType<Frm_OutLib_EditX>().Single().Close();
+            list.Close();
+        }
+
         [Fact]
         public void Menu_销售订单_OpensTheList()
         {
