@@ -15,8 +15,6 @@ namespace Stock
         public o_Customer _oCustomer;
 
         DataGridView dgv_订单;
-        Button btn_完成;
-        Button btn_关闭;
 
         public FrmD_已全部转化的销售订单()
         {
@@ -26,9 +24,6 @@ namespace Stock
         private void InitializeComponent()
         {
             this.dgv_订单 = new DataGridView();
-            this.btn_完成 = new Button();
-            this.btn_关闭 = new Button();
-            Panel panel_Bottom = new Panel();
             ((System.ComponentModel.ISupportInitialize)(this.dgv_订单)).BeginInit();
             this.SuspendLayout();
             this.dgv_订单.Name = "dgv_订单";
@@ -36,23 +31,13 @@ namespace Stock
             this.dgv_订单.ReadOnly = true;
             this.dgv_订单.AllowUserToAddRows = false;
             this.dgv_订单.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            panel_Bottom.Dock = DockStyle.Bottom;
-            panel_Bottom.Height = 36;
-            this.btn_完成.Name = "btn_完成";
-            this.btn_完成.Text = "完成";
-            this.btn_完成.Location = new System.Drawing.Point(300, 6);
-            this.btn_完成.Size = new System.Drawing.Size(100, 24);
-            this.btn_完成.Click += new EventHandler(this.btn_完成_Click);
-            this.btn_关闭.Name = "btn_关闭";
-            this.btn_关闭.Text = "关闭";
-            this.btn_关闭.Location = new System.Drawing.Point(410, 6);
-            this.btn_关闭.Size = new System.Drawing.Size(80, 24);
-            this.btn_关闭.DialogResult = DialogResult.Cancel;
-            panel_Bottom.Controls.Add(this.btn_完成);
-            panel_Bottom.Controls.Add(this.btn_关闭);
-            this.Controls.Add(this.dgv_订单);
-            this.Controls.Add(panel_Bottom);
-            this.CancelButton = this.btn_关闭;
+            // 完成 keeps the dialog open and refreshes the list; 关闭 (the base Cancel button) closes it
+            this.btn_Ok.Text = "完成";
+            this.btn_Ok.DialogResult = DialogResult.None;
+            this.btn_Ok.Click += new EventHandler(this.btn_完成_Click);
+            this.btn_Cancel.Text = "关闭";
+            this.panel_Main.Controls.Add(this.dgv_订单);
+            this.dgv_订单.BringToFront();
             this.ClientSize = new System.Drawing.Size(600, 360);
             this.Name = "FrmD_已全部转化的销售订单";
             this.Text = "已全部转化的销售订单";

@@ -121,7 +121,7 @@ namespace Tests.Stock_
                 var dgv = Items.Field<DataGridView>(f, "dgv_订单");
                 rows = dgv.Rows.Count;
                 dgv.Rows[0].Selected = true;
-                Items.Click(f, "btn_完成");
+                Items.Click(f, "btn_Ok");
                 f.DialogResult = DialogResult.Cancel;
             });
             Items.Call(list, "btn_已审核_Click", null, EventArgs.Empty);
