@@ -1339,12 +1339,12 @@ CREATE TRIGGER [TERMBUSY_delete] INSTEAD OF DELETE ON [TERMBUSY]
 BEGIN DELETE FROM [BusyState] WHERE [本机号] = OLD.[JC]; END;
 GO
 -- 007: the main page's alert counts (Frm_AllButtons.Ini_初始预警) under the names its conditions read: the purchase
--- orders (状态 '0' while no stock-in bill is made from one) by their delivery day (Date); the audited sales bills
+-- orders (状态 '0' while a line is not all taken in, 未入库 > 0 in 采购订单明细查询) by their delivery day (Date); the audited sales bills
 -- (status '1' while something is owed), dated (dates, Datex, ShipDate), Datejo the days from today to the bill's date;
 -- the stock batches by the day they sold out (SellDate, the warranty alert)
 CREATE VIEW [采购订单预警] AS
-SELECT o.[订单票ID], '0' AS [ignore], CASE WHEN EXISTS (SELECT 1 FROM [入库票] p WHERE p.[订单票ID] = o.[订单票ID])
-  THEN '1' ELSE '0' END AS [状态], o.[交货日期] AS [Date] FROM [t_Piao_In_Order] o;
+SELECT o.[订单票ID], '0' AS [ignore], CASE WHEN EXISTS (SELECT 1 FROM [采购订单明细查询] z WHERE z.[订单票ID] = o.[订单票ID] AND z.[未入库] > 0)
+  THEN '0' ELSE '1' END AS [状态], o.[交货日期] AS [Date] FROM [t_Piao_In_Order] o;
 GO
 CREATE VIEW [出库预警] AS
 SELECT p.[销售票ID], CASE WHEN p.[欠款额] > 0 THEN '1' ELSE '0' END AS [status], '0' AS [ignroe], p.[日期] AS [dates],
