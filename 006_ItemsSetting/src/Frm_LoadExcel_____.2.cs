@@ -188,15 +188,14 @@ namespace ItemsSetting
             {
                 return false;
             }
-            // A value with exactly one or two decimals is rejected. For example, "12.50" and "3.5"
-            // return false, while "12.345" and "12" reach the final test.
+            // A value with one or two decimals, such as "12.50" or "3.5", is a number.
             if (moneyRegex.IsMatch(strNumber))
             {
-                return false;
+                return true;
             }
             if (decRegex.IsMatch(strNumber))
             {
-                return false;
+                return true;
             }
             return regex.IsMatch(strNumber);
         }

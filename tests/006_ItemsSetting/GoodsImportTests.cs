@@ -57,5 +57,39 @@ namespace Tests.ItemsSetting006
             Assert.NotNull(biz_Goods.Query_oByCond("品名='雪碧'"));
             Assert.Null(biz_Goods.Query_oByCond("品名='旧货新名'"));
         }
+
+        // A price with one or two decimals is a number and imports; text is still refused at 下一步.
+        [Fact]
+        public void GoodsImport_TakesDecimalPricesAndRefusesText()
+        {
+            string dir = NewAccountSet();
+            Assert.True(biz_GoodsType.Add(new o_GoodsType { 名称 = "饮料", 分类编号 = "01", 序号 = 1 }));
+            string[] head = { "分类编号", "品名", "单位", "默认进价", "拼音码", "商家编码" };
+            string good = Path.Combine(dir, "good.xlsx"), bad = Path.Combine(dir, "bad.xlsx"), said = null;
+            ExcelFile.Write(good, "Sheet1", new[] { "商品资料" }, head, new[] { "01", "可乐", "罐", "1.8", "kl", "A1" }, new[] { "01", "雪碧", "罐", "2.50", "xb", "A2" });
+            ExcelFile.Write(bad, "Sheet1", new[] { "商品资料" }, head, new[] { "01", "芬达", "罐", "abc", "fd", "A3" });
+            foreach (string file in new[] { bad, good })
+                using (Frm_LoadExcel_商品资料 f = new Frm_LoadExcel_商品资料())
+                {
+                    Call(f, "Frm_LoadExcel_商品资料_Load", null, EventArgs.Empty);
+                    Field<Control>(f, "txt_Excel文件路径").Text = file;
+                    Field<ComboBox>(f, "cb_ExcelWorkSheet").DataSource = (ArrayList)Call(f, "LoadExcelTableName");
+                    if (file == bad) Answer("MessageBoxForm", m => { said = (string)m.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(m); m.DialogResult = DialogResult.OK; });
+                    Call(f, "btn_下一步_Click", null, EventArgs.Empty);
+                    Assert.Equal(file == good, Field<Control>(f, "btn_导入数据").Enabled);
+                    if (file == bad) continue;
+                    Answer("FrmD_LoadExcel_防重复字段", d =>
+                    {
+                        ((CheckBox)d.Controls.Find("chk_自动生成拼音码", true)[0]).Checked = false;
+                        Answer("MessageBoxForm", m => m.DialogResult = DialogResult.OK);
+                        Click(d, "btn_Ok");
+                    });
+                    Call(f, "btn_导入数据_Click", null, EventArgs.Empty);
+                }
+            Assert.Contains("默认进价应为数字", said);
+            Assert.Null(biz_Goods.Query_oByCond("品名='芬达'"));
+            Assert.Equal(1.8m, biz_Goods.Query_oByID(biz_Goods.Query_oByCond("品名='可乐'").商品ID.ToString()).默认进价);
+            Assert.Equal(2.5m, biz_Goods.Query_oByID(biz_Goods.Query_oByCond("品名='雪碧'").商品ID.ToString()).默认进价);
+        }
     }
 }
