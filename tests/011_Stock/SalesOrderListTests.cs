@@ -114,12 +114,12 @@ namespace Tests.Stock_
             t.Stop();
             Assert.Equal("已审核", biz_Piao_Out_Order.Query_oByID(id.ToString()).状态);
 
-            // its bill took all of it: listed as fully converted, and 完成 there completes it
+            // its bill took all of it: listed as fully converted (in the dialog's panel_Main, above its buttons), and 完成 there completes it
             int rows = -1;
             Items.Answer("FrmD_已全部转化的销售订单", f =>
             {
                 var dgv = Items.Field<DataGridView>(f, "dgv_订单");
-                rows = dgv.Rows.Count;
+                rows = dgv.Parent == Items.Field<Control>(f, "panel_Main") && dgv.Bottom <= Items.Field<Control>(f, "panel_Bottom").Top ? dgv.Rows.Count : -1;
                 dgv.Rows[0].Selected = true;
                 Items.Click(f, "btn_Ok");
                 f.DialogResult = DialogResult.Cancel;
