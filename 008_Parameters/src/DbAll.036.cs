@@ -9,13 +9,13 @@ namespace Parameters
     public static class DbAll
     {
         /// <summary>
-        /// i_类型 0: 还没出货(没有由它做成的销售票)且交货日期不晚于 dt 的订单数;
+        /// i_类型 0: 还有商品未出库(销售订单明细查询的未出库 > 0, 同生成销售单)且交货日期不晚于 dt 的订单数;
         /// 其它: 交货日期不早于 dt、已出货的订单数
         /// </summary>
         public static DataSet GetPiaoData(int i_类型, DateTime dt)
         {
             string sql = "select count(*) from [订单票表] o where " + (i_类型 == 0
-                ? "not exists (select 1 from [piao_out] p where p.[订单票ID] = o.[订单票ID]) and o.[交货日期] <= @p0"
+                ? "exists (select 1 from [销售订单明细查询] z where z.[订单票ID] = o.[订单票ID] and z.[未出库] > 0) and o.[交货日期] <= @p0"
                 : "exists (select 1 from [piao_out] p where p.[订单票ID] = o.[订单票ID]) and o.[交货日期] >= @p0");
             return ParamQuery.Table(sql, dt.ToString("yyyy-MM-dd HH:mm:ss")).DataSet;
         }

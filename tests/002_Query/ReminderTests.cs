@@ -37,12 +37,13 @@ namespace Tests.Query_
             StockIn(b, 6, 3);
             int sale = Sale(a, 1, 5, 2, date: DateTime.Today.AddDays(-10));
             // the stock of A expires in ten days, B's next year; the sale is half unpaid; the customer's birthday is in three
-            // days; a purchase order was due yesterday
+            // days; a purchase order of one line (nothing taken in) was due yesterday
             Sql("update 商品库存表 set 有效期 = '" + DateTime.Today.AddDays(10).ToString("yyyy-MM-dd") + "' where 商品ID = " + a);
             Sql("update 商品库存表 set 有效期 = '" + DateTime.Today.AddYears(1).ToString("yyyy-MM-dd") + "' where 商品ID = " + b);
             Sql("update piao_out set 欠款额 = 2.5, 收款额 = 2.5 where 销售票ID = " + sale);
             Sql("update [Customer（顾客资料表）] set 生日 = '" + new DateTime(1990, DateTime.Today.AddDays(3).Month, DateTime.Today.AddDays(3).Day).ToString("yyyy-MM-dd") + "' where 顾客ID = 1");
             Sql("insert into t_Piao_In_Order (票号, 供应商ID, 交货日期, 订单金额, 状态) values ('PO1', 1, '" + DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd") + "', 30, '已审核')");
+            Sql("insert into Zhang_In_Order (订单票ID, 商品ID, 数量) select 订单票ID, " + b + ", 1 from t_Piao_In_Order where 票号 = 'PO1'");
             Rights("进价利润查看权", "进价利润查看权");
             global_Set.Is_启用有效期 = true;
 

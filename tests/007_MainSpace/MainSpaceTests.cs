@@ -222,10 +222,10 @@ namespace Tests.MainSpace_
         public void MainWindow_TheTopButtonsOpenTheirForms_催办通知CountsTheDueOrdersItsRemindersList()
         {
             NewProgramFolder();
-            Assert.True(base_db.dbFunction.ExecuteSQL("insert into [订单票表] ([顾客ID], [票号], [交货日期]) values (1, 'D1', '2020-01-02'); insert into [订单明细表] ([订单票ID], [商品ID], [数量]) values (1, 1, 1)"));
-            // three due purchase orders with a line each, one with a stock-in bill made from it: the other two count, the
-            // 已完成 one as well (no bill names it)
-            Assert.True(base_db.dbFunction.ExecuteSQL("insert into [t_Piao_In_Order] ([订单票ID], [票号], [交货日期], [状态]) values (1, 'P1', '2020-01-02', '已审核'), (2, 'P2', '2020-01-02', '已审核'), (3, 'P3', '2020-01-02', '已完成'); insert into [Zhang_In_Order] ([订单票ID], [商品ID], [数量]) values (1, 1, 1), (2, 1, 1), (3, 1, 1); insert into [入库票] ([订单票ID]) values (2)"));
+            Assert.True(base_db.dbFunction.ExecuteSQL("insert into [订单票表] ([顾客ID], [票号], [交货日期]) values (1, 'D1', '2020-01-02'); insert into [订单明细表] ([订单票ID], [商品ID], [数量]) values (1, 1, 2)"));
+            // three due purchase orders with a line each, one taken in full by a stock-in bill made from it: the other two
+            // count, the 已完成 one as well (nothing of it is taken in)
+            Assert.True(base_db.dbFunction.ExecuteSQL("insert into [t_Piao_In_Order] ([订单票ID], [票号], [交货日期], [状态]) values (1, 'P1', '2020-01-02', '已审核'), (2, 'P2', '2020-01-02', '已审核'), (3, 'P3', '2020-01-02', '已完成'); insert into [Zhang_In_Order] ([订单票ID], [商品ID], [数量]) values (1, 1, 1), (2, 1, 1), (3, 1, 1); insert into [入库票] ([订单票ID]) values (2); insert into [device_Zhang_In] ([入库票ID], [商品ID], [数量]) values (1, 1, 1)"));
             global_Set.sNowOperatorID = "1";
             global_Set.is_管理员 = true;
             biz_OperatorRight.read_权限缓存("1");
@@ -246,10 +246,22 @@ namespace Tests.MainSpace_
                 DataGridView orders = (DataGridView)Field(reminders, "dgv_订单");
                 Func<string> listed = () => string.Join(" ", ((DataTable)orders.DataSource).Rows.Cast<DataRow>().Select(r => r["票号"]).OrderBy(v => v));
                 Assert.Equal("D1 P1 P3", listed());                               // 到期订单 lists the orders counted
-                // a sales bill made from the due sales order (生成销售单): the count and the list leave it out
+                // sales bills made from the due sales order (生成销售单): the first lowered to 1 of 2 keeps it in the count and
+                // the list, the second (the rest) takes it out of both
+                Action recount = () =>
+                {
+                    Field(main, "FrmButtons").GetType().GetMethod("Ini_初始预警", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field(main, "FrmButtons"), null);
+                    reminders.GetType().GetMethod("Query_到期订单", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(reminders, null);
+                };
                 Assert.True(Stock.Mod_订单.do_从销售订单生成销售单(biz_Piao_Out_Order.Query_oByID("1"), out o_Piao_Out bill));
-                Field(main, "FrmButtons").GetType().GetMethod("Ini_初始预警", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field(main, "FrmButtons"), null);
-                reminders.GetType().GetMethod("Query_到期订单", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(reminders, null);
+                o_Zhang_Out line = biz_Zhang_Out.Query_osByCond("销售票ID=" + bill.销售票ID).objs.Single();
+                line.数量 = 1;
+                Assert.True(biz_Zhang_Out.Modify(line));
+                recount();
+                Assert.Equal("催办通知(3)", remind.Text);
+                Assert.Equal("D1 P1 P3", listed());
+                Assert.True(Stock.Mod_订单.do_从销售订单生成销售单(biz_Piao_Out_Order.Query_oByID("1"), out bill));
+                recount();
                 Assert.Equal("催办通知(2)", remind.Text);
                 Assert.Equal("P1 P3", listed());
             }

@@ -1339,12 +1339,12 @@ CREATE TRIGGER [TERMBUSY_delete] INSTEAD OF DELETE ON [TERMBUSY]
 BEGIN DELETE FROM [BusyState] WHERE [本机号] = OLD.[JC]; END;
 GO
 -- 007: the main page's alert counts (Frm_AllButtons.Ini_初始预警) under the names its conditions read: the purchase
--- orders (状态 '0' while no stock-in bill is made from one) by their delivery day (Date); the audited sales bills
+-- orders (状态 '0' while a line is not all taken in, 未入库 > 0 in 采购订单明细查询) by their delivery day (Date); the audited sales bills
 -- (status '1' while something is owed), dated (dates, Datex, ShipDate), Datejo the days from today to the bill's date;
 -- the stock batches by the day they sold out (SellDate, the warranty alert)
 CREATE VIEW [采购订单预警] AS
-SELECT o.[订单票ID], '0' AS [ignore], CASE WHEN EXISTS (SELECT 1 FROM [入库票] p WHERE p.[订单票ID] = o.[订单票ID])
-  THEN '1' ELSE '0' END AS [状态], o.[交货日期] AS [Date] FROM [t_Piao_In_Order] o;
+SELECT o.[订单票ID], '0' AS [ignore], CASE WHEN EXISTS (SELECT 1 FROM [采购订单明细查询] z WHERE z.[订单票ID] = o.[订单票ID] AND z.[未入库] > 0)
+  THEN '0' ELSE '1' END AS [状态], o.[交货日期] AS [Date] FROM [t_Piao_In_Order] o;
 GO
 CREATE VIEW [出库预警] AS
 SELECT p.[销售票ID], CASE WHEN p.[欠款额] > 0 THEN '1' ELSE '0' END AS [status], '0' AS [ignroe], p.[日期] AS [dates],
@@ -1814,8 +1814,9 @@ GO
 -- quantity, the goods, warehouse and supplier; 库存预警: goods whose stock is below their warning level (预警下限 > 0),
 -- psnsign/goods_name/goods_class the pinyin code, name and category its search reads, ThirdPerson the stock's value at
 -- cost; v_customer: the customers with BirthDay their birthday as yyyyMMdd (its last five figures the month and day);
--- V_到期订单: the purchase and sales orders no bill is made from yet (as 催办通知 counts them), OrderTime the delivery
--- day; Query_POS_顾客上次进货时间查询: each customer with his last sales bill (上次进货时间/上次收货时间 its time) and the days since.
+-- V_到期订单: the purchase and sales orders with a line not all billed yet (未入库/未出库 > 0 in 采购订单明细查询/
+-- 销售订单明细查询, as 生成入库单/生成销售单 take them; 催办通知 counts the sales ones so), OrderTime the delivery day;
+-- Query_POS_顾客上次进货时间查询: each customer with his last sales bill (上次进货时间/上次收货时间 its time) and the days since.
 CREATE VIEW [近效期商品] AS
 SELECT s.[库存ID], s.[商品ID], s.[仓库ID], ifnull(w.[仓库名称], '') AS [仓库名称], date(s.[有效期]) AS [validity], s.[有效期],
   s.[数量] AS [quantity], ifnull(g.[品名], '') AS [品名], ifnull(g.[规格], '') AS [规格], ifnull(g.[单位], '') AS [单位],
@@ -1845,12 +1846,12 @@ CREATE VIEW [V_到期订单] AS
 SELECT o.[订单票ID] AS [订单票id], '采购订单' AS [类型], o.[票号], o.[交货日期], ifnull(s.[名称], '') AS [供应商or顾客], o.[品种数], o.[订单金额],
   o.[操作员], o.[单据号], o.[录入日期], o.[备注], o.[状态], date(o.[交货日期]) AS [OrderTime]
 FROM [t_Piao_In_Order] o LEFT JOIN [供应商资料] s ON s.[供应商ID] = o.[供应商ID]
-WHERE o.[交货日期] IS NOT NULL AND NOT EXISTS (SELECT 1 FROM [入库票] p WHERE p.[订单票ID] = o.[订单票ID])
+WHERE o.[交货日期] IS NOT NULL AND EXISTS (SELECT 1 FROM [采购订单明细查询] z WHERE z.[订单票ID] = o.[订单票ID] AND z.[未入库] > 0)
 UNION ALL
 SELECT o.[订单票ID], '销售订单', o.[票号], o.[交货日期], ifnull(c.[顾客名称], ''), o.[品种数], o.[订单金额],
   o.[操作员], o.[单据号], o.[录入日期], o.[备注], o.[状态], date(o.[交货日期])
 FROM [订单票表] o LEFT JOIN [Customer（顾客资料表）] c ON c.[顾客ID] = o.[顾客ID]
-WHERE o.[交货日期] IS NOT NULL AND NOT EXISTS (SELECT 1 FROM [piao_out] p WHERE p.[订单票ID] = o.[订单票ID]);
+WHERE o.[交货日期] IS NOT NULL AND EXISTS (SELECT 1 FROM [销售订单明细查询] z WHERE z.[订单票ID] = o.[订单票ID] AND z.[未出库] > 0);
 GO
 CREATE VIEW [Query_POS_顾客上次进货时间查询] AS
 SELECT c.[顾客ID], c.[顾客名称] AS [name], c.[顾客名称], c.[拼音码], c.[条码], p.[日期] AS [上次进货时间], p.[日期] AS [上次收货时间],
