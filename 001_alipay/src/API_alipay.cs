@@ -61,9 +61,8 @@ namespace alipay
         private AlipayTradePayContentBuilder Build_支付(Parameter_IsvInfo isvInfo, Parameter_Order_支付 orderInfo)
         {
             string str = "";
-            // Trim is called on the field before the null check, so a null order number throws
-            // rather than falling back to a generated one.
-            if (!string.IsNullOrEmpty(orderInfo.string_订单编号.Trim()))
+            // A null, empty or blank order number falls back to a generated one.
+            if (!string.IsNullOrWhiteSpace(orderInfo.string_订单编号))
             {
                 str = orderInfo.string_订单编号.Trim();
             }
