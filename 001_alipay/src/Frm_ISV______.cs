@@ -206,7 +206,8 @@ namespace alipay
 
             // The token text is saved before it is shown, so it reaches the file even if the
             // message box is dismissed unread.
-            save_AuthInfo(msg);
+            string str保存结果 = save_AuthInfo(msg);
+            if (str保存结果 != "") msg += "\r\n\r\n保存令牌到本地文件失败：" + str保存结果;
 
             MessageBox.Show(msg);
         }
@@ -252,7 +253,8 @@ namespace alipay
 
             msg += "\r\nMsg：" + The_Response.Msg;
 
-            save_AuthInfo(msg);
+            string str保存结果 = save_AuthInfo(msg);
+            if (str保存结果 != "") msg += "\r\n\r\n保存令牌到本地文件失败：" + str保存结果;
 
             MessageBox.Show(msg);
         }
