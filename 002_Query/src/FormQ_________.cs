@@ -274,8 +274,8 @@ namespace DataQuery
                 dgv_Main.DataSource = _dt;
 
                 // The totals are summed over the returned table, not over the visible grid, so
-                // they still include sub-unit and cost columns after those columns have been
-                // removed.
+                // they still include the sub-unit columns after those columns have been removed;
+                // cost and profit are shown only with the right to see them.
                 decimal sum_采购数量 = DataTableFunction.Sum_Column(ds_行情统计.Tables[0], "采购数量");
                 decimal sum_采购副数量 = DataTableFunction.Sum_Column(ds_行情统计.Tables[0], "采购副数量");
                 decimal sum_成本金额 = DataTableFunction.Sum_Column(ds_行情统计.Tables[0], "成本金额");
@@ -287,11 +287,12 @@ namespace DataQuery
                 // 采购数量 is formatted with 3 decimals and every other total with 2.
                 txt_合计.Text = "合计:采购数量" + sum_采购数量.ToString("n3");
                 txt_合计.Text = txt_合计.Text + " 采购副数量" + sum_采购副数量.ToString("n2");
-                txt_合计.Text = txt_合计.Text + " 成本金额" + sum_成本金额.ToString("n2");
+                if (_IsHave_进价利润查看权)
+                    txt_合计.Text = txt_合计.Text + " 成本金额" + sum_成本金额.ToString("n2");
                 txt_合计.Text = txt_合计.Text + " 销售数量" + sum_销售数量.ToString("n2");
                 txt_合计.Text = txt_合计.Text + " 销售副数量" + sum_销售副数量.ToString("n2");
                 txt_合计.Text = txt_合计.Text + " 销售金额" + sum_销售金额.ToString("n2");
-                txt_合计.Text = txt_合计.Text + " 利润" + sum_利润.ToString("n2") + "元";
+                txt_合计.Text = txt_合计.Text + (_IsHave_进价利润查看权 ? " 利润" + sum_利润.ToString("n2") : "") + "元";
             }
             else
             {
