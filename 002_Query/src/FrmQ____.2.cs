@@ -134,9 +134,9 @@ namespace DataQuery
             // This is kept for the print buttons. Printing before any preview has been built would
             // find it unset.
             ReportObject = (GridppReport)f.GridppReport;
-            // The report goes to the daily panel only when the selected tab's text reads exactly
-            // "tp_营业收入统计". Every other case goes to the monthly panel.
-            if (tab_Main.SelectedTab.ToString() == "tp_营业收入统计") panel_日报表.Controls.Add(f);
+            // The report goes to the daily panel only when the daily tab is selected. Every other
+            // case goes to the monthly panel.
+            if (tab_Main.SelectedTab == tab_报表) panel_日报表.Controls.Add(f);
             else panel_月报表.Controls.Add(f);
         }
 
