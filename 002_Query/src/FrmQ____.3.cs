@@ -95,7 +95,7 @@ namespace DataQuery
                 //当图表遇到空值的时候，只显示类型文字，不显示数值，看上去难看极了。
                 if (YaxisLable == "")
                 {
-                    YaxisLable = "暂无";
+                    YaxisLable = "0";
                 }
                 // The value goes to series 0 at group rowCount, matching the label set for the
                 // same row above. It is rounded to two decimals, so 3.14159 becomes 3.14.
