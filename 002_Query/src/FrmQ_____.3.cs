@@ -146,7 +146,7 @@ namespace DataQuery
             {
                 if (_ISHave_全仓库查询权)
                 {
-                    if (!cb_仓库_票.Text.Equals("空值")) //本店不是代销门店不会有空值
+                    if (!cb_仓库_票.Text.Equals("空值") && cb_仓库_票.Text.Trim() != "全部") //本店不是代销门店不会有空值
                     {
                         cond += " and 门店ID = " + cb_仓库_票.SelectedValue.ToString();
                     }
