@@ -207,12 +207,16 @@ namespace DataQuery
         {
             // Setting Text inside TextChanged raises the event again; the second pass changes
             // nothing once the text is already upper case.
+            int pos = txt_拼音码.SelectionStart;
             txt_拼音码.Text = txt_拼音码.Text.ToUpper();
+            txt_拼音码.SelectionStart = pos;
         }
 
         private void txt_拼音码_明细_TextChanged(object sender, EventArgs e)
         {
+            int pos = txt_拼音码明细.SelectionStart;
             txt_拼音码明细.Text = txt_拼音码明细.Text.ToUpper();
+            txt_拼音码明细.SelectionStart = pos;
         }
 
         // 采购明细
