@@ -274,11 +274,11 @@ namespace DataQuery
                 string[] strs = new string[6]
       {
         s,
-        " and WHOLE.Date1 between '",
+        " and goods.[商品编号] between '",
         编码,
         "' and '",
         编码,
-        "' and WHOLE.counttable='1' group by WHOLE.[GoodsNO], goods.[typeno]  order by sum(12) DESC"
+        "'"
       };
                 s = string.Concat(strs);
             }
@@ -329,12 +329,12 @@ namespace DataQuery
             if (is推算)
             {
                 DateTime begin = dtp_商品排行._BeginDate.Date;
-                DateTime a = begin.AddDays(-1.0);
+                DateTime a = begin;
                 // Only whole days count, because both values are taken at .Date before
                 // subtracting.
                 TimeSpan ss = dtp_商品排行._EndDate.Date.Subtract(dtp_商品排行._BeginDate.Date);
-                // Worked example: with begin = day D and end = D+10, ss.Days is 10, a is D-1 and b
-                // is D-11. The filter is then D-11 <= Date1 < D-1.
+                // Worked example: with begin = day D and end = D+10, ss.Days is 10, a is D and b
+                // is D-10. The filter is then D-10 <= Date1 < D.
                 DateTime b = a.AddDays(-ss.Days);
                 string[] ss1 = new string[5]
                 {
