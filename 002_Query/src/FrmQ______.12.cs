@@ -127,7 +127,7 @@ namespace DataQuery
                 for (int i = 0; i < dsSales.Tables[0].Rows.Count; i++)
                 {
                     DataRow dr1 = dsSales.Tables[0].Rows[i];
-                    string strFilter = "客户代码=" + dr1["客户代码"].ToString();
+                    string strFilter = "客户代码='" + dr1["客户代码"].ToString().Replace("'", "''") + "'";
                     decimal dec推算应收 = 0;
 
                     //merge 推算的应收
