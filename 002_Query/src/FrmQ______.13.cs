@@ -243,9 +243,9 @@ namespace DataQuery
             }
 
             int division = 1; //除数 单位
-            // Values are scaled to 万元 only for data choice 0 with values shown and unit index 1;
+            // Values are scaled to 万元 only for money data choices with values shown and unit index 1;
             // every other case keeps division at 1.
-            bool b_万元 = s_数据 == "0" && this.chk_显示数值.Checked && this.cb_单位.SelectedIndex == 1;
+            bool b_万元 = s_数据 != "0" && this.chk_显示数值.Checked && this.cb_单位.SelectedIndex == 1;
             if (b_万元)
             {
                 division = 10000;
@@ -253,7 +253,7 @@ namespace DataQuery
 
             // Group and series counts were set above from the same table, so row and column
             // indexes here stay within the chart's ranges.
-            if (DataSource.Rows.Count > 0)
+            if (DataSource != null && DataSource.Rows.Count > 0)
             {
                 for (short i_row = 0; i_row < DataSource.Rows.Count; i_row++)
                 {
