@@ -96,13 +96,14 @@ namespace DataQuery
         {
             this.uC商品条码.Text = this.uC商品条码.Text.Trim(); 
             this.btn_导出表格.Enabled = false; 
+            this.dgv_detail.DataSource = null; 
+            Next();
             int rows = this.dgv.RowCount; 
             decimal sum_数量=this.dgv.GetSumFrom_Dgv(this.dgv.Tag as string, "数量"); 
             decimal sum_金额=this.dgv.GetSumFrom_Dgv(this.dgv.Tag as string, "总金额"); 
             decimal sum_成本=this.dgv.GetSumFrom_Dgv(this.dgv.Tag as string, "总成本");
             decimal sum_超市折扣额 = this.dgv.GetSumFrom_Dgv(this.dgv.Tag as string, "超市折扣额");
             decimal sum_单据让利 = this.dgv.GetSumFrom_Dgv(this.dgv.Tag as string, "单据让利");
-            this.dgv_detail.DataSource = null; 
             if (this.type == 1)
                 this.lbl_图标.Text=lbl_图标.Text = @"【按小票查询】" + "\r\n" +
                     "【记录数】" + rows + "  【数量】" + (sum_数量 == 0 ? "" : sum_数量 + "") +
@@ -113,7 +114,6 @@ namespace DataQuery
                     + " 【成本】" + (sum_成本 == 0 ? "" : sum_成本 + "") + " 【毛利】" + (((sum_金额 - sum_成本) - sum_超市折扣额 - sum_单据让利) == 0 ? "" : ((sum_金额 - sum_成本) - sum_超市折扣额 - sum_单据让利) + "");
 
             this.lbl_图标.AutoEllipsis = false;
-            Next();
         }
 
         #region 查询
@@ -213,7 +213,7 @@ namespace DataQuery
                     this.dgv.Columns["调拨商品标志"].Visible = false;
                     if (this.type == 2)
                     {
-                        dt.Columns.Remove("调拨商品标志");
+                        if (dt.Columns.Contains("调拨商品标志")) dt.Columns.Remove("调拨商品标志");
                     }
                     else
                     {
