@@ -57,6 +57,12 @@ namespace DataQuery
                     ds = db.ExecuteDataSetSQL("Query/qry_收支_by_month.sql", StrCond);
 
                 //输入所有优惠期数列
+                for (int k = 0; k < ds.Tables[1].Rows.Count; k++)
+                {
+                    DataGridViewColumn oldCol = this.dgv_收付款统计.Columns[ds.Tables[1].Rows[k][0].ToString()];
+                    if (oldCol != null && !oldCol.IsDataBound)
+                        this.dgv_收付款统计.Columns.Remove(oldCol);
+                }
                 if (chk_显示优惠付款方式.Checked)
                     for (int k = 0; k < ds.Tables[1].Rows.Count; k++)
                     {
@@ -110,16 +116,16 @@ namespace DataQuery
                 {
                     // Each of these cells must hold text that decimal.Parse accepts. A DBNull
                     // value turns into an empty string, and parsing that throws.
-                    CashTotal = decimal.Parse(this.dgv_收付款统计.Rows[i].Cells["现金"].Value.ToString());
-                    CreditTotal = decimal.Parse(this.dgv_收付款统计.Rows[i].Cells["信用卡"].Value.ToString());
-                    DebitTotal = decimal.Parse(this.dgv_收付款统计.Rows[i].Cells["借记卡"].Value.ToString());
-                    AliPayTotal = decimal.Parse(this.dgv_收付款统计.Rows[i].Cells["支付宝"].Value.ToString());
-                    ZXPayTotal = decimal.Parse(this.dgv_收付款统计.Rows[i].Cells["中信付"].Value.ToString());
-                    WeChatTotal = decimal.Parse(this.dgv_收付款统计.Rows[i].Cells["微信"].Value.ToString());
-                    LargeCouponTotal = decimal.Parse(this.dgv_收付款统计.Rows[i].Cells["抵用券"].Value.ToString());
-                    ZheKouTotal = decimal.Parse(this.dgv_收付款统计.Rows[i].Cells["会员折扣"].Value.ToString());
-                    PointAmountTotal = decimal.Parse(this.dgv_收付款统计.Rows[i].Cells["积分金额"].Value.ToString());
-                    ScoreOverTotal = decimal.Parse(this.dgv_收付款统计.Rows[i].Cells["扣其它"].Value.ToString());
+                    CashTotal += decimal.Parse(this.dgv_收付款统计.Rows[i].Cells["现金"].Value.ToString());
+                    CreditTotal += decimal.Parse(this.dgv_收付款统计.Rows[i].Cells["信用卡"].Value.ToString());
+                    DebitTotal += decimal.Parse(this.dgv_收付款统计.Rows[i].Cells["借记卡"].Value.ToString());
+                    AliPayTotal += decimal.Parse(this.dgv_收付款统计.Rows[i].Cells["支付宝"].Value.ToString());
+                    ZXPayTotal += decimal.Parse(this.dgv_收付款统计.Rows[i].Cells["中信付"].Value.ToString());
+                    WeChatTotal += decimal.Parse(this.dgv_收付款统计.Rows[i].Cells["微信"].Value.ToString());
+                    LargeCouponTotal += decimal.Parse(this.dgv_收付款统计.Rows[i].Cells["抵用券"].Value.ToString());
+                    ZheKouTotal += decimal.Parse(this.dgv_收付款统计.Rows[i].Cells["会员折扣"].Value.ToString());
+                    PointAmountTotal += decimal.Parse(this.dgv_收付款统计.Rows[i].Cells["积分金额"].Value.ToString());
+                    ScoreOverTotal += decimal.Parse(this.dgv_收付款统计.Rows[i].Cells["扣其它"].Value.ToString());
                     // For language number 2, a different pair of alternating row colours replaces
                     // the ones set just above.
                     if (Parameters.ParameterList.语言编号 == 2)
@@ -150,15 +156,15 @@ namespace DataQuery
                     {
                         // These cells exist only when the finance-desk query returned columns with
                         // these names. A missing column name makes the cell lookup throw.
-                        UpCashTotal = decimal.Parse(this.dgv_收付款统计.Rows[i].Cells["上账现金"].Value.ToString());
-                        UpCreditTotal = decimal.Parse(this.dgv_收付款统计.Rows[i].Cells["上账信用卡"].Value.ToString());
-                        UpDebitTotal = decimal.Parse(this.dgv_收付款统计.Rows[i].Cells["上账借记卡"].Value.ToString());
-                        UpAliPayTotal = decimal.Parse(this.dgv_收付款统计.Rows[i].Cells["上账支付宝"].Value.ToString());
-                        UpZXPayTotal = decimal.Parse(this.dgv_收付款统计.Rows[i].Cells["上账中信付"].Value.ToString());
-                        UpWeChatTotal = decimal.Parse(this.dgv_收付款统计.Rows[i].Cells["上账微信"].Value.ToString());
-                        UpLargeCouponTotal = decimal.Parse(this.dgv_收付款统计.Rows[i].Cells["上账抵用券"].Value.ToString());
-                        UpZheKouTotal = decimal.Parse(this.dgv_收付款统计.Rows[i].Cells["上账会员折扣"].Value.ToString());
-                        UpScoreOverTotal = decimal.Parse(this.dgv_收付款统计.Rows[i].Cells["上账扣其它"].Value.ToString());
+                        UpCashTotal += decimal.Parse(this.dgv_收付款统计.Rows[i].Cells["上账现金"].Value.ToString());
+                        UpCreditTotal += decimal.Parse(this.dgv_收付款统计.Rows[i].Cells["上账信用卡"].Value.ToString());
+                        UpDebitTotal += decimal.Parse(this.dgv_收付款统计.Rows[i].Cells["上账借记卡"].Value.ToString());
+                        UpAliPayTotal += decimal.Parse(this.dgv_收付款统计.Rows[i].Cells["上账支付宝"].Value.ToString());
+                        UpZXPayTotal += decimal.Parse(this.dgv_收付款统计.Rows[i].Cells["上账中信付"].Value.ToString());
+                        UpWeChatTotal += decimal.Parse(this.dgv_收付款统计.Rows[i].Cells["上账微信"].Value.ToString());
+                        UpLargeCouponTotal += decimal.Parse(this.dgv_收付款统计.Rows[i].Cells["上账抵用券"].Value.ToString());
+                        UpZheKouTotal += decimal.Parse(this.dgv_收付款统计.Rows[i].Cells["上账会员折扣"].Value.ToString());
+                        UpScoreOverTotal += decimal.Parse(this.dgv_收付款统计.Rows[i].Cells["上账扣其它"].Value.ToString());
 
                     }
                     else
@@ -194,7 +200,7 @@ namespace DataQuery
             // type whose two values differ. Equal values add nothing.
             if (cb_前后台.Text.ToString() == "财务前台")
             {
-                // These variables hold the values read from the last non-total row in the loop
+                // These variables hold the sums of all non-total rows from the loop
                 // above. They stay 0 when the grid has only one row.
                 if (decimal.Parse(UpCashTotal.ToString()) != decimal.Parse(CashTotal.ToString()))
                 {
