@@ -273,9 +273,10 @@ namespace DataQuery
             decimal.TryParse(CommonX.LoadReg("Config", "预警指标配置", "欠款金额大于", ""), out 欠款金额大于);
             txt_欠款金额大于.Text = 欠款金额大于.ToString("0.00");
             dgv_顾客欠款.IsShowCheckBox(false);
-            // SelectedIndex is set just before the debt query runs, so the query sees the first
-            // item.
-            cb_欠款预警日期.SelectedIndex = 0;
+            // If the saved choice matched no item, the first item is selected before the debt
+            // query runs.
+            if (cb_欠款预警日期.SelectedIndex < 0)
+                cb_欠款预警日期.SelectedIndex = 0;
             Query_顾客欠款();
 
             //顾客上次进货时间查询
