@@ -160,19 +160,23 @@ namespace DataQuery
             // The worker reads and writes this copy, not _dt, which stays bound to dgv_Main on the
             // UI thread; the completion handler swaps the copy back in.
             _dt_临时数据 = _dt.Copy();
+            _dt_计算来源 = _dt;
 
-            // 通知后台开始处理
-            backWork_计算结余数据.RunWorkerAsync();
-        }
-
-        private void backWork_计算结余数据_DoWork(object sender, DoWorkEventArgs e)
-        {
             progressBar.Visible = true;
             lb_正在计算.Visible = true;
             // The bar runs from 1 to row count + 1, so a worker reporting one step per row stays
             // within range; a reported value outside Minimum..Maximum throws in ProgressChanged.
             progressBar.Maximum = _dt.Rows.Count + 1;
             progressBar.Value = progressBar.Minimum = 1;
+
+            // 通知后台开始处理
+            backWork_计算结余数据.RunWorkerAsync();
+        }
+
+        private DataTable _dt_计算来源;
+
+        private void backWork_计算结余数据_DoWork(object sender, DoWorkEventArgs e)
+        {
             do_计算结余数据(_Is_计算全部行);
         }
 
@@ -198,6 +202,10 @@ namespace DataQuery
 
             // The grid is only rebound here, after the whole calculation, so partial results are
             // never shown.
+            if (!ReferenceEquals(_dt_计算来源, _dt))
+            {
+                return;
+            }
             _dt = _dt_临时数据.Copy();
             dgv_Main.DataSource = _dt;
         }
