@@ -58,8 +58,8 @@ where
       and view_ObjectIODetail.JTime<=@param1
       and view_ObjectIODetail.sUID=ObjectGoods.sUID
       and view_ObjectIODetail.gUID=ObjectGoods.gUID
-      and view_aStockObject.bUID=sUID
-      and view_aStockObject.sUID=@param2
+      and view_aStockObject.bUID=view_ObjectIODetail.sUID
+      and (@param2='0' or view_aStockObject.sUID=@param2)
       and ObjectGoods.gUID=cGoodsuId.UID
       and cGoodsuId.Kind=fKind.UID
 ";
@@ -96,17 +96,20 @@ where
                 str_sql = string.Concat(strs);
             }
 
-            ds2 = new db_Goods().GetData(str_sql);
+            if (cb_仓库.Text != "全部" && cb_仓库.SelectedItem != null)
+            {
+                str_仓库 = cb_仓库.SelectedItem.ToString();
+            }
+
+            ds2 = new db_Goods().GetData(str_sql,
+                dtp_日期1.DateBegin,
+                dtp_日期1.DateEnd,
+                str_仓库);
 
             //条树区商品明细
             if (rb_商品统计.Checked && dgv_商品列表.CurrentRow != null)
             {
                 str_sql = str_sql + " and cGoodsuId.UID='" + dgv_商品列表.CurrentRow.Cells["UID"].Value.ToString() + "'";
-            }
-
-            if (cb_仓库.Text != "全部" && cb_仓库.SelectedItem != null)
-            {
-                str_仓库 = cb_仓库.SelectedItem.ToString();
             }
 
             ds = new db_Goods().GetData(str_sql, 
