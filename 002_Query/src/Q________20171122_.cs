@@ -15,15 +15,19 @@ namespace DataQuery
         private void txt_拼音码_TextChanged(object sender, EventArgs e)
         {
             string szpy = txt_拼音码.Text.ToUpper();
+            int pos = txt_拼音码.SelectionStart;
             // Writing the upper-cased text back keeps the lookup code in upper case while it is
             // typed.
             txt_拼音码.Text = szpy;
+            txt_拼音码.SelectionStart = pos;
         }
 
         private void txt_拼音码_销售明细_TextChanged(object sender, EventArgs e)
         {
             string szpy = txt_拼音码_销售明细.Text.ToUpper();
+            int pos = txt_拼音码_销售明细.SelectionStart;
             txt_拼音码_销售明细.Text = szpy;
+            txt_拼音码_销售明细.SelectionStart = pos;
         }
 
         private void Query_销售单_MagicQuery查询事件()
