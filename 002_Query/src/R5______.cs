@@ -104,50 +104,63 @@ namespace DataQuery
                     v_DataTable.Columns[v_DataTable.Columns.Count - 1].ColumnName = "None";
                     // The converted table needs at least one row, or Rows[0] throws.
                     v_DataTable.Rows[0]["None"] = "None";
+                    this.dataGridView5.DataSource = v_DataTable;
                     break;
                 case 6:
                     v_DataTable = CommonFunction.convertColumnRowForDataTable(v_DataTable, "None", "none", "全天营业额");
                     v_DataTable.Columns[v_DataTable.Columns.Count - 1].ColumnName = "None";
                     v_DataTable.Rows[0]["None"] = "None";
+                    this.dataGridView6.DataSource = v_DataTable;
                     break;
                 case 7:
                     v_DataTable = CommonFunction.convertColumnRowForDataTable(v_DataTable, "None", "none", "经营利润");
                     v_DataTable.Columns[v_DataTable.Columns.Count - 1].ColumnName = "None";
                     v_DataTable.Rows[0]["None"] = "None";
+                    this.dataGridView7.DataSource = v_DataTable;
                     break;
                 case 8:
                     v_DataTable = CommonFunction.convertColumnRowForDataTable(v_DataTable, "None", "none", "经营利润");
                     v_DataTable.Columns[v_DataTable.Columns.Count - 1].ColumnName = "None";
                     v_DataTable.Rows[0]["None"] = "None";
+                    this.dataGridView8.DataSource = v_DataTable;
                     break;
                 // For tabs 9 to 17 the table from the first switch, padding included, is replaced
                 // by this result. So the padding above only affects tabs 5 to 8.
                 case 9:
                     v_DataTable = new db_Zhang_Out().Select_经营利润("9", "10", "13", m_MagicQuery1.QueryEndDate);
+                    this.dataGridView9.DataSource = v_DataTable;
                     break;
                 case 10:
                     v_DataTable = new db_Zhang_Out().Select_经营利润("20", "21", "24", m_MagicQuery1.QueryEndDate);
+                    this.dataGridView10.DataSource = v_DataTable;
                     break;
                 case 11:
                     v_DataTable = new db_Zhang_Out().Select_经营利润("11", "12", "15", m_MagicQuery1.QueryEndDate);
+                    this.dataGridView11.DataSource = v_DataTable;
                     break;
                 case 12:
                     v_DataTable = new db_Zhang_Out().Select_经营利润("22", "23", "26", m_MagicQuery1.QueryEndDate);
+                    this.dataGridView12.DataSource = v_DataTable;
                     break;
                 case 13:
                     v_DataTable = new db_Zhang_Out().Select_经营利润("32", "33", "36", m_MagicQuery1.QueryEndDate);
+                    this.dataGridView13.DataSource = v_DataTable;
                     break;
                 case 14:
                     v_DataTable = new db_Zhang_Out().Select_经营利润("38", "40", "42", m_MagicQuery1.QueryEndDate);
+                    this.dataGridView14.DataSource = v_DataTable;
                     break;
                 case 15:
                     v_DataTable = new db_Zhang_Out().Select_经营利润("36", "38", "41", m_MagicQuery1.QueryEndDate);
+                    this.dataGridView15.DataSource = v_DataTable;
                     break;
                 case 16:
                     v_DataTable = new db_Zhang_Out().Select_经营利润("25", "26", "28", m_MagicQuery1.QueryEndDate);
+                    this.dataGridView16.DataSource = v_DataTable;
                     break;
                 case 17:
                     v_DataTable = new db_Zhang_Out().Select_经营利润("28", "31", "32", m_MagicQuery1.QueryEndDate);
+                    this.dataGridView17.DataSource = v_DataTable;
                     break;
             }
 
