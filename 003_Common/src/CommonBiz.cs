@@ -86,7 +86,7 @@ namespace Common
                 list_Goods[0].品名 = str_新商品品名;
                 return list_Goods;
             }
-            else if (ds.Tables[0].Rows.Count == 1)
+            else if (ds.Tables[0].Rows.Count == 1 && Frame.DataType.int_from_obj(ds.Tables[0].Rows[0]["商品ID"]) == int_当前商品ID)
             {
                 list_Goods = new o_Goods[1];
 
@@ -100,10 +100,10 @@ namespace Common
             {
                 DataTable dt = ds.Tables[0];
 
-                // The array has one slot per row. Skipping the current item frees one slot, and
-                // the last slot always receives the "新商品" entry. Example: 3 rows, one of them the
+                // The array has one slot per row plus one, and is trimmed to the stored matches plus
+                // the last slot, which always receives the "新商品" entry. Example: 3 rows, one of them the
                 // current ID, gives 2 matches in slots 0 and 1 and the new-goods entry in slot 2.
-                list_Goods = new o_Goods[dt.Rows.Count];
+                list_Goods = new o_Goods[dt.Rows.Count + 1];
 
                 //排除本身
                 int g = 0;
@@ -127,7 +127,8 @@ namespace Common
                     g++;
                 }
 
-                // If the current ID was not among the rows, this overwrites the last real match.
+                // The slot after the last stored match receives the new-goods entry.
+                Array.Resize(ref list_Goods, g + 1);
                 list_Goods[list_Goods.Length - 1] = new o_Goods();
                 list_Goods[list_Goods.Length - 1].商品ID = 0;
                 list_Goods[list_Goods.Length - 1].品名 = str_新商品品名;
