@@ -441,13 +441,13 @@ namespace Common
                     this.dtp_To.Value = System.DateTime.Now;
                     break;
                 case "本月":
-                    _sDate = Convert.ToDateTime(this.CurrentDate.ToString("yyyy-MM-dd") + " 00:00:00");
+                    _sDate = Convert.ToDateTime(this.CurrentDate.ToString("yyyy-MM") + "-01 00:00:00");
                     this.dtp_From.Value = _sDate;
                     this.dtp_To.Value = System.DateTime.Now;
                     break;
                 case "上月":
-                    _sDate = Convert.ToDateTime(this.CurrentDate.ToString("yyyy-MM-dd") + " 00:00:00");
-                    this.dtp_From.Value = Convert.ToDateTime(this.CurrentDate.AddMonths(-1).ToString("yyyy-MM-dd") + " 00:00:00");
+                    _sDate = Convert.ToDateTime(this.CurrentDate.ToString("yyyy-MM") + "-01 00:00:00");
+                    this.dtp_From.Value = _sDate.AddMonths(-1);
                     this.dtp_To.Value = Convert.ToDateTime(_sDate.AddDays(-1d).ToString("yyyy-MM-dd") + " 23:59:59");
                     break;
             }
