@@ -74,7 +74,8 @@ namespace Common
             // Cleared first so that an ID whose employee no longer exists shows an empty label
             // instead of the previous name.
             lb_默认业务员.Text = "";
-            this.btn_清空默认业务员.Visible = this.lb_默认业务员.Visible = true;
+            this.lb_默认业务员.Visible = true;
+            this.btn_清空默认业务员.Visible = is允许管理本机默认业务员;
 
 
             var model = Parameters.biz_Employee.Query_oByID(Frame.global_Set.int_本机默认业务员ID.ToString());
