@@ -59,15 +59,15 @@ namespace Common
             this.dgv_票.AutoGenerateColumns = false;
 
             this.dtp_日期._BeginDate = DateTime.Now.Date;
-            this.dtp_日期._EndDate = DateTime.Now.Date;
+            this.dtp_日期._EndDate = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
 
             // In the 已发货 state, the filter panel is hidden, so only the initial date range and no
             // customer apply until the dialog is reopened.
             if (_strPiaoState == "已发货")
             {
-                dgv_票.Columns.Remove("操作员");
-                dgv_票.Columns.Remove("发货出库时间");
-                dgv_票.Columns.Remove("发货出库人");
+                if (dgv_票.Columns.Contains("操作员")) dgv_票.Columns.Remove("操作员");
+                if (dgv_票.Columns.Contains("发货出库时间")) dgv_票.Columns.Remove("发货出库时间");
+                if (dgv_票.Columns.Contains("发货出库人")) dgv_票.Columns.Remove("发货出库人");
 
                 panel_已收款.Visible = false;
             }
