@@ -265,9 +265,9 @@ namespace Common
 
             if (cb_商品范围.SelectedItem.ToString() == "当前显示")
             {
-                if (chk_条码.Checked)
+                if (!chk_条码.Checked)
                 {
-                    // When checked, every displayed good is included, whatever barcode it already
+                    // When unchecked, every displayed good is included, whatever barcode it already
                     // has.
                     v_goods = list_goods.ToArray();
                 }
