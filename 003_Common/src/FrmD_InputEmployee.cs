@@ -234,10 +234,8 @@ namespace Common
                 return false;
             }
 
-            // The workstation salesperson list is written before the database add or modify, so it
-            // is saved even when that later step fails; in Input mode the new employee's ID is
-            // taken from _oEmployee before Add runs.
-            Save_本机使用的业务员();
+            // The workstation salesperson list is written only after the database add or modify
+            // succeeds; in Input mode the new employee's ID is looked up by name after Add runs.
 
             //操作类型
             if (_strOperatorType == "Input")
@@ -248,6 +246,10 @@ namespace Common
                     MessageBox.Show("新增员工失败，请重试！");
                     return false;
                 }
+                os = Parameters.biz_Employee.Query_osByCond("姓名='" + SqlText(_oEmployee.姓名) + "'");
+                if (os != null && os.objs != null && os.objs.Length > 0)
+                    _oEmployee.员工ID = os.objs[0].员工ID;
+                Save_本机使用的业务员();
             }
 
             // Input mode returns here; the rest handles Update only. Any other operator type
@@ -318,6 +320,8 @@ namespace Common
                 Frame.Database.base_db.dbFunction.RollBack(ex);
                 bRslt = false;
             }
+            if (bRslt)
+                Save_本机使用的业务员();
             return bRslt;
         }
 
