@@ -101,11 +101,9 @@ namespace Common
             //商品折扣检查
             if (Frame.global_Set.g_Str_软件类型 == "商品" && txt_商品折扣.Text.Length != 0)
             {
-                // A value that does not parse throws here, outside the try block below, so no
-                // field-specific message is shown for it.
-                decDiscount = decimal.Parse(txt_商品折扣.Text);
+                // A value that does not parse gets the same range message as one out of range.
                 // The discount is a rate from 0 to 1 inclusive, e.g. 0.85, not a percentage.
-                if (decDiscount < 0 || decDiscount > 1)
+                if (!decimal.TryParse(txt_商品折扣.Text, out decDiscount) || decDiscount < 0 || decDiscount > 1)
                 {
                     MessageBox.Show("商品折扣必须在0到1之间！");
                     return false;
