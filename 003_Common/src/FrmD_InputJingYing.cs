@@ -67,9 +67,13 @@ namespace Common
             // Before any record is loaded, the fee box defaults to unchecked only for "收入"; an
             // existing record's flag overrides this below.
             chk_经营费用.Checked = (_ShouRuZhiChu == "收入" ? false : true);
-            if (_ShouRuZhiChu == "支出")
+            if (_ShouRuZhiChu == "收入")
             {
                 lb_提示.Text = "注：在计算经营收入时，转入经营利润表中会计算在经营总收入的收入中，但是统计在专卖三项费用中的不能转入。";
+            }
+            else if (_ShouRuZhiChu == "支出")
+            {
+                lb_提示.Text = "";
             }
             else
             {
