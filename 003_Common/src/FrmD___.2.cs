@@ -67,7 +67,8 @@ namespace Common
         {
             int intIn_仓库ID = Convert.ToInt32(cb_仓库_当前商品.SelectedValue);
             decimal deci当前数量 = Convert.ToDecimal(txt_数量_当前商品.Text);
-            decimal deci拆分数量 = Convert.ToDecimal(txt_拆分数量.Text);
+            decimal deci拆分数量;
+            decimal.TryParse(txt_拆分数量.Text, out deci拆分数量);
             if (intIn_仓库ID < 1)
                 return "请选择仓库！";
             if (txt_拆分比例.Text == "" || Convert.ToDecimal(txt_拆分比例.Text) <= 0)
@@ -75,7 +76,7 @@ namespace Common
                 txt_拆分比例.Focus();
                 return "请输入正确的拆分比例！";
             }
-            if (txt_拆分数量.Text == "" || Convert.ToDecimal(txt_拆分数量.Text) <= 0)
+            if (txt_拆分数量.Text == "" || deci拆分数量 <= 0)
             {
                 txt_拆分数量.SelectAll();
                 txt_拆分数量.Focus();
@@ -118,7 +119,8 @@ namespace Common
         private void btn_Ok_Click(object sender, EventArgs e)
         {
             int intIn_仓库ID = Convert.ToInt32(cb_仓库_当前商品.SelectedValue);
-            decimal deci拆分数量 = Convert.ToDecimal(txt_拆分数量.Text);
+            decimal deci拆分数量;
+            decimal.TryParse(txt_拆分数量.Text, out deci拆分数量);
             string str_Error = check_拆分的商品是否启用了序列号管理();
             if (str_Error != "")
             {
@@ -141,7 +143,7 @@ namespace Common
             if (chk_指定批次.Checked)
             {
                 FrmD_选择批次 f选择批次 = new FrmD_选择批次();
-                if (nowLib == null)
+                if (nowLib != null)
                     f选择批次.nowLib = nowLib;
                 f选择批次.goods = _oGoods_当前商品;
                 f选择批次.int_仓库ID = intIn_仓库ID;
