@@ -60,6 +60,7 @@ namespace Common
                     dgv_Main.Columns["出库数量"].Visible = false;
                     dgv_Main.Columns["未完成数量"].Visible = false;
                     dgv_Main.Columns["库存数量"].Visible = false;
+                    dgv_Main.Columns["入库数量"].Visible = true;
 
                     lb_交货日期.Visible = true;
                     txt_交货日期.Visible = true;
@@ -79,6 +80,8 @@ namespace Common
 
                     dgv_Main.Columns["入库数量"].Visible = false;
                     dgv_Main.Columns["库存数量"].Visible = false;
+                    dgv_Main.Columns["出库数量"].Visible = true;
+                    dgv_Main.Columns["未完成数量"].Visible = true;
                     lb_仓库信息.Visible = false;
                     lb_采购员或业务员.Text = "业务员";
                     lb_客户或供应商.Text = "客户";
