@@ -52,6 +52,7 @@ namespace Common
           // identifies the row, so it must come from the read-only box unchanged.
           if (biz_NowLib_serial.Modify(o_NowLib_tmp,"备注"))
           {
+              this.str_备注 = o_NowLib_tmp.备注;
               this.DialogResult = System.Windows.Forms.DialogResult.OK;
               this.Close();
           }
