@@ -509,7 +509,7 @@ namespace Common
                 {
                     try
                     {
-                        ((grproLib.IGRStaticBox)_GridppReport.ControlByName(f.Key).AsStaticBox).Text = f.Value;
+                        (_GridppReport.ColumnByName(f.Key)).TitleCell.Text = f.Value;
                     }
                     catch (Exception)
                     {

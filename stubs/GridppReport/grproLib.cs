@@ -238,6 +238,12 @@ namespace grproLib
         public string Name = "";
         public bool Visible = true;
         public object Tag;
+        public readonly IGRColumnTitleCell TitleCell = new IGRColumnTitleCell();
+    }
+
+    public class IGRColumnTitleCell
+    {
+        public string Text = "";
     }
 
     public class IGRField
