@@ -82,9 +82,18 @@ namespace Common
             if (_oOperator.reportIDs.Trim() == "")
                 return;
 
-            // The whole reportIDs value is matched as one literal against 机构ID. Single quotes are
-            // doubled because the value is put straight into the condition string.
-            os_CustomReport os = (os_CustomReport)biz_CustomReport.Query_osByCond("机构ID='" + _oOperator.reportIDs.Replace("'", "''") + "'");
+            // reportIDs is a comma-separated list of report IDs matched against ReportID. Each entry
+            // is parsed as a number before it is put into the condition string.
+            List<string> ids = new List<string>();
+            foreach (string id in _oOperator.reportIDs.Split(','))
+            {
+                int n;
+                if (int.TryParse(id.Trim(), out n))
+                    ids.Add(n.ToString());
+            }
+            if (ids.Count == 0)
+                return;
+            os_CustomReport os = (os_CustomReport)biz_CustomReport.Query_osByCond("ReportID in (" + string.Join(",", ids.ToArray()) + ")");
             if (os == null || os.objs.Length == 0)
                 return;
 
