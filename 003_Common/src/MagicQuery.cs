@@ -190,7 +190,7 @@ namespace Common
                 // 分隔条件，加入 OR
                 if (cond.is_OR)
                 {
-                    if (!where.EndsWith(" OR "))
+                    if (where != "1=1" && !where.EndsWith(" OR "))
                     {
                         where += " OR ";
                     }
@@ -391,6 +391,7 @@ namespace Common
             }
 
             btn_查询.SubItems.Clear();
+            menu_增加条件.Items.Clear();
 
             for (int i = 0; i < _dgv_Using.ColumnCount; i++)
             {
