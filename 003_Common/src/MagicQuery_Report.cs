@@ -410,7 +410,7 @@ namespace Common
                 // Several OR breaks in a row therefore collapse into one joiner.
                 if (tmp_Cond.is_OR)
                 {
-                    if (!Sql.EndsWith(ResText(63926)))
+                    if (Sql != ResText(48248) && !Sql.EndsWith(ResText(63926)))
                     {
                         Sql = Sql + ResText(63926);
                     }
@@ -432,7 +432,7 @@ namespace Common
                         else if (IsCondOperator(tmp_Cond.cb_符号.Text))
                         {
                             str_引号 = "";
-                            if (tmp_Column.data_Type == GRFieldType.grftString)
+                            if (tmp_Column.data_Type != GRFieldType.grftInteger && tmp_Column.data_Type != GRFieldType.grftFloat && tmp_Column.data_Type != GRFieldType.grftDateTime)
                             {
                                 str_引号 = ResText(650);
                             }
@@ -593,7 +593,7 @@ namespace Common
                 return;
             }
             // The report must already be assigned, otherwise this method does nothing.
-            this.btn_查询.SubItems.Clear();
+            this.menu_增加条件.Items.Clear();
             //
             num = 1;
             // Report columns are indexed from 1, so the loop runs from 1 to Count inclusive.
@@ -811,6 +811,10 @@ namespace Common
             }
             str_操作符类型 = (string)((System.Windows.Forms.ToolStripMenuItem)sender).Text;
             tmpColumn = (grproLib.IGRColumn)this._GridppReport_Using.ColumnByName(this._DisplayViewer_Using.SelColumnName);
+            if (tmpColumn == null)
+            {
+                return;
+            }
             tmpField = _GridppReport_Using.FieldByName(this._DisplayViewer_Using.SelColumnName);
 
             // Foreign-key columns, and columns with no bound field or no current value, cannot be
