@@ -110,11 +110,9 @@ namespace Common
                     _dec = Get上次售价(this._sCustomerID, __ProductID);
                 else if (this._oGoods != null)
                     _dec = this._oGoods.零售价;
-                // Convert.ToDecimal on an empty string throws FormatException, so when no positive
-                // price is found (for example a zero or missing last price) this line fails
-                // instead of leaving the field blank; the order page below uses the blank-string
-                // form directly.
-                this.txt_单价_出库.Text = Convert.ToDecimal(((_dec > 0M) ? _dec.ToString("0.00") : "").Trim()).ToString();
+                // When no positive price is found (for example a zero or missing last price) the
+                // field is left blank, as on the order page below.
+                this.txt_单价_出库.Text = (_dec > 0M) ? _dec.ToString("0.00") : "";
                 if (!this._IsHave_修改销售价权)
                 {
                     this.txt_单价_出库.ReadOnly = true;
