@@ -59,14 +59,14 @@ namespace Common
             if (PanDianType == "单种盘点")
             {
                 sqlComd = "@条件";
-                sqlComd = sqlComd.Replace("@条件", @"from (SELECT v.ud_InventoryCategory, pw.dc_InventoryRecordDetailList as pw left join dv_PanDian as v
+                sqlComd = sqlComd.Replace("@条件", @"from dc_InventoryRecordDetailList as pw left join dv_PanDian as v
                              on pw.dc_PanDianRecordID=v.dc_PanDianRecordID and  pw.op_InventoryLibraryID=" + LibID.ToString()
                                     + " where PanDianPiID =" + PanDianPiID.ToString());
             }
             else if (PanDianType == "混合多种")
             {
                 sqlComd = "@条件";
-                sqlComd = sqlComd.Replace("@条件", @"from (SELECT v.ud_InventoryCategory, pw.dc_InventoryRecordDetailList as pw left join dv_PanDian as v
+                sqlComd = sqlComd.Replace("@条件", @"from dc_InventoryRecordDetailList as pw left join dv_PanDian as v
                              on pw.dc_PanDianRecordID=v.dc_PanDianRecordID and  pw.op_InventoryLibraryID=" + LibID.ToString()
                                     + " where PanDianPiID =" + PanDianPiID.ToString());
             }
