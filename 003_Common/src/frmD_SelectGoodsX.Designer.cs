@@ -39,7 +39,7 @@ namespace Common
 				}
 				else
 				{
-					strValue = "";
+					strValue = dgv_Goods.SelectedRows[0].Cells[CellName].Value.ToString();
 				}
             }
             else
