@@ -163,9 +163,9 @@ namespace Finance
             #endregion
 
 
-            // Only act when the change label differs from its default text, meaning there is
-            // change to handle.
-            if (this.lb_找零.Text != this._str_找零文本)//找零有大于零的数据
+            // Only act when the label shows the change caption, meaning there is change to
+            // handle.
+            if (this.lb_找零.Text == this._str_找零文本)//找零有大于零的数据
             {
                 // When the global setting is off, the change is left untouched and nothing goes
                 // into prepayment.
@@ -174,7 +174,7 @@ namespace Finance
                     return;
                 }
                 _decimal_找零1 = this.txt_找零.Text.ToString().ParseToDecimal();
-                _decimal_找零2 = this.txt_找零.Text.ToString().ParseToDecimal();
+                _decimal_找零2 = Math.Truncate(_decimal_找零1);
 
                 if (_decimal_找零1 > _decimal_找零2)//零头大于零
                 {
