@@ -259,9 +259,10 @@ namespace Finance
             if (!Frame.DateFun.continue_DateError(this.dateInput_日期.Value))
                 return;
 
-            // This confirmation is shown on every save, whatever the chosen date, and Cancel stops
-            // before anything is stored.
-            if (MessageBox.Show("日期大于当前系统日期,是否继续?", FrmBaseFrame.CommonMsgCaption,
+            // This confirmation is shown only when the chosen date is after the current date, and
+            // Cancel stops before anything is stored.
+            if (this.dateInput_日期.Value.Date > Biz_Common.CurrentDate().Date &&
+                MessageBox.Show("日期大于当前系统日期,是否继续?", FrmBaseFrame.CommonMsgCaption,
                      MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) == DialogResult.Cancel)
                 return;
 
