@@ -108,8 +108,9 @@ namespace Finance
         private void Star_搜素异常应付()
         {
             // A blank box means every supplier is checked. An ID of zero or less is rejected. Text
-            // that is not a number makes Convert.ToInt32 throw.
-            if (this.txt_供应商ID.Text.Trim() != "" && Convert.ToInt32(this.txt_供应商ID.Text.Trim()) <= 0)
+            // that is not a number is rejected the same way.
+            int int_供应商ID;
+            if (this.txt_供应商ID.Text.Trim() != "" && (!int.TryParse(this.txt_供应商ID.Text.Trim(), out int_供应商ID) || int_供应商ID <= 0))
             {
                 MessageBox.Show("查询前，请先输入供应商ID");
                 return;
@@ -145,7 +146,8 @@ namespace Finance
         private void Check_应付与统计应付()
         {
             // A value of 0 means no starting ID, so the filter below is skipped.
-            int int_起始供应商ID = this.txt_供应商ID.Text.Trim() == "" ? 0 : Convert.ToInt32(this.txt_供应商ID.Text.Trim());
+            int int_起始供应商ID;
+            int.TryParse(this.txt_供应商ID.Text.Trim(), out int_起始供应商ID);
 
             if (this._dt_供应商应付 == null)
             {
@@ -195,7 +197,7 @@ namespace Finance
 
                 // Resuming starts the loop at this stored index, so this is the only progress kept
                 // between a pause and a resume.
-                _当前数组下标 = i;
+                _当前数组下标 = i + 1;
 
             }
 
@@ -253,9 +255,9 @@ namespace Finance
             {
                 this.Star_搜素异常应付();
 
-                // An empty supplier list sets Maximum to 0, which Value already equals. In that
-                // case nothing is checked and the button stays on 查询.
-                if (this.progressBar.Value == this.progressBar.Maximum)
+                // Nothing loaded, or an empty supplier list (Maximum 0, which Value already
+                // equals): nothing is checked and the button stays on 查询.
+                if (this._dt_供应商应付 == null || this.progressBar.Value == this.progressBar.Maximum)
                 {
                     return;
                 }
