@@ -124,8 +124,8 @@ namespace Finance
                     Add_异常应付(i, deci_统计预收额);
                 }
                 progressBar.Value = i + 1;
-                // Remembered so a later 继续 resumes from this row.
-                _当前数组下标 = i;
+                // Remembered so a later 继续 resumes from the row after this one.
+                _当前数组下标 = i + 1;
 
             }
             // Completion is detected by the bar reaching the row count. Only then does the button
@@ -171,8 +171,8 @@ namespace Finance
             if (btn_控制进度条.Text == "开始检查")
             {
                 Star_搜素异常应付();
-                // With no customers, Maximum is 0 and equals Value, so the scan is not started.
-                if (progressBar.Value == progressBar.Maximum)
+                // With no customers loaded, or Maximum 0 equal to Value, the scan is not started.
+                if (_dt_顾客预收 == null || progressBar.Value == progressBar.Maximum)
                 {
                     return;
                 }
