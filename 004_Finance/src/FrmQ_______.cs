@@ -63,8 +63,15 @@ namespace Finance
         /// </summary>
         private void Check_应付与统计应付()
         {
-            // Convert.ToInt32 throws if the entered ID is not a whole number.
-            int customerid = Convert.ToInt32(this.txt_顾客ID.Text.Trim());
+            // An entered ID that is not a whole number resets the scan instead of starting it.
+            int customerid;
+            if (!int.TryParse(this.txt_顾客ID.Text.Trim(), out customerid))
+            {
+                Clear_变量();
+                btn_控制进度条.Text = "开始检索";
+                MyMessageBox.Show("必须选定检索顾客");
+                return;
+            }
             decimal deci_统计应付额 = 0;
             if (_dt_顾客应收 == null)
             {
@@ -99,8 +106,8 @@ namespace Finance
                 }
                 progressBar.Value = i + 1;
                 // Saved after each row so that a later click on "开始检索异常应收" resumes the loop from
-                // here.
-                _当前数组下标 = i;
+                // the next row.
+                _当前数组下标 = i + 1;
             }
             // "停止检索" appears only once the bar reaches the row count. The next click then resets
             // the scan instead of resuming it.
