@@ -10,20 +10,20 @@ namespace Finance
     {
         #region 显示往来记录详细
         /// <summary>
-        /// Opens the source document of one ledger row: the payment record when the row has no
-        /// invoice ID, otherwise the invoice. Adjustment and opening-balance rows have no detail to
+        /// Opens the source document of one ledger row: the payment record for a payment-type row,
+        /// otherwise the invoice. Adjustment and opening-balance rows have no detail to
         /// open.
         /// </summary>
         private void ShowWangLaiDetail(int rowIndex)
         {
             string 票类型 = this.dgv_往来.Rows[rowIndex].Cells["票类型"].Value.ToString();
             string 记录ID = "";
-            // An empty or whitespace 票ID counts as no invoice, so the key falls back to 付款记录ID.
-            if (this.dgv_往来.Rows[rowIndex].Cells["票ID"].Value == null
-                || this.dgv_往来.Rows[rowIndex].Cells["票ID"].Value.ToString().Trim() == "")
-                记录ID = this.dgv_往来.Rows[rowIndex].Cells["付款记录ID"].Value.ToString();//无票
+            // Payment-type rows are keyed by 付款记录ID and every other row by 票ID.
+            if (票类型.Trim() == "PayBook"
+                || 票类型.Trim() == "PrePayBook")
+                记录ID = Convert.ToString(this.dgv_往来.Rows[rowIndex].Cells["付款记录ID"].Value);//付款
             else
-                记录ID = this.dgv_往来.Rows[rowIndex].Cells["票ID"].Value.ToString();
+                记录ID = Convert.ToString(this.dgv_往来.Rows[rowIndex].Cells["票ID"].Value);
             switch (票类型.Trim())
             {
                 case "调账":
