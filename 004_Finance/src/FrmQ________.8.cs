@@ -178,7 +178,7 @@ namespace Finance
 				decimal dec_采购金额 = Frame.CommFun.GetSumFrom_Dgv(this.dgv_往来, "采购金额_借", "已红冲", "0");
 				decimal dec_付款金额 = Frame.CommFun.GetSumFrom_Dgv(this.dgv_往来, "付款金额_贷", "已红冲", "0");
 				decimal dec_差额 = dec_采购金额 - dec_付款金额;
-				this.txt_往来.Text = "合计：总采购额：" + dec_采购金额.ToString("0.00") + "         总欠款额：" + dec_付款金额.ToString("0.00") + "        总付款：" + dec_差额.ToString("0.00");
+				this.txt_往来.Text = "合计：总采购额：" + dec_采购金额.ToString("0.00") + "         总欠款额：" + dec_差额.ToString("0.00") + "        总付款：" + dec_付款金额.ToString("0.00");
 			}
 			// This must run after DataSource is set, because it walks the bound rows; a 已红冲 value
 			// of "1" marks a row as voided.
