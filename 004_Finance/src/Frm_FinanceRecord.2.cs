@@ -36,10 +36,10 @@ namespace Finance
 
             decimal value资产 = 0;
             DataSet set = Query_资产查询.Query(new db_Finance_ZiChan(),"资产类别");
-            if (set != null)
+            if (set != null && set.Tables.Count > 0 && set.Tables[0].Rows.Count > 0)
             {
-                // Reads only the first row of the first table; an empty result table would throw
-                // here, while a null set leaves the total at zero.
+                // Reads only the first row of the first table; an empty result table or a null set
+                // leaves the total at zero.
                 value资产 = Frame.DataType.decimal_from_obj(set.Tables[0].Rows[0]["金额"]);
             }
             // N format gives grouped digits with two decimals, e.g. 12345.5 shows as 12,345.50.
