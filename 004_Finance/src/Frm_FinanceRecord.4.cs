@@ -163,11 +163,11 @@ namespace Finance
             if (tabControl_查账.SelectedTab == tabItem_经营)
                 tabControl_查账.SelectedTab = tabItem_资产;
 
-            // If the selected asset node's path does not contain the requested type, the data is
+            // If the selected asset node's path already contains the requested type, the data is
             // reloaded and no node is searched for.
             if (tree_资产.SelectedNode != null)
             {
-                if (!tree_资产.SelectedNode.FullPath.Contains(sType))
+                if (tree_资产.SelectedNode.FullPath.Contains(sType))
                 {
                     RefreshData();
                     return;
@@ -275,8 +275,8 @@ namespace Finance
                 MessageBox.Show("请选择要打印的数据!", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return false;
             }
-            // This ToString throws on an empty cell before the null check below can run.
-            if (dgv.CurrentRow.Cells[s经营或资产].Value.ToString() == "退货")
+            // An empty cell reads as an empty string here and is caught by the null check below.
+            if (Convert.ToString(dgv.CurrentRow.Cells[s经营或资产].Value) == "退货")
             {
                 MessageBox.Show("选中的记录类型不能打印");
                 return false;
