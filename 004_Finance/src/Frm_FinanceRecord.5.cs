@@ -30,7 +30,7 @@ namespace Finance
 
             // Transfer entries are marked by "流转" in the business-type cell and are voided through
             // Ctrl+Del, not through this method.
-            if (dgv.CurrentRow.Cells[s经营或资产 + "业务类型"].Value.ToString().Contains("流转"))
+            if (Convert.ToString(dgv.CurrentRow.Cells[s经营或资产 + "业务类型"].Value).Contains("流转"))
             {
                 MessageBox.Show("流转记录,使用组合键[Ctrl+Del]");
                 return false;
@@ -39,7 +39,7 @@ namespace Finance
             object o作废票号 = dgv.CurrentRow.Cells[s经营或资产 + "票据序列号"].Value;
             // The ticket serial cell can carry the transfer mark as well, so it is checked as a
             // second way of catching transfer entries.
-            if (o作废票号.ToString().Contains("流转"))
+            if (Convert.ToString(o作废票号).Contains("流转"))
             {
                 MessageBox.Show("流转记录,用组合键[Ctrl+Del]");
                 return false;
