@@ -184,7 +184,7 @@ namespace Finance
                 ForeColor = Color.Blue,
                 SelectionBackColor = SystemColors.Highlight,
                 SelectionForeColor = SystemColors.HighlightText,
-                Format = "U",
+                Format = "G",
                 WrapMode = DataGridViewTriState.False
             };
       
