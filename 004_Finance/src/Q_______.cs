@@ -530,7 +530,7 @@ namespace Finance
                 }
                 progressBar.Value = i + 1;
                 // The stored index is where a resumed scan starts its loop.
-                _当前数组下标 = i;//更新检索位置
+                _当前数组下标 = i + 1;//更新检索位置
             }
             // A paused scan exits with the bar below Maximum, so only a full pass switches the
             // button to the stop state.
@@ -563,7 +563,7 @@ namespace Finance
                 Star_搜素异常应付();
                 // With no supplier rows, Maximum and Value are both 0, so the scan returns here
                 // and the button keeps its start text.
-                if (progressBar.Value == progressBar.Maximum)
+                if (_dt_供应商预付 == null || progressBar.Value == progressBar.Maximum)
                 {
                     return;
                 }
