@@ -75,17 +75,17 @@ namespace Finance
         private decimal return_用顾客预收款()
         {
             decimal dblReturn = new decimal(0);
-            // Matches the method text exactly, while return_多种付款明细 uses Contains for the same
+            // Matches the method text with Contains, as return_多种付款明细 does for the same
             // text.
-            if ((cb_收款方式1.Text == "预收款"))
+            if ((cb_收款方式1.Text.Contains("预收款")))
             {
                 dblReturn = (dblReturn + txt_收款1.Text.strToDecimal());
             }
-            if (pl_2种付款.Visible && (cb_收款方式2.Text == "预收款"))
+            if (pl_2种付款.Visible && (cb_收款方式2.Text.Contains("预收款")))
             {
                 dblReturn = (dblReturn + txt_收款2.Text.strToDecimal());
             }
-            if (pl_3种付款.Visible && (cb_收款方式3.Text == "预收款"))
+            if (pl_3种付款.Visible && (cb_收款方式3.Text.Contains("预收款")))
             {
                 dblReturn = (dblReturn + txt_收款3.Text.strToDecimal());
             }
@@ -348,7 +348,7 @@ namespace Finance
             // OR'd mobile-payment types.
             if (((DbParameters.czGetNum((Monitor_ItemsGroupNum.FinanceZiChan)) != 0)))
             {
-                s_where = s_where + " and s_类型 <> '顾客预收款' and s_类型 not like '%预收款%'";
+                s_where = "(" + s_where + ") and s_类型 <> '顾客预收款' and s_类型 not like '%预收款%'";
             }
             // The outer brackets keep the OR and AND chain as one condition when the query adds
             // its own terms.
