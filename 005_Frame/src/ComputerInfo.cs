@@ -103,7 +103,7 @@ namespace Frame
         //获取物理内存总量
         private string GetTotalPhysicalMemory()
         {
-            return GetWMI_Key("Win32_BIOS", "TotalPhysicalMemory");
+            return GetWMI_Key("Win32_ComputerSystem", "TotalPhysicalMemory");
         }
 
 
