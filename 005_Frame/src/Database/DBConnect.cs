@@ -120,6 +120,8 @@ namespace Frame.Database
 
             // iMakeConnect returns null for a local database of a type other than ACCESS, and then
             // the next line would fail.
+            if (dbConnectBase != null && dbConnectBase.State != ConnectionState.Closed)
+                dbConnectBase.Close();
             dbConnectBase = iMakeConnect();
             dbConnectBase.ConnectionString = conMsg.getConnectString();
             DbConnect1 = dbConnectBase;
@@ -470,7 +472,7 @@ namespace Frame.Database
         /// </summary>
         public string SqlBulkCopy(string tableName_Old, string tableName_New)
         {
-            DataSet ds = base_db.dbFunction.GetDataSet("SELECT * INTO " + tableName_Old);
+            DataSet ds = base_db.dbFunction.GetDataSet("SELECT * FROM " + tableName_Old);
             if (ds == null)
                 return "";
             System.Data.SqlClient.SqlBulkCopy bulk = new System.Data.SqlClient.SqlBulkCopy((System.Data.SqlClient.SqlConnection)dbConnectBase, System.Data.SqlClient.SqlBulkCopyOptions.KeepIdentity, (System.Data.SqlClient.SqlTransaction)dbTransactionBase);
@@ -935,9 +937,9 @@ namespace Frame.Database
             {
                 if (dbCommandBase.Connection.State != ConnectionState.Open)
                     dbCommandBase.Connection.Open();
-                // The direct cast needs the scalar boxed as an int; any other type throws and
+                // The scalar is converted to int; a value that cannot be converted throws and
                 // gives -1.
-                Result = (int)dbCommandBase.ExecuteScalar();
+                Result = Convert.ToInt32(dbCommandBase.ExecuteScalar());
             }
             catch (Exception e)
             {
@@ -1041,8 +1043,8 @@ namespace Frame.Database
                 }
                 else
                 {
-                    System.Data.SqlClient.SqlDataAdapter msda = (System.Data.SqlClient.SqlDataAdapter)da;
-                    System.Data.SqlClient.SqlCommandBuilder mss = new System.Data.SqlClient.SqlCommandBuilder(msda);
+                    System.Data.OleDb.OleDbDataAdapter msda = (System.Data.OleDb.OleDbDataAdapter)da;
+                    System.Data.OleDb.OleDbCommandBuilder mss = new System.Data.OleDb.OleDbCommandBuilder(msda);
                     theResultnum = msda.Update(dtNewData);
                     msda.Dispose();
                 }
