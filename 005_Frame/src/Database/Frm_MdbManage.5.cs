@@ -125,7 +125,7 @@ namespace Frame.Database
                     SaveLog.Write_App(message, true);
                     continue;
                 }
-                if (string.IsNullOrEmpty(user))
+                if (!string.IsNullOrEmpty(user))
                 {
                     global_Set.Cloud_Pop服务器地址 = popServer;
                     global_Set.Cloud_Pop端口 = Convert.ToInt32(popPort);
