@@ -216,9 +216,16 @@ namespace Frame.Database
             _conMsg.str_新海密码 = txt_客户端_输入密码.Text;
             _conMsg.str_实例名或端口号 = txt_实例名或端口号.Text;
 
-            // int.Parse throws on an empty or non-numeric timeout box, so the test stops before
-            // any connection attempt or save.
-            _conMsg.int_连接数据库超时_秒 = int.Parse(txt_连接超时_秒.Text);
+            // An empty or non-numeric timeout box stops the test before any connection attempt or
+            // save.
+            int iTimeout;
+            if (!int.TryParse(txt_连接超时_秒.Text, out iTimeout))
+            {
+                _isConnectOk = false;
+                MessageBox.Show("连接超时秒数无效！");
+                return;
+            }
+            _conMsg.int_连接数据库超时_秒 = iTimeout;
 
             if (rb_使用主机名称.Checked == true)
             {
