@@ -156,8 +156,11 @@ namespace Frame
         {
             int result = 0;
             TimeSpan ts = DateTime.Now - birthday;
-            // Whole days are divided by 365 and truncated, so 3652 days gives 10.
-            result = ts.Days / 365;
+            // Whole calendar years are counted, so the age goes up on the birthday itself.
+            DateTime today = DateTime.Today;
+            result = today.Year - birthday.Year;
+            if (birthday.Date > today.AddYears(-result))
+                result--;
             return result;
         }
         #region 判断日期是否有错
