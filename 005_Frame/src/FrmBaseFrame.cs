@@ -305,6 +305,7 @@ namespace Frame
                 string menuKey = NativeConfig.getKey(control);
                 if (NativeConfig.getInstance().isHaveMenu(menuKey))
                 {
+                    this.panel_基类布局1.Visible = true;
                     this.btn_导航.Visible = true;
                     // Clearing the items also removes the designer separator. The menu then holds
                     // only the items for this form's key, rebuilt each time the form is shown.
