@@ -43,7 +43,7 @@ namespace Frame
         /// </summary>
         public static FrmD_NativeBuilder getInstance(string formTitle, string type, Control formControl)
         {
-            if (formControl.GetType() == typeof(FrmBaseFrame))
+            if (formControl is FrmBaseFrame)
             {
                 (formControl as FrmBaseFrame).KeyPreview = true;
             }
