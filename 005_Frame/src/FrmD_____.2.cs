@@ -832,11 +832,11 @@ namespace Frame {
                 String strSQL = "select SPID from master.sys.sysprocesses where dbid = DB_ID() and hostname not in (host_name(), '') and " + global_Set.ComputerNum.ToString() + " > 1";
                 String strInfo;
                 try {
-                    // Any non-null result is taken to mean other computers are online. A query
+                    // Any row returned is taken to mean other computers are online. A query
                     // error is reported as an inability to read the connections, and that also
                     // blocks the restore.
                     DataSet hostSet = base_db.dbFunction.GetDataSet_throw(strSQL);
-                    if ((hostSet != null)) {
+                    if ((hostSet != null) && (hostSet.Tables.Count > 0) && (hostSet.Tables[0].Rows.Count > 0)) {
                         strInfo = "已有其他计算机在线使用该帐套，请先让其退出后再操作";
                     }
                     else {
