@@ -84,6 +84,8 @@ namespace Frame
 
         private void btn_Copy_Click(object sender, EventArgs e)
         {
+            if (this.txt_Sql.Text.Length < 1) return;
+
             Clipboard.SetText(this.txt_Sql.Text);
         }
 
@@ -120,10 +122,10 @@ namespace Frame
 
             string s = "";
 
-            // The length check is on the untrimmed text, so a short statement padded with spaces
-            // still passes. Only the first six characters after trimming decide the statement
+            // The length check is on the trimmed text, so six characters are always available
+            // below. Only the first six characters after trimming decide the statement
             // kind.
-            if (sql.Length > 6)
+            if (sql.Trim().Length >= 6)
                 s = sql.Trim().Substring(0, 6);
 
             this.dgv_Time.Rows.Add();
@@ -209,7 +211,9 @@ namespace Frame
 
         private void btn_刷重复_Click(object sender, EventArgs e)
         {
-            // Only rows up to and including the current one are scanned. A current row must exist.
+            // Only rows up to and including the current one are scanned. Without a current row nothing is done.
+            if (this.dgv_Time.CurrentRow == null) return;
+
             int start_or = this.dgv_Time.CurrentRow.Index + 1;
 
             for (int j = 0; j < this.dgv_Time.Rows.Count; j++)
