@@ -40,7 +40,8 @@ namespace Frame
                 return ValidateImageResult.InvalidFileSize;
             }
 
-            img = System.Drawing.Image.FromFile(file);
+            using (img = System.Drawing.Image.FromFile(file))
+            {
 
             // Width and height give the same result, so a caller cannot tell which dimension was
             // too large.
@@ -55,6 +56,7 @@ namespace Frame
             else
             {
                 return ValidateImageResult.OK;
+            }
             }
         }
         //文件转为Bitmap
@@ -223,8 +225,8 @@ namespace Frame
         //图片转byte
         public static byte[] GetImageBytes(string imageFileName)
         {
-            Image img = Image.FromFile(imageFileName);
-            return ImageFunction.GetImageBytes(img);
+            using (Image img = Image.FromFile(imageFileName))
+                return ImageFunction.GetImageBytes(img);
         }
 
         //图片转byte
@@ -266,7 +268,8 @@ namespace Frame
             {
                 MemoryStream ms = new MemoryStream(bs);
                 System.Drawing.Image img = System.Drawing.Image.FromStream(ms);
-                ms.Close();
+                // The stream is left open because Image.FromStream reads from it for the
+                // lifetime of the returned image.
                 return img;
             }
             catch
