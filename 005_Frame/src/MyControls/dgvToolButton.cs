@@ -161,7 +161,7 @@ namespace Frame.MyControls
         public void RefreshSort_dgv()
         {
             if (_dgv_Using == null) return;
-            string strItemName = String.Concat(this.FindForm().GetType().FullName, "/", _dgv_Using.Name);
+            string strItemName = String.Concat(this.FindForm().GetType().FullName, "/", _dgv_Using.Name, GetTag());
 
             string[] strArrColumnName = new string[_dgv_Using.Columns.Count];
             for (int i = 0; i < _dgv_Using.Columns.Count; i++)
