@@ -37,7 +37,7 @@ namespace Frame
             }
             else if (isNumber.IsMatch(strNumber))
             {
-                return false;
+                return true;
             }
             else if (integer.IsMatch(strNumber))
             {
@@ -176,7 +176,7 @@ namespace Frame
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool IsEmail(string str_Email)
         {
-            string reg = @"\s*\w+(\.\w+)*@(\w+\.)+\w+\s*";
+            string reg = @"^\s*[\w+-]+(\.[\w+-]+)*@([\w-]+\.)+\w+\s*$";
             Regex objRegex = new Regex(reg);
             return objRegex.IsMatch(str_Email);
         }
@@ -217,9 +217,9 @@ namespace Frame
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool IsOk_数据库名称(string str_Value)
         {
-            // The pattern is unanchored, so any string containing a letter or underscore passes.
-            // For example, "1a" passes because of the "a".
-            string demo = "[_a-zA-Z][0-9_a-zA-Z]*";
+            // The pattern is anchored, so the whole string must hold only letters, digits or
+            // underscores, one of them a letter or underscore. For example, "1a" passes, "a-b" does not.
+            string demo = "^[0-9_a-zA-Z]*[_a-zA-Z][0-9_a-zA-Z]*$";
             bool isvalid = System.Text.RegularExpressions.Regex.IsMatch(str_Value, demo);
             return isvalid;
         }
