@@ -133,12 +133,12 @@ namespace Frame
 
 
         /// <summary>
-        /// 停止定时器，并设置中断标识
+        /// 设置中断标识，并由定时器调用finish回调
         /// </summary>
         public void stop()
         {
             if (timer != null)
-                timer.Stop();
+                timer.Start();
             // The flag is read by timer_Tick and startNewForm. Once it is set, the tick calls the
             // finish callback instead of running a step, and a newly opened form does not restart
             // the timer.
@@ -155,7 +155,7 @@ namespace Frame
         /// <param name="control"></param>
         public void startNewForm(string newFormKey, string title, Control control)
         {
-            if (control_dictionary.Count == 0)
+            if (control_dictionary.Count == 0 || stepIndex >= stepCount)
                 return;
 
             NativeVo tempNativeVo = nativeVoList[stepIndex];
@@ -200,6 +200,9 @@ namespace Frame
 
             load_AllControl(control);
 
+            if (timer != null)
+                timer.Stop();
+            isStop = false;
             timer = getTimer();
             stepCount = nativeVoList.Count;
             stepIndex = 0;
@@ -277,6 +280,7 @@ namespace Frame
                 // Any failure in a step, such as Boolean.Parse on a value other than "true" or
                 // "false", is shown to the user instead of escaping the timer callback.
                 MessageBox.Show(e.Message);
+                isStop = true;
             }
         }
 
