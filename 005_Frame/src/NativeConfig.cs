@@ -95,9 +95,9 @@ namespace Frame
             if (File.Exists(configPath))
             {
                 configXml.Load(configPath);
-                foreach (XmlNode caseNodes in configXml.SelectNodes("root/moudles"))
+                foreach (XmlNode caseNodes in configXml.SelectNodes("root/moudles/case"))
                 {
-                    // Each root/moudles element is indexed by its own type, formTitle and title
+                    // Each root/moudles/case element is indexed by its own type, formTitle and title
                     // attributes. If any of the three is absent, reading it throws a
                     // NullReferenceException.
                     string key = getkey(caseNodes.Attributes["type"].Value, caseNodes.Attributes["formTitle"].Value);
@@ -158,7 +158,7 @@ namespace Frame
         {
             // getXmlNode throws KeyNotFoundException when the key or title is unknown.
             XmlNode xmlNode = getXmlNode(getkey(type, formTitle), title);
-            XmlNodeList nodeLists = xmlNode.SelectNodes("step");
+            XmlNodeList nodeLists = xmlNode.SelectNodes("step/story");
             if (nodeLists.Count == 0)
             {
                 return false;
@@ -270,7 +270,7 @@ namespace Frame
         public bool updateStep(String type, String formTitle, String title, NativeVo nv)
         {
             XmlNode moudelXmlNode = getXmlNode(getkey(type, formTitle), title);
-            XmlNodeList nodeLists = moudelXmlNode.SelectNodes("step");
+            XmlNodeList nodeLists = moudelXmlNode.SelectNodes("step/story");
             if (nodeLists.Count == 0)
             {
                 return false;
@@ -401,7 +401,7 @@ namespace Frame
         }
 
         /// <summary>
-        /// Builds one NativeVo per step child. Any missing contrlName, type, formTitle or
+        /// Builds one NativeVo per story of the step element. Any missing contrlName, type, formTitle or
         /// contrlType attribute throws. The values for the other step kinds fall back to "" or 100.
         /// </summary>
         public List<NativeVo> getNativeVoList(String key, String title)
@@ -409,7 +409,7 @@ namespace Frame
             List<NativeVo> nativeVoLists = new List<NativeVo>();
             XmlNode node = getXmlNode(key,title);
             NativeVo nativeVo;
-            XmlNodeList nodeLists= node.SelectNodes("step");
+            XmlNodeList nodeLists= node.SelectNodes("step/story");
             foreach (XmlNode step in nodeLists)
             {
                 nativeVo = new NativeVo();
