@@ -34,7 +34,7 @@ namespace Frame
 
             // Only lowercase "as" matches. Each match holds "as", the alias and one trailing
             // whitespace character, and that whole text is what gets replaced.
-            MatchCollection mc = Regex.Matches(sql, @"(as\s*)([A-Za-z0-9_]+?)(\s)");
+            MatchCollection mc = Regex.Matches(sql, @"(\bas\b\s*)([A-Za-z0-9_]+?)(\s)");
             Dictionary<string, string> sq = new Dictionary<string, string>();
             foreach (Match m in mc)
             {
@@ -50,7 +50,7 @@ namespace Frame
                 if (sql.Contains("AS【" + item)) { sql = sql.Replace("AS【" + item, "AS [【" + item); }
                 if (sql.Contains("AS【" + item)) { continue; }
                 if (sql.Contains("AS [【" + item)) { continue; }
-                sql = sql.Replace(item, "AS [【" + item);
+                sql = Regex.Replace(sql, @"\b" + Regex.Escape(item), "AS [【" + item);
             }
             //还原 保留的 关键字
             sql = sql.Replace("#value_AS#", " [value] AS");
@@ -372,17 +372,17 @@ namespace Frame
         private static string SqlLite_去掉str函数(Object s)
         {
             // The outer pattern ignores case and allows spaces before '('. The inner one in
-            // SqlLite_去掉str函数_Once does neither, so a call like "STR (x,5)" matches here and is
-            // replaced by an empty string.
-            return Regex.Replace(s as string, @"str\s*\((.+?),(.+?)\)", new MatchEvaluator(SqlLite_去掉str函数_Once)
+            // SqlLite_去掉str函数_Once does the same, so a call like "STR (x,5)" keeps its first
+            // argument.
+            return Regex.Replace(s as string, @"\bstr\s*\((.+?),(.+?)\)", new MatchEvaluator(SqlLite_去掉str函数_Once)
                 , RegexOptions.IgnoreCase | RegexOptions.Compiled);
         }
 
         private static string SqlLite_去掉str函数_Once(object match)
         {
-            string pattern = @"str\((.+?),(.+?)\)";
+            string pattern = @"str\s*\((.+?),(.+?)\)";
             string leftrightStr = ((Match)match).Value;
-            Regex rex = new Regex(pattern);
+            Regex rex = new Regex(pattern, RegexOptions.IgnoreCase);
             Match m;
             m = rex.Match(leftrightStr);
             if (m.Success)
