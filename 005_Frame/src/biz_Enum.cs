@@ -96,14 +96,14 @@ namespace Frame
             objs = (os_Enum)QueryAll(myType);
             if (objs == null)
             {
-                ((ComboBoxEx)obj).DataSource = null;
+                ((System.Windows.Forms.ComboBox)obj).DataSource = null;
                 return;
             }
 
-            ((ComboBoxEx)obj).DataSource = objs.objs;
-            ((ComboBoxEx)obj).DisplayMember = "DisplayMember";
-            ((ComboBoxEx)obj).ValueMember = "SelectedValue";
-            ((ComboBoxEx)obj).SelectedIndex = 0;
+            ((System.Windows.Forms.ComboBox)obj).DataSource = objs.objs;
+            ((System.Windows.Forms.ComboBox)obj).DisplayMember = "DisplayMember";
+            ((System.Windows.Forms.ComboBox)obj).ValueMember = "SelectedValue";
+            ((System.Windows.Forms.ComboBox)obj).SelectedIndex = 0;
         }
     }
 }
