@@ -151,7 +151,7 @@ namespace Frame
                     // MergeAcross="2".
                     mergeRow = mergeRow + "<Cell ss:Index=\"" + (DataType.strToInt(dr["StartIndex"].ToString()) + 1)
                         + "\" ss:MergeAcross=\"" + (DataType.strToInt(dr["Count"].ToString()) - 1)
-                        + "\"><Data ss:Type=\"String\">" + dr["Tag"].ToString() + "</Data></Cell>";
+                        + "\"><Data ss:Type=\"String\">" + dr["Tag"].ToString().Replace("&", "&amp;") + "</Data></Cell>";
                 }
                 mergeRow += "</tr>";
                 strExcelXml += mergeRow;
@@ -160,7 +160,7 @@ namespace Frame
             if (caption != null && caption.Trim() != "")
             {
                 strExcelXml += "\r\n";
-                strExcelXml = strExcelXml + "<Row><Cell ss:StyleID=\"Caption\"><Data ss:Type=\"String\">" + caption + "</Data></Cell></Row>";
+                strExcelXml = strExcelXml + "<Row><Cell ss:StyleID=\"Caption\"><Data ss:Type=\"String\">" + caption.Replace("&", "&amp;") + "</Data></Cell></Row>";
                 strExcelXml += "\r\n";
             }
 
@@ -182,7 +182,7 @@ namespace Frame
                     continue;
                 }
                 strExcelXml += "<td>";
-                strExcelXml += column.HeaderText;
+                strExcelXml += (column.HeaderText ?? "").Replace("&", "&amp;");
                 strExcelXml += "</td>";
             }
             strExcelXml += "</tr>";
@@ -241,7 +241,8 @@ namespace Frame
                         }
 
                         // Angle brackets are stripped rather than escaped, so values lose those
-                        // characters. An "&" is not handled and can still break the XML.
+                        // characters. An "&" is written as an entity.
+                        text = text.Replace("&", "&amp;");
                         text = text.Replace("<", "");
                         text = text.Replace(">", "");
                         cell += text;
