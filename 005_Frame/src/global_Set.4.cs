@@ -79,11 +79,12 @@ namespace Frame
                         return xmlFile;
                     };
                 };
+                File.Copy(xmlFileName, xmlFileCopy + ".tmp", true);
                 if (File.Exists(xmlFileCopy))
                 {
                     File.Delete(xmlFileCopy);
                 };
-                File.Copy(xmlFileName, xmlFileCopy, true);
+                File.Move(xmlFileCopy + ".tmp", xmlFileCopy);
                 xmlFile = "";
             }
             catch
