@@ -21,7 +21,7 @@ namespace Frame
                 // The null test on default(T) holds for reference types, so they get a fresh
                 // instance; value types start from their default.
                 T re = (default(T) == null) ? new T() : default(T);
-                Type type = typeof(T);
+                Type type = obj_Source.GetType();
                 // Only non-public instance fields are read, so public fields and inherited private
                 // fields are not copied.
                 System.Reflection.FieldInfo[] fields = type.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
