@@ -108,9 +108,8 @@ namespace ItemsSetting
             {
                 foreach (string t in dic返回值.Keys) //记录发送失败的手机号码
                 {
-                    // Dictionary.Add throws on a number already recorded, so a duplicate number in
-                    // a batch result breaks out of this handler.
-                    _failedPhoneReport.Add(t, dic返回值[t]);
+                    // A number already recorded keeps its latest failure reason.
+                    _failedPhoneReport[t] = dic返回值[t];
                     showErrorMessage(t, dic返回值[t]);
                 }
             }
@@ -159,11 +158,15 @@ namespace ItemsSetting
         /// </summary>
         private void FrmD_短信发送进度_FormClosing(object sender, FormClosingEventArgs e)
         {
+            bool timerWasRunning = timer1.Enabled;
+            timer1.Stop();
             if (_currentphoneIndex < _list_手机号.Count)//未发送完毕,确认后关闭窗口
             {
                 if (MessageBox.Show("确认关闭窗口吗?", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) != DialogResult.OK)
                 {
                     e.Cancel = true;
+                    if (timerWasRunning)
+                        timer1.Start();
                 }
             }
             // Set even when closing was cancelled; the close request itself still ends up
