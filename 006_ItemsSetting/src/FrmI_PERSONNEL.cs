@@ -32,6 +32,12 @@ namespace ItemsSetting
             comboX部门.Items.Add("");
             comboX班组.Items.Add("");
             comboX班别.Items.Add("");
+            for (i = 0; i < dutys.Count; i++)
+            {
+                db_Duty o = (db_Duty)dutys[i];
+                comboX工号类型.Items.Add(o.name);
+            }
+
             for (i = 0; i < position.Count; i++)
             {
                 // Each cast assumes Search returns items of the matching type. Any other element
