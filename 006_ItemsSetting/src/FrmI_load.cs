@@ -45,9 +45,8 @@ namespace ItemsSetting
         {
             Parameters.db_Employee o_db_Employee = new Parameters.db_Employee();
                     DataSet ds_db_Employee = (DataSet)o_db_Employee.SelectByCond(Swhere);
-                    // With no table or no rows this returns without touching dgv.DataSource, so
-                    // the grid keeps whatever it showed before.
-                    if (ds_db_Employee.Tables.Count == 0 || ds_db_Employee.Tables[0].Rows.Count == 0) return;
+                    // With no table the grid is cleared; an empty table shows as an empty grid.
+                    if (ds_db_Employee.Tables.Count == 0) { dgv.DataSource = null; return; }
                     dgv.DataSource = ds_db_Employee.Tables[0];
         }
 
