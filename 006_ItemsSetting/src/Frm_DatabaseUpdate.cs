@@ -57,7 +57,7 @@ namespace ItemsSetting
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void btn_升级_Click(object sender, EventArgs e)
 		{
-			if (txt_当前版本.Text.Substring(1, 1) != "_" || txt_目标版本.Text.Substring(1, 1) != "_")
+			if (txt_当前版本.Text.Substring(1, 1) == "_" || txt_目标版本.Text.Substring(1, 1) == "_")
 			{
 				MessageBox.Show("测试版不能升级正式版");
 				return;
@@ -254,7 +254,7 @@ namespace ItemsSetting
 				case "11.1":
 					return "ALTER TABLE System ADD COLUMN LODOP_up_path char(254)";
 				case "11.2":
-					return "alter table Piao_FanDian_Out can add column 管理员编号 char(22)";
+					return "alter table Piao_FanDian_Out add column 管理员编号 char(22)";
 				case "12.0":
 					return "UPDATE_12_Cy";
 				case "13.0":
