@@ -48,6 +48,7 @@ namespace ItemsSetting
                 txt_Excel文件路径.Text = c_OfD.FileName;
                 try
                 {
+                    _dt_XmlDataTable = null;
                     cb_ExcelWorkSheet.DataSource = LoadExcelTableName();
                 }
                 catch (Exception)
