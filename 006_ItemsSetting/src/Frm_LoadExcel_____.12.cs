@@ -52,15 +52,14 @@ namespace ItemsSetting
                 string str_行索引 = drRow[1].ToString();
                 string str_单元格 = "";
                 string str_数据 = "";
-                // Only the last cell's id and data survive this loop, so each Row record yields
-                // one entry in dt.
+                // Each cell of the Row record yields one entry in dt.
                 DataRow[] drs = drRow.GetChildRows("Row_Cell");
                 for (int k = 0; k < drs.Length; k++)
                 {
                     str_单元格 = drs[k][0].ToString();
                     str_数据 = drs[k][1].ToString();
+                    dt.Rows.Add(new object[] { str_行号, str_行索引, str_单元格, str_数据 });
                 }
-                dt.Rows.Add(new object[] { str_行号, str_行索引, str_单元格, str_数据 });
             }
 
             ArrayList arrColumnList = new ArrayList();
@@ -68,14 +67,14 @@ namespace ItemsSetting
             // Counts flushed groups; it is compared against the sheet's row index, so the index
             // must rise by one per row starting at 0.
             int ireadnum = 0;
-            for (int i = 0; i < dt.Rows.Count; i++)
+            for (int i = 0; i <= dt.Rows.Count; i++)
             {
-                string str_行索引 = dt.Rows[i][1].ToString();
-                str_Cell = dt.Rows[i][3].ToString();
-                // A new row index, or the last record, flushes the cells gathered for the previous
-                // row: row 0 becomes the column headers, later rows become data rows. The last
-                // record's own cell is added after the flush, so it never reaches the table.
-                if (ireadnum != Convert.ToInt32(str_行索引) || i == dt.Rows.Count - 1)
+                string str_行索引 = i < dt.Rows.Count ? dt.Rows[i][1].ToString() : "-1";
+                str_Cell = i < dt.Rows.Count ? dt.Rows[i][3].ToString() : "";
+                // A new row index, or the pass after the last record, flushes the cells gathered
+                // for the previous row: row 0 becomes the column headers, later rows become data
+                // rows.
+                if (ireadnum != Convert.ToInt32(str_行索引) || i == dt.Rows.Count)
                 {
                     if (ireadnum == 0)//表头
                     {
