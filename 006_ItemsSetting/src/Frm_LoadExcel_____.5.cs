@@ -129,9 +129,9 @@ namespace ItemsSetting
                 string str_RowLevel = dt_Items.Rows[i][1].ToString();
                 string str_RowValue = dt_Items.Rows[i][3].ToString();
 
-                // The last item never takes the buffered path, so it forces the group it belongs
-                // to to be flushed. Without this exception the final level would never be written.
-                if (n == Convert.ToInt32(str_RowLevel) && i != dt_Items.Rows.Count - 1)
+                // The group still buffered when the loop ends is flushed after the loop, so the
+                // final level is written as well.
+                if (n == Convert.ToInt32(str_RowLevel))
                 {
                     str.Add(str_RowValue);
                     continue;
@@ -152,6 +152,21 @@ namespace ItemsSetting
                 str.Clear();
                 n++;
                 str.Add(str_RowValue);
+            }
+
+            if (str.Count > 0)
+            {
+                if (n == 0)
+                {
+                    for (int c = 0; c < str.Count; c++)
+                    {
+                        dt_Main.Columns.Add(str[c].ToString());
+                    }
+                }
+                else
+                {
+                    dt_Main.Rows.Add(str.ToArray());
+                }
             }
             return dt_Main;
         }
