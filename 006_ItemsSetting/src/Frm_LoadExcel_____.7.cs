@@ -214,7 +214,7 @@ namespace ItemsSetting
                             // Each value is trimmed and passed through DataType.Replace_看不见的字符
                             // before storage, so all later checks see the cleaned text.
                             string rstr = DataType.Replace_看不见的字符(dr[DT.Columns[i].ColumnName].ToString().Trim());
-                            d[i] = rstr;
+                            d[i == 0 ? 0 : i + 1] = rstr;
                         }
                         dt.Rows.Add(d);
                     }                    
@@ -305,7 +305,7 @@ namespace ItemsSetting
                             // added per row.
                             if (cuscus.品名 == dr.Cells[dgView.Columns["品名"].Index].Value.ToString()
                                 && (cuscus.规格 == dr.Cells[dgView.Columns["规格"].Index].Value.ToString()
-                                     || (String.IsNullOrEmpty(cuscus.规格.ToString())
+                                     || (String.IsNullOrEmpty(cuscus.规格)
                                             && String.IsNullOrEmpty(dr.Cells[dgView.Columns["规格"].Index].Value.ToString()))))
                             {
                                 dgvTxtCount++;
