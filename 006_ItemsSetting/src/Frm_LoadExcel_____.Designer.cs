@@ -28,6 +28,7 @@ namespace ItemsSetting
         /// </summary>
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             this.panel3 = new DevComponents.DotNetBar.PanelEx();
             this.myPanelEx1 = new Frame.myPanelEx();
             this.l_数据表名 = new System.Windows.Forms.Label();
