@@ -102,6 +102,7 @@ namespace ItemsSetting
                     // Any failure while listing sheets is taken to mean "not a workbook" and sends
                     // the file to the XML path.
                     cb_ExcelWorkSheet.DataSource = this.LoadExcelTableName();
+                    _dt_XmlDataTable = null;
                 }
                 catch (Exception ex)
                 {
