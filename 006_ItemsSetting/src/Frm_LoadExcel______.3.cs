@@ -50,8 +50,7 @@ namespace ItemsSetting
                 string cellValue = "";
 
                 DataRow[] rows = dr.GetChildRows("Row-Cell");
-                // Only the last child cell survives this loop; earlier cells of the same row are
-                // overwritten.
+                // Each child cell of the row becomes one record.
                 for (int j = 0; j < rows.Length; j++)
                 {
                     DataRow dataRow;
@@ -59,15 +58,15 @@ namespace ItemsSetting
 
                     cellKey = dataRow[0].ToString();
                     cellValue = dataRow[1].ToString();
+
+                    object[] objarr = new object[4];
+                    objarr[0] = rowKey;
+                    objarr[1] = rowIndex;
+                    objarr[2] = cellKey;
+                    objarr[3] = cellValue;
+
+                    dt.Rows.Add(objarr);
                 }
-
-                object[] objarr = new object[4];
-                objarr[0] = rowKey;
-                objarr[1] = rowIndex;
-                objarr[2] = cellKey;
-                objarr[3] = cellValue;
-
-                dt.Rows.Add(objarr);
             }
 
             //按行号整理单元格，首行为列名
@@ -79,10 +78,9 @@ namespace ItemsSetting
                 string rowIndex = dt.Rows[n][1].ToString();
                 string value = dt.Rows[n][3].ToString();
 
-                // A change of row number closes the buffered row; the last record also flushes,
-                // but its own value is appended only after the flush, so it never reaches the
-                // table.
-                if (rowNo != Convert.ToInt32(rowIndex) || n == dt.Rows.Count - 1)
+                // A change of row number closes the buffered row; the row still buffered after
+                // the last record is flushed once the loop ends.
+                if (rowNo != Convert.ToInt32(rowIndex))
                 {
                     // The first buffered row supplies the column names; every later row becomes a
                     // data row.
@@ -103,6 +101,20 @@ namespace ItemsSetting
                     rowNo++;
                 }
                 arrayList.Add(value);
+            }
+            if (arrayList.Count > 0)
+            {
+                if (rowNo == 0)
+                {
+                    for (int i = 0; i < arrayList.Count; i++)
+                    {
+                        resultTable.Columns.Add(arrayList[i].ToString());
+                    }
+                }
+                else
+                {
+                    resultTable.Rows.Add(arrayList.ToArray());
+                }
             }
 
             return resultTable;
