@@ -74,6 +74,7 @@ namespace ItemsSetting
             txt_Excel文件路径.Text = Ofd.FileName;
             try
             {
+                _dt_XmlDataTable = null;
                 cb_ExcelWorkSheet.DataSource = LoadExcelTableName();
             }
             catch (Exception ex)
