@@ -239,13 +239,14 @@ namespace ItemsSetting
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            // Enter acts as the edit button. Returning false lets every key, Enter included, carry
-            // on to normal handling.
+            // Enter acts as the edit button and is consumed there. Every other key carries on to
+            // normal handling.
             if (keyData == Keys.Enter)
             {
                 this.btn_修改.PerformClick();
+                return true;
             }
-            return false;
+            return base.ProcessCmdKey(ref msg, keyData);
         }
 
         private void btn_删除_Click(object sender, System.EventArgs e)
