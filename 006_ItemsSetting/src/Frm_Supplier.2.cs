@@ -268,9 +268,9 @@ namespace ItemsSetting
                 供应商 = ds.Tables[0].Rows[i][db_psi_View.Str_psi_Supplier_供应商].ToString();
                 供应商分类 = ds.Tables[0].Rows[i]["供应商分类"].ToString();
                 联系人 = ds.Tables[0].Rows[i][db_psi_View.Str_psi_Supplier_联系人].ToString();
-                // Any non-empty disabled value selects the disabled icon; an empty value selects
+                // Only a disabled value of 1 selects the disabled icon; any other value selects
                 // the normal one.
-                图标 = ds.Tables[0].Rows[i][db_psi_View.Str_psi_Supplier_停用].ToString().Length == 0 ? "正常" : db_psi_View.Str_psi_Supplier_停用;
+                图标 = ds.Tables[0].Rows[i][db_psi_View.Str_psi_Supplier_停用].ToString() != "1" ? "正常" : db_psi_View.Str_psi_Supplier_停用;
                 strItem = new string[1];
                 strItem[0] = 供应商名称;
                 item = new ListViewItem(strItem);
@@ -312,6 +312,8 @@ namespace ItemsSetting
         private void btn_图形_Click(object sender, EventArgs e)
         {
             tabControl1.SelectedTab = tabItem_图形;
+            btn_表格.Visible = true;
+            btn_图形.Visible = false;
             btn_图形.Checked = true;
             btn_表格.Checked = !btn_图形.Checked;
             // The chosen view is saved so the form can reopen in the same mode.
