@@ -13,11 +13,11 @@ namespace ItemsSetting
         private void btn_表格_Click(object sender, EventArgs e)
         {
             tabControl1.SelectedTab = tabItem_表格;
-            btn_图形.Visible = false;
+            btn_图形.Visible = true;
             // The two buttons are always shown in turn, so that only the one that switches away
             // from the current view can be clicked.
             btn_表格.Visible = !btn_图形.Visible;
-            // With btn_图形 hidden just above, this always logs "切换树形显示".
+            // With btn_图形 shown just above, this always logs "切换列表显示".
             Frame.SaveLog.Write_App(btn_图形.Visible ? "切换列表显示" : "切换树形显示");
         }
         /// <summary>
