@@ -85,6 +85,9 @@ namespace ItemsSetting
             cb_分类.Visible = false;
         }
 
+        // Window names in the same order as the items added in Init_cb_窗口名称.
+        private static readonly string[] 分类窗口名称 = { "", "System.Windows.Forms.MessageBox.Show(显示事件)", "Frame.System_快捷键.Set_快捷键(窗口创建时注册)", "系统", "数据维护", "创建修改窗口", "数据查询", "报表设计器.取数处理事件" };
+
         private void cb_分类_SelectedIndexChanged(object sender, EventArgs e)
         {
             string per_win = "";
@@ -102,14 +105,13 @@ namespace ItemsSetting
             for (int m = 0; m < Sql_Log.Count; m++)
             {
                 per_win = Get_窗口名称(Sql_Log[m].ToString());
-                // The category's display text is used as the filter, so any window name that
-                // occurs as a substring of the selected item text also matches, including the
-                // count digits.
+                // The selected index picks the window name to match, in the order the items were
+                // added.
                 if (cb_分类.Text.Contains("其他") && per_win == "")
                 {
                     txt_显示日志.AppendText(Sql_Log[m].ToString());
                 }
-                else if (cb_分类.Text.ToString().Contains(per_win) && per_win != "")
+                else if (cb_分类.SelectedIndex >= 0 && cb_分类.SelectedIndex < 分类窗口名称.Length && per_win == 分类窗口名称[cb_分类.SelectedIndex] && per_win != "")
                 {
                     txt_显示日志.AppendText(Sql_Log[m].ToString());
                 }
@@ -235,7 +237,7 @@ namespace ItemsSetting
             // '%' becomes any run of identifier-like characters and '_' one such character, so
             // "A%_" becomes A[...]*[...]. Escaping the other metacharacters first keeps a literal
             // '.', '*' or '?' in the input from acting as a regex token.
-            partten = partten.Replace("%", @"[_a-zA-Z@#$¥0-9]*").Replace("_", @"[_a-zA-Z@#$¥0-9]");
+            partten = partten.Replace("_", @"[_a-zA-Z@#$¥0-9]").Replace("%", @"[_a-zA-Z@#$¥0-9]*");
             partten = partten.Trim();
             return partten;
         }
@@ -246,8 +248,8 @@ namespace ItemsSetting
             // The ~分隔~ token is swapped for a character list only after escaping, so it reaches
             // the regex unescaped and can sit inside brackets written by the user.
             string partten_MAC = partten.Replace("~分隔~", "0-9A-Z-_='′δχ");//分割符不可作为条件，匹配前替换
-            string[] splited = Regex.Split(log_Content, "\r\n");
-            MatchCollection matL = Regex.Matches(log_Content, "\r\n");
+            string[] splited = Regex.Split(log_Content, "\r?\n");
+            MatchCollection matL = Regex.Matches(log_Content, "\r?\n");
             Frm_进度条 frm_bar = new Frm_进度条();
             frm_bar.lb_Caption.Text = "搜索中";
             frm_bar.Show();
@@ -257,7 +259,7 @@ namespace ItemsSetting
             for (int k = 0; k < matL.Count; k++)
             {
                 frm_bar.AddValue(matL.Count, k);
-                // Each match of "\r\n" is paired with the text after it, so the first segment
+                // Each line break match is paired with the text after it, so the first segment
                 // before any line break is never tested, and matL.Count equals splited.Length - 1
                 // and keeps k + 1 in range.
                 string line = matL[k].Value + splited[k + 1];
