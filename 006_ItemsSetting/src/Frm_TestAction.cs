@@ -112,7 +112,7 @@ namespace ItemsSetting
 
                     // Only names for which this existence check succeeds are listed, so months
                     // with nothing on disk leave no gap in the list.
-                    if (Directory.Exists(sFilePath))
+                    if (File.Exists(sFilePath))
                     {
                         lst_显示日志列表.Items.Add(nothing);
                     }
