@@ -39,7 +39,7 @@ namespace ItemsSetting
                     if (uri.StartsWith("http://"))
                         uri = uri.Substring("http://".Length);
                     // The query string is sent as the POST body, not appended to the URL.
-                    string post = "?qydm=" + uri + "&pw=" + Frame.global_Set.pw_短信群发;
+                    string post = "?qydm=" + uri + "&pw=" + UrlEncodeGb2312(Frame.global_Set.pw_短信群发);
 
                     e = remotePost("cbb/get_yue.aspx", post);
 
@@ -108,7 +108,7 @@ namespace ItemsSetting
                 {
                     str_企业代码 = str_企业代码.Substring("http://".Length);
 
-                    string post = "?qydm=" + str_企业代码 + "&pw=" + str_密码;
+                    string post = "?qydm=" + str_企业代码 + "&pw=" + UrlEncodeGb2312(str_密码);
 
                     e = remotePost("cbb/get_yue.aspx", post);
                     if (int.Parse(e) >= 0)
@@ -181,7 +181,7 @@ namespace ItemsSetting
                 // content empty.
                 content = content.Trim(',');
                 {
-                    string post = "?qydm=" + uri + "&pw=" + Frame.global_Set.pw_短信群发 + "&psn=" + content + "&text=" + str_发送内容;
+                    string post = "?qydm=" + uri + "&pw=" + UrlEncodeGb2312(Frame.global_Set.pw_短信群发) + "&psn=" + content + "&text=" + UrlEncodeGb2312(str_发送内容);
 
                     url = "cbb/send.aspx";
 
@@ -220,12 +220,12 @@ namespace ItemsSetting
                         res = "通讯异常，请确认网络是否通畅！";
                     }
 
-                    // Every number gets the same failure text. A duplicate number makes
-                    // Dictionary.Add throw ArgumentException.
+                    // Every number gets the same failure text. A duplicate number is
+                    // recorded once.
                     foreach (string ii in list_手机号)
                     {
 
-                        dic.Add(ii, res);
+                        dic[ii] = res;
                     }
                 }
             }
@@ -237,7 +237,7 @@ namespace ItemsSetting
                 {
                     ret = Send_短信(iii, str_发送内容);
                     if (ret != "")
-                        dic.Add(iii, ret);
+                        dic[iii] = ret;
                 }
             }
             return dic;
@@ -265,7 +265,7 @@ namespace ItemsSetting
 
                     url = "cbb/send.aspx";
 
-                    string post = "?qydm=" + uri + "&pw=" + Frame.global_Set.pw_短信群发 + "&psn=" + str_手机号码 + "&text=" + str_发送内容;
+                    string post = "?qydm=" + uri + "&pw=" + UrlEncodeGb2312(Frame.global_Set.pw_短信群发) + "&psn=" + str_手机号码 + "&text=" + UrlEncodeGb2312(str_发送内容);
 
                     e = remotePost(url, post);
 
@@ -451,10 +451,11 @@ namespace ItemsSetting
             client.Headers.Add("Accept", "*/*");
             client.Headers.Add("Accept-Language", "zh-cn");
             client.Headers.Add("Content-Type", "application/x-www-form-urlencoded");
+            client.BaseAddress = urlx;
             try
             {
                 // The request body is encoded as GB2312 and the reply is decoded as GB2312. The
-                // Content-Type header says form-urlencoded but the body is not URL-encoded here.
+                // callers URL-encode the password and text they put in the body.
                 byte[] getData = client.UploadData(Url, "POST", Encoding.GetEncoding("gb2312").GetBytes(strMessage));
                 string logonResultCopy = "";
                 logonResultCopy = Encoding.GetEncoding("gb2312").GetString(getData);
@@ -466,6 +467,19 @@ namespace ItemsSetting
                 // transport failure from a reply by its type.
                 return error.ToString();
             }
+        }
+
+        private static string UrlEncodeGb2312(string s)
+        {
+            StringBuilder sb = new StringBuilder();
+            foreach (byte b in Encoding.GetEncoding("gb2312").GetBytes(s ?? ""))
+            {
+                if ((b >= 'a' && b <= 'z') || (b >= 'A' && b <= 'Z') || (b >= '0' && b <= '9') || b == '-' || b == '_' || b == '.')
+                    sb.Append((char)b);
+                else
+                    sb.Append('%').Append(b.ToString("X2"));
+            }
+            return sb.ToString();
         }
 
         #region 云短信状态
