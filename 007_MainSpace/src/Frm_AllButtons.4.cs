@@ -86,7 +86,7 @@ namespace MainSpace
                 {
                     foreach (XmlNode catNode in node.ChildNodes)
                     {
-                        lst.Add(catNode.InnerText);
+                        lst_QQ.Add(catNode.InnerText);
                     }
 
                     isLoadOK = true;
