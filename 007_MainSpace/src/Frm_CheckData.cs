@@ -41,6 +41,7 @@ namespace MainSpace
         /// </summary>
         private void Frm_CheckData_FormClosing(object sender, FormClosingEventArgs e)
         {
+            _bl_执行 = false;
             if (_str_执行 != "完成")
             {
                 Send_Error();
