@@ -225,17 +225,17 @@ namespace MainSpace
             // The column reads SAccountName from the bound table, so the value is the database
             // name.
             string dataBaseName = dgv_账套.CurrentRow.Cells["帐套名称"].Value.ToString();
-            global_Set.sIniDataBase = dataBaseName;
-            // The choice is saved before the connection is checked, so it stays saved even if the
-            // check fails.
-            global_Set.SaveAll_LocalSetting();
             _conMsg.sIniDataBase = dataBaseName;
             if (!Check_Connect())
             {
                 // On failure the dialog result is set to Cancel, so FormClosing reconnects using
                 // the saved setting.
                 DialogResult = DialogResult.Cancel;
+                return;
             }
+            // The choice is saved only once the connection check succeeds.
+            global_Set.sIniDataBase = dataBaseName;
+            global_Set.SaveAll_LocalSetting();
         }
 
         private void dgv_账套_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
