@@ -92,7 +92,10 @@ namespace MainSpace
             else
             {
                 this.btn_打开教程1.Enabled = true;
-                MessageBox.Show("不知道为什么，解压失败了!");
+                if (e.Error != null)
+                {
+                    MessageBox.Show("不知道为什么，解压失败了!");
+                }
             }
             this.btn_下载1.Text = "下载";
             busyIng(false);
