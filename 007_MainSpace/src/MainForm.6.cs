@@ -217,7 +217,7 @@ namespace MainSpace
             }
 
             // The exit message and login log run only when not on an Access database; once a log
-            // name is set, the early return skips saving the selection mode below.
+            // name is set, the selection mode is saved before the early return.
             if(!Frame.global_Set.isAccessDatabase)
             {
                 if (!Frame.global_Set.IsOffline)
@@ -230,6 +230,7 @@ namespace MainSpace
                 if (!string.IsNullOrEmpty(str_LogName))
                 {
                     RightManage.Logs.LoginLog("退出主界面", true);
+                    PublicFunc.PublicFunc.WriteSystemConfig("标准通用配置", "商品选择模式", "商品选择模式", Frame.global_Set.type_商品选择模式);
                     return;
                 }
             }
