@@ -20,7 +20,7 @@ namespace MainSpace
             string sRightFile = global_Set.xml_RightFile;
             while (!File.Exists(sRightFile))
             {
-                if (MessageBox.Show("权限文件不存在，请确认其位置；\r\n\r\n" + sRightFile + "\r\n\r\n是否继续搜索？") == DialogResult.OK)
+                if (MessageBox.Show("权限文件不存在，请确认其位置；\r\n\r\n" + sRightFile + "\r\n\r\n是否继续搜索？", "权限文件", MessageBoxButtons.OKCancel) == DialogResult.OK)
                 {
                     openFileDialog1.Filter = "权限文件RightMng.xml|*.xml";
                     openFileDialog1.Title = "请选择权限文件";
@@ -28,6 +28,7 @@ namespace MainSpace
                     if (openFileDialog1.ShowDialog() == DialogResult.OK)
                     {
                         sRightFile = openFileDialog1.FileName;
+                        global_Set.xml_RightFile = sRightFile;
                     }
                 }
                 else
