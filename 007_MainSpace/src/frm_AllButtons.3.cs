@@ -153,8 +153,8 @@ namespace MainSpace
                 }
             }
 
-            // The inbound filter reuses str[4], so it also carries the outbound date condition.
-            string str_1 = str[0] + str[1] + str[3] + str[4];
+            // The inbound filter uses str[3] for its date condition.
+            string str_1 = str[0] + str[1] + str[3];
 
 
 
@@ -183,7 +183,7 @@ namespace MainSpace
                     DataSet ds_Now = db_Now.Select(NowName_sql, 0);
                     if (ds_Now != null)
                     {
-                        DateTime ts7_1 = DateTime.Now.AddMonths(1);
+                        DateTime ts7_1 = DateTime.Now.AddMonths(-1);
 
                         string str_1r = " where [SellDate]<'" + DateTime.Now + "' " +
                             "and [SellDate]>'" + ts7_1 + "' " +
