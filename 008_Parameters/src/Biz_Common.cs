@@ -202,7 +202,14 @@ namespace Parameters
                     object value = fis[j].GetValue(obj);
                     // Only fields whose value is a decimal after conversion are checked; null and
                     // other types are skipped.
-                    value = Convert.ChangeType(value, fis[j].FieldType);
+                    try
+                    {
+                        value = Convert.ChangeType(value, Nullable.GetUnderlyingType(fis[j].FieldType) ?? fis[j].FieldType);
+                    }
+                    catch (InvalidCastException)
+                    {
+                        continue;
+                    }
                     if (value == null)
                     {
                         continue;
