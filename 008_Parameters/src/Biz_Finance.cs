@@ -246,7 +246,7 @@ namespace Parameters
 
             // Only the single record found by Query_oByCond for this payment ID is voided.
             oRecord = (o_FinanceRecord)biz_FinanceRecord.Query_oByCond(
-                " 付款记录ID = " + int_付款记录ID.ToString());
+                " 付款记录ID = " + int_付款记录ID.ToString() + " and 已作废 = 0");
             if (oRecord == null)
                 return "作废数据 时找不到 对应的资金记录";
             i资产分类ID = oRecord.资产分类ID;
