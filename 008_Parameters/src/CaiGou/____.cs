@@ -786,7 +786,7 @@ namespace Parameters.CaiGou
 				oPiaoIn = (o_Piao_In)QueryPiaoInByID(str票ID);
 				if (StringNotEquals(GetPiaoState(oPiaoIn), GetString(324458)))
 				{
-					return (string)GetString(337230);
+					throw new Exception((string)GetString(337230));
 				}
 
 				SetPiaoState(oPiaoIn, GetString(83512));
