@@ -21,7 +21,7 @@ namespace Parameters.KuCun
             }
             // A slip left at "审核未通过" has already been booked out by a "调帐" audit, so repeating
             // that mode would book the source out twice.
-            if (o_piao_to.票状态 == "审核未通过" && s调库方式 == "调帐")
+            if (o_piao_to.票状态 == "审核未通过" && s调库方式.Contains("调帐"))
             {
                 return "请点击按钮[直接增减库存调帐]";
             }
