@@ -152,9 +152,9 @@ namespace Parameters.KuCun
             {
                 return p2.CompareTo(((o_NowLib)a2).仓库ID);
             }
-            if (p4.CompareTo(((o_NowLib)a2).批号) != 0)
+            if (string.Compare(p4, ((o_NowLib)a2).批号) != 0)
             {
-                return p4.CompareTo(((o_NowLib)a2).批号);
+                return string.Compare(p4, ((o_NowLib)a2).批号);
             }
             if (p3.CompareTo(((o_NowLib)a2).供应商ID) != 0)
             {
@@ -367,7 +367,7 @@ namespace Parameters.KuCun
 
             // A blank batch number also matches rows whose batch is null. Non-empty batch numbers
             // have their single quotes doubled for the SQL literal.
-            if (oNowLib.批号 != "")
+            if (!string.IsNullOrEmpty(oNowLib.批号))
             {
                 str_提示 += " and 批号='" + (oNowLib.批号 ?? "").Replace("'", "''") + "'";
             }
