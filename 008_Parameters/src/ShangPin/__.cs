@@ -150,9 +150,9 @@ namespace Parameters.ShangPin
                     int int_t = oCustomer.顾客类型ID;
                     oCt = (o_CustomerType)biz_CustomerType.Query_oByID(int_t.ToString());
                 }
-                // A customer-type discount of 0 still counts as present here, giving a price of 0,
-                // whereas a goods discount of 0 is skipped below; this differs from return_折扣.
-                if (oCt != null)
+                // A customer-type discount of 0 means none is set and is skipped, as a goods
+                // discount of 0 is skipped below; this matches return_折扣.
+                if (oCt != null && oCt.折扣 != 0)
                 {
                     OUTd_顾客 = oGoods.零售价 * oCt.折扣;
                     Is_HasOUTd_顾客 = true;
