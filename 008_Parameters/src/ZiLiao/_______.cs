@@ -51,19 +51,19 @@ namespace Parameters.ZiLiao
             if (oo_Supplier != null)
             {
                 string[] str_items = new string[12];
-                str_items[0] = "欠款 - (付款额" ;
+                str_items[0] = "欠款 = 欠款 - (" ;
                 str_items[1] =dec_付款额.ToString();
-                str_items[2] ="+ 优惠额" ;
+                str_items[2] ="+ " ;
                 str_items[3] = dec_优惠额.ToString();
-                str_items[4] ="), 预付款 - ";
+                str_items[4] ="), 预付款 = 预付款 - (";
                 str_items[5] =dec_付款额.ToString();
                 str_items[6] ="+";
                 str_items[7] =dec_优惠额.ToString();
-                str_items[8] ="-";
-                str_items[9] =dec_付款额.ToString();
-                str_items[10] ="+";
+                str_items[8] =")";
+                str_items[9] ="";
+                str_items[10] ="";
 
-                str_items[11] = dec_优惠额.ToString();
+                str_items[11] = "";
 
                 string str_omsg=string.Concat(str_items);
 
