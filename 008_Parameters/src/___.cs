@@ -123,7 +123,7 @@ namespace Parameters
                 string str = "";
                 // With a warehouse ID of 0 or less the filter is empty, so every stock serial is
                 // loaded. check_序列号 always does this.
-                if (int仓库ID > 0) str = str + " and 仓库ID=" + int仓库ID;
+                if (int仓库ID > 0) str = "仓库ID=" + int仓库ID;
                 os_NowLib_serial os = biz_NowLib_serial.Query_osByCond(str);//取得现在当前中的序列号
                 Dictionary<string, bool> dic_lib = new Dictionary<string, bool>();
                 if (os != null && os.objs != null)
@@ -438,11 +438,12 @@ namespace Parameters
                         {
                             o_NowLib_serial o = new o_NowLib_serial();
                             o.序列号 = s序列号;
-                            // The transfer only changes the status, keyed by serial. 仓库ID is not
-                            // in the modified field list, so the warehouse stays as it was.
+                            // The transfer moves the serial to the target warehouse, keyed by serial.
+                            // 状态 is not in the modified field list, so the status stays as it was.
                             o.状态 = "仓库中";
+                            o.仓库ID = Int_到仓库ID;
 
-                            if (biz_NowLib_serial.Modify(o, "序列号") == false) return "转库修改序列号错误";
+                            if (biz_NowLib_serial.Modify(o, "序列号,仓库ID") == false) return "转库修改序列号错误";
                         }
                     }
                 }
