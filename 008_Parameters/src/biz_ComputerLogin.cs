@@ -102,9 +102,9 @@ namespace Parameters
 
         public static bool Check_非本机的登录()
         {
-            // The condition compares the 是否上线 column with this machine's ComputerNum. Returns
+            // The condition selects online rows whose 本机号 differs from this machine's ComputerNum. Returns
             // false when any row matches, and true when none match or the query maps nothing.
-            os_ComputerLogin oos = (os_ComputerLogin) biz_ComputerLogin.Query_osByCond("是否上线 = '" + Frame.global_Set.ComputerNum.ToString() + "'");
+            os_ComputerLogin oos = (os_ComputerLogin) biz_ComputerLogin.Query_osByCond("是否上线 = 1 and 本机号 <> '" + Frame.global_Set.ComputerNum.ToString() + "'");
             if (oos != null)
             {
                 if (oos.objs.Length > 0)
