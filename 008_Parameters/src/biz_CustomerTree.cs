@@ -18,7 +18,7 @@ namespace Parameters
 
                 db_Customer db_c = new db_Customer();
 
-                if (!db_c.DeleteByCond((("where 客户ID in( SELECT 客户ID FROM t_客户 t join t_客户财务 c on t.客户ID = c.客户ID where 分类编号 like '" +
+                if (!db_c.DeleteByCond((("where 客户ID in( SELECT t.客户ID FROM t_客户 t join t_客户财务 c on t.客户ID = c.客户ID where 分类编号 like '" +
                     分类编号) + "%' ) ")))
                 {
                     throw new Exception("删除该类型下的客户过程出现异常！");
