@@ -111,7 +111,7 @@ namespace Parameters
 				return false;
 			}
 
-			sqlText = "delete * from ChangeGroup";
+			sqlText = "delete from ChangeGroup";
 
 			sqlText = sqlText + " where 班组ID=" + 班组ID;
 
