@@ -511,7 +511,7 @@ str_sql +=" and(顾客联系人表.顾客ID not in(select 顾客id from #tmp)) a
             if (ds != null)
             {
                 DataView sortedView = new DataView(ds.Tables[0]);
-                sortedView.Sort = "销售额,利润 desc ";
+                sortedView.Sort = "销售额 desc,利润 desc ";
 
 
                 ds2.Tables.Add(sortedView.ToTable());
@@ -550,7 +550,7 @@ str_sql +=" and(顾客联系人表.顾客ID not in(select 顾客id from #tmp)) a
         {
             if (!Regex.IsMatch(CustomerIDs ?? "", @"^[\d\s,]*$"))
                 return false;
-            string str_sql = @"update `Customer（顾客资料表）` set 顾客类型ID = {ID_顾客类型} where 顾客ID in({CustomerIDs})";
+            string str_sql = @"update ""Customer（顾客资料表）"" set 顾客类型ID = {ID_顾客类型} where 顾客ID in({CustomerIDs})";
             str_sql = str_sql.Replace("{CustomerIDs}", CustomerIDs);
             str_sql = str_sql.Replace("{ID_顾客类型}", ID_顾客类型.ToString());
             return dbFunction.ExecuteSQL(str_sql);
@@ -724,7 +724,7 @@ str_sql +=" and(顾客联系人表.顾客ID not in(select 顾客id from #tmp)) a
 		/// <returns></returns>
 		public DataSet SelectSum_顾客金额(string cond)
         {
-              String str_sql = "select顾客欠款额 ,储值 ,上次应付,累计金额 ";
+              String str_sql = "select 顾客欠款额 ,储值 ,上次应付,累计金额 ";
             
             str_sql += cond;
 
