@@ -133,9 +133,12 @@ namespace Parameters
         /// <returns>布尔，成败</returns>
         public bool Delete(string str_工艺明细ID)
         {
+            long n_工艺明细ID;
+            if (!long.TryParse(str_工艺明细ID, out n_工艺明细ID))
+                return false;
             string strSql = "";
             strSql = "delete from " + o_GongYi_Detail.TableName;
-            strSql += " where 工艺明细ID=" + str_工艺明细ID;
+            strSql += " where 工艺明细ID=" + n_工艺明细ID;
             return dbFunction.ExecuteSQL(strSql);
         }
 
@@ -160,7 +163,7 @@ namespace Parameters
         {
             string strSql = "";
             strSql = "select * ";
-            strSql += ",行号=identity(int,1,1) ";
+            strSql += ",行号=row_number() over (order by 工艺明细ID) ";
 
             strSql += " from " + o_GongYi_Detail.TableName;
             return dbFunction.GetDataSet(strSql);
@@ -210,9 +213,12 @@ namespace Parameters
         /// <returns>布尔，成败</returns>
         public bool DeleteBy工艺ID(string str_工艺ID)
         {
+            long n_工艺ID;
+            if (!long.TryParse(str_工艺ID, out n_工艺ID))
+                return false;
             string strSql = "";
             strSql = "delete from " + o_GongYi_Detail.TableName;
-            strSql += " where 工艺ID=" + str_工艺ID;
+            strSql += " where 工艺ID=" + n_工艺ID;
             return dbFunction.ExecuteSQL(strSql);
         }
 
