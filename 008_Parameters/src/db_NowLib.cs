@@ -191,7 +191,7 @@ namespace Parameters
         public DataSet Select_仓库分组(string str_cond)
         {
             string sqlStr = "select 仓库表.仓库ID,仓库名称 as 仓库名,SUM(商品库存表.数量) as 数量汇总 from ((商品表 left join  ";
-            sqlStr += "仓库表 ON 仓库表.仓库ID = 商品库存表.仓库ID) left join 商品库存表 ON 商品表.商品ID = 商品库存表.商品ID)#分组条件#";
+            sqlStr += "商品库存表 ON 商品表.商品ID = 商品库存表.商品ID) left join 仓库表 ON 仓库表.仓库ID = 商品库存表.仓库ID)#分组条件#";
             sqlStr = sqlStr.Replace("#分组条件#", str_cond);
             return (DataSet)((DBConnect)dbFunction).GetDataSet(sqlStr);
         }
@@ -465,7 +465,7 @@ namespace Parameters
             string strSQL;
             strSQL = "\nSelect 商品编号,商品名称,商品属性,规格,类别,属性,单位名称" +
                 "\nFROM             单据明细主表" +
-                "\n                        FROM   单据明细主表 #条件# #Condition#";
+                "\n                        #条件# #Condition#";
 
             strSQL = strSQL.Replace("#条件#", strCond);
             strSQL = strSQL.Replace("#Condition#", Biz_Common.get_采购入库过滤条件());
@@ -719,10 +719,11 @@ Left Join 商品属性表 As D On 商品表.供应商ID=D.属性ID
             date15 = DateTime.Now.AddDays(-7).ToString("yyyy-MM-dd");
             date30 = DateTime.Now.AddDays(-30).ToString("yyyy-MM-dd");
 
-            sqlStr = " SELECT COUNT (*) (select distinct 销售数据子表.商品ID From 销售数据子表 " +
-                         "  where (销售数据子表.操作时间>=#{日期30}# and 销售数据子表.操作时间<#{日期15}#)  ) as 销量1,COUNT(*) " +
-                         " From 商品表,(select distinct 销售数据子表.商品ID From 销售数据子表 " +
-                         " where (销售数据子表.操作时间>=#{日期15}# and 销售数据子表.操作时间<#{结束日期}#)  ) as 销量2 where 商品表.商品ID Not Exists 销量1 And 商品表.商品ID Not Exists 销量2 ";
+            sqlStr = " SELECT COUNT(*) From 商品表 " +
+                         " where 商品表.商品ID Not In (select distinct 销售数据子表.商品ID From 销售数据子表 " +
+                         "  where (销售数据子表.操作时间>=#{日期30}# and 销售数据子表.操作时间<#{日期15}#)  ) " +
+                         " And 商品表.商品ID Not In (select distinct 销售数据子表.商品ID From 销售数据子表 " +
+                         " where (销售数据子表.操作时间>=#{日期15}# and 销售数据子表.操作时间<#{结束日期}#)  ) ";
             sqlStr = sqlStr.Replace("{日期15}", date15);
             sqlStr = sqlStr.Replace("{日期30}", date30);
             sqlStr = sqlStr.Replace("{结束日期}", dateNow);
@@ -741,16 +742,17 @@ Left Join 商品属性表 As D On 商品表.供应商ID=D.属性ID
                 " 供应商表 ON 商品表.供应商ID = 供应商表.供应商ID LEFT OUTER JOIN" +
                 " 商品库存表 ON 商品表.商品ID = 商品库存表.商品ID LEFT OUTER JOIN" +
                 " (SELECT 商品ID, SUM(仓库数量) AS 总数量" +
-                " FROM 商品库存表 AS 商品库存表_1) GROUP BY 商品ID) AS 商品库存表_2 ON 商品库存表.商品ID = 商品库存表_2.商品ID" +
+                " FROM 商品库存表 AS 商品库存表_1 GROUP BY 商品ID) AS 商品库存表_2 ON 商品库存表.商品ID = 商品库存表_2.商品ID" +
                 " LEFT OUTER JOIN(select distinct 商品ID from 销售数据子表" +
                 " where 操作时间>=#@ '功能代码' @# and 操作时间<#@ '仅参数' @#) AS 销售数据子表 ON 销售数据子表.商品ID = 商品表.商品ID" +
                 " where 1=1 #条件#" +
-                " GROUP BY 商品表.商品ID,商品表.商品编号,荷载的运输路线.商品条件,商品表.商品名称,供应商表.供应商名称,商品表.计量方式,销售数据子表.商品ID,商品表.初始进价" +
+                " GROUP BY 商品表.商品ID,商品表.商品编号,商品表.商品名称,供应商表.供应商名称,商品表.计量方式,销售数据子表.商品ID,商品表.初始进价" +
                 " having 1=1 #库存条件#";
 
             //获取时间
             sqlStr = sqlStr.Replace("@ '可销天数' @ ='0'", "@ '可销天数' @ = " + str_可销天数);
-            sqlStr = sqlStr.Replace("@ '功能代码' @", str_销售天数);
+            sqlStr = sqlStr.Replace("@ '功能代码' @", DateTime.Now.AddDays(-int.Parse(str_销售天数.Trim(), CultureInfo.InvariantCulture)).ToString("yyyy-MM-dd"));
+            sqlStr = sqlStr.Replace("@ '仅参数' @", DateTime.Now.ToString("yyyy-MM-dd"));
             //获取商品条件
             sqlStr = sqlStr.Replace("#条件#", cond);
             //库存条件
