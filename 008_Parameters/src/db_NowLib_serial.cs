@@ -23,7 +23,7 @@ namespace Parameters
 		public decimal Select_商品序列号数(string str_商品ID)
 		{
 			string s=CS.Resource._126370;
-			s=s.Replace(CS.Resource._126530,str_商品ID);
+			s=s.Replace(CS.Resource._126530,(str_商品ID==null?null:str_商品ID.Replace("'","''")));
 			DataSet ds=dbFunction.GetDataSet(s);
 			if(ds!=null)
 			{
@@ -58,7 +58,7 @@ namespace Parameters
 			string sql=CS.Resource._11990;
 			sql+=CS.Resource._126546;
 			sql+=CS.Resource._17178;
-			sql+=str_商品ID;
+			sql+=(str_商品ID==null?null:str_商品ID.Replace("'","''"));
 			return dbFunction.ExecuteSQL(sql);
 		}
 		
@@ -188,7 +188,7 @@ namespace Parameters
 		{
 			string s=CS.Resource._127058;
 			s+=CS.Resource._127126;
-			s+=str_序列号;
+			s+=(str_序列号==null?null:str_序列号.Replace("'","''"));
 			return dbFunction.GetDataSet(s);
 		}
 		public DataSet SelectByCond(string cond)
