@@ -21,7 +21,7 @@ namespace Parameters
 		{
 			string strSQL = "delete dbo.tb_PanDianPi";
 			strSQL = strSQL + " from dbo.tb_PanDianPi";
-			strSQL = strSQL + cond;
+			strSQL = strSQL + " " + cond;
 			return  dbFunction.ExecuteSQL(strSQL);
 		}
 
