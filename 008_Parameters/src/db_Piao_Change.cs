@@ -149,7 +149,7 @@ namespace Parameters
             sql = sql.Replace("{商品条件3}", " and (zhang.ID_商品=" + ID_商品.ToString() + ")");
 
             string 批号 = str_批号 == null ? "" : str_批号.Replace("'", "''");
-            if (str_批号 != "")
+            if (批号 != "")
             {
                 sql = sql.Replace("{批号条件1}", " and piao.隶属批号='" + 批号 + "'");
                 sql = sql.Replace("{批号条件2}", " and zhang.隶属批号='" + 批号 + "'");
