@@ -33,7 +33,7 @@ namespace Parameters
         public DataSet Select_首次付款(string cond_日期)
         {
             string
-                SQL = "exec sp_Query首次付款 ";
+                SQL = "exec sp_Query首次付款 #{cond_日期}";
 
             SQL = SQL.Replace("#{cond_日期}", cond_日期.Replace("日期", "收款时间"));
 
@@ -278,7 +278,7 @@ namespace Parameters
         {
             string
                 SQL =
-         "select 操作员, sum(优惠额) as phrase,(sum(收款额)/sum(实收金额)) as Piccardo, '' as Remark2,case when SUM(应收金额)-SUM(实收金额)>0 then '已应收未收' when SUM(应收金额)-SUM(实收金额)<0 then '多收' else '已收欠款完全' end as  Remark1,case when SUM(应收金额)-SUM(实收金额)>0  then (SUM(应收金额)-SUM(实收金额)) else '' end as  Remark5,  SUM(销售金额) as Remark3, SUM(成本金额) as Remark4,SUM(利润) as Remark6,SUM(实收金额) as Remark7, 操作员  ";
+         "select 操作员, sum(优惠额) as phrase,case sum(实收金额) when 0 then 0 else (sum(收款额)/sum(实收金额)) end as Piccardo, '' as Remark2,case when SUM(应收金额)-SUM(实收金额)>0 then '已应收未收' when SUM(应收金额)-SUM(实收金额)<0 then '多收' else '已收欠款完全' end as  Remark1,case when SUM(应收金额)-SUM(实收金额)>0  then (SUM(应收金额)-SUM(实收金额)) else '' end as  Remark5,  SUM(销售金额) as Remark3, SUM(成本金额) as Remark4,SUM(利润) as Remark6,SUM(实收金额) as Remark7, 操作员  ";
             SQL += "from Query_票_POS where #{cond_日期}";
             SQL += " group by 排序,操作员 ";
 
@@ -502,12 +502,12 @@ namespace Parameters
                 dt = DateTime.Now.Date.AddDays(-int_多少天内没有进货);
             str_查日期字符串 = dt.ToString("yyyy/M/d");
             string
-                SQL = "select * from Query_POS_顾客上次进货时间查询 where 顾客ID>0 and ( 上次收货时间 >='{查日期}'{其他条件} ) {cond}";
+                SQL = "select * from Query_POS_顾客上次进货时间查询 where 顾客ID>0 and ( 上次收货时间 <'{查日期}'{其他条件} ) {cond}";
             SQL = SQL.Replace("{cond}", cond);
             SQL = SQL.Replace("{查日期}", str_查日期字符串);
 
             string
-                str_其他条件 = " or 上次收货时间 <='" + DateTime.Now.Date.ToString("yyyy/M/d") + "' or 上次收货时间 < '" + DateTime.Now.Date.AddYears(-1).ToString("yyyy/M/d") + "'";
+                str_其他条件 = "";
             SQL = SQL.Replace("{其他条件}", str_其他条件);
 
             return
