@@ -45,7 +45,7 @@ namespace Parameters
         /// </summary>
         public DataSet SelectPiaoInfoByCond商品ID(int 商品ID, string str_经办人)
         {
-            String str_SQL = " SELECT  *  FROM V_订单票表 WHERE 商品ID = '" + 商品ID.ToString() + str_经办人; ;
+            String str_SQL = " SELECT  *  FROM V_订单票表 WHERE 商品ID = '" + 商品ID.ToString() + "' " + str_经办人; ;
 
             str_SQL +=" AND 状态 = '" + CommonX.ListOrderState[(int)Frame.EnumX.订单状态.已锁定票].Trim() + "' ";
             return dbFunction.GetDataSet(str_SQL);
