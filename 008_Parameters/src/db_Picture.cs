@@ -221,7 +221,7 @@ namespace Parameters
                     else
                     {
                         base64String = "update 图片  Set ";
-                        base64String += " 分组 = @分组, 名称 = @名称, 状态 = @状态, 格式 = @格式 , 长度 = @长度, 备注 = @备注 ";
+                        base64String += " 分组 = @分组, 名称 = @名称, 状态 = @状态, 格式 = @格式 , 长度 = @长度, 备注 = @备注, 图片 = @图片 ";
                     }
                     base64String += " where PIC_ID =" + obj1.PIC_ID.ToString();
                 }
