@@ -33,17 +33,18 @@ namespace Parameters
                 string sql=null;
                 
                 sql = "SELECT "
-                  + "供应商资料.名称,供应商资料.联系人,供应商资料.联系电话,如意购订单.本次预付款,如意购订单.订单额,如意购订单.订单额*(1-如意购订单.折扣) as 实际订单金额,T100.订单次数  "
+                  + "供应商资料.名称,供应商资料.联系人,供应商资料.联系电话,SUM(如意购订单.本次预付款) AS 本次预付款,SUM(如意购订单.订单额) AS 订单额,SUM(如意购订单.订单额*(1-如意购订单.折扣)) as 实际订单金额,T100.订单次数  "
                   + " FROM "
-                  + "(SELECT   "
-                  + "如意购订单.供应商,如意购订单.本次预付款,如意购订单.订单额,如意购订单.折扣,如意购订单.订货日期 "
+                  + "(SELECT DISTINCT  "
+                  + "如意购订单.订货,如意购订单.供应商,如意购订单.本次预付款,如意购订单.订单额,如意购订单.折扣,如意购订单.订货日期 "
                   + "FROM 如意购订单 "
                   + " LEFT OUTER JOIN 如意购订单体  ON 如意购订单.订货 = 如意购订单体.订货 INNER JOIN 商品  ON 如意购订单体.商品ID = 商品.商品ID "
                   + " {cond}"
                   + " ) 如意购订单 "
                   + "INNER JOIN 供应商资料 ON (如意购订单.供应商 = 供应商资料.供应商ID)"
                   + " INNER JOIN"
-                  + " (select COUNT(订货) as 订单次数,供应商  FROM 如意购订单  GROUP BY 供应商) AS T100 ON 供应商资料.供应商ID = T100.供应商  order by 订单次数 desc ";
+                  + " (select COUNT(订货) as 订单次数,供应商  FROM 如意购订单  GROUP BY 供应商) AS T100 ON 供应商资料.供应商ID = T100.供应商 "
+                  + " GROUP BY 供应商资料.供应商ID,供应商资料.名称,供应商资料.联系人,供应商资料.联系电话,T100.订单次数  order by 订单次数 desc ";
                 sql = sql.Replace("{cond}", cond);
 
                 DataSet ds = dbFunction.GetDataSet(sql);
