@@ -28,7 +28,7 @@ namespace Parameters
         {
             string sql;
             sql = "select *,'' as 年份,'' as 分类,'' as 规格,'' as 单位 from  销售帐  where 销售票ID=" + ToSqlNumber(InPiaoID);
-            sql = sql + "group by 销售票ID";
+            sql = sql + " order by 销售票ID";
 
             return dbFunction.GetDataSet(sql);
         }
@@ -47,7 +47,7 @@ namespace Parameters
             }
             if (Type == "买受人")
             {
-                sql = sql + " where 商品ID in (select 商品ID from  申请进货 where 买受人ID=kaka)";
+                sql = sql + " where 商品ID in (select 商品ID from  申请进货 where 买受人ID='kaka')";
             }
             sql = sql.Replace("kaka", SqlText(GoodNameOrShuRuMa));
             return dbFunction.GetDataSet(sql);
