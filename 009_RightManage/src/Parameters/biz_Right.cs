@@ -422,7 +422,7 @@ namespace Parameters
 
         static public int GetExceptionNum(Exception e)
         {
-            return  (int)(e.GetType().GetProperty("HelpLink", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(e, new object[] { }));
+            return  Convert.ToInt32(e.GetType().GetProperty("HResult", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).GetValue(e, new object[] { }));
 
         }
 
