@@ -46,6 +46,7 @@ namespace Parameters
             sqlBuilder.AddField("权限值", obj1.权限值);
 
             sqlBuilder.SetUpdateWhere("权限ID", obj1.权限ID);
+            sqlBuilder.SetUpdateWhere("操作员ID", obj1.操作员ID);
 
             sSql = sqlBuilder.GetSql_Update();
             return dbFunction.ExecuteSQL(sSql);
