@@ -48,6 +48,7 @@ namespace Parameters
             sb.AddField("权限值", obj1.权限值);
 
             sb.SetUpdateWhere("角色ID", obj1.角色ID);
+            sb.SetUpdateWhere("操作员ID", obj1.操作员ID);
 
             string str_sql = (string)sb.GetSql_Update();
 
