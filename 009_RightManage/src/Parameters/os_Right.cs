@@ -157,6 +157,10 @@ namespace Parameters
         /// </summary>
         public o_Right getRight(string strType, string strName)
         {
+            if (objs == null)
+            {
+                return null;
+            }
             for (var i = 0; i < objs.Length; i++)
             {
                 var c = objs[i];
