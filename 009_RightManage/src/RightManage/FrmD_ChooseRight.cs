@@ -95,7 +95,7 @@ namespace RightManage
             iTemp = 0;
             foreach (DataGridViewRow rows in dgv_Right.Rows)
             {
-                if (rows.Cells["选择"].Value != null && rows.Cells["选择"].Value.ToString() == "true")
+                if (rows.Cells["选择"].Value != null && rows.Cells["选择"].Value.ToString() == "1")
                 {
                     // The hidden 权限ID column supplies the ID; a null value here would throw.
                     _strRightIDs += rows.Cells["权限ID"].Value.ToString() + ",";
