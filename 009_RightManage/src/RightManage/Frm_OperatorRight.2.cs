@@ -80,8 +80,8 @@ namespace RightManage {
 				return;
 			}
 			DataView dataView = new DataView(dataSet.Tables[0]);
-			// The sort on ID is required before FindRows can look up rows by the parent's text.
-			dataView.Sort = "[ID]";
+			// The sort on ParentMenuItemID is required before FindRows can look up rows by the parent's text.
+			dataView.Sort = "[ParentMenuItemID]";
 			// The full table is read again on every recursive call. Recursion stops at the first
 			// node that has no matching rows.
 			DataRowView[] array = (DataRowView[])dataView.FindRows(tnParent.Text);
@@ -90,9 +90,9 @@ namespace RightManage {
 			}
 			DataRowView[] array2 = array;
 			foreach (DataRowView dataRowView in array2) {
-				// The child node is labelled with ParentMenuItemID, and the next level is looked
+				// The child node is labelled with its ID, and the next level is looked
 				// up by that value.
-				TreeNode treeNode = tnParent.Nodes.Add(dataRowView["ParentMenuItemID"].ToString());
+				TreeNode treeNode = tnParent.Nodes.Add(dataRowView["ID"].ToString());
 				treeNode.Tag = dataRowView["MenuItemName"].ToString();
 				treeNode.Checked = false;
 				this.CreateTreeNodeBy(treeNode);
