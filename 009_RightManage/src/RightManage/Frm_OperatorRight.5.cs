@@ -82,7 +82,7 @@ namespace RightManage
         /// <param name="nRoot">分支点编号</param>
         private static string getEqName(TreeView treeView1, TreeNode nRoot)
         {
-            for (int i = 0; i < nRoot.GetNodeCount(true); i++)
+            for (int i = 0; i < nRoot.GetNodeCount(false); i++)
             {
                 if (nRoot.Nodes[i].Checked == true && nRoot.Name.IndexOf("_") >= 0 && nRoot.Name.Length > 5)
                     return nRoot.Name;
@@ -97,7 +97,7 @@ namespace RightManage
 
                     TreeNode item1 = rt.Nodes[rt.Nodes.IndexOf(nRoot) - 1];
                     if (item1.Nodes.Count > 0)
-                        return getEqName(treeView1, item1.Nodes[item1.GetNodeCount(true) - 1])+","+nRoot.Name;
+                        return getEqName(treeView1, item1.Nodes[item1.GetNodeCount(false) - 1])+","+nRoot.Name;
                 }
 
             }
@@ -187,14 +187,15 @@ namespace RightManage
 
                 if (nTmp.GetNodeCount(false) > 0)
                 {
-                    nTxt = getNodeByText(nTmp, ntags).Name;
-                    if (nTxt != "")
+                    TreeNode nFound = getNodeByText(nTmp, ntags);
+                    if (nFound != null)
                     {
-                        break;
+                        nTxt = nFound.Name;
+                        return nFound;
                     }
                 }
             }
-            return nTmp;
+            return null;
         }
 
 
@@ -219,7 +220,7 @@ namespace RightManage
         {
 
 
-            for (int i = 0; i < nRoot.GetNodeCount(true); i++)
+            for (int i = 0; i < nRoot.GetNodeCount(false); i++)
             {
                 TreeNode nTmp = nRoot.Nodes[i];
                 string nTmp1 = getNodeStatus(nTmp, dr);
@@ -347,19 +348,18 @@ namespace RightManage
             if (node.Parent == null)
                 return;
 
-            // Checking a node checks its parent and, through checkChilds, the parent's whole
-            // subtree, so every sibling is checked too.
+            // Checking a node checks its parent once all of the parent's children are checked.
             if (node.Checked)
             {
-                if (node.Parent.Checked == false)
-                    checkChilds(node.Parent, true);
+                if (node.Parent.Checked == false && isAllChildChecked(node.Parent))
+                    node.Parent.Checked = true;
                 this.udateParent(node.Parent);
             }
             else
             {
                 // On uncheck the parent keeps its state only if all its children are still
-                // checked. Otherwise the parent and its entire subtree are cleared.
-                checkChilds(node.Parent, isAllChildChecked(node.Parent));
+                // checked. Otherwise only the parent is cleared.
+                node.Parent.Checked = isAllChildChecked(node.Parent);
                 this.udateParent(node.Parent);
             }
         }
@@ -625,10 +625,10 @@ namespace RightManage
 
         private void LoadBindSource(DataView dv)
         {
-            // Binds before clearing the tree. CurrentRow is null for an empty view, which takes
+            // Binds before unchecking the tree. CurrentRow is null for an empty view, which takes
             // the early exit.
             dataGridView1.DataSource = dv;
-            treeView1.Nodes[0].Nodes.Clear();
+            checkChilds(treeView1.Nodes[0], false);
             if (dv == null || dv.Table == null || this.dataGridView1.CurrentRow == null ||
                 dv.Table.Columns.IndexOf("模块ID") < 0)
             {
@@ -654,13 +654,13 @@ namespace RightManage
                 // Walks map_1..map_6 and stops at the first false one. Each true map_j sets height
                 // 998 - (7 - j) * 22, so map_1 gives 866 and map_1..map_6 all true give 976.
                 // MaximumSize is not reset per row, so a row whose map_1 is false keeps the
-                // previous row's height. Convert.ToBoolean throws on DBNull.
+                // previous row's height. A DBNull flag counts as false.
                 for (int j = 1; j < 7; j++)
                 {
                     string field = "map_" + j;
                     if (dr.Table.Columns.IndexOf(field) < 0)
                         continue;
-                    if (!Convert.ToBoolean(dr[field]))
+                    if (dr[field] == DBNull.Value || !Convert.ToBoolean(dr[field]))
                         break;
                     this.MaximumSize = new System.Drawing.Size(1194, 998 - (7 - j) * 22);
 
