@@ -380,9 +380,10 @@ namespace RightManage
         private void MenuItem_菜单新增_Click(object sender, EventArgs e)
         {
             // addRight is the object held in os1.objs, not a copy, so clearing 权限ID for a
-            // same-level add changes the loaded list until it is reloaded.
+            // same-level add changes the loaded list until it is reloaded or the dialog is cancelled.
             Parameters.o_Right addRight = os1.objs[iNowPoint_base];
             string strOperate = "新增下级";
+            int oldRightID = 0;
             if (sender.GetType() == typeof(ToolStripMenuItem))
             {
                 ToolStripMenuItem miSender = (ToolStripMenuItem)sender;
@@ -393,6 +394,7 @@ namespace RightManage
                 }
                 if (miSender.Text == "新增同级权限")
                 {
+                    oldRightID = addRight.权限ID;
                     addRight.权限ID = 0;
                     strOperate = "新增同级";
                 }
@@ -408,6 +410,10 @@ namespace RightManage
                 // A null record or a menu record refreshes the tree; anything else refreshes the
                 // grid.
                 Refresh_Data((addRight == null || addRight.权限类别 == "菜单权限" ? false : true));
+            }
+            else if (strOperate == "新增同级")
+            {
+                addRight.权限ID = oldRightID;
             }
         }
         private void MenuItem_菜单修改_Click(object sender, EventArgs e)
