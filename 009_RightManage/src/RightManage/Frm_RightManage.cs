@@ -189,12 +189,12 @@ namespace RightManage
 
         private void ShowTexts()
         {
-            lb_Caption.Text = oRight.权限类别 + "-[编辑]";
-
             if (oRight == null)
             {
                 return;
             }
+
+            lb_Caption.Text = oRight.权限类别 + "-[编辑]";
 
             txt_权限ID.Text = oRight.权限ID.ToString();
             cb_权限类别.Text = oRight.权限类别;
@@ -286,7 +286,8 @@ namespace RightManage
 
         /// <summary>
         /// Validation failures are thrown, so btn_保存 shows the message and keeps the dialog open.
-        /// Errors from filling the object, Modify or Add are shown here and not rethrown.
+        /// Errors from filling the object are shown here and not rethrown. Errors from Modify or Add
+        /// are thrown in the same way, so the dialog stays open.
         /// </summary>
         private void SaveAll(string strOperate)
         {
@@ -362,9 +363,9 @@ namespace RightManage
                 {
                     Parameters.biz_Right.Modify(oRight_Saving);
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    MessageBox.Show(ex.Message);
+                    throw;
                 }
                 return;
             }
@@ -373,9 +374,9 @@ namespace RightManage
             {
                 Parameters.biz_Right.Add(oRight_Saving);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                MessageBox.Show(ex.Message);
+                throw;
             }
         }
 
@@ -405,8 +406,8 @@ namespace RightManage
         {
             try
             {
-                // A thrown exception here means a failed check. The dialog stays open so the user
-                // can correct the input.
+                // A thrown exception here means a failed check or save. The dialog stays open so the
+                // user can correct the input.
                 SaveAll(str_Operate);
             }
             catch (Exception ex)
