@@ -77,9 +77,8 @@ namespace service_Manage
             {
                 for (int i = 0; i < dgv_Main.Rows.Count; i++) //for
                 {
-                    // A null value in the filter column throws on ToString, so the whole sum
-                    // becomes decimal.MinValue.
-                    if (dgv_Main.Rows[i].Cells[FindColumn].Value.ToString() == FindValue) dec_合计值 += DataType.decimal_from_obj(dgv_Main.Rows[i].Cells[ColumnName].Value);
+                    // A row with a null value in the filter column is skipped.
+                    if (dgv_Main.Rows[i].Cells[FindColumn].Value != null && dgv_Main.Rows[i].Cells[FindColumn].Value.ToString() == FindValue) dec_合计值 += DataType.decimal_from_obj(dgv_Main.Rows[i].Cells[ColumnName].Value);
                 } //for
             }
             catch
@@ -635,7 +634,7 @@ namespace service_Manage
         {
             String sqlDemo;
 
-            if (global_Set.str_单机数据库类型 == "Access")
+            if (global_Set.str_单机数据库类型 != "Access")
             {
                 return sql;
             }
@@ -656,12 +655,13 @@ namespace service_Manage
         {
             int pos;
             string m,t;
+            int limit = s.ToString().Length;
             while (true)
             {
                 // The last CASE is rewritten first, so inner CASE blocks are converted before the
-                // one that encloses them. The loop ends only once no "CASE" text remains in any
-                // letter case.
-                pos = s.ToString().ToUpper().LastIndexOf("CASE");
+                // one that encloses them. The loop ends once every "CASE" text, in any letter
+                // case, has been passed to the rewriter.
+                pos = s.ToString().Substring(0, limit).ToUpper().LastIndexOf("CASE");
                 if (pos < 0) break;
 
                 // The text before the match is kept as is. Only the tail from this CASE onward is
@@ -670,6 +670,7 @@ namespace service_Manage
                 m = s.ToString().Substring(pos);
 
                 s = t + AccessSql_Case(m);
+                limit = Math.Min(pos + 3, s.ToString().Length);
             }
 
             return s.ToString();
@@ -765,9 +766,9 @@ namespace service_Manage
         {
             string t = ((Match)match).Value;
             string j = Regex.Match(t, @"(?<=top[\s]+)[\d]+", RegexOptions.IgnoreCase).Value;
-            // Every "top" in the matched text, in any case, becomes " limit(n)" with the count
-            // found above.
-            t = Regex.Replace(t, @"top", " limit(" + j + ")", RegexOptions.IgnoreCase);
+            // The first "top n" in the matched text is removed and " limit n" is appended with
+            // the count found above.
+            t = new Regex(@"top[\s]+" + j, RegexOptions.IgnoreCase).Replace(t, "", 1) + " limit " + j;
             t = Regex.Replace(t, @"other", "", RegexOptions.IgnoreCase);
             return t;
         }
@@ -775,11 +776,10 @@ namespace service_Manage
         /// <summary>函数转换，将year、month、day函数转化为等价的sqlite函数，暂时采用硬性替换策略。</summary>
         private static string SqlLite_年月日函数转换(Object s)
         {
-            // The argument is dropped. year(x), month(x) and day(x) always yield the current
-            // date's part, for example year(billdate) becomes strftime('%Y',date()).
-            s = Regex.Replace((String)s, @"year\([^)]*?\)", "strftime('%Y',date())", RegexOptions.IgnoreCase);
-            s = Regex.Replace((String)s, @"month\([^)]*?\)", "strftime('%m',date())", RegexOptions.IgnoreCase);
-            s = Regex.Replace((String)s, @"day\([^)]*?\)", "strftime('%d',date())", RegexOptions.IgnoreCase);
+            // The argument is kept, for example year(billdate) becomes strftime('%Y',billdate).
+            s = Regex.Replace((String)s, @"year\(([^)]*?)\)", "strftime('%Y',$1)", RegexOptions.IgnoreCase);
+            s = Regex.Replace((String)s, @"month\(([^)]*?)\)", "strftime('%m',$1)", RegexOptions.IgnoreCase);
+            s = Regex.Replace((String)s, @"day\(([^)]*?)\)", "strftime('%d',$1)", RegexOptions.IgnoreCase);
 
             return (string)s;
         }
@@ -805,9 +805,8 @@ namespace service_Manage
         /// <summary>sqlite中可能会对str函数不太支持，因此直接删除此函数</summary>
         private static string SqlLite_去掉str函数(Object s)
         {
-            // The lookbehind and lookahead keep "str(" and ")" outside the match, so only the
-            // argument text inside the parentheses is replaced.
-            return Regex.Replace((String)s, @"((?<=str[\s]*?\()(.*?)(?=\)))", new MatchEvaluator(SqlLite_去掉str函数_Once),
+            // Each str( ) call is replaced by its first argument.
+            return Regex.Replace((String)s, @"\bstr[\s]*\(([^(),]*)[^()]*\)", "$1",
                     RegexOptions.IgnoreCase | RegexOptions.Compiled);
         }
 
