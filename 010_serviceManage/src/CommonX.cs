@@ -280,7 +280,7 @@ namespace service_Manage
 
                 string sss = "IP Address: (.*?)<br>";
 
-                ss = Regex.Match(ss, sss).ToString();
+                ss = Regex.Match(ss, sss).Groups[1].Value;
             }
             catch
             {
@@ -315,7 +315,7 @@ namespace service_Manage
                 // The text between the marker and the last closing tag is taken. If a marker is
                 // missing, IndexOf or LastIndexOf returns -1, Substring may throw, and the catch
                 // turns that into an empty result.
-                ss = ss.Substring(ss.IndexOf(ssLora) + 1, ss.LastIndexOf(ssBefore) - ss.IndexOf(ssLora) - 1);
+                ss = ss.Substring(ss.IndexOf(ssLora) + ssLora.Length, ss.LastIndexOf(ssBefore) - ss.IndexOf(ssLora) - ssLora.Length);
             }
             catch
             {
@@ -345,7 +345,7 @@ namespace service_Manage
                 string ssLora = "<h2>";
                 string ssBefore = ")</h2>";
 
-                ss = ss.Substring(ss.IndexOf(ssLora) + 1, ss.LastIndexOf(ssBefore) - ss.IndexOf(ssLora) - 1);
+                ss = ss.Substring(ss.IndexOf(ssLora) + ssLora.Length, ss.LastIndexOf(ssBefore) - ss.IndexOf(ssLora) - ssLora.Length);
             }
             catch
             {
@@ -1007,7 +1007,7 @@ namespace service_Manage
         {
             //连接字符串
             string sConnectString = "Password=" + sPassword + ";User ID=" + sLoginName + ";Data Source=" + sServerName +
-                                    ";Initial Catalog=" + DBName + ";";
+                                    ";Initial Catalog=master;";
 
             // WITH REPLACE lets the restore overwrite an existing database of the same name.
             // Without it, the server refuses when the names or files differ.
