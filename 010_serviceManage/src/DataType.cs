@@ -216,14 +216,14 @@ namespace service_Manage
 
                     return strToDouble(((TextBox)obj1).Text.Trim());
                 }
-                // A NumericUpDown also takes this branch, but the cast to ComboBox then throws and
-                // the catch turns that into 0, as does a null SelectedValue.
+                // A NumericUpDown also takes this branch and reads its Value; a null SelectedValue
+                // on a ComboBox makes the catch return 0.
                 if ("System.Windows.Forms.ComboBox" == s || "System.Windows.Forms.NumericUpDown" == s)
                 {
                     double val;
                     try
                     {
-                        val = strToDouble(((ComboBox)obj1).SelectedValue.ToString());
+                        val = strToDouble(obj1 is NumericUpDown ? ((NumericUpDown)obj1).Value.ToString() : ((ComboBox)obj1).SelectedValue.ToString());
                     }
                     catch
                     {
@@ -269,7 +269,7 @@ namespace service_Manage
                     int val;
                     try
                     {
-                        val = strToInt(((ComboBox)obj1).SelectedValue.ToString());
+                        val = strToInt(obj1 is NumericUpDown ? ((NumericUpDown)obj1).Value.ToString() : ((ComboBox)obj1).SelectedValue.ToString());
                     }
                     catch
                     {
