@@ -93,7 +93,7 @@ namespace service_Manage.Database
         public void CloseConnect()
         {
             if (_isDoing_事务 == true) return;
-            if (global_Set.isAccessDatabase)
+            if (dbConnectBase != null)
             {
                 try
                 {
