@@ -51,7 +51,7 @@ namespace service_Manage
                 this.DialogResult = System.Windows.Forms.DialogResult.None;
                 return;
             }
-            if (txt_新海卡号.Text.Contains("@"))
+            if (!txt_新海卡号.Text.Contains("@"))
             {
                 MessageBox.Show("您的新海卡号未输入@字符，请重新检查！");
                 this.DialogResult = System.Windows.Forms.DialogResult.None;
