@@ -157,6 +157,8 @@ namespace service_Manage
             Tool.TxtEdit_定位文本框滚动界面(txt_日志_云备份);
         }
 
+        private DateTime dt_上次定时删除 = DateTime.MinValue;
+
         private void timer_定时删除文件_Tick(object sender, EventArgs e)
         {
             int saveDays, delDays, saveSize;
@@ -174,6 +176,13 @@ namespace service_Manage
                         {
                             return;
                         }
+                        // Only the first tick within the set minute runs the purge.
+                        DateTime dt_本分钟 = new DateTime(dt.Year, dt.Month, dt.Day, dt.Hour, dt.Minute, 0);
+                        if (dt_本分钟 == dt_上次定时删除)
+                        {
+                            return;
+                        }
+                        dt_上次定时删除 = dt_本分钟;
 
                         this.txt_定时删除记录.Clear();
                         // The timer is stopped while the purge runs and restarted afterwards, so a
