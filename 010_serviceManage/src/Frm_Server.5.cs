@@ -150,6 +150,12 @@ namespace service_Manage
             {
                 str_发送IP = str_IP_方式4;
             }
+            if ((global_Set.sIP获取方式 == 2 || global_Set.sIP获取方式 == 3 || global_Set.sIP获取方式 == 4)
+                && !CheckIP(str_发送IP))
+            {
+                WriteInfoLine(txt_日志_动态IP, "获取IP失败,跳出..");
+                return;
+            }
 
             WriteInfoLine(txt_日志_动态IP, str_账号提示 + "发送IP:" + str_发送IP + ",");
 
