@@ -306,6 +306,7 @@ namespace service_Manage
             // The restore always downloads to this one fixed name in the backup directory, so each
             // restore replaces the file left by the previous one.
             string str_数据库文件名 = global_Set.DB_备份目录 + "Data_RESTORED_DATABASE.BAK";
+            if (File.Exists(str_数据库文件名)) File.Delete(str_数据库文件名);
 
             _err_下载 = Class_云还原功能函数.Cloud_下载(str_卡号, cos, int_备份服务器ID, str_文件名, str_数据库文件名, ref _backWorker_还原);
 
@@ -318,8 +319,15 @@ namespace service_Manage
             }
             while (_backWorker_还原.IsBusy);
 
-            // Reuses _err_下载, so an error returned by the download step above is overwritten by
-            // the restore result and never shown.
+            if (_err_下载 != "" || !File.Exists(str_数据库文件名))
+            {
+                MessageBox.Show(_err_下载 != "" ? _err_下载 : "下载备份文件失败!");
+                btn_从互联网还原.Enabled = true;
+                panel_下载进度.Visible = false;
+                return;
+            }
+
+            // Reuses _err_下载 for the restore result once the download step has succeeded.
             _err_下载 = Class_云还原功能函数.Cloud_还原(str_卡号, cos, int_备份服务器ID, str_文件名, global_Set.Cloud_用户安全密码,
                 global_Set.sServerName, global_Set.str_实例名或端口号, global_Set.sLoginName, global_Set.sPassword, str_数据库名称);
 
