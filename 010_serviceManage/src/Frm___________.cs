@@ -101,6 +101,8 @@ namespace service_Manage
         }
         private void backgroundWorker_刷新云备份_DoWork(object sender, DoWorkEventArgs e)
         {
+            _Err_刷新备份文件列表 = "";
+            this._Dt_备份列表 = null;
             string str_卡号 = get_卡号(cb_卡号列表_还原.Text);
             string str_备份方案ID = get_备份方案ID(cb_卡号列表_还原.Text);
             string str_错误 = "";
@@ -264,9 +266,15 @@ namespace service_Manage
             {
                 Application.DoEvents();
             } while (_backWorker_还原.IsBusy);
+            if (_err_下载 != "")
+            {
+                MessageBox.Show(_err_下载);
+                panel_下载进度.Visible = false;
+                btn_从互联网还原.Enabled = true;
+                return;
+            }
 
-            // This reuses _err_下载, so the download error set above is replaced by the restore
-            // result and only the restore result is shown.
+            // This reuses _err_下载 for the restore result once the download has succeeded.
             _err_下载 = Class_云还原功能函数.Cloud_还原(str_卡号, ftp, int_这道行的备份服务器ID, str_这道行的文件名,
                 global_Set.Cloud_用户安全密码, global_Set.sServerName, global_Set.str_实例名或端口号,
                 global_Set.sLoginName, global_Set.sPassword, str_帐套名);
