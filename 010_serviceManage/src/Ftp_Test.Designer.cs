@@ -222,7 +222,7 @@ namespace service_Manage
             this.label7.Name = "label7";
             this.label7.Size = new System.Drawing.Size(59, 12);
             this.label7.TabIndex = 23;
-            this.label7.Text = "服务器用户";
+            this.label7.Text = "服务器密码";
             // 
             // txt_ftpPath
             // 
@@ -239,7 +239,7 @@ namespace service_Manage
             this.label6.Name = "label6";
             this.label6.Size = new System.Drawing.Size(71, 12);
             this.label6.TabIndex = 20;
-            this.label6.Text = "服务器密码";
+            this.label6.Text = "服务器用户";
             // 
             // label3
             // 
