@@ -69,7 +69,7 @@ namespace service_Manage
         /// </example>
         public static void DataBindings(object obj, Type myType)
         {
-            string objType = obj.GetType().Name.ToString();
+            string objType = obj.GetType().FullName.ToString();
 
             if (!objType.Equals("System.Windows.Forms.ComboBox"))
             {
