@@ -129,6 +129,7 @@ namespace System.Data.OleDb
         }
 
         static readonly System.Text.RegularExpressions.Regex MidnightDate = new System.Text.RegularExpressions.Regex(@"^'\d{4}-\d{2}-\d{2} 00:00:00(\.0+)?'$");
+        static readonly System.Text.RegularExpressions.Regex SlashDate = new System.Text.RegularExpressions.Regex(@"^'\d{4}/\d{1,2}/\d{1,2}'$");
         static Tok Quote(string s) { return new Tok(K.Str, "'" + s.Replace("'", "''") + "'"); }
 
         // ---------------------------------------------------------------- statements
@@ -171,9 +172,10 @@ namespace System.Data.OleDb
                 Names(t);
                 NumericCompare(t);
                 // A date at midnight is the date itself, as SQL Server compares them, so dates kept as text compare alike:
-                // '2020-01-02 00:00:00' -> '2020-01-02'.
+                // '2020-01-02 00:00:00' -> '2020-01-02', '2020/1/2' -> '2020-01-02'.
                 for (int i = 0; i < t.Count; i++)
                     if (t[i].K == K.Str && MidnightDate.IsMatch(t[i].S)) t[i] = Quote(t[i].Value.Substring(0, 10));
+                    else if (t[i].K == K.Str && SlashDate.IsMatch(t[i].S)) t[i] = Quote(DateTime.ParseExact(t[i].Value, "yyyy/M/d", CultureInfo.InvariantCulture).ToString("yyyy-MM-dd"));
                 Dml(t, f);
                 Calls(t);
                 for (int i = t.Count - 1; i >= 0; i--) if (t[i].Is("select")) Select(t, i);
