@@ -69,7 +69,10 @@ namespace Tests.Query_
                 Assert.Equal(1, debt.Rows.Count);
                 Assert.Equal(2.5m, Convert.ToDecimal(debt.Rows[0].Cells["欠款金额"].Value));
 
-                var last = Field<DataGridView>(frm, "dgv_顾客上次进货时间查询");
+                var last = Field<DataGridView>(frm, "dgv_顾客上次进货时间查询");    // bought ten days ago: not 30 days without
+                Assert.Equal(0, last.Rows.Count);
+                Field<Frame.TextNumBox>(frm, "txt_多少天内没有进货").Text = "5";
+                Call(frm, "btn_查询_顾客上次进货时间查询_Click", null, EventArgs.Empty);
                 Assert.Equal(1, last.Rows.Count);
                 Assert.Equal(10, Convert.ToInt32(last.Rows[0].Cells["至今未发生交易天数"].Value));
                 frm.Close();
