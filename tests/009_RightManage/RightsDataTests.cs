@@ -94,6 +94,25 @@ namespace Tests.RightManage
         }
 
         [Fact]
+        public void UpdatesOfAnOperatorsRightOrRole_LeaveOtherOperatorsWithTheSameRightOrRole_AndADuplicateLinkIsToldByItsNumber()
+        {
+            NewAccountSet();
+            int a = NewOperator("张三"), b = NewOperator("李四");
+            Assert.True(biz_OperatorRight.SaveIt(new o_OperatorRight { 操作员ID = a, 权限ID = 101, 权限值 = "True" }, true));
+            Assert.True(biz_OperatorRight.SaveIt(new o_OperatorRight { 操作员ID = b, 权限ID = 101, 权限值 = "True" }, true));
+            Assert.True(new db_OperatorRight().Update(new o_OperatorRight { 操作员ID = a, 权限ID = 101, 权限值 = "False" }));
+            Assert.Equal("True", base_db.dbFunction.GetStringValue("select 权限值 from OperatorRight where 权限ID=101 and 操作员ID=" + b));
+
+            Assert.True(biz_OperatorRole.Add(new o_OperatorRole { 操作员ID = a, 角色ID = 1, 权限值 = "" }));
+            Assert.True(biz_OperatorRole.Add(new o_OperatorRole { 操作员ID = b, 角色ID = 1, 权限值 = "" }));
+            Assert.True(biz_OperatorRole.Modify(new o_OperatorRole { 操作员ID = a, 角色ID = 1, 权限值 = "x" }));
+            Assert.Equal(1, base_db.dbFunction.GetIntValue("select count(*) from 操作员角色表 where 角色ID=1 and 权限值='' and 操作员ID=" + b));
+
+            // biz_OperatorRole.Add answers false for the error number of a duplicate key (an OleDb HRESULT)
+            Assert.Equal(-2147217873, biz_Right.GetExceptionNum(new System.Runtime.InteropServices.COMException("", -2147217873)));
+        }
+
+        [Fact]
         public void NewCatalogueRight_IsWrittenToTheFileAndGetsItsRoleRightRow()
         {
             NewAccountSet();
