@@ -151,6 +151,32 @@ namespace Tests.ServerManager
             }
         }
 
+        [Fact]
+        public void ScheduledDeleteRunsOnceInItsMinuteAndItsRecordStays()
+        {
+            string root = Path.Combine(_dir, "files"), sub = Path.Combine(root, "empty");
+            Directory.CreateDirectory(sub);
+            S.global_Set.is_租用服务器模式 = true;
+            using (var frm = new S.Frm_Server())
+            {
+                while (DateTime.Now.Second >= 58) System.Threading.Thread.Sleep(200);
+                Field<DateTimePicker>(frm, "dtp_删除时间").Value = DateTime.Now;
+                Field<TextBox>(frm, "txt_删除路径").Text = root;
+                Field<CheckBox>(frm, "chk_定时删除").Checked = true;
+                Call(frm, "timer_定时删除文件_Tick", null, EventArgs.Empty);
+                Call(frm, "timer_定时删除文件_Tick", null, EventArgs.Empty);   // the timer (55 s) can tick twice in the set minute
+                Assert.False(Directory.Exists(sub));
+                Assert.Contains("删除空文件夹", Field<TextBox>(frm, "txt_定时删除记录").Text);
+            }
+            S.global_Set.is_租用服务器模式 = false;
+        }
+
+        [Fact]
+        public void SqlOfTheServerManagerKeepsTheFirstArgumentOfStr()
+        {
+            Assert.Equal("select a from t where b = 1", S.CommFun.AutoConvertSql("select str(a,10) from t where b = 1"));
+        }
+
         private static long Rows(string file)
         {
             using (var c = new SqliteConnection("Data Source=" + file))
@@ -196,6 +222,7 @@ namespace Tests.ServerManager
                     var list = (DataTable)frm.cb_数据库名称.DataSource;
                     Assert.Contains(list.Rows.Cast<DataRow>(), r => (string)r["DATABASE_NAME"] == "book1");
                     Assert.False(File.Exists(Path.Combine(_dir, "master.mdb")));
+                    Assert.Equal(ConnectionState.Closed, S.Database.base_db.dbFunction.DbConnect1.State);   // the query closed its connection
                 }
             }
             finally
