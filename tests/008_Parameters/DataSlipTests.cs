@@ -81,5 +81,26 @@ namespace Tests.Parameters008
             Assert.True(biz_NowLib.Add(new o_NowLib { 商品ID = otherID, 仓库ID = 1, 数量 = 0, 进价 = 9 }, ref stockID));
             Assert.Equal(4m, global::Parameters.ShangPin.成本核算.Get_平均成本价(goodsID.ToString()));
         }
+
+        [Fact]
+        public void MachinesAndShifts_AnotherMachineOnlineIsSeen_AShiftRowDeletes()
+        {
+            NewAccountSet();
+            int saved = global_Set.ComputerNum;
+            Assert.Equal("", biz_ComputerLogin.ComputerLogin("PC-A"));
+            int own = global_Set.ComputerNum;
+            Assert.True(biz_ComputerLogin.Check_非本机的登录());          // only this machine is online
+            Assert.Equal("", biz_ComputerLogin.ComputerLogin("PC-B"));
+            global_Set.ComputerNum = own;
+            Assert.False(biz_ComputerLogin.Check_非本机的登录());         // PC-B is online too
+            Assert.True(biz_ComputerLogin.ComputerLogout("PC-B"));
+            Assert.True(biz_ComputerLogin.Check_非本机的登录());
+            global_Set.ComputerNum = saved;
+
+            int groupID = 0;
+            Assert.True(biz_ChangeGroup.Add(new o_ChangeGroup { 交班操作员 = "管理员", 交班时间 = DateTime.Now }, ref groupID));
+            Assert.True(biz_ChangeGroup.Delete(groupID.ToString()));
+            Assert.Null(biz_ChangeGroup.Query_oByID(groupID.ToString()));
+        }
     }
 }
