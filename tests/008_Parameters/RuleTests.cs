@@ -81,6 +81,62 @@ namespace Tests.Parameters008
         }
 
         [Fact]
+        public void TransferAudit_InTwoSteps_BooksTheSourceOutOnce()
+        {
+            NewAccountSet();
+            int goodsID;
+            int piaoID = NewTransfer(out goodsID);
+            Assert.Equal("", 调库管理.AuditingPiaoTo(piaoID.ToString(), "调帐"));              // booked out, on its way
+            Assert.Equal("审核未通过", biz_Piao_To.Query_oByID(piaoID.ToString()).票状态);
+            Assert.Equal(6, Stock(goodsID, 1));
+
+            Assert.Equal("请点击按钮[直接增减库存调帐]", 调库管理.AuditingPiaoTo(piaoID.ToString(), "调帐直接增减库存"));
+            Assert.Equal(6, Stock(goodsID, 1));
+            Assert.Equal("", 调库管理.AuditingPiaoTo(piaoID.ToString(), "直接增减库存"));        // booked in
+            Assert.Equal(6, Stock(goodsID, 1));
+            Assert.Equal(4, Stock(goodsID, 2));
+            Assert.Equal("已审核", biz_Piao_To.Query_oByID(piaoID.ToString()).票状态);
+        }
+
+        [Fact]
+        public void StockRows_ABlankBatchFindsANullBatch_AndSortsBesideABatch()
+        {
+            NewAccountSet();
+            string costing = global_Set.str_成本核算;
+            global_Set.str_成本核算 = "";
+            try
+            {
+                int goodsID = 0;
+                Assert.True(biz_Goods.Add(new o_Goods { 品名 = "A", 零售价 = 5 }, ref goodsID));
+                Assert.Equal("", 库存管理.SaveNowLib(new o_NowLib { 商品ID = goodsID, 仓库ID = 1, 数量 = 10, 进价 = 2 }, 库存管理.Enum是否允许新增库存.允许新增库存));
+                Assert.True(base_db.dbFunction.ExecuteSQL("update 商品库存表 set 批号 = null where 商品ID = " + goodsID));
+                o_NowLib row = 库存管理.Select_NowLib(new o_NowLib { 商品ID = goodsID, 仓库ID = 1, 批号 = null });
+                Assert.NotNull(row);
+                Assert.Equal(10, row.数量);
+
+                List<o_NowLib> merged = 库存管理.Do_处理进价相同的变更库存(new List<o_NowLib> {
+                    new o_NowLib { 商品ID = goodsID, 仓库ID = 1, 批号 = "B1", 数量 = 1, 进价 = 2 },
+                    new o_NowLib { 商品ID = goodsID, 仓库ID = 1, 批号 = null, 数量 = 2, 进价 = 3 } });
+                Assert.Equal(2, merged.Count);
+            }
+            finally { global_Set.str_成本核算 = costing; }
+        }
+
+        [Fact]
+        public void SalePrice_ACustomerTypeWithoutDiscountLeavesTheRetailPrice()
+        {
+            NewAccountSet();
+            Assert.True(biz_CustomerType.Add(new o_CustomerType { 类型名称 = "普通", 折扣 = 0 }));
+            Assert.True(biz_CustomerType.Add(new o_CustomerType { 类型名称 = "会员", 折扣 = 0.8m }));
+            o_Goods goods = new o_Goods { 品名 = "A", 零售价 = 10 };
+            o_Customer plain = new o_Customer { 顾客ID = 5, 顾客类型ID = 1 };
+            o_Customer member = new o_Customer { 顾客ID = 6, 顾客类型ID = 2 };
+            Assert.Equal(10, global::Parameters.ShangPin.售价.Compute_售价("单一零售价", "优先顾客类型折扣", goods, plain));
+            Assert.Equal(10, global::Parameters.ShangPin.售价.Compute_售价("单一零售价", "考虑客户折扣", goods, plain));
+            Assert.Equal(8, global::Parameters.ShangPin.售价.Compute_售价("单一零售价", "优先顾客类型折扣", goods, member));
+        }
+
+        [Fact]
         public void BusyState_ABillOpenOnAnotherMachineIsBusy_OwnMachineIsNot()
         {
             NewAccountSet();
@@ -269,6 +325,9 @@ namespace Tests.Parameters008
             rec = biz_YingSF_rec.Query_oByID(ret.Int_付款记录ID.ToString());
             Assert.Equal("该记录已作废，无法继续操作.", 付款记录.isKillRecord(rec));
             Assert.Equal("该记录已作废，无法继续操作.", 付款记录.KillRecord_收款_预收预付(rec));
+            // the cash-book record of a voided payment is not voided again
+            Assert.Equal("作废数据 时找不到 对应的资金记录", Biz_Finance.Kill_FinanceRecord(rec.付款记录ID, rec.金额));
+            Assert.Equal(0, biz_Finance_ZiChan.Query_oByID(cash.ToString()).金额);
         }
 
         [Fact]
