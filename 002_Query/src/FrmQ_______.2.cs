@@ -110,12 +110,16 @@ namespace DataQuery
         {
             // Setting Text re-raises TextChanged; the second pass finds the text already upper
             // case and stops.
+            int pos = txt_拼音码.SelectionStart;
             txt_拼音码.Text = txt_拼音码.Text.ToUpper();
+            txt_拼音码.SelectionStart = pos;
         }
 
         private void txt_拼音码_明细_TextChanged(object sender, EventArgs e)
         {
+            int pos = txt_拼音码明细.SelectionStart;
             txt_拼音码明细.Text = txt_拼音码明细.Text.ToUpper();
+            txt_拼音码明细.SelectionStart = pos;
         }
 
         private void Query_采购明细_MagicQuery查询事件()
