@@ -247,12 +247,16 @@ namespace DataQuery
         {
             // Setting Text inside its own TextChanged raises the event again; it stops once
             // ToSearchStr returns the same text.
+            int pos = txt_拼音码.SelectionStart;
             txt_拼音码.Text = ConvertE.ToSearchStr(txt_拼音码.Text);
+            txt_拼音码.SelectionStart = pos;
         }
 
         private void txt_拼音码_销售明细_TextChanged(object sender, EventArgs e)
         {
+            int pos = txt_拼音码_销售明细.SelectionStart;
             txt_拼音码_销售明细.Text = ConvertE.ToSearchStr(txt_拼音码_销售明细.Text);
+            txt_拼音码_销售明细.SelectionStart = pos;
         }
 
         /// <summary>
