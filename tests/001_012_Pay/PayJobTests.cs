@@ -28,6 +28,18 @@ namespace Tests.Pay
         }
 
         [Fact]
+        public void AlipayPaymentWithoutAnOrderNumberGetsAGeneratedOne()
+        {
+            API_alipay api = new API_alipay(new Parameter_SysInfo(""), new Parameter_IsvInfo("app", "key", "isv", "pid", ""));
+            Parameter_Order_支付 order = new Parameter_Order_支付();
+            order.decimal_订单金额 = 12.5m;
+            order.string_手机授权码 = "281234567890123456";
+            string tradeNo = "";
+            Assert.NotEqual("", api.AlipayTradePay(order, ref tradeNo));
+            Assert.NotEqual("", tradeNo);
+        }
+
+        [Fact]
         public void WeChatScanPaymentEndsUnpaid()
         {
             string tradeNo = "";
