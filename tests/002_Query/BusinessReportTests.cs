@@ -78,6 +78,10 @@ namespace Tests.Query_
                 Assert.Equal(15m, Cell(profit, 0, "简单销售总价"));
                 Assert.Equal(-5m, Cell(profit, 0, "简单进销差额"));
                 Assert.Equal(9m, Cell(profit, 0, "净利润"));
+
+                Call(frm, "Refresh_报表分页");                                    // the daily tab's report goes on the daily page
+                Assert.Equal(1, Field<Control>(frm, "panel_日报表").Controls.Count);
+                Assert.Equal(0, Field<Control>(frm, "panel_月报表").Controls.Count);
                 frm.Close();
             }
         }
