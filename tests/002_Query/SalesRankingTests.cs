@@ -72,6 +72,13 @@ namespace Tests.Query_
                 Assert.Contains("销售金额38.0000", total);
                 Assert.Contains("毛利24.00", total);
                 Assert.Contains("成本14.00", total);
+                dtp._BeginDate = today.AddDays(-14);                          // the earlier period ends the day before the begin
+                Call(frm, "btn_查询_Click", null, EventArgs.Empty);
+                Assert.Equal(10m, Convert.ToDecimal(Rows(商品)[0]["上期销售金额"]));
+                Assert.True(Frame.Database.base_db.dbFunction.ExecuteSQL("update 商品基础档案 set 商家编码 = '1001' where 商品ID = " + b));
+                Field<TextNumBox>(frm, "txt_编码").Text = "1001";              // one goods by its code
+                Call(frm, "btn_查询_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { b }, Rows(商品).Select(r => Convert.ToInt32(r["商品ID"])).ToArray());
 
                 var 分类 = Field<DataGridView>(frm, "dgv_分类排行");   // this month's sales by category
                 Field<DateInterval>(frm, "dtp_分类排行")._BeginDate = today.AddDays(-9);
@@ -85,9 +92,11 @@ namespace Tests.Query_
 
                 Field<DateInterval>(frm, "dtp_顾客排行")._BeginDate = today.AddDays(-9);   // the customer ranking
                 Field<DateInterval>(frm, "dtp_顾客排行")._EndDate = today.AddDays(1);       // its bills' end day is not counted
+                Field<CheckBox>(frm, "chk_计算前期").Checked = true;
                 Call(frm, "btn_查询_顾客排行_Click", null, EventArgs.Empty);
                 DataRow[] customers = Rows(Field<DataGridViewEx>(frm, "dgv_顾客排行"));
                 Assert.Equal(new[] { c2, 1 }, customers.Select(r => Convert.ToInt32(r["顾客ID"])).ToArray());   // 23 before 15
+                Assert.Equal(new[] { 0m, 10m }, customers.Select(r => Convert.ToDecimal(r["推算应收"])).ToArray());   // the earlier period
                 Assert.Equal(23m, Convert.ToDecimal(customers[0]["金额"]));
                 Assert.Contains("毛利：", Field<TextBoxLine>(frm, "txt_顾客排行").Text);
                 Call(frm, "Refresh_DGV票");                                              // the bills of the selected customer
