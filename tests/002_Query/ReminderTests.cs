@@ -111,6 +111,7 @@ namespace Tests.Query_
                 Field<Frame.TextNumBox>(frm, "txt_欠款金额大于").Text = "3";           // more than is owed
                 Call(frm, "btn_查询_顾客欠款_Click", null, EventArgs.Empty);
                 Assert.Equal(0, debt.Rows.Count);
+                Field<Common.MyComboBox>(frm, "cb_欠款预警日期").SelectedIndex = 1;
                 frm.Close();
             }
             using (var frm = new DataQuery.Frm_近效期商品查询())
@@ -119,6 +120,7 @@ namespace Tests.Query_
                 Application.DoEvents();
                 Assert.Equal("2", Field<global::DevComponents.Editors.IntegerInput>(frm, "int_几个月之内").Text);
                 Assert.Equal("3.00", Field<Frame.TextNumBox>(frm, "txt_欠款金额大于").Text);
+                Assert.Equal("一个月", Field<Common.MyComboBox>(frm, "cb_欠款预警日期").Text);
                 Assert.Equal(0, Field<DataGridView>(frm, "dgv_顾客欠款").Rows.Count);
                 frm.Close();
             }
