@@ -48,6 +48,11 @@ namespace Tests.Query_
                 Field<CheckBox>(frm, "chk_供应商").Checked = true;
                 Call(frm, "RefreshData_Piao");
                 Assert.Equal("二号供应商", ((DataTable)票.DataSource).Rows.Cast<DataRow>().Single()["供应商名称"]);
+
+                var py = Field<TextBox>(frm, "txt_拼音码");                         // a code typed in lower case reads upper case, in order
+                py.SelectedText = "a";
+                py.SelectedText = "b";
+                Assert.Equal("AB", py.Text);
                 frm.Close();
             }
         }
