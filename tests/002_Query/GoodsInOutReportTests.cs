@@ -48,6 +48,21 @@ namespace Tests.Query_
                 Assert.Equal("14.00", Convert.ToString(dgv.Rows[((DataTable)dgv.DataSource).Rows.IndexOf(rowsA[1])].Cells["结余金额"].Value));   // 20 - 6
                 frm.Close();
             }
+
+            Rights();                                                             // without the right to see costs
+            using (var frm = new DataQuery.FrmQ_商品进销情况报表())
+            {
+                frm.Show();
+                Call(frm, "btn_查询_Click", null, EventArgs.Empty);
+                string total = Field<TextBoxLine>(frm, "txt_合计").Text;
+                Assert.Contains("销售金额15.00元", total);
+                Assert.DoesNotContain("成本", total);
+                Assert.DoesNotContain("利润", total);
+                var worker = Field<BackgroundWorker>(frm, "backWork_计算结余数据");
+                DateTime until = DateTime.Now.AddSeconds(20);
+                while (worker.IsBusy && DateTime.Now < until) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                frm.Close();
+            }
         }
     }
 }
