@@ -59,6 +59,26 @@ namespace Tests.Query_
                 Assert.Equal("XS002", ((DataTable)票.DataSource).Rows.Cast<DataRow>().Single()["票号"]);
                 frm.Close();
             }
+
+            Assert.True(Frame.Database.base_db.dbFunction.ExecuteSQL("update piao_out set 仓库ID = " + Warehouse("二号店") + " where 票号 = 'XS002'"));
+            global_Set.is_连锁模式 = true;                                        // a chain store's user who may query every store
+            global_Set.LimitLibID = 1;                                           // leaves the store box at 全部: both stores' bills
+            Rights("销售查询", "全仓库查询权");
+            try
+            {
+                using (var frm = new DataQuery.FrmQ_销售查询())
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Assert.Equal(2, ((DataTable)Field<DataGridViewEx>(frm, "dgv_票").DataSource).Rows.Count);
+                    frm.Close();
+                }
+            }
+            finally
+            {
+                global_Set.is_连锁模式 = false;
+                global_Set.LimitLibID = 0;
+            }
         }
     }
 }
