@@ -52,6 +52,19 @@ namespace Tests.Frame_
         }
 
         [Fact]
+        public void StrCallsInAnyCaseKeepTheirValueAndSubstrIsLeftAlone()
+        {
+            using (TempDir dir = new TempDir())
+            {
+                DBConnect db = Connect(dir, "book3");
+                Assert.True(db.ExecuteSQL("create table T (a int)"));
+                Assert.True(db.ExecuteSQL("insert into T (a) values (7)"));
+                Assert.Equal(7, db.GetIntValue("select STR (a,5) from T"));
+                Assert.Equal("bc", db.GetStringValue("select substr('abc',2,2) from T"));
+            }
+        }
+
+        [Fact]
         public void ConnectionNeedsALoginNameAndRestoreReportsAMissingBackup()
         {
             using (TempDir dir = new TempDir())
