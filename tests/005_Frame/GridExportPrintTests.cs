@@ -40,6 +40,27 @@ namespace Tests.Frame_
         }
 
         [Fact]
+        public void ExportOfTextsWithAnAmpersandStaysWellFormedXml()
+        {
+            using (TempDir dir = new TempDir())
+            {
+                DataGridViewEx dgv = Grid(1);
+                dgv.Columns[0].HeaderText = "商品&规格";
+                dgv.AddSpanHeader(1, 2, "进&出");
+                dgv.Rows[0].Cells[0].Value = "A&B";
+                string file = dir.File("amp.xls");
+                Assert.True(dgvToExcel.writeExcelFile(dgv, file, "销售&退货", ""));
+                System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+                doc.LoadXml(File.ReadAllText(file));
+                string text = doc.DocumentElement.InnerText;
+                Assert.Contains("销售&退货", text);
+                Assert.Contains("商品&规格", text);
+                Assert.Contains("进&出", text);
+                Assert.Contains("A&B", text);
+            }
+        }
+
+        [Fact]
         public void ColumnSumsSkipNonNumbersAndCountDataRows()
         {
             DataGridViewEx dgv = Grid(3);
