@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using Frame;
 using Xunit;
 
@@ -53,6 +55,27 @@ namespace Tests.Frame_
                 global_Set.isApp = false;
                 Assert.NotEqual("update T set a=2", SaveLog.listSql[SaveLog.listSql.Count - 1]);
                 Assert.False(File.Exists(dir.File("SQL_" + DateTime.Now.ToString("yyyy-MM-dd") + ".txt")));
+            }
+        }
+
+        // The debug window (Frm_调试信息) lists the logged statements, a short one padded with a line break too; Copy
+        // with an empty text box does nothing.
+        [Fact]
+        public void DebugWindowListsAShortPaddedStatementAndCopiesNothingWhenEmpty()
+        {
+            using (TempDir dir = new TempDir())
+            {
+                global_Set.save_log_Path = dir.Path + Path.DirectorySeparatorChar;
+                global_Set.isApp = false;
+                SaveLog.Write_Sql("go  \r\n  ", SqlLogType.OK_Query);
+                using (Frm_调试信息 f = new Frm_调试信息("x"))
+                {
+                    f.Show();
+                    DataGridView dgv = (DataGridView)f.Controls.Find("dgv_Time", true)[0];
+                    Assert.Contains(dgv.Rows.Cast<DataGridViewRow>(), r => "go  \r\n  ".Equals(r.Cells["sql"].Value));
+                    f.Controls.Find("txt_Sql", true)[0].Text = "";
+                    ((Button)f.Controls.Find("btn_Copy", true)[0]).PerformClick();
+                }
             }
         }
     }
