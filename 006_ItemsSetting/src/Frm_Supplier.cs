@@ -90,16 +90,16 @@ namespace ItemsSetting
 			string GraphicalStatisticalMode = Frame.CommonX.LoadReg("Frm_Supplier", "显示方式", "默认", "");
 			if (GraphicalStatisticalMode == "图形")
 			{
-				// The visible button switches to the other view, so in tile view only the tile
+				// The visible button switches to the other view, so in tile view only the table
 				// button is shown and vice versa.
-				btn_图形.Visible = true;
-				btn_表格.Visible = false;
+				btn_图形.Visible = false;
+				btn_表格.Visible = true;
 				tabControl1.SelectedTab = tabItem_图形;
 			}
 			else
 			{
-				btn_图形.Visible = false;
-				btn_表格.Visible = true;
+				btn_图形.Visible = true;
+				btn_表格.Visible = false;
 				tabControl1.SelectedTab = tabItem_表格;
 			}
 		}
