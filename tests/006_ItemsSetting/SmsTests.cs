@@ -40,5 +40,26 @@ namespace Tests.ItemsSetting006
                 Assert.Equal("短信发送完毕", f.Controls.Find("lb_数值进度", true)[0].Text);
             }
         }
+
+        // A number listed twice, in one batch or in two, is listed as failed and sending goes on (Dictionary.Add threw
+        // in the batch send and in the dialog's failure list, so the tick failed again and again).
+        [Fact]
+        public void BulkSms_ANumberListedTwiceDoesNotStopTheSending()
+        {
+            NewAccountSet();
+            global_Set.qydm_短信群发 = "";
+            using (FrmD_短信发送进度 f = new FrmD_短信发送进度())
+            {
+                f._list_手机号.AddRange(new[] { "13800000001", "13800000001", "13800000002" });
+                f._list_短信内容.Add("本周会员日");
+                Call(f, "FrmD_短信发送进度_Load", null, EventArgs.Empty);
+                Call(f, "timer1_Tick", null, EventArgs.Empty);
+                Assert.Equal("成功发送3/3条短信", f.Controls.Find("lb_数值进度", true)[0].Text);
+
+                MethodInfo batch = typeof(FrmD_短信发送进度).GetMethod("send_短信", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(System.Collections.Generic.List<string>), typeof(string) }, null);
+                batch.Invoke(f, new object[] { new System.Collections.Generic.List<string> { "13800000002" }, "本周会员日" });
+                Assert.Contains("13800000002(发送失败)-->原因:通讯异常", f.Controls.Find("txt_失败手机号", true)[0].Text);
+            }
+        }
     }
 }
