@@ -1,7 +1,9 @@
 // Customer import (Frm_LoadExcel_顾客资料), through the form as the menu opens it, on a fresh account set.
 using System;
 using System.Collections;
+using System.Data;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using ItemsSetting;
 using Parameters;
@@ -86,6 +88,24 @@ namespace Tests.ItemsSetting006
                 Assert.NotEqual(DialogResult.OK, f.DialogResult);
             }
             Assert.Null(biz_Customer.Query_oByCond("where 顾客名称='王五'"));
+        }
+
+        // A customer XML file (rows of cells): the first row names the columns, every row keeps all its cells and the
+        // last row is read whole (only a row's last cell was kept, and the file's last cell was lost).
+        [Fact]
+        public void CustomerImport_ReadsEveryCellOfAnXmlFile()
+        {
+            string dir = NewAccountSet();
+            string file = Path.Combine(dir, "customers.xml");
+            string[][] rows = { new[] { "顾客名称", "条码" }, new[] { "王五", "C001" }, new[] { "赵六", "C002" } };
+            File.WriteAllText(file, "<Rows>" + string.Concat(rows.Select((r, i) => "<Row><RowNo>" + (i + 1) + "</RowNo><RowIndex>" + i + "</RowIndex>"
+                + string.Concat(r.Select((c, k) => "<Cell><CellNo>" + (char)('A' + k) + "</CellNo><Data>" + c + "</Data></Cell>")) + "</Row>")) + "</Rows>");
+            using (Frm_LoadExcel_顾客资料 f = new Frm_LoadExcel_顾客资料())
+            {
+                DataTable dt = (DataTable)Call(f, "ReadXml_顾客资料", file);
+                Assert.Equal(new[] { "顾客名称", "条码" }, dt.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+                Assert.Equal(new[] { "王五,C001", "赵六,C002" }, dt.Rows.Cast<DataRow>().Select(r => string.Join(",", r.ItemArray)));
+            }
         }
     }
 }
