@@ -2,6 +2,7 @@
 // the menu opens it, on a fresh account set.
 using System;
 using System.Collections;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -90,6 +91,25 @@ namespace Tests.ItemsSetting006
             Assert.Null(biz_Goods.Query_oByCond("品名='芬达'"));
             Assert.Equal(1.8m, biz_Goods.Query_oByID(biz_Goods.Query_oByCond("品名='可乐'").商品ID.ToString()).默认进价);
             Assert.Equal(2.5m, biz_Goods.Query_oByID(biz_Goods.Query_oByCond("品名='雪碧'").商品ID.ToString()).默认进价);
+        }
+
+        // A goods XML file (items by level): level 0 names the columns, each later level is a row, and the last item is
+        // read as well (the last row lost its last cell, or a last single-item level was dropped).
+        [Fact]
+        public void GoodsImport_ReadsTheLastItemOfAnXmlFile()
+        {
+            string dir = NewAccountSet();
+            string file = Path.Combine(dir, "goods.xml");
+            string[][] levels = { new[] { "分类编号", "品名" }, new[] { "01", "可乐" }, new[] { "01", "雪碧" } };
+            int id = 0;
+            File.WriteAllText(file, "<Items>" + string.Concat(levels.SelectMany((l, n) => l.Select(v => "<Parent><Id>" + ++id + "</Id><Level>" + n + "</Level></Parent>"
+                + "<Child><Name>c" + id + "</Name><Value>" + v + "</Value><Id>" + id + "</Id></Child>"))) + "</Items>");
+            using (Frm_LoadExcel_商品资料 f = new Frm_LoadExcel_商品资料())
+            {
+                DataTable dt = (DataTable)Call(f, "ReadXml_商品资料", file);
+                Assert.Equal(new[] { "分类编号", "品名" }, dt.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+                Assert.Equal(new[] { "01,可乐", "01,雪碧" }, dt.Rows.Cast<DataRow>().Select(r => string.Join(",", r.ItemArray)));
+            }
         }
     }
 }
