@@ -2,6 +2,7 @@
 // them, on a fresh account set.
 using System;
 using System.Collections;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -84,6 +85,28 @@ namespace Tests.ItemsSetting006
             Assert.Equal(new[] { 100m, 100m, 100m, 0.95m }, new[] { o.期初应付额, o.应付额, o.期初欠款额, o.采购折扣 });
         }
 
+        // The list view gives a supplier in use the normal icon (a stored 0 read as disabled), and the view buttons switch
+        // both ways: the visible one leads to the other view (in table view only 表格 showed, and graph led nowhere back).
+        [Fact]
+        public void Suppliers_ViewButtonsSwitchBothWaysAndTheIconIsNormal()
+        {
+            NewAccountSet();
+            Frame.CommonX.SaveReg("Frm_Supplier", "显示方式", "默认", "表格");
+            Assert.True(biz_Supplier.Add(new o_Supplier { 名称 = "华联批发" }));
+            using (Frm_Supplier f = new Frm_Supplier())
+            {
+                f.Show();
+                Assert.Equal("正常", Field<ListView>(f, "lstv_供应商").Items.Cast<ListViewItem>().Single(i => i.Text == "华联批发").ImageKey);
+                Func<bool[]> shown = () => new[] { Field<Control>(f, "btn_图形").Visible, Field<Control>(f, "btn_表格").Visible };
+                Assert.Equal(new[] { true, false }, shown());
+                Call(f, "btn_图形_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { false, true }, shown());
+                Call(f, "btn_表格_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { true, false }, shown());
+            }
+            Frame.CommonX.SaveReg("Frm_Supplier", "显示方式", "默认", "表格");
+        }
+
         // 删除: a supplier a stock-in bill names is refused; an unused one is deleted once confirmed.
         [Fact]
         public void Suppliers_DeleteRefusesOneWithBills()
@@ -141,6 +164,24 @@ namespace Tests.ItemsSetting006
             Assert.Equal("13800000001", east.联系电话);
             Assert.Equal("月结", biz_Supplier.Query_oByCond("名称='西部饮料'").供应商备注);
             Assert.Equal("xbyl", biz_Supplier.Query_oByCond("名称='西部饮料'").拼音码);
+        }
+
+        // A supplier XML file (rows of cells): the first row names the columns, every row keeps all its cells and the
+        // last row is read whole (only a row's last cell was kept, and the file's last cell was lost).
+        [Fact]
+        public void SupplierImport_ReadsEveryCellOfAnXmlFile()
+        {
+            string dir = NewAccountSet();
+            string file = Path.Combine(dir, "suppliers.xml");
+            string[][] rows = { new[] { "名称", "联系人" }, new[] { "东方食品", "王五" }, new[] { "西部饮料", "赵六" } };
+            File.WriteAllText(file, "<Sheet>" + string.Concat(rows.Select((r, i) => "<Table><QualityType>" + (i + 1) + "</QualityType><RowIndex>" + i + "</RowIndex></Table>"
+                + string.Concat(r.Select((c, k) => "<Cell><Key>" + (char)('A' + k) + "</Key><Value>" + c + "</Value><QualityType>" + (i + 1) + "</QualityType></Cell>")))) + "</Sheet>");
+            using (Frm_LoadExcel_供应商资料 f = new Frm_LoadExcel_供应商资料())
+            {
+                DataTable dt = (DataTable)Call(f, "ReadXml_供应商资料", file);
+                Assert.Equal(new[] { "名称", "联系人" }, dt.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+                Assert.Equal(new[] { "东方食品,王五", "西部饮料,赵六" }, dt.Rows.Cast<DataRow>().Select(r => string.Join(",", r.ItemArray)));
+            }
         }
     }
 }
