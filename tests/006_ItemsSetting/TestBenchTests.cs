@@ -33,5 +33,18 @@ namespace Tests.ItemsSetting006
             SymmetryCrypt sc = new SymmetryCrypt(SymmetryCrypt.SymmetryProvEnum.RC2);
             Assert.Contains(File.ReadAllLines(log).Where(l => l != "").Select(sc.DecryptString), l => l.Contains("报溢单已审核"));
         }
+
+        // The message-log list shows the monthly log files in the log folder (it looked for folders of that name).
+        [Fact]
+        public void TestBench_ListsTheMessageLogFiles()
+        {
+            string dir = NewAccountSet();
+            File.WriteAllText(Path.Combine(dir, "Message2026.03.log"), "");
+            using (Frm_TestAction f = new Frm_TestAction())
+            {
+                Call(f, "Frm_TestAction_Load", null, EventArgs.Empty);
+                Assert.Equal(new[] { "\\Message2026.03.log" }, Field<ListBox>(f, "lst_显示日志列表").Items.Cast<string>());
+            }
+        }
     }
 }
