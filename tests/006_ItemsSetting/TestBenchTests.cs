@@ -1,8 +1,10 @@
 // The test bench (Frm_TestAction, opened from the main window's button panel): its SQL page runs a query on the
 // account set, and its business-action buttons record the action in the program log.
 using System;
+using System.Collections;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Frame;
 using ItemsSetting;
@@ -44,6 +46,34 @@ namespace Tests.ItemsSetting006
             {
                 Call(f, "Frm_TestAction_Load", null, EventArgs.Empty);
                 Assert.Equal(new[] { "\\Message2026.03.log" }, Field<ListBox>(f, "lst_显示日志列表").Items.Cast<string>());
+            }
+        }
+
+        // A SQL-log category lists the lines of its window (the message-box one listed none), and the search finds
+        // lines of the log text, whose lines end in \n, with % for a run of characters (it found nothing).
+        [Fact]
+        public void TestBench_SqlLogCategoryAndSearchFindTheirLines()
+        {
+            NewAccountSet();
+            using (Frm_TestAction f = new Frm_TestAction())
+            {
+                ArrayList log = (ArrayList)typeof(Frm_TestAction).GetField("Sql_Log", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+                log.Clear();
+                log.Add("[10:00]System.Windows.Forms.MessageBox.Show(显示事件)[sql]库存不足\r\n");
+                log.Add("[10:01]数据查询[sql]select name from Goods_Type\r\n");
+                Call(f, "Init_cb_窗口名称");
+                Field<ComboBox>(f, "cb_分类").SelectedIndex = 1;
+                string shown = Field<RichTextBox>(f, "txt_显示日志").Text;
+                Assert.Contains("库存不足", shown);
+                Assert.DoesNotContain("Goods_Type", shown);
+
+                foreach (string pattern in new[] { "from Goods_Type", "from Goods%" })
+                {
+                    string found = null;
+                    Answer("FrmD_TestActionLog", d => { found = ((FrmD_TestActionLog)d).str_搜索结果; d.DialogResult = DialogResult.Cancel; });
+                    Call(f, "filter", "甲\nselect name from Goods_Type\n乙", pattern);
+                    Assert.Contains("select name from Goods_Type", found);
+                }
             }
         }
     }
