@@ -108,4 +108,49 @@ namespace Tests.Common_
             Assert.Equal(",A1", repeats);
         }
     }
+
+    // The date range's presets (DateInterval's menu): 本月 runs from the first of the month, 上月 is the whole
+    // previous calendar month.
+    public class DateIntervalTests
+    {
+        static void Pick(DateInterval d, string preset)
+        {
+            typeof(DateInterval).GetMethod("Menu_Main_ItemClicked", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(d, new object[] { null, new ToolStripItemClickedEventArgs(new ToolStripMenuItem(preset)) });
+        }
+
+        [Fact]
+        public void ThisMonthAndLastMonthAreCalendarMonths()
+        {
+            using (DateInterval d = new DateInterval())
+            {
+                d._CurrentDate = new System.DateTime(2026, 3, 15, 10, 0, 0);
+                Pick(d, "本月");
+                Assert.Equal(new System.DateTime(2026, 3, 1), d._BeginDate);
+                Pick(d, "上月");
+                Assert.Equal(new System.DateTime(2026, 2, 1), d._BeginDate);
+                Assert.Equal(new System.DateTime(2026, 2, 28, 23, 59, 59), d._EndDate);
+            }
+        }
+    }
+
+    // The query builder (MagicQuery): refreshing the columns again (after the grid's columns change) lists each
+    // column once in the add-condition menu.
+    public class MagicQueryTests
+    {
+        [Fact]
+        public void RefreshedColumnsAreListedOnce()
+        {
+            using (MagicQuery q = new MagicQuery())
+            {
+                DataGridView dgv = new DataGridView();
+                dgv.Columns.Add("品名", "品名");
+                q.dgv_Using = dgv;
+                q.refresh_Dgv所有列();
+                q.refresh_Dgv所有列();
+                ContextMenuStrip menu = (ContextMenuStrip)typeof(MagicQuery).GetField("menu_增加条件", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(q);
+                Assert.Equal(3, menu.Items.Count);   // the column, a separator, 加入条件 或
+            }
+        }
+    }
 }

@@ -64,5 +64,24 @@ namespace Tests.Common_
                 Assert.False(dgv.Columns["出库数量"].Visible);
             }
         }
+
+        // The panel is reused: after a purchase bill, a sales bill shows its outbound and unfinished columns again,
+        // and a purchase bill after that its inbound column.
+        [Fact]
+        public void ReusedPanel_ShowsTheColumnsOfEachBillType()
+        {
+            using (FrmD_浮窗显示票账信息 frm = FrmD_浮窗显示票账信息.f_智能方式实例化带参浮窗显示票账(Bill(enum_浮窗显示票账类型.采购票)))
+            {
+                frm.Show();
+                DataGridView dgv = Field<DataGridView>(frm, "dgv_Main");
+                frm.Show_票账信息(Bill(enum_浮窗显示票账类型.销售票));
+                Assert.True(dgv.Columns["出库数量"].Visible);
+                Assert.True(dgv.Columns["未完成数量"].Visible);
+                Assert.False(dgv.Columns["入库数量"].Visible);
+                frm.Show_票账信息(Bill(enum_浮窗显示票账类型.采购票));
+                Assert.True(dgv.Columns["入库数量"].Visible);
+                Assert.False(dgv.Columns["出库数量"].Visible);
+            }
+        }
     }
 }

@@ -20,8 +20,8 @@ namespace Tests.Common_
             return biz_Goods.Query_oByID(id.ToString());
         }
 
-        // 当前显示: the shown goods without a barcode get the rule's next numbers (after today's highest), the others
-        // keep theirs.
+        // 当前显示 with 条码已存在的商品不重新生成条码 ticked: the shown goods without a barcode get the rule's next numbers
+        // (after today's highest), the others keep theirs.
         [Fact]
         public void ShownGoodsWithoutBarcodeGetTheNextNumbers()
         {
@@ -35,6 +35,7 @@ namespace Tests.Common_
                 d.list_goods = new List<o_Goods> { a, b, c };
                 Call(d, "FrmD_Goods条码批量生成_Load", null, EventArgs.Empty);
                 Field<ComboBox>(d, "cb_商品范围").SelectedIndex = 1;
+                Field<CheckBox>(d, "chk_条码").Checked = true;
                 bool shown = false;
                 Answer("MessageBoxForm", m => { shown = true; m.Close(); });
                 Call(d, "btn_Ok_Click", null, EventArgs.Empty);
@@ -65,6 +66,28 @@ namespace Tests.Common_
 
                 Assert.NotEqual(DialogResult.OK, d.DialogResult);
                 Assert.Equal("", biz_Goods.Query_oByID(b.商品ID.ToString()).条码);
+            }
+        }
+
+        // 当前显示 with the box unticked: every shown goods gets a new number, its old barcode replaced.
+        [Fact]
+        public void UntickedEveryShownGoodsGetsANewNumber()
+        {
+            NewAccountSet();
+            Frame.global_Set.str_商品条码生成规则 = Biz_Goods条码规则.create_商品条码规则("yyMMdd", "SP", "4", false, true);
+            o_Goods a = AddGoods("可乐", "SP0007");
+            o_Goods b = AddGoods("雪碧", "");
+            using (FrmD_Goods条码批量生成 d = new FrmD_Goods条码批量生成())
+            {
+                d.list_goods = new List<o_Goods> { a, b };
+                Call(d, "FrmD_Goods条码批量生成_Load", null, EventArgs.Empty);
+                Field<ComboBox>(d, "cb_商品范围").SelectedIndex = 1;
+                Answer("MessageBoxForm", m => m.Close());
+                Call(d, "btn_Ok_Click", null, EventArgs.Empty);
+
+                Assert.Equal(DialogResult.OK, d.DialogResult);
+                Assert.Equal("SP0008", biz_Goods.Query_oByID(a.商品ID.ToString()).条码);
+                Assert.Equal("SP0009", biz_Goods.Query_oByID(b.商品ID.ToString()).条码);
             }
         }
     }

@@ -173,5 +173,48 @@ namespace Tests.Common_
                 Assert.Single(biz_Goods.QueryAll().objs);
             }
         }
+
+        // A discount that is not a number is refused with the discount's message (it threw out of 确定 before).
+        [Fact]
+        public void Add_UnreadableDiscountIsRefused()
+        {
+            NewAccountSet();
+            Frame.global_Set.g_Str_软件类型 = "商品";
+            try
+            {
+                using (FrmD_InputGoods d = new FrmD_InputGoods())
+                {
+                    d._strOperatorType = "新增";
+                    Call(d, "FrmD_InputGoods_Load", null, EventArgs.Empty);
+                    Set(d, "txt_品名", "可乐");
+                    Set(d, "txt_拼音码", "KL");
+                    Set(d, "txt_商品折扣", "abc");
+                    string shown = null;
+                    Answer("MessageBoxForm", m => { shown = Field<string>(m, "msgbox_text"); m.Close(); });
+                    Call(d, "btn_Ok_Click", null, EventArgs.Empty);
+
+                    Assert.Equal("商品折扣必须在0到1之间！", shown);
+                    Assert.NotEqual(DialogResult.OK, d.DialogResult);
+                    Assert.Null(biz_Goods.QueryAll());
+                }
+            }
+            finally { Frame.global_Set.g_Str_软件类型 = ""; }
+        }
+
+        // 多条码 (FrmD_EditTiaoMa): Enter in the barcode box, as a scanner ends a code, adds the code like 新增.
+        [Fact]
+        public void MultiBarcode_EnterAddsTheTypedCode()
+        {
+            using (FrmD_EditTiaoMa d = new FrmD_EditTiaoMa())
+            {
+                d.txt_Hide.Text = "6901";
+                Call(d, "FrmD_EditTiaoMa_Load", null, EventArgs.Empty);
+                TextBox box = Field<TextBox>(d, "txt_条码");
+                box.Text = "6902";
+                typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(box, new object[] { new KeyPressEventArgs('\r') });
+                Assert.Equal(",6901,6902,", d.txt_Hide.Text);
+                Assert.Equal(2, Field<ListBox>(d, "lst_Main").Items.Count);
+            }
+        }
     }
 }

@@ -64,5 +64,22 @@ namespace Tests.Common_
                 Assert.Equal("", added());
             }
         }
+
+        // Goods with no positive price open with the price box blank (the load threw a FormatException before).
+        [Fact]
+        public void SaleOfGoodsWithoutPriceOpensWithABlankPrice()
+        {
+            NewAccountSet();
+            biz_Right.os_NowOperatorRights = new os_Right();
+            DataGridView bill = new DataGridView();
+            using (FrmD_批量添加商品 d = new FrmD_批量添加商品())
+            {
+                d._strType = FrmD_批量添加商品.en_操作类型.销售出库;
+                d._oGoods = new o_Goods { 商品ID = 3, 品名 = "雪碧", 零售价 = 0 };
+                d.Set_Dgv(ref bill);
+                Call(d, "FrmD_批量添加商品_Load", null, EventArgs.Empty);
+                Assert.Equal("", d.Controls.Find("txt_单价_出库", true)[0].Text);
+            }
+        }
     }
 }

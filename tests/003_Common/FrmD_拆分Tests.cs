@@ -85,5 +85,31 @@ namespace Tests.Common_
                 Assert.Null(biz_GoodsBili.QueryAll());
             }
         }
+
+        // An empty split quantity is refused with its message (it threw a FormatException before any check).
+        [Fact]
+        public void SplitWithoutQuantityIsRefused()
+        {
+            NewAccountSet();
+            biz_Right.os_NowOperatorRights = new os_Right();
+            int box = 0;
+            Assert.True(biz_Goods.Add(new o_Goods { 品名 = "可乐", 单位 = "箱" }, ref box));
+            Assert.True(biz_NowLib.Add(new o_NowLib { 商品ID = box, 仓库ID = 1, 数量 = 1, 进价 = 24, 入库日期 = DateTime.Today }));
+            using (FrmD_拆分 d = new FrmD_拆分())
+            {
+                d._oGoods_当前商品 = biz_Goods.Query_oByID(box.ToString());
+                d._oLib = biz_Lib.Query_oByID("1");
+                Call(d, "FrmD_拆分数量_Load", null, EventArgs.Empty);
+                Set(d, "txt_拆分比例", "12");
+                Set(d, "txt_拆分数量", "");
+                string shown = null;
+                Answer("MessageBoxForm", m => { shown = Field<string>(m, "msgbox_text"); m.Close(); });
+                Call(d, "btn_Ok_Click", null, EventArgs.Empty);
+
+                Assert.Equal("请输入正确的拆分数量！", shown);
+                Assert.NotEqual(DialogResult.OK, d.DialogResult);
+                Assert.Equal(1m, new db_NowLib().SelectByID_库存数量(box, 1));
+            }
+        }
     }
 }
