@@ -132,6 +132,37 @@ namespace Tests.Common_
             }
         }
 
+        // In chain-store mode with 本地使用 ticked, the workstation's salesperson list takes the new employee's ID (it took
+        // the unset ID 0).
+        [Fact]
+        public void Employee_InputForThisWorkstationListsItsID()
+        {
+            NewAccountSet();
+            Frame.global_Set.xmlFileName = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
+            Frame.global_Set.is_连锁模式 = true;
+            Frame.global_Set.str_本机业务员ID = "";
+            try
+            {
+                using (FrmD_InputEmployee d = new FrmD_InputEmployee())
+                {
+                    d._strOperatorType = "Input";
+                    Call(d, "FrmD_InputEmployee_Load", null, EventArgs.Empty);
+                    d.Controls.Find("txt_姓名", true)[0].Text = "李四";
+                    ((CheckBox)d.Controls.Find("chk_销售管理权", true)[0]).Checked = true;
+                    ((CheckBox)d.Controls.Find("chk_本地使用", true)[0]).Checked = true;
+                    Call(d, "btn_Ok_Click", null, EventArgs.Empty);
+
+                    Assert.Equal(DialogResult.OK, d.DialogResult);
+                    Assert.Equal(biz_Employee.Query_osByCond("姓名='李四'").objs[0].员工ID.ToString(), Frame.global_Set.str_本机业务员ID);
+                }
+            }
+            finally
+            {
+                Frame.global_Set.is_连锁模式 = false;
+                Frame.global_Set.str_本机业务员ID = "";
+            }
+        }
+
         // FrmD_InputJingYing: a new income/expense category is saved as the chosen kind.
         [Fact]
         public void IncomeExpenseCategory_NewOneIsSaved()
