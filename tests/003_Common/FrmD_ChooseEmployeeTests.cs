@@ -37,5 +37,27 @@ namespace Tests.Common_
                 Assert.Equal("李四", Field<ComboBox>(frm, "cb_业务员").Text);
             }
         }
+
+        // Opened without the right to manage this workstation's default salesperson, one being set: its name shows, but
+        // neither the set nor the clear button (clear showed anyway).
+        [Fact]
+        public void WithoutTheRight_TheDefaultIsShownButCannotBeCleared()
+        {
+            NewAccountSet();
+            int id = 0;
+            Assert.True(biz_Employee.Add(new o_Employee { 姓名 = "张三" }, ref id));
+            Frame.global_Set.int_本机默认业务员ID = id;
+            try
+            {
+                using (FrmD_ChooseEmployee d = new FrmD_ChooseEmployee())
+                {
+                    d.Show();
+                    Assert.Equal("张三", Field<Control>(d, "lb_默认业务员").Text);
+                    Assert.False(Field<Control>(d, "btn_清空默认业务员").Visible);
+                    Assert.False(Field<Control>(d, "btn_设为默认业务员").Visible);
+                }
+            }
+            finally { Frame.global_Set.int_本机默认业务员ID = 0; }
+        }
     }
 }
