@@ -224,16 +224,15 @@ namespace Common
             // Reads the cell by column name, which equals "帐套名称" as set in
             // InitializeComponent.
             string strDB = dgv_账套.CurrentRow.Cells["帐套名称"].Value.ToString();
-            // The choice is saved locally before the connection is tested, so a set that cannot be
-            // opened still becomes the default.
-            Frame.global_Set.sIniDataBase = strDB;
-            Frame.global_Set.SaveAll_LocalSetting();
             _conMsg.sIniDataBase = strDB;
             if (!Check_Connect())
             {
                 this.DialogResult = DialogResult.Cancel;
                 return;
             }
+            // The choice is saved locally only once the connection check succeeds.
+            Frame.global_Set.sIniDataBase = strDB;
+            Frame.global_Set.SaveAll_LocalSetting();
             if (!Frame.global_Set.LoadAll_ServerSetting())
             {
                 this.DialogResult = DialogResult.Cancel;
@@ -250,9 +249,8 @@ namespace Common
         {
             if (this.DialogResult != DialogResult.OK) 
             {
-                // Closing without OK reconnects to the saved default set, which btn_Ok_Click has
-                // already overwritten before testing the connection, so a failed pick stays the
-                // default.
+                // Closing without OK reconnects to the saved default set; a pick that failed its
+                // connection check was not saved.
                 _conMsg.sIniDataBase = Frame.global_Set.sIniDataBase;
                 Check_Connect();//更新连接
             }
