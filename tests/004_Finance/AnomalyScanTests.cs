@@ -66,5 +66,57 @@ namespace Tests.Finance004
                 Assert.Equal(new[] { bad.ToString() }, diff.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["customer_id"].Value.ToString()).ToArray());
             }
         }
+
+        // Runs a scan with its button: the first listed row pauses it (a click), and the scan is then resumed (a click).
+        internal static void ScanPausedAfterTheFirstListedRow(Form frm, string grid)
+        {
+            Button go = FormDriver.Field<Button>(frm, "btn_控制进度条");
+            bool paused = false;
+            DataGridView dgv = FormDriver.Field<DataGridView>(frm, grid);
+            dgv.DataSourceChanged += (s, e) =>
+            {
+                var table = dgv.DataSource as System.Data.DataTable;
+                if (table != null) table.RowChanged += (t, r) => { if (!paused) { paused = true; go.PerformClick(); } };
+            };
+            go.PerformClick();
+            Assert.True(paused);
+            go.PerformClick();
+        }
+
+        [Fact]
+        public void PayableAndReceivableScans_AnIDThatIsNoNumberIsRefused_AScanPausedAfterAListedRowListsItOnce()
+        {
+            CashBookTests.NewAccountSet();
+            int wrong = 0, right = 0, bad = 0, good = 0;
+            Assert.True(biz_Supplier.Add(new o_Supplier { 名称 = "错", 应付额 = 50 }, ref wrong));
+            Assert.True(biz_Supplier.Add(new o_Supplier { 名称 = "对" }, ref right));
+            Assert.True(biz_Customer.Add(new o_Customer { 顾客名称 = "错账", 应收额 = 8 }, ref bad));
+            Assert.True(biz_Customer.Add(new o_Customer { 顾客名称 = "对账" }, ref good));
+
+            using (var frm = new FrmQ_查询异常应付())
+            {
+                frm.Show();
+                Button go = FormDriver.Field<Button>(frm, "btn_控制进度条");
+                FormDriver.Field<Control>(frm, "txt_供应商ID").Text = "abc";
+                FormDriver.AnswerOk(() => go.PerformClick());
+                Assert.Equal("查询", go.Text);                      // refused: nothing runs
+                FormDriver.Field<Control>(frm, "txt_供应商ID").Text = "";
+                ScanPausedAfterTheFirstListedRow(frm, "dgv_应付差异");
+                Assert.Equal("查询完成", go.Text);
+                Assert.Equal(new[] { wrong.ToString() }, FormDriver.Field<DataGridView>(frm, "dgv_应付差异").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["供应商ID"].Value.ToString()).ToArray());
+            }
+            using (var frm = new FrmQ_查询异常应收())
+            {
+                frm.Show();
+                Button go = FormDriver.Field<Button>(frm, "btn_控制进度条");
+                FormDriver.Field<Control>(frm, "txt_顾客ID").Text = "abc";
+                FormDriver.AnswerOk(() => go.PerformClick());
+                Assert.Equal("开始检索", go.Text);
+                FormDriver.Field<Control>(frm, "txt_顾客ID").Text = "1";
+                ScanPausedAfterTheFirstListedRow(frm, "dgv_应收差异");
+                Assert.Equal("停止检索", go.Text);
+                Assert.Equal(new[] { bad.ToString() }, FormDriver.Field<DataGridView>(frm, "dgv_应收差异").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["customer_id"].Value.ToString()).ToArray());
+            }
+        }
     }
 }

@@ -46,5 +46,45 @@ namespace Tests.Finance004
                 Assert.Equal("无记录", diff.Rows[0].Cells["供应商名称"].Value);
             }
         }
+
+        [Fact]
+        public void BothScans_AnIDThatIsNoNumberIsRefused_AScanPausedAfterAListedRowListsItOnce()
+        {
+            CashBookTests.NewAccountSet();
+            int c = 0, s = 0, other = 0;
+            Assert.True(biz_Customer.Add(new o_Customer { 顾客名称 = "无记录", 预收款 = 8 }, ref c));
+            Assert.True(biz_Customer.Add(new o_Customer { 顾客名称 = "无预收" }, ref other));
+            Assert.True(biz_Supplier.Add(new o_Supplier { 名称 = "无记录", 预付款 = 9 }, ref s));
+            Assert.True(biz_Supplier.Add(new o_Supplier { 名称 = "无预付" }, ref other));
+
+            using (var frm = new FrmQ_查询异常预收())
+            {
+                frm.Show();
+                Button go = FormDriver.Field<Button>(frm, "btn_控制进度条");
+                FormDriver.Field<Control>(frm, "txt_顾客ID").Text = "abc";
+                FormDriver.AnswerOk(() => go.PerformClick());
+                Assert.Equal("开始检查", go.Text);                  // refused: nothing runs
+                FormDriver.Field<Control>(frm, "txt_顾客ID").Text = "";
+                AnomalyScanTests.ScanPausedAfterTheFirstListedRow(frm, "dgv_预收差异");
+                Assert.Equal("重新检查", go.Text);
+                DataGridView diff = FormDriver.Field<DataGridView>(frm, "dgv_预收差异");
+                Assert.Equal(1, diff.Rows.Count);
+                Assert.Equal(c.ToString(), diff.Rows[0].Cells["顾客ID"].Value.ToString());
+            }
+            using (var frm = new FrmQ_查询异常预付())
+            {
+                frm.Show();
+                Button go = FormDriver.Field<Button>(frm, "btn_控制进度条");
+                FormDriver.Field<Control>(frm, "txt_顾客ID").Text = "abc";
+                FormDriver.AnswerOk(() => go.PerformClick());
+                Assert.Equal("异常检索", go.Text);
+                FormDriver.Field<Control>(frm, "txt_顾客ID").Text = "";
+                AnomalyScanTests.ScanPausedAfterTheFirstListedRow(frm, "dgv_预付差异");
+                Assert.Equal("检索完成...", FormDriver.Field<Control>(frm, "lb_检索位置").Text);
+                DataGridView diff = FormDriver.Field<DataGridView>(frm, "dgv_预付差异");
+                Assert.Equal(1, diff.Rows.Count);
+                Assert.Equal("无记录", diff.Rows[0].Cells["供应商名称"].Value);
+            }
+        }
     }
 }
