@@ -60,5 +60,29 @@ namespace Tests.Finance004
             }
             Assert.Equal(-25, CashBookTests.Balance(cash));
         }
+
+        [Fact]
+        public void TransferDialog_OnTodaysDate_IsSavedWithoutAskingToConfirmTheDate()
+        {
+            CashBookTests.NewAccountSet();
+            CashBookTests.NewAccount("小金库", "现金柜");
+            CashBookTests.NewAccount("银行账户", "工行");
+            biz_Right.os_NowOperatorRights = new os_Right();
+
+            using (var frm = new FrmD_Finance_流转())
+            {
+                frm.Show();
+                Pick(FormDriver.Field<ComboBox>(frm, "cb_从资产分类"), "现金柜");
+                Pick(FormDriver.Field<ComboBox>(frm, "cb_到资产分类"), "工行");
+                FormDriver.Field<TextBox>(frm, "txt_金额").Text = "40";
+                int asked = 0;
+                var t = new Timer { Interval = 200 };
+                t.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) if (f.Modal) { asked++; f.DialogResult = DialogResult.OK; } };
+                t.Start();
+                try { FormDriver.OkButton(frm).PerformClick(); } finally { t.Stop(); t.Dispose(); }
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+                Assert.Equal(0, asked);
+            }
+        }
     }
 }
