@@ -141,5 +141,42 @@ namespace Tests.Finance004
                 Assert.True(FormDriver.Field<CheckBox>(frm, "chk_收款后打印").Checked);
             }
         }
+
+        [Fact]
+        public void ChangeToPrepayment_TheFractionOfTheChangeGoesToPrepayment_TheRestIsGivenBack()
+        {
+            CashBookTests.NewAccountSet();
+            bool was = global_Set.is_找零自动变成预收款;
+            global_Set.is_找零自动变成预收款 = true;
+            try
+            {
+                using (var frm = Checkout(15))
+                {
+                    frm.Show();
+                    FormDriver.Field<TextBox>(frm, "txt_收款1").Text = "20.5";
+                    Assert.Equal(0.5m, decimal.Parse(FormDriver.Field<Control>(frm, "txt_进预收款").Text));
+                    Assert.Equal(5m, decimal.Parse(FormDriver.Field<Control>(frm, "txt_找零").Text));
+                }
+            }
+            finally { global_Set.is_找零自动变成预收款 = was; }
+        }
+
+        [Fact]
+        public void PrepaymentTender_MoreThanTheCustomersPrepaymentIsRefused()
+        {
+            CashBookTests.NewAccountSet();
+            CashBookTests.NewAccount("预收款", "顾客预收款");
+            int customerID = 0;
+            Assert.True(biz_Customer.Add(new o_Customer { 顾客名称 = "预收客", 预收款 = 5 }, ref customerID));
+            using (var frm = Checkout(15, customerID))
+            {
+                frm.Show();
+                ComboBox cb = FormDriver.Field<ComboBox>(frm, "cb_收款方式1");
+                cb.SelectedIndex = cb.FindStringExact("顾客预收款");
+                FormDriver.Field<TextBox>(frm, "txt_收款1").Text = "15";
+                FormDriver.AnswerOk(() => FormDriver.OkButton(frm).PerformClick());
+                Assert.Equal(DialogResult.None, frm.DialogResult);   // only 5 is prepaid
+            }
+        }
     }
 }
