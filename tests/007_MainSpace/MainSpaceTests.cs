@@ -191,6 +191,31 @@ namespace Tests.MainSpace_
         }
 
         [Fact]
+        public void AccountSetPicker_ASetThatCannotBeOpenedIsNotKept_TheSavedSetIsConnectedAgain()
+        {
+            string dir = NewProgramFolder();
+            File.WriteAllText(Path.Combine(dir, "bad.mdb"), new string('x', 2000));     // no database
+            using (Frm_帐套 picker = new Frm_帐套())
+            {
+                picker.Show();
+                DataGridView grid = (DataGridView)Field(picker, "dgv_账套");
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["帐套名称"].Value.ToString() == "bad").Cells["帐套名称"];
+                var t = new Timer { Interval = 200 };
+                t.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) if (f.Modal) f.DialogResult = DialogResult.OK; };
+                t.Start();
+                try
+                {
+                    typeof(Frm_帐套).GetMethod("btn_Ok_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(picker, new object[] { null, EventArgs.Empty });
+                    Assert.Equal(DialogResult.Cancel, picker.DialogResult);
+                    Assert.Equal("book", global_Set.sIniDataBase);                      // the failed pick is not saved
+                    picker.Close();
+                }
+                finally { t.Stop(); t.Dispose(); }
+            }
+            Assert.Equal("零售顾客", biz_Customer.GetDefaultCustomer().顾客名称);    // closing went back to "book"
+        }
+
+        [Fact]
         public void ScreenLock_StaysUntilThePasswordOfTheOperatorIsGiven()
         {
             NewProgramFolder();
