@@ -296,5 +296,26 @@ namespace Tests.MainSpace_
                 CloseMain(main);
             }
         }
+
+        [Fact]
+        public void DataCheck_ClosedWhileItRuns_StopsThere()
+        {
+            NewProgramFolder();
+            MainForm main = OpenMain();
+            try
+            {
+                Frm_CheckData frm = OpenFromMenu<Frm_CheckData>(main, "数据检查");
+                var close = new Timer { Interval = 1 };
+                close.Tick += (s, e) => { close.Stop(); frm.Close(); };
+                string boxes = Answering(() => { close.Start(); Call(frm, "btn_控制_Click"); });
+                close.Dispose();
+                Assert.True(frm.IsDisposed);
+                Assert.DoesNotContain("数据检测完毕", boxes);                                       // the run did not go on to its end
+            }
+            finally
+            {
+                CloseMain(main);
+            }
+        }
     }
 }
