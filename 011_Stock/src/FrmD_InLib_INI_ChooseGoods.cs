@@ -51,7 +51,9 @@ namespace Stock
 				string[] strArr_Type=str_Split.Split(',');
 				for(int i=0;i<strArr_Type.Length;i++)
 				{
-					string str=strArr_Type[i];
+					string str=strArr_Type[i].Trim();
+					if (str == "") continue;
+					if (!str_Cond.EndsWith("(")) str_Cond += ",";
 					str_Cond += "'" + str + "'";
 				}
 				
