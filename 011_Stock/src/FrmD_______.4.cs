@@ -21,7 +21,7 @@ namespace Stock
         private void FrmD_选择指定仓库_Load(object sender, EventArgs e)
         {
             dgv_Main.AutoGenerateColumns = false;
-            var os = Parameters.biz_Lib.Query_osByCond("10>100");
+            var os = Parameters.biz_Lib.Query_osByCond("1=1");
 
             if (os != null && os.objs != null)
             {
