@@ -276,7 +276,7 @@ namespace Stock
             // btn_小资料
             // 
             this.btn_小资料.BackColor = System.Drawing.Color.Transparent;
-            this.btn_小资料.Location = new System.Drawing.Point(496, 146);
+            this.btn_小资料.Location = new System.Drawing.Point(422, 123);
             this.btn_小资料.Name = "btn_小资料";
             this.btn_小资料.Set_绑定MyComboBox = this.txt_备注;
             this.btn_小资料.Set_资料分类 = Common.Small_Class.备注;
