@@ -111,8 +111,8 @@ namespace Stock
             {
                 return;
             }
-            decimal deci结果 = Convert.ToDecimal(frm.returnText);
-            if (deci结果 <= 0)
+            decimal deci结果;
+            if (!decimal.TryParse(frm.returnText, out deci结果) || deci结果 <= 0)
             {
                 MessageBox.Show("金额必须大于零!!");
                 return;
