@@ -196,9 +196,12 @@ namespace Stock
 			if (_WindowState == testSomething.YDqMANPspr7BUnhvB8d9(2692))
 			{
 				dgv_Main.Focus();
-				// Scrolls to the last line; this assumes the grid has at least one row, since
+				// Scrolls to the last line when the grid has at least one row, since
 				// Rows.Count - 1 is -1 on an empty grid.
-				dgv_Main.FirstDisplayedCell = dgv_Main.Rows[dgv_Main.Rows.Count - 1].Cells[testSomething.YDqMANPspr7BUnhvB8d9(8542)];
+				if (dgv_Main.Rows.Count > 0)
+				{
+					dgv_Main.FirstDisplayedCell = dgv_Main.Rows[dgv_Main.Rows.Count - 1].Cells[testSomething.YDqMANPspr7BUnhvB8d9(8542)];
+				}
 			}
 		}
 		/// <summary>
