@@ -125,9 +125,6 @@ namespace Stock
 
         private void btn_审核入库_Click(object sender, EventArgs e)
         {
-            this.setControlsReadOnly();//基类窗体批量控件设置只读
-
-
             // A document already in Check state cannot be approved again.
             if (_WindowState.Equals(WindowState.Check))
             {
@@ -154,8 +151,8 @@ namespace Stock
             {
                 if (null != _oPiaoIn)
                 {
-                    // setControlsReadOnly is called a second time here and its result gates
-                    // approval; the call at the top ignores the result.
+                    // setControlsReadOnly is called here, once all checks have passed, and its
+                    // result gates approval.
                     if (this.setControlsReadOnly())
                     {
                         //入库单据审核
@@ -167,6 +164,11 @@ namespace Stock
                         {
                             dgv_Main.Rows.Clear();//清空
                             this.CloseFrame();
+                        }
+                        else
+                        {
+                            MessageBox.Show(o, "错误", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            return;
                         }
                     }
                     else
@@ -182,7 +184,7 @@ namespace Stock
                 }
             }
 
-            // Reached even when checkPiao returns a message after the form was closed; Add stops
+            // Reached only when checkPiao returns no message; Add stops
             // here with a prompt, Update moves to Check before posting.
             switch (_WindowState)
             {
