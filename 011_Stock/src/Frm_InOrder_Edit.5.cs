@@ -197,7 +197,7 @@ namespace Stock
             {
                 if (tmpDgvRow.IsNewRow) continue;
 
-                if (tmpDgvRow.Cells["商品ID"].Value.ToString() == str_商品ID)
+                if (Convert.ToString(tmpDgvRow.Cells["商品ID"].Value) == str_商品ID)
                 {
                     bln = true;
                     break;
