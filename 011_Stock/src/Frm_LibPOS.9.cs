@@ -159,7 +159,7 @@ namespace Stock
             dgv_Main.Rows[iRowIndex].Cells[值.标牌价.ToString()].Value = Price_零售价;
             dgv_Main.Rows[iRowIndex].Cells[值.金额.ToString()].Value = JinE_销售金额;
             decimal Price_单位实际价格 = dgv_Main.Rows[iRowIndex].Cells[值.单价.ToString()].Value.ToString().ToDecimal();
-            decimal JinE_成交金额 = JinE_销售金额 / Price_单位实际价格;
+            decimal JinE_成交金额 = Price_单位实际价格 == 0 ? 0 : Price_卖价 / Price_单位实际价格;
 
             dgv_Main.Rows[iRowIndex].Cells[值.折扣.ToString()].Value = JinE_成交金额;
             // The flag is written last, after the price and amount cells are updated.
