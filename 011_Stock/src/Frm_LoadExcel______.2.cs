@@ -152,8 +152,11 @@ namespace Stock
         /// <returns></returns>
         Parameters.o_GoodsType get_oGoodsType_分类编号(Parameters.os_GoodsType osGoodsType_分类编号, string TypeNumber)
         {
-            // Takes the first category whose ToString() contains the given number, not one equal
-            // to it, so the order of objs decides which category a partial number picks.
+            // Prefers a category whose number equals the given number; otherwise takes the first
+            // one containing it, so the order of objs decides which category a partial number picks.
+            Parameters.o_GoodsType exact = osGoodsType_分类编号.objs.FirstOrDefault(o => o.分类编号 == TypeNumber);
+            if (exact != null)
+                return exact;
             for (int i = 0; i < osGoodsType_分类编号.objs.Length; i++)
             {
                 if (osGoodsType_分类编号.objs[i].分类编号.Contains(TypeNumber))
@@ -172,8 +175,9 @@ namespace Stock
         Parameters.o_GoodsType get_oGoodsType_分类名称(Parameters.os_GoodsType osGoodsType_分类名称, string TypeName)
         {
             // Collects every category whose name contains the given text, and returns one only
-            // when exactly one matches. A name that is a substring of several category names, such
-            // as a short prefix, matches none, and the row falls through to being cleared.
+            // when exactly one matches or one name equals the text. A name that is a substring of
+            // several category names, such as a short prefix, matches none, and the row falls
+            // through to being cleared.
             List<Parameters.o_GoodsType> l = new List<Parameters.o_GoodsType>();
             for (int i = 0; i < osGoodsType_分类名称.objs.Length; i++)
             {
@@ -184,7 +188,7 @@ namespace Stock
             }
             if (l.Count == 1)
                 return (Parameters.o_GoodsType)l.ToArray()[0];
-            return null;
+            return l.FirstOrDefault(o => o.名称 == TypeName);
         }
     }
 }
