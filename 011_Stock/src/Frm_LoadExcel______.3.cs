@@ -70,13 +70,13 @@ namespace Stock
 
                 // Reset per row so messages from one row never carry into the next.
                 columnName = "";
-                if (Convert.ToDecimal(dgv_Main.Rows[i].Cells["销售价"].Value.ToString()) < 0)
+                if (Convert.ToString(dgv_Main.Rows[i].Cells["销售价"].Value) != "" && Convert.ToDecimal(dgv_Main.Rows[i].Cells["销售价"].Value.ToString()) < 0)
                 {
                     columnName = "销售价不能小于0";
                 }
                 // Negative category codes are only reported when category management is enabled on
                 // the form.
-                if (Convert.ToInt32(dgv_Main.Rows[i].Cells["分类编码"].Value.ToString()) < 0 && chk_启用商品分类管理.Checked)
+                if (chk_启用商品分类管理.Checked && Convert.ToInt32(dgv_Main.Rows[i].Cells["分类编码"].Value.ToString()) < 0)
                 {
                     columnName = columnName + ",分类编码不能小于0";
                 }
@@ -157,9 +157,9 @@ namespace Stock
                 {
                     oZhangInNew.数量 = Convert.ToDecimal(dgv_Main.Rows[i].Cells["数量"].Value.ToString());
                 }
-                if (dgv_Main.Rows[i].Cells["销售价"].Value != null)
+                if (Convert.ToString(dgv_Main.Rows[i].Cells["销售价"].Value) != "")
                 {
-                    // Prices are rounded to 4 decimal places. A null cell leaves the property at
+                    // Prices are rounded to 4 decimal places. An empty cell leaves the property at
                     // its default.
                     oZhangInNew.零售价 = Math.Round(Convert.ToDecimal(dgv_Main.Rows[i].Cells["销售价"].Value.ToString()), 4);
                 }
