@@ -174,7 +174,7 @@ namespace Stock
             bool isRight = false;
 
             string str菜单字段ID = _匹配方式;
-            str菜单字段ID = "[\'" + str菜单字段ID.Replace(",", "\',\'") + "\']";//去掉多余的","号；
+            str菜单字段ID = str菜单字段ID.Trim(',');//去掉多余的","号；
 
             string[] strs菜单字段ID = str菜单字段ID.Split(',');
 
