@@ -81,7 +81,7 @@ namespace Stock
 
                         DataGridViewRow dgvr = dgv_Main.Rows[dgv_Main.Rows.Count - 1];
 
-                        if (goodss == null || goodss.objs == null || goodss.objs.Length < 0)
+                        if (goodss == null || goodss.objs == null || goodss.objs.Length <= 0)
                         {
                             CS_C.CS_Dgv.SetDgvValue(dgvr.Cells[TableNames.Pro_Goods.ColumnNames_匹配方式], "无法匹配到商品!");
                             _int_无匹配数++;
