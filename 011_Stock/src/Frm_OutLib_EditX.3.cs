@@ -70,8 +70,13 @@ namespace Stock
             }
 
             // Only columns with a display format reach here, so the text is expected to be
-            // numeric; Convert.ToDecimal throws on text it cannot parse.
-            decimal num = Convert.ToDecimal(mark);
+            // numeric; text that cannot be parsed cancels the edit.
+            decimal num;
+            if (!decimal.TryParse(mark, out num))
+            {
+                e.Cancel = true;
+                return;
+            }
 
             // Any zero form such as "0.00" or "-0" is rewritten as "0".
             if (num == 0)
