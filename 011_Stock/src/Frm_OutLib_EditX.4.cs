@@ -101,7 +101,7 @@ namespace Stock
 				if (((OutLib.Row_Data)dgv_Main.Rows[i].Tag).str_序列号 == null)
 					continue;
 
-				_string_有的序列号 += ((OutLib.Row_Data)dgv_Main.Rows[i].Tag).str_序列号.ToString();
+				_string_有的序列号 += (_string_有的序列号 == "" ? "" : ",") + ((OutLib.Row_Data)dgv_Main.Rows[i].Tag).str_序列号.ToString();
 			}
 			return _string_有的序列号;
 
