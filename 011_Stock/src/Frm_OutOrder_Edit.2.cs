@@ -169,9 +169,9 @@ namespace Stock
                 {
                     d_价格 = biz_Goods.GetCustomerPrice("0", o_商品.商品ID.ToString());
                 }
-                // The new price is rounded to a whole unit before the discount and amount are
+                // The new price is rounded to 2 places before the discount and amount are
                 // derived from it, so both follow the rounded value.
-                d_价格 = Math.Round(d_价格);
+                d_价格 = Math.Round(d_价格, 2);
 
                 decimal d_数量 = Convert.ToDecimal(rw.Cells["数量"].Value);
                 decimal d_原价 = Convert.ToDecimal(rw.Cells["售价"].Value);
