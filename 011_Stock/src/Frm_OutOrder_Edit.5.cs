@@ -141,7 +141,7 @@ namespace Stock
 
             #region
             String tip;
-            tip = check_商品低价销售检查_可选结论(decPrice, decLow, decSuper, "");
+            tip = check_商品低价销售检查_可选结论(newprice, decLow, decSuper, "");
             if (tip != "")
             {
 
