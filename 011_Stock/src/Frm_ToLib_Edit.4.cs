@@ -215,15 +215,16 @@ namespace Stock
         private void dgv_Main_EditingControlShowing(object sender, System.Windows.Forms.DataGridViewEditingControlShowingEventArgs e)
         {
             TextBox textbox_EditingControl = null;
-            // The test compares the editing control's type name to "System.Decimal". Only when it
-            // matches is the numeric key filter attached.
-            if (e.Control.GetType().ToString() == "System.Decimal")
+            // The test checks that the editing control is a text box. Only then is the numeric
+            // key filter attached; tb_KeyPress limits it to the numeric columns.
+            if (e.Control is DataGridViewTextBoxEditingControl)
             {
                 textbox_EditingControl = e.Control as DataGridViewTextBoxEditingControl;
                 if (textbox_EditingControl != null)
                 {
-                    // The handler is added each time editing starts. If the grid reuses the
-                    // editing control, the same filter is attached again.
+                    // The handler is removed before it is added, so a reused editing control
+                    // keeps a single filter.
+                    textbox_EditingControl.KeyPress -= new KeyPressEventHandler(tb_KeyPress);
                     textbox_EditingControl.KeyPress += new KeyPressEventHandler(tb_KeyPress);
                 }
             }
