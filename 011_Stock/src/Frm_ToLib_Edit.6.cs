@@ -62,6 +62,10 @@ namespace Stock
             if (c55tQJbBqCGtvHjnZZ6Z(editType, GetString(2692)))
             {
                 flag = rn7E8CbCOY8gx3EAOWRV(_to);
+                if (!flag)
+                {
+                    return false;
+                }
             }
             // Sets the row's status cell after the branches have run.
             KVRaQob3x77Irqs1qp5c(uksiYFbBR3SnTErEOdPI(dC4URlbBny3tt4KjoAOl(row), GetString(8828)), GetString(14228));
