@@ -23,7 +23,8 @@ namespace Stock
             DataSet dsPiDetail;
 
             // A fresh batch object is created before the dialog opens; if the dialog is cancelled,
-            // this empty object stays as the current batch.
+            // the previous batch is put back as the current batch.
+            o_PanDianPi oPanDianPiOld = this._oPanDianPi;
             this._oPanDianPi = new o_PanDianPi();
 
             FrmI_NewPanDian oNewPanDian = new FrmI_NewPanDian();
@@ -75,6 +76,7 @@ namespace Stock
             }
             else
             {
+                this._oPanDianPi = oPanDianPiOld;
                 return;
             }
         }
@@ -139,6 +141,7 @@ namespace Stock
             }
             else
             {
+                int iZhuangTaiOld = this._oPanDianPi.盘点进度;
                 // First counts may be entered from state 1 (new) or state 3 (recount), moving the
                 // batch back to state 2; any other state leaves the screen unchanged.
                 if (this._oPanDianPi.盘点进度 == 1 || this._oPanDianPi.盘点进度 == 3)//1   新建盘点单（未录入初点值）
@@ -160,6 +163,7 @@ namespace Stock
 
                     if (sSQLResult != "")
                     {
+                        this._oPanDianPi.盘点进度 = iZhuangTaiOld;
                         MessageBox.Show(sSQLResult, Consts.TiShi, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
                     }
@@ -168,6 +172,7 @@ namespace Stock
                 {
                     if (this._oPanDianPi.盘点批ID == 0)
                     {
+                        this._oPanDianPi.盘点进度 = iZhuangTaiOld;
                         System.Windows.Forms.MessageBox.Show(Consts.WuPanDianDan, Consts.TiShi, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
                     }
@@ -211,6 +216,7 @@ namespace Stock
             // shown to the user.
             if (sSQLReturn != "")//保存不成功
             {
+                this._oPanDianPi.盘点进度 = 2;
                 MessageBox.Show(sSQLReturn, Consts.TiShi, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
