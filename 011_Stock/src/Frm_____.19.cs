@@ -117,12 +117,12 @@ namespace Stock
                     return;
                 }
                 string str_错误 = "";
-                // The loop walks dgv_main's rows and selection even in two-window mode, where the
-                // ID is read from dgv_双窗口 at the same index. The error text also takes its ID from
-                // dgv_main, so the two grids are assumed to hold the same rows in the same order.
-                for (int i = 0; i < dgv_main.RowCount; i++)
+                // The loop walks the rows and selection of the grid in use, and the ID and the
+                // error text are taken from that same grid at the same index.
+                DataGridView dgv_删除 = bl_单窗口 ? dgv_main : dgv_双窗口;
+                for (int i = 0; i < dgv_删除.RowCount; i++)
                 {
-                    if (!dgv_main.Rows[i].Selected)
+                    if (!dgv_删除.Rows[i].Selected)
                     {
                         continue;
                     }
@@ -140,7 +140,7 @@ namespace Stock
                     string str_结果 = Delete_工艺(_id);
                     if (str_结果 != "")
                     {
-                        str_错误 = str_错误 + dgv_main.Rows[i].Cells["工艺ID"].Value.ToString() + "：" + str_结果 + "\r\n";
+                        str_错误 = str_错误 + _id + "：" + str_结果 + "\r\n";
                     }
                 }
                 if (str_错误 != "")
@@ -296,17 +296,17 @@ namespace Stock
                 s = dgv_双窗口.CurrentRow.Index;
             }
             DataTable dt = new DataTable();
-            // The print table is always built from dgv_main's columns and rows, using index s,
-            // even when s came from dgv_双窗口. Every value is converted to a string, one row per
-            // print.
-            foreach (DataGridViewColumn d in dgv_main.Columns)
+            // The print table is built from the columns and rows of the grid that supplied index
+            // s. Every value is converted to a string, one row per print.
+            DataGridView dgv_打印 = bl_单窗口 ? dgv_main : dgv_双窗口;
+            foreach (DataGridViewColumn d in dgv_打印.Columns)
             {
                 dt.Columns.Add(new DataColumn(d.Name, typeof(string)));
             }
             DataRow row = dt.NewRow();
-            for (int i = 0; i < dgv_main.Columns.Count; i++)
+            for (int i = 0; i < dgv_打印.Columns.Count; i++)
             {
-                row[dgv_main.Columns[i].Name] = (dgv_main.Rows[s].Cells[i].Value).ToString();
+                row[dgv_打印.Columns[i].Name] = (dgv_打印.Rows[s].Cells[i].Value).ToString();
             }
             dt.Rows.Add(row);
             Frm_PrintBase frm = new Frm_PrintBase("打印合同", "", printType.合同);
