@@ -60,6 +60,7 @@ namespace Stock.OutLib
                     frm._o数据层.oCustomerType = null;
                     return;
                 }
+                frm._o数据层.oCustomerType = null;
                 if (frm._o数据层.oCustomer.顾客类型ID > 0 )
                 {
                     frm._o数据层.oCustomerType = Common.ComRefresh_小资料仓库.Get_顾客类型(frm._o数据层.oCustomer.顾客类型ID);
@@ -151,6 +152,18 @@ namespace Stock.OutLib
             {
                 is_Ok = true;
             }
+            // Count > 1 means the grid holds more than one row. is_Ok is true only when a customer
+            // was already set, so picking the first customer asks nothing.
+            if (this.frm.dgv_Main.Rows.Count > 1 && is_Ok)
+            {
+                // Cancel returns before the new customer is applied, so the slip keeps the old
+                // customer, its salesperson and its prices.
+                if (DialogResult.Cancel == MessageBox.Show("顾客选定后，业务员无法自动选定，确定要更换顾客吗？", "更换顾客提醒！", System.Windows.Forms.MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk))
+                {
+                    this.frm.cb_业务员.Focus();
+                    return;
+                }
+            }
             this.frm._o数据层.oCustomer = frm_choose.oCustomer;
             this.frm._o数据层.oCustomerType = null;
             if (frm._o数据层.oCustomer.顾客类型ID > 0)
@@ -162,18 +175,6 @@ namespace Stock.OutLib
             if (frm._o数据层.oCustomer.默认业务员ID > 0)
             {
                 this.frm.cb_业务员.SelectedValue = frm._o数据层.oCustomer.默认业务员ID;
-            }
-            // Count > 1 means the grid holds more than one row. is_Ok is true only when a customer
-            // was already set, so picking the first customer asks nothing.
-            if (this.frm.dgv_Main.Rows.Count > 1 && is_Ok)
-            {
-                // Cancel returns after the new customer, its text and its salesperson have already
-                // been applied, so only the repricing and the totals refresh are skipped.
-                if (DialogResult.Cancel == MessageBox.Show("顾客选定后，业务员无法自动选定，确定要更换顾客吗？", "更换顾客提醒！", System.Windows.Forms.MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk))
-                {
-                    this.frm.cb_业务员.Focus();
-                    return;
-                }
             }
             this.frm.cb_业务员.Visible = true;
             ReCompute_Dgv_Main();
