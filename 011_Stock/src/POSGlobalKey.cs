@@ -89,7 +89,7 @@ namespace Stock
             key = key.Replace("[Shift]", "Shift+");
             key = key.Replace("[Up]",  "↑");
             key = key.Replace("[Down]",  "↓");
-            key = key.Replace("[Left]",  "Tab");
+            key = key.Replace("[Left]",  "←");
             key = key.Replace("[Right]",  "→");
             key = key.Replace("[F1]", "");
             key = key.Replace("[F2]", "F");
