@@ -76,6 +76,26 @@ namespace Tests.Stock_
         }
 
         [Fact]
+        public void Class_TakesTheExactNumberOrName_ImportTakesALineWithoutSalePriceOrClassCode()
+        {
+            NewAccountSet();
+            Sql("insert into [商品的分类] (分类编号, 名称, 序号) values ('0101', '果汁', 1)");
+            Sql("insert into [商品的分类] (分类编号, 名称, 序号) values ('01', '饮料', 2)");
+            Sql("insert into [商品的分类] (分类编号, 名称, 序号) values ('0201', '饮料配件', 3)");
+            string[] byName = Line("6902", "汽水", "1", "2", "99");
+            byName[32] = "饮料";                                                   // 小类
+            byName[17] = byName[18] = "";                                          // 销售价, 分类编码
+            var frm = OpenWith(Sheet(Line("6901", "矿泉水", "1", "2", "01"), byName));
+            Click(frm, "btn_下一步_Click");
+            DataGridView dgv = Get<DataGridView>(frm, "dgv_Main");
+            Assert.Equal("饮料", dgv.Rows[0].Cells["小类"].Value);                 // not 果汁 (0101 holds 01)
+            Assert.Equal("01", dgv.Rows[1].Cells["分类编号"].Value);               // not 饮料配件 too
+
+            FormDriver.AnswerOk(() => Click(frm, "btn_导入数据_Click"));
+            Assert.Equal(0m, frm._oZhangInNews[1].零售价);
+        }
+
+        [Fact]
         public void Check_RefusesAMissingNameOrANonNumericQuantity_ImportRefusesANegativePrice()
         {
             NewAccountSet();
