@@ -109,6 +109,63 @@ namespace Tests.Stock_
             frm.Dispose();
         }
 
+        // The goods on the bill's empty line, as the picker's choice hands it over (see the first case).
+        static DataGridView AddLine(Frm_OutLib_EditX frm, int goodsID)
+        {
+            var dgv = Items.Field<DataGridView>(frm, "dgv_Main");
+            dgv.CurrentCell = dgv.Rows[dgv.Rows.Count - 1].Cells["商品名"];
+            int col = 0;
+            Assert.Equal("", frm.mod_销售明细.do_新增一行商品_商品选择窗口(biz_Goods.Query_oByID(goodsID.ToString()),
+                库存管理.Select_NowLib(new o_NowLib { 商品ID = goodsID, 仓库ID = 1 }), "6901", true, ref col));
+            return dgv;
+        }
+
+        // 顾客's button with a chosen customer; on a bill with goods the change is asked (确定要更换顾客吗？) and answered.
+        static void ChooseCustomer(Frm_OutLib_EditX frm, int customerID, DialogResult? changeAnswer)
+        {
+            Items.Answer("FrmD_ChooseCustomer", f =>
+            {
+                ((Common.FrmD_ChooseCustomer)f).oCustomer = biz_Customer.Query_oByID(customerID.ToString());
+                if (changeAnswer != null) Items.Answer("MessageBoxForm", m => m.DialogResult = changeAnswer.Value);
+                f.DialogResult = DialogResult.OK;
+            });
+            Items.Click(frm, "btn_顾客");
+        }
+
+        [Fact]
+        public void ChangingTheCustomerOfABillWithGoods_Cancelled_KeepsTheCustomer()
+        {
+            int goodsID, customerID, other = 0;
+            Frm_OutLib_EditX frm = NewBill(out goodsID, out customerID);
+            AddLine(frm, goodsID);
+            Assert.True(biz_Customer.Add(new o_Customer { 顾客名称 = "李四" }, ref other));
+            ChooseCustomer(frm, other, DialogResult.Cancel);
+            Assert.StartsWith("张三", Items.Field<TextBox>(frm, "txt_顾客").Text);
+            frm.Dispose();
+        }
+
+        [Fact]
+        public void NewBillAfterACustomerWithADiscount_TheDefaultCustomerPaysTheRetailPrice()
+        {
+            int goodsID, customerID, member = 0;
+            Frm_OutLib_EditX frm = NewBill(out goodsID, out customerID);
+            Assert.True(biz_CustomerType.Add(new o_CustomerType { 类型名称 = "会员", 折扣 = 0.8m }));
+            Assert.True(biz_Customer.Add(new o_Customer { 顾客名称 = "王五", 顾客类型ID = 1 }, ref member));
+            Common.ComRefresh_小资料仓库.Refresh_小资料仓库员工("客户类型");    // as 批量设定顾客类型 loads the types
+            try
+            {
+                ChooseCustomer(frm, member, null);
+                Assert.Contains("[80折]", Items.Field<TextBox>(frm, "txt_顾客").Text);
+                Items.Click(frm, "btn_新单");
+                Assert.Equal(9m, Convert.ToDecimal(AddLine(frm, goodsID).Rows[0].Cells["单价"].Value));
+            }
+            finally
+            {
+                Common.ComRefresh_小资料仓库._os_顾客类型 = null;
+                frm.Dispose();
+            }
+        }
+
         [Fact]
         public void ClosingABillWithoutGoods_SavesNothing()
         {
