@@ -83,9 +83,11 @@ namespace Stock
             }
             if (editType == "销售修改")
             {
-                // The result of Update is not checked, so the row is marked saved even when the
-                // update fails.
                 boo_保存是否成功 = Parameters.biz_Zhang_Out.Modify(oNowLib);
+                if (!boo_保存是否成功)
+                {
+                    return false;
+                }
             }
             row.Cells["空白"].Value = "销售出库";
             return true;
