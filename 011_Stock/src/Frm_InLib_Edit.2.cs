@@ -78,9 +78,13 @@ namespace Stock
           return "入库帐保存失败";
       }
       if (editType == "修改")
+      {
         result = biz_Zhang_In.Modify(oZhangIn);
+        if (!result)
+          return "入库帐保存失败";
+      }
 
-      // The row is marked saved for any editType, including when Edit returns false or the type is
+      // The row is marked saved for any editType that did not fail, including a type that is
       // neither value.
       row.Cells["要保存吗"].Value = "删除";
       return "";
