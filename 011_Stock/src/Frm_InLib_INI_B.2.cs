@@ -62,8 +62,10 @@ namespace Stock
             // marked saved and "" (success) is returned.
             if (editType == "Update")//修改记录
             {
-                // The Update result is not checked, so a failed update still reports success.
                 succeed = Parameters.biz_Zhang_In.Modify(oZhang_In);
+
+                if (!succeed)
+                    return "未知错误";
             }
 
             row.Cells["要保存吗"].Value = "已保存";
