@@ -113,9 +113,11 @@ namespace Stock
             }
             if (editType == "修改")
             {
-                // The result of Update is not checked, so the row is marked "已保存" and true is
-                // returned even when the update reports failure.
                 rResult = biz_Zhang_InNew.Modify(zhang);
+                if (!rResult)
+                {
+                    return false;
+                }
             }
             row.Cells["商品资料"].Value = "已保存";
             return true;
