@@ -175,11 +175,14 @@ namespace Stock
             if (editType == "edit")
             {
                 b修改 = Parameters.biz_Zhang_Out_Order.Modify(o帐);
+                if (!b修改)
+                {
+                    return false;
+                }
             }
 
-            // For "edit" the result of Update is not checked, so the row is marked as saved either
-            // way. Any editType other than "add" or "edit" also reaches here and returns true
-            // without saving.
+            // Any editType other than "add" or "edit" also reaches here and returns true without
+            // saving.
             row.Cells["空白"].Value = "保存成功";
             return true;
         }
