@@ -88,6 +88,50 @@ namespace Tests.Stock_
             frm.Dispose();
         }
         [Fact]
+        public void ChangingTheCustomer_RepricesTheLinesToTheCent()
+        {
+            int goodsID, customerID;
+            Frm_OutOrder_Edit frm = NewOrder(out goodsID, out customerID);
+            Assert.True(biz_CustomerType.Add(new o_CustomerType { 类型名称 = "批发", 折扣 = 0.5m }));
+            int other = 0;
+            Assert.True(biz_Customer.Add(new o_Customer { 顾客名称 = "李四", 顾客类型ID = biz_CustomerType.Query_oByCond("类型名称='批发'").顾客类型ID }, ref other));
+            Items.Answer("FrmD_ChooseCustomer", f =>
+            {
+                ((Common.FrmD_ChooseCustomer)f).oCustomer = biz_Customer.Query_oByID(other.ToString());
+                f.DialogResult = DialogResult.OK;
+            });
+            Items.Call(frm, "txt_顾客_MouseEnter", null, EventArgs.Empty);   // the pick button shows under the mouse
+            Items.Click(frm, "btn_顾客");
+
+            DataGridViewRow row = Items.Field<DataGridView>(frm, "dgv_Main").Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["商品ID"].Value) == goodsID.ToString());
+            Assert.Equal(4.5m, Convert.ToDecimal(row.Cells["售价"].Value));     // 9 at the type's 0.5
+            Assert.Equal(13.5m, Convert.ToDecimal(row.Cells["金额"].Value));
+            frm.Dispose();
+        }
+        [Fact]
+        public void PriceTypedBelowTheLowestPrice_IsQuestioned()
+        {
+            int goodsID, customerID;
+            Frm_OutOrder_Edit frm = NewOrder(out goodsID, out customerID);
+            Assert.Equal("", Items.Call(frm, "SavePiaoZhangData"));   // kept as a draft
+            int orderID = frm._oPiaoOutOrderA.订单票ID;
+            frm.Dispose();
+            o_Goods goods = biz_Goods.Query_oByID(goodsID.ToString());
+            goods.最低限价 = 8;
+            Assert.True(biz_Goods.Modify(goods));
+
+            var edit = new Frm_OutOrder_Edit { _WindowState = FrmStock_Manager.ShowStatus_Revise, _PiaoOutID = orderID.ToString() };
+            edit.Show();
+            var dgv = Items.Field<DataGridView>(edit, "dgv_Main");
+            dgv.CurrentCell = dgv.Rows[0].Cells["售价"];              // the grid edits on enter
+            dgv.EditingControl.Text = "5";
+            string shown = null;
+            Items.Answer("MessageBoxForm", f => { shown = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(f) as string; f.DialogResult = DialogResult.No; });
+            Assert.False(dgv.EndEdit());
+            Assert.Contains("低于", shown);                          // the lowest price is 8
+            edit.Dispose();
+        }
+        [Fact]
         public void ImportLines_FromExcel_AddsTheMatchedGoodsWithQuantityAndPrice()
         {
             int goodsID, customerID;
