@@ -174,6 +174,27 @@ namespace Tests.Stock_
             dgv_Clear(pos);
         }
 
+        [Fact]
+        public void Gift_OnARecalledLineSoldAtNothing_MarksIt()
+        {
+            int goodsID, customerID;
+            Frm_LibPOS pos = NewPos(out goodsID, out customerID);
+            var dgv = Items.Field<DataGridView>(pos, "dgv_Main");
+            int free = 0;
+            Assert.True(biz_Goods.Add(new o_Goods { 品名 = "B", 条码 = "6902" }, ref free));   // no retail price
+            Assert.Equal("", 库存管理.SaveNowLib(new o_NowLib { 商品ID = free, 仓库ID = 1, 数量 = 5, 进价 = 1 }, 库存管理.Enum是否允许新增库存.允许新增库存));
+            Items.Call(pos, "ChooseCurrentGood_AddNewRow", free, 库存管理.Select_NowLib(new o_NowLib { 商品ID = free, 仓库ID = 1 }).库存ID);
+            Items.Click(pos, "btn_挂单");
+            Items.Click(pos, "btn_调单");
+            typeof(Frm_LibPOS).GetField("_IsHave_赠品销售权", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(pos, true);   // role 1's 销售管理/赠品销售权
+            DataGridViewRow row = dgv.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["商品ID"].Value) == free);
+            dgv.CurrentCell = row.Cells["品名"];
+            Items.Click(pos, "btn_赠品");
+            Assert.Equal("1", Convert.ToString(row.Cells["赠品标志"].Value));
+            Assert.Equal(0m, Convert.ToDecimal(row.Cells["金额"].Value));
+            dgv_Clear(pos);
+        }
+
         static string MessageText(Form box)
         {
             return Convert.ToString(box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(box));
