@@ -143,6 +143,23 @@ namespace Tests.Stock_
             list.Close();
         }
 
+        [Fact]
+        public void ALetterTypedIntoTheQuantityIsRefused()
+        {
+            Frm_ToLib list = OpenList();
+            o_Piao_To piao = NewDraft(list);
+            AddLine(piao.调库票ID, 4, 3);
+            Item(Get<ListView>(list, "lstv_草稿"), piao.票号, "调库出库").Selected = true;
+            Click(list, "btn_打开_Click");
+            DataGridView dgv = Get<DataGridView>(Editor(list), "dgv_Main");
+            dgv.CurrentCell = dgv.Rows[0].Cells["数量"];          // the grid edits on enter
+            var key = new KeyPressEventArgs('a');
+            typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(dgv.EditingControl, new object[] { key });
+            Assert.True(key.Handled);
+            dgv.CancelEdit();
+            Answer(DialogResult.No, () => list.Close());
+        }
+
         // With transfer audit levels (and the stock-view right) 审核录入 saves the bill, checks it and books it out of the
         // source only: the bill waits for the target to sign (审核未通过) and is listed as its transfer out.
         [Fact]
