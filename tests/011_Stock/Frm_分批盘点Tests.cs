@@ -127,6 +127,22 @@ namespace Tests.Stock_
             frm.Close();
         }
 
+        // Cancelling a second 新建批盘点 keeps the batch in hand: its counts can still be entered.
+        [Fact]
+        public void CancelledNewBatchKeepsTheBatch()
+        {
+            NewAccountSet();
+            biz_Right.os_NowOperatorRights = new os_Right();
+            Assert.True(biz_GoodsType.Add(new o_GoodsType { 名称 = "饮料", 分类编号 = "01" }));
+            Goods("可乐", 10, 2);
+            Frm_分批盘点 frm = OpenWithBatch();
+            Items.Answer("FrmI_NewPanDian", dlg => dlg.DialogResult = DialogResult.Cancel);
+            Click(frm, "btn_新建批盘点_Click");
+            Click(frm, "btn_录入盘点数_Click");
+            Assert.Equal(1, Get<DataGridView>(frm, "dgv_Main").Rows.Count);   // the batch's line, open for its count
+            frm.Close();
+        }
+
         // The menu entry 分批盘点 (Config\RightMng.xml) opens the form in the main window with a tab a warehouse.
         [Fact]
         public void MenuOpensTheForm()
