@@ -216,7 +216,7 @@ namespace Stock.OutLib
             {
                 if (frm.dgv_Main.Rows[i].IsNewRow)
                     continue;
-                object value = frm.dgv_Main.Rows[i].Cells["col_售价"].Value;
+                object value = frm.dgv_Main.Rows[i].Cells["单价"].Value;
                 if (value == null)
                     continue;
                 // Rows whose price parses to an integer below 1 are left unpriced.
