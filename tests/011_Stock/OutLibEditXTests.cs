@@ -133,7 +133,7 @@ namespace Tests.Stock_
         }
 
         [Fact]
-        public void ChangingTheCustomerOfABillWithGoods_Cancelled_KeepsTheCustomer()
+        public void ChangingTheCustomerOfABillWithGoods_CancelKeepsTheCustomer_OkTakesTheNewOne()
         {
             int goodsID, customerID, other = 0;
             Frm_OutLib_EditX frm = NewBill(out goodsID, out customerID);
@@ -141,6 +141,8 @@ namespace Tests.Stock_
             Assert.True(biz_Customer.Add(new o_Customer { 顾客名称 = "李四" }, ref other));
             ChooseCustomer(frm, other, DialogResult.Cancel);
             Assert.StartsWith("张三", Items.Field<TextBox>(frm, "txt_顾客").Text);
+            ChooseCustomer(frm, other, DialogResult.OK);    // the lines are priced again for him
+            Assert.StartsWith("李四", Items.Field<TextBox>(frm, "txt_顾客").Text);
             frm.Dispose();
         }
 
