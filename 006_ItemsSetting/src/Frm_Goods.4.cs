@@ -144,10 +144,9 @@ namespace ItemsSetting
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 decimal DeciPoint;
-                // Convert.ToDecimal throws on text that is not a number.
-                DeciPoint = Convert.ToDecimal(frm.returnText);
-                // Zero and negative amounts are refused before any row is touched.
-                if (DeciPoint <= 0)
+                // Text that is not a number, zero and negative amounts are refused before any row is
+                // touched.
+                if (!decimal.TryParse(frm.returnText, out DeciPoint) || DeciPoint <= 0)
                 {
                     MessageBox.Show("积分金额必须大于0");
                     return;
