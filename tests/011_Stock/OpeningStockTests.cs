@@ -93,6 +93,21 @@ namespace Tests.Stock_
             Assert.Equal(0m, Stock(goodsID, out cost));
             frm.Dispose();
         }
+        // 审核入库 answered Cancel at its question: nothing is audited and the bill stays open for changes.
+        [Fact]
+        public void Audit_CancelledAtItsQuestion_LeavesTheBillEditable()
+        {
+            int goodsID;
+            Frm_InLib_INI_B frm = OpenBill(NewBill(out goodsID));
+            var shown = new List<string>();
+            Timer t = SalesOrderListTests.AnswerAll(shown, () => true);
+            Click(frm, "btn_审核入库_Click");
+            t.Stop();
+            Assert.Equal(new[] { "审核后将不能对单据进行修改,是否要审核当前单据？" }, shown);
+            Assert.False(Get<DataGridView>(frm, "dgv_Main").ReadOnly);
+            Assert.True(Get<Control>(frm, "cb_仓库").Enabled);
+            frm.Dispose();
+        }
         // The menu opens a new bill: 商品菜单's 选择商品 adds the goods picked as lines (at their default cost), the
         // quantities are typed and 审核入库 stores the bill (no longer a new one: nothing is said after a good audit) and
         // puts the lines into stock (onto the goods' stock rows of that cost: a new bill's 入库方式 is not the hidden string
