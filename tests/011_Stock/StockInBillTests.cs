@@ -173,6 +173,26 @@ namespace Tests.Stock_
             Assert.Equal(15m, Stock(out cost));
         }
 
+        // 按金额计算单价 on a line, its amount dialog confirmed empty: refused with the amount message, the cost stays.
+        [Fact]
+        public void PriceFromAmount_AnEmptyAmountIsRefused()
+        {
+            Frm_InLib list = OpenList("张三");
+            Frm_InLib_Edit edit = NewBill(list, "采购入库");
+            AddLine(edit, 10m, 3m);
+            var shown = new System.Collections.Generic.List<string>();
+            Timer t = SalesOrderListTests.AnswerAll(shown);
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)))
+                    if (f is Frm_InputDialog && f.Visible && f.Tag == null) { f.Tag = "ok"; Click(f, "btn_Ok_Click"); }
+            };
+            Click(edit, "ToolStripMenuItem_按金额计算单价_Click");
+            t.Stop();
+            Assert.Equal(new[] { "金额必须大于零!!" }, shown);
+            Assert.Equal(3m, Convert.ToDecimal(Get<DataGridView>(edit, "dgv_Main").Rows[0].Cells["进价"].Value));
+        }
+
         // 采购退货 (FunctionName 李四): a quantity typed into a return line is taken as returned (negative), with its amount.
         [Fact]
         public void Return_ATypedQuantityIsTakenAsReturned()
