@@ -420,53 +420,25 @@ namespace Stock
 
         #endregion
 
-        #region 混淆器代理方法(本程序自己的调用)
+        #region 表格、转换的小方法
 
-        internal static object uksiYFbBR3SnTErEOdPI(object cells, object name) { return ((DataGridViewCellCollection)cells)[(string)name]; }
-        internal static object dC4URlbBny3tt4KjoAOl(object row) { return ((DataGridViewRow)row).Cells; }
-        internal static int Gpgw98bdxTcZWNHHhu34(object o) { return DataType.strToInt(Convert.ToString(o)); }
-        internal static decimal o8bWPFb3DWTbbAdu6pqF(object o) { return DataType.strToDecimal(Convert.ToString(o)); }
-        internal static object JJiHkgb3y498uD2EI78v(object cell) { return ((DataGridViewCell)cell).Value; }
-        internal static bool c55tQJbBqCGtvHjnZZ6Z(string a, object b) { return a == (string)b; }
-        internal static void KVRaQob3x77Irqs1qp5c(object cell, object value) { ((DataGridViewCell)cell).Value = value; }
-        internal static DateTime tv2ytAbdrcS4P9CxcZ83() { return DateTime.Now; }
-        internal static bool rn7E8CbCOY8gx3EAOWRV(o_Zhang_To z) { return ModifyZhang(z); }
-        internal static void saKu9PbC23wCSBq8Aoah(o_Zhang_To z, int v) { SetZhangId(z, v); }
-        internal static void VuP51FbCMakxPoyyPJg5(o_Zhang_To z, int v) { SetZhangPiaoId(z, v); }
-        internal static void F8Lya4bCvMamrW3IKyEh(o_Zhang_To z, int v) { SetZhangGoodsId(z, v); }
-        internal static void fpn6WSbCF28vkyKKeNMC(o_Zhang_To z, decimal v) { SetZhangSubQuantity(z, v); }
-        internal static void UWVTfNbCurdcH56e0AUh(o_Zhang_To z, decimal v) { SetZhangAmount(z, v); }
-        internal static void aKZ3WpbC6r4ycl45Vqye(o_Zhang_To z, decimal v) { SetZhangPrice(z, v); }
-        internal static void zHAPR5bCIIm3VutHjvWA(o_Zhang_To z, string v) { SetZhangBatch(z, v); }
-        internal static void S1pAHCbCHW59IOgTRdqa(o_Zhang_To z, decimal v) { SetZhangQuantity(z, v); }
-        internal static void SnZCEYbCqP20HtSwcNlt(o_Zhang_To z, int v) { SetZhangIndex(z, v); }
-        internal static void fk4y2wbCKGRoVkVmlcK2(o_Zhang_To z, string v) { SetZhangSerial(z, v); }
-        internal static void BN3oUXbCJoxuBCg44tC8(o_Zhang_To z, DateTime v) { SetZhangTime(z, v); }
-        internal static void RSm2T9bCe9tpfwiiiESV(o_Zhang_To z, int v) { SetZhangSupplierId(z, v); }
-        internal static bool FEwT0gb3HHUPXVQ7W2OR(object row) { return ((DataGridViewRow)row).IsNewRow; }
-        internal static object cuV7nJb3VOcXlGoSiGCl(DataGridView dgv) { return dgv.CurrentRow; }
-        internal static void qciiBgbChe90bSQnWHWu(object rows) { AddGridRow((DataGridViewRowCollection)rows); }
-        internal static object x5C5iybBwrOLd7awqGP4(DataGridView dgv) { return dgv.Rows; }
-        internal static void ll9kGDbBAuiNPBhYGVjv(DataGridView dgv, object cell) { dgv.CurrentCell = (DataGridViewCell)cell; }
-        internal static object GEAqbfbBkbMVgIjd4vn3(object rows, int index) { return ((DataGridViewRowCollection)rows)[index]; }
-        internal static int iipSqeb3RM7pI18W4c7G(DataGridView dgv) { return dgv.RowCount; }
-        internal static int okJmfFbCQt0PPW7jSCRg(o_Goods g) { return GetGoodsId(g); }
-        internal static object mt4UW0bC4TGuDf3Pnsy9(o_Goods g) { return GetGoodsPinyin(g); }
-        internal static object cSuqgpbCNn1oQAcbWXY0(o_Goods g) { return GetGoodsCode(g); }
-        internal static object Q6bV9nbCi6WnZ4Zg1JuY(o_Goods g) { return GetGoodsName(g); }
-        internal static object f3kUEubCgqpDrWOuUgvo(o_Goods g) { return GetGoodsSpec(g); }
-        internal static object FeK2s5bCwGkbeYYTN9kN(o_Goods g) { return GetGoodsUnit(g); }
-        internal static object Col54BbCfx2PQ1FhR2hh(o_Goods g) { return GetGoodsSubUnit(g); }
-        internal static object XVhdCqbCknpfeqR7KNE2(o_Goods g) { return GetGoodsBrand(g); }
-        internal static object RmHfcQbCnuhab0Wy8ZWY(o_Goods g) { return GetGoodsBarcode(g); }
-        internal static object HSQkHqbCRnSXHJOg6Vxy(o_Goods g) { return GetGoodsRemark(g); }
-        internal static decimal BG4O9NbCAMKuU6WZcIwS(o_NowLib n) { return GetNowLibPrice(n); }
-        internal static object WNnP2SbCl4swe8Qd8D03(o_NowLib n) { return GetNowLibBatch(n); }
-        internal static object nKbZjJbCrFG7TR1xlBlT(o_NowLib n) { return GetNowLibSerial(n); }
-        internal static int yGUA7ebCZyMmUXSEbIkg(o_NowLib n) { return GetNowLibStoreId(n); }
-        internal static int HhdAIAbCDjGwnXVgJK4X(o_NowLib n) { return GetNowLibSupplierId(n); }
-        internal static object lxm0b2bB852PiRXd86ui(string str_仓库ID) { return CommDB.Get_Lib_By_UID(str_仓库ID); }
-        internal static object cagaFfbBSqnA7G3YOxpS(object lib) { return lib == null ? "" : ((o_Lib)lib).仓库名称; }
+        internal static object GetCell(object cells, object name) { return ((DataGridViewCellCollection)cells)[(string)name]; }
+        internal static object GetCells(object row) { return ((DataGridViewRow)row).Cells; }
+        internal static int ToInt(object o) { return DataType.strToInt(Convert.ToString(o)); }
+        internal static decimal ToDecimal(object o) { return DataType.strToDecimal(Convert.ToString(o)); }
+        internal static object GetCellValue(object cell) { return ((DataGridViewCell)cell).Value; }
+        internal static bool TextEquals(string a, object b) { return a == (string)b; }
+        internal static void SetCellValue(object cell, object value) { ((DataGridViewCell)cell).Value = value; }
+        internal static DateTime GetNow() { return DateTime.Now; }
+        internal static bool IsNewRow(object row) { return ((DataGridViewRow)row).IsNewRow; }
+        internal static object GetCurrentRow(DataGridView dgv) { return dgv.CurrentRow; }
+        internal static void AddRow(object rows) { AddGridRow((DataGridViewRowCollection)rows); }
+        internal static object GetRows(DataGridView dgv) { return dgv.Rows; }
+        internal static void SetCurrentCell(DataGridView dgv, object cell) { dgv.CurrentCell = (DataGridViewCell)cell; }
+        internal static object GetRow(object rows, int index) { return ((DataGridViewRowCollection)rows)[index]; }
+        internal static int GetRowCount(DataGridView dgv) { return dgv.RowCount; }
+        internal static object GetLib(string str_仓库ID) { return CommDB.Get_Lib_By_UID(str_仓库ID); }
+        internal static object GetLibName(object lib) { return lib == null ? "" : ((o_Lib)lib).仓库名称; }
 
         #endregion
 

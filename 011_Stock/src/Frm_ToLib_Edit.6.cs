@@ -25,31 +25,31 @@ namespace Stock
             _to = new o_Zhang_To();
             // This column is read as the record number and is also where a newly added record's
             // number is written back.
-            saKu9PbC23wCSBq8Aoah(_to, Gpgw98bdxTcZWNHHhu34(getCellText((DataGridViewCell) uksiYFbBR3SnTErEOdPI(dC4URlbBny3tt4KjoAOl(row), GetString(69642)))));
-            VuP51FbCMakxPoyyPJg5(_to, Gpgw98bdxTcZWNHHhu34(getCellText((DataGridViewCell) uksiYFbBR3SnTErEOdPI(dC4URlbBny3tt4KjoAOl(row), GetString(69628)))));
-            F8Lya4bCvMamrW3IKyEh(_to, Gpgw98bdxTcZWNHHhu34(getCellText((DataGridViewCell) uksiYFbBR3SnTErEOdPI(dC4URlbBny3tt4KjoAOl(row), GetString(2874)))));
+            SetZhangId(_to, ToInt(getCellText((DataGridViewCell) GetCell(GetCells(row), GetString(69642)))));
+            SetZhangPiaoId(_to, ToInt(getCellText((DataGridViewCell) GetCell(GetCells(row), GetString(69628)))));
+            SetZhangGoodsId(_to, ToInt(getCellText((DataGridViewCell) GetCell(GetCells(row), GetString(2874)))));
             // These cells are read through their raw Value rather than getCellText, so an empty
             // cell reaches the converter as null instead of "".
-            fpn6WSbCF28vkyKKeNMC(_to, o8bWPFb3DWTbbAdu6pqF(JJiHkgb3y498uD2EI78v(uksiYFbBR3SnTErEOdPI(dC4URlbBny3tt4KjoAOl(row), GetString(8642)))));
-            UWVTfNbCurdcH56e0AUh(_to, o8bWPFb3DWTbbAdu6pqF(JJiHkgb3y498uD2EI78v(uksiYFbBR3SnTErEOdPI(dC4URlbBny3tt4KjoAOl(row), GetString(8634)))));
-            aKZ3WpbC6r4ycl45Vqye(_to, o8bWPFb3DWTbbAdu6pqF(JJiHkgb3y498uD2EI78v(uksiYFbBR3SnTErEOdPI(dC4URlbBny3tt4KjoAOl(row), GetString(5260)))));
-            zHAPR5bCIIm3VutHjvWA(_to, getCellText((DataGridViewCell) uksiYFbBR3SnTErEOdPI(dC4URlbBny3tt4KjoAOl(row), GetString(5846))));
-            S1pAHCbCHW59IOgTRdqa(_to, o8bWPFb3DWTbbAdu6pqF(JJiHkgb3y498uD2EI78v(uksiYFbBR3SnTErEOdPI(dC4URlbBny3tt4KjoAOl(row), GetString(2968)))));
-            SnZCEYbCqP20HtSwcNlt(_to, Gpgw98bdxTcZWNHHhu34(JJiHkgb3y498uD2EI78v(uksiYFbBR3SnTErEOdPI(dC4URlbBny3tt4KjoAOl(row), GetString(8768)))));
-            fk4y2wbCKGRoVkVmlcK2(_to, getCellText((DataGridViewCell) uksiYFbBR3SnTErEOdPI(dC4URlbBny3tt4KjoAOl(row), GetString(8670))));
-            BN3oUXbCJoxuBCg44tC8(_to, tv2ytAbdrcS4P9CxcZ83());
-            RSm2T9bCe9tpfwiiiESV(_to, Gpgw98bdxTcZWNHHhu34(JJiHkgb3y498uD2EI78v(uksiYFbBR3SnTErEOdPI(dC4URlbBny3tt4KjoAOl(row), GetString(8550)))));
+            SetZhangSubQuantity(_to, ToDecimal(GetCellValue(GetCell(GetCells(row), GetString(8642)))));
+            SetZhangAmount(_to, ToDecimal(GetCellValue(GetCell(GetCells(row), GetString(8634)))));
+            SetZhangPrice(_to, ToDecimal(GetCellValue(GetCell(GetCells(row), GetString(5260)))));
+            SetZhangBatch(_to, getCellText((DataGridViewCell) GetCell(GetCells(row), GetString(5846))));
+            SetZhangQuantity(_to, ToDecimal(GetCellValue(GetCell(GetCells(row), GetString(2968)))));
+            SetZhangIndex(_to, ToInt(GetCellValue(GetCell(GetCells(row), GetString(8768)))));
+            SetZhangSerial(_to, getCellText((DataGridViewCell) GetCell(GetCells(row), GetString(8670))));
+            SetZhangTime(_to, GetNow());
+            SetZhangSupplierId(_to, ToInt(GetCellValue(GetCell(GetCells(row), GetString(8550)))));
             // Starts false so that it holds a result only when one of the edit branches below
             // runs.
             flag = false;
-            if (c55tQJbBqCGtvHjnZZ6Z(editType, GetString(2762)))
+            if (TextEquals(editType, GetString(2762)))
             {
                 // Starts at 0 and is filled in by Add through the ref argument.
                 num = 0;
                 flag = biz_Zhang_To.Add(_to, ref num);
                 // The number is written into the row before the result is checked, so a failed add
                 // still leaves whatever Add put in num, starting from 0.
-                KVRaQob3x77Irqs1qp5c(uksiYFbBR3SnTErEOdPI(dC4URlbBny3tt4KjoAOl(row), GetString(69642)), num);
+                SetCellValue(GetCell(GetCells(row), GetString(69642)), num);
                 if (!flag)
                 {
                     // On a failed add the row keeps its state and the status cell below is not
@@ -59,16 +59,16 @@ namespace Stock
             }
             // This is checked separately from the add branch, so the two modes are tested
             // independently rather than as either-or.
-            if (c55tQJbBqCGtvHjnZZ6Z(editType, GetString(2692)))
+            if (TextEquals(editType, GetString(2692)))
             {
-                flag = rn7E8CbCOY8gx3EAOWRV(_to);
+                flag = ModifyZhang(_to);
                 if (!flag)
                 {
                     return false;
                 }
             }
             // Sets the row's status cell after the branches have run.
-            KVRaQob3x77Irqs1qp5c(uksiYFbBR3SnTErEOdPI(dC4URlbBny3tt4KjoAOl(row), GetString(8828)), GetString(14228));
+            SetCellValue(GetCell(GetCells(row), GetString(8828)), GetString(14228));
             return true;
         }
 
@@ -78,11 +78,11 @@ namespace Stock
         [MethodImpl(MethodImplOptions.NoInlining)]
         private string getCellText(DataGridViewCell cell)
         {
-            if ((cell == null) || (JJiHkgb3y498uD2EI78v(cell) == null))
+            if ((cell == null) || (GetCellValue(cell) == null))
             {
                 return "";
             }
-            return JJiHkgb3y498uD2EI78v(cell).ToString();
+            return GetCellValue(cell).ToString();
         }
 
         /// <summary>
@@ -98,36 +98,36 @@ namespace Stock
             }
             // When this check on the current row holds, a row is added first and the current cell
             // is moved. The writes below then go to whatever row is current after the move.
-            if (FEwT0gb3HHUPXVQ7W2OR(cuV7nJb3VOcXlGoSiGCl(dgv_Main)))
+            if (IsNewRow(GetCurrentRow(dgv_Main)))
             {
-                qciiBgbChe90bSQnWHWu(x5C5iybBwrOLd7awqGP4(dgv_Main));
+                AddRow(GetRows(dgv_Main));
                 // Uses the row at RowCount - 2. For example, with 5 rows this is the row at index
                 // 3, the second to last.
-                ll9kGDbBAuiNPBhYGVjv(dgv_Main, uksiYFbBR3SnTErEOdPI(dC4URlbBny3tt4KjoAOl(GEAqbfbBkbMVgIjd4vn3(x5C5iybBwrOLd7awqGP4(dgv_Main), iipSqeb3RM7pI18W4c7G(dgv_Main) - 2)), GetString(8496)));
+                SetCurrentCell(dgv_Main, GetCell(GetCells(GetRow(GetRows(dgv_Main), GetRowCount(dgv_Main) - 2)), GetString(8496)));
             }
             // Every write below goes to the current row, so the move above must come first.
-            KVRaQob3x77Irqs1qp5c(uksiYFbBR3SnTErEOdPI(dC4URlbBny3tt4KjoAOl(cuV7nJb3VOcXlGoSiGCl(dgv_Main)), GetString(2874)), okJmfFbCQt0PPW7jSCRg(oGoods));
-            KVRaQob3x77Irqs1qp5c(uksiYFbBR3SnTErEOdPI(dC4URlbBny3tt4KjoAOl(cuV7nJb3VOcXlGoSiGCl(dgv_Main)), GetString(8496)), mt4UW0bC4TGuDf3Pnsy9(oGoods));
-            KVRaQob3x77Irqs1qp5c(uksiYFbBR3SnTErEOdPI(dC4URlbBny3tt4KjoAOl(cuV7nJb3VOcXlGoSiGCl(dgv_Main)), GetString(8776)), cSuqgpbCNn1oQAcbWXY0(oGoods));
-            KVRaQob3x77Irqs1qp5c(uksiYFbBR3SnTErEOdPI(dC4URlbBny3tt4KjoAOl(cuV7nJb3VOcXlGoSiGCl(dgv_Main)), GetString(2896)), Q6bV9nbCi6WnZ4Zg1JuY(oGoods));
-            KVRaQob3x77Irqs1qp5c(uksiYFbBR3SnTErEOdPI(dC4URlbBny3tt4KjoAOl(cuV7nJb3VOcXlGoSiGCl(dgv_Main)), GetString(2932)), f3kUEubCgqpDrWOuUgvo(oGoods));
-            KVRaQob3x77Irqs1qp5c(uksiYFbBR3SnTErEOdPI(dC4URlbBny3tt4KjoAOl(cuV7nJb3VOcXlGoSiGCl(dgv_Main)), GetString(2950)), FeK2s5bCwGkbeYYTN9kN(oGoods));
-            KVRaQob3x77Irqs1qp5c(uksiYFbBR3SnTErEOdPI(dC4URlbBny3tt4KjoAOl(cuV7nJb3VOcXlGoSiGCl(dgv_Main)), GetString(8652)), Col54BbCfx2PQ1FhR2hh(oGoods));
-            KVRaQob3x77Irqs1qp5c(uksiYFbBR3SnTErEOdPI(dC4URlbBny3tt4KjoAOl(cuV7nJb3VOcXlGoSiGCl(dgv_Main)), GetString(2914)), XVhdCqbCknpfeqR7KNE2(oGoods));
-            KVRaQob3x77Irqs1qp5c(uksiYFbBR3SnTErEOdPI(dC4URlbBny3tt4KjoAOl(cuV7nJb3VOcXlGoSiGCl(dgv_Main)), GetString(8662)), RmHfcQbCnuhab0Wy8ZWY(oGoods));
-            KVRaQob3x77Irqs1qp5c(uksiYFbBR3SnTErEOdPI(dC4URlbBny3tt4KjoAOl(cuV7nJb3VOcXlGoSiGCl(dgv_Main)), GetString(8690)), HSQkHqbCRnSXHJOg6Vxy(oGoods));
+            SetCellValue(GetCell(GetCells(GetCurrentRow(dgv_Main)), GetString(2874)), GetGoodsId(oGoods));
+            SetCellValue(GetCell(GetCells(GetCurrentRow(dgv_Main)), GetString(8496)), GetGoodsPinyin(oGoods));
+            SetCellValue(GetCell(GetCells(GetCurrentRow(dgv_Main)), GetString(8776)), GetGoodsCode(oGoods));
+            SetCellValue(GetCell(GetCells(GetCurrentRow(dgv_Main)), GetString(2896)), GetGoodsName(oGoods));
+            SetCellValue(GetCell(GetCells(GetCurrentRow(dgv_Main)), GetString(2932)), GetGoodsSpec(oGoods));
+            SetCellValue(GetCell(GetCells(GetCurrentRow(dgv_Main)), GetString(2950)), GetGoodsUnit(oGoods));
+            SetCellValue(GetCell(GetCells(GetCurrentRow(dgv_Main)), GetString(8652)), GetGoodsSubUnit(oGoods));
+            SetCellValue(GetCell(GetCells(GetCurrentRow(dgv_Main)), GetString(2914)), GetGoodsBrand(oGoods));
+            SetCellValue(GetCell(GetCells(GetCurrentRow(dgv_Main)), GetString(8662)), GetGoodsBarcode(oGoods));
+            SetCellValue(GetCell(GetCells(GetCurrentRow(dgv_Main)), GetString(8690)), GetGoodsRemark(oGoods));
             // oNowLib is used from here on without a null check, unlike oGoods.
-            object obj = uksiYFbBR3SnTErEOdPI(dC4URlbBny3tt4KjoAOl(cuV7nJb3VOcXlGoSiGCl(dgv_Main)), GetString(5260));
-            decimal d = BG4O9NbCAMKuU6WZcIwS(oNowLib);
+            object obj = GetCell(GetCells(GetCurrentRow(dgv_Main)), GetString(5260));
+            decimal d = GetNowLibPrice(oNowLib);
             // The decimal is stored as formatted text rather than as a number.
-            KVRaQob3x77Irqs1qp5c(obj, d.ToString((string) GetString(4006)));
-            KVRaQob3x77Irqs1qp5c(uksiYFbBR3SnTErEOdPI(dC4URlbBny3tt4KjoAOl(cuV7nJb3VOcXlGoSiGCl(dgv_Main)), GetString(5846)), WNnP2SbCl4swe8Qd8D03(oNowLib));
-            KVRaQob3x77Irqs1qp5c(uksiYFbBR3SnTErEOdPI(dC4URlbBny3tt4KjoAOl(cuV7nJb3VOcXlGoSiGCl(dgv_Main)), GetString(8670)), nKbZjJbCrFG7TR1xlBlT(oNowLib));
-            KVRaQob3x77Irqs1qp5c(uksiYFbBR3SnTErEOdPI(dC4URlbBny3tt4KjoAOl(cuV7nJb3VOcXlGoSiGCl(dgv_Main)), GetString(2976)), yGUA7ebCZyMmUXSEbIkg(oNowLib));
+            SetCellValue(obj, d.ToString((string) GetString(4006)));
+            SetCellValue(GetCell(GetCells(GetCurrentRow(dgv_Main)), GetString(5846)), GetNowLibBatch(oNowLib));
+            SetCellValue(GetCell(GetCells(GetCurrentRow(dgv_Main)), GetString(8670)), GetNowLibSerial(oNowLib));
+            SetCellValue(GetCell(GetCells(GetCurrentRow(dgv_Main)), GetString(2976)), GetNowLibStoreId(oNowLib));
             // This value is derived from the same oNowLib value written in the line above, so the
             // two cells are filled from one source.
-            KVRaQob3x77Irqs1qp5c(uksiYFbBR3SnTErEOdPI(dC4URlbBny3tt4KjoAOl(cuV7nJb3VOcXlGoSiGCl(dgv_Main)), GetString(2988)), cagaFfbBSqnA7G3YOxpS(lxm0b2bB852PiRXd86ui(yGUA7ebCZyMmUXSEbIkg(oNowLib).ToString())));
-            KVRaQob3x77Irqs1qp5c(uksiYFbBR3SnTErEOdPI(dC4URlbBny3tt4KjoAOl(cuV7nJb3VOcXlGoSiGCl(dgv_Main)), GetString(8550)), HhdAIAbCDjGwnXVgJK4X(oNowLib));
+            SetCellValue(GetCell(GetCells(GetCurrentRow(dgv_Main)), GetString(2988)), GetLibName(GetLib(GetNowLibStoreId(oNowLib).ToString())));
+            SetCellValue(GetCell(GetCells(GetCurrentRow(dgv_Main)), GetString(8550)), GetNowLibSupplierId(oNowLib));
         }
 
         /// <summary>
