@@ -243,69 +243,69 @@ namespace Stock.OutLib
         }
         #endregion
 
-        #region .2.cs 调用的乱码名的小方法
+        #region 反审核、删除、复制和退货用的小方法
         // 隐藏的字符串（字符串表）
-        static string r7pnTRElsH0IOWkfIaND(int id) { return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id); }
+        static string GetString(int id) { return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id); }
         // 比较、转换、消息
-        static bool QnmEjaElLoPPynIXIQEU(string a, string b) { return a == b; }
-        static bool RKHTtbErMSAnudwulmxh(string a, string b) { return a != b; }
-        static int jdqefxEreg2RaG0YrTdg(object o) { return Convert.ToInt32(o); }
-        static int p3dUXtErK6bt04eCpBsq(string s) { return Convert.ToInt32(s); }
-        static string UvdhraErQL647XVV9Xm3(object[] parts) { return string.Concat(parts); }
-        static decimal PQjmJoEZbyog7Ok1iG96(decimal d) { return -d; }
-        static string f472JVErA8JScTYLH3Xn(string str_前缀, DateTime d) { return str_前缀 + d.ToString(Frame.CommFun.str_format_编码); }
-        static DateTime PgpHljElMQbYrmgvBtj5() { return DateTime.Now; }
-        static DateTime EQh69eErfrlUP06NM7Di() { return DateTime.Now.Date; }
-        static string gHZ7yuErDVVURpaGjSon() { return Common.Glo.str_当前用户(); }
-        static void VgekdUErLN8QFXle29JT(string s) { MessageBox.Show(s); }
-        static void w16a7YErNqlelq8HucKW(string s, string caption, MessageBoxButtons b, MessageBoxIcon i) { MessageBox.Show(s, caption, b, i); }
-        static DialogResult GwjevCErIndwC4y7Bs3V(string s, string caption, MessageBoxButtons b, MessageBoxIcon i, MessageBoxDefaultButton d) { return MessageBox.Show(s, caption, b, i, d); }
-        static DialogResult wF372uEriL5mTATQETfS(Form f) { return f.ShowDialog(); }
+        static bool IsEqual(string a, string b) { return a == b; }
+        static bool NotEqual(string a, string b) { return a != b; }
+        static int ToInt(object o) { return Convert.ToInt32(o); }
+        static int ParseInt(string s) { return Convert.ToInt32(s); }
+        static string ConcatParts(object[] parts) { return string.Concat(parts); }
+        static decimal Negate(decimal d) { return -d; }
+        static string MakeBillNo(string str_前缀, DateTime d) { return str_前缀 + d.ToString(Frame.CommFun.str_format_编码); }
+        static DateTime GetNow() { return DateTime.Now; }
+        static DateTime GetToday() { return DateTime.Now.Date; }
+        static string GetCurrentUser() { return Common.Glo.str_当前用户(); }
+        static void ShowMessage(string s) { MessageBox.Show(s); }
+        static void ShowMessageBox(string s, string caption, MessageBoxButtons b, MessageBoxIcon i) { MessageBox.Show(s, caption, b, i); }
+        static DialogResult AskMessageBox(string s, string caption, MessageBoxButtons b, MessageBoxIcon i, MessageBoxDefaultButton d) { return MessageBox.Show(s, caption, b, i, d); }
+        static DialogResult ShowFormDialog(Form f) { return f.ShowDialog(); }
         // 控件
-        static string soHvTZElYVwBPq8I7oRL(ToolStripItem item) { return item.Text; }
-        static ListView.ListViewItemCollection R2H9E4ElguMJrcWYIbWU(ListView lstv) { return lstv.Items; }
-        static int ysB9APErBkIj9udhP364(ListView.ListViewItemCollection items) { return items.Count; }
-        static ListView.SelectedListViewItemCollection rOqeF0Er3uA0GODC1Fg8(ListView lstv) { return lstv.SelectedItems; }
-        static int McVeNHErdyk9UnC73N8U(ListView.SelectedListViewItemCollection items) { return items.Count; }
-        static ListViewItem y0x3djErCtg4Gy2YrlhT(ListView.SelectedListViewItemCollection items, int i) { return items[i]; }
-        static object h5L6wSErXobO31DWjPLK(ListViewItem item) { return item.Tag; }
-        static DataGridViewRow IYRcVIErmeL2IC0UH7kP(DataGridView dgv) { return dgv.CurrentRow; }
-        static DataGridViewCellCollection G2gqQOErcqjmUb1JEtL7(DataGridViewRow row) { return row.Cells; }
-        static DataGridViewCell cfqqWOErjn7xEV7Q1XBL(DataGridViewCellCollection cells, string name) { return cells[name]; }
-        static object JWuIQVErsI2uqfpOkGyK(DataGridViewCell cell) { return cell.Value; }
+        static string GetItemText(ToolStripItem item) { return item.Text; }
+        static ListView.ListViewItemCollection GetItems(ListView lstv) { return lstv.Items; }
+        static int GetItemCount(ListView.ListViewItemCollection items) { return items.Count; }
+        static ListView.SelectedListViewItemCollection GetSelectedItems(ListView lstv) { return lstv.SelectedItems; }
+        static int GetSelectedCount(ListView.SelectedListViewItemCollection items) { return items.Count; }
+        static ListViewItem GetSelectedItem(ListView.SelectedListViewItemCollection items, int i) { return items[i]; }
+        static object GetTag(ListViewItem item) { return item.Tag; }
+        static DataGridViewRow GetCurrentRow(DataGridView dgv) { return dgv.CurrentRow; }
+        static DataGridViewCellCollection GetCells(DataGridViewRow row) { return row.Cells; }
+        static DataGridViewCell GetCell(DataGridViewCellCollection cells, string name) { return cells[name]; }
+        static object GetCellValue(DataGridViewCell cell) { return cell.Value; }
         // 销售票：读、删、反审核、由一张票生成新票（复制或整单退货）
-        static object UXtM7KEr0TUNTdY6Mwa5(string id) { return biz_Piao_Out.Query_oByID(id); }
-        static object hlUvnLEr4eq4SIauxRNe(string id) { return Parameters.XiaoShou.销售出库.Delete_PiaoZhang_销售出库(id); }
-        static object TKbvINEZylK7kXvLsAAv(int id) { return GetReviewResult(id); }
-        static object GHtR4OEZp391l4YG8sjC(string id) { return Parameters.XiaoShou.销售出库.Auditing_Trans_销售反审核(id); }
-        static object OmlRJ2EZECkV1KX9kya7(o_Piao_Out old, o_Piao_Out piao) { return Parameters.XiaoShou.销售出库.CreateAllPiaoOut_销售出库(old, piao); }
-        static object vZrbnoEZVuAViu3CmDus(o_Piao_Out old, o_Piao_Out piao) { return Parameters.XiaoShou.销售出库.CreateAllPiaoOut_销售退货(old, piao); }
-        static bool Y64UE6EruTjq46CK7hkN(State_PiaoOut state, int id) { return state.Init打开(id); }
-        static int DKn0yCErv7neIWhA7hOD(o_Piao_Out p) { return p.销售票ID; }
-        static string RVLfidErOtDDtmiykBAM(o_Piao_Out p) { return p.单据号; }
+        static object QueryPiao(string id) { return biz_Piao_Out.Query_oByID(id); }
+        static object DeletePiao(string id) { return Parameters.XiaoShou.销售出库.Delete_PiaoZhang_销售出库(id); }
+        static object CheckUnAudit(int id) { return GetReviewResult(id); }
+        static object UnAuditPiao(string id) { return Parameters.XiaoShou.销售出库.Auditing_Trans_销售反审核(id); }
+        static object CreateSalesCopy(o_Piao_Out old, o_Piao_Out piao) { return Parameters.XiaoShou.销售出库.CreateAllPiaoOut_销售出库(old, piao); }
+        static object CreateSalesReturn(o_Piao_Out old, o_Piao_Out piao) { return Parameters.XiaoShou.销售出库.CreateAllPiaoOut_销售退货(old, piao); }
+        static bool InitOpen(State_PiaoOut state, int id) { return state.Init打开(id); }
+        static int GetPiaoId(o_Piao_Out p) { return p.销售票ID; }
+        static string GetBillNo(o_Piao_Out p) { return p.单据号; }
         // 新票的票头：取原票的、或新设的
-        static int z1SxwsErnb97j8OmondM(o_Piao_Out p) { return p.顾客ID; }
-        static int inoWrbErg5LHDV9duJhi(o_Piao_Out p) { return p.仓库ID; }
-        static decimal TM2RIDErGNaDbNfHnlFd(o_Piao_Out p) { return p.销售金额; }
-        static string IFat6fErahvluEwo4Gqy(o_Piao_Out p) { return p.业务员; }
-        static decimal lPfWSWEr8GNlWt3pU6HE(o_Piao_Out p) { return p.成本金额; }
-        static decimal c0b75YErSqHmOdkyODRt(o_Piao_Out p) { return p.利润; }
-        static string ONv5jvErrHFQtIfhcvYQ(o_Piao_Out p) { return p.备注; }
-        static int BXQt8KEZWaKkkS8Nfetc(o_Piao_Out p) { return p.品种数; }
-        static void XYyMiTEr102PptOjg49j(o_Piao_Out p, string v) { p.操作员 = v; }
-        static void NyNRq5Er99ZXZWrnlgYd(o_Piao_Out p, DateTime v) { p.时间 = v; }
-        static void jXGb6IErRDvTA8GljVbL(o_Piao_Out p, int v) { p.顾客ID = v; }
-        static void BgkY0IErlyguKN6Q3Lp3(o_Piao_Out p, string v) { p.单据号 = v; }
-        static void UTouiwErwyN0ZTjN08Kf(o_Piao_Out p, int v) { p.仓库ID = v; }
-        static void F8qHLlErTuVecqxr59dG(o_Piao_Out p, decimal v) { p.销售金额 = v; p.欠款额 = v; }
-        static void ELBTrwEr58NaCFlDPWJd(o_Piao_Out p, string v) { p.业务员 = v; }
-        static void yZduMsErkaQrK3CrY8jR(o_Piao_Out p, DateTime v) { p.日期 = v; }
-        static void fB7eNdErzQN2vUqdZEwG(o_Piao_Out p, string v) { p.票状态 = v; }
-        static void Y5Hq9cEr7TpnJLC6lZHI(o_Piao_Out p, decimal v) { p.成本金额 = v; }
-        static void kZ4F0iErx5hnJIqKCMZL(o_Piao_Out p, decimal v) { p.利润 = v; }
-        static void popgPNErYvj80o9ZCewk(o_Piao_Out p, string v) { p.销售方式 = v; }
-        static void wyp2mRErZDtqG8jt4N14(o_Piao_Out p, string v) { p.备注 = v; }
-        static void yLF5AJEZPFfMgbMoLvYh(o_Piao_Out p, int v) { p.品种数 = v; }
+        static int GetCustomerId(o_Piao_Out p) { return p.顾客ID; }
+        static int GetWarehouseId(o_Piao_Out p) { return p.仓库ID; }
+        static decimal GetSalesAmount(o_Piao_Out p) { return p.销售金额; }
+        static string GetSalesman(o_Piao_Out p) { return p.业务员; }
+        static decimal GetCostAmount(o_Piao_Out p) { return p.成本金额; }
+        static decimal GetProfit(o_Piao_Out p) { return p.利润; }
+        static string GetRemark(o_Piao_Out p) { return p.备注; }
+        static int GetItemKinds(o_Piao_Out p) { return p.品种数; }
+        static void SetOperator(o_Piao_Out p, string v) { p.操作员 = v; }
+        static void SetTime(o_Piao_Out p, DateTime v) { p.时间 = v; }
+        static void SetCustomerId(o_Piao_Out p, int v) { p.顾客ID = v; }
+        static void SetBillNo(o_Piao_Out p, string v) { p.单据号 = v; }
+        static void SetWarehouseId(o_Piao_Out p, int v) { p.仓库ID = v; }
+        static void SetSalesAmountAndDebt(o_Piao_Out p, decimal v) { p.销售金额 = v; p.欠款额 = v; }
+        static void SetSalesman(o_Piao_Out p, string v) { p.业务员 = v; }
+        static void SetDate(o_Piao_Out p, DateTime v) { p.日期 = v; }
+        static void SetPiaoState(o_Piao_Out p, string v) { p.票状态 = v; }
+        static void SetCostAmount(o_Piao_Out p, decimal v) { p.成本金额 = v; }
+        static void SetProfit(o_Piao_Out p, decimal v) { p.利润 = v; }
+        static void SetSalesMode(o_Piao_Out p, string v) { p.销售方式 = v; }
+        static void SetRemark(o_Piao_Out p, string v) { p.备注 = v; }
+        static void SetItemKinds(o_Piao_Out p, int v) { p.品种数 = v; }
         #endregion
     }
 }

@@ -24,37 +24,37 @@ namespace Stock.OutLib
             int id = 0;
             // Two display styles share this handler: the list view and the grid. The style decides
             // which control supplies the selected order.
-            if (!QnmEjaElLoPPynIXIQEU(str_样式, soHvTZElYVwBPq8I7oRL(详细信息ToolStripMenuItem)))
+            if (!IsEqual(str_样式, GetItemText(详细信息ToolStripMenuItem)))
             {
-                if (ysB9APErBkIj9udhP364(R2H9E4ElguMJrcWYIbWU(lstv_已收款)) < 1)
+                if (GetItemCount(GetItems(lstv_已收款)) < 1)
                 {
                     return;
                 }
 
-                if (McVeNHErdyk9UnC73N8U(rOqeF0Er3uA0GODC1Fg8(lstv_已收款)) < 1)
+                if (GetSelectedCount(GetSelectedItems(lstv_已收款)) < 1)
                 {
                     return;
                 }
                 // In list view only the first selected item is reversed, even when several are
                 // selected.
-                id = jdqefxEreg2RaG0YrTdg(h5L6wSErXobO31DWjPLK(y0x3djErCtg4Gy2YrlhT(rOqeF0Er3uA0GODC1Fg8(lstv_已收款), 0)));
+                id = ToInt(GetTag(GetSelectedItem(GetSelectedItems(lstv_已收款), 0)));
             }
             else
             {
-                if (IYRcVIErmeL2IC0UH7kP(dgv_审核) == null)
+                if (GetCurrentRow(dgv_审核) == null)
                 {
 
                     return;
                 }
                 // In grid view the id comes from a named cell of the current row, so only that one
                 // row is handled.
-                id = jdqefxEreg2RaG0YrTdg(JWuIQVErsI2uqfpOkGyK(cfqqWOErjn7xEV7Q1XBL(G2gqQOErcqjmUb1JEtL7(IYRcVIErmeL2IC0UH7kP(dgv_审核)), r7pnTRElsH0IOWkfIaND(48674))));
+                id = ToInt(GetCellValue(GetCell(GetCells(GetCurrentRow(dgv_审核)), GetString(48674))));
             }
 
 
             // The check runs before the approval is reversed and can report that the order lists
             // are stale; they are refreshed here even when the check then stops the reversal.
-            result_反审核检查 result_check = (result_反审核检查)TKbvINEZylK7kXvLsAAv(id);
+            result_反审核检查 result_check = (result_反审核检查)CheckUnAudit(id);
             if (result_check.is_需刷新票列表)
             {
                 refresh_List已入库();
@@ -71,9 +71,9 @@ namespace Stock.OutLib
             // handler silently.
             if (result == result_反审核检查结果.检查失败)
             {
-                if (RKHTtbErMSAnudwulmxh(result_check.err, ""))
+                if (NotEqual(result_check.err, ""))
                 {
-                    VgekdUErLN8QFXle29JT(result_check.err);
+                    ShowMessage(result_check.err);
                 }
                 return;
             }
@@ -81,10 +81,10 @@ namespace Stock.OutLib
             // The reversal itself runs only after the check returned neither success nor failure;
             // a non-empty string is the error text, and the lists are left unrefreshed in that
             // case.
-            string err = (string)GHtR4OEZp391l4YG8sjC(id.ToString());
-            if (RKHTtbErMSAnudwulmxh(err, ""))
+            string err = (string)UnAuditPiao(id.ToString());
+            if (NotEqual(err, ""))
             {
-                w16a7YErNqlelq8HucKW(err, r7pnTRElsH0IOWkfIaND(4608), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                ShowMessageBox(err, GetString(4608), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
 
@@ -103,15 +103,15 @@ namespace Stock.OutLib
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btn_删除_Click(object sender, EventArgs e)
         {            
-            if (!QnmEjaElLoPPynIXIQEU(str_样式, soHvTZElYVwBPq8I7oRL(详细信息ToolStripMenuItem)))
+            if (!IsEqual(str_样式, GetItemText(详细信息ToolStripMenuItem)))
             {
-                if (ysB9APErBkIj9udhP364(R2H9E4ElguMJrcWYIbWU(lstv_草稿)) < 1)
+                if (GetItemCount(GetItems(lstv_草稿)) < 1)
                 {
 
                     return;
                 }
 
-                if( McVeNHErdyk9UnC73N8U(rOqeF0Er3uA0GODC1Fg8(lstv_草稿)) < 1)
+                if( GetSelectedCount(GetSelectedItems(lstv_草稿)) < 1)
                 {
                     return;
 
@@ -119,7 +119,7 @@ namespace Stock.OutLib
             }
             else
             {
-                if (IYRcVIErmeL2IC0UH7kP(dgv_草稿) == null)
+                if (GetCurrentRow(dgv_草稿) == null)
                 {
 
                     return;
@@ -127,7 +127,7 @@ namespace Stock.OutLib
             }
 
             // Cancel is the default button, so pressing Enter on the prompt keeps the drafts.
-            if (GwjevCErIndwC4y7Bs3V(r7pnTRElsH0IOWkfIaND(64864), r7pnTRElsH0IOWkfIaND(4562), MessageBoxButtons.OKCancel,MessageBoxIcon.Question,MessageBoxDefaultButton.Button2) == DialogResult.Cancel)
+            if (AskMessageBox(GetString(64864), GetString(4562), MessageBoxButtons.OKCancel,MessageBoxIcon.Question,MessageBoxDefaultButton.Button2) == DialogResult.Cancel)
             {
                 return;
             }
@@ -136,11 +136,11 @@ namespace Stock.OutLib
             // the lists change.
             List<int> list_id = new List<int>();
 
-            if (!QnmEjaElLoPPynIXIQEU(str_样式, soHvTZElYVwBPq8I7oRL(详细信息ToolStripMenuItem)))
+            if (!IsEqual(str_样式, GetItemText(详细信息ToolStripMenuItem)))
             {
                 foreach (ListViewItem li in lstv_草稿.SelectedItems)
                 {
-                     list_id.Add(jdqefxEreg2RaG0YrTdg(h5L6wSErXobO31DWjPLK(li)));
+                     list_id.Add(ToInt(GetTag(li)));
 
                 }
             }
@@ -150,7 +150,7 @@ namespace Stock.OutLib
                 {
 
 
-                    list_id.Add(p3dUXtErK6bt04eCpBsq(JWuIQVErsI2uqfpOkGyK(cfqqWOErjn7xEV7Q1XBL(G2gqQOErcqjmUb1JEtL7(row), r7pnTRElsH0IOWkfIaND(64842))).ToString()));
+                    list_id.Add(ParseInt(GetCellValue(GetCell(GetCells(row), GetString(64842))).ToString()));
 
                 }
             }
@@ -160,11 +160,11 @@ namespace Stock.OutLib
             // skipped, and the rest are still deleted.
             foreach (int id in list_id)
             {
-                o_Piao_Out piao = (o_Piao_Out)UXtM7KEr0TUNTdY6Mwa5(id.ToString());
+                o_Piao_Out piao = (o_Piao_Out)QueryPiao(id.ToString());
 
                 if (piao == null)
                 {
-                    VgekdUErLN8QFXle29JT(r7pnTRElsH0IOWkfIaND(6584));
+                    ShowMessage(GetString(6584));
 
                     continue;
                 }
@@ -174,15 +174,15 @@ namespace Stock.OutLib
                 // holding it and is shown in the message.
                 if (Parameters.My_System.忙状态控制.TestBusy_票(_myBusyState, id, ref test_id))
                 {
-                    VgekdUErLN8QFXle29JT(UvdhraErQL647XVV9Xm3(new object[] { r7pnTRElsH0IOWkfIaND(6622), RVLfidErOtDDtmiykBAM(piao), r7pnTRElsH0IOWkfIaND(6632), test_id, r7pnTRElsH0IOWkfIaND(6658) }));
+                    ShowMessage(ConcatParts(new object[] { GetString(6622), GetBillNo(piao), GetString(6632), test_id, GetString(6658) }));
                     continue;
                 }
                
-                string err = (string)hlUvnLEr4eq4SIauxRNe(id.ToString());
+                string err = (string)DeletePiao(id.ToString());
                 
-                if (RKHTtbErMSAnudwulmxh(err, ""))
+                if (NotEqual(err, ""))
                 {
-                    w16a7YErNqlelq8HucKW(err, r7pnTRElsH0IOWkfIaND(4608), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    ShowMessageBox(err, GetString(4608), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     continue;
                 }
 
@@ -209,9 +209,9 @@ namespace Stock.OutLib
             // picked.
             FrmD_ChoosePiaoOut frm = new FrmD_ChoosePiaoOut(true);
 
-            frm._strPiaoState = (string)r7pnTRElsH0IOWkfIaND(12986);
-            frm._strPiaoType = (string)r7pnTRElsH0IOWkfIaND(11102);
-            if (wF372uEriL5mTATQETfS(frm) == DialogResult.Cancel)
+            frm._strPiaoState = (string)GetString(12986);
+            frm._strPiaoType = (string)GetString(11102);
+            if (ShowFormDialog(frm) == DialogResult.Cancel)
             {
                 return;
             }
@@ -219,18 +219,18 @@ namespace Stock.OutLib
             // A confirmed dialog can still return no id, which is reported rather than loaded.
             if (frm._strPiaoID == null)
             {
-                w16a7YErNqlelq8HucKW(r7pnTRElsH0IOWkfIaND(48636), r7pnTRElsH0IOWkfIaND(4608), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                ShowMessageBox(GetString(48636), GetString(4608), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 
                 return;
             }
 
-            o_Piao_Out piao1 = (o_Piao_Out)UXtM7KEr0TUNTdY6Mwa5(frm._strPiaoID);
+            o_Piao_Out piao1 = (o_Piao_Out)QueryPiao(frm._strPiaoID);
 
 
             if (piao1 == null)
             {
                 
-                w16a7YErNqlelq8HucKW(r7pnTRElsH0IOWkfIaND(46362), r7pnTRElsH0IOWkfIaND(4608), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                ShowMessageBox(GetString(46362), GetString(4608), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 
                 return;
             }
@@ -240,30 +240,30 @@ namespace Stock.OutLib
             // others are set fresh for the new draft, and its type is set explicitly.
             o_Piao_Out piao = new o_Piao_Out();
 
-            XYyMiTEr102PptOjg49j(piao, gHZ7yuErDVVURpaGjSon());
-            NyNRq5Er99ZXZWrnlgYd(piao, PgpHljElMQbYrmgvBtj5());
-            jXGb6IErRDvTA8GljVbL(piao, z1SxwsErnb97j8OmondM(piao1));
-            BgkY0IErlyguKN6Q3Lp3(piao, f472JVErA8JScTYLH3Xn(r7pnTRElsH0IOWkfIaND(11776), PgpHljElMQbYrmgvBtj5()));
-            UTouiwErwyN0ZTjN08Kf(piao, inoWrbErg5LHDV9duJhi(piao1));
-            F8qHLlErTuVecqxr59dG(piao, TM2RIDErGNaDbNfHnlFd(piao1));
-            ELBTrwEr58NaCFlDPWJd(piao, IFat6fErahvluEwo4Gqy(piao1));
-            yZduMsErkaQrK3CrY8jR(piao, EQh69eErfrlUP06NM7Di());
-            fB7eNdErzQN2vUqdZEwG(piao, r7pnTRElsH0IOWkfIaND(5964));
-            Y5Hq9cEr7TpnJLC6lZHI(piao, lPfWSWEr8GNlWt3pU6HE(piao1));
-            kZ4F0iErx5hnJIqKCMZL(piao, c0b75YErSqHmOdkyODRt(piao1));
-            popgPNErYvj80o9ZCewk(piao, r7pnTRElsH0IOWkfIaND(11102));
+            SetOperator(piao, GetCurrentUser());
+            SetTime(piao, GetNow());
+            SetCustomerId(piao, GetCustomerId(piao1));
+            SetBillNo(piao, MakeBillNo(GetString(11776), GetNow()));
+            SetWarehouseId(piao, GetWarehouseId(piao1));
+            SetSalesAmountAndDebt(piao, GetSalesAmount(piao1));
+            SetSalesman(piao, GetSalesman(piao1));
+            SetDate(piao, GetToday());
+            SetPiaoState(piao, GetString(5964));
+            SetCostAmount(piao, GetCostAmount(piao1));
+            SetProfit(piao, GetProfit(piao1));
+            SetSalesMode(piao, GetString(11102));
 
-            wyp2mRErZDtqG8jt4N14(piao, ONv5jvErrHFQtIfhcvYQ(piao1));
-            yLF5AJEZPFfMgbMoLvYh(piao, BXQt8KEZWaKkkS8Nfetc(piao1));
+            SetRemark(piao, GetRemark(piao1));
+            SetItemKinds(piao, GetItemKinds(piao1));
 
 
 
             // Copying the order's lines happens here, after the header is built; a non-empty
             // return is the error text and stops the order from opening.
-            string err = (string)OmlRJ2EZECkV1KX9kya7(piao1, piao);
-            if (RKHTtbErMSAnudwulmxh(err, ""))
+            string err = (string)CreateSalesCopy(piao1, piao);
+            if (NotEqual(err, ""))
             {
-                w16a7YErNqlelq8HucKW(err, r7pnTRElsH0IOWkfIaND(4608), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                ShowMessageBox(err, GetString(4608), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 
                 return;
             }
@@ -272,7 +272,7 @@ namespace Stock.OutLib
             // The new order opens in the sales-order editor only when its state loads.
             State_PiaoOut state = new State_PiaoOut();
 
-            if (Y64UE6EruTjq46CK7hkN(state, DKn0yCErv7neIWhA7hOD(piao)))
+            if (InitOpen(state, GetPiaoId(piao)))
             {
                 Open_销售票(state);
             }
@@ -286,62 +286,62 @@ namespace Stock.OutLib
         {
             FrmD_ChoosePiaoOut frm = new FrmD_ChoosePiaoOut(true);
 
-            frm._strPiaoState = (string)r7pnTRElsH0IOWkfIaND(12986);
+            frm._strPiaoState = (string)GetString(12986);
             // The chooser is filtered to a different order type than the copy action uses.
-            frm._strPiaoType = (string)r7pnTRElsH0IOWkfIaND(48612);
-            if (wF372uEriL5mTATQETfS(frm) == DialogResult.Cancel)
+            frm._strPiaoType = (string)GetString(48612);
+            if (ShowFormDialog(frm) == DialogResult.Cancel)
             {
                 return;
             }
 
             if (frm._strPiaoID == null)
             {
-                w16a7YErNqlelq8HucKW(r7pnTRElsH0IOWkfIaND(48636), r7pnTRElsH0IOWkfIaND(4608), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                ShowMessageBox(GetString(48636), GetString(4608), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 
                 return;
             }
 
-            o_Piao_Out piao1 = (o_Piao_Out)UXtM7KEr0TUNTdY6Mwa5(frm._strPiaoID);
+            o_Piao_Out piao1 = (o_Piao_Out)QueryPiao(frm._strPiaoID);
 
             
             if (piao1 == null)
             {
 
-                w16a7YErNqlelq8HucKW(r7pnTRElsH0IOWkfIaND(46362), r7pnTRElsH0IOWkfIaND(4608), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                ShowMessageBox(GetString(46362), GetString(4608), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 
                 return;
             }
 
             o_Piao_Out piao = new o_Piao_Out();
-            XYyMiTEr102PptOjg49j(piao, gHZ7yuErDVVURpaGjSon());
-            NyNRq5Er99ZXZWrnlgYd(piao, PgpHljElMQbYrmgvBtj5());
-            jXGb6IErRDvTA8GljVbL(piao, z1SxwsErnb97j8OmondM(piao1));
-            BgkY0IErlyguKN6Q3Lp3(piao, f472JVErA8JScTYLH3Xn(r7pnTRElsH0IOWkfIaND(11776), PgpHljElMQbYrmgvBtj5()));
-            UTouiwErwyN0ZTjN08Kf(piao, inoWrbErg5LHDV9duJhi(piao1));
+            SetOperator(piao, GetCurrentUser());
+            SetTime(piao, GetNow());
+            SetCustomerId(piao, GetCustomerId(piao1));
+            SetBillNo(piao, MakeBillNo(GetString(11776), GetNow()));
+            SetWarehouseId(piao, GetWarehouseId(piao1));
             // These values from the source pass through one more transform before they are stored,
             // unlike the copy action, which stores them as they are.
-            F8qHLlErTuVecqxr59dG(piao, PQjmJoEZbyog7Ok1iG96(TM2RIDErGNaDbNfHnlFd(piao1)));
+            SetSalesAmountAndDebt(piao, Negate(GetSalesAmount(piao1)));
             // The same value is set a second time here; the result is unchanged.
-            NyNRq5Er99ZXZWrnlgYd(piao, PgpHljElMQbYrmgvBtj5());
-            ELBTrwEr58NaCFlDPWJd(piao, IFat6fErahvluEwo4Gqy(piao1));
-            yZduMsErkaQrK3CrY8jR(piao, EQh69eErfrlUP06NM7Di());
-            fB7eNdErzQN2vUqdZEwG(piao, r7pnTRElsH0IOWkfIaND(5964));
-            Y5Hq9cEr7TpnJLC6lZHI(piao, PQjmJoEZbyog7Ok1iG96(lPfWSWEr8GNlWt3pU6HE(piao1)));
-            kZ4F0iErx5hnJIqKCMZL(piao, PQjmJoEZbyog7Ok1iG96(c0b75YErSqHmOdkyODRt(piao1)));
+            SetTime(piao, GetNow());
+            SetSalesman(piao, GetSalesman(piao1));
+            SetDate(piao, GetToday());
+            SetPiaoState(piao, GetString(5964));
+            SetCostAmount(piao, Negate(GetCostAmount(piao1)));
+            SetProfit(piao, Negate(GetProfit(piao1)));
             // The return draft gets its own type, distinct from a copied sale.
-            popgPNErYvj80o9ZCewk(piao, r7pnTRElsH0IOWkfIaND(11114));
+            SetSalesMode(piao, GetString(11114));
 
             // Unlike the copy action, only one of the two trailing source fields is carried over
             // here.
-            wyp2mRErZDtqG8jt4N14(piao, ONv5jvErrHFQtIfhcvYQ(piao1));
+            SetRemark(piao, GetRemark(piao1));
 
 
             // Builds the return's lines from the source order; an error text stops the draft from
             // opening.
-            string err = (string)vZrbnoEZVuAViu3CmDus(piao1, piao);
-            if (RKHTtbErMSAnudwulmxh(err, ""))
+            string err = (string)CreateSalesReturn(piao1, piao);
+            if (NotEqual(err, ""))
             {
-                w16a7YErNqlelq8HucKW(err, r7pnTRElsH0IOWkfIaND(4608), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                ShowMessageBox(err, GetString(4608), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 
                 return;
             }
@@ -349,7 +349,7 @@ namespace Stock.OutLib
 
             State_PiaoOut state = new State_PiaoOut();
 
-            if (Y64UE6EruTjq46CK7hkN(state, DKn0yCErv7neIWhA7hOD(piao)))
+            if (InitOpen(state, GetPiaoId(piao)))
             {
                 Open_销售票(state);
             }
