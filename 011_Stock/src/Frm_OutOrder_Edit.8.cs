@@ -9,11 +9,11 @@ namespace Stock
         /// call frame, so such a failure names the helper in the stack trace.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ctCqepzKPCgJJdx22Po(object e, System.Windows.Forms.DataGridViewContentAlignment o) {
+        internal static void SetAlignment(object e, System.Windows.Forms.DataGridViewContentAlignment o) {
             ((System.Windows.Forms.DataGridViewCellStyle)e).Alignment = o;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void FscLPDzJmd0ShWrR130(object e, object o) {
+        internal static void SetFont(object e, object o) {
             ((System.Windows.Forms.DataGridViewCellStyle)e).Font = (System.Drawing.Font)o;
         }
         /// <summary>
@@ -21,27 +21,27 @@ namespace Stock
         /// modes, whereas fixed Color values do not.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static System.Drawing.Color MDbsgezexKVapP7tL3K() {
+        internal static System.Drawing.Color GetWindowTextColor() {
             return System.Drawing.SystemColors.WindowText;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void nMgwjczOn8LudFUwd3e(object e, System.Drawing.Color o) {
+        internal static void SetForeColor(object e, System.Drawing.Color o) {
             ((System.Windows.Forms.DataGridViewCellStyle)e).ForeColor = o;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static System.Drawing.Color vYkOUBzQBymTvKb8gY1() {
+        internal static System.Drawing.Color GetGrayTextColor() {
             return System.Drawing.SystemColors.GrayText;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void PuMqN9z4CdWY9SmsQVv(object e, System.Drawing.Color o) {
+        internal static void SetSelectionBackColor(object e, System.Drawing.Color o) {
             ((System.Windows.Forms.DataGridViewCellStyle)e).SelectionBackColor = o;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static System.Drawing.Color cWBQTLzNlJSgNNfBuvW() {
+        internal static System.Drawing.Color GetHighlightTextColor() {
             return System.Drawing.SystemColors.HighlightText;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void JN02cOziEsO8ucLyG5C(object e, System.Drawing.Color o) {
+        internal static void SetSelectionForeColor(object e, System.Drawing.Color o) {
             ((System.Windows.Forms.DataGridViewCellStyle)e).SelectionForeColor = o;
         }
         /// <summary>
@@ -49,7 +49,7 @@ namespace Stock
         /// style.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void fRVNhuzgG0HlesT3OvR(object e, System.Windows.Forms.DataGridViewTriState o) {
+        internal static void SetWrapMode(object e, System.Windows.Forms.DataGridViewTriState o) {
             ((System.Windows.Forms.DataGridViewCellStyle)e).WrapMode = o;
         }
         /// <summary>
@@ -57,7 +57,7 @@ namespace Stock
         /// DefaultCellStyle.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void oWhBJFzw3LmTnuOuCps(object e, object o) {
+        internal static void SetColumnHeadersDefaultCellStyle(object e, object o) {
             ((System.Windows.Forms.DataGridView)e).ColumnHeadersDefaultCellStyle = (System.Windows.Forms.DataGridViewCellStyle)o;
         }
         /// <summary>
@@ -65,16 +65,16 @@ namespace Stock
         /// ArgumentOutOfRangeException.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void cCQO3czfZIrEnTKLAnE(object e, int o) {
+        internal static void SetColumnHeadersHeight(object e, int o) {
             ((System.Windows.Forms.DataGridView)e).ColumnHeadersHeight = o;
         }
         /// <summary>
         /// AutoSize makes the grid compute the header height from its content, which overrides a
-        /// height set through cCQO3czfZIrEnTKLAnE. DisableResizing keeps the set height and stops
+        /// height set through SetColumnHeadersHeight. DisableResizing keeps the set height and stops
         /// users dragging it.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void Oixq5vzkvIrIh6B3HT5(object e, System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode o) {
+        internal static void SetColumnHeadersHeightSizeMode(object e, System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode o) {
             ((System.Windows.Forms.DataGridView)e).ColumnHeadersHeightSizeMode = o;
         }
         /// <summary>
@@ -82,15 +82,15 @@ namespace Stock
         /// null element, or a column that already belongs to a grid makes the call throw.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void pWuR1gznLQjqQ8HKswj(object e, object o) {
+        internal static void AddColumnRange(object e, object o) {
             ((System.Windows.Forms.DataGridViewColumnCollection)e).AddRange((System.Windows.Forms.DataGridViewColumn[])o);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static System.Drawing.Color S7vTKDzRvMdfjBKpEfI() {
+        internal static System.Drawing.Color GetControlTextColor() {
             return System.Drawing.SystemColors.ControlText;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void hdx0QdzA6a9ZcwjLj35(object e, object o) {
+        internal static void SetGridDefaultCellStyle(object e, object o) {
             ((System.Windows.Forms.DataGridView)e).DefaultCellStyle = (System.Windows.Forms.DataGridViewCellStyle)o;
         }
         /// <summary>
@@ -98,26 +98,26 @@ namespace Stock
         /// editor only when code calls BeginEdit.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void mI34bxzliwtewDDZS88(object e, System.Windows.Forms.DataGridViewEditMode o) {
+        internal static void SetEditMode(object e, System.Windows.Forms.DataGridViewEditMode o) {
             ((System.Windows.Forms.DataGridView)e).EditMode = o;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void WVAmn2zrT3optE5vpqJ(object e, System.Drawing.Color o) {
+        internal static void SetGridColor(object e, System.Drawing.Color o) {
             ((System.Windows.Forms.DataGridView)e).GridColor = o;
         }
         /// <summary>
         /// When false, at most one cell, row or column can be selected at a time.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void PxsCfIzZCLujxkqZKLv(object e, bool o) {
+        internal static void SetMultiSelect(object e, bool o) {
             ((System.Windows.Forms.DataGridView)e).MultiSelect = o;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static System.Drawing.Color rDATVOzDaZyZViHjFZB() {
+        internal static System.Drawing.Color GetHighlightColor() {
             return System.Drawing.SystemColors.Highlight;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void HWwq1iz1Oeyq9j5Xr3V(object e, object o) {
+        internal static void SetRowHeadersDefaultCellStyle(object e, object o) {
             ((System.Windows.Forms.DataGridView)e).RowHeadersDefaultCellStyle = (System.Windows.Forms.DataGridViewCellStyle)o;
         }
         /// <summary>
@@ -125,11 +125,11 @@ namespace Stock
         /// ArgumentOutOfRangeException.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void drMTWSzYsXJyOyBFOZ8(object e, int o) {
+        internal static void SetRowHeadersWidth(object e, int o) {
             ((System.Windows.Forms.DataGridView)e).RowHeadersWidth = o;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void Vn2rlbz8ViAsB9Avtqj(object e, int o) {
+        internal static void SetHeight(object e, int o) {
             ((System.Windows.Forms.DataGridViewRow)e).Height = o;
         }
         /// <summary>
@@ -140,27 +140,27 @@ namespace Stock
         /// InvalidCastException.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void wl5tLcz74IFG10eaYFB(object e, object o) {
+        internal static void AddCellEndEditHandler(object e, object o) {
             ((System.Windows.Forms.DataGridView)e).CellEndEdit += (System.Windows.Forms.DataGridViewCellEventHandler)o;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void q09PInzSo8jH3ANrUNg(object e, object o) {
+        internal static void AddCellEnterHandler(object e, object o) {
             ((System.Windows.Forms.DataGridView)e).CellEnter += (System.Windows.Forms.DataGridViewCellEventHandler)o;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void RC7cEQzxkRO2r4u4oiM(object e, object o) {
+        internal static void AddCellLeaveHandler(object e, object o) {
             ((System.Windows.Forms.DataGridView)e).CellLeave += (System.Windows.Forms.DataGridViewCellEventHandler)o;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void sfRI7izGltTlrxigA1k(object e, object o) {
+        internal static void AddCellMouseDownHandler(object e, object o) {
             ((System.Windows.Forms.DataGridView)e).CellMouseDown += (System.Windows.Forms.DataGridViewCellMouseEventHandler)o;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SfUvGEzT3AVFljXWVbt(object e, object o) {
+        internal static void AddCellMouseUpHandler(object e, object o) {
             ((System.Windows.Forms.DataGridView)e).CellMouseUp += (System.Windows.Forms.DataGridViewCellMouseEventHandler)o;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void jNBgk6z9RRo1rd10uS6(object e, object o) {
+        internal static void AddCellValidatedHandler(object e, object o) {
             ((System.Windows.Forms.DataGridView)e).CellValidated += (System.Windows.Forms.DataGridViewCellEventHandler)o;
         }
         /// <summary>
@@ -168,18 +168,18 @@ namespace Stock
         /// validation and end-edit events for that attempt.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void FQ7JqwzaAi7OlAjr9vw(object e, object o) {
+        internal static void AddCellValidatingHandler(object e, object o) {
             ((System.Windows.Forms.DataGridView)e).CellValidating += (System.Windows.Forms.DataGridViewCellValidatingEventHandler)o;
         }
         /// <summary>
         /// For text cells this fires when the edit is committed, not on every keystroke.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void J5BdK1z5sNOqlRFGbnA(object e, object o) {
+        internal static void AddCellValueChangedHandler(object e, object o) {
             ((System.Windows.Forms.DataGridView)e).CellValueChanged += (System.Windows.Forms.DataGridViewCellEventHandler)o;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void qKcjqKzz56qXOwUBMGl(object e, object o) {
+        internal static void AddColumnWidthChangedHandler(object e, object o) {
             ((System.Windows.Forms.DataGridView)e).ColumnWidthChanged += (System.Windows.Forms.DataGridViewColumnEventHandler)o;
         }
         /// <summary>
@@ -187,7 +187,7 @@ namespace Stock
         /// parsed or formatted.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void q3mM5hPWWA5Rf4wZySfS(object e, object o) {
+        internal static void AddDataErrorHandler(object e, object o) {
             ((System.Windows.Forms.DataGridView)e).DataError += (System.Windows.Forms.DataGridViewDataErrorEventHandler)o;
         }
         /// <summary>
@@ -195,11 +195,11 @@ namespace Stock
         /// event attaches to that control accumulate unless they are removed again.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void GFoAeoPWPV9IQ27Ra9LJ(object e, object o) {
+        internal static void AddEditingControlShowingHandler(object e, object o) {
             ((System.Windows.Forms.DataGridView)e).EditingControlShowing += (System.Windows.Forms.DataGridViewEditingControlShowingEventHandler)o;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void qVuYURPWEjTDJ78v6W48(object e, object o) {
+        internal static void AddScrollHandler(object e, object o) {
             ((System.Windows.Forms.DataGridView)e).Scroll += (System.Windows.Forms.ScrollEventHandler)o;
         }
         /// <summary>
@@ -207,11 +207,11 @@ namespace Stock
         /// member leaves the cells unbound and empty.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void fj8CPxPWbgthiEcnXbYJ(object e, object o) {
+        internal static void SetDataPropertyName(object e, object o) {
             ((System.Windows.Forms.DataGridViewColumn)e).DataPropertyName = (string)o;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void zKlfHtPWVFAhfxrtZHjZ(object e, object o) {
+        internal static void SetHeaderText(object e, object o) {
             ((System.Windows.Forms.DataGridViewColumn)e).HeaderText = (string)o;
         }
         /// <summary>
@@ -219,7 +219,7 @@ namespace Stock
         /// source or are set in code are not cut to it.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void senkpiPWy2wljtCjnU46(object e, int o) {
+        internal static void SetMaxInputLength(object e, int o) {
             ((System.Windows.Forms.DataGridViewTextBoxColumn)e).MaxInputLength = o;
         }
         /// <summary>
@@ -227,19 +227,19 @@ namespace Stock
         /// what users see. Renaming a column breaks those string lookups.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void UwR2hRPWpnGgpbvvPlME(object e, object o) {
+        internal static void SetName(object e, object o) {
             ((System.Windows.Forms.DataGridViewColumn)e).Name = (string)o;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void YonJsQPWUoERuI2p4qlj(object e, System.Windows.Forms.DataGridViewColumnSortMode o) {
+        internal static void SetSortMode(object e, System.Windows.Forms.DataGridViewColumnSortMode o) {
             ((System.Windows.Forms.DataGridViewTextBoxColumn)e).SortMode = o;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ShWJRSPWhAlEK5eevfYR(object e, int o) {
+        internal static void SetWidth(object e, int o) {
             ((System.Windows.Forms.DataGridViewColumn)e).Width = o;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void z5YMpsPWtwns6Py09Jeo(object e, object o) {
+        internal static void SetBandDefaultCellStyle(object e, object o) {
             ((System.Windows.Forms.DataGridViewBand)e).DefaultCellStyle = (System.Windows.Forms.DataGridViewCellStyle)o;
         }
         /// <summary>
@@ -247,16 +247,16 @@ namespace Stock
         /// below this either.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void nokE1sPWmf3nV7yL1dGv(object e, int o) {
+        internal static void SetMinimumWidth(object e, int o) {
             ((System.Windows.Forms.DataGridViewColumn)e).MinimumWidth = o;
         }
         /// <summary>
         /// Fill columns share the width left over by the other columns in proportion to their
         /// FillWeight. Any mode other than None or NotSet lets the grid override a width set
-        /// through ShWJRSPWhAlEK5eevfYR.
+        /// through SetWidth.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void YF4SImPWcaPbZ38Vi0U9(object e, System.Windows.Forms.DataGridViewAutoSizeColumnMode o) {
+        internal static void SetAutoSizeMode(object e, System.Windows.Forms.DataGridViewAutoSizeColumnMode o) {
             ((System.Windows.Forms.DataGridViewColumn)e).AutoSizeMode = o;
         }
         /// <summary>
@@ -266,7 +266,7 @@ namespace Stock
         /// and 50%.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void kImsARPWj33ENOtOU5Uj(object e, float o) {
+        internal static void SetFillWeight(object e, float o) {
             ((System.Windows.Forms.DataGridViewColumn)e).FillWeight = o;
         }
         /// <summary>
@@ -274,25 +274,25 @@ namespace Stock
         /// Example: "N2" shows 1234.5 as "1,234.50" under an en-US culture.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void pjD8fWPWsrXQSvSThSK0(object e, object o) {
+        internal static void SetCellStyleFormat(object e, object o) {
            ((System.Windows.Forms.DataGridViewCellStyle)e).Format = (string)o;
         }
         /// <summary>
         /// NotSet takes the grid-wide setting for whether users may resize the column.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void cIn25FPW0r32wHheaejj(object e, System.Windows.Forms.DataGridViewTriState o) {
+        internal static void SetResizable(object e, System.Windows.Forms.DataGridViewTriState o) {
             ((System.Windows.Forms.DataGridViewBand)e).Resizable = o;
         }
         /// <summary>
         /// This text is shown on the buttons only while UseColumnTextForButtonValue is true.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void vmpFNkPWBYooacotk1PG(object e, object o) {
+        internal static void SetText(object e, object o) {
             ((System.Windows.Forms.DataGridViewButtonColumn)e).Text = (string)o;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void bxh5nAPW3x066L6s868B(object e, object o) {
+        internal static void SetToolTipText(object e, object o) {
             ((System.Windows.Forms.DataGridViewColumn)e).ToolTipText = (string)o;
         }
         /// <summary>
@@ -300,11 +300,11 @@ namespace Stock
         /// value.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void tE8gRTPWd0defGGpurC8(object e, bool o) {
+        internal static void SetUseColumnTextForButtonValue(object e, bool o) {
             ((System.Windows.Forms.DataGridViewButtonColumn)e).UseColumnTextForButtonValue = o;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void mcQs1DPWCYvQ7lBSdlpp(object e, DevComponents.DotNetBar.eDotNetBarStyle o) {
+        internal static void SetStyle(object e, DevComponents.DotNetBar.eDotNetBarStyle o) {
             ((DevComponents.DotNetBar.PopupItemControl)e).Style = o;
         }
         /// <summary>
@@ -312,7 +312,7 @@ namespace Stock
         /// color. Other controls throw ArgumentException.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static System.Drawing.Color hUTKAyPWXs2mUekTJILJ() {
+        internal static System.Drawing.Color GetTransparentColor() {
             return System.Drawing.Color.Transparent;
         }
         /// <summary>
@@ -320,7 +320,7 @@ namespace Stock
         /// culture and falls back to the neutral resources.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object vCgY5wPWofSN44d6rSFg(object e, object o) {
+        internal static object GetResourceObject(object e, object o) {
             return ((System.Resources.ResourceManager)e).GetObject((string)o);
         }
         /// <summary>
@@ -328,14 +328,14 @@ namespace Stock
         /// InvalidCastException. Passing null removes the image.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void TljIy5PWL99V15BtLyym(object e, object o) {
+        internal static void SetBackgroundImage(object e, object o) {
             ((System.Windows.Forms.Control)e).BackgroundImage = (System.Drawing.Image)o;
         }
         /// <summary>
         /// The layout has no visible effect until a BackgroundImage is set.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void hA46GhPW2e01y0a1nkLw(object e, System.Windows.Forms.ImageLayout o) {
+        internal static void SetBackgroundImageLayout(object e, System.Windows.Forms.ImageLayout o) {
             ((System.Windows.Forms.Control)e).BackgroundImageLayout = o;
         }
         /// <summary>
@@ -343,7 +343,7 @@ namespace Stock
         /// handler once more.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void cEmeiJPWMkH9QvF78Y2C(object e, object o) {
+        internal static void AddMouseLeaveHandler(object e, object o) {
             ((System.Windows.Forms.Control)e).MouseLeave += (System.EventHandler)o;
         }
         /// <summary>
@@ -351,34 +351,34 @@ namespace Stock
         /// no range check here.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void I4h0UaPWva91S0arisFK(object e, bool o) {
+        internal static void SetTextNumBoxAllowDown(object e, bool o) {
             ((Frame.TextNumBox)e).allowDown = o;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void aVhqMXPWF35wtBJnuoJJ(object e, bool o) {
+        internal static void SetTextNumBoxAllowEnter(object e, bool o) {
             ((Frame.TextNumBox)e).allowEnter = o;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void c4De06PWu7YfflwwIgri(object e, bool o) {
+        internal static void SetAllowNegative(object e, bool o) {
             ((Frame.TextNumBox)e).AllowNegative = o;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void Yx73wEPW6FiUhKiJhNnN(object e, bool o) {
+        internal static void SetTextNumBoxAllowUp(object e, bool o) {
             ((Frame.TextNumBox)e).allowUp = o;
         }
         /// <summary>
         /// Nothing here checks the range of the place count before it is assigned.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void hfi2BpPWIU8xJHcnJVHP(object e, int o) {
+        internal static void SetDecimalPlaces(object e, int o) {
             ((Frame.TextNumBox)e).DecimalPlaces = o;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void e4yYqqPWHbJ7ZOa6Dbxj(object e, Frame.TextNumBox.enum_字符输入控制 o) {
+        internal static void SetInput_字符输入控制(object e, Frame.TextNumBox.enum_字符输入控制 o) {
             ((Frame.TextNumBox)e).Input_字符输入控制 = o;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void lKhahcPWq7osC7vCwQZ1(object e, Frame.TextNumBox.enumInputType o) {
+        internal static void SetInputType(object e, Frame.TextNumBox.enumInputType o) {
             ((Frame.TextNumBox)e).InputType = o;
         }
         /// <summary>
@@ -386,7 +386,7 @@ namespace Stock
         /// Text assigned in code can be longer.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void HQDTuBPWKj1rNs3Si0Ie(object e, int o) {
+        internal static void SetMaxLength(object e, int o) {
             ((System.Windows.Forms.TextBoxBase)e).MaxLength = o;
         }
         /// <summary>
@@ -394,7 +394,7 @@ namespace Stock
         /// raises this event again from inside itself.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void dohk7kPWJZeGNEFNZ7nt(object e, object o) {
+        internal static void AddTextChangedHandler(object e, object o) {
             ((System.Windows.Forms.Control)e).TextChanged += (System.EventHandler)o;
         }
         /// <summary>
@@ -402,14 +402,14 @@ namespace Stock
         /// same control.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void cKLD2APWe4oeB8xfrpcM(object e, object o) {
+        internal static void AddLeaveHandler(object e, object o) {
             ((System.Windows.Forms.Control)e).Leave += (System.EventHandler)o;
         }
         /// <summary>
         /// When true, the input can be left without a date instead of always holding one.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void dOtPUZPWOlQ4hdm98P2h(object e, bool o) {
+        internal static void SetAllowEmptyState(object e, bool o) {
             ((DevComponents.Editors.DateTimeAdv.DateTimeInput)e).AllowEmptyState = o;
         }
         /// <summary>
@@ -417,27 +417,27 @@ namespace Stock
         /// Those helpers cast it back, so a null result fails there.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object TljwpEPWQ3k9qfjq6bW9(object e) {
+        internal static object GetControlBackgroundStyle(object e) {
             return ((DevComponents.Editors.VisualControlBase)e).BackgroundStyle;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void BqLRZEPW4HXpyWGhfIV1(object e, System.Drawing.Color o) {
+        internal static void SetBackColor(object e, System.Drawing.Color o) {
             ((DevComponents.DotNetBar.ElementStyle)e).BackColor = o;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void hgYYG3PWNr6isa79fhlj(object e, DevComponents.DotNetBar.eShortcut o) {
+        internal static void SetShortcut(object e, DevComponents.DotNetBar.eShortcut o) {
             ((DevComponents.Editors.InputButtonSettings)e).Shortcut = o;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void svGXD2PWi0etvxC7y7uW(object e, object o) {
+        internal static void SetCustomFormat(object e, object o) {
             ((DevComponents.Editors.DateTimeAdv.DateTimeInput)e).CustomFormat = (string)o;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void GrGPXyPWgfSBtZi8aWGE(object e, bool o) {
+        internal static void SetFocusHighlightEnabled(object e, bool o) {
             ((DevComponents.Editors.VisualControlBase)e).FocusHighlightEnabled = o;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void nqCht5PWwBtxcG6wq5fR(object e, DevComponents.Editors.eDateTimePickerFormat o) {
+        internal static void SetDateTimeFormat(object e, DevComponents.Editors.eDateTimePickerFormat o) {
             ((DevComponents.Editors.DateTimeAdv.DateTimeInput)e).Format = o;
         }
         /// <summary>
@@ -445,7 +445,7 @@ namespace Stock
         /// which cast it back.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object y8fSlJPWfyKDVwcM3qfQ(object e) {
+        internal static object GetMonthCalendar(object e) {
             return ((DevComponents.Editors.DateTimeAdv.DateTimeInput)e).MonthCalendar;
         }
         /// <summary>
@@ -453,67 +453,67 @@ namespace Stock
         /// passes the cast as it is.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void VGi4R1PWkQjncZdJkdWq(object e, object o) {
+        internal static void SetAnnuallyMarkedDates(object e, object o) {
             ((DevComponents.Editors.DateTimeAdv.MonthCalendarItem)e).AnnuallyMarkedDates = (System.DateTime[])o;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object TsT0qoPWnwk6GK5cNBHs(object e) {
+        internal static object GetCalendarBackgroundStyle(object e) {
             return ((DevComponents.Editors.DateTimeAdv.CalendarBase)e).BackgroundStyle;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static System.Drawing.Color FQD4VxPWRsOfWZN2IZli() {
+        internal static System.Drawing.Color GetWindowColor() {
             return System.Drawing.SystemColors.Window;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object seDnc5PWAA2RlIhuxp88(object e) {
+        internal static object GetCommandsBackgroundStyle(object e) {
             return ((DevComponents.Editors.DateTimeAdv.MonthCalendarItem)e).CommandsBackgroundStyle;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void N22a1hPWlbocdxP3cRFD(object e, DevComponents.DotNetBar.eColorSchemePart o) {
+        internal static void SetBackColor2SchemePart(object e, DevComponents.DotNetBar.eColorSchemePart o) {
             ((DevComponents.DotNetBar.ElementStyle)e).BackColor2SchemePart = o;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void MeUKfkPWrSh5MQtudDnh(object e, int o) {
+        internal static void SetBackColorGradientAngle(object e, int o) {
             ((DevComponents.DotNetBar.ElementStyle)e).BackColorGradientAngle = o;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void gbmeOUPWZ0rFocL9i5re(object e, DevComponents.DotNetBar.eColorSchemePart o) {
+        internal static void SetBackColorSchemePart(object e, DevComponents.DotNetBar.eColorSchemePart o) {
             ((DevComponents.DotNetBar.ElementStyle)e).BackColorSchemePart = o;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void opCowLPWDBhGhfkO4e9v(object e, DevComponents.DotNetBar.eStyleBorderType o) {
+        internal static void SetBorderTop(object e, DevComponents.DotNetBar.eStyleBorderType o) {
             ((DevComponents.DotNetBar.ElementStyle)e).BorderTop = o;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void GxZrtsPW1nraLdEQXWR5(object e, DevComponents.DotNetBar.eColorSchemePart o) {
+        internal static void SetBorderTopColorSchemePart(object e, DevComponents.DotNetBar.eColorSchemePart o) {
             ((DevComponents.DotNetBar.ElementStyle)e).BorderTopColorSchemePart = o;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void UOqZWpPWYBijpDwlmLDb(object e, int o) {
+        internal static void SetBorderTopWidth(object e, int o) {
             ((DevComponents.DotNetBar.ElementStyle)e).BorderTopWidth = o;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void BsKfZOPW8ff76LkLHFqD(object e, System.DateTime o) {
+        internal static void SetDisplayMonth(object e, System.DateTime o) {
             ((DevComponents.Editors.DateTimeAdv.MonthCalendarItem)e).DisplayMonth = o;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void cKFD9iPW7lqBKx9Ysvc5(object e, object o) {
+        internal static void SetMarkedDates(object e, object o) {
             ((DevComponents.Editors.DateTimeAdv.MonthCalendarItem)e).MarkedDates = (System.DateTime[])o;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void sdlTatPWS1B5QfyshbRb(object e, object o) {
+        internal static void SetMonthlyMarkedDates(object e, object o) {
             ((DevComponents.Editors.DateTimeAdv.MonthCalendarItem)e).MonthlyMarkedDates = (System.DateTime[])o;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object rYg7OFPWxmBeJA9YHteB(object e) {
+        internal static object GetNavigationBackgroundStyle(object e) {
             return ((DevComponents.Editors.DateTimeAdv.MonthCalendarItem)e).NavigationBackgroundStyle;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void Ini7xmPWGKvCfHbGul5w(object e, bool o) {
+        internal static void SetTodayButtonVisible(object e, bool o) {
             ((DevComponents.Editors.DateTimeAdv.MonthCalendarItem)e).TodayButtonVisible = o;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void n75CAEPWTqpHJewlvVpG(object e, object o) {
+        internal static void SetWeeklyMarkedDays(object e, object o) {
             ((DevComponents.Editors.DateTimeAdv.MonthCalendarItem)e).WeeklyMarkedDays = (System.DayOfWeek[])o;
         }
         /// <summary>
@@ -521,23 +521,23 @@ namespace Stock
         /// given.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void jdGgcLPW9rteMidX5TkB(object e, bool o) {
+        internal static void SetAddSpace(object e, bool o) {
             ((Common.MyComboBox)e).Add_Space = o;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void WIbGjtPWa7vgjiZXWFaI(object e, bool o) {
+        internal static void SetComboBoxAllowDown(object e, bool o) {
             ((Common.MyComboBox)e).allowDown = o;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void DPM237PW54UDDWbF1phH(object e, bool o) {
+        internal static void SetComboBoxAllowEnter(object e, bool o) {
             ((Common.MyComboBox)e).allowEnter = o;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void IunN0PPWzP2kLbqYIEiC(object e, bool o) {
+        internal static void SetComboBoxAllowUp(object e, bool o) {
             ((Common.MyComboBox)e).allowUp = o;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void uMPfc2PPWc2xnVaGQ80u(object e, Common.EnumContentType o) {
+        internal static void SetContentType(object e, Common.EnumContentType o) {
             ((Common.MyComboBox)e).ContentType = o;
         }
         /// <summary>
@@ -545,14 +545,14 @@ namespace Stock
         /// OwnerDrawVariable also needs MeasureItem.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void Rju1YCPPPyLBGlAPEUYI(object e, System.Windows.Forms.DrawMode o) {
+        internal static void SetDrawMode(object e, System.Windows.Forms.DrawMode o) {
             ((System.Windows.Forms.ComboBox)e).DrawMode = o;
         }
         /// <summary>
         /// DropDownList lets users pick only existing items; nothing outside the list can be typed.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void TIgyrKPPETioGUg6KApL(object e, System.Windows.Forms.ComboBoxStyle o) {
+        internal static void SetDropDownStyle(object e, System.Windows.Forms.ComboBoxStyle o) {
             ((System.Windows.Forms.ComboBox)e).DropDownStyle = o;
         }
         /// <summary>
@@ -560,7 +560,7 @@ namespace Stock
         /// displayed item.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void HnZP4HPPbYhJspuWmSiq(object e, bool o) {
+        internal static void SetFormattingEnabled(object e, bool o) {
             ((System.Windows.Forms.ListControl)e).FormattingEnabled = o;
         }
         /// <summary>
@@ -568,7 +568,7 @@ namespace Stock
         /// height follows the font instead.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void MVfL6qPPVuU41Xnkn1tS(object e, int o) {
+        internal static void SetItemHeight(object e, int o) {
             ((System.Windows.Forms.ComboBox)e).ItemHeight = o;
         }
         /// <summary>
@@ -576,7 +576,7 @@ namespace Stock
         /// InvalidCastException.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SoklJ2PPyRW1Q3iK5T8C(object e, object o) {
+        internal static void SetOption(object e, object o) {
             ((Common.MyComboBox)e).option = (string)o;
         }
     }
