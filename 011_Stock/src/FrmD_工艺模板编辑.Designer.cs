@@ -1,4 +1,4 @@
-// The designer half of FrmD_工艺模板编辑 (FrmD_______.cs, FrmD_______.2.cs): the template's name, remark and stop flag,
+// The designer half of FrmD_工艺模板编辑 (FrmD_工艺模板编辑.GridAndSave.cs, FrmD_工艺模板编辑.ProductGrid.cs): the template's name, remark and stop flag,
 // its raw materials (dgv_原料, with the warehouse each is taken from) and products (dgv_产品); column names as the code
 // reads them (StockMes: 商品ID/品名/数量 + 原料/产品, 仓库ID, 仓库).
 namespace Stock

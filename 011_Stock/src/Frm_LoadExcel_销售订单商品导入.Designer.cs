@@ -1,6 +1,6 @@
 namespace Stock
 {
-    // 设计器代码（原设计器文件缺少）：Frm_LoadExcel_________.2.cs 声明的控件；第一步选Excel文件和工作表，第二步匹配商品
+    // 设计器代码（原设计器文件缺少）：Frm_LoadExcel_销售订单商品导入.cs 声明的控件；第一步选Excel文件和工作表，第二步匹配商品
     partial class Frm_LoadExcel_销售订单商品导入
     {
         private void InitializeComponent()

@@ -109,7 +109,7 @@ namespace Stock
                 decimal _dDingJia = Convert.ToDecimal(_row.Cells["定价"].Value);
 
                 // A zero difference falls into the surplus branch. Its entry has quantity 0, and
-                // step 5 files it under surplus because it is not below zero.
+                // the split 5、分为盘盈与盘亏 files it under surplus because it is not below zero.
                 if (_dChaYi < 0)
                 {
                     //盘亏，按库存依次扣减

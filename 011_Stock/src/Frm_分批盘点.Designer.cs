@@ -1,4 +1,4 @@
-// The designer half of Frm_分批盘点 (its fields are declared in Frm_____.9.cs; ____.Designer.cs is another form's layout)
+// The designer half of Frm_分批盘点 (its fields are declared in Frm_分批盘点.Load.cs; Frm_分批盘点.ScanEntryLayout.Designer.cs is another form's layout)
 namespace Stock
 {
     partial class Frm_分批盘点

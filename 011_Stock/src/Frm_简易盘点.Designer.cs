@@ -1,4 +1,4 @@
-// The designer half of Frm_简易盘点 (the grid, the goods tree and the filter controls are declared in Frm_____.4.cs; the rest below)
+// The designer half of Frm_简易盘点 (the grid, the goods tree and the filter controls are declared in Frm_简易盘点.GoodsList.cs; the rest below)
 namespace Stock
 {
     partial class Frm_简易盘点

@@ -145,7 +145,7 @@ namespace Tests.Stock_
             return Open();
         }
 
-        // issue 53: the bill's lines cost what the batch they go out of cost (5), not the average cost, which only 采购均价 keeps (0 here)
+        // the bill's lines cost what the batch they go out of cost (5), not the average cost, which only 采购均价 keeps (0 here)
         [Fact]
         public void TheBillMadeFromAnOrderCostsTheBatchsPrice()
         {
@@ -159,7 +159,7 @@ namespace Tests.Stock_
             Assert.Equal(12m, line.利润);
         }
 
-        // issue 57: 生成销售单 on an order its bills took all of is refused and adds no bill
+        // 生成销售单 on an order its bills took all of is refused and adds no bill
         [Fact]
         public void AFullyBilledOrderIsBilledNoMore()
         {
@@ -177,7 +177,7 @@ namespace Tests.Stock_
             Assert.Single(biz_Piao_Out.Query_osByCond("订单票ID=" + id).objs);
         }
 
-        // issue 57: a bill that took part of the order's line (3, lowered to 1) leaves the rest (2) to the next bill
+        // a bill that took part of the order's line (3, lowered to 1) leaves the rest (2) to the next bill
         [Fact]
         public void TheNextBillTakesWhatTheFirstLeft()
         {
@@ -193,7 +193,7 @@ namespace Tests.Stock_
             Assert.Equal(2m, biz_Zhang_Out.Query_osByCond("销售票ID=" + second.销售票ID).objs.Single().数量);
         }
 
-        // issue 60: 销售出库's 来自零售提货生成销售单 lists the audited order in the dialog's panel_Main, above its buttons; its 生成销售单 opens the bill
+        // 销售出库's 来自零售提货生成销售单 lists the audited order in the dialog's panel_Main, above its buttons; its 生成销售单 opens the bill
         [Fact]
         public void TheSalesBillListMakesABillOfAnAuditedOrder()
         {
