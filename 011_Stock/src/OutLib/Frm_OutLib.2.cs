@@ -209,8 +209,8 @@ namespace Stock.OutLib
             // picked.
             FrmD_ChoosePiaoOut frm = new FrmD_ChoosePiaoOut(true);
 
-            frm._strPiaoState = (string)GetString(12986);
-            frm._strPiaoType = (string)GetString(11102);
+            frm._strPiaoState = GetString(12986);
+            frm._strPiaoType = GetString(11102);
             if (ShowFormDialog(frm) == DialogResult.Cancel)
             {
                 return;
@@ -286,9 +286,9 @@ namespace Stock.OutLib
         {
             FrmD_ChoosePiaoOut frm = new FrmD_ChoosePiaoOut(true);
 
-            frm._strPiaoState = (string)GetString(12986);
+            frm._strPiaoState = GetString(12986);
             // The chooser is filtered to a different order type than the copy action uses.
-            frm._strPiaoType = (string)GetString(48612);
+            frm._strPiaoType = GetString(48612);
             if (ShowFormDialog(frm) == DialogResult.Cancel)
             {
                 return;
