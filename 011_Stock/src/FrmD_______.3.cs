@@ -169,7 +169,7 @@ namespace Stock
             if (Frame.global_Set.str_商品重复检测 != cb_重复检测.Text)
             {
                 db_Goods da_dataBase = new db_Goods();
-                string str_info = (string)da_dataBase.check_切换商品重复规则的下拉框(cb_重复检测.Text);
+                string str_info = da_dataBase.check_切换商品重复规则的下拉框(cb_重复检测.Text);
 
                 // A non-empty message means the check failed. The dialog stays open and the rule
                 // is left unchanged.

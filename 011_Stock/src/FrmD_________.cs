@@ -23,7 +23,7 @@ namespace Stock
 
         private void FrmD_选择商品匹配方式_Load(object sender, EventArgs e)
         {
-            string 匹配方式 = (string)CommonX.LoadReg("商品匹配", "匹配方式", "匹配方式", "");
+            string 匹配方式 = CommonX.LoadReg("商品匹配", "匹配方式", "匹配方式", "");
 
             System.Collections.Generic.List<string> l匹配字段 = new System.Collections.Generic.List<string>(); 
             l匹配字段.Add("商品编码");

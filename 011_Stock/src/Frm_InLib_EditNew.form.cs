@@ -213,7 +213,7 @@ namespace Stock
                 if (_oPiaoIn.入库票ID != 0)
                 {
                     int sPIMnum = _oPiaoIn.入库票ID;
-                    string str = (string)Parameters.CaiGou.采购入库.Delete_PiaoZhang_采购入库(sPIMnum.ToString());
+                    string str = Parameters.CaiGou.采购入库.Delete_PiaoZhang_采购入库(sPIMnum.ToString());
                     if (str != "")
                     {
                         MessageBox.Show(str, (string)("错误"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);

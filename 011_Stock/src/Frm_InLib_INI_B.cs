@@ -237,7 +237,7 @@ namespace Stock
 
                 // Recomputes the receipt's header figures from its stored lines; an empty string
                 // means it succeeded.
-                rt = (string)objpayouttablebase.do_更新入库票_品种数_入库金额(oPiaoIn.入库票ID);
+                rt = objpayouttablebase.do_更新入库票_品种数_入库金额(oPiaoIn.入库票ID);
 
                 if (rt != "")
                 {

@@ -148,7 +148,7 @@ namespace Stock
                 return;
             }
 
-            string str_检查 = (string)this._oPiaoOut.Check_结帐();
+            string str_检查 = this._oPiaoOut.Check_结帐();
             if (str_检查 != "")
             {
                 MessageBox.Show(str_检查);
@@ -204,7 +204,7 @@ namespace Stock
 
             // An empty string from Save means success. Any other text is the error to show, and
             // the screen is then kept as it is.
-            string str_收款 = (string)frm.stru_销售收款.Save();
+            string str_收款 = frm.stru_销售收款.Save();
             if (str_收款 != "")
             {
                 MessageBox.Show(str_收款, "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Hand);

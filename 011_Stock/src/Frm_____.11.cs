@@ -29,7 +29,7 @@ namespace Stock
             }
 
             //2、检查分批盘点
-            string _strCheck = (string)Parameters.KuCun.盘点.CheckPanDianPi(_oPanDianPi.盘点批ID);
+            string _strCheck = Parameters.KuCun.盘点.CheckPanDianPi(_oPanDianPi.盘点批ID);
             if (_strCheck != "")
             {
                 MessageBox.Show("盘点检查未通过：" + _strCheck, "提示");
