@@ -1,6 +1,6 @@
 namespace Stock
 {
-    // 设计器代码（原设计器文件缺少）：Frm_LoadExcel_采购入库商品导入.Dispose.cs 声明的控件；表格列按 .Import.cs、.AddData.cs 读写的列名；第一步选Excel文件和工作表，第二步匹配商品
+    // 设计器代码（原设计器文件缺少）：Frm_LoadExcel_采购入库商品导入.Fields.cs 声明的控件；表格列按 .Import.cs、.AddData.cs 读写的列名；第一步选Excel文件和工作表，第二步匹配商品
     partial class Frm_LoadExcel_采购入库商品导入
     {
         private void InitializeComponent()

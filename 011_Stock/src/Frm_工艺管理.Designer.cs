@@ -1,4 +1,4 @@
-// The designer half of Frm_工艺管理 (its fields are declared in Frm_工艺管理.Dispose.cs; the few more it needs are below)
+// The designer half of Frm_工艺管理 (its fields are declared in Frm_工艺管理.Fields.cs; the few more it needs are below)
 namespace Stock
 {
     partial class Frm_工艺管理
