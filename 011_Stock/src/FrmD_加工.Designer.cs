@@ -1,4 +1,4 @@
-// The designer half of FrmD_加工 (its fields are declared in FrmD___.cs): the count to make, the raw-material batches
+// The designer half of FrmD_加工 (its fields are declared in FrmD_加工.cs): the count to make, the raw-material batches
 // taken (dgv_原料) and the products made (dgv_产品, bound to the template's product lines), the warehouse the products go
 // to, the date and the remark.
 namespace Stock

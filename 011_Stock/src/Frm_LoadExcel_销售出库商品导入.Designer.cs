@@ -1,6 +1,6 @@
 namespace Stock
 {
-    // 设计器代码（原设计器文件缺少）：Frm_LoadExcel_________.cs 用到的控件；上面选文件、工作表、仓库和匹配方式，下面是匹配结果
+    // 设计器代码（原设计器文件缺少）：Frm_LoadExcel_销售出库商品导入.Import.cs 用到的控件；上面选文件、工作表、仓库和匹配方式，下面是匹配结果
     partial class Frm_LoadExcel_销售出库商品导入
     {
         private void InitializeComponent()
