@@ -20,8 +20,8 @@ namespace Stock
         private bool saveRow(DataGridViewRow row, string editType)
         {
             o_Zhang_To _to;
-            bool flag;
-            int num;
+            bool saved;
+            int zhangId;
             _to = new o_Zhang_To();
             // This column is read as the record number and is also where a newly added record's
             // number is written back.
@@ -41,16 +41,16 @@ namespace Stock
             SetZhangSupplierId(_to, ToInt(GetCellValue(GetCell(GetCells(row), GetString(8550)))));
             // Starts false so that it holds a result only when one of the edit branches below
             // runs.
-            flag = false;
+            saved = false;
             if (TextEquals(editType, GetString(2762)))
             {
                 // Starts at 0 and is filled in by Add through the ref argument.
-                num = 0;
-                flag = biz_Zhang_To.Add(_to, ref num);
+                zhangId = 0;
+                saved = biz_Zhang_To.Add(_to, ref zhangId);
                 // The number is written into the row before the result is checked, so a failed add
-                // still leaves whatever Add put in num, starting from 0.
-                SetCellValue(GetCell(GetCells(row), GetString(69642)), num);
-                if (!flag)
+                // still leaves whatever Add put in zhangId, starting from 0.
+                SetCellValue(GetCell(GetCells(row), GetString(69642)), zhangId);
+                if (!saved)
                 {
                     // On a failed add the row keeps its state and the status cell below is not
                     // set.
@@ -61,8 +61,8 @@ namespace Stock
             // independently rather than as either-or.
             if (TextEquals(editType, GetString(2692)))
             {
-                flag = ModifyZhang(_to);
-                if (!flag)
+                saved = ModifyZhang(_to);
+                if (!saved)
                 {
                     return false;
                 }
@@ -117,10 +117,10 @@ namespace Stock
             SetCellValue(GetCell(GetCells(GetCurrentRow(dgv_Main)), GetString(8662)), GetGoodsBarcode(oGoods));
             SetCellValue(GetCell(GetCells(GetCurrentRow(dgv_Main)), GetString(8690)), GetGoodsRemark(oGoods));
             // oNowLib is used from here on without a null check, unlike oGoods.
-            object obj = GetCell(GetCells(GetCurrentRow(dgv_Main)), GetString(5260));
+            object priceCell = GetCell(GetCells(GetCurrentRow(dgv_Main)), GetString(5260));
             decimal d = GetNowLibPrice(oNowLib);
             // The decimal is stored as formatted text rather than as a number.
-            SetCellValue(obj, d.ToString((string) GetString(4006)));
+            SetCellValue(priceCell, d.ToString((string) GetString(4006)));
             SetCellValue(GetCell(GetCells(GetCurrentRow(dgv_Main)), GetString(5846)), GetNowLibBatch(oNowLib));
             SetCellValue(GetCell(GetCells(GetCurrentRow(dgv_Main)), GetString(8670)), GetNowLibSerial(oNowLib));
             SetCellValue(GetCell(GetCells(GetCurrentRow(dgv_Main)), GetString(2976)), GetNowLibStoreId(oNowLib));
