@@ -65,7 +65,7 @@ namespace Stock
                     return;
                 }
 
-                int num = 0;
+                int deleted = 0;
 
                 foreach (ListViewItem item_List in lstv_草稿.SelectedItems)
                 {
@@ -111,11 +111,11 @@ namespace Stock
                         continue;
                     }
 
-                    // num counts only items that passed every check. The list is refreshed only
+                    // deleted counts only items that passed every check. The list is refreshed only
                     // when at least one did.
-                    num++;
+                    deleted++;
                 }
-                if (num <= 0)
+                if (deleted <= 0)
                 {
                     return;
                 }
@@ -181,11 +181,11 @@ namespace Stock
             {
                 return;
             }
-            int num = 0;
-            int id = 0;
+            int deleted = 0;
+            int visited = 0;
             foreach (ListViewItem item_List in lstv_草稿.Items)
             {
-                id++;
+                visited++;
                 int int_票Id = 0;
                 if (item_List.Tag != null)
                 {
@@ -219,20 +219,20 @@ namespace Stock
                     continue;
                 }
 
-                num++;
+                deleted++;
             }
-            if (num < 1)
+            if (deleted < 1)
             {
                 MessageBox.Show("没有删除任何草稿!");
                 return;
             }
-            // id counts every item visited, including ones skipped for a missing Tag, so num1 is
+            // visited counts every item, including ones skipped for a missing Tag, so notDeleted is
             // everything not counted. For example, 10 drafts with 7 passing gives a report of 3
             // that could not be removed.
-            int num1 = id - num;
-            if (num1 > 0)
+            int notDeleted = visited - deleted;
+            if (notDeleted > 0)
             {
-                MessageBox.Show("另外可能有" + num1.ToString() + "个票正在被编辑无法删除!");
+                MessageBox.Show("另外可能有" + notDeleted.ToString() + "个票正在被编辑无法删除!");
             }
             refresh_List草稿();
         }
