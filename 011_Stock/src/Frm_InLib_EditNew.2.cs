@@ -16,54 +16,54 @@ namespace Stock
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void Get_已存在商品(DataGridViewRow row, DataTable dt_商品资料缓存)
 		{
-			string[] array2 = new string[11];
-			array2[0] = "品名 = '";
-			array2[1] = 转义引号(Strings.Trim(this.getCellText(row.Cells["品名"])));
-			array2[2] = "' and 规格 = '";
-			array2[3] = 转义引号(Strings.Trim(this.getCellText(row.Cells["规格"])));
-			array2[4] = "' and 单位 = '";
-			array2[5] = 转义引号(Strings.Trim(this.getCellText(row.Cells["单位"])));
-			array2[6] = "' and 品牌 = '";
-			array2[7] = 转义引号(Strings.Trim(this.getCellText(row.Cells["品牌"])));
-			array2[8] = "' and 分类编号 = '";
-			// Unlike the other key fields, 序列时间 is not trimmed, so stray spaces in that cell
+			string[] filterParts = new string[11];
+			filterParts[0] = "品名 = '";
+			filterParts[1] = 转义引号(Strings.Trim(this.getCellText(row.Cells["品名"])));
+			filterParts[2] = "' and 规格 = '";
+			filterParts[3] = 转义引号(Strings.Trim(this.getCellText(row.Cells["规格"])));
+			filterParts[4] = "' and 单位 = '";
+			filterParts[5] = 转义引号(Strings.Trim(this.getCellText(row.Cells["单位"])));
+			filterParts[6] = "' and 品牌 = '";
+			filterParts[7] = 转义引号(Strings.Trim(this.getCellText(row.Cells["品牌"])));
+			filterParts[8] = "' and 分类编号 = '";
+			// Unlike the other key fields, 分类编号 is not trimmed, so stray spaces in that cell
 			// prevent a match.
-			array2[9] = 转义引号(this.getCellText(row.Cells["分类编号"]));
-			array2[10] = "'";
-			string str = string.Concat(array2);
+			filterParts[9] = 转义引号(this.getCellText(row.Cells["分类编号"]));
+			filterParts[10] = "'";
+			string filter = string.Concat(filterParts);
 			// The filter built above is replaced, not extended, when the data channel is "商品条码" or
 			// "商家编码", so only that single column is compared. If both checks matched, the later
 			// one would win.
 			if (Operators.CompareString(Frame.global_Set.str_重复检测, "商品条码", false) == 0)
 			{
-				str = "条码 = '" + 转义引号(Strings.Trim(this.getCellText(row.Cells["条码"]))) + "'";
+				filter = "条码 = '" + 转义引号(Strings.Trim(this.getCellText(row.Cells["条码"]))) + "'";
 			}
 			if (Operators.CompareString(Frame.global_Set.str_重复检测, "商家编码", false) == 0)
 			{
-				str = "商家编码 = '" + 转义引号(Strings.Trim(this.getCellText(row.Cells["商家编码"]))) + "'";
+				filter = "商家编码 = '" + 转义引号(Strings.Trim(this.getCellText(row.Cells["商家编码"]))) + "'";
 			}
 			if (dt_商品资料缓存 != null)
 			{
-				DataRow[] array = dt_商品资料缓存.Select(str + "");
-				if (array == null || array.Length == 0)
+				DataRow[] matches = dt_商品资料缓存.Select(filter + "");
+				if (matches == null || matches.Length == 0)
 				{
 					// This repeats the same filter as the first Select, so it can only match if
 					// the table changed in between.
-					array = dt_商品资料缓存.Select(str + "");
+					matches = dt_商品资料缓存.Select(filter + "");
 				}
-				if (array == null || array.Length == 0)
+				if (matches == null || matches.Length == 0)
 				{
 					this.Draw_单元格(row, false);
 					return;
 				}
 				// Only the first match is copied when several master rows share the key.
-				row.Cells["商品ID"].Value = array[0]["商品ID"];
-				row.Cells["条码"].Value = array[0]["条码"];
-				row.Cells["单位"].Value = array[0]["单位"];
+				row.Cells["商品ID"].Value = matches[0]["商品ID"];
+				row.Cells["条码"].Value = matches[0]["条码"];
+				row.Cells["单位"].Value = matches[0]["单位"];
 				this.Draw_单元格(row, true);
 				return;
 			}
-			o_Goods o_Goods = biz_Goods.Query_oByCond(str + "");
+			o_Goods o_Goods = biz_Goods.Query_oByCond(filter + "");
 			if (o_Goods == null)
 			{
 				this.Draw_单元格(row, false);
@@ -95,7 +95,7 @@ namespace Stock
 				row.Cells["商品资料"].Value = "是";
 				return;
 			}
-			string[] array = new string[]
+			string[] lockedColumns = new string[]
 			{
 				"条码",
 				"单位",
@@ -112,10 +112,10 @@ namespace Stock
 				"备注",
 				"品牌"
 			};
-			foreach (string text in array)
+			foreach (string column in lockedColumns)
 			{
-				row.Cells[text].Style.BackColor = Color.FromArgb(224, 224, 224);
-				row.Cells[text].ReadOnly = true;
+				row.Cells[column].Style.BackColor = Color.FromArgb(224, 224, 224);
+				row.Cells[column].ReadOnly = true;
 			}
 			row.Cells["商品资料"].Value = "否";
 		}
@@ -145,36 +145,36 @@ namespace Stock
 						dataTable = dataSet.Tables[0];
 					}
 				}
-				for (int num = 0; num < this.dgv_Main.Rows.Count; num++)
+				for (int rowIndex = 0; rowIndex < this.dgv_Main.Rows.Count; rowIndex++)
 				{
-					dataGridViewRow = this.dgv_Main.Rows[num];
+					dataGridViewRow = this.dgv_Main.Rows[rowIndex];
 					if (!dataGridViewRow.IsNewRow)
 					{
 						if (zfrm_进度条 != null)
 						{
-							zfrm_进度条.AddValue(this.dgv_Main.Rows.Count, num);
+							zfrm_进度条.AddValue(this.dgv_Main.Rows.Count, rowIndex);
 						}
-						string text = this.getCellText(dataGridViewRow.Cells["要保存吗"]);
+						string saveMark = this.getCellText(dataGridViewRow.Cells["要保存吗"]);
 						// An auto-split row is saved only when it is marked "是" and has a nonzero
 						// quantity. Its quantity is zeroed before lookup, then it is saved as
 						// "分解子方圆".
-						if (Operators.CompareString(text, "(自动分列)", false) == 0)
+						if (Operators.CompareString(saveMark, "(自动分列)", false) == 0)
 						{
 							if (Operators.CompareString(this.getCellText(dataGridViewRow.Cells["商品资料"]), "是", false) != 0 || Conversions.ToDouble(dataGridViewRow.Cells["数量"].Value) == 0.0)
 							{
 								continue;
 							}
 							dataGridViewRow.Cells["数量"].Value = 0;
-							text = "分解子方圆";
+							saveMark = "分解子方圆";
 						}
 						this.Get_已存在商品(dataGridViewRow, dataTable);
-						if (Operators.CompareString(text, "分解子方圆", false) == 0 && !this.saveRow(dataGridViewRow, "分解子方圆"))
+						if (Operators.CompareString(saveMark, "分解子方圆", false) == 0 && !this.saveRow(dataGridViewRow, "分解子方圆"))
 						{
 							throw new Exception("保存回收子方圆失败！");
 						}
-						// Rows whose 包装代码 holds any value other than "" or those two markers are
+						// Rows whose 要保存吗 holds any value other than "" or those two markers are
 						// looked up but not saved.
-						if (Operators.CompareString(text, "", false) == 0 && !this.saveRow(dataGridViewRow, this.getCellText(dataGridViewRow.Cells["入库帐ID"]) == "" ? "新增" : "修改"))
+						if (Operators.CompareString(saveMark, "", false) == 0 && !this.saveRow(dataGridViewRow, this.getCellText(dataGridViewRow.Cells["入库帐ID"]) == "" ? "新增" : "修改"))
 						{
 							throw new Exception("保存随箱商品失败！");
 						}
@@ -190,8 +190,8 @@ namespace Stock
 				{
 					for (int i = 0; i < this.deleted_帐.Count; i++)
 					{
-						string text2 = Conversions.ToString(this.deleted_帐[i]);
-						if (!biz_Zhang_InNew.Delete(text2))
+						string zhangId = Conversions.ToString(this.deleted_帐[i]);
+						if (!biz_Zhang_InNew.Delete(zhangId))
 						{
 							MessageBox.Show("删除失败！");
 						}
