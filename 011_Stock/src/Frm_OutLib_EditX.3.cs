@@ -71,15 +71,15 @@ namespace Stock
 
             // Only columns with a display format reach here, so the text is expected to be
             // numeric; text that cannot be parsed cancels the edit.
-            decimal num;
-            if (!decimal.TryParse(mark, out num))
+            decimal value;
+            if (!decimal.TryParse(mark, out value))
             {
                 e.Cancel = true;
                 return;
             }
 
             // Any zero form such as "0.00" or "-0" is rewritten as "0".
-            if (num == 0)
+            if (value == 0)
             {
                 if (mark != "0")
                 {
@@ -131,18 +131,18 @@ namespace Stock
             // 件数
             if (colName == R.SHUL)
             {
-                decimal num = Convert.ToDecimal(dgv_Main.Rows[e.RowIndex].Cells[R.SHUL].Value);
+                decimal quantity = Convert.ToDecimal(dgv_Main.Rows[e.RowIndex].Cells[R.SHUL].Value);
 
                 // In on-site retail the quantity is forced positive; writing the absolute value
                 // back raises this event again for the same cell, where the value is then no
                 // longer negative.
                 if (_type_销售方式 == "现场零售")
                 {
-                    if (num < 0)
+                    if (quantity < 0)
                     {
-                        num = Math.Abs(num);
+                        quantity = Math.Abs(quantity);
 
-                        dgv_Main.Rows[e.RowIndex].Cells[R.SHUL].Value = num;
+                        dgv_Main.Rows[e.RowIndex].Cells[R.SHUL].Value = quantity;
                     }
                 }
             }

@@ -155,7 +155,7 @@ namespace Stock.OutLib
                 }
             }
 
-            int num = 0;
+            int deleted = 0;
             // Each order is handled on its own: a missing, busy or failed order is reported and
             // skipped, and the rest are still deleted.
             foreach (int id in list_id)
@@ -187,13 +187,13 @@ namespace Stock.OutLib
                 }
 
                 // Counts only the deletions that returned no error.
-                num++;
+                deleted++;
             }
 
 
             // The draft list is reloaded only when at least one order was deleted, so a run where
             // every order was skipped keeps the current view.
-            if (num > 0)
+            if (deleted > 0)
             {
                 refresh_List草稿();
             }
