@@ -62,10 +62,10 @@ namespace Stock
             string str = check_ZhangInfo();
             if (str == PublicMet.帐检查_完整)
             {
-                String str2 = SavePiaoZhangData();
-                if (str2 != "")
+                String saveError = SavePiaoZhangData();
+                if (saveError != "")
                 {
-                    MessageBox.Show(str2);
+                    MessageBox.Show(saveError);
                     e.Cancel = true;
                 }
             }
@@ -84,10 +84,10 @@ namespace Stock
                     // The user chose to keep what was entered, so rows missing any of the three
                     // described cells are dropped before saving the rest.
                     DeleteDgvErrorRows();
-                    String str3 = SavePiaoZhangData();
-                    if (str3 != "")
+                    String saveError = SavePiaoZhangData();
+                    if (saveError != "")
                     {
-                        MessageBox.Show(str3);
+                        MessageBox.Show(saveError);
                         e.Cancel = true;
                     }
                 }
@@ -114,10 +114,10 @@ namespace Stock
                 // Nothing could be saved, so the whole order record is deleted by its PiaoID; the
                 // field is then nulled so later handlers treat the form as having no order.
                 int n = _oPiaoOutOrder.订单票ID;
-                string str4 = PublicMet.DelPiaoOutOrder(n.ToString());
-                if (str4 != "")
+                string deleteError = PublicMet.DelPiaoOutOrder(n.ToString());
+                if (deleteError != "")
                 {
-                    MessageBox.Show(str4);
+                    MessageBox.Show(deleteError);
                 }
                 _oPiaoOutOrder = null;
             }
