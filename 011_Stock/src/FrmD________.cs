@@ -107,7 +107,7 @@ namespace Stock
             if (global_Set.is_连锁模式 && global_Set.LimitLibID > 0)
                 str_cond = str_cond + " and 仓库ID=" + global_Set.LimitLibID.ToString();
 
-            o_NowLib_serial o_nowLib_serial = (o_NowLib_serial)biz_NowLib_serial.Query_oByCond(str_cond);
+            o_NowLib_serial o_nowLib_serial = biz_NowLib_serial.Query_oByCond(str_cond);
             if (o_nowLib_serial == null)
             {
                 txt_序列号.SelectAll();
@@ -121,7 +121,7 @@ namespace Stock
                 return;
             }
 
-            o_NowLib o_nowLib = (o_NowLib)biz_NowLib.Query_oByID(dgv_库存信息.CurrentRow.Cells["库存ID"].Value.ToString());
+            o_NowLib o_nowLib = biz_NowLib.Query_oByID(dgv_库存信息.CurrentRow.Cells["库存ID"].Value.ToString());
 
             returnString = add_一行商品_通过序列号(o_nowLib_serial, o_nowLib);
             if (returnString != "")
@@ -148,7 +148,7 @@ namespace Stock
             str_cond = "序列号='" + txt_序列号.Text.Replace("'", "''") + "'";
             if (global_Set.is_连锁模式 && global_Set.LimitLibID > 0)
                 str_cond = str_cond + " and 仓库ID=" + global_Set.LimitLibID.ToString();
-            o_NowLib_serial o = (o_NowLib_serial)biz_NowLib_serial.Query_oByCond(str_cond);
+            o_NowLib_serial o = biz_NowLib_serial.Query_oByCond(str_cond);
             if (o == null)
             {
                 MessageBox.Show("序列号商品【" + txt_序列号.Text + "】不存在！");

@@ -102,7 +102,7 @@ namespace Stock
                 //供应商和仓库显示一处
                 if (FunctionName == "张三" || FunctionName == "李四")
                 {
-                    o_Supplier oSupp = (o_Supplier)biz_Supplier.Query_oByID(oPiao.供应商ID.ToString());
+                    o_Supplier oSupp = biz_Supplier.Query_oByID(oPiao.供应商ID.ToString());
 
                     if (oSupp != null)
                     {
@@ -115,7 +115,7 @@ namespace Stock
                 }
                 else if (FunctionName == "王五" || FunctionName == "赵六")
                 {
-                    o_Lib oLib = (o_Lib)biz_Lib.Query_oByID(oPiao.仓库ID.ToString());
+                    o_Lib oLib = biz_Lib.Query_oByID(oPiao.仓库ID.ToString());
 
                     if (oLib != null)
                     {

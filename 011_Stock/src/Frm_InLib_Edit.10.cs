@@ -76,14 +76,14 @@ namespace Stock
         {
             int int_商品ID = oZhang.商品ID;
 
-            o_Goods oGoods = (o_Goods)biz_Goods.Query_oByID(int_商品ID.ToString());
+            o_Goods oGoods = biz_Goods.Query_oByID(int_商品ID.ToString());
 
             object[] obj = new object[4];
             obj[0] = "NowLib_Query";
             obj[1] = cb_仓库.SelectedItem.ToString();
             obj[2] = cb_仓库.SelectedValue;
             obj[3] = oZhang.商品ID;
-            o_NowLib oNow = (o_NowLib)biz_NowLib.Query_oByCond("商品ID=" + Convert.ToInt32(obj[3]) + " and 仓库ID=" + Convert.ToInt32(obj[2]));
+            o_NowLib oNow = biz_NowLib.Query_oByCond("商品ID=" + Convert.ToInt32(obj[3]) + " and 仓库ID=" + Convert.ToInt32(obj[2]));
 
             Add_一行商品(oGoods, oNow);
 
@@ -243,7 +243,7 @@ namespace Stock
         {
             // The receipt is reloaded from storage instead of using _oPiaoIn, so the checks run on
             // its current state.
-            o_Piao_In oPiaoIn = (o_Piao_In)biz_Piao_In.Query_oByID(_oPiaoIn.入库票ID.ToString());
+            o_Piao_In oPiaoIn = biz_Piao_In.Query_oByID(_oPiaoIn.入库票ID.ToString());
 
             if (oPiaoIn == null)
             {
@@ -317,7 +317,7 @@ namespace Stock
 
             _oPiaoIn = oPiaoIn;
 
-            _oSupplier = (o_Supplier)biz_Supplier.Query_oByID(_oPiaoIn.供应商ID.ToString());
+            _oSupplier = biz_Supplier.Query_oByID(_oPiaoIn.供应商ID.ToString());
 
             ReLoad();
 

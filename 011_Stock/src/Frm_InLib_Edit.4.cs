@@ -153,7 +153,7 @@ namespace Stock
             }
 
             int outNumber = this._oPiaoIn.入库票ID;
-            o_Piao_In oPiaoIn = (o_Piao_In)biz_Piao_In.Query_oByID(outNumber.ToString());
+            o_Piao_In oPiaoIn = biz_Piao_In.Query_oByID(outNumber.ToString());
             if (oPiaoIn == null)
             {
                 return;

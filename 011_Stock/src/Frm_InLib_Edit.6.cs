@@ -323,7 +323,7 @@ namespace Stock
                 {
                     // Each row's goods are read again by 商品id so that the discount pricing uses
                     // the current master data.
-                    o_Goods oGoods = (o_Goods)biz_Goods.Query_oByID(dgv_Main.Rows[i].Cells["商品ID"].Value.ToString());
+                    o_Goods oGoods = biz_Goods.Query_oByID(dgv_Main.Rows[i].Cells["商品ID"].Value.ToString());
                     set_采购折扣核算进价及金额(i, oGoods.默认进价);
                 }
             }

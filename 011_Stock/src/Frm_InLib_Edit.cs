@@ -87,7 +87,7 @@ namespace Stock
                 //***************************************
                 //检查票档的供货单位是否存在，如果不存在，交易单位编码置0
 
-                o_Supplier oSupplier = (o_Supplier)biz_Supplier.Query_oByID(oPiaoIn.供应商ID.ToString());
+                o_Supplier oSupplier = biz_Supplier.Query_oByID(oPiaoIn.供应商ID.ToString());
 
                 // The check runs before the header is written, so a slip whose supplier can't be
                 // found is stored with OrganID 0.

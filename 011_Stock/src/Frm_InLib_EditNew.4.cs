@@ -46,7 +46,7 @@ namespace Stock
 			{
 				// Edit and view modes reload the voucher by id; when no voucher matches, a message
 				// is shown and the check below falls through to a new one.
-				_oPiaoIn = (o_Piao_In)biz_Piao_In.Query_oByID(_PiaoInID);
+				_oPiaoIn = biz_Piao_In.Query_oByID(_PiaoInID);
 				if (_oPiaoIn == null)
 				{
 					MessageBox.Show(testSomething.YDqMANPspr7BUnhvB8d9(31400), testSomething.YDqMANPspr7BUnhvB8d9(2732), MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -90,13 +90,13 @@ namespace Stock
 			{
 				if (_oPiaoIn.供应商ID > 0)
 				{
-					_oSupplier = (o_Supplier)biz_Supplier.Query_oByID(_oPiaoIn.供应商ID.ToString());
+					_oSupplier = biz_Supplier.Query_oByID(_oPiaoIn.供应商ID.ToString());
 				}
 				// Falls back to the default supplier, then to an empty one, so _oSupplier is never
 				// null when SetSupplierInfo and Init初始化通用外观 read it.
 				if (_oSupplier == null)
 				{
-					o_Supplier o = (o_Supplier)biz_Supplier.Query_oByCond("默认供应商=1");
+					o_Supplier o = biz_Supplier.Query_oByCond("默认供应商=1");
 					if (o == null)
 					{
 						_oSupplier = new o_Supplier();
@@ -215,7 +215,7 @@ namespace Stock
 				return;
 			}
 			int num = _oPiaoIn.入库票ID;
-			o_Piao_In piaoIn = (o_Piao_In)biz_Piao_In.Query_oByID(num.ToString());
+			o_Piao_In piaoIn = biz_Piao_In.Query_oByID(num.ToString());
 			if (piaoIn == null)
 			{
 				return;

@@ -123,7 +123,7 @@ namespace Stock
                 return;
             }
 
-            o_Piao_In o入库单 = (o_Piao_In)biz_Piao_In.Query_oByCond("入库票ID=" + _oPiaoIn.入库票ID.ToString());
+            o_Piao_In o入库单 = biz_Piao_In.Query_oByCond("入库票ID=" + _oPiaoIn.入库票ID.ToString());
             if (o入库单 == null)
             {
                 MessageBox.Show("审核过程异常,无法审核该入库单据!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -171,7 +171,7 @@ namespace Stock
 
             #region 检测仓库是否正确
 
-            o_Lib o仓库 = (o_Lib)biz_Lib.Query_oByID(_oPiaoIn.仓库ID.ToString());
+            o_Lib o仓库 = biz_Lib.Query_oByID(_oPiaoIn.仓库ID.ToString());
             if (o仓库 == null)
             {
                 cb_仓库.Select();
@@ -286,7 +286,7 @@ namespace Stock
 
             // The receipt is read again after posting so the form shows the stored state before it
             // is locked read-only.
-            _oPiaoIn = (o_Piao_In)biz_Piao_In.Query_oByID(o入库单.入库票ID.ToString());
+            _oPiaoIn = biz_Piao_In.Query_oByID(o入库单.入库票ID.ToString());
             _WindowState = "Read";
             setControlsReadOnly();
 

@@ -220,7 +220,7 @@ namespace Stock
                 {
                     // The stored copy is re-read inside the transaction. A receipt removed since
                     // the form opened is reported instead of being updated.
-                    o_Piao_In 数据库原_oPiao = (o_Piao_In)biz_Piao_In.Query_oByID(oPiaoIn.入库票ID.ToString());
+                    o_Piao_In 数据库原_oPiao = biz_Piao_In.Query_oByID(oPiaoIn.入库票ID.ToString());
                     if (数据库原_oPiao == null)
                     {
                         throw new Exception("单据已被删除，请刷新重试");

@@ -172,7 +172,7 @@ namespace Stock
                 }
 
                 //查询最新的票据
-                o_Piao_In oo = (o_Piao_In)biz_Piao_In.Query_oByID(_oPiaoIn.入库票ID.ToString());
+                o_Piao_In oo = biz_Piao_In.Query_oByID(_oPiaoIn.入库票ID.ToString());
                 if (oo == null)
                 {
                     MessageBox.Show((string)("单据不存在。"), (string)("错误"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);

@@ -124,7 +124,7 @@ namespace Stock
                 return "操作方式错误";
             if (_WindowState == "修改")
             {
-                o_Piao_In x = (o_Piao_In)biz_Piao_In.Query_oByID(_oPiaoIn.入库票ID.ToString());
+                o_Piao_In x = biz_Piao_In.Query_oByID(_oPiaoIn.入库票ID.ToString());
                 if (x == null)
                     return "未找到[ID=" + _oPiaoIn.入库票ID.ToString() + "]的记录";
                 // Only a slip still in the unaudited state may be overwritten.

@@ -322,7 +322,7 @@ namespace Stock
                         continue;
                     }
 
-                    o_Goods tempO商品 = (o_Goods)biz_Goods.Query_oByID(int_ID.ToString());
+                    o_Goods tempO商品 = biz_Goods.Query_oByID(int_ID.ToString());
 
                     // If the lookup returns no goods object, the row is silently left out of the
                     // result.

@@ -42,7 +42,7 @@ namespace Stock
                 if (int_商品ID < 1)
                 { continue; }
 
-                o_Goods oGoods = (o_Goods)biz_Goods.Query_oByID(int_商品ID.ToString());
+                o_Goods oGoods = biz_Goods.Query_oByID(int_商品ID.ToString());
                 if (oGoods == null)
                 { continue; }
 
@@ -78,7 +78,7 @@ namespace Stock
                     if (str_批号 == "")
                     {
                         string str_条件 = "商品ID=" + oZhangOut.商品ID + " and 仓库ID=" + oZhangOut.仓库ID;
-                        o_NowLib oNowLib = (o_NowLib)biz_NowLib.Query_oByCond(str_条件);
+                        o_NowLib oNowLib = biz_NowLib.Query_oByCond(str_条件);
                         if (oNowLib != null)
                         {
                             str_批号 = oNowLib.批号;

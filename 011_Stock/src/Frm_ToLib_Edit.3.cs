@@ -35,7 +35,7 @@ namespace Stock
 
             // Reload the slip from the database so printing uses the stored id and contents, not
             // the form's copy.
-            o_Piao_To outo = (o_Piao_To)biz_Piao_To.Query_oByID(_oPiaoTo.调库票ID.ToString());
+            o_Piao_To outo = biz_Piao_To.Query_oByID(_oPiaoTo.调库票ID.ToString());
             if (outo == null)
             {
                 MsgBox.ShowDialog("打印失败！请检查打印设置中是否启用了自定义调库库存打印！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -222,7 +222,7 @@ namespace Stock
             // stored sign-off state.
             _WindowState = Parameters.en_WindowState.浏览.ToString();
             JointOperation.Release("Frm_ToLib_Edit");
-            _oPiaoTo = (o_Piao_To)biz_Piao_To.Query_oByID(_oPiaoTo.调库票ID.ToString());
+            _oPiaoTo = biz_Piao_To.Query_oByID(_oPiaoTo.调库票ID.ToString());
             setPiaoReadOnly();
             WidowsLoadData.CheckJLLD(this);
         }
