@@ -214,8 +214,7 @@ namespace Stock
 			{
 				return;
 			}
-			int num = _oPiaoIn.入库票ID;
-			o_Piao_In piaoIn = biz_Piao_In.Query_oByID(num.ToString());
+			o_Piao_In piaoIn = biz_Piao_In.Query_oByID(_oPiaoIn.入库票ID.ToString());
 			if (piaoIn == null)
 			{
 				return;
