@@ -170,7 +170,7 @@ namespace Stock
                 int_循环仓库ID = Convert.ToInt32(drGongyiDetail["仓库ID"]);
                 int_循环商品ID = Convert.ToInt32(drGongyiDetail["商品ID"]);
 
-                oGoods = (o_Goods)Parameters.biz_Goods.Query_oByID(int_循环商品ID.ToString());
+                oGoods = Parameters.biz_Goods.Query_oByID(int_循环商品ID.ToString());
                 if (oGoods == null)
                 {
                     DataQuery.Show.msg("未找到商品，商品ID：" + int_循环商品ID.ToString());

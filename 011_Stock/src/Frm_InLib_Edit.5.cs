@@ -107,7 +107,7 @@ namespace Stock
                 }
                 // Reloads the slip after saving; a null result means it was deleted elsewhere, so
                 // printing stops.
-                Parameters.o_Piao_In _temp_o_PiaoIn = (Parameters.o_Piao_In)biz_Piao_In.Query_oByID(_oPiaoIn.入库票ID.ToString());
+                Parameters.o_Piao_In _temp_o_PiaoIn = biz_Piao_In.Query_oByID(_oPiaoIn.入库票ID.ToString());
                 if (_temp_o_PiaoIn == null)
                 {
                     MessageBox.Show("单据已删除,请重新查询", "报错", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);

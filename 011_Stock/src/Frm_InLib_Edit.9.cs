@@ -25,7 +25,7 @@ namespace Stock
             // An empty ID cell converts to 0 and ends here, before the goods lookup.
             if (int_商品ID < 1) return;
 
-            Parameters.o_Goods oGoods = (Parameters.o_Goods)biz_Goods.Query_oByID(int_商品ID.ToString());
+            Parameters.o_Goods oGoods = biz_Goods.Query_oByID(int_商品ID.ToString());
             if (oGoods == null)
             {
                 MessageBox.Show("该商品[" + int_商品ID + "]已被删除!不允许该操作");

@@ -122,7 +122,7 @@ namespace Stock
             dgv_Main.CurrentRow.Cells["要保存吗"].Value = "修改";
 
             // Single quotes are doubled because the id is spliced into a quoted filter string.
-            Parameters.o_GoodsType oGoodsType = (Parameters.o_GoodsType)Parameters.biz_GoodsType.Query_oByCond("分类编号='" + (oGoods.分类编号 ?? "").Replace("'", "''") + "'");
+            Parameters.o_GoodsType oGoodsType = Parameters.biz_GoodsType.Query_oByCond("分类编号='" + (oGoods.分类编号 ?? "").Replace("'", "''") + "'");
             if (oGoodsType == null)
             {
                 // With no matching category, the goods details stay filled but goodstype_S is left

@@ -34,7 +34,7 @@ namespace Stock
             {
                 // Both edit and view states load the receipt by _PiaoInID; only "新增" skips the
                 // read.
-                this._oPiaoIn = (Parameters.o_Piao_In)Parameters.biz_Piao_In.Query_oByID(this._PiaoInID);
+                this._oPiaoIn = Parameters.biz_Piao_In.Query_oByID(this._PiaoInID);
                 if (this._oPiaoIn == null)
                     MessageBox.Show("对不起，单据数据读取失败，请检查数据连接！", "系统提示!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
@@ -140,7 +140,7 @@ namespace Stock
             // Re-reads the receipt by its member id and replaces _oPiaoIn; if the read returns
             // null, the fields keep their previous values.
             int id = _oPiaoIn.入库票ID;
-            Parameters.o_Piao_In piao = (Parameters.o_Piao_In)Parameters.biz_Piao_In.Query_oByID(id.ToString());
+            Parameters.o_Piao_In piao = Parameters.biz_Piao_In.Query_oByID(id.ToString());
             if (piao == null)
                 return;
             this._oPiaoIn = piao;

@@ -51,7 +51,7 @@ namespace Stock
 
             // The ticket is reloaded by Id after saving, so later checks and the amount due use
             // the stored values, not the in-memory copy.
-            this._oPiaoOut = (o_Piao_Out)Parameters.biz_Piao_Out.Query_oByID(this._oPiaoOut.销售票ID.ToString());
+            this._oPiaoOut = Parameters.biz_Piao_Out.Query_oByID(this._oPiaoOut.销售票ID.ToString());
             if (this._oPiaoOut == null)
             {
                 MessageBox.Show("单据读取失败！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Hand);

@@ -82,7 +82,7 @@ namespace Stock
             if (iGoodsId < 1)
                 return false;
 
-            Parameters.o_Goods oGoods = (Parameters.o_Goods)Parameters.biz_Goods.Query_oByID(iGoodsId.ToString());
+            Parameters.o_Goods oGoods = Parameters.biz_Goods.Query_oByID(iGoodsId.ToString());
 
             decimal decHanShui = 0;
             decimal ddd;
@@ -193,7 +193,7 @@ namespace Stock
             this._WindowState = "销售修改";
             // The slip is reloaded so the number assigned on save is shown. If the reload gives
             // null, the local object is kept.
-            Parameters.o_Piao_Out oSaved = (Parameters.o_Piao_Out)Parameters.biz_Piao_Out.Query_oByID(this._oPiaoOut.销售票ID.ToString());
+            Parameters.o_Piao_Out oSaved = Parameters.biz_Piao_Out.Query_oByID(this._oPiaoOut.销售票ID.ToString());
             if (oSaved != null)
                 this._oPiaoOut = oSaved;
             this.txt_单号.SetText(this._oPiaoOut.单据号);

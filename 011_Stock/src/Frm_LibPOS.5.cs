@@ -89,7 +89,7 @@ namespace Stock
                 txt_顾客.Text = _oCustomer.顾客名称;
                 txt_积分.Text = _oCustomer.积分.ToString("###,##0");
                 int int_客户类型ID = _oCustomer.顾客类型ID;
-                Parameters.o_CustomerType customerType = (Parameters.o_CustomerType)Parameters.biz_CustomerType.Query_oByID(int_客户类型ID.ToString());
+                Parameters.o_CustomerType customerType = Parameters.biz_CustomerType.Query_oByID(int_客户类型ID.ToString());
                 if (customerType != null)
                     txt_折扣.Text = (customerType.折扣 * 100M).ToString("###,##0") +"%";
             }

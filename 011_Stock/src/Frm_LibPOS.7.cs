@@ -32,7 +32,7 @@ namespace Stock
 
       string str_库存提示 = "";
 
-      temp_o_bak = (Parameters.o_Goods)Parameters.biz_Goods.Query_oByID(int_商品ID.ToString());
+      temp_o_bak = Parameters.biz_Goods.Query_oByID(int_商品ID.ToString());
 
       if (temp_o_bak == null)
       {
@@ -45,7 +45,7 @@ namespace Stock
       {
         // Only goods of type 0 have a stock record; other types keep temp_o null and are passed to
         // AddNewRow as null.
-        temp_o = (Parameters.o_NowLib)Parameters.biz_NowLib.Query_oByID(int_库存ID.ToString());
+        temp_o = Parameters.biz_NowLib.Query_oByID(int_库存ID.ToString());
 
         if (temp_o == null)
         {
@@ -241,7 +241,7 @@ namespace Stock
 
         int_商品ID = Convert.ToInt32(dr.Cells["商品ID"].Value);
 
-        temp_oGoods = (Parameters.o_Goods)Parameters.biz_Goods.Query_oByID(int_商品ID.ToString());
+        temp_oGoods = Parameters.biz_Goods.Query_oByID(int_商品ID.ToString());
 
         if (temp_oGoods == null)
         {

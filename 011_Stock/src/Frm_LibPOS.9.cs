@@ -122,7 +122,7 @@ namespace Stock
                 // percentage. With no customer selected, both prices keep the values just read
                 // from the row.
                 int iIndex = dgv_Main.CurrentRow.Cells[值.序号.ToString()].Value.ToString().ToInt();
-                oGoods = (Parameters.o_Goods)Parameters.biz_Goods.Query_oByID(iIndex.ToString());
+                oGoods = Parameters.biz_Goods.Query_oByID(iIndex.ToString());
                 if (_oCustomer != null)
                 {
                     int iPrecent = _oCustomer.nJianJiePrecent;

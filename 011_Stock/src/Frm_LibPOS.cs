@@ -218,7 +218,7 @@ namespace Stock
                     {
                         throw new Exception("小票存储有问题");
                     }
-                    o_Piao_Out oSaved = (o_Piao_Out)Parameters.biz_Piao_Out.Query_oByID(_oPiaoOut.销售票ID.ToString());
+                    o_Piao_Out oSaved = Parameters.biz_Piao_Out.Query_oByID(_oPiaoOut.销售票ID.ToString());
                     if ( oSaved == null )
                     {
                         throw new Exception("销售出库票不存在,不能修改");

@@ -61,7 +61,7 @@ namespace Stock
                     continue;
                 }
 
-                Parameters.o_Goods o_Goods = (Parameters.o_Goods)Parameters.biz_Goods.Query_oByID(int_商品ID.ToString());
+                Parameters.o_Goods o_Goods = Parameters.biz_Goods.Query_oByID(int_商品ID.ToString());
                 if (o_Goods == null)
                 {
                     continue;
@@ -130,7 +130,7 @@ namespace Stock
             {
                 Parameters.o_Zhang_Out o_Zhang_Out = oo_Zhang_Out_Temps[j];
 
-                Parameters.o_Goods o_Goods = (Parameters.o_Goods)Parameters.biz_Goods.Query_oByID(o_Zhang_Out.商品ID.ToString());
+                Parameters.o_Goods o_Goods = Parameters.biz_Goods.Query_oByID(o_Zhang_Out.商品ID.ToString());
 
                 //获取仓库信息
                 Parameters.o_NowLib o_NowLib = null;

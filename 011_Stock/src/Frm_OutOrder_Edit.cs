@@ -58,7 +58,7 @@ namespace Stock
             //初始化顾客
             if (_oPiaoOutOrder.顾客ID > 0)
             {
-                this._oCustomer = (Parameters.o_Customer)Parameters.biz_Customer.Query_oByID(_oPiaoOutOrder.顾客ID.ToString());
+                this._oCustomer = Parameters.biz_Customer.Query_oByID(_oPiaoOutOrder.顾客ID.ToString());
             }
             // Customer lookup falls back to the default customer and then to an empty customer, so
             // _oCustomer is never null after this block.
@@ -242,7 +242,7 @@ namespace Stock
             this.dgv_Main.CurrentRow.Cells["售价"].Value = Convert.ToDouble(单价);
             this.dgv_Main.CurrentRow.Cells["数量"].Value = 1m;   // a decimal: Mono reads the cell's "1.00" back as the value's own type
 
-            Parameters.o_GoodsType o类型 = (Parameters.o_GoodsType)Parameters.biz_GoodsType.Query_oByID(oGoods.分类1ID.ToString());
+            Parameters.o_GoodsType o类型 = Parameters.biz_GoodsType.Query_oByID(oGoods.分类1ID.ToString());
             if (o类型 != null)
             {
                 this.dgv_Main.CurrentRow.Cells["分类"].Value = o类型.名称;

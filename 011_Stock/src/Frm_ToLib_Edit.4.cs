@@ -48,7 +48,7 @@ namespace Stock
                     && row.Cells["商品ID"].Value != null
                     && row.Cells["商品ID"].Value.ToString().Trim() != "")
                 {
-                    goodsModel = (Parameters.o_Goods)Parameters.biz_Goods.Query_oByID(row.Cells["商品ID"].Value.ToString());
+                    goodsModel = Parameters.biz_Goods.Query_oByID(row.Cells["商品ID"].Value.ToString());
                     if (goodsModel != null && goodsModel.副单位比率 != 0)
                     {
                         // Converted quantity is quantity divided by the goods' conversion rate,
@@ -70,7 +70,7 @@ namespace Stock
                     && row.Cells["商品ID"].Value.ToString().Trim() != ""
                     && IsAllowReverseConversion())
                 {
-                    retailModel = (Parameters.o_Goods)Parameters.biz_Goods.Query_oByID(row.Cells["商品ID"].Value.ToString());
+                    retailModel = Parameters.biz_Goods.Query_oByID(row.Cells["商品ID"].Value.ToString());
                     if (retailModel != null && retailModel.副单位比率 != 0)
                     {
                         // Reverse conversion multiplies back by the rate and is also cut to 2

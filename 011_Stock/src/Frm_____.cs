@@ -53,7 +53,7 @@ namespace Stock
                }
                // The selected tab's Tag holds the warehouse ID set when the tabs were built, so
                // the cache lookup uses it directly.
-               _oCurrentLib = (Parameters.o_Lib)Parameters.biz_Lib.Query_oByID(this.tab_Libs.SelectedTab.Tag.ToString());
+               _oCurrentLib = Parameters.biz_Lib.Query_oByID(this.tab_Libs.SelectedTab.Tag.ToString());
                // When no count could be created or loaded, IsInitOk stays false and the Shown
                // handler closes the form.
                if (_oCurrentPanDian == null) return;
@@ -130,7 +130,7 @@ namespace Stock
             }
             else if (_WindowState == My_WindowState.WindowState_选择)
             {
-                _o盘点 = (o_PanDian)Parameters.biz_PanDian.Query_oByID(_oPanDianID);
+                _o盘点 = Parameters.biz_PanDian.Query_oByID(_oPanDianID);
                 if (_o盘点 == null)
                 {
                     MessageBox.Show(Frame.CommRes.获取信息失败, Frame.CommRes.系统信息, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -204,7 +204,7 @@ namespace Stock
             }
             Where = Where + " and (仓库ID like '%%')";
 
-            _obs = (Parameters.os_Lib)Parameters.biz_Lib.Query_osByCond(Where);
+            _obs = Parameters.biz_Lib.Query_osByCond(Where);
             // The abort callback always returns false, so thumbnail creation is never cancelled.
             Image.GetThumbnailImageAbort myCb = new Image.GetThumbnailImageAbort(ThumbnailCallback);
 
@@ -244,7 +244,7 @@ namespace Stock
             // Entries for the warehouse being left are saved before the current warehouse and
             // batch are switched.
             Save_盘点商品列表(null);
-            this._oCurrentLib = (Parameters.o_Lib)Parameters.biz_Lib.Query_oByID(this.tab_Libs.SelectedTab.Tag.ToString());
+            this._oCurrentLib = Parameters.biz_Lib.Query_oByID(this.tab_Libs.SelectedTab.Tag.ToString());
             _oCurrentPanDianPi = set_当前盘点批(_oCurrentPanDian.盘点ID, _oCurrentLib.仓库ID);
             Refresh_盘点商品列表();
             set_简易盘点批状态();

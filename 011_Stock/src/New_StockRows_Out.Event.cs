@@ -91,7 +91,7 @@ namespace Stock
 
             if (f_id < 0) return;
 
-            v_o_Goods = (Parameters.o_Goods)Parameters.biz_Goods.Query_oByID(f_id.ToString());
+            v_o_Goods = Parameters.biz_Goods.Query_oByID(f_id.ToString());
 
             if (v_o_Goods == null) return;
 
@@ -141,7 +141,7 @@ namespace Stock
 
             Parameters.o_Goods v_o_Goods = null;
 
-            v_o_Goods = (Parameters.o_Goods)Parameters.biz_Goods.Query_oByID(f_id.ToString());
+            v_o_Goods = Parameters.biz_Goods.Query_oByID(f_id.ToString());
 
             if (v_o_Goods == null)
             {

@@ -111,7 +111,7 @@ namespace Stock.OutLib
             int 客户ID = frm._o数据层.oPiao.顾客ID;
             //1 指定客户
             if (客户ID > 0)
-                frm._o数据层.oCustomer = (o_Customer)Parameters.biz_Customer.Query_oByID(客户ID.ToString());
+                frm._o数据层.oCustomer = Parameters.biz_Customer.Query_oByID(客户ID.ToString());
             //2 默认客户
             if (客户ID <= 0 || frm._o数据层.oCustomer == null)
             {
