@@ -91,8 +91,8 @@ namespace Stock
             }
 
             index = dgv_Main.CurrentRow.Index;
-            row = (DataGridViewRow)dgv_Main.CurrentRow;
-            prevRow = (DataGridViewRow)dgv_Main.Rows[index - 1];
+            row = dgv_Main.CurrentRow;
+            prevRow = dgv_Main.Rows[index - 1];
 
             dgv_Main.Rows.Remove(row);
             dgv_Main.Rows.Remove(prevRow);
@@ -141,8 +141,8 @@ namespace Stock
             }
 
             index = dgv_Main.CurrentRow.Index;
-            row = (DataGridViewRow)dgv_Main.CurrentRow;
-            nextRow = (DataGridViewRow)dgv_Main.Rows[index + 1];
+            row = dgv_Main.CurrentRow;
+            nextRow = dgv_Main.Rows[index + 1];
 
             dgv_Main.Rows.Remove(row);
             dgv_Main.Rows.Remove(nextRow);

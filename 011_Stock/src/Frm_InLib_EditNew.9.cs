@@ -140,7 +140,7 @@ namespace Stock
                 DataTable dtExist = dsQuerry.Tables[0];
                 for (int iCurrentRowIndex = 0; iCurrentRowIndex < dgv_Main.Rows.Count; iCurrentRowIndex++)
                 {
-                    DataGridViewRow dgvRow = (DataGridViewRow)dgv_Main.Rows[iCurrentRowIndex];
+                    DataGridViewRow dgvRow = dgv_Main.Rows[iCurrentRowIndex];
                     if (dgvRow.IsNewRow)
                     {
                         continue;

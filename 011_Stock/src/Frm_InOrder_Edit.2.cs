@@ -39,7 +39,7 @@ namespace Stock
             // Rows.Add on a grid that allows user rows appends before the trailing new-row
             // placeholder, so the added row sits at Count-2; with no placeholder this index would
             // pick the wrong row.
-            DataGridViewRow newRow = (DataGridViewRow)dgv_Main.Rows[dgv_Main.Rows.Count-2];
+            DataGridViewRow newRow = dgv_Main.Rows[dgv_Main.Rows.Count-2];
             newRow.Cells["订单帐ID"].Value = DataRow["订单帐ID"];//帐id
             newRow.Cells["订单票ID"].Value = DataRow["订单票ID"];//购货单id
             newRow.Cells["商品ID"].Value = DataRow["商品ID"];//商品名称id

@@ -214,7 +214,7 @@ namespace Stock
             // Walks backwards so removing a row does not shift the rows still to be visited.
             for (int i = dgv_Main.Rows.Count - 1; i >= 0; i--)
             {
-                tmprow = (DataGridViewRow)dgv_Main.Rows[i];
+                tmprow = dgv_Main.Rows[i];
                 if (tmprow.IsNewRow) continue;
                 // A missing or non-numeric goods ID counts as zero, so such rows are removed.
                 if (Frame.DataType.int_from_obj(tmprow.Cells["商品ID"].Value) == 0)

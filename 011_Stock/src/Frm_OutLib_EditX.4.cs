@@ -63,7 +63,7 @@ namespace Stock
 				return;
 
 			//弹出导航菜单
-			DataGridViewRow row = (DataGridViewRow)dgv_Main.CurrentRow;
+			DataGridViewRow row = dgv_Main.CurrentRow;
 			// Aligns the menu's right edge with the button and opens it above; e.g. menu width
 			// 150, button 80 gives x = -70.
 			if (!row.IsNewRow && Convert.ToInt32(row.Cells["商品ID"].Value) >= 1)

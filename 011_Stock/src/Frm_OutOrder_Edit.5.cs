@@ -290,7 +290,7 @@ namespace Stock
                 return;
             }
 
-            string column_name = (string)dgv_Main.Columns[dgv_Main.CurrentCell.ColumnIndex].Name;
+            string column_name = dgv_Main.Columns[dgv_Main.CurrentCell.ColumnIndex].Name;
             // This flag is set for any key in the discount column, before the price-only filter
             // below.
             if (column_name == dgv_Main.Columns[colIndex_wheel_yh].Name)

@@ -239,7 +239,7 @@ namespace Stock
             {
                 return;
             }
-            columnName = (string)dgv_Main.Columns[dgv_Main.CurrentCell.ColumnIndex].Name;
+            columnName = dgv_Main.Columns[dgv_Main.CurrentCell.ColumnIndex].Name;
             if (columnName != "数量" && columnName != "副数量" && columnName != "进价")
             {
                 return;
