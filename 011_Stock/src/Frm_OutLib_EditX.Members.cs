@@ -333,7 +333,7 @@ namespace Stock
             赠品是_1 = 1,
         }
 
-        static class mfscnsfkjvfml_Names
+        static class RowSaveMarks
         {
             public static class C_Excel
             {

@@ -257,14 +257,14 @@ namespace Stock
 
             // A line still marked C_新增 is switched to C_str保存 here. Lines with any other value
             // keep it unchanged.
-            if (o_Row_Data_上.o系统标记.要保存吗 == mfscnsfkjvfml_Names.C_Excel.C_新增)
+            if (o_Row_Data_上.o系统标记.要保存吗 == RowSaveMarks.C_Excel.C_新增)
             {
-                o_Row_Data_上.o系统标记.要保存吗 = mfscnsfkjvfml_Names.C_Excel.C_str保存;
+                o_Row_Data_上.o系统标记.要保存吗 = RowSaveMarks.C_Excel.C_str保存;
             }
 
-            if (o_Row_Data_下.o系统标记.要保存吗 == mfscnsfkjvfml_Names.C_Excel.C_新增)
+            if (o_Row_Data_下.o系统标记.要保存吗 == RowSaveMarks.C_Excel.C_新增)
             {
-                o_Row_Data_下.o系统标记.要保存吗 = mfscnsfkjvfml_Names.C_Excel.C_str保存;
+                o_Row_Data_下.o系统标记.要保存吗 = RowSaveMarks.C_Excel.C_str保存;
             }
 
 
