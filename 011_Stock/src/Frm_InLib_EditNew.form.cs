@@ -54,7 +54,7 @@ namespace Stock
         /// </summary>
         private void Init_DanWei_Data()
         {
-            os_doc_small_items os_单位 = (os_doc_small_items)biz_doc_small_items.QueryByClass("单位");
+            os_doc_small_items os_单位 = biz_doc_small_items.QueryByClass("单位");
             if (os_单位 != null && os_单位.objs != null && os_单位.objs.Length > 0)
             {
                 foreach (o_doc_small_items item in os_单位.objs)
@@ -63,7 +63,7 @@ namespace Stock
                 }
             }
 
-            os_doc_small_items os_colors = (os_doc_small_items)biz_doc_small_items.QueryByClass("品牌");
+            os_doc_small_items os_colors = biz_doc_small_items.QueryByClass("品牌");
             if (os_colors != null && os_colors.objs != null && os_colors.objs.Length > 0)
             {
                 foreach (o_doc_small_items o in os_colors.objs)
@@ -72,7 +72,7 @@ namespace Stock
                 }
             }
 
-            os_doc_small_items os_sizes = (os_doc_small_items)biz_doc_small_items.QueryByClass("单位");
+            os_doc_small_items os_sizes = biz_doc_small_items.QueryByClass("单位");
             if (os_sizes != null && os_sizes.objs != null && os_sizes.objs.Length > 0)
             {
                 foreach (o_doc_small_items o in os_sizes.objs)

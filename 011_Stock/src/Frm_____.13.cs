@@ -133,7 +133,7 @@ namespace Stock
                 CountBar.lbTip.Text = "";
             }
 
-            os_PanDianPi osPanDianPi = (os_PanDianPi)db_PanDianPi.GetObjs("盘点Id=" + _oPanDian.盘点ID + " and 库Id=" + _oLib.仓库ID);
+            os_PanDianPi osPanDianPi = db_PanDianPi.GetObjs("盘点Id=" + _oPanDian.盘点ID + " and 库Id=" + _oLib.仓库ID);
 
             // Blocks are drawn only when the store has stock and at least one batch exists for
             // this stocktake and store; the method ends here in that case.

@@ -237,7 +237,7 @@ namespace Stock
                 strSql = strSql + " and _操作员ID_ = " + UI_RightManage.n操作员ID.ToString();
             }
             strSql = strSql + " order by _ID_";
-            os_Lib libs = (os_Lib)biz_Lib.GetList(strSql);
+            os_Lib libs = biz_Lib.GetList(strSql);
             Image.GetThumbnailImageAbort callback = new Image.GetThumbnailImageAbort(ThumbnailCallback);
             o_Lib[] dataLibs;
             TabItem tList;
@@ -299,7 +299,7 @@ namespace Stock
 
             // Single quotes in the tab name are doubled so the name stays inside the SQL string
             // literal.
-            _oLib = (o_Lib)biz_Lib.GetOneBySql(
+            _oLib = biz_Lib.GetOneBySql(
                "select * from o_Lib " +
                " where _ID_ = '" + ("" + tab_Libs.SelectedTab.Name).Replace("'", "''") + "'");
             Refresh_库存明细();
@@ -321,7 +321,7 @@ namespace Stock
             if (_WindowState == UI_RightManage.FrmWindowStateTxt)
             {
                 // Counts batches for this stocktake straight from the database, not from the grid.
-                os_PanDianPi oo = (os_PanDianPi)biz_PanDianPi.GetList(
+                os_PanDianPi oo = biz_PanDianPi.GetList(
                    "select * from o_盘点批 " +
                    " where _盘点ID_ = " + _oPanDian.盘点ID);
                 if (oo == null || oo.objs == null || oo.objs.Length < 1)
@@ -363,7 +363,7 @@ namespace Stock
             {
                 // A warehouse tab reloads its o_Lib on every switch and then redraws the count bar
                 // for it.
-                _oLib = (o_Lib)biz_Lib.GetOneBySql(
+                _oLib = biz_Lib.GetOneBySql(
                    "select * from o_Lib " +
                    " where _ID_ = '" + ("" + tab_Libs.SelectedTab.Name).Replace("'", "''") + "'");
                 tabC_Main.SelectedTab = tabItem_仓库;
