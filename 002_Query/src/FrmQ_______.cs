@@ -320,8 +320,8 @@ namespace DataQuery
 
         #region //案件一  点击供应商参照按钮     票头及票体
 #if VFH_供应商参照
-        // The same two handlers as in FrmQ_______.2.cs, written here for another product's supplier reference window
-        // (Common.VFH); the copies in FrmQ_______.2.cs, on the program's FrmD_ChooseSupplier, are the ones built.
+        // The same two handlers as in FrmQ_采购订单查询.Handlers.cs, written here for another product's supplier reference window
+        // (Common.VFH); the copies in FrmQ_采购订单查询.Handlers.cs, on the program's FrmD_ChooseSupplier, are the ones built.
 
         private void btn_供应商_Click(object sender, EventArgs e)
         {

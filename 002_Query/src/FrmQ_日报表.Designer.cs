@@ -1,6 +1,6 @@
 namespace DataQuery
 {
-    // 营业日报/月报: InitializeComponent with the controls the form's pieces use (FrmQ____.cs declares them; the grid columns
+    // 营业日报/月报: InitializeComponent with the controls the form's pieces use (FrmQ_日报表.cs declares them; the grid columns
     // the code shows or hides by name that it does not declare are declared here)
     partial class FrmQ_日报表
     {

@@ -1,6 +1,6 @@
 namespace DataQuery
 {
-    // 销售订单查询: the fields of the controls that InitializeComponent (FrmQ_______.2.Designer.cs) makes
+    // 销售订单查询: the fields of the controls that InitializeComponent (FrmQ_销售订单查询.Layout.Designer.cs) makes
     partial class FrmQ_销售订单查询
     {
         private System.ComponentModel.IContainer components;

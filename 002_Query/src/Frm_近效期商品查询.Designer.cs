@@ -1,6 +1,6 @@
 namespace DataQuery
 {
-    // 近效期商品查询 (six reminder pages): InitializeComponent with the controls Frm________.cs declares and the code uses
+    // 近效期商品查询 (six reminder pages): InitializeComponent with the controls Frm_近效期商品查询.cs declares and the code uses
     partial class Frm_近效期商品查询
     {
         private void InitializeComponent()
