@@ -27,13 +27,13 @@ namespace DataQuery
 
 		private static string GetString(int id)
 		{
-			return (string)btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id);
+			return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void FrmD_选择经营分类_Load(object sender, EventArgs e)
 		{
-			DataSet dataSet = (DataSet)new db_Finance_JingYing().SelectAll();
+			DataSet dataSet = new db_Finance_JingYing().SelectAll();
 			if (dataSet == null)
 			{
 				return;

@@ -90,7 +90,7 @@ namespace DataQuery
             DataSet ds = new db_NowLib().QuerySQL(strSQL);
             dgv_明细.Visible = Query_明细.Visible = is明细;
             dgv_汇总.Visible = Query_汇总.Visible = !is明细;
-            DataGridView dgv = is明细 ? (DataGridView)dgv_明细 : dgv_汇总;
+            DataGridView dgv = is明细 ? dgv_明细 : dgv_汇总;
             dgv.DataSource = ds == null ? null : ds.Tables[0];
         }
 

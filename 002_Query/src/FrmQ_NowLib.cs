@@ -107,7 +107,7 @@ namespace DataQuery
                 tempTabItem.Tag = null;
                 tabS_Libs.Tabs.Add(tempTabItem);
 
-                Image ls = (Image)ImageHelper.GetImage("Lib_全部库存");
+                Image ls = ImageHelper.GetImage("Lib_全部库存");
                 if (ls != null)
                 {
                     tempTabItem.Image = ls.GetThumbnailImage(30, 30, myCallback, IntPtr.Zero);
@@ -126,7 +126,7 @@ namespace DataQuery
             foreach (Parameters.o_Lib lib0 in os_Libs.objs)
             {
                 TabItem tab = new TabItem();
-                Image img = (Image)ImageHelper.GetImage(lib0.图片编号);
+                Image img = ImageHelper.GetImage(lib0.图片编号);
                 if (img != null)
                 {
                     tab.Image = img.GetThumbnailImage(30, 30, myCallback, IntPtr.Zero);

@@ -133,7 +133,7 @@ namespace DataQuery
             f.Load_Report();
             // This is kept for the print buttons. Printing before any preview has been built would
             // find it unset.
-            ReportObject = (GridppReport)f.GridppReport;
+            ReportObject = f.GridppReport;
             // The report goes to the daily panel only when the daily tab is selected. Every other
             // case goes to the monthly panel.
             if (tab_Main.SelectedTab == tab_报表) panel_日报表.Controls.Add(f);

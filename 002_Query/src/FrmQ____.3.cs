@@ -99,7 +99,7 @@ namespace DataQuery
                 }
                 // The value goes to series 0 at group rowCount, matching the label set for the
                 // same row above. It is rounded to two decimals, so 3.14159 becomes 3.14.
-                gReport.ControlByName("gf_分线路运输业务收入统计").AsChart.set_Value((short)0, rowCount, Math.Round(Convert.ToDouble(YaxisLable), 2));
+                gReport.ControlByName("gf_分线路运输业务收入统计").AsChart.set_Value(0, rowCount, Math.Round(Convert.ToDouble(YaxisLable), 2));
             }
             gReport.ControlByName("gf_分线路运输业务收入统计").AsChart.XAxisTextFormat = "%.0f";
         }

@@ -10,7 +10,7 @@ namespace DataQuery
 {
     public partial class FrmQ_日报表 : FrmBaseFrame
     {
-        private string CurrentReportType = (string)Frame.StartUp.Reports.日报表;
+        private string CurrentReportType = Frame.StartUp.Reports.日报表;
         private grproLib.GridppReport ReportObject;
         private grproLib.GridppReport gReport;
         private System.ComponentModel.IContainer components;

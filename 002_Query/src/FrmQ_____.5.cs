@@ -44,7 +44,7 @@ namespace DataQuery
             
             // The ticket is looked up with the user token prefixed to the ticket number; a null
             // result means nothing can be printed.
-            o_Piao_Out piao = (o_Piao_Out)PiaoManage.Get_Piao(MsgParam.用户令牌 + zh);
+            o_Piao_Out piao = PiaoManage.Get_Piao(MsgParam.用户令牌 + zh);
             if (piao == null)
             {
                 MessageBox.Show(MsgParam.查询无打印, MsgParam.系统提示, MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -71,7 +71,7 @@ namespace DataQuery
             {
                 return;
             }
-            o_Piao_Out piao = (o_Piao_Out)PiaoManage.Get_PiaoByID(dgv_票.CurrentRow.Cells[4264].Value.ToString());
+            o_Piao_Out piao = PiaoManage.Get_PiaoByID(dgv_票.CurrentRow.Cells[4264].Value.ToString());
             if( piao==null){
                 MessageBox.Show("评价失败，请重新操作。");return;
             }

@@ -142,7 +142,7 @@ namespace DataQuery
         {
             Parameters.db_Piao_Out_Order o = new db_Piao_Out_Order();
 
-            DataSet ds = (DataSet)o.QueryPiao(this.getPiaoCond());
+            DataSet ds = o.QueryPiao(this.getPiaoCond());
 
             if (ds != null)
             {
@@ -184,7 +184,7 @@ namespace DataQuery
             try
             {
                 Parameters.db_Zhang_Out_Order o = new db_Zhang_Out_Order();
-                DataSet ds = (DataSet)o.QueryMingXi(((DataRowView)dgv_票.CurrentRow.DataBoundItem).Row["id"].ToString());
+                DataSet ds = o.QueryMingXi(((DataRowView)dgv_票.CurrentRow.DataBoundItem).Row["id"].ToString());
 
                 if (ds != null)
                 {
@@ -206,7 +206,7 @@ namespace DataQuery
         private void RefreshData_AllMingXi()
         {
             Parameters.db_Piao_Out_Order o = new db_Piao_Out_Order();
-            DataSet ds = (DataSet)o.QueryMingXi(getMingXiCond(), 0);
+            DataSet ds = o.QueryMingXi(getMingXiCond(), 0);
 
             if (ds != null)
             {

@@ -53,7 +53,7 @@ namespace DataQuery
             if (dgv_票.CurrentRow != null)
             {
                 // 明细查询
-                ds = (DataSet)new db_Zhang_In()
+                ds = new db_Zhang_In()
                     .SelectZhangInfoByPiaoID(dgv_票.CurrentRow.Cells["单据号码"].Value.ToString());
             }
             else
@@ -78,7 +78,7 @@ namespace DataQuery
         {
             DataSet ds = null;
 
-            ds = (DataSet)new db_Piao_In()
+            ds = new db_Piao_In()
                 .Query(getMingXiCond());
 
             // 控件赋值

@@ -119,7 +119,7 @@ namespace DataQuery
                 if (dsSales.Tables[0].Rows.Count > 100)
                 {
                     frm进度 = new Frame.Frm_进度条();
-                    ((Frame.FrmBaseFrame)frm进度).lb_Caption.Text = "正在计算前期数据...";
+                    frm进度.lb_Caption.Text = "正在计算前期数据...";
                     frm进度.Show();
                     frm进度.Refresh();
                 }

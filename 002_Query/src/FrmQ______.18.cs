@@ -72,7 +72,7 @@ namespace DataQuery
         /// </summary>
         internal static void SetSize(object e, System.Drawing.Size i)
         {
-            ((Control)e).Size = (Size)i;
+            ((Control)e).Size = i;
         }
         /// <summary>
         /// Returned as object so style setters can change it in place. That works only because the
@@ -84,7 +84,7 @@ namespace DataQuery
         }
         internal static void SetStyleAlignment(object e, System.Drawing.StringAlignment i)
         {
-            ((DevComponents.DotNetBar.ItemStyle)e).Alignment = (StringAlignment)i;
+            ((DevComponents.DotNetBar.ItemStyle)e).Alignment = i;
         }
         internal static object GetStyleBackColor1(object e)
         {
@@ -96,7 +96,7 @@ namespace DataQuery
         }
         internal static void SetColorExColor(object e, System.Drawing.Color i)
         {
-            ((DevComponents.DotNetBar.ColorEx)e).Color = (Color)i;
+            ((DevComponents.DotNetBar.ColorEx)e).Color = i;
         }
         internal static object GetStyleBackColor2(object e)
         {
@@ -116,7 +116,7 @@ namespace DataQuery
         }
         internal static void SetColorSchemePart(object e, DevComponents.DotNetBar.eColorSchemePart i)
         {
-            ((DevComponents.DotNetBar.ColorEx)e).ColorSchemePart = (DevComponents.DotNetBar.eColorSchemePart)i;
+            ((DevComponents.DotNetBar.ColorEx)e).ColorSchemePart = i;
         }
         internal static object GetStyleForeColor(object e)
         {
@@ -124,14 +124,14 @@ namespace DataQuery
         }
         internal static void SetGradientAngle(object e, int i)
         {
-            ((DevComponents.DotNetBar.ItemStyle)e).GradientAngle = (int)i;
+            ((DevComponents.DotNetBar.ItemStyle)e).GradientAngle = i;
         }
         /// <summary>
         /// Ignored in effect while Dock is set, because docking decides the position.
         /// </summary>
         internal static void SetLocation(object e, System.Drawing.Point i)
         {
-            ((Control)e).Location = (Point)i;
+            ((Control)e).Location = i;
         }
         internal static void SetText(object e, object i)
         {
@@ -153,7 +153,7 @@ namespace DataQuery
         }
         internal static void SetAutoSize(object e, bool i)
         {
-            ((Control)e).AutoSize = (bool)i;
+            ((Control)e).AutoSize = i;
         }
         internal static System.Drawing.Color GetTransparentColor()
         {
@@ -161,7 +161,7 @@ namespace DataQuery
         }
         internal static void SetBackColor(object e, System.Drawing.Color i)
         {
-            ((Control)e).BackColor = (Color)i;
+            ((Control)e).BackColor = i;
         }
         internal static void SetName(object e, object i)
         {
@@ -169,15 +169,15 @@ namespace DataQuery
         }
         internal static void SetTabIndex(object e, int i)
         {
-            ((Control)e).TabIndex = (int)i;
+            ((Control)e).TabIndex = i;
         }
         internal static void SetAnchor(object e, System.Windows.Forms.AnchorStyles i)
         {
-            ((Control)e).Anchor = (AnchorStyles)i;
+            ((Control)e).Anchor = i;
         }
         internal static void SetCanReorderTabs(object e, bool i)
         {
-            ((DevComponents.DotNetBar.TabControl)e).CanReorderTabs = (bool)i;
+            ((DevComponents.DotNetBar.TabControl)e).CanReorderTabs = i;
         }
         internal static void SetSelectedTabFont(object e, object i)
         {
@@ -185,15 +185,15 @@ namespace DataQuery
         }
         internal static void SetSelectedTabIndex(object e, int i)
         {
-            ((DevComponents.DotNetBar.TabControl)e).SelectedTabIndex = (int)i;
+            ((DevComponents.DotNetBar.TabControl)e).SelectedTabIndex = i;
         }
         internal static void SetTabStripStyle(object e, DevComponents.DotNetBar.eTabStripStyle i)
         {
-            ((DevComponents.DotNetBar.TabControl)e).Style = (DevComponents.DotNetBar.eTabStripStyle)i;
+            ((DevComponents.DotNetBar.TabControl)e).Style = i;
         }
         internal static void SetTabLayoutType(object e, DevComponents.DotNetBar.eTabLayoutType i)
         {
-            ((DevComponents.DotNetBar.TabControl)e).TabLayoutType = (DevComponents.DotNetBar.eTabLayoutType)i;
+            ((DevComponents.DotNetBar.TabControl)e).TabLayoutType = i;
         }
         /// <summary>
         /// Returns the tab collection as object, for AddTab.
@@ -220,19 +220,19 @@ namespace DataQuery
         /// </summary>
         internal static void SetDock(object e, System.Windows.Forms.DockStyle i)
         {
-            ((Control)e).Dock = (DockStyle)i;
+            ((Control)e).Dock = i;
         }
         internal static void SetPadding(object e, System.Windows.Forms.Padding i)
         {
-            ((Control)e).Padding = (Padding)i;
+            ((Control)e).Padding = i;
         }
         internal static void SetStyleBorder(object e, DevComponents.DotNetBar.eBorderType i)
         {
-            ((DevComponents.DotNetBar.ItemStyle)e).Border = (DevComponents.DotNetBar.eBorderType)i;
+            ((DevComponents.DotNetBar.ItemStyle)e).Border = i;
         }
         internal static void SetStyleBorderSide(object e, DevComponents.DotNetBar.eBorderSide i)
         {
-            ((DevComponents.DotNetBar.ItemStyle)e).BorderSide = (DevComponents.DotNetBar.eBorderSide)i;
+            ((DevComponents.DotNetBar.ItemStyle)e).BorderSide = i;
         }
         internal static void SetPanelTabItem(object e, object i)
         {
@@ -240,7 +240,7 @@ namespace DataQuery
         }
         internal static void SetAccessibleRole(object e, System.Windows.Forms.AccessibleRole i)
         {
-            ((Control)e).AccessibleRole = (AccessibleRole)i;
+            ((Control)e).AccessibleRole = i;
         }
         internal static void SetToolButtonGrid(object e, object i)
         {
@@ -252,11 +252,11 @@ namespace DataQuery
         }
         internal static void SetToolButtonToExcelAndPrint(object e, bool i)
         {
-            ((Frame.MyControls.dgvToolButton)e).isToExcelAndPrint = (bool)i;
+            ((Frame.MyControls.dgvToolButton)e).isToExcelAndPrint = i;
         }
         internal static void SetToolButtonMenuLocation(object e, System.Windows.Forms.ToolStripDropDownDirection i)
         {
-            ((Frame.MyControls.dgvToolButton)e).menuLocation = (ToolStripDropDownDirection)i;
+            ((Frame.MyControls.dgvToolButton)e).menuLocation = i;
         }
         internal static void SetToolButtonNoShowColumns(object e, object i)
         {
@@ -272,23 +272,23 @@ namespace DataQuery
         }
         internal static void SetVisible(object e, bool i)
         {
-            ((Control)e).Visible = (bool)i;
+            ((Control)e).Visible = i;
         }
         internal static void SetAllowUserToAddRows(object e, bool i)
         {
-            ((DataGridView)e).AllowUserToAddRows = (bool)i;
+            ((DataGridView)e).AllowUserToAddRows = i;
         }
         internal static void SetAllowUserToDeleteRows(object e, bool i)
         {
-            ((DataGridView)e).AllowUserToDeleteRows = (bool)i;
+            ((DataGridView)e).AllowUserToDeleteRows = i;
         }
         internal static void SetAllowUserToOrderColumns(object e, bool i)
         {
-            ((DataGridView)e).AllowUserToOrderColumns = (bool)i;
+            ((DataGridView)e).AllowUserToOrderColumns = i;
         }
         internal static void SetCellStyleBackColor(object e, System.Drawing.Color i)
         {
-            ((DataGridViewCellStyle)e).BackColor = (Color)i;
+            ((DataGridViewCellStyle)e).BackColor = i;
         }
         internal static void SetAlternatingRowsStyle(object e, object i)
         {
@@ -296,7 +296,7 @@ namespace DataQuery
         }
         internal static void SetCellStyleAlignment(object e, System.Windows.Forms.DataGridViewContentAlignment i)
         {
-            ((DataGridViewCellStyle)e).Alignment = (DataGridViewContentAlignment)i;
+            ((DataGridViewCellStyle)e).Alignment = i;
         }
         internal static System.Drawing.Color GetControlColor()
         {
@@ -312,7 +312,7 @@ namespace DataQuery
         }
         internal static void SetCellStyleForeColor(object e, System.Drawing.Color i)
         {
-            ((DataGridViewCellStyle)e).ForeColor = (Color)i;
+            ((DataGridViewCellStyle)e).ForeColor = i;
         }
         internal static System.Drawing.Color GetHighlightColor()
         {
@@ -320,7 +320,7 @@ namespace DataQuery
         }
         internal static void SetCellStyleSelectionBackColor(object e, System.Drawing.Color i)
         {
-            ((DataGridViewCellStyle)e).SelectionBackColor = (Color)i;
+            ((DataGridViewCellStyle)e).SelectionBackColor = i;
         }
         internal static System.Drawing.Color GetHighlightTextColor()
         {
@@ -328,11 +328,11 @@ namespace DataQuery
         }
         internal static void SetCellStyleSelectionForeColor(object e, System.Drawing.Color i)
         {
-            ((DataGridViewCellStyle)e).SelectionForeColor = (Color)i;
+            ((DataGridViewCellStyle)e).SelectionForeColor = i;
         }
         internal static void SetCellStyleWrapMode(object e, System.Windows.Forms.DataGridViewTriState i)
         {
-            ((DataGridViewCellStyle)e).WrapMode = (DataGridViewTriState)i;
+            ((DataGridViewCellStyle)e).WrapMode = i;
         }
         internal static void SetColumnHeadersStyle(object e, object i)
         {
@@ -340,7 +340,7 @@ namespace DataQuery
         }
         internal static void SetColumnHeadersHeightSizeMode(object e, System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode i)
         {
-            ((DataGridView)e).ColumnHeadersHeightSizeMode = (DataGridViewColumnHeadersHeightSizeMode)i;
+            ((DataGridView)e).ColumnHeadersHeightSizeMode = i;
         }
         /// <summary>
         /// Returns the column collection as object, for AddColumnRange.
@@ -367,11 +367,11 @@ namespace DataQuery
         }
         internal static void SetGridColor(object e, System.Drawing.Color i)
         {
-            ((DataGridView)e).GridColor = (Color)i;
+            ((DataGridView)e).GridColor = i;
         }
         internal static void SetMultiSelect(object e, bool i)
         {
-            ((DataGridView)e).MultiSelect = (bool)i;
+            ((DataGridView)e).MultiSelect = i;
         }
         /// <summary>
         /// When the grid is read-only, every cell is read-only, whatever a column's own ReadOnly
@@ -379,11 +379,11 @@ namespace DataQuery
         /// </summary>
         internal static void SetGridReadOnly(object e, bool i)
         {
-            ((DataGridView)e).ReadOnly = (bool)i;
+            ((DataGridView)e).ReadOnly = i;
         }
         internal static void SetRowHeadersWidth(object e, int i)
         {
-            ((DataGridView)e).RowHeadersWidth = (int)i;
+            ((DataGridView)e).RowHeadersWidth = i;
         }
         /// <summary>
         /// Height set on this template affects rows created afterwards. Rows that already exist
@@ -395,11 +395,11 @@ namespace DataQuery
         }
         internal static void SetRowHeight(object e, int i)
         {
-            ((DataGridViewRow)e).Height = (int)i;
+            ((DataGridViewRow)e).Height = i;
         }
         internal static void SetSelectionMode(object e, System.Windows.Forms.DataGridViewSelectionMode i)
         {
-            ((DataGridView)e).SelectionMode = (DataGridViewSelectionMode)i;
+            ((DataGridView)e).SelectionMode = i;
         }
         /// <summary>
         /// Binds the column to the data-source field of this name. A name that matches no field
@@ -431,29 +431,29 @@ namespace DataQuery
         }
         internal static void SetBandReadOnly(object e, bool i)
         {
-            ((DataGridViewBand)e).ReadOnly = (bool)i;
+            ((DataGridViewBand)e).ReadOnly = i;
         }
         /// <summary>
         /// A width below the column's MinimumWidth throws ArgumentOutOfRangeException.
         /// </summary>
         internal static void SetColumnWidth(object e, int i)
         {
-            ((DataGridViewColumn)e).Width = (int)i;
+            ((DataGridViewColumn)e).Width = i;
         }
         /// <summary>
         /// The value shown in cells whose data is null or DBNull.
         /// </summary>
         internal static void SetCellStyleNullValue(object e, object i)
         {
-            ((DataGridViewCellStyle)e).NullValue = (object)i;
+            ((DataGridViewCellStyle)e).NullValue = i;
         }
         internal static void SetBandVisible(object e, bool i)
         {
-            ((DataGridViewBand)e).Visible = (bool)i;
+            ((DataGridViewBand)e).Visible = i;
         }
         internal static void SetUseVisualStyleBackColor(object e, bool i)
         {
-            ((ButtonBase)e).UseVisualStyleBackColor = (bool)i;
+            ((ButtonBase)e).UseVisualStyleBackColor = i;
         }
         /// <summary>
         /// Same rule as for the other event helpers: the exact delegate type is required, and each
@@ -469,11 +469,11 @@ namespace DataQuery
         /// </summary>
         internal static void SetChecked(object e, bool i)
         {
-            ((RadioButton)e).Checked = (bool)i;
+            ((RadioButton)e).Checked = i;
         }
         internal static void SetRadioTabStop(object e, bool i)
         {
-            ((RadioButton)e).TabStop = (bool)i;
+            ((RadioButton)e).TabStop = i;
         }
         internal static void AddCellMouseUpHandler(object e, object i)
         {
@@ -488,11 +488,11 @@ namespace DataQuery
         /// </summary>
         internal static void SetBandResizable(object e, System.Windows.Forms.DataGridViewTriState i)
         {
-            ((DataGridViewBand)e).Resizable = (DataGridViewTriState)i;
+            ((DataGridViewBand)e).Resizable = i;
         }
         internal static void SetColumnSortMode(object e, System.Windows.Forms.DataGridViewColumnSortMode i)
         {
-            ((DataGridViewColumn)e).SortMode = (DataGridViewColumnSortMode)i;
+            ((DataGridViewColumn)e).SortMode = i;
         }
     }
 }

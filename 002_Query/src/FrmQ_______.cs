@@ -193,7 +193,7 @@ namespace DataQuery
 
             // A null result clears the ticket grid, the detail grid and the totals, so no detail
             // rows stay from a previous ticket.
-            System.Data.DataSet dsPiao = (System.Data.DataSet)dbPiao.DoSearch(getPiaoCond());
+            System.Data.DataSet dsPiao = dbPiao.DoSearch(getPiaoCond());
             if (dsPiao == null)
             {
                 dgv_票.DataSource = null;
@@ -307,7 +307,7 @@ namespace DataQuery
             db_Zhang_In_Order dbPiao = new db_Zhang_In_Order();
             // The order id comes from the 订单票ID_采购订单 cell of the current row, so that column must
             // stay in dgv_票 even when hidden.
-            System.Data.DataSet dsPiao = (System.Data.DataSet)
+            System.Data.DataSet dsPiao =
                 dbPiao.DoSearch(dgv_票.CurrentRow.Cells["订单票ID_采购订单"].Value.ToString());
 
             if (dsPiao == null)

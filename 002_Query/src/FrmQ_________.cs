@@ -130,7 +130,7 @@ namespace DataQuery
                 + ";";
             // Total amount carries no profit, so the profit total is appended only for the other
             // methods.
-            if (cb_提成计算方式.SelectedItem == (object)ci_按总金额) { return; }
+            if (cb_提成计算方式.SelectedItem == ci_按总金额) { return; }
             txt_销售票.Text = txt_销售票.Text + "        合计利润="
                 + Frame.CommFun.GetSumFrom_Dgv(dgv_销售票, "利润", "").ToString("0.00") + ";";
         }
@@ -163,7 +163,7 @@ namespace DataQuery
                 + ";        合计实收=" + Frame.CommFun.GetSumFrom_Dgv(dgv_销售票, "实收金额", "").ToString("0.00")
                 + ";        合计成本=" + Frame.CommFun.GetSumFrom_Dgv(dgv_销售票, "成本", "").ToString("0.00")
                 + ";";
-            if (cb_提成计算方式.SelectedItem == (object)ci_按总金额) { return; }
+            if (cb_提成计算方式.SelectedItem == ci_按总金额) { return; }
             txt_销售票.Text = txt_销售票.Text + "        合计利润="
                 + Frame.CommFun.GetSumFrom_Dgv(dgv_销售票, "利润", "").ToString("0.00") + ";";
         }

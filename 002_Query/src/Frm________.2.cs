@@ -53,7 +53,7 @@ namespace DataQuery
             // The filter chosen in the query control is appended with "and", so CheckedSQLWhere
             // must return a non-empty condition or the SQL ends in a bare "and".
             _SQLstr = _SQLstr + " and " + Query_近效期商品.getWhere();
-            data = (DataSet)(mynow.GetTable(_SQLstr));
+            data = mynow.GetTable(_SQLstr);
             if (data != null)
             {
                 dgv_近效期商品.DataSource = data.Tables[0]; 
@@ -122,7 +122,7 @@ namespace DataQuery
         private void btn_查询_Click(object sender, EventArgs e)
         { 
             string _sql = GetCond();
-            DataSet ds = (DataSet)(new Parameters.db_NowLib()).GetTable(_sql, 0);
+            DataSet ds = (new Parameters.db_NowLib()).GetTable(_sql, 0);
             if ((ds == null) || (ds.Tables[0] == null))
             {
                 // Rows.Count is read after the DataSource is cleared, so the total shows the count
@@ -170,7 +170,7 @@ namespace DataQuery
             }
             #endregion
             Parameters.db_Customer mycn = new Parameters.db_Customer();
-            DataSet ds = (DataSet)(mycn.SQLExecute(_sql));
+            DataSet ds = mycn.SQLExecute(_sql);
             if (ds == null)
             {
                 dgv_生日提醒.DataSource = null;
@@ -194,7 +194,7 @@ namespace DataQuery
             cond = "OrderTime <='" + dtp_交货日期.Value.ToString("yyyy-MM-dd") + "'";
             cond = cond + " and " + Query_订单.getWhere();
 
-            DataSet ds = (DataSet)(new Parameters.db_Piao_In_Order()).Select_到期订单(cond);
+            DataSet ds = (new Parameters.db_Piao_In_Order()).Select_到期订单(cond);
             if ((ds == null))
             {
                 dgv_订单.DataSource = null;

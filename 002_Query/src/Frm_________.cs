@@ -48,7 +48,7 @@ namespace DataQuery
             strSQL_Where += " and a.DetailId = " + dgv_商品列表.CurrentRow.Cells["colId"].Value.ToString();
 
             // 执行查询
-            odsTemp = (DataSet)new db_Goods().FindByParam(strSQL_Where);
+            odsTemp = new db_Goods().FindByParam(strSQL_Where);
 
             // The grid and totals are cleared before the empty checks, so a range with no
             // movements leaves both blank rather than showing the previous item.
