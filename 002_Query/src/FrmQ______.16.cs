@@ -66,8 +66,7 @@ namespace DataQuery
             string str2 = "";
             // Dates are formatted as yyyy-MM-dd text and compared as strings inside the condition
             // passed to the query.
-            string[] textArray1 = new string[] { "日期 >= '", this.dtp_商品排行._BeginDate.ToString("yyyy-MM-dd"), "' AND 日期 <= '", this.dtp_商品排行._EndDate.ToString("yyyy-MM-dd"), "'" };
-            str2 = string.Concat(textArray1);
+            str2 = string.Concat(new string[] { "日期 >= '", this.dtp_商品排行._BeginDate.ToString("yyyy-MM-dd"), "' AND 日期 <= '", this.dtp_商品排行._EndDate.ToString("yyyy-MM-dd"), "'" });
             // Level 0 is the tree root, which adds no goods filter, so selecting it ranks all
             // goods.
             if ((this.Tree_Goods_商品排行.SelectedNode != null) && (this.Tree_Goods_商品排行.SelectedNode.Level > 0) && (this.Tree_Goods_商品排行.SelectedNode.Tag != null))
@@ -117,8 +116,7 @@ namespace DataQuery
         {
             string str = "";
             bool flag = false;
-            string[] textArray1 = new string[] { "日期 >= '", this.dtp_分类排行._BeginDate.ToString("yyyy-MM-dd"), "' AND 日期 <= '", this.dtp_分类排行._EndDate.ToString("yyyy-MM-dd"), "'" };
-            string cond = string.Concat(textArray1);
+            string cond = string.Concat(new string[] { "日期 >= '", this.dtp_分类排行._BeginDate.ToString("yyyy-MM-dd"), "' AND 日期 <= '", this.dtp_分类排行._EndDate.ToString("yyyy-MM-dd"), "'" });
             if ((this.TreeGoods_分类排行.SelectedNode != null) && (this.TreeGoods_分类排行.SelectedNode.Level > 0) && (this.TreeGoods_分类排行.SelectedNode.Tag != null))
             {
                 o_GoodsType type = (o_GoodsType) this.TreeGoods_分类排行.SelectedNode.Tag;
@@ -170,8 +168,7 @@ namespace DataQuery
             {
                 // The detail condition uses the detail date picker, not the ranking picker, so it
                 // follows whatever range was last copied or set there.
-                string[] textArray1 = new string[] { "日期 >= '", this.dtp_分类排行_帐._BeginDate.ToString("yyyy-MM-dd"), "' AND 日期 <= '", this.dtp_分类排行_帐._EndDate.ToString("yyyy-MM-dd"), "'" };
-                string cond = string.Concat(textArray1);
+                string cond = string.Concat(new string[] { "日期 >= '", this.dtp_分类排行_帐._BeginDate.ToString("yyyy-MM-dd"), "' AND 日期 <= '", this.dtp_分类排行_帐._EndDate.ToString("yyyy-MM-dd"), "'" });
                 // The ID cell is read with ToString, so the selected row must carry a non-null
                 // 商品ID value.
                 cond = cond + " and 商品ID in ('" + this.dgv_分类排行.CurrentRow.Cells["商品ID"].Value.ToString() + "')";
@@ -193,8 +190,7 @@ namespace DataQuery
         private string getCond_供应商排行()
         {
             string str2 = "";
-            string[] textArray1 = new string[] { "日期 >= '", this.dtp_供应商排行._BeginDate.ToString("yyyy-MM-dd"), "' AND 日期 <= '", this.dtp_供应商排行._EndDate.ToString("yyyy-MM-dd"), "'" };
-            str2 = string.Concat(textArray1);
+            str2 = string.Concat(new string[] { "日期 >= '", this.dtp_供应商排行._BeginDate.ToString("yyyy-MM-dd"), "' AND 日期 <= '", this.dtp_供应商排行._EndDate.ToString("yyyy-MM-dd"), "'" });
             // The ORDER BY is appended to the condition, so callers must not add further clauses
             // after it.
             str2 = str2 + " ORDER BY 供应商ID";
