@@ -114,8 +114,8 @@ namespace DataQuery
 
         private void Refresh_分类排行()
         {
-            string str = "";
-            bool flag = false;
+            string typeId = "";
+            bool isAllGoods = false;
             string cond = string.Concat(new string[] { "日期 >= '", this.dtp_分类排行._BeginDate.ToString("yyyy-MM-dd"), "' AND 日期 <= '", this.dtp_分类排行._EndDate.ToString("yyyy-MM-dd"), "'" });
             if ((this.TreeGoods_分类排行.SelectedNode != null) && (this.TreeGoods_分类排行.SelectedNode.Level > 0) && (this.TreeGoods_分类排行.SelectedNode.Tag != null))
             {
@@ -128,22 +128,22 @@ namespace DataQuery
             // leaves the ID empty.
             if (cond.Contains(" and 分类ID in ('"))
             {
-                string str4 = "in ('";
-                string str5 = "')";
-                int startIndex = cond.IndexOf(str4) + str4.Length;
-                int num2 = cond.IndexOf(str5);
-                str = cond.Substring(startIndex, num2 - startIndex);
+                string idStart = "in ('";
+                string idEnd = "')";
+                int startIndex = cond.IndexOf(idStart) + idStart.Length;
+                int endIndex = cond.IndexOf(idEnd);
+                typeId = cond.Substring(startIndex, endIndex - startIndex);
             }
             // An empty ID means no category node is selected, and the flag tells the query to
             // cover all goods.
-            if (str == "")
+            if (typeId == "")
             {
-                flag = true;
+                isAllGoods = true;
             }
-            DataSet set = new db_Piao_In().GetQueryParams2(cond, str, flag);
-            if (set != null)
+            DataSet ds = new db_Piao_In().GetQueryParams2(cond, typeId, isAllGoods);
+            if (ds != null)
             {
-                this.dgv_分类排行.DataSource = set.Tables[0];
+                this.dgv_分类排行.DataSource = ds.Tables[0];
             }
             else
             {

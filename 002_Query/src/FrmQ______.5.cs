@@ -73,7 +73,7 @@ namespace DataQuery
             short i, j, k;
             string groupLabel;
             string cellValue;
-            int num;
+            int divisor;
 
             itemCount = 0;
             seriesCount = 0;
@@ -154,10 +154,10 @@ namespace DataQuery
                 }
             }
 
-            num = 1;
+            divisor = 1;
             if (Is_万元)
             {
-                num = 10000;
+                divisor = 10000;
             }
             for (j = 0; j < convertColumnRow.Rows.Count; j++)
             {
@@ -170,12 +170,12 @@ namespace DataQuery
                     if (Is_万元)
                     {
                         gReport.ControlByName("grid_report").AsChart.set_Value(i, j,
-                            Math.Round(Convert.ToDouble(cellValue == "" ? "0" : cellValue) / num, 2));
+                            Math.Round(Convert.ToDouble(cellValue == "" ? "0" : cellValue) / divisor, 2));
                     }
                     else
                     {
                         gReport.ControlByName("grid_report").AsChart.set_Value(i, j,
-                            Math.Round(Convert.ToDouble(cellValue == "" ? "0" : cellValue) / num, 0));
+                            Math.Round(Convert.ToDouble(cellValue == "" ? "0" : cellValue) / divisor, 0));
                     }
                 }
             }
