@@ -104,9 +104,9 @@ namespace DataQuery
         #region 汇总
         private void dgv_Main_SelectionChanged(object sender, EventArgs e)
         {
-            // The default commission method takes the same path as the two profit/price-limit
+            // 按总金额 (the default commission method) takes the same path as the two profit/price-limit
             // methods. Any other value refreshes nothing.
-            if (_Type_提成方式 == default(Type_提成计算) || _Type_提成方式 == Type_提成计算.按优惠后利润 || _Type_提成方式 == Type_提成计算.按商品普通限价)
+            if (_Type_提成方式 == Type_提成计算.按总金额 || _Type_提成方式 == Type_提成计算.按优惠后利润 || _Type_提成方式 == Type_提成计算.按商品普通限价)
             {
                 Refresh_销售票();
                 Refresh_销售明细();
