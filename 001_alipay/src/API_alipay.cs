@@ -35,10 +35,8 @@ namespace alipay
             str_支付宝订单编号 = builder.out_trade_no;
             // Charges and refunds are sent on behalf of the merchant whose app auth token is held
             // in the ISV settings.
-            string appAuthToken = this._isvInfo.AppAuthToken;
-            AlipayF2FPayResult result = this._serviceClient.tradePay(builder, appAuthToken);
-            ResultEnum status = result.Status;
-            switch (status)
+            AlipayF2FPayResult result = this._serviceClient.tradePay(builder, this._isvInfo.AppAuthToken);
+            switch (result.Status)
             {
                 case ResultEnum.SUCCESS:
                     return "";
@@ -106,10 +104,8 @@ namespace alipay
         public string AlipayTradeRefund(Parameter_Order_退款 orderInfo)
         {
             AlipayTradeRefundContentBuilder builder = this.Build_退款(orderInfo);
-            string appAuthToken = this._isvInfo.AppAuthToken;
-            AlipayF2FRefundResult result = this._serviceClient.tradeRefund(builder, appAuthToken);
-            ResultEnum status = result.Status;
-            switch (status)
+            AlipayF2FRefundResult result = this._serviceClient.tradeRefund(builder, this._isvInfo.AppAuthToken);
+            switch (result.Status)
             {
                 case ResultEnum.SUCCESS:
                     return "";
