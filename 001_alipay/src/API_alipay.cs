@@ -58,11 +58,11 @@ namespace alipay
         [MethodImpl(MethodImplOptions.NoInlining)]
         private AlipayTradePayContentBuilder Build_支付(Parameter_IsvInfo isvInfo, Parameter_Order_支付 orderInfo)
         {
-            string str = "";
+            string outTradeNo = "";
             // A null, empty or blank order number falls back to a generated one.
             if (!string.IsNullOrWhiteSpace(orderInfo.string_订单编号))
             {
-                str = orderInfo.string_订单编号.Trim();
+                outTradeNo = orderInfo.string_订单编号.Trim();
             }
             else
             {
@@ -70,11 +70,11 @@ namespace alipay
                 // Fallback order number is the current time in a fixed format, a separator, then a
                 // random number from 1 to 9999 (Next's upper bound 0x2710 is exclusive), so two
                 // orders in the same time slot can still collide.
-                str = time.ToString(GetString(5738)) + GetString(5770) + new Random().Next(1, 0x2710).ToString();
+                outTradeNo = time.ToString(GetString(5738)) + GetString(5770) + new Random().Next(1, 0x2710).ToString();
             }
             AlipayTradePayContentBuilder builder = new AlipayTradePayContentBuilder();
             builder.seller_id = isvInfo.PID;
-            builder.out_trade_no = str;
+            builder.out_trade_no = outTradeNo;
             builder.scene = GetString(21580);
             builder.auth_code = orderInfo.string_手机授权码.Trim();
             // Amount and price use the same format string, so both are rendered the same way.
