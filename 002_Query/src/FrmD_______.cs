@@ -40,23 +40,23 @@ namespace DataQuery
 			}
 			for (int j = 0; j < dataSet.Tables[0].Rows.Count; j++)
 			{
-				string text2 = dataSet.Tables[0].Rows[j][GetString(6418)].ToString();
-				string text3 = dataSet.Tables[0].Rows[j][GetString(6432)].ToString();
+				string type = dataSet.Tables[0].Rows[j][GetString(6418)].ToString();
+				string category = dataSet.Tables[0].Rows[j][GetString(6432)].ToString();
 				// Rows whose type differs from the income label all land in the expense list.
-				if (text2 == GetString(6352))
+				if (type == GetString(6352))
 				{
-					this.chk_经营分类_收入.Items.Add(text3);
-					if (this.isSelect(text3))
+					this.chk_经营分类_收入.Items.Add(category);
+					if (this.isSelect(category))
 					{
-						this.chk_经营分类_收入.SetItemChecked(this.chk_经营分类_收入.Items.IndexOf(text3), true);
+						this.chk_经营分类_收入.SetItemChecked(this.chk_经营分类_收入.Items.IndexOf(category), true);
 					}
 				}
 				else
 				{
-					this.chk_经营分类_支出.Items.Add(text3);
-					if (this.isSelect(text3))
+					this.chk_经营分类_支出.Items.Add(category);
+					if (this.isSelect(category))
 					{
-						this.chk_经营分类_支出.SetItemChecked(this.chk_经营分类_支出.Items.IndexOf(text3), true);
+						this.chk_经营分类_支出.SetItemChecked(this.chk_经营分类_支出.Items.IndexOf(category), true);
 					}
 				}
 			}

@@ -63,26 +63,26 @@ namespace DataQuery
 
         private string getCond_商品排行()
         {
-            string str2 = "";
+            string cond = "";
             // Dates are formatted as yyyy-MM-dd text and compared as strings inside the condition
             // passed to the query.
-            str2 = string.Concat(new string[] { "日期 >= '", this.dtp_商品排行._BeginDate.ToString("yyyy-MM-dd"), "' AND 日期 <= '", this.dtp_商品排行._EndDate.ToString("yyyy-MM-dd"), "'" });
+            cond = string.Concat(new string[] { "日期 >= '", this.dtp_商品排行._BeginDate.ToString("yyyy-MM-dd"), "' AND 日期 <= '", this.dtp_商品排行._EndDate.ToString("yyyy-MM-dd"), "'" });
             // Level 0 is the tree root, which adds no goods filter, so selecting it ranks all
             // goods.
             if ((this.Tree_Goods_商品排行.SelectedNode != null) && (this.Tree_Goods_商品排行.SelectedNode.Level > 0) && (this.Tree_Goods_商品排行.SelectedNode.Tag != null))
             {
                 o_GoodsType type = (o_GoodsType) this.Tree_Goods_商品排行.SelectedNode.Tag;
-                str2 = str2 + " AND 分类ID in ('" + type.分类ID + "')";
+                cond = cond + " AND 分类ID in ('" + type.分类ID + "')";
             }
-            return str2;
+            return cond;
         }
 
         private void Refresh_商品排行()
         {
-            DataSet set = new db_Piao_In().GetQuery(this.getCond_商品排行());
-            if (set != null)
+            DataSet ds = new db_Piao_In().GetQuery(this.getCond_商品排行());
+            if (ds != null)
             {
-                this.dgv_商品排行.DataSource = set.Tables[0];
+                this.dgv_商品排行.DataSource = ds.Tables[0];
                 // Quantity totals show up to two decimals and weight totals up to three.
                 this.txt_商品排行.Text = "农历月数:" + this.dgv_商品排行.RowCount.ToString() + "  " + "数量合计:" + this.dgv_商品排行.Sum("数量", "").ToString("0.##") + "  " + "重量合计:" + this.dgv_商品排行.Sum("重量", "").ToString("0.###") + " ";
             }
@@ -173,10 +173,10 @@ namespace DataQuery
                 // 商品ID value.
                 cond = cond + " and 商品ID in ('" + this.dgv_分类排行.CurrentRow.Cells["商品ID"].Value.ToString() + "')";
                 cond = cond + " ORDER BY 日期";
-                DataSet set = new db_Piao_In().GetQueryDetail(cond);
-                if (set != null)
+                DataSet ds = new db_Piao_In().GetQueryDetail(cond);
+                if (ds != null)
                 {
-                    this.dgv_全部明细.DataSource = set.Tables[0];
+                    this.dgv_全部明细.DataSource = ds.Tables[0];
                     this.txt_合计分类排行帐.Text = "条数:" + this.dgv_全部明细.RowCount + "条";
                 }
                 else
@@ -189,12 +189,12 @@ namespace DataQuery
 
         private string getCond_供应商排行()
         {
-            string str2 = "";
-            str2 = string.Concat(new string[] { "日期 >= '", this.dtp_供应商排行._BeginDate.ToString("yyyy-MM-dd"), "' AND 日期 <= '", this.dtp_供应商排行._EndDate.ToString("yyyy-MM-dd"), "'" });
+            string cond = "";
+            cond = string.Concat(new string[] { "日期 >= '", this.dtp_供应商排行._BeginDate.ToString("yyyy-MM-dd"), "' AND 日期 <= '", this.dtp_供应商排行._EndDate.ToString("yyyy-MM-dd"), "'" });
             // The ORDER BY is appended to the condition, so callers must not add further clauses
             // after it.
-            str2 = str2 + " ORDER BY 供应商ID";
-            return str2;
+            cond = cond + " ORDER BY 供应商ID";
+            return cond;
         }
     }
 }
