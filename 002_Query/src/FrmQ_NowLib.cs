@@ -160,7 +160,6 @@ namespace DataQuery
         private string GetHaving()
         {
             string tempstr = "";
-            object obj;
             object[] objs;
 
             // Detail rows are not grouped, so no HAVING clause applies.
@@ -171,9 +170,8 @@ namespace DataQuery
             tempstr = "Having " + Query_汇总.getHaving();
             if (txt_数量.Text.Trim() != "")
             {
-                obj = tempstr;
                 objs = new object[4];
-                objs[0] = obj;
+                objs[0] = tempstr;
                 objs[1] = " and SUM(Stock)";
                 objs[2] = cb_库存数量过滤.SelectedItem.ToString();
                 // Convert.ToDecimal throws on non-numeric text; the parsed value is appended as a
