@@ -203,7 +203,7 @@ namespace DataQuery
 
         private void Refresh_DGV明细()
         {
-            string str = "";
+            string cond = "";
             DataSet dsX = null;
 
             // Without a selected customer, the detail grid keeps its current contents.
@@ -216,12 +216,12 @@ namespace DataQuery
             strs[2] = " , ";
             strs[3] = dtp_顾客排行_票._EndDate.ToString(Common.CommonFunction.DateFormatDay);
             strs[4] = " and shanchu=0";
-            str = string.Concat(strs);
+            cond = string.Concat(strs);
 
-            str = str + " and 客户代码='" + dgv_顾客排行.SelectSingleRow().Cells["客户代码"].Value.ToString().Replace("'", "''");
-            str = str + "'";
+            cond = cond + " and 客户代码='" + dgv_顾客排行.SelectSingleRow().Cells["客户代码"].Value.ToString().Replace("'", "''");
+            cond = cond + "'";
 
-            dsX = Common.CommonFunction.ReadSqlFun(new Parameters.db_YingSF_rec(), str);
+            dsX = Common.CommonFunction.ReadSqlFun(new Parameters.db_YingSF_rec(), cond);
             if (dsX == null)
             {
                 dgv_明细.DataSource = null;
