@@ -21,7 +21,7 @@ namespace WeChatPay
         {
 
 
-            Frame.API_WxPay mm = new Frame.API_WxPay(Frm_Main._AppID, Frm_Main._MCHID, Frm_Main._KEY, Frm_Main._SUBMCHID);
+            Frame.API_WxPay wxPay = new Frame.API_WxPay(Frm_Main._AppID, Frm_Main._MCHID, Frm_Main._KEY, Frm_Main._SUBMCHID);
 
             // int.Parse throws on empty, decimal or non-numeric text before any request is sent.
             int 退款金额 = int.Parse(this.txt_退款金额.Text);
@@ -35,7 +35,7 @@ namespace WeChatPay
             string 返回值 = "";
 
             // The same amount is passed for both amount arguments.
-            bool 下单结果 = mm.refund(商户退款订单, 商户退款订单编号, 商户退款单号, 退款金额, 退款金额,
+            bool 下单结果 = wxPay.refund(商户退款订单, 商户退款订单编号, 商户退款单号, 退款金额, 退款金额,
              ref 返回值);
 
             if (下单结果 == false)

@@ -173,7 +173,7 @@ namespace WeChatPay
         {
             // Builds the payment client from the credentials held as static fields on Frm_Main, so
             // those must be set before this form is used.
-            Frame.API_WxPay xxfg = new Frame.API_WxPay(Frm_Main._AppID, Frm_Main._MCHID, Frm_Main._KEY, Frm_Main._SUBMCHID);
+            Frame.API_WxPay wxPay = new Frame.API_WxPay(Frm_Main._AppID, Frm_Main._MCHID, Frm_Main._KEY, Frm_Main._SUBMCHID);
 
             string code= txt_支付码.Text;
 
@@ -186,18 +186,18 @@ namespace WeChatPay
 
             // The transaction number comes back only through the ref argument; the return string
             // reports the outcome.
-            string _b = xxfg.Run(money, code, orderno, "action=micropay" + orderno, ref s_微信单号);
+            string reply = wxPay.Run(money, code, orderno, "action=micropay" + orderno, ref s_微信单号);
 
             // Any "1" anywhere in the reply counts as success; otherwise the reply itself is shown
             // to the clerk.
-            if (_b.Contains("1"))
+            if (reply.Contains("1"))
             {
                 txt_微信单号.Text = s_微信单号;
                 return;
             }
             txt_微信单号.Text = "";
 
-            MessageBox.Show(_b);
+            MessageBox.Show(reply);
 
         }
         #endregion
