@@ -40,7 +40,7 @@ namespace DataQuery
         {
             // No refresh is done while the goods sales statistics data set is selected, even after
             // initialisation.
-            if (cb_数据.SelectedItem.ToString() == t1.t_商品销售统计)
+            if (cb_数据.SelectedItem.ToString() == ReportTexts.t_商品销售统计)
             {
                 return;
             }
@@ -109,7 +109,7 @@ namespace DataQuery
         {
             // The discount choice is saved under this form's name before the customer ranking is
             // reloaded with it.
-            CommonFunction.Fuc_保存默认字符串("System_zh_CN", this.Name, t1.t_考虑优惠额, cb_是否考虑优惠额.Text);
+            CommonFunction.Fuc_保存默认字符串("System_zh_CN", this.Name, ReportTexts.t_考虑优惠额, cb_是否考虑优惠额.Text);
             RefreshDgv_顾客排行();
         }
         #endregion
@@ -157,10 +157,10 @@ namespace DataQuery
             Comm[2] = "";
             Comm[3] = "";
             Comm[4] = "";
-            Comm[0] = t1.t_滞销商品查询结果;
-            Comm[1] = "" + dtp_滞销品._BeginDate.ToString(t1.fmtShortDate);
+            Comm[0] = ReportTexts.t_滞销商品查询结果;
+            Comm[1] = "" + dtp_滞销品._BeginDate.ToString(ReportTexts.fmtShortDate);
             Comm[2] = " 至 ";
-            Comm[3] = "" + dtp_滞销品._EndDate.ToString(t1.fmtShortDate);
+            Comm[3] = "" + dtp_滞销品._EndDate.ToString(ReportTexts.fmtShortDate);
             Comm[4] = "" + txt_滞销品品名.Text;
 
             // The title joins the heading, the date range and the name filter, even though sTitle
@@ -229,12 +229,12 @@ namespace DataQuery
             // calculation is checked.
             if (chk_计算前期.Checked)
             {
-                dgv_顾客排行.Columns[t1.t_毛利].Visible = true;
-                dgv_顾客排行.Columns[t1.t_优惠小计].Visible = true;
+                dgv_顾客排行.Columns[ReportTexts.t_毛利].Visible = true;
+                dgv_顾客排行.Columns[ReportTexts.t_优惠小计].Visible = true;
                 return;
             }
-            dgv_顾客排行.Columns[t1.t_毛利].Visible = false;
-            dgv_顾客排行.Columns[t1.t_优惠小计].Visible = false;
+            dgv_顾客排行.Columns[ReportTexts.t_毛利].Visible = false;
+            dgv_顾客排行.Columns[ReportTexts.t_优惠小计].Visible = false;
         }
 
         /// <summary>

@@ -38,7 +38,7 @@ namespace DataQuery
             Tree_Goods_分类排行.Refresh_Tree();
             Tree_goods_滞销商品.Refresh_Tree();
 
-            string s考虑优惠额 = CommonFunction.Fuc_默认字符串("System_zh_CN", this.Name, t1.t_考虑优惠额, "不考虑优惠额");
+            string s考虑优惠额 = CommonFunction.Fuc_默认字符串("System_zh_CN", this.Name, ReportTexts.t_考虑优惠额, "不考虑优惠额");
             cb_是否考虑优惠额.SelectedIndex = s考虑优惠额 == "考虑优惠额" ? 1 : 0;
             _IsInitOK = true;
         }

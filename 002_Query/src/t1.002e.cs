@@ -3,7 +3,7 @@ namespace DataQuery
     /// <summary>
     /// 报表窗体用的文字(列名、选项、标题)与日期格式
     /// </summary>
-    public static partial class t1
+    public static partial class ReportTexts
     {
         public const string t_商品销售统计 = "商品销售统计";
         public const string t_考虑优惠额 = "考虑优惠额";
