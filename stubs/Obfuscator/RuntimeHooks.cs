@@ -6,7 +6,7 @@ namespace RuntimeHandles
 {
     internal partial class ModuleHandleResolver
     {
-        static void OoaURhPNdQsgHaDPcp1t(object instance)
+        static void OnConstructed(object instance)
         {
         }
     }
@@ -16,7 +16,7 @@ namespace RuntimeSupport
 {
     internal partial class RuntimeStub
     {
-        static void sxj2KlPNadQZjdmDTnQp(object instance)
+        static void OnConstructed(object instance)
         {
         }
     }

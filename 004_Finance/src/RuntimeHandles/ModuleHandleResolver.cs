@@ -26,7 +26,7 @@ namespace RuntimeHandles
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public ModuleHandleResolver()
 		{
-			OoaURhPNdQsgHaDPcp1t(this);
+			OnConstructed(this);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

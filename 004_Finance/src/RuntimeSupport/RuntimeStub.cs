@@ -18,7 +18,7 @@ namespace RuntimeSupport
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public RuntimeStub()
 		{
-			sxj2KlPNadQZjdmDTnQp(this);
+			OnConstructed(this);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
