@@ -1,5 +1,5 @@
 // The receivable ledger of 004 (FrmQ_往来记录_应收): a customer's sales bills, each with the receipts that paid it
-// (views 销售票 and 收款流水单, block `-- 004d:`), as it lists them for the customer chosen on 查询 when opened from the menu; the footer's totals count each bill
+// (views 销售票 and 收款流水单), as it lists them for the customer chosen on 查询 when opened from the menu; the footer's totals count each bill
 // once and 顾客欠款 is what is still owed; 仅显示应收收款记录 leaves the bills no receipt paid; no customer lists nothing;
 // 作废 on a receipt voids it (the bill owes again).
 using System;
