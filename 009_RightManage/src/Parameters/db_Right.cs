@@ -19,7 +19,7 @@ namespace Parameters
         /// </summary>
         public db_Right()
         {
-            pword = (string)"mcyjk";
+            pword = "mcyjk";
         }
         #endregion
 
@@ -840,7 +840,7 @@ namespace Parameters
         {
             // Keeps only rows where Subever and subflag are 0 and the ID matches. Column index 8
             // below depends on the column order in the schema.
-            string cstr = (string)"(Subever=0) and (subflag=0) and 权限ID=" + sRightId;
+            string cstr = "(Subever=0) and (subflag=0) and 权限ID=" + sRightId;
 
             DataSet ds1 = this.AllMenuInXML(cstr);
 
@@ -992,10 +992,10 @@ namespace Parameters
             string selString;
             // The operator's own rights (OperatorRight, saved by Frm_OperatorRight) and the rights of the
             // roles the operator is in (操作员角色表, saved by Frm_RoleRight).
-            selString = (string)"SELECT 权限ID FROM OperatorRight WHERE 操作员ID ='{OperatorID}' UNION SELECT 权限ID FROM RoleRight WHERE RoleID in (select 角色ID from 操作员角色表 where 操作员ID ='{OperatorID}')";
+            selString = "SELECT 权限ID FROM OperatorRight WHERE 操作员ID ='{OperatorID}' UNION SELECT 权限ID FROM RoleRight WHERE RoleID in (select 角色ID from 操作员角色表 where 操作员ID ='{OperatorID}')";
             // The placeholder is replaced with the escaped operator ID, and the ID sits inside
             // quotes in both parts.
-            selString = (string)selString.Replace("{OperatorID}", SqlText(strOperatorID));
+            selString = selString.Replace("{OperatorID}", SqlText(strOperatorID));
             return (DataSet)dbFunction.GetDataSet(selString);
         }
 
@@ -1007,8 +1007,8 @@ namespace Parameters
         private DataSet SelectRightRoleMenuID(string strOperatorID)
         {
             string selString;
-            selString = (string)"SELECT 权限ID FROM RoleRight WHERE RoleID ='{OperatorID}'";
-            selString = (string)selString.Replace("{OperatorID}", SqlText(strOperatorID));
+            selString = "SELECT 权限ID FROM RoleRight WHERE RoleID ='{OperatorID}'";
+            selString = selString.Replace("{OperatorID}", SqlText(strOperatorID));
             return (DataSet)dbFunction.GetDataSet(selString);
         }
 
@@ -1020,7 +1020,7 @@ namespace Parameters
         private DataSet SelectOperatorMenuID(string strOperatorID)
         {
             string selString;
-            selString = (string)"select 权限ID FROM OperatorRight WHERE 操作员ID ='" + SqlText(strOperatorID) + "'";
+            selString = "select 权限ID FROM OperatorRight WHERE 操作员ID ='" + SqlText(strOperatorID) + "'";
             return (DataSet)dbFunction.GetDataSet(selString);
         }
 
@@ -1032,7 +1032,7 @@ namespace Parameters
         private DataSet SelectRoleMenuID(string strRoleID)
         {
             string selString;
-            selString = (string)"select 权限ID FROM RoleRight WHERE RoleID ='" + SqlText(strRoleID) + "'";
+            selString = "select 权限ID FROM RoleRight WHERE RoleID ='" + SqlText(strRoleID) + "'";
             return (DataSet)dbFunction.GetDataSet(selString);
         }
 
@@ -1190,8 +1190,8 @@ namespace Parameters
             // After encryption the full-width period and full-width apostrophe are turned into
             // their ASCII forms, and Dec_Pass turns them back. Any change to these pairs must be
             // made in both methods.
-            str_r = (string)str_r.Replace((string)"．", (string)".");
-            str_r = (string)str_r.Replace((string)"＇", (string)"'");
+            str_r = str_r.Replace("．", ".");
+            str_r = str_r.Replace("＇", "'");
 
             // A single full-width space is put in front of the ciphertext. Dec_Pass always strips
             // exactly one character, so this prefix must stay one character long.
@@ -1210,12 +1210,12 @@ namespace Parameters
             strRe = strMM;
             // Drops the one leading character that Add_Pass puts in front of the ciphertext;
             // decrypting without removing it would fail or give garbage.
-            strRe = (string)strRe.Substring(1);
+            strRe = strRe.Substring(1);
             // Reverses the character swaps done in Add_Pass before decrypting, so the text handed
             // to DecryptString matches what EncryptString produced. The two methods must keep the
             // same pairs of characters, in opposite directions.
-            strRe = (string)strRe.Replace((string)".", (string)"．");
-            strRe = (string)strRe.Replace((string)"'", (string)"＇");
+            strRe = strRe.Replace(".", "．");
+            strRe = strRe.Replace("'", "＇");
 
             Frame.SymmetryCrypt scObj;
             scObj = new Frame.SymmetryCrypt(pword);
