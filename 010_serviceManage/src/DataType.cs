@@ -121,7 +121,7 @@ namespace service_Manage
             }
             try
             {
-                iNumber = (int)int.Parse(strSource);
+                iNumber = int.Parse(strSource);
             }
             catch
             {

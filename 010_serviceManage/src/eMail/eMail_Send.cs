@@ -64,7 +64,7 @@ namespace eMail
 			MyMail = new MailMessage(FromMail, ToMail);
 			MyMail.Priority = MailPriority.High;
 			MyMail.Subject = "邮件发送测试";
-			MyMail.Body = (string)"这是一封测试邮件。" + System.DateTime.Now.ToString("yyyy年MM月dd日 HH:mm:ss");
+			MyMail.Body = "这是一封测试邮件。" + System.DateTime.Now.ToString("yyyy年MM月dd日 HH:mm:ss");
 
 			myC = new SmtpClient();
 			myC.Host = (string)this.str_SMTP服务器地址;
@@ -225,7 +225,7 @@ namespace eMail
 			MyMail = new MailMessage(FromMail, ToMail);
 			MyMail.Priority = MailPriority.High;
 			MyMail.Subject = "邮件发送测试";
-			MyMail.Body = (string)"这是一封测试邮件。" + System.DateTime.Now.ToString("yyyy年MM月dd日 HH:mm:ss");
+			MyMail.Body = "这是一封测试邮件。" + System.DateTime.Now.ToString("yyyy年MM月dd日 HH:mm:ss");
 
 			myC = new SmtpClient();
 			myC.Host = (string)this.str_SMTP服务器地址;
