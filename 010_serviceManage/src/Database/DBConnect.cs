@@ -258,7 +258,7 @@ namespace service_Manage.Database
 
                 try
                 {
-                    SaveSqlThrow((string)dbCommandBase.CommandText, e.Message);
+                    SaveSqlThrow(dbCommandBase.CommandText, e.Message);
                 }
                 catch { }
 
@@ -275,11 +275,11 @@ namespace service_Manage.Database
 
             if (rowAffected >= 1 || getAutoID)
             {
-                SaveLog.Write_Sql((string)strSql, SqlLogType.OK_Edit);
+                SaveLog.Write_Sql(strSql, SqlLogType.OK_Edit);
             }
             else
             {
-                SaveLog.Write_Sql((string)strSql, SqlLogType.OK_Edit_0_Line);
+                SaveLog.Write_Sql(strSql, SqlLogType.OK_Edit_0_Line);
                 isModiZero = true;
             }
             if (_isDoing_事务 == false) CloseConnect();
@@ -410,7 +410,7 @@ namespace service_Manage.Database
 
                 try
                 {
-                    SaveSqlThrow((string)dbCommandBase.CommandText, e.Message);
+                    SaveSqlThrow(dbCommandBase.CommandText, e.Message);
                 }
                 catch { }
 
@@ -421,7 +421,7 @@ namespace service_Manage.Database
                 if (_isDoing_事务 == false) CloseConnect();
             }
 
-            SaveLog.Write_Sql((string)strSql, SqlLogType.OK_Query);
+            SaveLog.Write_Sql(strSql, SqlLogType.OK_Query);
 
             return dbDataSet;
         }
@@ -474,7 +474,7 @@ namespace service_Manage.Database
 
                 try
                 {
-                    SaveSqlThrow((string)dbCommandBase.CommandText, e.Message);
+                    SaveSqlThrow(dbCommandBase.CommandText, e.Message);
                 }
                 catch { }
 
@@ -485,7 +485,7 @@ namespace service_Manage.Database
                 if (_isDoing_事务 == false) CloseConnect();
             }
 
-            SaveLog.Write_Sql((string)strSql, SqlLogType.OK_Query);
+            SaveLog.Write_Sql(strSql, SqlLogType.OK_Query);
 
             return intValue;
         }
@@ -538,7 +538,7 @@ namespace service_Manage.Database
 
                 try
                 {
-                    SaveSqlThrow((string)dbCommandBase.CommandText, e.Message);
+                    SaveSqlThrow(dbCommandBase.CommandText, e.Message);
                 }
                 catch { }
 
@@ -549,7 +549,7 @@ namespace service_Manage.Database
                 if (_isDoing_事务 == false) CloseConnect();
             }
 
-            SaveLog.Write_Sql((string)strSql, SqlLogType.OK_Query);
+            SaveLog.Write_Sql(strSql, SqlLogType.OK_Query);
 
             return lngValue;
         }
@@ -601,7 +601,7 @@ namespace service_Manage.Database
                 strValue = "";
                 try
                 {
-                    SaveSqlThrow((string)dbCommandBase.CommandText, e.Message);
+                    SaveSqlThrow(dbCommandBase.CommandText, e.Message);
                 }
                 catch { }
 
@@ -612,7 +612,7 @@ namespace service_Manage.Database
                 if (_isDoing_事务 == false) CloseConnect();
             }
 
-            SaveLog.Write_Sql((string)strSql, SqlLogType.OK_Query);
+            SaveLog.Write_Sql(strSql, SqlLogType.OK_Query);
 
             return strValue;
         }
@@ -660,7 +660,7 @@ namespace service_Manage.Database
                 dbValue = 0;
                 try
                 {
-                    SaveSqlThrow((string)dbCommandBase.CommandText, e.Message);
+                    SaveSqlThrow(dbCommandBase.CommandText, e.Message);
                 }
                 catch { }
 
@@ -671,7 +671,7 @@ namespace service_Manage.Database
                 if (_isDoing_事务 == false) CloseConnect();
             }
 
-            SaveLog.Write_Sql((string)strSql, SqlLogType.OK_Query);
+            SaveLog.Write_Sql(strSql, SqlLogType.OK_Query);
 
             return dbValue;
         }
@@ -720,7 +720,7 @@ namespace service_Manage.Database
                 dateTimeValue = DateTime.MinValue;
                 try
                 {
-                    SaveSqlThrow((string)dbCommandBase.CommandText, e.Message);
+                    SaveSqlThrow(dbCommandBase.CommandText, e.Message);
                 }
                 catch { }
 
@@ -731,7 +731,7 @@ namespace service_Manage.Database
                 if (_isDoing_事务 == false) CloseConnect();
             }
 
-            SaveLog.Write_Sql((string)strSql, SqlLogType.OK_Query);
+            SaveLog.Write_Sql(strSql, SqlLogType.OK_Query);
 
             return dateTimeValue;
         }
@@ -790,7 +790,7 @@ namespace service_Manage.Database
 
                 try
                 {
-                    SaveSqlThrow((string)dbCommandBase.CommandText, e.Message);
+                    SaveSqlThrow(dbCommandBase.CommandText, e.Message);
                 }
                 catch { }
 
@@ -801,7 +801,7 @@ namespace service_Manage.Database
                 if (_isDoing_事务 == false) CloseConnect();
             }
 
-            SaveLog.Write_Sql((string)dbCommandBase.CommandText, SqlLogType.OK_Query);
+            SaveLog.Write_Sql(dbCommandBase.CommandText, SqlLogType.OK_Query);
 
             return AutoID;
         }
@@ -897,7 +897,7 @@ namespace service_Manage.Database
                     dbAdapterBase_1.Dispose();
                 }
 
-                SaveLog.Write_Sql((string)strSql, SqlLogType.OK_Edit);
+                SaveLog.Write_Sql(strSql, SqlLogType.OK_Edit);
 
                 return k;
             }
