@@ -579,7 +579,7 @@ namespace Finance
             o.操作员 = Frame.global_Set.sNowOperatorName;
             o.备注 = txt_备注.Text;
 
-            str = (string)Parameters.Biz_Finance.Save_FinanceRecord_收支(o);
+            str = Parameters.Biz_Finance.Save_FinanceRecord_收支(o);
 
 
             // A non-empty return is treated as the failure message, and the dialog stays open for

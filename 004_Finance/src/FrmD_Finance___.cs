@@ -297,7 +297,7 @@ namespace Finance
 
             // Both entries go to a single call; an empty string means success and any other text
             // is shown as the error, leaving the dialog open.
-            string ErrMsg = (string)Biz_Finance.Save_FinanceRecord_流转(oFR, oFR2);
+            string ErrMsg = Biz_Finance.Save_FinanceRecord_流转(oFR, oFR2);
 
             if (ErrMsg != "")
             {
