@@ -28,7 +28,7 @@ namespace Parameters
             sb.AddField("角色ID", obj1.角色ID);
             sb.AddField("权限值", obj1.权限值);
 
-            string str_sql = (string)sb.GetSql_Insert();
+            string str_sql = sb.GetSql_Insert();
 
             return dbFunction.ExecuteSQL(str_sql);
         }
@@ -50,7 +50,7 @@ namespace Parameters
             sb.SetUpdateWhere("角色ID", obj1.角色ID);
             sb.SetUpdateWhere("操作员ID", obj1.操作员ID);
 
-            string str_sql = (string)sb.GetSql_Update();
+            string str_sql = sb.GetSql_Update();
 
             return dbFunction.ExecuteSQL(str_sql);
         }

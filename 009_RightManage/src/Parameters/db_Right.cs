@@ -44,7 +44,7 @@ namespace Parameters
         /// <returns>写入成功返回true，写入失败返回false</returns>
         private bool WriteRight(XmlDocument tmp)
         {
-            string str_File = (string)global_Set.xml_RightFile;
+            string str_File = global_Set.xml_RightFile;
             try
             {
                 XmlDocument p_xmlDocument = new XmlDocument();
@@ -78,7 +78,7 @@ namespace Parameters
                 return db_Right.DocRight;
             }
             db_Right.DocRight = new System.Xml.XmlDocument();
-            string tmp = (string)global_Set.xml_RightFile;
+            string tmp = global_Set.xml_RightFile;
 
             db_Right.DocRight.Load(tmp);
 
@@ -95,7 +95,7 @@ namespace Parameters
         {
             string tmp;
 
-            tmp = (string)global_Set.xml_RightFile;
+            tmp = global_Set.xml_RightFile;
             db_Right.DocRight = new System.Xml.XmlDocument();
             db_Right.DocRight.Load(tmp);
             //解密
@@ -1195,7 +1195,7 @@ namespace Parameters
 
             // A single full-width space is put in front of the ciphertext. Dec_Pass always strips
             // exactly one character, so this prefix must stay one character long.
-            return (string)("　" + str_r);
+            return "　" + str_r;
         }
 
         /// <summary>

@@ -837,9 +837,9 @@ namespace RightManage
         {
             // The empty second argument returns the operators in the role. The other call returns
             // those outside it, filling the two grids used to move operators.
-            os_Operator1 = (os_Operator)biz_Operator.QueryByRoleID(
+            os_Operator1 = biz_Operator.QueryByRoleID(
                 iRoleID.ToString(), "");
-            os_Operator2 = (os_Operator)biz_Operator.QueryByRoleID(
+            os_Operator2 = biz_Operator.QueryByRoleID(
                 iRoleID.ToString(), "不包含该角色的操作员");
             if (os_Operator1 != null)
             {
@@ -899,7 +899,7 @@ namespace RightManage
                 if (!dg_Operator2.IsSelected(i)) continue;
 
                 or.操作员ID = os_Operator2.objs[i].操作员ID;
-                string s = (string)os_Operator2.objs[i].姓名;
+                string s = os_Operator2.objs[i].姓名;
 
                 if (!biz_OperatorRole.Add(or))
                 {
