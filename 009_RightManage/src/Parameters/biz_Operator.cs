@@ -113,36 +113,31 @@ namespace Parameters
         public static bool Add(o_Operator obj1)
         {
             db_Operator db = new db_Operator();
-            bool result = db.Insert(obj1);
-            return result;
+            return db.Insert(obj1);
         }
 
         public static bool Add(o_Operator obj1, ref int autoID)
         {
             db_Operator db = new db_Operator();
-            bool result = db.Insert(obj1, ref autoID);
-            return result;
+            return db.Insert(obj1, ref autoID);
         }
 
         public static bool Modify(o_Operator obj1)
         {
             db_Operator db = new db_Operator();
-            bool result = db.Update(obj1);
-            return result;
+            return db.Update(obj1);
         }
 
         public static bool Modify(o_Operator obj1, string fieldList)
         {
             db_Operator db = new db_Operator();
-            bool result = db.Update(obj1, fieldList);
-            return result;
+            return db.Update(obj1, fieldList);
         }
 
         public static bool Delete(string str_操作员ID)
         {
             db_Operator db = new db_Operator();
-            bool result = db.Delete(str_操作员ID);
-            return result;
+            return db.Delete(str_操作员ID);
         }
 
         public static os_Operator QueryAll()

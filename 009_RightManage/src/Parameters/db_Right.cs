@@ -580,8 +580,7 @@ namespace Parameters
         /// <returns></returns>
         public DataSet SelectOperatorRightByCond(string strOperatorID, bool is每次加载文件 = false)
         {
-            DataSet dsFullMenu = CreateFullMenu(this.SelectAllMenuID(strOperatorID), "", is每次加载文件);
-            return dsFullMenu;
+            return CreateFullMenu(this.SelectAllMenuID(strOperatorID), "", is每次加载文件);
         }
 
 
