@@ -30,9 +30,9 @@ namespace Finance
         /// </summary>
         public static bool l_bool_供应商函数_修改(ComboBoxEx combo8)
         {
-            db_Finance_ZiChan todo008 = new db_Finance_ZiChan();
-            DataSet yy004 = (DataSet) todo008.SelectByCond_公共付款对话框("", false);
-            combo8.DataSource = yy004.Tables[0];
+            db_Finance_ZiChan zichan = new db_Finance_ZiChan();
+            DataSet ds = (DataSet) zichan.SelectByCond_公共付款对话框("", false);
+            combo8.DataSource = ds.Tables[0];
             combo8.ValueMember = "资金账户名称";
             combo8.DisplayMember = "现金账户名称";
             return true;
@@ -62,8 +62,8 @@ namespace Finance
         public static bool l_bool_应付帐款函数(SqlConnection conn, SqlTransaction ts, string num, DateTimeInput dateTimeInput, Entity_公共单据付款方式 Pay04, Entity_付款单[] entity_付款单, TextBox txt, decimal fee, o_Supplier supplier)
         {
             Entity_公共单据付款方式[] bills = new[] { Pay04 };
-            Frame.db_公共单据付款方式Base todo009 = new Frame.db_公共单据付款方式Base();
-            todo009.Insert(conn, ts, bills);
+            Frame.db_公共单据付款方式Base 付款方式表 = new Frame.db_公共单据付款方式Base();
+            付款方式表.Insert(conn, ts, bills);
 
             // Closing owed is opening minus fee. For example, owed 1000 and fee 400 gives 600 and
             // 未核销. Only a fee exactly equal to the amount owed gives 已核销. 业务单号 and 供应商名称 both take
@@ -90,12 +90,12 @@ namespace Finance
 
             Entity_应付帐款流水[] entity_流水s =new[]{entity_流水};
 
-            Frame.db_应付帐款Base todo010 = new Frame.db_应付帐款Base();
-            todo010.Update(conn, ts, entity_流水s);
+            Frame.db_应付帐款Base 应付帐款表 = new Frame.db_应付帐款Base();
+            应付帐款表.Update(conn, ts, entity_流水s);
 
             Entity_付款单[] pays = entity_付款单;
-            Frame.db_付款单Base todo011 = new Frame.db_付款单Base();
-            todo011.Insert(conn, ts, pays);
+            Frame.db_付款单Base 付款单表 = new Frame.db_付款单Base();
+            付款单表.Insert(conn, ts, pays);
 
             return true;
         }
