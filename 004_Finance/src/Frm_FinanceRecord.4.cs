@@ -30,12 +30,12 @@ namespace Finance
             decimal de总库存 = 0;
 
             // A null result means no cash record, and the cash figure stays zero.
-            object tmpHouOil = db_Finance_ZiChan.GetLastNumberCell("当前余额(元)");
-            if (tmpHouOil != null)
+            object obj现金 = db_Finance_ZiChan.GetLastNumberCell("当前余额(元)");
+            if (obj现金 != null)
             {
-                o_Finance_ZiChan resultHou = (o_Finance_ZiChan)tmpHouOil;
+                o_Finance_ZiChan o现金 = (o_Finance_ZiChan)obj现金;
                 
-                de账本现金余额 = CashAmount(resultHou); 
+                de账本现金余额 = CashAmount(o现金); 
             }
             else
             {
@@ -49,11 +49,11 @@ namespace Finance
 
             // The fixed-asset total is read from the "库存" column of the asset records. The
             // inventory total comes separately from db_NowLib.
-            object tmpHouOilOil = db_Finance_ZiChan.GetLastNumberCell("库存");
-            if (tmpHouOilOil != null)
+            object obj固定资产 = db_Finance_ZiChan.GetLastNumberCell("库存");
+            if (obj固定资产 != null)
             {
-                o_Finance_ZiChan resultHouOil = (o_Finance_ZiChan)tmpHouOilOil;
-                de固定资产合计 = CashAmount(resultHouOil);
+                o_Finance_ZiChan o固定资产 = (o_Finance_ZiChan)obj固定资产;
+                de固定资产合计 = CashAmount(o固定资产);
             }
             else
             {
