@@ -228,17 +228,17 @@ namespace Finance
                 // The total counted against zero is paid plus typed discount when that box shows,
                 // else paid plus difference in "差价结账" mode. For example, 0 paid with a 50
                 // difference passes, but 0 with nothing else is rejected.
-                decimal aaa = a实;
+                decimal a合计 = a实;
                 if (txt_输入优惠额.Visible)
                 {
-                    aaa = aaa + a优惠;
+                    a合计 = a合计 + a优惠;
                 }
                 else if (re == "差价结账")
                 {
-                    aaa = aaa + a欠款;
+                    a合计 = a合计 + a欠款;
                 }
 
-                if (aaa == 0)
+                if (a合计 == 0)
                 {
                     return "对方应付金额,不可先设定为0.应付金额将自动累加,亦可进行库存盘点。";
                 }

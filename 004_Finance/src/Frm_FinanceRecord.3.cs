@@ -91,7 +91,7 @@ namespace Finance
             DataSet ds = new db_FinanceRecord().Query(sql, 0);
             if (ds != null && Convert.ToInt32(ds.Tables[0].Rows.Count) > _BigDgvCount)
             {
-                FrmD_CommonDialog FormPatient = new FrmD_CommonDialog { Text = "录入登记" };
+                FrmD_CommonDialog dlg录入登记 = new FrmD_CommonDialog { Text = "录入登记" };
             }
             if (tabControl_查账.SelectedTab == tabItem_资产)
             {
