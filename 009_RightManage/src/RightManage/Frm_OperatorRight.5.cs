@@ -556,14 +556,14 @@ namespace RightManage
 
         private void analyOperatorRight(DataRow dr, TreeView treev, string fieldName)
         {
-            var bloo = (bool)dr[fieldName];
+            var isChecked = (bool)dr[fieldName];
             var path = dr[o_Right.s模块ID].ToString();
             TreeNode nd1 = findfromParent(path);
 
             if (nd1 == null)
                 return;
 
-            nd1.Checked = bloo;
+            nd1.Checked = isChecked;
 
         }
 

@@ -37,7 +37,7 @@ namespace RightManage
         #region 初始化界面
         private void Load_图片资源()
         {
-            Image AddGil = Parameters.Properties.Resources.令牌_添加;
+            Image AddGif = Parameters.Properties.Resources.令牌_添加;
             Image PersonalGif = Parameters.Properties.Resources.个性化;
             Image SheetGif = Parameters.Properties.Resources.表格;
             Image StopGif = Parameters.Properties.Resources.停用;
@@ -46,7 +46,7 @@ namespace RightManage
 
             // Without 32-bit depth, transparent icons would get a black background.
             imageListMain.ColorDepth = ColorDepth.Depth32Bit;//设置ImageList色彩深度避免透明图片变成黑色背景
-            imageListMain.Images.Add("添加", AddGil);
+            imageListMain.Images.Add("添加", AddGif);
             imageListMain.Images.Add("默认开单方案", PersonalGif);
             imageListMain.Images.Add("列表显示方案", SheetGif);
             imageListMain.Images.Add("停用", StopGif);
