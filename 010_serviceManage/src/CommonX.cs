@@ -309,13 +309,13 @@ namespace service_Manage
                 System.IO.StreamReader sr = new System.IO.StreamReader(woResp.GetResponseStream(), System.Text.Encoding.GetEncoding("utf-8"));
 
                 ss = sr.ReadToEnd();
-                string ssLora = "您现在的 IP：";
+                string ssAfter = "您现在的 IP：";
                 string ssBefore = "<br />";
 
                 // The text between the marker and the last closing tag is taken. If a marker is
                 // missing, IndexOf or LastIndexOf returns -1, Substring may throw, and the catch
                 // turns that into an empty result.
-                ss = ss.Substring(ss.IndexOf(ssLora) + ssLora.Length, ss.LastIndexOf(ssBefore) - ss.IndexOf(ssLora) - ssLora.Length);
+                ss = ss.Substring(ss.IndexOf(ssAfter) + ssAfter.Length, ss.LastIndexOf(ssBefore) - ss.IndexOf(ssAfter) - ssAfter.Length);
             }
             catch
             {
@@ -342,10 +342,10 @@ namespace service_Manage
                 System.IO.StreamReader sr = new System.IO.StreamReader(woResp.GetResponseStream(), System.Text.Encoding.GetEncoding("utf-8"));
 
                 ss = sr.ReadToEnd();
-                string ssLora = "<h2>";
+                string ssAfter = "<h2>";
                 string ssBefore = ")</h2>";
 
-                ss = ss.Substring(ss.IndexOf(ssLora) + ssLora.Length, ss.LastIndexOf(ssBefore) - ss.IndexOf(ssLora) - ssLora.Length);
+                ss = ss.Substring(ss.IndexOf(ssAfter) + ssAfter.Length, ss.LastIndexOf(ssBefore) - ss.IndexOf(ssAfter) - ssAfter.Length);
             }
             catch
             {

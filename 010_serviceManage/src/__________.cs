@@ -157,7 +157,7 @@ namespace service_Manage
                 _myService.CertificationProxyValue = CertificationProxyValue;
                 // The plan ID is sent only after int.TryParse succeeds and is rebuilt from the
                 // parsed integer, so the text added to the filter can only be a number.
-                os_CloudServer salves = _myService.Get_CloudServers("and 备份方案ID=" + int_备份方案ID.ToString(), ref Err);
+                os_CloudServer servers = _myService.Get_CloudServers("and 备份方案ID=" + int_备份方案ID.ToString(), ref Err);
 
                 // A non-empty Err from the service is thrown here so that it goes through the same
                 // catch path as transport exceptions and gets the same message mapping.
@@ -165,7 +165,7 @@ namespace service_Manage
                 {
                     throw new Exception(Err);
                 }
-                return salves;
+                return servers;
             }
             catch (Exception exception)
             {
@@ -196,13 +196,13 @@ namespace service_Manage
                 CertificationProxyValue.Key = KeyManage.CreateKey(global_Set.int_ServerRentID.ToString());
                 _myService.CertificationProxyValue = CertificationProxyValue;
 
-                os_CloudServer salves = _myService.Get_UserCloudServers(user_卡号, user_密码, ref Err);
+                os_CloudServer servers = _myService.Get_UserCloudServers(user_卡号, user_密码, ref Err);
 
                 if (!string.Equals(Err, ""))
                 {
                     throw new Exception(Err);
                 }
-                return salves;
+                return servers;
             }
             catch (Exception exception)
             {
