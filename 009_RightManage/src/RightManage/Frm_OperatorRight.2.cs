@@ -44,9 +44,9 @@ namespace RightManage {
 				return;
 			}
 			DataRowView[] array2 = array;
-			for (int num = 0; num < array2.Length; num++) {
-				DataRowView obj = array2[num];
-				string sID = obj["权限ID"].ToString();
+			for (int i = 0; i < array2.Length; i++) {
+				DataRowView row = array2[i];
+				string sID = row["权限ID"].ToString();
 				// ID "1" is left out of the tree when costing uses the 分步法 method.
 				if (sID == "1" && global_Set.成本核算方式 == Type_成本核算.分步法.ToString()) {
 					continue;
@@ -62,7 +62,7 @@ namespace RightManage {
 						continue;
 					}
 				}
-				treeNode = tnParent.Nodes.Add(obj["菜单标题"].ToString());
+				treeNode = tnParent.Nodes.Add(row["菜单标题"].ToString());
 				treeNode.Tag = sID;
 				treeNode.Checked = false;
 				this.CreateTreeNode(dv, treeNode);
@@ -130,23 +130,23 @@ namespace RightManage {
 				return null;
 			}
 			try {
-				int num = 0;
+				int i = 0;
 				// The list is scanned with an index because matched entries are removed while the
 				// loop is running.
-				while (num < Array_RightID.Count) {
-					int num4 = (int)Array_RightID[num];
+				while (i < Array_RightID.Count) {
+					int rightID = (int)Array_RightID[i];
 					// A Tag that is not numeric throws here. The empty catch swallows it, so
 					// the search still goes on into the node's children.
-					if (Convert.ToInt32(tnParent.Tag) == num4) {
+					if (Convert.ToInt32(tnParent.Tag) == rightID) {
 						if (sFunction == "系统管理") {
 							tnParent.Checked = true;
 						}
 						if (sFunction == "控件按钮") {
 							tnParent.ForeColor = Color.FromArgb(16744576);
 						}
-						Array_RightID.RemoveAt(num);
+						Array_RightID.RemoveAt(i);
 					}
-					num++;
+					i++;
 				}
 			} catch {
 			}

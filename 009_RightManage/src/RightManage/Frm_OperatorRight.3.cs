@@ -116,7 +116,7 @@ namespace RightManage
 
         private void SaveTreeAll(TreeNode tnParent, Parameters.o_OperatorRight objTmp, ref int iAddCount, ref int iDelCount)
         {
-            bool flag;
+            bool isSaved;
             // The node tagged "898989" only groups children and has no permission of its own; it
             // is skipped but its children are still walked.
             if ((string)tnParent.Tag != "898989")
@@ -125,8 +125,8 @@ namespace RightManage
                 objTmp.权限ID = Convert.ToInt32((string)tnParent.Tag);
                 // Counts only rise when SaveOperatorRight reports success, so checked nodes count
                 // as added and unchecked ones as deleted.
-                flag = SaveOperatorRight(objTmp, tnParent.Checked);
-                if (flag)
+                isSaved = SaveOperatorRight(objTmp, tnParent.Checked);
+                if (isSaved)
                 {
                     if (tnParent.Checked)
                     {
