@@ -23,8 +23,7 @@ namespace RightManage {
 			if (os_Right != null && os_Right.isValid) {
 				ArrayList arrayList = new ArrayList();
 				for (int i = 0; i < os_Right.objs.Length; i++) {
-					int num = os_Right.objs[i].权限ID;
-					arrayList.Add(num);
+					arrayList.Add(os_Right.objs[i].权限ID);
 				}
 				// The IDs go into a list so that one pass over the tree can tick every granted
 				// right. A matched ID is removed from the list as soon as it is found.
@@ -43,9 +42,8 @@ namespace RightManage {
 			if (array.Length == 0) {
 				return;
 			}
-			DataRowView[] array2 = array;
-			for (int i = 0; i < array2.Length; i++) {
-				DataRowView row = array2[i];
+			for (int i = 0; i < array.Length; i++) {
+				DataRowView row = array[i];
 				string sID = row["权限ID"].ToString();
 				// ID "1" is left out of the tree when costing uses the 分步法 method.
 				if (sID == "1" && global_Set.成本核算方式 == Type_成本核算.分步法.ToString()) {
@@ -88,8 +86,7 @@ namespace RightManage {
 			if (array.Length == 0) {
 				return;
 			}
-			DataRowView[] array2 = array;
-			foreach (DataRowView dataRowView in array2) {
+			foreach (DataRowView dataRowView in array) {
 				// The child node is labelled with its ID, and the next level is looked
 				// up by that value.
 				TreeNode treeNode = tnParent.Nodes.Add(dataRowView["ID"].ToString());
