@@ -472,7 +472,7 @@ namespace Finance
         /// </summary>
         private void Init资产分类()
         {
-            os_Finance_ZiChan os = (os_Finance_ZiChan)biz_Finance_ZiChan.Query_osByCond("1=1");
+            os_Finance_ZiChan os = biz_Finance_ZiChan.Query_osByCond("1=1");
             if (os != null && os.objs != null && os.objs.Length > 0)
             {
                 foreach (o_Finance_ZiChan o in os.objs)
@@ -511,7 +511,7 @@ namespace Finance
             {
                 // Single quotes are doubled because the name is placed inside an SQL string
                 // literal.
-                o资产 = (o_Finance_ZiChan)biz_Finance_ZiChan.Query_oByCond("名称='" + cb_资产分类.Text.Replace("'", "''") + "'");
+                o资产 = biz_Finance_ZiChan.Query_oByCond("名称='" + cb_资产分类.Text.Replace("'", "''") + "'");
             }
 
             if (o资产 == null)

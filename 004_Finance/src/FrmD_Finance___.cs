@@ -73,7 +73,7 @@ namespace Finance
         {
             // "1=1" loads every asset class; the same list fills both the source and target
             // selectors.
-            os_Finance_ZiChan os = (os_Finance_ZiChan)biz_Finance_ZiChan.Query_osByCond("1=1");
+            os_Finance_ZiChan os = biz_Finance_ZiChan.Query_osByCond("1=1");
 
             if (os != null)
             {
@@ -220,7 +220,7 @@ namespace Finance
 
             // Quotes in the account name are doubled before being embedded in the condition
             // string, so a name containing ' still forms a single literal.
-            o_Finance_ZiChan os = (o_Finance_ZiChan)biz_Finance_ZiChan.Query_oByCond(
+            o_Finance_ZiChan os = biz_Finance_ZiChan.Query_oByCond(
                 "名称='" + this.cb_从资产分类.Text.Replace("'", "''") + "'");
             if (os == null)
             {
@@ -231,7 +231,7 @@ namespace Finance
                 return;
             }
 
-            o_Finance_ZiChan os2 = (o_Finance_ZiChan)biz_Finance_ZiChan.Query_oByCond(
+            o_Finance_ZiChan os2 = biz_Finance_ZiChan.Query_oByCond(
                 "名称='" + this.cb_到资产分类.Text.Replace("'", "''") + "'");
             if (os2 == null)
             {

@@ -120,7 +120,7 @@ namespace Finance
         {
             Parameters.db_Piao_In db_03_In = new db_Piao_In();
 
-            DataSet ds = (DataSet)db_03_In.Get_dt_In_ForPay(" and fd_PiaoID in(" + this._strPiaoIDs + ")");
+            DataSet ds = db_03_In.Get_dt_In_ForPay(" and fd_PiaoID in(" + this._strPiaoIDs + ")");
 
             this.dgv_Main.Rows.Clear();
             if ((ds == null) || (ds.Tables[0].Rows.Count <= 0))

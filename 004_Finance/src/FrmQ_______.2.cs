@@ -119,7 +119,7 @@ namespace Finance
             // The box is locked so the starting ID read by the check loop cannot change between a
             // pause and a resume. Clear_变量 unlocks it.
             this.txt_供应商ID.Enabled = false;
-            this._dt_供应商应付 = (DataTable)CheckData.Get_供应商应付();
+            this._dt_供应商应付 = CheckData.Get_供应商应付();
 
             if (this._dt_供应商应付 == null)
             {

@@ -49,7 +49,7 @@ namespace Finance
             txt_顾客ID.Enabled = false;
 
             //取下所有顾客ID，存入内存
-            _dt_顾客预收 = (DataTable)CheckData.Get_全部顾客();
+            _dt_顾客预收 = CheckData.Get_全部顾客();
 
             // Without customer data the button text stays 开始检查 and nothing runs.
             if (_dt_顾客预收 == null)
@@ -239,7 +239,7 @@ namespace Finance
 
             // The ID is converted to an integer before it is joined into the where clause, so only
             // a number reaches it.
-            DataSet ds = (DataSet)(new db_YingSF_rec().Select_预收往来记录(" where 顾客ID=" + DataType.strToInt(str_顾客ID).ToString()));
+            DataSet ds = new db_YingSF_rec().Select_预收往来记录(" where 顾客ID=" + DataType.strToInt(str_顾客ID).ToString());
 
             if (ds == null)
             {
@@ -247,7 +247,7 @@ namespace Finance
                 return;
             }
 
-            DataTable dataTable = (DataTable)ds.Tables[0];
+            DataTable dataTable = ds.Tables[0];
             dgv_往来.DataSource = dataTable;
         }
 

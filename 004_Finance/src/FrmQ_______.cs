@@ -32,7 +32,7 @@ namespace Finance
             if (this.txt_顾客ID.Text.Trim().CompareTo("") != 0)
             {
                 txt_顾客ID.Enabled = false;
-                _dt_顾客应收 = (DataTable)new Parameters.db_YingSF_rec().db_select_By_All(1).Tables[0];// 顾客应收表
+                _dt_顾客应收 = new Parameters.db_YingSF_rec().db_select_By_All(1).Tables[0];// 顾客应收表
                 if (_dt_顾客应收 == null)
                 {
                     return;
@@ -207,7 +207,7 @@ namespace Finance
                 DataSet _ds = new Parameters.db_YingSF_rec().db_select_By_customerId(str_顾客ID);
                 if (_ds != null)
                 {
-                    DataTable _dt = (DataTable)_ds.Tables[0];
+                    DataTable _dt = _ds.Tables[0];
                     decimal deci_余额 = 0;
                     foreach (DataRow dr in _dt.Rows)
                     {
@@ -243,7 +243,7 @@ namespace Finance
             if (this.txt_顾客ID2.Text.Trim().CompareTo("") != 0)
             {
                 txt_顾客ID2.Enabled = false;
-                _dt_顾客应收2 = (DataTable)new Parameters.db_YingSF_rec().db_select_By_All(2).Tables[0];// 顾客应收表
+                _dt_顾客应收2 = new Parameters.db_YingSF_rec().db_select_By_All(2).Tables[0];// 顾客应收表
                 if (_dt_顾客应收2 == null)
                 {
                     return;

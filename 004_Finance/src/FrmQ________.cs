@@ -239,7 +239,7 @@ namespace Finance
             单据编码 = this.dgv_往来.SelectedRows[0].Cells["单据编码"].Value.ToString();
             if (单据编码 == "") return false;
 
-            o_YingSF_rec y = (o_YingSF_rec)biz_YingSF_rec.Query_oByID(单据编码);
+            o_YingSF_rec y = biz_YingSF_rec.Query_oByID(单据编码);
             if (y == null) return false;
 
             // The permission check runs only after the record has been loaded, so an empty or

@@ -120,7 +120,7 @@ namespace Finance
                         MessageBox.Show("请选择正确记录！");
                         return;
                     }
-                    ds = (DataSet)new Parameters.db_YingSF_rec().SelectPiaoDetailBy多采购票(ID);
+                    ds = new Parameters.db_YingSF_rec().SelectPiaoDetailBy多采购票(ID);
 
                     // When there are no detail lines, the hidden export grid is cleared and the
                     // method returns before asking for a file path.

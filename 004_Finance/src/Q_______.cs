@@ -633,7 +633,7 @@ namespace Finance
                 return;
             }
             else
-            { ds = (DataSet)new Parameters.db_YingSF_rec().Select_预付往来记录(" and  db_YingSF_rec.来往单位ID = " + Frame.DataType.strToInt(str_供应商ID));
+            { ds = new Parameters.db_YingSF_rec().Select_预付往来记录(" and  db_YingSF_rec.来往单位ID = " + Frame.DataType.strToInt(str_供应商ID));
             // With no result set, the record grid is emptied rather than left showing another
             // supplier.
             if (ds == null)
@@ -641,7 +641,7 @@ namespace Finance
                 dgv_往来.DataSource = null;
                 return;
             }
-            dt = (DataTable)(ds.Tables[0]);
+            dt = ds.Tables[0];
             dgv_往来.DataSource = dt;
             }
             
