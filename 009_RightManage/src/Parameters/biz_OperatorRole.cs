@@ -73,7 +73,7 @@ namespace Parameters
         public static os_OperatorRole QueryAll()
         {
             db_OperatorRole theDB = new db_OperatorRole();
-            DataSet theSet = (DataSet)theDB.SelectAll();
+            DataSet theSet = theDB.SelectAll();
 
             os_OperatorRole outObj = new os_OperatorRole();
             if (outObj.Mapping(theSet))

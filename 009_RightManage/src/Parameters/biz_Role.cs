@@ -37,7 +37,7 @@ namespace Parameters
         public static os_Role QueryAll()
         {
             db_Role theDB = new db_Role();
-            DataSet theSet = (DataSet)theDB.SelectAll();
+            DataSet theSet = theDB.SelectAll();
 
             os_Role outObj = new os_Role();
             if (outObj.Mapping(theSet))
@@ -51,7 +51,7 @@ namespace Parameters
         public static os_Role QueryByOperator(string strOperatorID)
         {
             db_Role theDB = new db_Role();
-            DataSet theSet = (DataSet)theDB.SelectByOperator(strOperatorID);
+            DataSet theSet = theDB.SelectByOperator(strOperatorID);
 
             os_Role outObj = new os_Role();
             if (outObj.Mapping(theSet))

@@ -213,7 +213,7 @@ namespace Parameters
             string sqlStr = "select * from " + db_TableNameStr.view_Operator;
 
             sqlStr += " order by 操作员ID";
-            return (DataSet)dbFunction.GetDataSet(sqlStr);
+            return dbFunction.GetDataSet(sqlStr);
 
         }
 
@@ -227,14 +227,14 @@ namespace Parameters
             string sqlStr = CommonInformation.SelectSQL;
             sqlStr += " WHERE " + db_TableFieldStr.tb_Operator_操作员ID + "='" + SqlText(str_操作员ID) + "'";
 
-            return (DataSet)dbFunction.GetDataSet(sqlStr);
+            return dbFunction.GetDataSet(sqlStr);
         }
 
         public DataSet SelectByCond(string cond)
         {
             string sqlStr = CommonInformation.SelectSQL + " WHERE " + cond;
 
-            return (DataSet)dbFunction.GetDataSet(sqlStr);
+            return dbFunction.GetDataSet(sqlStr);
         }
 
 
@@ -271,7 +271,7 @@ namespace Parameters
                                 Where A.科室ID = B.科室ID  ";
             sqlStr = sqlStr + cond;
 
-            return (DataSet)dbFunction.GetDataSet(sqlStr);
+            return dbFunction.GetDataSet(sqlStr);
         }
 
 
@@ -283,7 +283,7 @@ namespace Parameters
         public DataSet SelectAllByCond(string cond)
         {
             string sqlStr = "SELECT * FROM YPI_Operator  " + cond;
-            return (DataSet)dbFunction.GetDataSet(sqlStr);
+            return dbFunction.GetDataSet(sqlStr);
         }
 
         /// <summary>
@@ -294,7 +294,7 @@ namespace Parameters
         public DataSet getOperatorIDAndNameByOfficeName(string OfficeName)
         {
             string sqlStr = "SELECT 操作员ID, 姓名 FROM YPI_Operator where 是否停用 = '否' and 科室ID = (select 科室ID from ypi_科室表 where 科室名 = '" + SqlText(OfficeName) + "')";
-            return (DataSet)dbFunction.GetDataSet(sqlStr);
+            return dbFunction.GetDataSet(sqlStr);
         }
 
         /// <summary>
@@ -325,7 +325,7 @@ namespace Parameters
         {
             string sqlStr = "select * from " + db_TableNameStr.tb_Operator;
             sqlStr = sqlStr + " WHERE " + db_TableFieldStr.tb_Operator_科室ID + " = '" + SqlText(sOfficeID) + "'";
-            return (DataSet)dbFunction.GetDataSet(sqlStr);
+            return dbFunction.GetDataSet(sqlStr);
         }
 		
 		/// <summary>
@@ -352,7 +352,7 @@ namespace Parameters
             {
                 sqlStr = sqlStr + " and " + " 科室ID = '" + SqlText(sOfficeID) + "'";
             }
-            return (DataSet)dbFunction.GetDataSet(sqlStr);
+            return dbFunction.GetDataSet(sqlStr);
         }
 		
 		/// <summary>

@@ -995,7 +995,7 @@ namespace Parameters
             // The placeholder is replaced with the escaped operator ID, and the ID sits inside
             // quotes in both parts.
             selString = selString.Replace("{OperatorID}", SqlText(strOperatorID));
-            return (DataSet)dbFunction.GetDataSet(selString);
+            return dbFunction.GetDataSet(selString);
         }
 
         /// <summary>
@@ -1008,7 +1008,7 @@ namespace Parameters
             string selString;
             selString = "SELECT 权限ID FROM RoleRight WHERE RoleID ='{OperatorID}'";
             selString = selString.Replace("{OperatorID}", SqlText(strOperatorID));
-            return (DataSet)dbFunction.GetDataSet(selString);
+            return dbFunction.GetDataSet(selString);
         }
 
         /// <summary>
@@ -1020,7 +1020,7 @@ namespace Parameters
         {
             string selString;
             selString = "select 权限ID FROM OperatorRight WHERE 操作员ID ='" + SqlText(strOperatorID) + "'";
-            return (DataSet)dbFunction.GetDataSet(selString);
+            return dbFunction.GetDataSet(selString);
         }
 
         /// <summary>
@@ -1032,7 +1032,7 @@ namespace Parameters
         {
             string selString;
             selString = "select 权限ID FROM RoleRight WHERE RoleID ='" + SqlText(strRoleID) + "'";
-            return (DataSet)dbFunction.GetDataSet(selString);
+            return dbFunction.GetDataSet(selString);
         }
 
         #region 比较自动添加
@@ -1060,7 +1060,7 @@ namespace Parameters
                     return "没有查询到任何权限信息！";
                 }
 
-                DataSet ds1 = (DataSet)dbFunction.GetDataSet("SELECT * FROM RoleRight");
+                DataSet ds1 = dbFunction.GetDataSet("SELECT * FROM RoleRight");
 
                 if (ds1 == null || ds1.Tables[0].Rows.Count < 1)
                 {

@@ -61,7 +61,7 @@ namespace Parameters
             // Descending 角色ID lists the highest IDs, the newest roles, first.
             strSql = strSql + " order by 角色ID";
             strSql = strSql + " desc";
-            return (DataSet)(dbFunction.GetDataSet(strSql));
+            return dbFunction.GetDataSet(strSql);
         }
 
         public DataSet SelectByOperator(string strOperatorID)
@@ -78,7 +78,7 @@ namespace Parameters
             strSql = "select * from t_role";
             strSql = strSql + " where ";
             strSql = strSql + "角色ID in (select 角色ID from 操作员角色表 where 操作员ID = " + nOperatorID.ToString() + ")";
-            return (DataSet)(dbFunction.GetDataSet(strSql));
+            return dbFunction.GetDataSet(strSql);
         }
     }
 }

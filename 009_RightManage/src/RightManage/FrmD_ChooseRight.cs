@@ -64,7 +64,7 @@ namespace RightManage
             {
                 strSql = strSql + " AND biz_Right.biz_RightType NOT IN (" + _strNoShowRights + ")";
             }
-            os_Right osRightList = (os_Right)Parameters.biz_Right.QueryByCondition(strSql);
+            os_Right osRightList = Parameters.biz_Right.QueryByCondition(strSql);
             // On a null or invalid result the grid stays unbound, so OK later returns at the row
             // count check.
             if (osRightList == null)
@@ -111,7 +111,7 @@ namespace RightManage
             // Drops the trailing comma, e.g. "3,7," becomes "3,7"; iTemp > 0 guarantees at least
             // one entry.
             _strRightIDs = _strRightIDs.Substring(0, _strRightIDs.Length - 1);
-            os_Right osRight = (os_Right)Parameters.biz_Right
+            os_Right osRight = Parameters.biz_Right
                 .QueryByCondition("biz_RightID IN (" + _strRightIDs + ")");
             if (osRight == null || osRight.objs == null)
             {

@@ -118,7 +118,7 @@ namespace RightManage
             }
             if (_strOperatorType == "修改" && chk_是否停用.Checked)
             {
-                o_Right right = (o_Right)biz_Right.os_NowOperatorRights.getRight("系统管理", "操作员管理");
+                o_Right right = biz_Right.os_NowOperatorRights.getRight("系统管理", "操作员管理");
                 if (right != null)
                 {
                     string strCond = "操作员ID<>" + DataType.strToInt(txt_操作员ID.Text).ToString() + " and 是否停用='否' and 权限ID like '%," + right.权限ID + ",%'";
@@ -135,7 +135,7 @@ namespace RightManage
             {
                 strNameCond = strNameCond + " and 操作员ID<>" + DataType.strToInt(txt_操作员ID.Text).ToString();
             }
-            os_Operator osOperator = (os_Operator)biz_Operator.Query_osByCond(strNameCond);
+            os_Operator osOperator = biz_Operator.Query_osByCond(strNameCond);
             if (osOperator != null && osOperator.objs != null && osOperator.objs.Length > 0)
             {
                 MessageBox.Show("该姓名已存在，请重新输入！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -410,7 +410,7 @@ namespace RightManage
                 chk_是否停用.Checked = false;
                 return;
             }
-            os_Operator osOperator = (os_Operator)biz_Operator.Query_osByCond("是否停用='否' and 操作员ID<>" + DataType.strToInt(txt_操作员ID.Text).ToString());
+            os_Operator osOperator = biz_Operator.Query_osByCond("是否停用='否' and 操作员ID<>" + DataType.strToInt(txt_操作员ID.Text).ToString());
             if (osOperator == null)
             {
                 MessageBox.Show("系统权限尚未加载,操作无效！");
@@ -420,7 +420,7 @@ namespace RightManage
             bool bHaveRight = false;
             foreach (o_Operator op in osOperator.objs)
             {
-                os_Right osRight = (os_Right)biz_Right.QueryAllByOperator(op.操作员ID.ToString());
+                os_Right osRight = biz_Right.QueryAllByOperator(op.操作员ID.ToString());
                 if (osRight != null && osRight.HaveRight("系统管理", "操作员管理"))
                 {
                     bHaveRight = true;

@@ -18,7 +18,7 @@ namespace RightManage
         private void FrmD_报表查看权_Load(object sender, EventArgs e)
         {
             dgv_Main.AutoGenerateColumns = false;
-            os_CustomReport os = (os_CustomReport)biz_CustomReport.Query_osByCond("1=1");
+            os_CustomReport os = biz_CustomReport.Query_osByCond("1=1");
             if (os != null)
             {
                 dgv_Main.DataSource = os.objs;
@@ -31,7 +31,7 @@ namespace RightManage
             {
                 reportIDs = "reportID in" + "(" + toIdList(_reportIDs) + ")";
             }
-            os_CustomReport osSel = (os_CustomReport)biz_CustomReport.Query_osByCond(reportIDs);
+            os_CustomReport osSel = biz_CustomReport.Query_osByCond(reportIDs);
             if (osSel == null)
                 return;
             // With no IDs there is nothing to pre-tick. This check trims, while the one above does
@@ -139,7 +139,7 @@ namespace RightManage
             else
             {
                 string str = "reportID in" + "(" + toIdList(reportIDs) + ")";
-                os_CustomReport os = (os_CustomReport)biz_CustomReport.Query_osByCond(str);
+                os_CustomReport os = biz_CustomReport.Query_osByCond(str);
                 if (os != null)
                 {
                     foreach (o_CustomReport osTmp in os.objs)

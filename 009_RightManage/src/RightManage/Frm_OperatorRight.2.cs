@@ -38,7 +38,7 @@ namespace RightManage {
 			TreeNode treeNode = null;
 			// FindRows only works if the caller has sorted dv on the column that holds the
 			// parent's ID (the node's Tag). With no match, the parent keeps no children.
-			DataRowView[] array = (DataRowView[])dv.FindRows(tnParent.Tag);
+			DataRowView[] array = dv.FindRows(tnParent.Tag);
 			if (array.Length == 0) {
 				return;
 			}
@@ -82,7 +82,7 @@ namespace RightManage {
 			dataView.Sort = "[ParentMenuItemID]";
 			// The full table is read again on every recursive call. Recursion stops at the first
 			// node that has no matching rows.
-			DataRowView[] array = (DataRowView[])dataView.FindRows(tnParent.Text);
+			DataRowView[] array = dataView.FindRows(tnParent.Text);
 			if (array.Length == 0) {
 				return;
 			}

@@ -162,7 +162,7 @@ namespace RightManage
             // ID lets FindRows(0) return the top-level menu rows.
             dvRight.RowFilter = "上级菜单ID>=0";
             dvRight.Sort = "上级菜单ID";
-            drvRights = (DataRowView[])dvRight.FindRows(0);
+            drvRights = dvRight.FindRows(0);
             if (drvRights.Length == 0)
             {// 退出
                 return;

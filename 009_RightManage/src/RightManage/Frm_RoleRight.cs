@@ -595,7 +595,7 @@ namespace RightManage
         {
             // An empty condition loads the choices for the combo box. It is shown only when the
             // result is non-null and valid; otherwise the combo keeps no data source.
-            os_Right or = (os_Right)biz_Right.QueryByCond("业务逻辑权限", "");
+            os_Right or = biz_Right.QueryByCond("业务逻辑权限", "");
             if (or != null)
             {
                 if (or.isValid)
@@ -614,7 +614,7 @@ namespace RightManage
         {
             // 将权限表中的菜单数据加入
             db_Right db_r = new db_Right();
-            DataSet ds1 = (DataSet)db_r.SelectByCond("菜单权限", "");
+            DataSet ds1 = db_r.SelectByCond("菜单权限", "");
             if (ds1 == null) return;
             if (ds1.Tables[0] == null)
             {
@@ -730,7 +730,7 @@ namespace RightManage
         /// </summary>
        	private void ShowTab_RoleOperationRight(string RoleID)
 		{
-            os_BizRight = (os_Right)biz_Right.QueryByCond("业务逻辑权限", RoleID);
+            os_BizRight = biz_Right.QueryByCond("业务逻辑权限", RoleID);
             if (os_BizRight != null)
             {
                 if (os_BizRight.isValid)
@@ -755,8 +755,8 @@ namespace RightManage
        	private void ShowTab_RoleRight(int iRoleID)
         {
             // Menu rights and business rights are fetched separately for the same role ID.
-            os_MenuRight = (os_Right)biz_Right.QueryByCond("菜单权限", iRoleID.ToString());
-            os_BizRight = (os_Right)biz_Right.QueryByCond("业务逻辑权限", iRoleID.ToString());
+            os_MenuRight = biz_Right.QueryByCond("菜单权限", iRoleID.ToString());
+            os_BizRight = biz_Right.QueryByCond("业务逻辑权限", iRoleID.ToString());
 
             //显示菜单权限值
             int i;
