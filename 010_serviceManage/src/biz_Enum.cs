@@ -76,7 +76,7 @@ namespace service_Manage
                 return;
             }
 
-            os_Enum os_myType = (os_Enum)QueryAll(myType);
+            os_Enum os_myType = QueryAll(myType);
 
             // QueryAll returns null for an enum with no constants, so the list is cleared rather
             // than bound.
