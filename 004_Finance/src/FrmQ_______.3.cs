@@ -223,7 +223,7 @@ namespace Finance
             {
                 return;
             }
-            string str = (string)DataType.string_from_obj(dgv_预收差异.CurrentRow.Cells["顾客ID"].Value);
+            string str = DataType.string_from_obj(dgv_预收差异.CurrentRow.Cells["顾客ID"].Value);
             ReFresh_顾客应收明细(str);
         }
 

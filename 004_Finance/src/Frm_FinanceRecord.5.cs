@@ -86,7 +86,7 @@ namespace Finance
 
             // 作废 reports failure as a non-empty message; only an empty string counts as success
             // and lets the refresh run.
-            string s = (string)Biz_Finance.Kill_FinanceRecord(oPayoutRecord);
+            string s = Biz_Finance.Kill_FinanceRecord(oPayoutRecord);
             if (s != "")
             {
                 MessageBox.Show("作废记录失败:" + s);
