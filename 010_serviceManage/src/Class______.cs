@@ -167,7 +167,7 @@ namespace service_Manage
                             CommonX.Write_出错信息(ctrl_显示, "保存云备份成功日期出错：", item.DBName);
                         }
                         //统计
-                        string msg = (string)Class_云备份功能函数.do_上传云备份统计情况(int_ServerRentID, item.DBName);
+                        string msg = Class_云备份功能函数.do_上传云备份统计情况(int_ServerRentID, item.DBName);
                         if (msg == "")
                         {
                             CommonX.Write_出错信息(ctrl_显示, "云备份统计情况已上传", msg);
