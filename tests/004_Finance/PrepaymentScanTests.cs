@@ -1,5 +1,5 @@
 // The prepayment anomaly scans (FrmQ_查询异常预收 over the customers, FrmQ_查询异常预付 over the suppliers) check each
-// booked prepayment, less its opening amount, against the payment records (GLCustomer / GLSupplier, Schema.sql 007):
+// booked prepayment, less its opening amount, against the payment records (views GLCustomer / GLSupplier):
 // they run through every customer or supplier to the end; one whose records agree is not listed, one without is.
 using System.Windows.Forms;
 using Finance;
