@@ -27,7 +27,7 @@ namespace RightManage {
 				}
 				// The IDs go into a list so that one pass over the tree can tick every granted
 				// right. A matched ID is removed from the list as soon as it is found.
-				this.FindNodeExt_New((TreeNode)this.tree_Menu.Nodes[0], ref arrayList, "系统管理");
+				this.FindNodeExt_New(this.tree_Menu.Nodes[0], ref arrayList, "系统管理");
 			}
 			// Colouring runs after ticking, so a node can end up both ticked and coloured.
 			this.AddTreeRoleRight(iOperatorID);
@@ -197,7 +197,7 @@ namespace RightManage {
 			checked {
 				for (int i = 0; i < os_Right.objs.Length; i++) {
 					int iRightID = os_Right.objs[i].权限ID;
-					this.FindNodeExt((TreeNode)this.tree_Menu.Nodes[0], iRightID, "控件按钮");
+					this.FindNodeExt(this.tree_Menu.Nodes[0], iRightID, "控件按钮");
 				}
 			}
 		}
