@@ -43,20 +43,20 @@ namespace ItemsSetting
         {
             // Column visibility depends on the logged-in user name; with is_保存 false one column is
             // hidden for that user and three others for everyone else.
-            if (global_Set.UserName == loWignzSPu3VKc64RTd(88550))
+            if (global_Set.UserName == GetString(88550))
             {
                 if (!dgvToolButton1.is_保存)
                 {
-                    dgv_Main.Columns[loWignzSPu3VKc64RTd(97366)].Visible = false;
+                    dgv_Main.Columns[GetString(97366)].Visible = false;
                 }
             }
             else
             {
                 if (!dgvToolButton1.is_保存)
                 {
-                    dgv_Main.Columns[loWignzSPu3VKc64RTd(87898)].Visible = false;
-                    dgv_Main.Columns[loWignzSPu3VKc64RTd(87912)].Visible = false;
-                    dgv_Main.Columns[loWignzSPu3VKc64RTd(87926)].Visible = false;
+                    dgv_Main.Columns[GetString(87898)].Visible = false;
+                    dgv_Main.Columns[GetString(87912)].Visible = false;
+                    dgv_Main.Columns[GetString(87926)].Visible = false;
                 }
             }
         }
@@ -73,7 +73,7 @@ namespace ItemsSetting
             // uses that filter.
             isloaded = true;
             _enum_特定商品类型 = enum_特定商品.非停用;
-            btn_特定商品.Text = loWignzSPu3VKc64RTd(109130);
+            btn_特定商品.Text = GetString(109130);
             RefreshData();
         }
 
@@ -103,24 +103,24 @@ namespace ItemsSetting
                 {
                     // Copy-new reads the key from CurrentRow, the cell under the caret; delete
                     // reads SelectedRows[0] instead, so the two can act on different rows.
-                    string strNumber = dgv_Main.CurrentRow.Cells[loWignzSPu3VKc64RTd(89524)].Value.ToString();
+                    string strNumber = dgv_Main.CurrentRow.Cells[GetString(89524)].Value.ToString();
                     _商品ID = Convert.ToInt32(strNumber);
                     o_Goods goodsInfo = (o_Goods)biz_Goods.Query_oByID(strNumber);
                     if (goodsInfo == null)
                     {
-                        System.Windows.Forms.MessageBox.Show(loWignzSPu3VKc64RTd(109148));
+                        System.Windows.Forms.MessageBox.Show(GetString(109148));
                         return;
                     }
                     // The copy is opened with R_or_int_Initial reset to 0, so the new product does
                     // not inherit the source product's initial value.
                     goodsInfo.库存总金额 = 0;
                     FrmInput = new FrmD_InputGoods();
-                    FrmInput._strOperatorType = loWignzSPu3VKc64RTd(634);
+                    FrmInput._strOperatorType = GetString(634);
                     FrmInput._oGoods = goodsInfo;
                     // Category name and number come from the grid row, not the tree, so a copy
                     // keeps the source product's category even when another tree node is selected.
-                    FrmInput._GoodsTypeName = dgv_Main.CurrentRow.Cells[loWignzSPu3VKc64RTd(88414)].Value.ToString();
-                    FrmInput._GoodsTypeNumber = dgv_Main.CurrentRow.Cells[loWignzSPu3VKc64RTd(97920)].Value.ToString();
+                    FrmInput._GoodsTypeName = dgv_Main.CurrentRow.Cells[GetString(88414)].Value.ToString();
+                    FrmInput._GoodsTypeNumber = dgv_Main.CurrentRow.Cells[GetString(97920)].Value.ToString();
                 }
                 else
                 {
@@ -130,7 +130,7 @@ namespace ItemsSetting
             else
             {
                 FrmInput = new FrmD_InputGoods();
-                FrmInput._strOperatorType = loWignzSPu3VKc64RTd(646);
+                FrmInput._strOperatorType = GetString(646);
                 FrmInput._oGoods = null;
                 // Level 0 is the tree root; only a deeper node passes its category to the input
                 // form, otherwise the new product starts with no category filled in.
@@ -162,7 +162,7 @@ namespace ItemsSetting
             }
             if (dgv_Main.CurrentRow != null)
             {
-                string strNumber = dgv_Main.CurrentRow.Cells[loWignzSPu3VKc64RTd(89524)].Value.ToString();
+                string strNumber = dgv_Main.CurrentRow.Cells[GetString(89524)].Value.ToString();
                 // Convert.ToInt32 throws if the ID cell is not an integer, before GetByID is
                 // reached.
                 _商品ID = Convert.ToInt32(strNumber);
@@ -171,9 +171,9 @@ namespace ItemsSetting
                 {
                     FrmD_InputGoods FrmInput = new FrmD_InputGoods();
                     FrmInput._oGoods = goodsInfo;
-                    FrmInput._strOperatorType = loWignzSPu3VKc64RTd(668);
-                    FrmInput._GoodsTypeName = dgv_Main.CurrentRow.Cells[loWignzSPu3VKc64RTd(88414)].Value.ToString();
-                    FrmInput._GoodsTypeNumber = dgv_Main.CurrentRow.Cells[loWignzSPu3VKc64RTd(97920)].Value.ToString();
+                    FrmInput._strOperatorType = GetString(668);
+                    FrmInput._GoodsTypeName = dgv_Main.CurrentRow.Cells[GetString(88414)].Value.ToString();
+                    FrmInput._GoodsTypeNumber = dgv_Main.CurrentRow.Cells[GetString(97920)].Value.ToString();
 
                     if (FrmInput.ShowDialog() == DialogResult.Cancel)
                     {
@@ -183,7 +183,7 @@ namespace ItemsSetting
                 }
                 else
                 {
-                    System.Windows.Forms.MessageBox.Show(loWignzSPu3VKc64RTd(109148));
+                    System.Windows.Forms.MessageBox.Show(GetString(109148));
                 }
             }
             else
@@ -200,7 +200,7 @@ namespace ItemsSetting
             }
             if (dgv_Main.SelectedRows.Count >= 1)
             {
-                string strNumber = dgv_Main.SelectedRows[0].Cells[loWignzSPu3VKc64RTd(89524)].Value.ToString();
+                string strNumber = dgv_Main.SelectedRows[0].Cells[GetString(89524)].Value.ToString();
                 o_Goods goodsInfo = (o_Goods)biz_Goods.Query_oByID(strNumber);
                 if (goodsInfo != null)
                 {
@@ -212,8 +212,8 @@ namespace ItemsSetting
                         System.Windows.Forms.MessageBox.Show(strMsg);
                         return;
                     }
-                    string StrText = loWignzSPu3VKc64RTd(109176) + goodsInfo.商家编码 + loWignzSPu3VKc64RTd(109198);
-                    if (System.Windows.Forms.MessageBox.Show(StrText, loWignzSPu3VKc64RTd(826), MessageBoxButtons.OKCancel) == DialogResult.Cancel)
+                    string StrText = GetString(109176) + goodsInfo.商家编码 + GetString(109198);
+                    if (System.Windows.Forms.MessageBox.Show(StrText, GetString(826), MessageBoxButtons.OKCancel) == DialogResult.Cancel)
                     {
                         return;
                     }

@@ -1,12 +1,12 @@
 // Stand-in for the goods list's (ItemsSetting.Frm_Goods) accessor of the obfuscator's string table,
-// loWignzSPu3VKc64RTd(n), which holds its grid column names and messages.
+// GetString(n), which holds its grid column names and messages.
 // Hidden strings stay hidden: like kgbOBx7BanbFa22Hp9.ol99ukmDA, every entry decodes to the empty string.
 
 namespace ItemsSetting
 {
     public partial class Frm_Goods
     {
-        private static string loWignzSPu3VKc64RTd(int id)
+        private static string GetString(int id)
         {
             return "";
         }

@@ -1,5 +1,5 @@
 // The goods list (Frm_Goods, menu 商品资料) with 003's goods dialog, through the form as the menu opens it, on a fresh
-// account set. Its grid column names for copy, edit and delete are hidden strings (loWignzSPu3VKc64RTd, empty here), so
+// account set. Its grid column names for copy, edit and delete are hidden strings (GetString, empty here), so
 // those three stop at the cell lookup; the tests cover what runs: list, add, filters, disable/enable, alert minimum.
 using System;
 using System.Linq;
