@@ -66,7 +66,7 @@ namespace Tests.ItemsSetting006
             }
         }
 
-        // 修改 (issue 52, point 3): a new name and 备注 change the selected warehouse and add none; a copy-add
+        // 修改: a new name and 备注 change the selected warehouse and add none; a copy-add
         // (the selected warehouse preloaded) still adds one.
         [Fact]
         public void Warehouses_EditChangesTheWarehouseAndCopyAddAdds()
