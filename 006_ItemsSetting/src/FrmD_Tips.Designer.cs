@@ -83,27 +83,27 @@ namespace ItemsSetting
 			// chk_不再提示
 			// 
 			this.chk_不再提示.AutoSize = true;
-			this.chk_不再提示.Font = new System.Drawing.Font((string)btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(452), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+			this.chk_不再提示.Font = new System.Drawing.Font(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(452), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
 			this.chk_不再提示.Location = new System.Drawing.Point(213, 76);
-			this.chk_不再提示.Name = (string)btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(113608);
+			this.chk_不再提示.Name = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(113608);
 			this.chk_不再提示.Size = new System.Drawing.Size(132, 16);
 			this.chk_不再提示.TabIndex = 6;
-			this.chk_不再提示.Text = (string)btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(113628);
+			this.chk_不再提示.Text = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(113628);
 			this.chk_不再提示.UseVisualStyleBackColor = true;
 			// 
 			// lb_Text
 			// 
 			this.lb_Text.AutoEllipsis = true;
 			this.lb_Text.Location = new System.Drawing.Point(39, 13);
-			this.lb_Text.Name = (string)btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(113650);
+			this.lb_Text.Name = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(113650);
 			this.lb_Text.Size = new System.Drawing.Size(283, 48);
 			this.lb_Text.TabIndex = 7;
 			// 
 			// FrmD_Tips
 			// 
 			this.ClientSize = new System.Drawing.Size(356, 152);
-			this.Name = (string)btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(113668);
-			this.Text = (string)btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2882);
+			this.Name = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(113668);
+			this.Text = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2882);
 			this.Load += new System.EventHandler(this.FrmD_Tips_Load);
 			this.panel_Bottom.ResumeLayout(false);
 			this.panel_BottomBtn.ResumeLayout(false);

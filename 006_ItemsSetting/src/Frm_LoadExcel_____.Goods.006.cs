@@ -7,7 +7,7 @@ namespace ItemsSetting
         /// </summary>
         private string GetLanguageChar(int id)
         {
-            return (string)btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id);
+            return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id);
         }
     }
 }

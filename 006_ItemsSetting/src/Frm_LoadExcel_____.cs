@@ -124,7 +124,7 @@ namespace ItemsSetting
                     }
                     catch (Exception ex1) { _dt_XmlDataTable = null; }
                     cb_ExcelWorkSheet.DataSource = null;
-                    MessageBox.Show((string)this.GetLanguageChar(2034));//这是无效的Excel文件，Excel文件么有找到。请重新选择文件
+                    MessageBox.Show(this.GetLanguageChar(2034));//这是无效的Excel文件，Excel文件么有找到。请重新选择文件
                     return;
                 }
             }

@@ -18,7 +18,7 @@ namespace MainSpace
 
         private static string GetString(int id)
         {
-            return (string)btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id);
+            return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id);
         }
 
         internal static void SetIntegerMinValue(DevComponents.Editors.IntegerInput input, int value)
