@@ -32,7 +32,7 @@ namespace ItemsSetting
         {
             if (e.RowIndex < 0)
                 return;
-            string s_列名 = (string)dgv_Main.Columns[e.ColumnIndex].Name;
+            string s_列名 = dgv_Main.Columns[e.ColumnIndex].Name;
             if (s_列名 == this.修改标记.Name)
                 return;
             // Only a row still flagged "0" is switched to "" and marks the grid changed; edits to
@@ -124,7 +124,7 @@ namespace ItemsSetting
         {
             if (e.RowIndex < 0)
                 return;
-            string s_列名 = (string)dgv_业务员.Columns[e.ColumnIndex].Name;
+            string s_列名 = dgv_业务员.Columns[e.ColumnIndex].Name;
             if (s_列名 == this.修改标记_业务员.Name)
                 return;
             // Same marking rule as the product grid: any edit outside the flag column clears a "0"

@@ -142,7 +142,7 @@ namespace ItemsSetting
 
             // A non-null return is treated as the name still being processed when deletion
             // stopped; null means every table was cleared.
-            string d = (string)Parameters.My_System.数据库.DeleteData(arrList);
+            string d = Parameters.My_System.数据库.DeleteData(arrList);
             if (d != null)
             {
                 MessageBox.Show("正在删除：" + d);

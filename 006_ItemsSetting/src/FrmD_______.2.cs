@@ -46,7 +46,7 @@ namespace ItemsSetting
 
             // A non-empty stored value means the name is taken, so an existing message is never
             // overwritten; the empty default stands for "not found".
-            string objDate = (string)Frame.CommonX.LoadReg("InterceptSms", "InterceptSms\\Param", txt_文件名.Text, "");
+            string objDate = Frame.CommonX.LoadReg("InterceptSms", "InterceptSms\\Param", txt_文件名.Text, "");
             if (objDate != "")
             {
                 MessageBox.Show(txt_文件名.Text + "已经存在，请重新指定名称");

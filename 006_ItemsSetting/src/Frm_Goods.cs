@@ -137,7 +137,7 @@ namespace ItemsSetting
                 if (GoodsTypeTree.SelectedNode != null && GoodsTypeTree.SelectedNode.Level >= 1)
                 {
                     FrmInput._GoodsTypeNumber = (string)((o_GoodsType)GoodsTypeTree.SelectedNode.Tag).分类编号;
-                    FrmInput._GoodsTypeName = (string)GoodsTypeTree.getFullPathName(GoodsTypeTree.SelectedNode);
+                    FrmInput._GoodsTypeName = GoodsTypeTree.getFullPathName(GoodsTypeTree.SelectedNode);
                 }
             }
 
@@ -206,7 +206,7 @@ namespace ItemsSetting
                 {
                     // CheckDelete returns an empty string when deletion is allowed; any other text
                     // is shown as the reason and nothing is deleted.
-                    string strMsg = (string)o_Goods.CheckDelete(goodsInfo.商品ID);
+                    string strMsg = o_Goods.CheckDelete(goodsInfo.商品ID);
                     if (strMsg != "")
                     {
                         System.Windows.Forms.MessageBox.Show(strMsg);
@@ -219,7 +219,7 @@ namespace ItemsSetting
                     }
                     // Delete also reports failure as non-empty text; the grid reloads only on an
                     // empty result.
-                    string str = (string)o_Goods.Delete(strNumber);
+                    string str = o_Goods.Delete(strNumber);
                     if (str != "")
                     {
                         System.Windows.Forms.MessageBox.Show(str);

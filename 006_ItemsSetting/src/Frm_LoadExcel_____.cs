@@ -95,7 +95,7 @@ namespace ItemsSetting
             dialog.FilterIndex = 1;
             if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                this.txt_Excel文件路径.Text = (string)dialog.FileName;
+                this.txt_Excel文件路径.Text = dialog.FileName;
                 //填写Excel工作簿
                 try
                 {
@@ -167,7 +167,7 @@ namespace ItemsSetting
                 dictionary.Add("商家编码", typeof(string));
                 // The selected sheet name is used with a trailing "$" as the table name, e.g.
                 // "Sheet1" becomes [Sheet1$].
-                _ds = CommFun.GetExcelSheetContent((string)("select * from [" + cb_ExcelWorkSheet.Text + "$]"), (string)txt_Excel文件路径.Text, dictionary);
+                _ds = CommFun.GetExcelSheetContent("select * from [" + cb_ExcelWorkSheet.Text + "$]", txt_Excel文件路径.Text, dictionary);
             }
             catch (Exception ex)
             {

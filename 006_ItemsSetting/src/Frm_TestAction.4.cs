@@ -22,7 +22,7 @@ namespace ItemsSetting
         {
             if (!string.IsNullOrEmpty(txt_显示日志.Text))
             {
-                string sString = (string)txt_显示日志.Text;
+                string sString = txt_显示日志.Text;
                 // NUL characters are stripped before copying so the pasted text is not cut short.
                 sString=sString.Replace("\0", "");
                 Clipboard.SetText(sString);

@@ -286,7 +286,7 @@ namespace ItemsSetting
                 if (dgv_Main.RowCount < 1) { return; }
                 if (dgv_Main.SelectedRows.Count < 1) { return; }
                 string _strPrimary_ID = this.dgv_Main.SelectedRows[0].Cells["资产分类ID"].Value.ToString();
-                o = Parameters.biz_Finance_ZiChan.Query_oByID((string)_strPrimary_ID);
+                o = Parameters.biz_Finance_ZiChan.Query_oByID(_strPrimary_ID);
                 if (o == null) { System.Windows.Forms.MessageBox.Show("未找到" + _strObjectName + "记录！"); return; }
             }
             // Copy and plain add both open the dialog in "新增" mode; for a plain add the object
@@ -346,7 +346,7 @@ namespace ItemsSetting
             // The ID is read from the hidden 资产分类ID column and converted through the Frame
             // helpers.
             int _intPrimary_ID = Frame.DataType.strToInt(Frame.DataType.string_from_obj(this.dgv_Main.SelectedRows[0].Cells["资产分类ID"].Value));
-            string _s_check = Parameters.biz_FinanceRecord.is_删除某一资产((int)_intPrimary_ID);
+            string _s_check = Parameters.biz_FinanceRecord.is_删除某一资产(_intPrimary_ID);
             // An empty string from the check means the delete may proceed; any other text is shown
             // to the user as the reason and the grid is left unrefreshed.
             if (_s_check != "") { System.Windows.Forms.MessageBox.Show(_s_check); return; }
