@@ -217,7 +217,7 @@ namespace MainSpace
             {
                 // Each tab's view name is read by passing its Tag to get_FunctionName, one call
                 // per tab.
-                sView = (string)oDB.get_FunctionName(tabStrip_Nav.Tabs[ii].Tag.ToString());
+                sView = oDB.get_FunctionName(tabStrip_Nav.Tabs[ii].Tag.ToString());
 
                 if (sView == "Frm_RU首页")
                 {
@@ -248,7 +248,7 @@ namespace MainSpace
 
             for (ii = 0; ii < tabStrip_Nav.Tabs.Count; ii++)
             {
-                sView = (string)oDB.get_FunctionName(tabStrip_Nav.Tabs[ii].Tag.ToString());
+                sView = oDB.get_FunctionName(tabStrip_Nav.Tabs[ii].Tag.ToString());
 
                 if (sView == "Frm_RU首页" || sView == "Frm_Block_GUI")
                 {
