@@ -122,7 +122,7 @@ namespace MainSpace
                                 if (this.MdiChildren[ichild].Text == tabStrip_Nav.Tabs[iindex].Text)
                                 {
                                     this.MdiChildren[ichild].Activate();
-                                    global_Set.sCurrentWindowName = (string)tabStrip_Nav.Tabs[iindex].Text;
+                                    global_Set.sCurrentWindowName = tabStrip_Nav.Tabs[iindex].Text;
                                     break;
                                 }
                             }
@@ -297,7 +297,7 @@ namespace MainSpace
 
             for (i = 0; i < this.MdiChildren.Length; i++)
             {
-                sTempValue = (string)this.MdiChildren[i].Text;
+                sTempValue = this.MdiChildren[i].Text;
 
                 if (sTempValue == sOldCaption)
                 {
