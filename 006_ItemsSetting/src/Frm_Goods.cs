@@ -136,7 +136,7 @@ namespace ItemsSetting
                 // form, otherwise the new product starts with no category filled in.
                 if (GoodsTypeTree.SelectedNode != null && GoodsTypeTree.SelectedNode.Level >= 1)
                 {
-                    FrmInput._GoodsTypeNumber = (string)((o_GoodsType)GoodsTypeTree.SelectedNode.Tag).分类编号;
+                    FrmInput._GoodsTypeNumber = ((o_GoodsType)GoodsTypeTree.SelectedNode.Tag).分类编号;
                     FrmInput._GoodsTypeName = GoodsTypeTree.getFullPathName(GoodsTypeTree.SelectedNode);
                 }
             }

@@ -189,7 +189,7 @@ namespace ItemsSetting
                 dgv_Main.CurrentCell = dgv_Main.Rows[i].Cells["名称"];
                 if (dgv_Main.Rows[i].Cells["名称"].Value == null || dgv_Main.Rows[i].Cells["名称"].Value.ToString().Trim() == "")
                 {
-                    str_所缺少列名 = (string)(str_所缺少列名 + " 供应商编号");
+                    str_所缺少列名 = str_所缺少列名 + " 供应商编号";
                 }
                 // An empty value is accepted here. Only a non-empty value has to be numeric.
                 if (dgv_Main.Rows[i].Cells["供应商ID"].Value != null && dgv_Main.Rows[i].Cells["供应商ID"].Value.ToString().Trim() != "")

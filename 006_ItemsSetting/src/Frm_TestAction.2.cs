@@ -296,12 +296,12 @@ namespace ItemsSetting
         {
             string txt_sql;
 
-            txt_sql = (string)(txt_SQL.Text);
+            txt_sql = txt_SQL.Text;
             // If the user has selected non-blank text, only the selection is run; otherwise the
             // whole editor text is run.
             if (txt_SQL.SelectedText.Trim() != "")
             {
-                txt_sql = ((string)(txt_SQL.SelectedText));
+                txt_sql = txt_SQL.SelectedText;
             }
 
             try
@@ -349,11 +349,11 @@ namespace ItemsSetting
 
             dgv_sql_result.DataSource = null;
 
-            sql = (string)(txt_SQL.Text);
+            sql = txt_SQL.Text;
             if (txt_SQL.SelectedText.Trim() != "")
             {
 
-                sql = (string)(txt_SQL.SelectedText);
+                sql = txt_SQL.SelectedText;
             }
 
             try
