@@ -169,7 +169,7 @@ namespace MainSpace
 
                 Image.GetThumbnailImageAbort myCallback = new Image.GetThumbnailImageAbort(ThumbnailCallback);
 
-                string simage = (string)(right.按钮图片); //位图路径 
+                string simage = right.按钮图片; //位图路径 
                 if (!string.IsNullOrEmpty(simage))
                 {
                     System.Drawing.Image image = Image.FromFile(simage);
