@@ -327,7 +327,7 @@ namespace ItemsSetting
 
             // The tree is only changed after a successful save, so it never shows an order that is
             // not stored.
-            tnp = (TreeNode)tn.Parent;
+            tnp = tn.Parent;
             if (Direction == "上移")
             {
                 // Once tn is removed, the previous sibling keeps its index. Inserting at that
