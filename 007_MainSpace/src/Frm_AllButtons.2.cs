@@ -44,7 +44,7 @@ namespace MainSpace
             {
                 return;
             }
-            con = (Control)panel_Nav.Controls[0];
+            con = panel_Nav.Controls[0];
 
             if (con.Visible && con.GetType() == typeof(LabelX))
             {
@@ -80,7 +80,7 @@ namespace MainSpace
                 }
                 _OrderNumber--;
             }
-            con = (Control)panel_Nav.Controls[_OrderNumber];
+            con = panel_Nav.Controls[_OrderNumber];
 
             // A hidden or non-LabelX control at the new index is skipped without a click, but
             // _OrderNumber has already moved.

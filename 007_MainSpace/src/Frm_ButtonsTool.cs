@@ -120,9 +120,9 @@ namespace MainSpace
                 {
                     if (con1.GetType() == typeof(ButtonX))
                     {
-                        if (((Control)con1).Visible == true)
+                        if (con1.Visible == true)
                         {
-                            if (((Control)con1).BackColor == ActiveColor)
+                            if (con1.BackColor == ActiveColor)
                             {
                                 if (con1.Left > basic)
                                 {
@@ -142,9 +142,9 @@ namespace MainSpace
                 {
                     if (con1.GetType() == typeof(ButtonX))
                     {
-                        if (((Control)con1).Visible == true)
+                        if (con1.Visible == true)
                         {
-                            if (((Control)con1).BackColor == ActiveColor)
+                            if (con1.BackColor == ActiveColor)
                             {
                                 if (con1.Left < basic)
                                 {
@@ -161,11 +161,11 @@ namespace MainSpace
             {
                 if (con2.GetType() == typeof(ButtonX))
                 {
-                    if (((Control)con2).Visible == true)
+                    if (con2.Visible == true)
                     {
-                        if (((Control)con2).BackColor == ActiveColor)
+                        if (con2.BackColor == ActiveColor)
                         {
-                            ((Control)con2).Left = basic;
+                            con2.Left = basic;
                         }
                     }
                 }
@@ -181,9 +181,9 @@ namespace MainSpace
             {
                 if (con1.GetType() == typeof(ButtonX))
                 {
-                    if (((Control)con1).Visible == true)
+                    if (con1.Visible == true)
                     {
-                        if (((Control)con1).BackColor == ActiveColor)
+                        if (con1.BackColor == ActiveColor)
                         {
                             if (con1.Top < basic)
                             {
@@ -199,11 +199,11 @@ namespace MainSpace
             {
                 if (con2.GetType() == typeof(ButtonX))
                 {
-                    if (((Control)con2).Visible == true)
+                    if (con2.Visible == true)
                     {
-                        if (((Control)con2).BackColor == ActiveColor)
+                        if (con2.BackColor == ActiveColor)
                         {
-                            ((Control)con2).Top = basic;
+                            con2.Top = basic;
                         }
                     }
                 }
@@ -224,9 +224,9 @@ namespace MainSpace
             {
                 if (con2.GetType() == typeof(ButtonX))
                 {
-                    if (((Control)con2).Visible == true)
+                    if (con2.Visible == true)
                     {
-                        if (((Control)con2).BackColor == ActiveColor)
+                        if (con2.BackColor == ActiveColor)
                         {
                             if (con2.Top < top_Y)
                             {
@@ -289,18 +289,18 @@ namespace MainSpace
             {
                 if (Con.GetType() == typeof(ButtonX))
                 {
-                    if (((Control)Con).Visible == true)
+                    if (Con.Visible == true)
                     {
-                        Name = ((Control)Con).Name;
+                        Name = Con.Name;
                         // Keeps the text after the last underscore, so "btn_12" becomes "12". A
                         // name with no underscore is passed whole, since LastIndexOf returns -1.
                         Name = Name.Substring(Name.LastIndexOf("_") + 1);
                         // Stores positions relative to the start point from GetStartX and
                         // GetStartY, not raw panel coordinates. A button at Left 150 with StartX
                         // 100 is saved as 100 - 100 = 50? No: it is saved as 150 - 100 = 50.
-                        if (Parameters.biz_Right.Modify_Location(Name, ((Control)Con).Left - StartX, ((Control)Con).Top - StartY) == false)
+                        if (Parameters.biz_Right.Modify_Location(Name, Con.Left - StartX, Con.Top - StartY) == false)
                         {
-                            MessageBox.Show("Button_" + ((Control)Con).Text + "已经保存为标准格式！");
+                            MessageBox.Show("Button_" + Con.Text + "已经保存为标准格式！");
                             return;
                         }
                     }
@@ -323,11 +323,11 @@ namespace MainSpace
             {
                 if (Con.GetType() == typeof(ButtonX))
                 {
-                    if (((Control)Con).Visible == true)
+                    if (Con.Visible == true)
                     {
-                        if (((Control)Con).BackColor == ActiveColor)
+                        if (Con.BackColor == ActiveColor)
                         {
-                            ((Control)Con).Left = ((Control)Con).Left - Value;
+                            Con.Left = Con.Left - Value;
                         }
                     }
                 }
@@ -344,11 +344,11 @@ namespace MainSpace
             {
                 if (Con.GetType() == typeof(ButtonX))
                 {
-                    if (((Control)Con).Visible == true)
+                    if (Con.Visible == true)
                     {
-                        if (((Control)Con).BackColor == ActiveColor)
+                        if (Con.BackColor == ActiveColor)
                         {
-                            ((Control)Con).Left = ((Control)Con).Left + Value;
+                            Con.Left = Con.Left + Value;
                         }
                     }
                 }
@@ -365,11 +365,11 @@ namespace MainSpace
             {
                 if (Con.GetType() == typeof(ButtonX))
                 {
-                    if (((Control)Con).Visible == true)
+                    if (Con.Visible == true)
                     {
-                        if (((Control)Con).BackColor == ActiveColor)
+                        if (Con.BackColor == ActiveColor)
                         {
-                            ((Control)Con).Top = ((Control)Con).Top - Value;
+                            Con.Top = Con.Top - Value;
                         }
                     }
                 }
@@ -386,11 +386,11 @@ namespace MainSpace
             {
                 if (Con.GetType() == typeof(ButtonX))
                 {
-                    if (((Control)Con).Visible == true)
+                    if (Con.Visible == true)
                     {
-                        if (((Control)Con).BackColor == ActiveColor)
+                        if (Con.BackColor == ActiveColor)
                         {
-                            ((Control)Con).Top = ((Control)Con).Top + Value;
+                            Con.Top = Con.Top + Value;
                         }
                     }
                 }
