@@ -22,8 +22,7 @@ namespace ItemsSetting
 
         private void btn_Ok_Click(object sender, EventArgs e)
         {
-            var bl = txt_浮动比例.Text == "";
-            if (bl)
+            if (txt_浮动比例.Text == "")
             {
                 MessageBox.Show("折扣不能为空");
                 // Setting None keeps the dialog open so the user can correct the value; without

@@ -182,8 +182,7 @@ namespace ItemsSetting
             {
                 for( int i = 0; i < _osAppend.objs.Length; i++ )
                 {
-                    int _iId = _osAppend.objs[i].信息ID;
-                    biz_CustomerAppend.Delete( _iId.ToString() );
+                    biz_CustomerAppend.Delete( _osAppend.objs[i].信息ID.ToString() );
                 }
             }
             #endregion

@@ -109,8 +109,7 @@ namespace ItemsSetting
 					进度减一 = "0.0";
 				}
 
-				bool boo = ((DBConnect)base_db.dbFunction).ExecuteUpdateSQL(sql, 进度减一, new_ver);
-				if (!boo)
+				if (!((DBConnect)base_db.dbFunction).ExecuteUpdateSQL(sql, 进度减一, new_ver))
 				{
 					MessageBox.Show("数据库主框架版本修改失败，请与管理员联系");
 					return;

@@ -147,8 +147,7 @@ namespace ItemsSetting
             }
             // The row count chosen above is passed with the statement; 0 is passed when neither
             // cap is chosen.
-            DataSet ds = obj.Select_供应商资料(strSQL, 总行数);
-            return ds;
+            return obj.Select_供应商资料(strSQL, 总行数);
         }
 
         /// <summary>
