@@ -72,8 +72,7 @@ namespace MainSpace
 				// nothing.
 				if (UseFul.GetCurrentYear() > 0)
 				{
-					int iYear = UseFul.GetCurrentYear();
-					Parameters.o_Lib _oItemCodeSet = (Parameters.o_Lib)UseFul.GetLib(iYear.ToString());
+					Parameters.o_Lib _oItemCodeSet = (Parameters.o_Lib)UseFul.GetLib(UseFul.GetCurrentYear().ToString());
 					if (_oItemCodeSet != null)
 					{
 						labelItem_数据库.Text = string.Concat(labelItem_数据库.Text, " [", _oItemCodeSet.ToString(), "]");

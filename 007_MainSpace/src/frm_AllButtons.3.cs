@@ -230,14 +230,12 @@ namespace MainSpace
 
         public int GetStartX()
         {
-            int SouceWidth = 0;
-            return SouceWidth;
+            return 0;
         }
 
         public int GetStartY()
         {
-            int SouceHeight = 0;
-            return SouceHeight;
+            return 0;
         }
 
         #region 刷新数据资料
@@ -265,28 +263,23 @@ namespace MainSpace
                     string num = "";
                     if (str.Equals("客户资料"))
                     {
-                        int a = db_Cus.Customer_Num("");
-                        num = a.ToString();
+                        num = db_Cus.Customer_Num("").ToString();
                     }
                     if (str.Equals("生产用电脑资料"))
                     {
-                        int a1 = db_Cus.Device_Num("cdType=1");
-                        num = a1.ToString();
+                        num = db_Cus.Device_Num("cdType=1").ToString();
                     }
                     if (str.Equals("配件出货资料"))
                     {
-                        int a2 = db_Cus.PartOut_Num("");
-                        num = a2.ToString();
+                        num = db_Cus.PartOut_Num("").ToString();
                     }
                     if (str.Equals("供应商资料"))
                     {
-                        int a3 = db_Cus.Supply_Num("");
-                        num = a3.ToString();
+                        num = db_Cus.Supply_Num("").ToString();
                     }
                     if (str.Equals("一般配件资料"))
                     {
-                        int a4 = db_Cus.PartPrice_Num("");
-                        num = a4.ToString();
+                        num = db_Cus.PartPrice_Num("").ToString();
                     }
                     if (str.Equals("地址通讯录"))
                     {
@@ -294,8 +287,7 @@ namespace MainSpace
                         // name followed by an empty count.
                         try
                         {
-                            int a5 = db_Cus.AddressBook_Num("");
-                            num = a5.ToString();
+                            num = db_Cus.AddressBook_Num("").ToString();
                         }
                         catch (Exception)
                         {
@@ -303,23 +295,19 @@ namespace MainSpace
                     }
                     if (str.Equals("免税企业资料"))
                     {
-                        int a6 = db_Cus.Customer_Num("CusType=0 and (CusLevel='A' or CusLevel='a')");
-                        num = a6.ToString();
+                        num = db_Cus.Customer_Num("CusType=0 and (CusLevel='A' or CusLevel='a')").ToString();
                     }
                     if (str.Equals("进口企业资料"))
                     {
-                        int a7 = db_Cus.Customer_Num("CusType=1 and (CusLevel='A' or CusLevel='a')");
-                        num = a7.ToString();
+                        num = db_Cus.Customer_Num("CusType=1 and (CusLevel='A' or CusLevel='a')").ToString();
                     }
                     if (str.Equals("出口企业资料"))
                     {
-                        int a8 = db_Cus.Customer_Num("CusType=2 and (CusLevel='A' or CusLevel='a')");
-                        num = a8.ToString();
+                        num = db_Cus.Customer_Num("CusType=2 and (CusLevel='A' or CusLevel='a')").ToString();
                     }
                     if (str.Equals("个人会员资料"))
                     {
-                        int a9 = db_Cus.Customer_Num("CusLevel='B' or CusLevel='b'");
-                        num = a9.ToString();
+                        num = db_Cus.Customer_Num("CusLevel='B' or CusLevel='b'").ToString();
                     }
                     // Labels that match none of the names above still get a line break and an
                     // empty count added.
