@@ -58,15 +58,15 @@ namespace MainSpace
 
             // Compared against the values still held in global settings, which are replaced
             // further down. These flags must be computed before that assignment.
-            bool flag4 = Frame.global_Set.type_成本核算方式 != cb_成本核算方式.Text;
-            bool flag5 = Frame.global_Set.is启用供应商库存 != chk_启用供应商区分库存.Checked;
+            bool is成本核算方式改变 = Frame.global_Set.type_成本核算方式 != cb_成本核算方式.Text;
+            bool is供应商库存改变 = Frame.global_Set.is启用供应商库存 != chk_启用供应商区分库存.Checked;
 
             string msg = "";
 
-            if (flag4)
+            if (is成本核算方式改变)
                 msg = GetString(17478);
 
-            if (flag5)
+            if (is供应商库存改变)
             {
                 // The separator is added only when both changes are present, so a single change
                 // gets no leading separator.
@@ -90,10 +90,10 @@ namespace MainSpace
                 message[0] = GetString(17566);
                 message[1] = msg;
                 message[2] = GetString(17596);
-                message[3] = flag4
+                message[3] = is成本核算方式改变
                     ? string.Concat(GetString(17652), Frame.global_Set.type_成本核算方式, GetString(17684), cb_成本核算方式.Text, GetString(17708))
                     : "";
-                message[4] = flag5
+                message[4] = is供应商库存改变
                     ? string.Concat(GetString(17720),
                         Frame.global_Set.is启用供应商库存 ? GetString(17760) : GetString(17750),
                         GetString(17768),
@@ -108,7 +108,7 @@ namespace MainSpace
                     return;
             }
 
-            bool flag7 = false;
+            bool is保存失败 = false;
             DBConnect db = Frame.global_Set.dbConnect;
 
             try
@@ -117,34 +117,34 @@ namespace MainSpace
 
                 // Switching from FIFO to weighted average must pass a check first. A non-empty
                 // result aborts the whole save through the catch block.
-                if (flag4
+                if (is成本核算方式改变
                     && Frame.global_Set.type_成本核算方式 == Frame.Type_成本核算.先进先出法.ToString()
                     && cb_成本核算方式.Text == Frame.Type_成本核算.加权平均法.ToString())
                 {
-                    string str3 = Parameters.ShangPin.成本核算.Convert_个别计价法_To_平均加权(chk_启用供应商区分库存.Checked);
+                    string s转换错误 = Parameters.ShangPin.成本核算.Convert_个别计价法_To_平均加权(chk_启用供应商区分库存.Checked);
 
-                    if (str3 != "")
-                        throw new Exception(str3 + GetString(17794));
+                    if (s转换错误 != "")
+                        throw new Exception(s转换错误 + GetString(17794));
                 }
 
                 // Switching from weighted average to FIFO checks the vendor inventory. The else
                 // branch runs only when this switch is not made, so turning off per-supplier stock
                 // is checked only in that case.
-                if (flag4
+                if (is成本核算方式改变
                     && Frame.global_Set.type_成本核算方式 == Frame.Type_成本核算.加权平均法.ToString()
                     && cb_成本核算方式.Text == Frame.Type_成本核算.先进先出法.ToString())
                 {
-                    string str4 = Parameters.ShangPin.成本核算.Convert_平均加权_To_个别计价法();
+                    string s转换错误 = Parameters.ShangPin.成本核算.Convert_平均加权_To_个别计价法();
 
-                    if (str4 != "")
-                        throw new Exception(str4 + GetString(17794));
+                    if (s转换错误 != "")
+                        throw new Exception(s转换错误 + GetString(17794));
                 }
-                else if (flag5 && !chk_启用供应商区分库存.Checked)
+                else if (is供应商库存改变 && !chk_启用供应商区分库存.Checked)
                 {
-                    string str6 = Parameters.ShangPin.成本核算.Convert_不区分供应商(cb_成本核算方式.Text != Frame.Type_成本核算.先进先出法.ToString());
+                    string s转换错误 = Parameters.ShangPin.成本核算.Convert_不区分供应商(cb_成本核算方式.Text != Frame.Type_成本核算.先进先出法.ToString());
 
-                    if (str6 != "")
-                        throw new Exception(str6 + GetString(17794));
+                    if (s转换错误 != "")
+                        throw new Exception(s转换错误 + GetString(17794));
                 }
 
                 // From here on the global settings object is changed in memory. If a later step
@@ -233,17 +233,17 @@ namespace MainSpace
                 Frame.global_Set.isAutoCreateBarCode = cb_商品自动生成条码.Checked;
                 Frame.global_Set.is_找零自动变成预收款 = chk_找零自动变成预收款.Checked;
 
-                // A failure in either save sets flag7, so the catch block terminates the program
+                // A failure in either save sets is保存失败, so the catch block terminates the program
                 // after rolling back.
                 if (!Frame.global_Set.SaveToDatabase())
                 {
-                    flag7 = true;
+                    is保存失败 = true;
                     throw new Exception(GetString(17826) + db.sErrMsg);
                 }
 
                 if (!Frame.global_Set.SaveToXml())
                 {
-                    flag7 = true;
+                    is保存失败 = true;
                     throw new Exception(GetString(17852));
                 }
 
@@ -257,7 +257,7 @@ namespace MainSpace
 
                 // After a failed save the program exits rather than continuing with settings that
                 // may be partly applied. Validation failures return to the form instead.
-                if (flag7)
+                if (is保存失败)
                     Environment.Exit(0);
 
                 return;

@@ -50,7 +50,7 @@ namespace MainSpace
         {
             Parameters.os_Goods objs = new Parameters.os_Goods();
             int index = 0;
-            string str2 = null;
+            string s条码列表 = null;
             // The object built on the line above is replaced here, so only this result is used; a
             // null result means no items are processed.
             objs = (Parameters.os_Goods)biz_Goods.QueryAll();
@@ -58,16 +58,16 @@ namespace MainSpace
             {
                 while (index < objs.objs.Length)
                 {
-                    str2 = (string)new db_DataInfo().Get_转换商品条码(objs.objs[index]);
+                    s条码列表 = (string)new db_DataInfo().Get_转换商品条码(objs.objs[index]);
                     // Items whose converted string is null or empty are skipped, so nothing is
                     // inserted for them.
-                    if ((str2 != null) && (str2 != ""))
+                    if ((s条码列表 != null) && (s条码列表 != ""))
                     {
                         // For example, "A1,B2" inserts two rows. A trailing comma gives an empty
                         // last piece, and that piece is inserted too.
-                        foreach (string str3 in str2.Split(new char[] { ',' }))
+                        foreach (string s条码 in s条码列表.Split(new char[] { ',' }))
                         {
-                            new db_GoodsBarCode().Insert条码(objs.objs[index], str3);
+                            new db_GoodsBarCode().Insert条码(objs.objs[index], s条码);
                         }
                     }
                     index++;
@@ -118,10 +118,10 @@ namespace MainSpace
             // supplier-split stock flag changes, not only the cost method.
             if ((global_Set.str_成本核算方式 != this.cb_成本核算方式.Text) || (global_Set.is启用供应商区分库存 != this.chk_启用供应商区分库存.Checked))
             {
-                string str2 = Biz_Common.Select_PiaoInOutTo_有草稿();
-                if (str2 != "")
+                string s有草稿的单据 = Biz_Common.Select_PiaoInOutTo_有草稿();
+                if (s有草稿的单据 != "")
                 {
-                    MessageBox.Show(str2 + "\r\n\r\n条件不满足，暂不能更改该设置。");
+                    MessageBox.Show(s有草稿的单据 + "\r\n\r\n条件不满足，暂不能更改该设置。");
                     return false;
                 }
             }
@@ -141,10 +141,10 @@ namespace MainSpace
             // changes.
             if (global_Set.str_重复检测 != this.cb_重复检测.Text)
             {
-                string str3 = new db_Goods().check_切换商品重复规则的下拉框(this.cb_重复检测.Text);
-                if (str3 != "")
+                string s提示 = new db_Goods().check_切换商品重复规则的下拉框(this.cb_重复检测.Text);
+                if (s提示 != "")
                 {
-                    MessageBox.Show(str3);
+                    MessageBox.Show(s提示);
                     return false;
                 }
             }
