@@ -26,12 +26,12 @@ namespace ItemsSetting
 
 
 
-                    bool flag = false;
+                    bool is已调整 = false;
 
                     foreach (DataGridViewRow d in dgv_售价.Rows) {
                         if (d.Cells["是否选择"].Value != null && d.Cells["是否选择"].Value.ToString() == "true") {
 
-                            flag = true;
+                            is已调整 = true;
 
                             // Every ticked row receives the same single price entered in the
                             // dialog.
@@ -44,7 +44,7 @@ namespace ItemsSetting
 
                     // The completion message appears only if at least one row was written;
                     // otherwise the click ends without any message.
-                    if (flag) {
+                    if (is已调整) {
 
                     MessageBox.Show("批量调整进价完成！");
                     }
