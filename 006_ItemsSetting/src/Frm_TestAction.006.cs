@@ -15,7 +15,7 @@ namespace ItemsSetting
         /// <summary>
         /// 试验的财务动作(str_类别 如 财务_动画)记入程序日志
         /// </summary>
-        private void button1_Click(string str_动作, string str_类别)
+        private void B_CS_SaveFinanceLog(string str_动作, string str_类别)
         {
             SaveLog.Write_App(str_类别 + ":" + str_动作);
         }

@@ -195,32 +195,32 @@ namespace ItemsSetting
         {
             // The second argument is the same for all six cash, receivable and payable buttons;
             // only the first names the account and direction.
-            button1_Click("现金_增加", "财务_动画");
+            B_CS_SaveFinanceLog("现金_增加", "财务_动画");
         }
 
         private void btn_现金减少_Click(object sender, EventArgs e)
         {
-            button1_Click("现金_减少", "财务_动画");
+            B_CS_SaveFinanceLog("现金_减少", "财务_动画");
         }
 
         private void btn_应收增加_Click(object sender, EventArgs e)
         {
-            button1_Click("应收_增加", "财务_动画");
+            B_CS_SaveFinanceLog("应收_增加", "财务_动画");
         }
 
         private void btn_应收减少_Click(object sender, EventArgs e)
         {
-            button1_Click("应收_减少", "财务_动画");
+            B_CS_SaveFinanceLog("应收_减少", "财务_动画");
         }
 
         private void btn_应付增加_Click(object sender, EventArgs e)
         {
-            button1_Click("应付_增加", "财务_动画");
+            B_CS_SaveFinanceLog("应付_增加", "财务_动画");
         }
 
         private void btn_应付减少_Click(object sender, EventArgs e)
         {
-            button1_Click("应付_减少", "财务_动画");
+            B_CS_SaveFinanceLog("应付_减少", "财务_动画");
         }
 
         private void btn_采购审核_Click(object sender, EventArgs e)
