@@ -164,7 +164,7 @@ namespace ItemsSetting
                     // The full goods record is rebuilt from the row ID so the update carries all
                     // its existing fields, not just the new points amount; a null result skips the
                     // row.
-                    oGoods_FromID = (o_Goods)biz_Goods.Query_oByID(iGoodsID.ToString());
+                    oGoods_FromID = biz_Goods.Query_oByID(iGoodsID.ToString());
                     if (oGoods_FromID == null)
                     {
                         continue;

@@ -105,7 +105,7 @@ namespace ItemsSetting
                     // reads SelectedRows[0] instead, so the two can act on different rows.
                     string strNumber = dgv_Main.CurrentRow.Cells[GetString(89524)].Value.ToString();
                     _商品ID = Convert.ToInt32(strNumber);
-                    o_Goods goodsInfo = (o_Goods)biz_Goods.Query_oByID(strNumber);
+                    o_Goods goodsInfo = biz_Goods.Query_oByID(strNumber);
                     if (goodsInfo == null)
                     {
                         System.Windows.Forms.MessageBox.Show(GetString(109148));
@@ -166,7 +166,7 @@ namespace ItemsSetting
                 // Convert.ToInt32 throws if the ID cell is not an integer, before GetByID is
                 // reached.
                 _商品ID = Convert.ToInt32(strNumber);
-                o_Goods goodsInfo = (o_Goods)biz_Goods.Query_oByID(strNumber);
+                o_Goods goodsInfo = biz_Goods.Query_oByID(strNumber);
                 if (goodsInfo != null)
                 {
                     FrmD_InputGoods FrmInput = new FrmD_InputGoods();
@@ -201,7 +201,7 @@ namespace ItemsSetting
             if (dgv_Main.SelectedRows.Count >= 1)
             {
                 string strNumber = dgv_Main.SelectedRows[0].Cells[GetString(89524)].Value.ToString();
-                o_Goods goodsInfo = (o_Goods)biz_Goods.Query_oByID(strNumber);
+                o_Goods goodsInfo = biz_Goods.Query_oByID(strNumber);
                 if (goodsInfo != null)
                 {
                     // CheckDelete returns an empty string when deletion is allowed; any other text

@@ -297,14 +297,14 @@ namespace ItemsSetting
 
             // Both records are reloaded by ID, so the swap uses the stored order numbers rather
             // than the ones held in the node tags.
-            tpselfdb = (Parameters.o_GoodsType)Parameters.biz_GoodsType.Query_oByID(tpself.分类ID.ToString());
+            tpselfdb = Parameters.biz_GoodsType.Query_oByID(tpself.分类ID.ToString());
             if (tpselfdb == null)
             {
                 MessageBox.Show("未找到当前类型的资料", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
 
-            tpotherdb = (Parameters.o_GoodsType)Parameters.biz_GoodsType.Query_oByID(tpother.分类ID.ToString());
+            tpotherdb = Parameters.biz_GoodsType.Query_oByID(tpother.分类ID.ToString());
             if (tpotherdb == null)
             {
                 MessageBox.Show("未找到相邻类型的资料", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);

@@ -319,7 +319,7 @@ namespace ItemsSetting
             if (dgv_Main.RowCount < 1) { return; }
             if (dgv_Main.SelectedRows.Count < 1) { return; }
             string _strPrimary_ID = this.dgv_Main.SelectedRows[0].Cells["资产分类ID"].Value.ToString();
-            Parameters.o_Finance_ZiChan o = (Parameters.o_Finance_ZiChan)Parameters.biz_Finance_ZiChan.Query_oByID(_strPrimary_ID);
+            Parameters.o_Finance_ZiChan o = Parameters.biz_Finance_ZiChan.Query_oByID(_strPrimary_ID);
             if (o == null) { System.Windows.Forms.MessageBox.Show("未找到" + _strObjectName + "记录！"); return; }
             // Records whose 资产类别 is "商品" or "服务" are refused here with a message, so only the
             // remaining categories ever reach the input dialog in edit mode.

@@ -129,7 +129,7 @@ namespace ItemsSetting
                     return;
                 // Reads the 编号 cell of the first selected row as the employee code.
                 employeeCode = dgv_Main.SelectedRows[0].Cells["编号"].Value.ToString();
-                oinfo = (Parameters.o_Employee)biz_Employee.Query_oByID(employeeCode);
+                oinfo = biz_Employee.Query_oByID(employeeCode);
                 if (oinfo == null)
                 {
                     MessageBox.Show("没有任何选择");
@@ -143,7 +143,7 @@ namespace ItemsSetting
                 if (lstv_员工.SelectedItems.Count < 1)
                     return;
                 employeeCode = lstv_员工.SelectedItems[0].Tag.ToString();
-                oinfo = (Parameters.o_Employee)biz_Employee.Query_oByID(employeeCode);
+                oinfo = biz_Employee.Query_oByID(employeeCode);
                 if (oinfo == null)
                 {
                     MessageBox.Show("没有任何选择");
