@@ -35,7 +35,7 @@ namespace MainSpace
                 MessageBox.Show("新密码两次输入不相同，请确认。");
                 return;
             }
-            o_Operator oOperator = (o_Operator)biz_Operator.Query_oByID(global_Set.sNowOperatorID);
+            o_Operator oOperator = biz_Operator.Query_oByID(global_Set.sNowOperatorID);
             if (SymmetryCrypt.MD5_Encrypt(txt_Old.Text) != oOperator.密码)
             {
                 MessageBox.Show("旧密码输入错误，请确认。");

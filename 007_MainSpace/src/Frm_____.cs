@@ -33,7 +33,7 @@ namespace MainSpace
         }
         private void Frm_屏幕锁定_Load(object sender, EventArgs e)
         {
-            Parameters.o_Operator model = (Parameters.o_Operator)Parameters.biz_Operator.Query_oByID(Frame.global_Set.sNowOperatorID);
+            Parameters.o_Operator model = Parameters.biz_Operator.Query_oByID(Frame.global_Set.sNowOperatorID);
             _Mima = model.密码;
             txt_Operator.Text = Frame.global_Set.sNowOperatorName;
             txt_Old.Select();
