@@ -46,7 +46,7 @@ namespace ItemsSetting
         {
             #region 加载隐藏商品编号等字段的的值
 
-            os_Enum enm = (os_Enum)biz_Enum.QueryAll(typeof(Type_导入字段));
+            os_Enum enm = biz_Enum.QueryAll(typeof(Type_导入字段));
 
             if (enm != null)
             {

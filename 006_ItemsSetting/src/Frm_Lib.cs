@@ -329,7 +329,7 @@ namespace ItemsSetting
         }
         private void RefreshData()
         {
-            Parameters.os_Lib o = (os_Lib)biz_Lib.QueryAll();
+            Parameters.os_Lib o = biz_Lib.QueryAll();
             // Cleared before the null checks so that an empty or failed query leaves an empty grid
             // instead of stale rows.
             dgv_Main.Rows.Clear();
