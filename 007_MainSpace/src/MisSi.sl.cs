@@ -53,7 +53,7 @@ namespace MainSpace
             string s条码列表 = null;
             // The object built on the line above is replaced here, so only this result is used; a
             // null result means no items are processed.
-            objs = (Parameters.os_Goods)biz_Goods.QueryAll();
+            objs = biz_Goods.QueryAll();
             if (objs != null)
             {
                 while (index < objs.objs.Length)
