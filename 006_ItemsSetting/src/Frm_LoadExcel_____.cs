@@ -179,7 +179,7 @@ namespace ItemsSetting
             {
                 return null;
             }
-            return (System.Data.DataTable)_ds.Tables[0];
+            return _ds.Tables[0];
         }
     }
 }
