@@ -167,7 +167,7 @@ namespace MainSpace
             {
                 return;
             }
-            DataSet dataSet = (DataSet)FrmD_帐套管理.SQLDatabaseList(_conMsg);
+            DataSet dataSet = FrmD_帐套管理.SQLDatabaseList(_conMsg);
             if (dataSet != null)
             {
                 dgv_账套.DataSource = dataSet.Tables[0];
