@@ -66,7 +66,7 @@ namespace Parameters
                 sql = sql.Replace("#nolock#", "with(nolock)");
             }
 
-            date = ((DBConnect)base_db.dbFunction).GetStringValue(sql, false);
+            date = base_db.dbFunction.GetStringValue(sql, false);
             // No bill yet for that date returns an empty string, so numbering starts at 0001, or
             // 01 for sale bills.
             if (date.Length < 1)
@@ -226,7 +226,7 @@ namespace Parameters
                     {
                         // Inside a transaction the error is thrown so the caller can stop the
                         // work; outside one the user is shown a message box instead.
-                        if (((DBConnect)base_db.dbFunction)._isDoing_事务)
+                        if (base_db.dbFunction._isDoing_事务)
                         {
                             throw new NoSendMessageException(fn.Substring(1) + " 输入数值过大，请重新输入");
                         }

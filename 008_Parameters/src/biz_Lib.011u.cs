@@ -10,7 +10,7 @@ namespace Parameters
         /// </summary>
         public static os_Lib GetList(string strSql)
         {
-            DataSet ds = ((DBConnect)base_db.dbFunction).GetDataSet(strSql);
+            DataSet ds = base_db.dbFunction.GetDataSet(strSql);
             if (ds == null || ds.Tables.Count == 0 || ds.Tables[0].Rows.Count == 0)
             {
                 return null;

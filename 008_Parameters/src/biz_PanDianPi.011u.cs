@@ -10,7 +10,7 @@ namespace Parameters
         public static os_PanDianPi GetList(string strSql)
         {
             os_PanDianPi os = new os_PanDianPi();
-            if (!os.Mapping(((DBConnect)base_db.dbFunction).GetDataSet(strSql)))
+            if (!os.Mapping(base_db.dbFunction.GetDataSet(strSql)))
             {
                 return null;
             }

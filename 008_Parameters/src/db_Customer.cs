@@ -163,7 +163,7 @@ namespace Parameters
 				sb.AddField("累计积分",obj1.累计积分);
 				sb.AddField("累计消费金额",obj1.累计消费金额);
 
-			   return ((DBConnect) dbFunction).ExecuteSQL(sb.GetSql_Insert(),ref autoID);
+			   return dbFunction.ExecuteSQL(sb.GetSql_Insert(),ref autoID);
         }
 
 		/// <summary>

@@ -68,7 +68,7 @@ namespace Parameters
             sqlBuilder.AddField("提成比例",obj1.提成比例);
             sqlBuilder.AddField("备注",obj1.备注);
             string sql = sqlBuilder.GetSql_Insert();
-            return ((DBConnect)dbFunction).ExecuteSQL(sql, ref autoID);
+            return dbFunction.ExecuteSQL(sql, ref autoID);
         }
 
         /// <summary>

@@ -144,7 +144,7 @@ namespace Parameters
             b.AddField("移动支付商户订单号", obj1.移动支付商户订单号);
             sql = b.GetSql_Insert();
 
-            return (((DBConnect)dbFunction).ExecuteSQL(sql, ref autoID));
+            return (dbFunction.ExecuteSQL(sql, ref autoID));
         }
 
         #endregion

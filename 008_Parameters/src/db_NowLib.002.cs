@@ -10,7 +10,7 @@ namespace Parameters
         /// </summary>
         public DataSet Query(string cond)
         {
-            return (DataSet)((DBConnect)dbFunction).GetDataSet("select * from NowStockView " + cond);
+            return dbFunction.GetDataSet("select * from NowStockView " + cond);
         }
 
         /// <summary>
@@ -18,7 +18,7 @@ namespace Parameters
         /// </summary>
         public DataSet QuerySQL(string strSQL)
         {
-            return (DataSet)((DBConnect)dbFunction).GetDataSet(strSQL);
+            return dbFunction.GetDataSet(strSQL);
         }
     
 

@@ -55,7 +55,7 @@ namespace Parameters
                 + "FROM [日报进销存] v WHERE " + cond
                 + " GROUP BY " + dateKey + (is分库 ? ", v.[仓库ID], v.[仓库名称]" : "") + (is分品种 ? ", v.[商品ID], v.[品名]" : "")
                 + " ORDER BY 1" + (is分库 ? ", v.[仓库ID]" : "") + (is分品种 ? ", v.[商品ID]" : "");
-            return ((DBConnect)dbFunction).GetDataSet(sql);
+            return dbFunction.GetDataSet(sql);
         }
 
         /// <summary>
@@ -72,7 +72,7 @@ namespace Parameters
                 + "sum(o.[销售毛利]) - sum(o.[其他费用]) - sum(o.[报溢报损成本]) - sum(o.[采购不计库存成本]) + sum(o.[采购优惠]) AS [净利润] "
                 + "FROM [日报利润明细] o WHERE 1 = 1" + cond
                 + " GROUP BY strftime('%Y-%m', o.[日期时间]) ORDER BY 1";
-            return ((DBConnect)dbFunction).GetDataSet(sql);
+            return dbFunction.GetDataSet(sql);
         }
 
         /// <summary>分库详细统计(住院药房报表):各仓库的销售、成本、毛利</summary>
@@ -92,7 +92,7 @@ namespace Parameters
             string sql = "SELECT o.[仓库名称], sum(o.[简单销售总价]) AS [销售金额], sum(o.[销售成本]) AS [成本金额], sum(o.[销售毛利]) AS [毛利], "
                 + "sum(o.[实收金额]) AS [实收金额], sum(o.[简单进货总价]) AS [进货金额] "
                 + "FROM [日报利润明细] o WHERE o.[仓库ID] <> 0" + cond + " GROUP BY o.[仓库ID], o.[仓库名称] ORDER BY o.[仓库ID]";
-            return ((DBConnect)dbFunction).GetDataSet(sql);
+            return dbFunction.GetDataSet(sql);
         }
 
         /// <summary>报表汇总(住院):退货金额与其占销售的比例、报损金额与其占销售成本的比例、已打印的销售单数</summary>
@@ -115,7 +115,7 @@ namespace Parameters
                 + "ifnull(sum(o.[报溢报损成本]), 0) AS [盘亏金额], "
                 + "CASE WHEN ifnull(sum(o.[销售成本]), 0) = 0 THEN 0 ELSE round(sum(o.[报溢报损成本]) * 100.0 / sum(o.[销售成本]), 2) END AS [盘亏比例], "
                 + "ifnull(sum(o.[已打印]), 0) AS [已打印发票] FROM [日报利润明细] o WHERE 1 = 1" + cond;
-            return ((DBConnect)dbFunction).GetDataSet(sql);
+            return dbFunction.GetDataSet(sql);
         }
 
         /// <summary>前后台收付款统计:期间内各收款方式的收款(日报收款明细),is_收款为false时为其余的付款(未红冲);str_部门本程序不分</summary>
@@ -124,7 +124,7 @@ namespace Parameters
             string sql = "SELECT o.[付款方式], count(*) AS [笔数], sum(o.[金额]) AS [金额], sum(o.[优惠额]) AS [优惠额] "
                 + "FROM (SELECT y.*, datetime(y.[日期]) AS [DateTime] FROM [ysView] y WHERE y.[已红冲] = 0 AND y.[付款记录ID] "
                 + (is_收款 ? "IN" : "NOT IN") + " (SELECT r.[付款记录ID] FROM [日报收款明细] r)) o WHERE 1 = 1" + cond + " GROUP BY o.[付款方式] ORDER BY o.[付款方式]";
-            return ((DBConnect)dbFunction).GetDataSet(sql);
+            return dbFunction.GetDataSet(sql);
         }
 
         /// <summary>前后台收付款统计(住院)</summary>
@@ -147,7 +147,7 @@ namespace Parameters
         public DataSet ExecuteDataSetSQL(string str_SQL文件, bool is_上账, string cond)
         {
             string view = "[" + Path.GetFileNameWithoutExtension(str_SQL文件.Replace('\\', '/')) + "]";
-            DataSet ds = ((DBConnect)dbFunction).GetDataSet("SELECT * FROM " + view + " o WHERE 1 = 1" + cond + " ORDER BY o.[DateTime], o.[员工]");
+            DataSet ds = dbFunction.GetDataSet("SELECT * FROM " + view + " o WHERE 1 = 1" + cond + " ORDER BY o.[DateTime], o.[员工]");
             if (ds == null)
             {
                 return null;
@@ -166,7 +166,7 @@ namespace Parameters
         /// </summary>
         public DataSet GetTable(string cond)
         {
-            return ((DBConnect)dbFunction).GetDataSet("SELECT * FROM [近效期商品] WHERE " + cond + " ORDER BY [validity], [商品ID]");
+            return dbFunction.GetDataSet("SELECT * FROM [近效期商品] WHERE " + cond + " ORDER BY [validity], [商品ID]");
         }
 
         /// <summary>
@@ -174,7 +174,7 @@ namespace Parameters
         /// </summary>
         public DataSet GetTable(string cond, int topCount)
         {
-            return ((DBConnect)dbFunction).GetDataSet("SELECT " + (topCount == 0 ? "" : "TOP " + topCount + " ") + "* FROM [库存预警] WHERE 1 = 1" + cond + " ORDER BY [商品ID]");
+            return dbFunction.GetDataSet("SELECT " + (topCount == 0 ? "" : "TOP " + topCount + " ") + "* FROM [库存预警] WHERE 1 = 1" + cond + " ORDER BY [商品ID]");
         }
     }
 }

@@ -16,7 +16,7 @@ namespace Parameters
         {
             string sqlStr = "select count(库存ID) from 商品库存表";
 
-            return ((DBConnect)dbFunction).GetIntValue_ThrowException(sqlStr);
+            return dbFunction.GetIntValue_ThrowException(sqlStr);
         }
         public DataSet GetNowLibByCond(string cond)
         {
@@ -56,7 +56,7 @@ namespace Parameters
             sqlStr = sqlStr.Replace("#条件#",cond);
 
 
-            return (DataSet)((DBConnect)dbFunction).GetDataSet(sqlStr);
+            return dbFunction.GetDataSet(sqlStr);
         }
 
         public DataSet GetNowLibByCond(string str_top, string str_cond, string str_Having, bool is_明细查询, bool is_显示虚拟库存, string type_虚拟库存显示方式, string str_cond2)
@@ -162,12 +162,12 @@ namespace Parameters
             strSQL = strSQL.Replace("#条件2#", str_cond2 == "" ? " " : str_cond2);
             #endregion
 
-            return (DataSet)((DBConnect)dbFunction).GetDataSet(strSQL);
+            return dbFunction.GetDataSet(strSQL);
         }
 
         public DataSet Select_批次库存(string cond)
         {
-            return (DataSet)((DBConnect)dbFunction).GetDataSet("select * from 批次库存 " + cond);
+            return dbFunction.GetDataSet("select * from 批次库存 " + cond);
         }
 
         
@@ -175,7 +175,7 @@ namespace Parameters
         public DataSet GetNowLibMessage_ByCond(string cond)
         {
             string sqlStr = "select * from v_仓库详细信息 " + cond + " order by 仓库ID";
-            return ((DBConnect)dbFunction).GetDataSet(sqlStr);
+            return dbFunction.GetDataSet(sqlStr);
         }
 
         
@@ -185,7 +185,7 @@ namespace Parameters
             string sqlStr = "select 商品属性三表.属性ID as 类别ID,属性名称 as 类别,SUM(商品库存表.数量) as 数量汇总 from ((商品表 left join  ";
             sqlStr += "商品属性三表 ON 商品属性三表.属性ID = 商品表.商品类别) left join 商品库存表 ON 商品表.商品ID = 商品库存表.商品ID)#分组条件#";
             sqlStr = sqlStr.Replace("#分组条件#", str_cond);
-            return (DataSet)((DBConnect)dbFunction).GetDataSet(sqlStr);
+            return dbFunction.GetDataSet(sqlStr);
         }
 
         public DataSet Select_仓库分组(string str_cond)
@@ -193,7 +193,7 @@ namespace Parameters
             string sqlStr = "select 仓库表.仓库ID,仓库名称 as 仓库名,SUM(商品库存表.数量) as 数量汇总 from ((商品表 left join  ";
             sqlStr += "商品库存表 ON 商品表.商品ID = 商品库存表.商品ID) left join 仓库表 ON 仓库表.仓库ID = 商品库存表.仓库ID)#分组条件#";
             sqlStr = sqlStr.Replace("#分组条件#", str_cond);
-            return (DataSet)((DBConnect)dbFunction).GetDataSet(sqlStr);
+            return dbFunction.GetDataSet(sqlStr);
         }
 
 
@@ -329,7 +329,7 @@ namespace Parameters
             }
             #endregion
 
-            return (DataSet)((DBConnect)dbFunction).GetDataSet(strSQL);
+            return dbFunction.GetDataSet(strSQL);
         }
 
         //输出对象 处理数据前
@@ -407,7 +407,7 @@ namespace Parameters
             #endregion
 
 
-            return (DataSet)((DBConnect)dbFunction).GetDataSet(strSQL);
+            return dbFunction.GetDataSet(strSQL);
         }
 
         #region 库存大于零
@@ -415,13 +415,13 @@ namespace Parameters
         {
             string strSQL;
             strSQL = "SELECT sum(数量) FROM 商品库存表" + strCond;
-            return ((DBConnect)dbFunction).GetDecimalValue(strSQL);
+            return dbFunction.GetDecimalValue(strSQL);
         }
         public decimal QueryLib_FuShuLiang(string strCond)
         {
             string strSQL;
             strSQL = "SELECT sum(副数量) FROM 商品库存表" + strCond;
-            return ((DBConnect)dbFunction).GetDecimalValue(strSQL);
+            return dbFunction.GetDecimalValue(strSQL);
         }
         #endregion
 
@@ -433,7 +433,7 @@ namespace Parameters
             strSQL = strSQL.Replace("#条件#", strCond);
             strSQL = strSQL.Replace("#Condition#", Biz_Common.get_采购入库过滤条件());
 
-            return (DataSet)((DBConnect)dbFunction).GetDataSet(strSQL);
+            return dbFunction.GetDataSet(strSQL);
         }
         public DataSet Select_分库详细统计_月(string strCond)
         {
@@ -443,7 +443,7 @@ namespace Parameters
             strSQL = strSQL.Replace("#条件#", strCond);
             strSQL = strSQL.Replace("#Condition#", Biz_Common.get_采购入库过滤条件());
 
-            return (DataSet)((DBConnect)dbFunction).GetDataSet(strSQL);
+            return dbFunction.GetDataSet(strSQL);
         }
 
 
@@ -458,7 +458,7 @@ namespace Parameters
             strSQL = strSQL.Replace("#条件#", strCond);
             strSQL = strSQL.Replace("#Condition#", Biz_Common.get_采购入库过滤条件());
 
-            return (DataSet)((DBConnect)dbFunction).GetDataSet(strSQL);
+            return dbFunction.GetDataSet(strSQL);
         }
         public DataSet Select_汇总统计_月(string strCond)
         {
@@ -470,7 +470,7 @@ namespace Parameters
             strSQL = strSQL.Replace("#条件#", strCond);
             strSQL = strSQL.Replace("#Condition#", Biz_Common.get_采购入库过滤条件());
 
-            return (DataSet)((DBConnect)dbFunction).GetDataSet(strSQL);
+            return dbFunction.GetDataSet(strSQL);
         }
 
         public DataSet Query_前台收款统计_日(string strCond, string cond2)
@@ -481,7 +481,7 @@ namespace Parameters
             strSQL = strSQL.Replace("#条件2#", cond2);
 
 
-            return (DataSet)((DBConnect)dbFunction).GetDataSet(strSQL);
+            return dbFunction.GetDataSet(strSQL);
         }
 
         public DataSet Query_前台收款统计_月(string strCond, string cond2)
@@ -492,7 +492,7 @@ namespace Parameters
             strSQL = strSQL.Replace("#条件2#", cond2);
 
 
-            return (DataSet)((DBConnect)dbFunction).GetDataSet(strSQL);
+            return dbFunction.GetDataSet(strSQL);
         }
 
         public DataSet Query_前后台收款统计_日(string strCond, bool bl_前台优惠欠款统计, string cond2)
@@ -521,7 +521,7 @@ namespace Parameters
             strSQL = strSQL.Replace("#前台条件#", str_前台条件);
             strSQL = strSQL.Replace("#后台条件#", str_后台条件);
 
-            return (DataSet)((DBConnect)dbFunction).GetDataSet(strSQL);
+            return dbFunction.GetDataSet(strSQL);
         }
 
         public DataSet Query_前后台收款统计_月(string strCond, bool bl_前台优惠欠款统计, string cond2)
@@ -550,7 +550,7 @@ namespace Parameters
             strSQL = strSQL.Replace("#前台条件#", str_前台条件);
             strSQL = strSQL.Replace("#后台条件#", str_后台条件);
 
-            return (DataSet)((DBConnect)dbFunction).GetDataSet(strSQL);
+            return dbFunction.GetDataSet(strSQL);
         }
 
         public DataSet Query_后台收付款统计_日(string strCond, string cond2)
@@ -562,7 +562,7 @@ namespace Parameters
             strSQL = strSQL.Replace("#条件2#", cond2);
 
 
-            return (DataSet)((DBConnect)dbFunction).GetDataSet(strSQL);
+            return dbFunction.GetDataSet(strSQL);
         }
 
         public DataSet Query_后台收付款统计_月(string strCond, string cond2)
@@ -573,7 +573,7 @@ namespace Parameters
             strSQL = strSQL.Replace("#条件#", strCond);
             strSQL = strSQL.Replace("#条件2#", cond2);
 
-            return (DataSet)((DBConnect)dbFunction).GetDataSet(strSQL);
+            return dbFunction.GetDataSet(strSQL);
         }
 
         public DataSet Query_净利润(string strcond, string str_按月或按日)
@@ -609,7 +609,7 @@ namespace Parameters
             }
             #endregion
 
-            return (DataSet)((DBConnect)dbFunction).GetDataSet(strSQL);
+            return dbFunction.GetDataSet(strSQL);
         }
 
         #region 获取库存
@@ -618,7 +618,7 @@ namespace Parameters
             DataSet ds;
             decimal deci_库存 = 0;
             string strSQL = "select 数量 from 商品库存表 " + strCond;
-            ds = ((DBConnect)dbFunction).GetDataSet(strSQL);
+            ds = dbFunction.GetDataSet(strSQL);
             if (ds != null)
             {
                 if (ds.Tables[0] != null && ds.Tables[0].Rows.Count > 0)
@@ -633,7 +633,7 @@ namespace Parameters
             DataSet ds;
             decimal deci_库存 = 0;
             string strSQL = "select 副数量 as 数量 from 商品库存表 " + strCond;
-            ds = ((DBConnect)dbFunction).GetDataSet(strSQL);
+            ds = dbFunction.GetDataSet(strSQL);
             if (ds != null)
             {
                 if (ds.Tables[0] != null && ds.Tables[0].Rows.Count > 0)
@@ -648,14 +648,14 @@ namespace Parameters
         public DataSet SelectInfByCond(string cond)
         {
             string sqlStr = "select * from 商品库存表 " + cond;
-            return (DataSet)((DBConnect)dbFunction).GetDataSet(sqlStr);
+            return dbFunction.GetDataSet(sqlStr);
         }
 
         public DataSet SelectSumInfByCond(string cond)
         {
             string sqlStr = "select DISTINCT 商品ID,数量 From 商品库存表 where #条件#";
             sqlStr = sqlStr.Replace("#条件#", cond);
-            return (DataSet)((DBConnect)dbFunction).GetDataSet(sqlStr);
+            return dbFunction.GetDataSet(sqlStr);
         }
 
         ///<summary>
@@ -677,7 +677,7 @@ on 商品属性二表.属性id = 商品表.商品属性
 left Outer JOIN (select 商品属性三表.* from  商品属性三表)as 商品属性三表
 on 商品属性三表.属性id = 商品属性一表.商品类别  where 1=1 " + cond;
             strSQL = strSQL.Replace("#TOP#", topCount == 0 ? "" : "TOP " + topCount);
-            return (DataSet)((DBConnect)dbFunction).GetDataSet(strSQL);
+            return dbFunction.GetDataSet(strSQL);
         }
 
         public DataSet Select_商品库存(string cond)
@@ -691,14 +691,14 @@ left join 商品属性表 on 商品表.商品属性ID=商品属性表.属性ID L
 Left Join 商品属性表 As D On 商品表.供应商ID=D.属性ID
  WHERE 1=1 ";
             sqlStr = sqlStr + cond;
-            return (DataSet)((DBConnect)dbFunction).GetDataSet(sqlStr);
+            return dbFunction.GetDataSet(sqlStr);
         }
 
         public decimal Select商品库存总值()
         {
             string sqlStr = "SELECT sum(数量) from 商品库存表 ,商品表 where 商品库存表.商品ID = 商品表.商品ID";
 
-            return ((DBConnect)dbFunction).GetDecimalValue(sqlStr);
+            return dbFunction.GetDecimalValue(sqlStr);
         }
 
         public DataSet GetGoodsCountByCond(string cond)
@@ -706,7 +706,7 @@ Left Join 商品属性表 As D On 商品表.供应商ID=D.属性ID
             string sqlStr = "select * from v_荷载的运输路线 #条件#";
             sqlStr = sqlStr.Replace("#条件#", cond);
 
-            return (DataSet)((DBConnect)dbFunction).GetDataSet(sqlStr);
+            return dbFunction.GetDataSet(sqlStr);
         }
 
         public DataSet Get_商品销售数量()
@@ -728,7 +728,7 @@ Left Join 商品属性表 As D On 商品表.供应商ID=D.属性ID
             sqlStr = sqlStr.Replace("{日期30}", date30);
             sqlStr = sqlStr.Replace("{结束日期}", dateNow);
 
-            return (DataSet)((DBConnect)dbFunction).GetDataSet(sqlStr);
+            return dbFunction.GetDataSet(sqlStr);
         }
 
         public DataSet Get_智能采购计划(string str_销售天数, string cond, string str_库存条件, string str_可销天数)
@@ -757,7 +757,7 @@ Left Join 商品属性表 As D On 商品表.供应商ID=D.属性ID
             sqlStr = sqlStr.Replace("#条件#", cond);
             //库存条件
             sqlStr = sqlStr.Replace("#库存条件#", str_库存条件 == "" ? " " : str_库存条件);
-            return (DataSet)((DBConnect)dbFunction).GetDataSet(sqlStr);
+            return dbFunction.GetDataSet(sqlStr);
         }
 
 
@@ -779,7 +779,7 @@ Left Join 商品属性表 As D On 商品表.供应商ID=D.属性ID
             sqlStr = sqlStr.Replace("{开始日期}", date);
             sqlStr = sqlStr.Replace("{结束日期}", dateNow);
 
-            return (DataSet)((DBConnect)dbFunction).GetDataSet(sqlStr);
+            return dbFunction.GetDataSet(sqlStr);
         }
 
 
@@ -831,7 +831,7 @@ Left Join 商品属性表 As D On 商品表.供应商ID=D.属性ID
             sqlStr = sqlStr.Replace("#条件#", cond == "" ? " " : cond);
 
 
-            return (DataSet)((DBConnect)dbFunction).GetDataSet(sqlStr);
+            return dbFunction.GetDataSet(sqlStr);
         }
         #region 获取库存数量
         /// <summary>
@@ -842,7 +842,7 @@ Left Join 商品属性表 As D On 商品表.供应商ID=D.属性ID
         public decimal SelectByID_库存数量(string str_商品Id)
         {
             string sqlStr = "select sum(数量) from 商品库存表 where " + str_商品Id;
-            return ((DBConnect)dbFunction).GetDecimalValue(sqlStr);
+            return dbFunction.GetDecimalValue(sqlStr);
         }
 
         public decimal SelectByID_库存数量(int int_商品ID, int int_仓库ID)
@@ -850,14 +850,14 @@ Left Join 商品属性表 As D On 商品表.供应商ID=D.属性ID
             string sqlStr = "select sum(数量) from 商品库存表 where 商品ID=#商品ID# and (仓库ID=#仓库ID# or #仓库ID#=0)";
             sqlStr = sqlStr.Replace("#商品ID#", int_商品ID.ToString());
             sqlStr = sqlStr.Replace("#仓库ID#", int_仓库ID.ToString());
-            return ((DBConnect)dbFunction).GetDecimalValue(sqlStr);
+            return dbFunction.GetDecimalValue(sqlStr);
         }
         #endregion
 
         public bool Update_平均进价(string str_商品ID, decimal deci_进价)
         {
             string sqlStr = "update 商品库存表 set 进价=" + deci_进价.ToString("0.00") + " where 商品ID=" + IdLiteral(str_商品ID);
-            return ((DBConnect)dbFunction).ExecuteSQL(sqlStr);
+            return dbFunction.ExecuteSQL(sqlStr);
         }
 
         public DataSet Query_库存批次重复(bool bl_进价区分, bool bl_供应商区分)
@@ -886,7 +886,7 @@ Left Join 商品属性表 As D On 商品表.供应商ID=D.属性ID
                 sqlStr = sqlStr.Replace("#供应商区分#", "");
                 sqlStr = sqlStr.Replace("#供应商列#", "");
             }
-            return (DataSet)((DBConnect)dbFunction).GetDataSet(sqlStr);
+            return dbFunction.GetDataSet(sqlStr);
         }
 
         public bool Update_All_平均进价()
@@ -900,7 +900,7 @@ Left Join 商品属性表 As D On 商品表.供应商ID=D.属性ID
             {
                 sqlStr = "Update 商品库存表 SET 商品库存表.进价=DAvg('进价','商品库存表','商品ID=' & 商品库存表.商品ID)";
             }
-            return ((DBConnect)dbFunction).ExecuteSQL(sqlStr);
+            return dbFunction.ExecuteSQL(sqlStr);
 
 
         }
@@ -916,7 +916,7 @@ Left Join 商品属性表 As D On 商品表.供应商ID=D.属性ID
             {
                 sqlStr = "Update 序列号表 Set 进价=Nz(DAvg('进价','商品库存表','商品ID=' & 序列号表.商品ID),0)";
             }
-            return ((DBConnect)dbFunction).ExecuteSQL(sqlStr);
+            return dbFunction.ExecuteSQL(sqlStr);
         }
 
         public DataSet Get_库存商品数量_商家编码(string str_商家编码)
@@ -925,7 +925,7 @@ Left Join 商品属性表 As D On 商品表.供应商ID=D.属性ID
                 "from 商品表 where 商家编码 = '" + (str_商家编码 ?? "").Replace("'", "''") + "')as a left join " +
                 "(select 商家编码 as B商家编码,SUM(数量) as 商品数量 from 商品表 left join 商品库存表 on 商品表.商品ID = 商品库存表.商品ID group by 商家编码)" +
                 "as b on a.A商家编码 = b.B商家编码";
-            return (DataSet)((DBConnect)dbFunction).GetDataSet(sqlStr);
+            return dbFunction.GetDataSet(sqlStr);
         }
 
         public DataSet get_序列号管理(string cond)
@@ -933,13 +933,13 @@ Left Join 商品属性表 As D On 商品表.供应商ID=D.属性ID
             // cond 是按 SAP_NowLib(商品库存表)写的条件;列出库存行及其仓库名称、供应商
             string sqlStr = "select SAP_NowLib.*, 仓库.仓库名称, 供应商资料.名称 as 供应商 from (商品库存表 SAP_NowLib left join 仓库 on SAP_NowLib.仓库ID = 仓库.仓库ID) left join 供应商资料 on SAP_NowLib.供应商ID = 供应商资料.供应商ID where ";
             sqlStr = sqlStr + cond;
-            return (DataSet)((DBConnect)dbFunction).GetDataSet(sqlStr);
+            return dbFunction.GetDataSet(sqlStr);
         }
 
         public decimal Query_该商品是否有库存或库存为0(string str_商品ID)
         {
             string sqlStr = "select SUM(数量) from 商品库存表 where 商品ID=" + IdLiteral(str_商品ID);
-            return ((DBConnect)dbFunction).GetDecimalValue(sqlStr);
+            return dbFunction.GetDecimalValue(sqlStr);
         }
 
         public decimal Query_该商品是否有库存或库存为0(string str_商品ID, int 仓库ID)
@@ -949,7 +949,7 @@ Left Join 商品属性表 As D On 商品表.供应商ID=D.属性ID
             {
                 sqlStr = sqlStr + " and 仓库ID=" + 仓库ID;
             }
-            return ((DBConnect)dbFunction).GetDecimalValue(sqlStr);
+            return dbFunction.GetDecimalValue(sqlStr);
         }
 
         public DataSet Query_滞销品(string str_商品条件, string str_销售条件)
@@ -961,7 +961,7 @@ Left Join 商品属性表 As D On 商品表.供应商ID=D.属性ID
                 "商品表.商品ID = 商品库存表.商品ID where #销售条件# and #商品条件#";
             strSQL = strSQL.Replace("#销售条件#", str_销售条件);
             strSQL = strSQL.Replace("#商品条件#", str_商品条件);
-            return (DataSet)((DBConnect)dbFunction).GetDataSet(strSQL);
+            return dbFunction.GetDataSet(strSQL);
         }
 
 
@@ -971,7 +971,7 @@ Left Join 商品属性表 As D On 商品表.供应商ID=D.属性ID
             string sqlStr = "select #TOP# * from v_荷载的运输路线 #条件#";
             sqlStr = sqlStr.Replace("#TOP#", topCount == 0 ? "" : "TOP " + topCount);
             sqlStr = sqlStr.Replace("#条件#", cond);
-            return (DataSet)((DBConnect)dbFunction).GetDataSet(sqlStr);
+            return dbFunction.GetDataSet(sqlStr);
         }
 
 
@@ -998,7 +998,7 @@ Left Join 商品属性表 As D On 商品表.供应商ID=D.属性ID
             sql.AddField("供应商ID", obj1.供应商ID);
 
             string sqlStr = sql.GetSql_Insert();
-            return ((DBConnect)dbFunction).ExecuteSQL(sqlStr);
+            return dbFunction.ExecuteSQL(sqlStr);
         }
 
         public bool Insert(o_NowLib obj1, ref int autoID)
@@ -1020,7 +1020,7 @@ Left Join 商品属性表 As D On 商品表.供应商ID=D.属性ID
             sql.AddField("供应商ID", obj1.供应商ID);
 
             string sqlStr = sql.GetSql_Insert();
-            return ((DBConnect)dbFunction).ExecuteSQL(sqlStr, ref autoID);
+            return dbFunction.ExecuteSQL(sqlStr, ref autoID);
         }
 
         public bool Update(o_NowLib obj1)
@@ -1043,7 +1043,7 @@ Left Join 商品属性表 As D On 商品表.供应商ID=D.属性ID
             sql.AddField("供应商ID", obj1.供应商ID);
 
             string sqlStr = sql.GetSql_Update();
-            return ((DBConnect)dbFunction).ExecuteSQL(sqlStr);
+            return dbFunction.ExecuteSQL(sqlStr);
         }
 
         public bool Update(o_NowLib obj1, string fieldList)
@@ -1060,7 +1060,7 @@ Left Join 商品属性表 As D On 商品表.供应商ID=D.属性ID
             }
             sql.SetUpdateWhere("库存ID", obj1.库存ID);
             string sqlStr = sql.GetSql_Update();
-            return ((DBConnect)dbFunction).ExecuteSQL(sqlStr);
+            return dbFunction.ExecuteSQL(sqlStr);
         }
         public bool Delete(string str_库存ID)
         {
@@ -1070,7 +1070,7 @@ Left Join 商品属性表 As D On 商品表.供应商ID=D.属性ID
 
             sqlStr = sqlStr + " where 库存ID=" + IdLiteral(str_库存ID);
 
-            return ((DBConnect)dbFunction).ExecuteSQL(sqlStr);
+            return dbFunction.ExecuteSQL(sqlStr);
         }
 
         public DataSet SelectAll()
@@ -1081,7 +1081,7 @@ Left Join 商品属性表 As D On 商品表.供应商ID=D.属性ID
             sqlStr = sqlStr + "from 商品库存表";
             sqlStr = sqlStr + " order by 库存ID";
 
-            return (DataSet)((DBConnect)dbFunction).GetDataSet(sqlStr);
+            return dbFunction.GetDataSet(sqlStr);
         }
 
         public DataSet SelectByID(string str_库存ID)
@@ -1090,7 +1090,7 @@ Left Join 商品属性表 As D On 商品表.供应商ID=D.属性ID
 
             sqlStr = "select * from 商品库存表";
             sqlStr = sqlStr + " where 库存ID=" + IdLiteral(str_库存ID);
-            return (DataSet)((DBConnect)dbFunction).GetDataSet(sqlStr);
+            return dbFunction.GetDataSet(sqlStr);
         }
 
         public DataSet SelectByCond(string cond)
@@ -1099,7 +1099,7 @@ Left Join 商品属性表 As D On 商品表.供应商ID=D.属性ID
 
             sqlStr = "select * from 商品库存表 where " + cond;
 
-            return (DataSet)((DBConnect)dbFunction).GetDataSet(sqlStr);
+            return dbFunction.GetDataSet(sqlStr);
         }
 
         #endregion

@@ -23,7 +23,7 @@ namespace Parameters
         /// </summary>
         public DataSet GetData(string cond)
         {
-            return ((DBConnect)dbFunction).GetDataSet("SELECT * FROM v_盘点明细全部 WHERE " + cond);
+            return dbFunction.GetDataSet("SELECT * FROM v_盘点明细全部 WHERE " + cond);
         }
 
         /// <summary>
@@ -31,7 +31,7 @@ namespace Parameters
         /// </summary>
         public DataSet 查询盘点明细(string cond)
         {
-            return ((DBConnect)dbFunction).GetDataSet("SELECT * FROM 盘点明细_批 WHERE " + cond);
+            return dbFunction.GetDataSet("SELECT * FROM 盘点明细_批 WHERE " + cond);
         }
     }
 }

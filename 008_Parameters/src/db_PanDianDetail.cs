@@ -36,7 +36,7 @@ namespace Parameters
 			
 			sb.AddField("供应商ID",obj1.供应商ID);
 
-            return ((DBConnect)dbFunction).ExecuteSQL(sb.GetSql_Insert());
+            return dbFunction.ExecuteSQL(sb.GetSql_Insert());
 		}
         public string GetSQL_Insert(o_PanDianDetail obj1)
         {
@@ -82,7 +82,7 @@ namespace Parameters
 
             string sql = sb.GetSql_Insert();
             
-            return((DBConnect)dbFunction).ExecuteSQL(sql,ref autoID);
+            return dbFunction.ExecuteSQL(sql,ref autoID);
         }
 		/// <summary>
 		/// 更新一条记录
@@ -109,7 +109,7 @@ namespace Parameters
 
 			sb.SetUpdateWhere("盘点明细ID",obj1.盘点明细ID);
 
-            return ((DBConnect)dbFunction).ExecuteSQL(sb.GetSql_Update());
+            return dbFunction.ExecuteSQL(sb.GetSql_Update());
 		}
         public string GetSQL_Update(o_PanDianDetail obj1)
         {
@@ -154,7 +154,7 @@ namespace Parameters
 
             sb.SetUpdateWhere("盘点明细ID",obj1.盘点明细ID);
 
-            return ((DBConnect)dbFunction).ExecuteSQL(sb.GetSql_Update());
+            return dbFunction.ExecuteSQL(sb.GetSql_Update());
         }
         /// <summary>
 		/// 删除一条数据
@@ -165,7 +165,7 @@ namespace Parameters
 		{
             string sql = "DELETE FROM [盘点明细]";
             sql += " WHERE [盘点明细ID]=" + ToIdLiteral(str_盘点明细ID);
-            return ((DBConnect)dbFunction).ExecuteSQL(sql);
+            return dbFunction.ExecuteSQL(sql);
 		}
         public string GetSQL_Delete(string str_盘点明细ID)
         {
@@ -187,7 +187,7 @@ namespace Parameters
 			string sql = "SELECT * "; 
 			sql += " FROM 盘点明细";
 			sql += " ORDER BY  盘点明细ID ASC " ;
-			return ((DBConnect)dbFunction).GetDataSet(sql);
+			return dbFunction.GetDataSet(sql);
 		}
 
  
@@ -201,31 +201,31 @@ namespace Parameters
 		{
 			string sql = "SELECT * FROM 盘点明细";
             sql += " WHERE 盘点明细ID=" + ToIdLiteral(str_盘点明细ID);
-			return ((DBConnect)dbFunction).GetDataSet(sql);
+			return dbFunction.GetDataSet(sql);
 		}
 
         public DataSet SelectByCond(string cond)
         {
             string sql = "SELECT * FROM 盘点明细 WHERE " + cond;
-            return ((DBConnect)dbFunction).GetDataSet(sql);
+            return dbFunction.GetDataSet(sql);
         }
         public DataSet GetPiDetailByCond(string cond)
         {
             string sql = "SELECT * FROM qurey_盘点批详细 WHERE " + cond + " ORDER BY 盘点批详细ID ASC";
-            return ((DBConnect)dbFunction).GetDataSet(sql);
+            return dbFunction.GetDataSet(sql);
 
         }
         
         public DataSet Get_商品列表(string cond)
         {
             string sql = "SELECT * FROM qurey_商品商品 WHERE " +cond + " ORDER BY 金蝶编号 ASC";
-            return ((DBConnect)dbFunction).GetDataSet(sql);
+            return dbFunction.GetDataSet(sql);
         }
         public bool DeleteByCond(string cond)
         {
             string sql = "DELETE FROM [盘点明细]";
             sql += " WHERE " + cond;
-            return ((DBConnect)dbFunction).ExecuteSQL(sql);
+            return dbFunction.ExecuteSQL(sql);
         }
         /// <summary>
         /// 通过盘点批ID来查找盘点详细
@@ -247,7 +247,7 @@ namespace Parameters
             {
                 sql = "SELECT * FROM qurey_盘点批详细 WHERE 盘点批ID=" + PanDianPiID.ToString();
             }
-            return ((DBConnect)dbFunction).GetDataSet(sql);
+            return dbFunction.GetDataSet(sql);
         }
         /// <summary>
         /// 返回差异数量和差异金额
@@ -257,7 +257,7 @@ namespace Parameters
         {
             string sql = "SELECT * FROM qurey_盘点差异数量差异 WHERE 盘点ID=@盘点ID";
             sql = sql.Replace("@盘点ID", int_盘点ID.ToString());
-            return ((DBConnect)dbFunction).GetDataSet(sql);
+            return dbFunction.GetDataSet(sql);
         }
 	 
         /// <summary>
@@ -269,7 +269,7 @@ namespace Parameters
         {
             string sql = "SELECT * FROM qurey_盘点差异数量不为 WHERE 盘点批ID="+PanDianPiID;
 
-            return ((DBConnect)dbFunction).GetDataSet(sql);
+            return dbFunction.GetDataSet(sql);
         }
         /// <summary>
         /// 删除盘点批详细
@@ -279,7 +279,7 @@ namespace Parameters
         public bool  delete_panDianDetail(int panDianID)
         {
             string sql = "DELETE  FROM 盘点明细 WHERE 盘点明细ID="+panDianID+" ";
-            return ((DBConnect)dbFunction).ExecuteSQL(sql);
+            return dbFunction.ExecuteSQL(sql);
         }
 		/// <summary>
 		/// 按指定条件取出记录
@@ -288,7 +288,7 @@ namespace Parameters
 		public DataSet query_PanDian_Detail(string cond)
 		{
             string sql = "SELECT * FROM qurey_盘点批详细 " + " WHERE " + cond + " ORDER BY 盘点批详细ID ";
-			return ((DBConnect)dbFunction).GetDataSet(sql);
+			return dbFunction.GetDataSet(sql);
 		}
 
 
@@ -305,7 +305,7 @@ namespace Parameters
             + ",操作员='" + Convert.ToString(panDeianDetail.操作员).Replace("'", "''")
             + "' WHERE 盘点明细ID=" + panDeianDetail.盘点明细ID;
 
-            return ((DBConnect)dbFunction).ExecuteSQL(sql);
+            return dbFunction.ExecuteSQL(sql);
         }
 
 	}

@@ -10,7 +10,7 @@ namespace Parameters
         /// </summary>
         public DataSet GetData(string strSql)
         {
-            return ((DBConnect)dbFunction).GetDataSet(strSql);
+            return dbFunction.GetDataSet(strSql);
         }
 
         /// <summary>

@@ -152,7 +152,7 @@ namespace Parameters
             oSqlBuilder.AddField("[状态]", obj1.状态);
             oSqlBuilder.AddField("[单据号]", obj1.单据号);
             string strSql = oSqlBuilder.GetSql_Insert();
-            return ((DBConnect)dbFunction).ExecuteSQL(strSql, ref autoID);
+            return dbFunction.ExecuteSQL(strSql, ref autoID);
         }
 
 

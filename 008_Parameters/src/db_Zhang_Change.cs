@@ -40,7 +40,7 @@ namespace Parameters
             sql.AddField("批号", obj1.批号);
             sql.AddField("帐供应商ID", obj1.帐供应商ID);
             string strSql = sql.GetSql_Insert();
-            return ((DBConnect)dbFunction).ExecuteSQL(strSql, ref autoID);
+            return dbFunction.ExecuteSQL(strSql, ref autoID);
         }
         public bool Update(o_Zhang_Change obj1)
         {

@@ -216,7 +216,7 @@ namespace Parameters
 
             string sql = sqlB.GetSql_Insert();
 
-            DBConnect db_dbConnect = (DBConnect)dbFunction;
+            DBConnect db_dbConnect = dbFunction;
             return db_dbConnect.ExecuteSQL(sql, ref autoID);
         }
 

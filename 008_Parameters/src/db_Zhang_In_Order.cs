@@ -233,7 +233,7 @@ SELECT Zhang.订单票ID As In_订单票ID,商品.名称,'' As 类型,商品.进
 
 
             // [1.2.5] 返回执行信息
-            return ((DBConnect)dbFunction).ExecuteSQL(sql, ref autoID);
+            return dbFunction.ExecuteSQL(sql, ref autoID);
         }
         #endregion
 

@@ -29,7 +29,7 @@ namespace Parameters
         /// </summary>
         public DataSet GetSqlDataSet(string strSQL)
         {
-            return (DataSet)((DBConnect)dbFunction).GetDataSet(strSQL);
+            return dbFunction.GetDataSet(strSQL);
         }
     }
 }

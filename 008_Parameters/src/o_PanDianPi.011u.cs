@@ -31,7 +31,7 @@ namespace Parameters
         {
             get
             {
-                DataSet ds = ((DBConnect)base_db.dbFunction).GetDataSet("SELECT sum(库存数量) FROM 盘点明细 WHERE 盘点批ID=" + 盘点批ID);
+                DataSet ds = base_db.dbFunction.GetDataSet("SELECT sum(库存数量) FROM 盘点明细 WHERE 盘点批ID=" + 盘点批ID);
                 if (ds == null || ds.Tables.Count == 0 || ds.Tables[0].Rows.Count == 0)
                 {
                     return 0;
