@@ -100,7 +100,7 @@ namespace Parameters
 
             // The result is cast to DataSet, so a different return type from SelectAll throws
             // InvalidCastException.
-            DataSet ds = (DataSet)dal.SelectAll();
+            DataSet ds = dal.SelectAll();
                      
             Parameters.os_JiFen_DuiXian _os = new Parameters.os_JiFen_DuiXian();
 
@@ -123,7 +123,7 @@ namespace Parameters
             Parameters.db_JiFen_DuiXian dal = new Parameters.db_JiFen_DuiXian();
 
             // Lookup is by 兑现记录ID, so at most one row is expected.
-            DataSet ds = (DataSet) dal.SelectByID(str_兑现记录ID);
+            DataSet ds = dal.SelectByID(str_兑现记录ID);
             Parameters.os_JiFen_DuiXian _os = new Parameters.os_JiFen_DuiXian();
 
             // Only objs[0] is returned. If Mapping accepts an empty result, that index throws.
@@ -146,7 +146,7 @@ namespace Parameters
 
             // cond is inserted as raw SQL, so callers must double single quotes in any values they
             // put in it.
-            DataSet ds = (DataSet)dal.SelectByCond(cond);
+            DataSet ds = dal.SelectByCond(cond);
 
             Parameters.os_JiFen_DuiXian _os = new Parameters.os_JiFen_DuiXian();
 
@@ -167,7 +167,7 @@ namespace Parameters
         {
             Parameters.db_JiFen_DuiXian dal = new Parameters.db_JiFen_DuiXian();
 
-            DataSet ds = (DataSet)dal.SelectByCond(cond);
+            DataSet ds = dal.SelectByCond(cond);
 
             Parameters.os_JiFen_DuiXian _os = new Parameters.os_JiFen_DuiXian();
 

@@ -99,7 +99,7 @@ namespace Parameters
 
             // SelectAll returns a type that is cast to DataSet here, so any other runtime type
             // throws InvalidCastException.
-            DataSet ds = (DataSet)dal.SelectAll();
+            DataSet ds = dal.SelectAll();
                      
             Parameters.os_NowLib_serial _os = new Parameters.os_NowLib_serial();
 
@@ -122,7 +122,7 @@ namespace Parameters
         {
             Parameters.db_NowLib_serial dal = new Parameters.db_NowLib_serial();
 
-            DataSet ds = (DataSet) dal.SelectByID(str_序列号);
+            DataSet ds = dal.SelectByID(str_序列号);
             Parameters.os_NowLib_serial _os = new Parameters.os_NowLib_serial();
 
             // Only the first mapped row is returned. If Mapping succeeds on an empty result,
@@ -146,7 +146,7 @@ namespace Parameters
 
             // cond is raw SQL text such as "where 商品ID='5'". Callers must escape any values
             // themselves, as delete_删除列号并更新商品资料状态 does.
-            DataSet ds = (DataSet)dal.SelectByCond(cond);
+            DataSet ds = dal.SelectByCond(cond);
 
             Parameters.os_NowLib_serial _os = new Parameters.os_NowLib_serial();
 
@@ -167,7 +167,7 @@ namespace Parameters
         {
             Parameters.db_NowLib_serial dal = new Parameters.db_NowLib_serial();
 
-            DataSet ds = (DataSet)dal.SelectByCond(cond);
+            DataSet ds = dal.SelectByCond(cond);
 
             Parameters.os_NowLib_serial _os = new Parameters.os_NowLib_serial();
 

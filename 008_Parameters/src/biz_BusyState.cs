@@ -69,7 +69,7 @@ namespace Parameters
         public static os_BusyState QueryAll()
         {
             db_BusyState db1 = new db_BusyState();
-            DataSet ds1 = (DataSet)db1.SelectAll();
+            DataSet ds1 = db1.SelectAll();
             os_BusyState objs1 = new os_BusyState();
             // A failed mapping yields null rather than an empty collection, so callers must check
             // for null before using the result.
@@ -92,7 +92,7 @@ namespace Parameters
         public static o_BusyState Query_oByID(string str_本机号, string str_功能)
         {
             db_BusyState db1 = new db_BusyState();
-            DataSet ds1 = (DataSet)db1.SelectByID(str_本机号, str_功能);
+            DataSet ds1 = db1.SelectByID(str_本机号, str_功能);
             os_BusyState objs1 = new os_BusyState();
             if (!objs1.Mapping(ds1))
             {
@@ -114,7 +114,7 @@ namespace Parameters
         public static o_BusyState Query_oByCond(string cond)
         {
             db_BusyState db1 = new db_BusyState();
-            DataSet ds1 = (DataSet)db1.SelectByCond(cond);
+            DataSet ds1 = db1.SelectByCond(cond);
             os_BusyState objs1 = new os_BusyState();
             if (!objs1.Mapping(ds1))
             {
@@ -136,7 +136,7 @@ namespace Parameters
         public static os_BusyState Query_osByCond(string cond)
         {
             db_BusyState db1 = new db_BusyState();
-            DataSet ds1 = (DataSet)db1.SelectByCond(cond);
+            DataSet ds1 = db1.SelectByCond(cond);
             os_BusyState objs1 = new os_BusyState();
             if (!objs1.Mapping(ds1))
             {

@@ -161,7 +161,7 @@ namespace Parameters
 		public static os_ComputerLogin QueryAll()
         {
             db_ComputerLogin _db = new db_ComputerLogin();
-			DataSet ds = (DataSet)_db.SelectAll();
+			DataSet ds = _db.SelectAll();
 
 			os_ComputerLogin oo = new os_ComputerLogin();
 			bool b =oo.Mapping(ds);
@@ -178,7 +178,7 @@ namespace Parameters
 			if(true)
 			{
 				db_ComputerLogin _db = new db_ComputerLogin();
-				DataSet ds = (DataSet)_db.SelectByID(str_本机号);
+				DataSet ds = _db.SelectByID(str_本机号);
 				
 				os_ComputerLogin os = new os_ComputerLogin();
 				bool b =os.Mapping(ds);
@@ -194,7 +194,7 @@ namespace Parameters
 			if(true)
 			{
 				db_ComputerLogin _db = new db_ComputerLogin();
-				DataSet ds = (DataSet)_db.SelectByCond(cond);
+				DataSet ds = _db.SelectByCond(cond);
 
 				os_ComputerLogin oo = new os_ComputerLogin();
 				bool b =oo.Mapping(ds);
@@ -208,7 +208,7 @@ namespace Parameters
 		public static os_ComputerLogin Query_osByCond(string cond)
         {
 			db_ComputerLogin _db = new db_ComputerLogin();
-			DataSet ds = (DataSet)_db.SelectByCond(cond);
+			DataSet ds = _db.SelectByCond(cond);
 
 			os_ComputerLogin oo = new os_ComputerLogin();
 			bool b =oo.Mapping(ds);

@@ -85,7 +85,7 @@ namespace Parameters
             db_CustomReport obj1 = new db_CustomReport();
             // The result of SelectAll is cast to DataSet, so anything else throws
             // InvalidCastException here rather than returning null.
-            DataSet ds1 = (DataSet)obj1.SelectAll();
+            DataSet ds1 = obj1.SelectAll();
             os_CustomReport obj2 = new os_CustomReport();
             if (obj2.Mapping(ds1))
             {
@@ -104,7 +104,7 @@ namespace Parameters
         public static o_CustomReport Query_oByID(string str_ReportID)
         {
             db_CustomReport obj1 = new db_CustomReport();
-            DataSet ds1 = (DataSet)obj1.SelectByID(str_ReportID);
+            DataSet ds1 = obj1.SelectByID(str_ReportID);
             os_CustomReport obj2 = new os_CustomReport();
             if (obj2.Mapping(ds1))
             {
@@ -125,7 +125,7 @@ namespace Parameters
             db_CustomReport obj1 = new db_CustomReport();
             // The condition goes to SelectByCond as given, so the caller builds the whole filter
             // text.
-            DataSet ds1 = (DataSet)obj1.SelectByCond(cond);
+            DataSet ds1 = obj1.SelectByCond(cond);
             os_CustomReport obj2 = new os_CustomReport();
             if (obj2.Mapping(ds1))
             {
@@ -144,7 +144,7 @@ namespace Parameters
         public static os_CustomReport Query_osByCond(string cond)
         {
             db_CustomReport obj1 = new db_CustomReport();
-            DataSet ds1 = (DataSet)obj1.SelectByCond(cond);
+            DataSet ds1 = obj1.SelectByCond(cond);
             os_CustomReport obj2 = new os_CustomReport();
             // Unlike Query_oByCond this returns every mapped record, despite the summary's wording
             // about a unique object.

@@ -245,7 +245,7 @@ namespace Parameters
         {
             db_CustomerTree db = new db_CustomerTree();
 
-            DataSet ds = (DataSet)db.SelectAll();
+            DataSet ds = db.SelectAll();
 
             os_CustomerTree objs = new os_CustomerTree();
 
@@ -270,7 +270,7 @@ namespace Parameters
         {
             db_CustomerTree db = new db_CustomerTree();
 
-            DataSet ds = (DataSet)db.SelectByID(str_分类ID);
+            DataSet ds = db.SelectByID(str_分类ID);
 
             os_CustomerTree objs = new os_CustomerTree();
 
@@ -295,7 +295,7 @@ namespace Parameters
         {
             db_CustomerTree db = new db_CustomerTree();
 
-            DataSet ds = (DataSet)db.SelectByCond(cond);
+            DataSet ds = db.SelectByCond(cond);
 
             os_CustomerTree objs = new os_CustomerTree();
 
@@ -328,7 +328,7 @@ namespace Parameters
 
             db = new db_CustomerTree();
 
-            ds = (DataSet)db.SelectByCond(cond);
+            ds = db.SelectByCond(cond);
 
             resultValue = objs.Mapping(ds);
 

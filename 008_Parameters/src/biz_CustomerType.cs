@@ -142,7 +142,7 @@ namespace Parameters
             db_CustomerType db = new db_CustomerType();
             DataSet ds;
             os_CustomerType os = new os_CustomerType();
-            ds = (DataSet)db.SelectAll();
+            ds = db.SelectAll();
             if (os.Mapping(ds) == false)
             {
                 return null;
@@ -155,7 +155,7 @@ namespace Parameters
             db_CustomerType db = new db_CustomerType();
             DataSet ds;
             os_CustomerType os = new os_CustomerType();
-            ds = (DataSet)db.SelectByID(str_顾客类型ID);
+            ds = db.SelectByID(str_顾客类型ID);
             if (os.Mapping(ds) == false)
             {
                 return null;
@@ -168,7 +168,7 @@ namespace Parameters
             db_CustomerType db = new db_CustomerType();
             DataSet ds;
             os_CustomerType os = new os_CustomerType();
-            ds = (DataSet)db.SelectByCond(cond);
+            ds = db.SelectByCond(cond);
             if (os.Mapping(ds) == false)
             {
                 return null;
@@ -181,7 +181,7 @@ namespace Parameters
             db_CustomerType db = new db_CustomerType();
             DataSet ds;
             os_CustomerType os = new os_CustomerType();
-            ds = (DataSet)db.SelectByCond(cond);
+            ds = db.SelectByCond(cond);
             if (os.Mapping(ds) == false)
             {
                 return null;

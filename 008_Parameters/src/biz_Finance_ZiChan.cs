@@ -91,7 +91,7 @@ namespace Parameters
         {
             // 实例化数据访问类
             db_Finance_ZiChan ta = new db_Finance_ZiChan();
-            DataSet ds = (DataSet)ta.SelectAll();
+            DataSet ds = ta.SelectAll();
             //映射实体对象
             os_Finance_ZiChan os = new os_Finance_ZiChan();
             if (os.Mapping(ds))
@@ -114,7 +114,7 @@ namespace Parameters
         {
             // 实例化数据访问类
             db_Finance_ZiChan ta = new db_Finance_ZiChan();
-            DataSet ds = (DataSet)ta.SelectByID(str_资产分类ID);
+            DataSet ds = ta.SelectByID(str_资产分类ID);
             //映射实体对象
             os_Finance_ZiChan os = new os_Finance_ZiChan();
             if (os.Mapping(ds))
@@ -136,7 +136,7 @@ namespace Parameters
         {
             // 实例化数据访问类
             db_Finance_ZiChan ta = new db_Finance_ZiChan();
-            DataSet ds = (DataSet)ta.SelectByCond(cond);
+            DataSet ds = ta.SelectByCond(cond);
             //映射实体对象
             os_Finance_ZiChan os = new os_Finance_ZiChan();
             if (os.Mapping(ds))
@@ -158,7 +158,7 @@ namespace Parameters
         {
             // 实例化数据访问类
             db_Finance_ZiChan ta = new db_Finance_ZiChan();
-            DataSet ds = (DataSet)ta.SelectByCond(cond);
+            DataSet ds = ta.SelectByCond(cond);
             //映射实体对象
             os_Finance_ZiChan os = new os_Finance_ZiChan();
             if (os.Mapping(ds))

@@ -76,7 +76,7 @@ namespace Parameters
             db_GoodsBili db = new db_GoodsBili();
             DataSet ds;
             os_GoodsBili os = new os_GoodsBili();
-            ds = (DataSet)db.SelectAll();
+            ds = db.SelectAll();
             if (os.Mapping(ds) == false)
             {
                 return null;
@@ -89,7 +89,7 @@ namespace Parameters
             db_GoodsBili db = new db_GoodsBili();
             DataSet ds;
             os_GoodsBili os = new os_GoodsBili();
-            ds = (DataSet)db.SelectByID(str_上级ID, str_下级ID);
+            ds = db.SelectByID(str_上级ID, str_下级ID);
             if (os.Mapping(ds) == false)
             {
                 return null;
@@ -102,7 +102,7 @@ namespace Parameters
             db_GoodsBili db = new db_GoodsBili();
             DataSet ds;
             os_GoodsBili os = new os_GoodsBili();
-            ds = (DataSet)db.SelectByCond(cond);
+            ds = db.SelectByCond(cond);
             if (os.Mapping(ds) == false)
             {
                 return null;
@@ -115,7 +115,7 @@ namespace Parameters
             db_GoodsBili db = new db_GoodsBili();
             DataSet ds;
             os_GoodsBili os = new os_GoodsBili();
-            ds = (DataSet)db.SelectByCond(cond);
+            ds = db.SelectByCond(cond);
             if (os.Mapping(ds) == false)
             {
                 return null;

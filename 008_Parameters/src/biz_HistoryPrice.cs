@@ -45,7 +45,7 @@ namespace Parameters
 			db_HistoryPrice obj = new db_HistoryPrice();
 			// Mapping returns false on a null DataSet, no tables or zero rows, so an empty table
 			// gives null here, not an empty list.
-			DataSet ds=(DataSet) obj.SelectAll(); 
+			DataSet ds=obj.SelectAll(); 
 			if (obj1.Mapping(ds)==false)
 				return null;			
 			return obj1; 
@@ -58,7 +58,7 @@ namespace Parameters
 			os_HistoryPrice obj1 = new os_HistoryPrice();
 			db_HistoryPrice obj = new db_HistoryPrice();
 			// Lookup needs both keys together: product ID and customer ID.
-			DataSet ds=(DataSet) obj.SelectByID(str_商品ID,str_顾客ID);
+			DataSet ds=obj.SelectByID(str_商品ID,str_顾客ID);
 			if (obj1.Mapping(ds)==false)
 				return null;
 			// Only the first mapped row is returned; any further rows matching the same key pair
@@ -73,7 +73,7 @@ namespace Parameters
 			os_HistoryPrice obj1 = new os_HistoryPrice();
 			db_HistoryPrice obj = new db_HistoryPrice();
 			// cond must name fields by their aliases, not their column names.
-			DataSet ds=(DataSet) obj.SelectByCond(cond);
+			DataSet ds=obj.SelectByCond(cond);
 			if (obj1.Mapping(ds)==false)
 				return null;
 			// With several matches, only the first row comes back; which one depends on the order
@@ -87,7 +87,7 @@ namespace Parameters
 		{
 			os_HistoryPrice obj1 = new os_HistoryPrice();
 			db_HistoryPrice obj = new db_HistoryPrice();
-			DataSet ds=(DataSet) obj.SelectByCond(cond);
+			DataSet ds=obj.SelectByCond(cond);
 			if (obj1.Mapping(ds)==false)
 				return null;
 			return obj1;

@@ -26,7 +26,7 @@ namespace Parameters
             if (true)
             {
                 db_NowLib db = new db_NowLib();
-                DataSet ds = (DataSet)db.SelectAll();
+                DataSet ds = db.SelectAll();
 
                 os_NowLib objs = new os_NowLib();
                 if (objs.Mapping(ds))
@@ -45,7 +45,7 @@ namespace Parameters
             if (true)
             {
                 db_NowLib db = new db_NowLib();
-                ds = (DataSet)db.SelectByID(str_库存ID);
+                ds = db.SelectByID(str_库存ID);
             }
             os_NowLib objs = new os_NowLib();
             if (objs.Mapping(ds))
@@ -70,7 +70,7 @@ namespace Parameters
                 if (true)
                 {
                     db_NowLib db = new db_NowLib();
-                    ds = (DataSet)db.SelectByCond(cond);
+                    ds = db.SelectByCond(cond);
                 }
                 os_NowLib objs = new os_NowLib();
                 if (objs.Mapping(ds))
@@ -91,7 +91,7 @@ namespace Parameters
             if (true)
             {
                 db_NowLib db = new db_NowLib();
-                DataSet ds = (DataSet)db.SelectByCond(cond);
+                DataSet ds = db.SelectByCond(cond);
 
                 os_NowLib objs = new os_NowLib();
                 if (objs.Mapping(ds))

@@ -187,7 +187,7 @@ public static bool Add(o_Supplier obj1)
             
             db_Supplier m_oLocalDB = new db_Supplier();
 
-            DataSet m_ds = (DataSet)m_oLocalDB.SelectAll();
+            DataSet m_ds = m_oLocalDB.SelectAll();
             os_Supplier m_oResult = new os_Supplier();
             if (m_oResult.Mapping(m_ds))
                 return m_oResult;
@@ -197,7 +197,7 @@ public static bool Add(o_Supplier obj1)
         public static o_Supplier Query_oByID(string str_供应商ID)
         {
             db_Supplier m_oLocalDB = new db_Supplier();
-            DataSet m_ds = (DataSet)m_oLocalDB.SelectByID(str_供应商ID);
+            DataSet m_ds = m_oLocalDB.SelectByID(str_供应商ID);
             os_Supplier m_oResult = new os_Supplier();
 
             if (m_oResult.Mapping(m_ds))
@@ -207,7 +207,7 @@ public static bool Add(o_Supplier obj1)
         public static o_Supplier Query_oByCond(string cond)
         {
             db_Supplier m_oLocalDB = new db_Supplier();
-            DataSet m_ds = (DataSet)m_oLocalDB.SelectByCond(cond);
+            DataSet m_ds = m_oLocalDB.SelectByCond(cond);
             os_Supplier m_oResult = new os_Supplier();
 
             if (m_oResult.Mapping(m_ds))
@@ -217,7 +217,7 @@ public static bool Add(o_Supplier obj1)
         public static os_Supplier Query_osByCond(string cond)
         {
             db_Supplier m_oLocalDB = new db_Supplier();
-            DataSet m_ds = (DataSet)m_oLocalDB.SelectByCond(cond);
+            DataSet m_ds = m_oLocalDB.SelectByCond(cond);
             os_Supplier m_oResult = new os_Supplier();
 
             if (m_oResult.Mapping(m_ds))

@@ -43,7 +43,7 @@ namespace Parameters
 		public static os_SupplierAppend QueryAll()
 		{
 			db_SupplierAppend db1 = new db_SupplierAppend();
-			DataSet ds1 = (DataSet)db1.SelectAll();
+			DataSet ds1 = db1.SelectAll();
 			os_SupplierAppend objs1 = new os_SupplierAppend();
 			// A failed mapping yields null rather than an empty collection, so callers must check
 			// for null.
@@ -58,7 +58,7 @@ namespace Parameters
 		public static o_SupplierAppend Query_oByID(string str_信息ID)
 		{
 			db_SupplierAppend db1 = new db_SupplierAppend();
-			DataSet ds1 = (DataSet)db1.SelectByID(str_信息ID);
+			DataSet ds1 = db1.SelectByID(str_信息ID);
 			os_SupplierAppend objs1 = new os_SupplierAppend();
 			if (objs1.Mapping(ds1))
 			{
@@ -73,7 +73,7 @@ namespace Parameters
 		public static o_SupplierAppend Query_oByCond(string cond)
 		{
 			db_SupplierAppend db1 = new db_SupplierAppend();
-			DataSet ds1 = (DataSet)db1.SelectByCond(cond);
+			DataSet ds1 = db1.SelectByCond(cond);
 			os_SupplierAppend objs1 = new os_SupplierAppend();
 			// Returns just the first record matching cond; use Query_osByCond when every match is
 			// needed. cond is passed through to SelectByCond as given.
@@ -88,7 +88,7 @@ namespace Parameters
 		public static os_SupplierAppend Query_osByCond(string cond)
 		{
 			db_SupplierAppend db1 = new db_SupplierAppend();
-			DataSet ds1 = (DataSet)db1.SelectByCond(cond);
+			DataSet ds1 = db1.SelectByCond(cond);
 			os_SupplierAppend objs1 = new os_SupplierAppend();
 			if (!objs1.Mapping(ds1))
 			{

@@ -114,7 +114,7 @@ namespace Parameters
             DataSet ds;
             os_Zhang_In os = new os_Zhang_In();
             bool isSuccess;
-            ds = (DataSet)dal.SelectAll();
+            ds = dal.SelectAll();
             // A failed mapping gives null, so callers must tell null apart from an empty set.
             isSuccess = os.Mapping(ds); // 结果集映射到业务对象集。
             if (isSuccess)
@@ -134,7 +134,7 @@ namespace Parameters
             DataSet ds;
             os_Zhang_In os = new os_Zhang_In();
             bool isSuccess;
-            ds = (DataSet)dal.SelectByID(str_入库帐ID );
+            ds = dal.SelectByID(str_入库帐ID );
             isSuccess = os.Mapping(ds); // 结果集映射到业务对象集。
             if (isSuccess)
             {
@@ -174,7 +174,7 @@ namespace Parameters
             DataSet ds;
             os_Zhang_In os = new os_Zhang_In();
             bool isSuccess;
-            ds = (DataSet)dal.SelectByCond(cond);
+            ds = dal.SelectByCond(cond);
             isSuccess = os.Mapping(ds); // 结果集映射到业务对象集。
             if (isSuccess)
             {

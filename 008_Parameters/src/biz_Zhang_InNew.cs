@@ -117,7 +117,7 @@ namespace Parameters
             if (true)
             {
                 obj1 = new db_Zhang_InNew();
-                ds = (DataSet)obj1.SelectAll();
+                ds = obj1.SelectAll();
                 obj2 = new os_Zhang_InNew();
                 ret = obj2.Mapping(ds);
                 if (ret == true)
@@ -145,7 +145,7 @@ namespace Parameters
             if (true)
             {
                 obj1 = new db_Zhang_InNew();
-                ds = (DataSet)obj1.SelectByID(str_入库帐ID);
+                ds = obj1.SelectByID(str_入库帐ID);
                 obj2 = new os_Zhang_InNew();
                 ret = obj2.Mapping(ds);
                 if (ret == true)
@@ -175,7 +175,7 @@ namespace Parameters
             if (true)
             {
                 obj1 = new db_Zhang_InNew();
-                ds = (DataSet)obj1.SelectByCond(cond);
+                ds = obj1.SelectByCond(cond);
                 obj2 = new os_Zhang_InNew();
                 ret = obj2.Mapping(ds);
                 if (ret == true)
@@ -210,7 +210,7 @@ namespace Parameters
             if (true)
             {
                 obj1 = new db_Zhang_InNew();
-                ds = (DataSet)obj1.SelectByCond(cond);
+                ds = obj1.SelectByCond(cond);
                 obj2 = new os_Zhang_InNew();
                 ret = obj2.Mapping(ds);
                 if (ret == true)

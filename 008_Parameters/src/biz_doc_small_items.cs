@@ -110,7 +110,7 @@ namespace Parameters
 			os_doc_small_items os1;
 
 			db1 = new db_doc_small_items();
-			ds = (DataSet)db1.SelectAll();
+			ds = db1.SelectAll();
 			os1 = new os_doc_small_items();
 			if (os1.Mapping(ds) == false) return null;
 			return os1;
@@ -122,7 +122,7 @@ namespace Parameters
 			os_doc_small_items os1;
 
 			db1 = new db_doc_small_items();
-			ds = (DataSet)db1.SelectByID(str_MainID);
+			ds = db1.SelectByID(str_MainID);
 			os1 = new os_doc_small_items();
 			if (os1.Mapping(ds) == false) return null;
 			// A mapped but empty result counts as not found, the same as a failed mapping.
@@ -136,7 +136,7 @@ namespace Parameters
 			os_doc_small_items os1;
 
 			db1 = new db_doc_small_items();
-			ds = (DataSet)db1.SelectByCond(cond);
+			ds = db1.SelectByCond(cond);
 			os1 = new os_doc_small_items();
 			if (os1.Mapping(ds) == false) return null;
 			if (os1.objs.Length == 0) return null;
@@ -149,7 +149,7 @@ namespace Parameters
 			os_doc_small_items os1;
 
 			db1 = new db_doc_small_items();
-			ds = (DataSet)db1.SelectByCond(cond);
+			ds = db1.SelectByCond(cond);
 			os1 = new os_doc_small_items();
 			if (os1.Mapping(ds) == false) return null;
 			return os1;

@@ -333,7 +333,7 @@ namespace Parameters
 
             str_sql += "where 1=1 ";
 
-            return (DataSet)dbFunction.GetDataSet(str_sql);
+            return dbFunction.GetDataSet(str_sql);
         }
 		
 		/// <summary>
@@ -349,7 +349,7 @@ namespace Parameters
             string str_sql = "select * from \"Customer（顾客资料表）\" ";
             str_sql += "where 顾客ID = " + str_顾客ID;
 
-            return (DataSet)dbFunction.GetDataSet(str_sql);
+            return dbFunction.GetDataSet(str_sql);
         }
 		
 		/// <summary>
@@ -362,7 +362,7 @@ namespace Parameters
             string str_sql = "select * from \"Customer（顾客资料表）\" ";
             str_sql += cond;
 
-            return (DataSet)dbFunction.GetDataSet(str_sql);
+            return dbFunction.GetDataSet(str_sql);
         }
 		
 		/// <summary>
@@ -419,7 +419,7 @@ str_sql +=" and(顾客联系人表.顾客ID not in(select 顾客id from #tmp)) a
             str_sql = str_sql.Replace("{cond}", cond);
             str_sql = str_sql.Replace("{top}", str_top);
 
-            return (DataSet)dbFunction.GetDataSet(str_sql);
+            return dbFunction.GetDataSet(str_sql);
 
         }
 
@@ -443,7 +443,7 @@ str_sql +=" and(顾客联系人表.顾客ID not in(select 顾客id from #tmp)) a
             str_sql = str_sql.Replace("{cond}", cond);
             str_sql = str_sql.Replace("{top}", top == 0 ? "" : "top " + top);
 
-            return (DataSet)dbFunction.GetDataSet(str_sql);
+            return dbFunction.GetDataSet(str_sql);
         }
 
 		/// <summary>
@@ -504,7 +504,7 @@ str_sql +=" and(顾客联系人表.顾客ID not in(select 顾客id from #tmp)) a
             str_sql = str_sql.Replace("{cond_票}", cond_票);
             str_sql = str_sql.Replace("{cond_顾客}", cond_顾客);
 
-            DataSet ds = (DataSet)dbFunction.GetDataSet(str_sql);
+            DataSet ds = dbFunction.GetDataSet(str_sql);
 
             DataSet ds2 = new DataSet();
 
@@ -714,7 +714,7 @@ str_sql +=" and(顾客联系人表.顾客ID not in(select 顾客id from #tmp)) a
             str_sql = str_sql.Replace("{结束时间}", (str_结束时间 ?? "").Replace("'", "''"));
             str_sql = str_sql.Replace("{开始时间}", (str_开始时间 ?? "").Replace("'", "''"));
 
-            return (DataSet)dbFunction.GetDataSet(str_sql);
+            return dbFunction.GetDataSet(str_sql);
         }
 				
 		/// <summary>
@@ -728,7 +728,7 @@ str_sql +=" and(顾客联系人表.顾客ID not in(select 顾客id from #tmp)) a
             
             str_sql += cond;
 
-            return (DataSet)dbFunction.GetDataSet(str_sql);
+            return dbFunction.GetDataSet(str_sql);
         }
 
 		/// <summary>
@@ -745,7 +745,7 @@ str_sql +=" and(顾客联系人表.顾客ID not in(select 顾客id from #tmp)) a
 
             str_sql = str_sql.Replace("{cond}", cond);
             str_sql = str_sql.Replace("{top}", top);
-            return (DataSet)dbFunction.GetDataSet(str_sql);
+            return dbFunction.GetDataSet(str_sql);
         }
 
 
@@ -762,7 +762,7 @@ str_sql +=" and(顾客联系人表.顾客ID not in(select 顾客id from #tmp)) a
             sql = sql.Replace("{top}", topCount == 0 ? "" : "top " + topCount);
             sql = sql.Replace("{cond}", cond);
 
-            return (DataSet)dbFunction.GetDataSet(sql);
+            return dbFunction.GetDataSet(sql);
         }
 
 

@@ -14,7 +14,7 @@ namespace Parameters
         public DataSet SelectByConds(string cond)
         {
             string str_sql = "Select * From [Finance_JingYing]" + cond;
-            return (DataSet)dbFunction.GetDataSet(str_sql);
+            return dbFunction.GetDataSet(str_sql);
         }
 
         public db_Finance_JingYing()
@@ -179,7 +179,7 @@ namespace Parameters
             strSQL = "select * from  ";
             strSQL = strSQL + "[Finance_JingYing]";
             strSQL = strSQL + " Order by 序号 desc";
-            return (DataSet)dbFunction.GetDataSet(strSQL);
+            return dbFunction.GetDataSet(strSQL);
         }
 
         /// <summary>
@@ -193,7 +193,7 @@ namespace Parameters
             
             strSQL = "select * from  [Finance_JingYing] where 1=1 ";
             strSQL = strSQL + " And 经营分类ID = "  +  ToKeyValue(str_经营分类ID);
-            return (DataSet)dbFunction.GetDataSet(strSQL);
+            return dbFunction.GetDataSet(strSQL);
         }
 
         /// <summary>
@@ -206,7 +206,7 @@ namespace Parameters
             string strSQL;
             
             strSQL = "Select * from [Finance_JingYing] where " + cond;
-            return (DataSet)dbFunction.GetDataSet(strSQL);
+            return dbFunction.GetDataSet(strSQL);
         }
 
         private static string ToKeyValue(string str_经营分类ID)

@@ -12,7 +12,7 @@ namespace Parameters
 		public DataSet SelectSizeByCond(string cond)
 		{
 			string strSQL = "select count(*) from dbo.tb_PanDianPi " + cond;
-			DataSet ds = (DataSet)dbFunction.GetDataSet(strSQL);
+			DataSet ds = dbFunction.GetDataSet(strSQL);
 			return ds;
 		}
 
@@ -29,7 +29,7 @@ namespace Parameters
 		public DataSet SelectInfByCond(string cond)
 		{
 			string strSQL = "select * from dbo.tb_PanDianPi " + cond;
-			DataSet ds = (DataSet)dbFunction.GetDataSet(strSQL);
+			DataSet ds = dbFunction.GetDataSet(strSQL);
 			return ds;
 		}
 
@@ -191,7 +191,7 @@ namespace Parameters
 			strSQL = strSQL + ", 商品条件";
 			strSQL = strSQL + ", 盘点进度";
 			strSQL = strSQL + " from dbo.tb_PanDianPi";
-			return (DataSet)dbFunction.GetDataSet(strSQL);
+			return dbFunction.GetDataSet(strSQL);
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -202,7 +202,7 @@ namespace Parameters
 				return null;
 			string strSQL = "select distinct dbo.盘点批ST.店铺ID,(case 扫盲标识 when 0 then 'check' else '' end) as ck1,盘点批ST.* ";
 			strSQL = strSQL + " from dbo.盘点批ST  where dbo.盘点批ST.盘点批ID=" + id ;
-			return (DataSet)dbFunction.GetDataSet(strSQL);
+			return dbFunction.GetDataSet(strSQL);
 		}
 		/// <summary>
 		/// 通过条件Cond 顺序读取表中的记录
@@ -211,7 +211,7 @@ namespace Parameters
 		public DataSet SelectByCond(string cond)
 		{
 			string strSQL = "Select 盘点ID, 盘点批ID, 仓库ID, 批名称, 开始时间, 盘点人员, 备注, 商品条件, 盘点进度 from dbo.tb_PanDianPi " + cond;
-			return (DataSet)dbFunction.GetDataSet(strSQL);
+			return dbFunction.GetDataSet(strSQL);
 		}
 
 

@@ -38,7 +38,7 @@ namespace Parameters
             SQL = SQL.Replace("#{cond_日期}", cond_日期.Replace("日期", "收款时间"));
 
             return
-                (DataSet)dbFunction.GetDataSet(SQL);
+                dbFunction.GetDataSet(SQL);
         }
 
         /// <summary>
@@ -55,7 +55,7 @@ namespace Parameters
             SQL += " Group by 日期,操作员,排序 Order by 日期 desc";
 
             return
-                (DataSet)dbFunction.GetDataSet(SQL);
+                dbFunction.GetDataSet(SQL);
         }
 
         public DataSet SelectPiaoInfoByCond(string cond)
@@ -66,7 +66,7 @@ namespace Parameters
             SQL += " order by 日期,票号";
 
             return
-                (DataSet)dbFunction.GetDataSet(SQL);
+                dbFunction.GetDataSet(SQL);
         }
 
 
@@ -77,7 +77,7 @@ namespace Parameters
             SQL += cond;
 
             return
-                (DataSet)dbFunction.GetDataSet(SQL);
+                dbFunction.GetDataSet(SQL);
         }
 
         public DataSet selectPiaoZhangByCond(string cond)
@@ -90,7 +90,7 @@ namespace Parameters
             SQL += "from Query_票_POS Where {cond}";
             SQL = SQL.Replace("{cond}", cond);
             return
-                (DataSet)dbFunction.GetDataSet(SQL);
+                dbFunction.GetDataSet(SQL);
         }
         
         public DataSet acountPiaoZhang(string str_开始时间, string str_结束时间)
@@ -105,7 +105,7 @@ namespace Parameters
             SQL = SQL.Replace("{结束时间}", str_结束时间);
 
             return
-                (DataSet)dbFunction.GetDataSet(SQL);
+                dbFunction.GetDataSet(SQL);
         }
 
         public DataSet SelectStockChangeByCond(string cond, string Having)
@@ -115,7 +115,7 @@ namespace Parameters
             SQL += Having;
             SQL = SQL.Replace("{cond}", cond);
             return
-                (DataSet)dbFunction.GetDataSet(SQL);
+                dbFunction.GetDataSet(SQL);
         }
 
 
@@ -136,7 +136,7 @@ namespace Parameters
             SQL = SQL.Replace("{商品查询条件}", str_商品查询条件);
 
             DataSet
-               sourceDS = (DataSet)dbFunction.GetDataSet(SQL);
+               sourceDS = dbFunction.GetDataSet(SQL);
             if (sourceDS == null)
                 return null;
 
@@ -173,7 +173,7 @@ namespace Parameters
                     str_检查 = "select top 1 * from query_POS_分类排行 where 大分类编号={分类编号}";
                 str_检查 = str_检查.Replace("{分类编号}", str_分类编号);
                 DataSet
-                    ds_检查 = (DataSet)dbFunction.GetDataSet(str_检查);
+                    ds_检查 = dbFunction.GetDataSet(str_检查);
                 if (ds_检查 == null)
                     SQL =
                     "select * from query_POS_分类排行 where 大分类编号={分类编号} ";
@@ -185,7 +185,7 @@ namespace Parameters
             SQL = SQL.Replace("{分类编号}", str_分类编号);
             SQL = SQL.Replace("{cond}", cond);
             return
-                (DataSet)dbFunction.GetDataSet(SQL);
+                dbFunction.GetDataSet(SQL);
 
         }
 
@@ -203,7 +203,7 @@ namespace Parameters
             SQL = SQL.Replace("{cond_d}", str_中);
 
             return
-                (DataSet)dbFunction.GetDataSet(SQL);
+                dbFunction.GetDataSet(SQL);
         }
 
         /// <summary>
@@ -219,7 +219,7 @@ namespace Parameters
             SQL = SQL.Replace("{cond}", cond);
 
             return
-                (DataSet)dbFunction.GetDataSet(SQL);
+                dbFunction.GetDataSet(SQL);
         }
 
         /// <summary>
@@ -244,7 +244,7 @@ namespace Parameters
             SQL = SQL.Replace("#{cond_日期}", cond);
 
             return
-                (DataSet)dbFunction.GetDataSet(SQL);
+                dbFunction.GetDataSet(SQL);
         }
 
         /// <summary>
@@ -266,7 +266,7 @@ namespace Parameters
             SQL = SQL.Replace("{cond_d}", str_中);
 
             return
-                (DataSet)dbFunction.GetDataSet(SQL);
+                dbFunction.GetDataSet(SQL);
         }
 
         /// <summary>
@@ -285,7 +285,7 @@ namespace Parameters
             SQL = SQL.Replace("#{cond_日期}", cond);
 
             return
-                (DataSet)dbFunction.GetDataSet(SQL);
+                dbFunction.GetDataSet(SQL);
         }
 
         /// <summary>
@@ -318,7 +318,7 @@ namespace Parameters
             SQL = SQL.Replace("{票ID}", piaoID == null ? "" : piaoID.Replace("'", "''"));
 
             return
-                (DataSet)dbFunction.GetDataSet(SQL);
+                dbFunction.GetDataSet(SQL);
         }
 
         public decimal get_销售票总金额(string ID_销售票, bool Is_包含特价商品金额, bool is_不计算商品固定积分,decimal dec_实收比例)
@@ -358,7 +358,7 @@ namespace Parameters
                 str_返回="",
                 SQL = "exec sp_Check_票帐数据一致性 " + ID_销售票.ToString() + ",1";
             DataSet
-                ds_销售票 = (DataSet)dbFunction.GetDataSet(SQL);
+                ds_销售票 = dbFunction.GetDataSet(SQL);
             if (ds_销售票 == null)
                 return str_返回;
 
@@ -389,7 +389,7 @@ namespace Parameters
             SQL =
                 "exec sp_Query_票_POS_计算利润 " + ID_销售票.ToString();
             DataSet
-               dsSaleAccount = (DataSet)dbFunction.GetDataSet(SQL);
+               dsSaleAccount = dbFunction.GetDataSet(SQL);
             if (dsSaleAccount != null && dsSaleAccount.Tables[0].Rows.Count > 0)
                 return
                     str_返回 + "[利润异常|利润:" + dsSaleAccount.Tables[0].Rows[0]["利润"].ToString() + "|销售金额:" + dsSaleAccount.Tables[0].Rows[0]["销售金额"].ToString();
@@ -416,7 +416,7 @@ namespace Parameters
                 SQL = "exec sp_Check_票帐数据一致性 ";
             SQL += int_销售票ID.ToString() + ",1";
             DataSet
-                ds_销售票 = (DataSet)dbFunction.GetDataSet(SQL);
+                ds_销售票 = dbFunction.GetDataSet(SQL);
             if (ds_销售票 == null)
                 return str_返回;
 
@@ -449,7 +449,7 @@ namespace Parameters
             SQL = SQL.Replace("{cond}", cond);
 
             return
-                (DataSet)dbFunction.GetDataSet(SQL);
+                dbFunction.GetDataSet(SQL);
         }
 
         public bool Update_票的付款(string str_票ID,string s_收款额,string s_优惠额,string s_欠款额,string s_收银,string s_付款说明)
@@ -492,7 +492,7 @@ namespace Parameters
             SQL = SQL.Replace("{欠款条件}", " Round(欠款,2)>=" + deci_欠款金额.ToString("#0.00"));
             
             return
-                (DataSet)dbFunction.GetDataSet(SQL);
+                dbFunction.GetDataSet(SQL);
         }
 
         public DataSet Select_顾客上次进货时间查询(string cond, int int_多少天内没有进货)
@@ -511,7 +511,7 @@ namespace Parameters
             SQL = SQL.Replace("{其他条件}", str_其他条件);
 
             return
-                (DataSet)dbFunction.GetDataSet(SQL);
+                dbFunction.GetDataSet(SQL);
         }
 
         public int select_count(string cond)
@@ -550,7 +550,7 @@ namespace Parameters
                 SQL = "select * from piao_out where " + cond;
 
             return
-                (DataSet)dbFunction.GetDataSet(SQL);
+                dbFunction.GetDataSet(SQL);
         }
 
         /// <summary>
@@ -569,7 +569,7 @@ namespace Parameters
                 SQL = "select 销售票ID,'' as 班次,用户名 as 收银,DateAdd(ss, 时间, '1970-1-1 8:00:00') as 出票时间,'' as 取票时间,票号,'' as 票状态 from piao_out_反结账 where 销售票ID not in (select 销售票ID from  Piao_HOME) union all select 销售票ID,班次,userName as 收银,cast(PrintTime as datetime) as 出票时间,cast(BackTime as datetime) as 取票时间,票号,'' as 票状态 from Piao_HOME " + cond;
 
             return
-                (DataSet)dbFunction.GetDataSet(SQL);
+                dbFunction.GetDataSet(SQL);
         }
 
         public DateTime Select_最早销售日期()
@@ -611,7 +611,7 @@ namespace Parameters
             string SQL = "select {top} Query_票_POS.* from Query_票_POS {cond}";
             SQL = SQL.Replace("{top}", topCount == 0 ? "" : "Top " + topCount);
             SQL = SQL.Replace("{cond}", cond);
-            return (DataSet)dbFunction.GetDataSet(SQL);
+            return dbFunction.GetDataSet(SQL);
         }
         /// <summary>
         /// 查询销售票
@@ -631,7 +631,7 @@ namespace Parameters
             SQL = SQL.Replace("{top}", topCount == 0 ? "" : "Top " + topCount);
             SQL = SQL.Replace("{cond}", cond);
             SQL = SQL.Replace("{orderType}", orderType);
-            return (DataSet)dbFunction.GetDataSet(SQL);
+            return dbFunction.GetDataSet(SQL);
         }
 
         /// <summary>
@@ -661,7 +661,7 @@ namespace Parameters
             SQL = SQL.Replace("{cond}", str_中);
             
             return
-                (DataSet)dbFunction.GetDataSet(SQL);
+                dbFunction.GetDataSet(SQL);
         }
 
         /// <summary>
@@ -675,7 +675,7 @@ namespace Parameters
                 SQL = "exec sp_销售明细汇总 {cond}";
             SQL = SQL.Replace("{cond}", cond);
             return
-                (DataSet)dbFunction.GetDataSet(SQL);
+                dbFunction.GetDataSet(SQL);
         }
 
         /// <summary>
@@ -689,7 +689,7 @@ namespace Parameters
                 SQL = "exec sp_销售明细汇总_票信息 {cond}";
             SQL = SQL.Replace("{cond}", cond);
             return
-                (DataSet)dbFunction.GetDataSet(SQL);
+                dbFunction.GetDataSet(SQL);
         }
 
         /// <summary>
@@ -702,7 +702,7 @@ namespace Parameters
             string
                 SQL = "select * from Query_POS_日小计查询 " + cond + " order by 日期";
             return
-                (DataSet)dbFunction.GetDataSet(SQL);
+                dbFunction.GetDataSet(SQL);
         }
 
         /// <summary>
@@ -715,7 +715,7 @@ namespace Parameters
             string
                 SQL = "select * from report_month " + cond;
             return
-                (DataSet)dbFunction.GetDataSet(SQL);
+                dbFunction.GetDataSet(SQL);
         }
 
         /// <summary>
@@ -728,7 +728,7 @@ namespace Parameters
             string
                 SQL = "select Query_票_POS.客户账户 AS CustName,DateAdd(ss, Query_票_POS.时间, '1970-1-1 8:00:00') AS Time,Query_票_POS.票号 AS RecNo,Query_收货_POS.收货单号 AS PROID,导出时间 AS ConInTime from Query_票_POS,Query_收货_POS " + cond + " ORDER BY 时间";
             return
-                (DataSet)dbFunction.GetDataSet(SQL);
+                dbFunction.GetDataSet(SQL);
         }
 
 
@@ -749,7 +749,7 @@ namespace Parameters
             SQL = SQL.Replace("{nolock}", str_中);
             
             return
-                (DataSet)dbFunction.GetDataSet(SQL);
+                dbFunction.GetDataSet(SQL);
         }
 
         public bool Insert(o_Piao_Out obj1)
@@ -904,7 +904,7 @@ namespace Parameters
             SQL += "piao_out";
             SQL += " order by 销售票ID";
             return
-                (DataSet)dbFunction.GetDataSet(SQL);
+                dbFunction.GetDataSet(SQL);
         }
 
         public DataSet SelectByID(string str_销售票ID)
@@ -917,7 +917,7 @@ namespace Parameters
                 SQL = "select * from piao_out";
             SQL += " where 销售票ID=" + str_ID;
             return
-                (DataSet)dbFunction.GetDataSet(SQL);
+                dbFunction.GetDataSet(SQL);
         }
 
         public DataSet SelectByCond(string cond)
@@ -925,7 +925,7 @@ namespace Parameters
             string
                 SQL = "select * from piao_out where " + cond;
             return
-                (DataSet)dbFunction.GetDataSet(SQL);
+                dbFunction.GetDataSet(SQL);
         }
     }
 }

@@ -153,7 +153,7 @@ namespace Parameters
 
 			sqlStr += " order by isnull(last_value,0) desc, " + _cS_调库票ID + " desc";
 
-            return (DataSet)dbFunction.GetDataSet(sqlStr);
+            return dbFunction.GetDataSet(sqlStr);
 		}
 
 		/// <summary>
@@ -171,7 +171,7 @@ namespace Parameters
 
 			sqlStr += " where " + _cS_调库票ID + " = " + i_调库票ID.ToString() + "";
 
-			return (DataSet)dbFunction.GetDataSet(sqlStr);
+			return dbFunction.GetDataSet(sqlStr);
 		}
 
         /// <summary>
@@ -183,7 +183,7 @@ namespace Parameters
         {
             string sqlStr = "select * from " + _cT_Piao_To + cond;
 
-            return (DataSet)dbFunction.GetDataSet(sqlStr);
+            return dbFunction.GetDataSet(sqlStr);
         }
 
 	
@@ -198,7 +198,7 @@ namespace Parameters
             sqlStr += " left join " + DataType._cT_KuFang + " on " + DataType._cT_KuFang + "." + _cF_meID + " = " + _cT_Piao_To + "." + _cS_从仓库ID;
             sqlStr += " left join " + DataType._cT_KuFang + " " + DataType._cT_KuFang + "_a on " + DataType._cT_KuFang + "_a." + _cF_meID + " = " + _cT_Piao_To + "." + _cS_到仓库ID;
             sqlStr += cond;
-            return (DataSet)dbFunction.GetDataSet(sqlStr);
+            return dbFunction.GetDataSet(sqlStr);
         }
 
          /// <summary>
@@ -210,7 +210,7 @@ namespace Parameters
         {
             string sqlStr = "select * from v_piao_To_info";
             sqlStr += cond;
-            return (DataSet)dbFunction.GetDataSet(sqlStr);
+            return dbFunction.GetDataSet(sqlStr);
         }
 
 		/// <summary>
@@ -228,7 +228,7 @@ namespace Parameters
             int i_数据账数量 = 0;
             decimal d_数据账金额 = 0;
 
-            f_dataSet = (DataSet)dbFunction.GetDataSet(f_str查询数据帐);
+            f_dataSet = dbFunction.GetDataSet(f_str查询数据帐);
             if (f_dataSet == null) return str_返回;
 
             DataRow i_row = f_dataSet.Tables[0].Rows[0];
@@ -285,7 +285,7 @@ namespace Parameters
             sqlStr += " left join " + DataType._cT_KuFang + " " + DataType._cT_KuFang + "_a on " + DataType._cT_KuFang + "_a." + _cF_meID + " = " + _cT_Piao_To + "." + _cS_到仓库ID;
             sqlStr += cond;
 
-			return (DataSet)dbFunction.GetDataSet(sqlStr);
+			return dbFunction.GetDataSet(sqlStr);
 		}
 		/// <summary>
 		/// 查询负库存的商品,根据单据ID
@@ -330,7 +330,7 @@ namespace Parameters
 				sqlStr = sqlStr.Replace("{v_field}","");
 			}
 
-			return (DataSet)dbFunction.GetDataSet(sqlStr);
+			return dbFunction.GetDataSet(sqlStr);
 		}
 
 		#endregion

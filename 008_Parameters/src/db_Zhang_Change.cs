@@ -85,7 +85,7 @@ namespace Parameters
             string strSql = "select * from Zhang_Change";
             strSql += " where 1=1 ";
             strSql += " order by 转换帐ID";
-            return (DataSet)dbFunction.GetDataSet(strSql);
+            return dbFunction.GetDataSet(strSql);
         }
         public DataSet SelectByID(string str_转换帐ID)
         {
@@ -93,12 +93,12 @@ namespace Parameters
             int.TryParse(str_转换帐ID, out id_转换帐ID);
             string strSql = "select * from Zhang_Change where 1=1 ";
             strSql += " and " + "转换帐ID=" + id_转换帐ID;
-            return (DataSet)dbFunction.GetDataSet(strSql);
+            return dbFunction.GetDataSet(strSql);
         }
         public DataSet SelectByCond(string cond)
         {
             string strSql = "select * from Zhang_Change where 1=1 " + cond;
-            return (DataSet)dbFunction.GetDataSet(strSql);
+            return dbFunction.GetDataSet(strSql);
         }
         public DataSet SelectZhang_ByCond(string cond)
         {
@@ -109,14 +109,14 @@ namespace Parameters
 from  Zhang_Change 
 left join Zhang_Ticket on  Zhang_Change.转换票ID=Zhang_Ticket.转换票ID
   where 1=1 " + cond;
-            return (DataSet)dbFunction.GetDataSet(strSql);
+            return dbFunction.GetDataSet(strSql);
         }
         public DataSet SelectZhang_拆分合并信息(string cond)
         {
             string strSql = "select Zhang_Change.转换帐ID,Zhang_Ticket.转换票编号,Zhang_Ticket.日期,Zhang_Change.数量,Zhang_Change.单价,Zhang_Change.金额 from Zhang_Change"
                 + " left join Zhang_Ticket on Zhang_Ticket.转换票ID=Zhang_Change.转换票ID@cond";
             strSql = strSql.Replace("@cond", cond);
-            return (DataSet)dbFunction.GetDataSet(strSql);
+            return dbFunction.GetDataSet(strSql);
         }
         public int Select_供应商ID(string str_转换票ID)
         {
@@ -124,7 +124,7 @@ left join Zhang_Ticket on  Zhang_Change.转换票ID=Zhang_Ticket.转换票ID
             int.TryParse(str_转换票ID, out id_转换票ID);
             string strSql = "select 帐供应商ID  from Zhang_Ticket where 转换票ID=@转换票ID";
             strSql = strSql.Replace("@转换票ID", id_转换票ID.ToString());
-            DataSet ds = (DataSet)dbFunction.GetDataSet(strSql);
+            DataSet ds = dbFunction.GetDataSet(strSql);
             if (ds == null) return 0;
             if (ds.Tables.Count == 0 || ds.Tables[0].Rows.Count == 0) return 0;
             return DataType.int_from_obj(ds.Tables[0].Rows[0]["帐供应商ID"]);
@@ -140,7 +140,7 @@ from Zhang_Result
 Left Join Goods on Zhang_Result.商品ID=Goods.商品ID
 Left join Zhang_Change On Zhang_Change.转换票ID = Zhang_Result.转换票ID And Zhang_Change.商品ID = Zhang_Result.商品ID And Zhang_Change.转换状态 = Zhang_Result.出入库
 Left Join Zhang_Change Zhang_Change_of ON Zhang_Change_of.转换帐ID = Zhang_Result.转换帐ID " + cond;
-            return (DataSet)dbFunction.GetDataSet(strSql);
+            return dbFunction.GetDataSet(strSql);
         }
     }
 }
