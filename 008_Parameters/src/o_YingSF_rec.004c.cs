@@ -1,4 +1,4 @@
-// What the payable/receivable ledgers (004 FrmQ_往来记录_应付) ask of a payment record: its state as the ledger shows it,
+// What the payable/receivable ledgers (FrmQ_往来记录_应付) ask of a payment record: its state as the ledger shows it,
 // whether it may be voided, and the void itself. A record is booked when it is saved (there is no audit step), so it is
 // 已审核 until voided (已红冲 = 1: 已作废).
 // Which of 付款记录's KillRecord_* a record needs is told by its 来源, but the payment forms write 来源 through the hidden

@@ -1,4 +1,4 @@
-// What the receivable ledger (004 FrmQ_往来记录_应收) asks of a receipt record: its ID and kind, whether the bills it
+// What the receivable ledger (FrmQ_往来记录_应收) asks of a receipt record: its ID and kind, whether the bills it
 // paid still owe (o_YingSF_值 1), the sales bills it paid (the document to void first) and the document a write-off
 // (冲账) offsets.
 namespace Parameters
