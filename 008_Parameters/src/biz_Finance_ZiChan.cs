@@ -199,16 +199,16 @@ namespace Parameters
             {
                 return "保存失败，该名称为系统保留名称，请修改名称!";
             }
-            bool flag = true;
+            bool nameAllowed = true;
             foreach (string s in strArray不允许)
             {
                 if (saveZiChan.名称 == s)
                 {
-                    flag = false;
+                    nameAllowed = false;
                     break;
                 }
             }
-            if (!flag)
+            if (!nameAllowed)
             {
                 return "保存失败，名称不能为：" + saveZiChan.名称;
             }
@@ -216,11 +216,11 @@ namespace Parameters
             {
                 if (saveZiChan.名称.Contains(s))
                 {
-                    flag = false;
+                    nameAllowed = false;
                     break;
                 }
             }
-            if (!flag)
+            if (!nameAllowed)
             {
                 if (Frame.global_Set.isApp)
                 {

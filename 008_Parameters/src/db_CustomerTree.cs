@@ -190,22 +190,22 @@ namespace Parameters
             string lastNumSql = "";
             string parentCodeStr = "";
             string lastCode = "";
-            int num = 0;
+            int nextNumber = 0;
             if (parentType == null)
             {
                 lastNumSql = "SELECT MAX(分类编号)as 分类编号 from Customertree Where 上级ID = 0";
                 lastCode = (string)dbFunction.GetStringValue(lastNumSql, false);
                 if (lastCode == "")
                     return "0000";
-                num = Frame.DataType.strToInt(lastCode) + 1;
-                return num.ToString("0000");
+                nextNumber = Frame.DataType.strToInt(lastCode) + 1;
+                return nextNumber.ToString("0000");
             }
             parentCodeStr = "SELECT MAX(分类编号)as 分类编号 from CustomerTree Where 分类编号 like '" + SqlText(parentType.分类编号) + "%'";
             lastCode = (string)dbFunction.GetStringValue(parentCodeStr, false);
             if (lastCode == parentType.分类编号)
                 return parentType.分类编号 + "0000";
-            num = Frame.DataType.strToInt(lastCode.Substring(parentType.分类编号.Length, 4)) + 1;
-            return parentType.分类编号 + num.ToString("0000");
+            nextNumber = Frame.DataType.strToInt(lastCode.Substring(parentType.分类编号.Length, 4)) + 1;
+            return parentType.分类编号 + nextNumber.ToString("0000");
         }
 
 

@@ -150,60 +150,60 @@ namespace Parameters
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Mapping(DataRow dr)
         {
-            int num;
+            int columnIndex;
             // Each column is read only when the row's table has it and the cell is not DBNull, so
             // a missing or null column leaves the constructor default in place instead of
             // throwing.
-            num = IndexOfColumn(GetColumns(GetTable(dr)), GetString(12434));
-            if (num >= 0 && GetItem(dr, GetString(12434)) != DBNull.Value)
+            columnIndex = IndexOfColumn(GetColumns(GetTable(dr)), GetString(12434));
+            if (columnIndex >= 0 && GetItem(dr, GetString(12434)) != DBNull.Value)
             {
                 // Values are converted through ToString and parsed, so a text that does not parse
                 // throws FormatException and stops the mapping, leaving fields already read set
                 // and later fields at their previous values.
                 this._盘点ID = ParseInt(GetItem(dr, GetString(12434)).ToString());
             }
-            num = IndexOfColumn(GetColumns(GetTable(dr)), GetString(12446));
-            if (num >= 0 && GetItem(dr, GetString(12446)) != DBNull.Value)
+            columnIndex = IndexOfColumn(GetColumns(GetTable(dr)), GetString(12446));
+            if (columnIndex >= 0 && GetItem(dr, GetString(12446)) != DBNull.Value)
             {
                 // DateTime.Parse uses the current culture, so the same stored text can give a
                 // different date or fail under another culture.
                 this._开始日期 = ParseDateTime(GetItem(dr, GetString(12446)).ToString());
             }
-            num = IndexOfColumn(GetColumns(GetTable(dr)), GetString(12458));
-            if (num >= 0 && GetItem(dr, GetString(12458)) != DBNull.Value)
+            columnIndex = IndexOfColumn(GetColumns(GetTable(dr)), GetString(12458));
+            if (columnIndex >= 0 && GetItem(dr, GetString(12458)) != DBNull.Value)
             {
                 this._完成日期 = ParseDateTime(GetItem(dr, GetString(12458)).ToString());
             }
-            num = IndexOfColumn(GetColumns(GetTable(dr)), GetString(12470));
-            if (num >= 0 && GetItem(dr, GetString(12470)) != DBNull.Value)
+            columnIndex = IndexOfColumn(GetColumns(GetTable(dr)), GetString(12470));
+            if (columnIndex >= 0 && GetItem(dr, GetString(12470)) != DBNull.Value)
             {
                 this._差异数量 = ParseDecimal(GetItem(dr, GetString(12470)).ToString());
             }
-            num = IndexOfColumn(GetColumns(GetTable(dr)), GetString(12482));
-            if (num >= 0 && GetItem(dr, GetString(12482)) != DBNull.Value)
+            columnIndex = IndexOfColumn(GetColumns(GetTable(dr)), GetString(12482));
+            if (columnIndex >= 0 && GetItem(dr, GetString(12482)) != DBNull.Value)
             {
                 this._差异金额 = ParseDecimal(GetItem(dr, GetString(12482)).ToString());
             }
-            num = IndexOfColumn(GetColumns(GetTable(dr)), GetString(12494));
-            if (num >= 0 && GetItem(dr, GetString(12494)) != DBNull.Value)
+            columnIndex = IndexOfColumn(GetColumns(GetTable(dr)), GetString(12494));
+            if (columnIndex >= 0 && GetItem(dr, GetString(12494)) != DBNull.Value)
             {
                 // Kept as an int rather than a bool, so any parsed integer is stored as it stands.
                 this._盘点结束 = ParseInt(GetItem(dr, GetString(12494)).ToString());
             }
-            num = IndexOfColumn(GetColumns(GetTable(dr)), GetString(102));
-            if (num >= 0 && GetItem(dr, GetString(102)) != DBNull.Value)
+            columnIndex = IndexOfColumn(GetColumns(GetTable(dr)), GetString(102));
+            if (columnIndex >= 0 && GetItem(dr, GetString(102)) != DBNull.Value)
             {
                 // The note is the only field taken without parsing, so any cell value is accepted
                 // as its text.
                 this._备注 = GetItem(dr, GetString(102)).ToString();
             }
-            num = IndexOfColumn(GetColumns(GetTable(dr)), GetString(12506));
-            if (num >= 0 && GetItem(dr, GetString(12506)) != DBNull.Value)
+            columnIndex = IndexOfColumn(GetColumns(GetTable(dr)), GetString(12506));
+            if (columnIndex >= 0 && GetItem(dr, GetString(12506)) != DBNull.Value)
             {
                 this._区分批号 = ParseInt(GetItem(dr, GetString(12506)).ToString());
             }
-            num = IndexOfColumn(GetColumns(GetTable(dr)), GetString(12518));
-            if (num >= 0 && GetItem(dr, GetString(12518)) != DBNull.Value)
+            columnIndex = IndexOfColumn(GetColumns(GetTable(dr)), GetString(12518));
+            if (columnIndex >= 0 && GetItem(dr, GetString(12518)) != DBNull.Value)
             {
                 this._区分供应商 = ParseInt(GetItem(dr, GetString(12518)).ToString());
             }
