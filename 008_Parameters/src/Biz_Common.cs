@@ -251,7 +251,7 @@ namespace Parameters
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string get_商品信息提示(string msg, int int_商品ID)
         {
-            o_Goods o_g = (o_Goods)biz_Goods.Query_oByID(int_商品ID.ToString());
+            o_Goods o_g = biz_Goods.Query_oByID(int_商品ID.ToString());
             if (o_g != null)
             {
                 // Every #_161_# in the message is replaced with the product name and its spec in

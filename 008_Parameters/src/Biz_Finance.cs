@@ -16,7 +16,7 @@ namespace Parameters
         {
             o_Finance_ZiChan oFin_ZiChan;
 
-            oFin_ZiChan = (o_Finance_ZiChan)biz_Finance_ZiChan.Query_oByID(i资产分类ID.ToString());
+            oFin_ZiChan = biz_Finance_ZiChan.Query_oByID(i资产分类ID.ToString());
             // A missing account ID is treated as a program error, not as user input.
             if (oFin_ZiChan == null)
                 throw new Exception("程序错误！");
@@ -149,12 +149,12 @@ namespace Parameters
             // matching row, gives -1.
             if ((string)str顾客_供应商 == "供应商")
             {
-                oFin_Jin = (o_Finance_JingYing)biz_Finance_JingYing.Query_oByCond(
+                oFin_Jin = biz_Finance_JingYing.Query_oByCond(
                     " 资产分类 = '供应商'");
             }
             if ((string)str顾客_供应商 == "顾客")
             {
-                oFin_Jin = (o_Finance_JingYing)biz_Finance_JingYing.Query_oByCond(
+                oFin_Jin = biz_Finance_JingYing.Query_oByCond(
                     " 资产分类 = '顾客'");
             }
             if (oFin_Jin == null)
@@ -245,13 +245,13 @@ namespace Parameters
                 return "";
 
             // Only the single record found by Query_oByCond for this payment ID is voided.
-            oRecord = (o_FinanceRecord)biz_FinanceRecord.Query_oByCond(
+            oRecord = biz_FinanceRecord.Query_oByCond(
                 " 付款记录ID = " + int_付款记录ID.ToString() + " and 已作废 = 0");
             if (oRecord == null)
                 return "作废数据 时找不到 对应的资金记录";
             i资产分类ID = oRecord.资产分类ID;
 
-            oZiChan = (o_Finance_ZiChan)biz_Finance_ZiChan.Query_oByID(i资产分类ID.ToString());
+            oZiChan = biz_Finance_ZiChan.Query_oByID(i资产分类ID.ToString());
             if (oZiChan == null)
                 return "无法找到匹配的'顾客/供应商'的资产分类";
 
@@ -277,7 +277,7 @@ namespace Parameters
                 return "要作废的资金记录不存在";
             i资产分类ID = oKillRecord.资产分类ID;
 
-            oZiChan = (o_Finance_ZiChan)biz_Finance_ZiChan.Query_oByID(i资产分类ID.ToString());
+            oZiChan = biz_Finance_ZiChan.Query_oByID(i资产分类ID.ToString());
             if (oZiChan == null)
                 return "无法找到匹配的'顾客/供应商'的资产分类";
 

@@ -35,7 +35,7 @@ namespace Parameters
                         throw new Exception("biz_Zhang_Out_Order.Query_osByCond()返回0行");
                     }
                     var oPiaoInOrder = new o_Piao_In_Order();
-                    var oSupplier = (o_Supplier)biz_Supplier.Query_oByCond("All.客户ID=");
+                    var oSupplier = biz_Supplier.Query_oByCond("All.客户ID=");
                     if (oSupplier != null)
                     {
                         oPiaoInOrder.供应商ID = oSupplier.供应商ID;

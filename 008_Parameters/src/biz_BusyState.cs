@@ -213,7 +213,7 @@ namespace Parameters
         {
             // Database exceptions are not caught here and propagate to the caller, as the method
             // name indicates.
-            DataSet ds1 = (DataSet)Frame.Database.base_db.dbFunction.GetDataSet_throw((string)sql);
+            DataSet ds1 = Frame.Database.base_db.dbFunction.GetDataSet_throw((string)sql);
 
             os_BusyState objs1 = new os_BusyState();
 

@@ -17,7 +17,7 @@ namespace Parameters
 		/// </summary>
 		public static string ComputerLogin(string str_本机序列号)
         {
-            o_ComputerLogin oo = (o_ComputerLogin)biz_ComputerLogin.Query_oByCond("机器编号='" + EscapeSql(str_本机序列号) + "'");
+            o_ComputerLogin oo = biz_ComputerLogin.Query_oByCond("机器编号='" + EscapeSql(str_本机序列号) + "'");
             if (oo != null)
             {
                 // When global_Set.isApp is false, a record whose 本机号 is 213 or higher is only
@@ -56,7 +56,7 @@ namespace Parameters
                 {
                     // Queried again after the insert because 本机号 is read from the stored row, not
                     // from the object just added.
-                    oo = (o_ComputerLogin)biz_ComputerLogin.Query_oByCond("机器编号='" + EscapeSql(str_本机序列号) + "'");
+                    oo = biz_ComputerLogin.Query_oByCond("机器编号='" + EscapeSql(str_本机序列号) + "'");
                     if (oo != null)
                     {
                         Frame.global_Set.ComputerNum = oo.本机号;
@@ -76,7 +76,7 @@ namespace Parameters
 
         public static bool ComputerLogout(string str_本机序列号)
         {
-            o_ComputerLogin oo = (o_ComputerLogin)biz_ComputerLogin.Query_oByCond("机器编号='" + EscapeSql(str_本机序列号) + "'");
+            o_ComputerLogin oo = biz_ComputerLogin.Query_oByCond("机器编号='" + EscapeSql(str_本机序列号) + "'");
             if(oo == null)
             {
                 // A machine never seen before still gets an offline row, so this path inserts and
@@ -104,7 +104,7 @@ namespace Parameters
         {
             // The condition selects online rows whose 本机号 differs from this machine's ComputerNum. Returns
             // false when any row matches, and true when none match or the query maps nothing.
-            os_ComputerLogin oos = (os_ComputerLogin) biz_ComputerLogin.Query_osByCond("是否上线 = 1 and 本机号 <> '" + Frame.global_Set.ComputerNum.ToString() + "'");
+            os_ComputerLogin oos = biz_ComputerLogin.Query_osByCond("是否上线 = 1 and 本机号 <> '" + Frame.global_Set.ComputerNum.ToString() + "'");
             if (oos != null)
             {
                 if (oos.objs.Length > 0)

@@ -80,7 +80,7 @@ namespace Parameters
             }
 
             //检查出售流水表,看是否有记录用到了要删除的顾客
-            os_Piao_Out ospo = (os_Piao_Out)biz_Piao_Out.Query_osByCond("顾客ID=" + oCustomer.顾客ID.ToString());
+            os_Piao_Out ospo = biz_Piao_Out.Query_osByCond("顾客ID=" + oCustomer.顾客ID.ToString());
             // Both checks must pass before deletion is allowed. Here a non-null result with no
             // rows still allows deletion.
             if (ospo != null && ospo.objs != null && ospo.objs.Length > 0)
@@ -89,7 +89,7 @@ namespace Parameters
             }
 
             //检查应收款流水表,看是否有记录用到了要删除的顾客
-            os_YingSF_rec osyingsf = (os_YingSF_rec)biz_YingSF_rec.Query_osByCond("单位ID=" + oCustomer.顾客ID + " and 收款或付款='收款'");
+            os_YingSF_rec osyingsf = biz_YingSF_rec.Query_osByCond("单位ID=" + oCustomer.顾客ID + " and 收款或付款='收款'");
             // For receivables any mapped result blocks deletion, without looking at how many rows
             // it holds.
             if (osyingsf != null)

@@ -225,7 +225,7 @@ namespace Parameters
             #region
             string str_所有分类的一级编号 = "";
 
-            os_GoodsType objs = (os_GoodsType)biz_GoodsType.Query_osByCond("上级ID = '0'");
+            os_GoodsType objs = biz_GoodsType.Query_osByCond("上级ID = '0'");
 
             if (objs != null)
             {

@@ -194,14 +194,14 @@ namespace Parameters
             if (parentType == null)
             {
                 lastNumSql = "SELECT MAX(分类编号)as 分类编号 from Customertree Where 上级ID = 0";
-                lastCode = (string)dbFunction.GetStringValue(lastNumSql, false);
+                lastCode = dbFunction.GetStringValue(lastNumSql, false);
                 if (lastCode == "")
                     return "0000";
                 nextNumber = Frame.DataType.strToInt(lastCode) + 1;
                 return nextNumber.ToString("0000");
             }
             parentCodeStr = "SELECT MAX(分类编号)as 分类编号 from CustomerTree Where 分类编号 like '" + SqlText(parentType.分类编号) + "%'";
-            lastCode = (string)dbFunction.GetStringValue(parentCodeStr, false);
+            lastCode = dbFunction.GetStringValue(parentCodeStr, false);
             if (lastCode == parentType.分类编号)
                 return parentType.分类编号 + "0000";
             nextNumber = Frame.DataType.strToInt(lastCode.Substring(parentType.分类编号.Length, 4)) + 1;

@@ -369,7 +369,7 @@ namespace Parameters
                     }
                     else
                     {
-                        autoID = (int)Convert.ToInt32( cmd1.ExecuteScalar() );
+                        autoID = Convert.ToInt32( cmd1.ExecuteScalar() );
                     }
 
 					return true;

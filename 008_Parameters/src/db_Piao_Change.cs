@@ -169,7 +169,7 @@ namespace Parameters
         public int Select_空票()
         {
             string sql = @"SELECT top 500 票ID FROM     Piao_票           where 票ID<5000 ";
-            return (int)dbFunction.GetIntValue(sql);              
+            return dbFunction.GetIntValue(sql);              
         }
         #endregion
 

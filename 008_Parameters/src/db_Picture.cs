@@ -254,12 +254,12 @@ namespace Parameters
                     if (isInsert)
                     {
                         adpt1.InsertCommand = cmd1;
-                        return ((int)adpt1.InsertCommand.ExecuteNonQuery()) == 1;
+                        return adpt1.InsertCommand.ExecuteNonQuery() == 1;
                     }
                     else
                     {
                         adpt1.UpdateCommand = cmd1;
-                        return ((int)adpt1.UpdateCommand.ExecuteNonQuery()) == 1;
+                        return adpt1.UpdateCommand.ExecuteNonQuery() == 1;
                     }
                 }
                 catch (Exception e1)

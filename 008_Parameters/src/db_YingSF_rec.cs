@@ -395,7 +395,7 @@ namespace Parameters
             strSQL = " Select 票号  FROM XiaoShouPiao WHERE ";
             strSQL = strSQL + "付款记录ID = " + str_付款记录ID;
 
-            return (string)dbFunction.GetStringValue(strSQL,false);
+            return dbFunction.GetStringValue(strSQL,false);
         }
 
         public string Select_In票号By付款记录ID(string str_付款记录ID)
@@ -404,7 +404,7 @@ namespace Parameters
             strSQL = " Select 票号  FROM CaiGouPiao WHERE ";
             strSQL = strSQL + "付款记录ID = " + str_付款记录ID;
 
-            return (string)dbFunction.GetStringValue(strSQL, false);
+            return dbFunction.GetStringValue(strSQL, false);
         }
 
         public DataSet SelectPiaoDetailBy供应商(string strCond)

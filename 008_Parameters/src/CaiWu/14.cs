@@ -46,7 +46,7 @@ namespace Parameters.CaiWu
             var o = stru_付款信息.票付款明细;
             foreach (stru_单票付款信息 a in o)
             {
-                var o_票 = (o_Piao_Out)biz_Piao_Out.Query_oByID(a.票ID.ToString());
+                var o_票 = biz_Piao_Out.Query_oByID(a.票ID.ToString());
                 if (o_票.票状态 != "已审核")
                     throw new Exception(o_票.票号 + "不能对非正常状态的票使用");
                 if (o_票.顾客ID != stru_付款信息.顾客或供应商ID)

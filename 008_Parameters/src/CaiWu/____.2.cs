@@ -49,7 +49,7 @@ namespace Parameters.CaiWu
             {
                 int int_付款记录ID = oRecord.付款记录ID;
 
-                o_YingSF_rec oRec = (o_YingSF_rec)biz_YingSF_rec.Query_oByID(int_付款记录ID.ToString());
+                o_YingSF_rec oRec = biz_YingSF_rec.Query_oByID(int_付款记录ID.ToString());
                 // Re-read the record by ID inside the transaction so a record voided since the
                 // caller loaded it is refused. The update later is made on oRecord, not on this
                 // fresh copy.
@@ -61,7 +61,7 @@ namespace Parameters.CaiWu
                 // The detail rows link this payment to the invoices it settled. Without at least
                 // one row there is nothing to reverse, so the void is refused.
                 string str_Cond = "App_sid=" + int_付款记录ID;
-                os_YingSF_rec_detail osRecDetail = (os_YingSF_rec_detail)biz_YingSF_rec_detail.Query_osByCond(str_Cond);
+                os_YingSF_rec_detail osRecDetail = biz_YingSF_rec_detail.Query_osByCond(str_Cond);
                 if (osRecDetail == null)
                 {
                     throw new Exception("操作失败，未找到相关的票的详细记录，无法继续操作.");
@@ -79,7 +79,7 @@ namespace Parameters.CaiWu
                 foreach (o_YingSF_rec_detail oRecDe in osRecDetail.objs)
                 {
                     int int_关联票ID = oRecDe.关联票ID;
-                    oPInRevRec = (o_Piao_In)biz_Piao_In.Query_oByID(int_关联票ID.ToString());
+                    oPInRevRec = biz_Piao_In.Query_oByID(int_关联票ID.ToString());
                     if (oPInRevRec == null)
                     {
                         throw new Exception("操作失败，未找到相关的票，无法继续操作.");
@@ -126,7 +126,7 @@ namespace Parameters.CaiWu
                 }
 
                 //删除财务记录
-                str_Msg = (string)Biz_Finance.Kill_FinanceRecord(oRecord.付款记录ID, oRecord.金额);
+                str_Msg = Biz_Finance.Kill_FinanceRecord(oRecord.付款记录ID, oRecord.金额);
                 if (str_Msg.Trim() != "")
                 {
                     throw new Exception(str_Msg);
@@ -188,7 +188,7 @@ namespace Parameters.CaiWu
                 }
 
                 //删除财务记录
-                str_Msg = (string)Biz_Finance.Kill_FinanceRecord(oRecord.付款记录ID, oRecord.金额);
+                str_Msg = Biz_Finance.Kill_FinanceRecord(oRecord.付款记录ID, oRecord.金额);
                 if (str_Msg.Trim() != "")
                 {
                     throw new Exception(str_Msg);
@@ -221,7 +221,7 @@ namespace Parameters.CaiWu
             {
                 int int_付款记录ID = oRecord.付款记录ID;
 
-                o_YingSF_rec oRec = (o_YingSF_rec)biz_YingSF_rec.Query_oByID(int_付款记录ID.ToString());
+                o_YingSF_rec oRec = biz_YingSF_rec.Query_oByID(int_付款记录ID.ToString());
                 if (oRec.已红冲 == 1)
                 {
                     throw new Exception("该记录已作废，无法继续操作.");
@@ -257,7 +257,7 @@ namespace Parameters.CaiWu
                 }
 
                 //删除财务记录
-                str_Msg = (string)Biz_Finance.Kill_FinanceRecord(oRecord.付款记录ID, oRecord.金额);
+                str_Msg = Biz_Finance.Kill_FinanceRecord(oRecord.付款记录ID, oRecord.金额);
                 if (str_Msg.Trim() != "")
                 {
                     throw new Exception(str_Msg);
@@ -289,14 +289,14 @@ namespace Parameters.CaiWu
             {
                 int int_收款记录ID = oRecord.付款记录ID;
 
-                o_YingSF_rec oRec = (o_YingSF_rec)biz_YingSF_rec.Query_oByID(int_收款记录ID.ToString());
+                o_YingSF_rec oRec = biz_YingSF_rec.Query_oByID(int_收款记录ID.ToString());
                 if (oRec.已红冲 == 1)
                 {
                     throw new Exception("该记录已作废，无法继续操作.");
                 }
 
                 string str_Cond = "App_sid=" + int_收款记录ID;
-                os_YingSF_rec_detail osRecDetail = (os_YingSF_rec_detail)biz_YingSF_rec_detail.Query_osByCond(str_Cond);
+                os_YingSF_rec_detail osRecDetail = biz_YingSF_rec_detail.Query_osByCond(str_Cond);
 
                 if (osRecDetail == null)
                 {
@@ -315,7 +315,7 @@ namespace Parameters.CaiWu
                 foreach (o_YingSF_rec_detail oRecDe in osRecDetail.objs)
                 {
                     int int_关联票ID = oRecDe.关联票ID;
-                    oPOutRevRec = (o_Piao_Out)biz_Piao_Out.Query_oByID(int_关联票ID.ToString());
+                    oPOutRevRec = biz_Piao_Out.Query_oByID(int_关联票ID.ToString());
                     if (oPOutRevRec == null)
                     {
                         throw new Exception("操作失败，未找到相关的票，无法继续操作.");
@@ -360,7 +360,7 @@ namespace Parameters.CaiWu
                 }
 
                 //删除财务记录
-                str_Msg = (string)Biz_Finance.Kill_FinanceRecord(oRecord.付款记录ID, oRecord.金额);
+                str_Msg = Biz_Finance.Kill_FinanceRecord(oRecord.付款记录ID, oRecord.金额);
                 if (str_Msg.Trim() != "")
                 {
                     throw new Exception(str_Msg);
@@ -415,7 +415,7 @@ namespace Parameters.CaiWu
                 }
 
                 //删除财务记录
-                str_Msg = (string)Biz_Finance.Kill_FinanceRecord(oRecord.付款记录ID, oRecord.金额);
+                str_Msg = Biz_Finance.Kill_FinanceRecord(oRecord.付款记录ID, oRecord.金额);
                 if (str_Msg.Trim() != "")
                 {
                     throw new Exception(str_Msg);
@@ -447,7 +447,7 @@ namespace Parameters.CaiWu
             {
                 int int_付款记录ID = oRecord.付款记录ID;
 
-                o_YingSF_rec oRec = (o_YingSF_rec)biz_YingSF_rec.Query_oByID(int_付款记录ID.ToString());
+                o_YingSF_rec oRec = biz_YingSF_rec.Query_oByID(int_付款记录ID.ToString());
                 if (oRec.已红冲 == 1)
                 {
                     throw new Exception("该记录已作废，无法继续操作.");
@@ -479,7 +479,7 @@ namespace Parameters.CaiWu
                 }
 
                 //删除财务记录
-                str_Msg = (string)Biz_Finance.Kill_FinanceRecord(oRecord.付款记录ID, oRecord.金额);
+                str_Msg = Biz_Finance.Kill_FinanceRecord(oRecord.付款记录ID, oRecord.金额);
                 if (str_Msg.Trim() != "")
                 {
                     throw new Exception(str_Msg);

@@ -46,7 +46,7 @@ namespace Parameters.CaiWu
                     {
                         #region 操作票
                         stru_单票付款信息 元素 = stru_单票信息[i];
-                        o_票 = (o_Piao_In)biz_Piao_In.Query_oByID(元素.票ID.ToString());
+                        o_票 = biz_Piao_In.Query_oByID(元素.票ID.ToString());
                         // Only an invoice whose status is 正常 can take a payment; any other invoice
                         // aborts the whole payment.
                         if (o_票.票状态 != "已审核")

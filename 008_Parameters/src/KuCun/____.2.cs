@@ -10,7 +10,7 @@ namespace Parameters.KuCun
     {
         public static string AuditingPiaoTo(string s调库票ID, string s调库方式)
         {
-            o_Piao_To o_piao_to = (o_Piao_To)biz_Piao_To.Query_oByID(s调库票ID);
+            o_Piao_To o_piao_to = biz_Piao_To.Query_oByID(s调库票ID);
             if (o_piao_to == null)
             {
                 return "根据调库票ID查询不到对应的调库票信息";
@@ -25,7 +25,7 @@ namespace Parameters.KuCun
             {
                 return "请点击按钮[直接增减库存调帐]";
             }
-            os_Zhang_To os_zhang_to = (os_Zhang_To)biz_Zhang_To.Query_osByCond("调库票ID=" + o_piao_to.调库票ID.ToString());
+            os_Zhang_To os_zhang_to = biz_Zhang_To.Query_osByCond("调库票ID=" + o_piao_to.调库票ID.ToString());
             // A slip with no lines is refused before any transaction is opened.
             if (os_zhang_to == null || os_zhang_to.objs == null)
             {
@@ -204,7 +204,7 @@ namespace Parameters.KuCun
             base_db.dbFunction.BeginTransaction();
             try
             {
-                o_Piao_To o = (o_Piao_To)biz_Piao_To.Query_oByID(oPiaoToID);
+                o_Piao_To o = biz_Piao_To.Query_oByID(oPiaoToID);
                 if (o == null)
                 {
                     throw new Exception("根据调库票ID;"+ oPiaoToID+",查询出的调库票信息为空");

@@ -255,11 +255,11 @@ namespace Parameters.KuCun
             str_where += " and 数量>0";
 
             //取本商品库存情况
-            os_NowLib osLib = (os_NowLib)biz_NowLib.Query_osByCond(str_where);
+            os_NowLib osLib = biz_NowLib.Query_osByCond(str_where);
             if (osLib == null)
             {
                 //取商品信息
-                o_Goods oGoods = (o_Goods)biz_Goods.Query_oByID(int_商品ID.ToString());
+                o_Goods oGoods = biz_Goods.Query_oByID(int_商品ID.ToString());
                 if (oGoods == null)
                 {
                     return "商品ID=" + int_商品ID.ToString() + "，系统查找不到任何信息，可能是数据有误，请联系管理员";
@@ -314,7 +314,7 @@ namespace Parameters.KuCun
             // collected so far stay in the ref list, but nothing has been saved yet.
             if (deci_qty != 0)
             {
-                o_Goods oGoods = (o_Goods)biz_Goods.Query_oByID(int_商品ID.ToString());
+                o_Goods oGoods = biz_Goods.Query_oByID(int_商品ID.ToString());
                 if (oGoods == null)
                 {
                     return "商品ID=" + int_商品ID.ToString() + "，系统查找不到任何信息，可能是数据有误，请联系管理员";
@@ -389,7 +389,7 @@ namespace Parameters.KuCun
                 str_提示 += " and 供应商ID=" + oNowLib.供应商ID.ToString();
             }
 
-            o_NowLib oLib = (o_NowLib)biz_NowLib.Query_oByCond(str_提示);
+            o_NowLib oLib = biz_NowLib.Query_oByCond(str_提示);
             return oLib;
         }
 
@@ -406,7 +406,7 @@ namespace Parameters.KuCun
                 return "";
             }
             //只计算库存的商品才显示库存
-            o_Goods o = (o_Goods)biz_Goods.Query_oByID(oNowLib.商品ID.ToString());
+            o_Goods o = biz_Goods.Query_oByID(oNowLib.商品ID.ToString());
             if (o == null)
             {
                 return "保存库存时找不到商品信息：进价" + oNowLib.进价.ToString("#0.00")
@@ -506,7 +506,7 @@ namespace Parameters.KuCun
             //库存数量已为0但副数量未清零时提示
             if (oLibSaved.数量 == 0 && oLibSaved.副数量 != 0 && Frame.global_Set.Is_启用副单位 == "1")
             {
-                o_Goods oGoods = (o_Goods)biz_Goods.Query_oByID(oLibSaved.商品ID.ToString());
+                o_Goods oGoods = biz_Goods.Query_oByID(oLibSaved.商品ID.ToString());
                 if (oGoods == null)
                 {
                     return "商品ID=" + oLibSaved.商品ID.ToString() + "的商品信息不存在";
@@ -524,7 +524,7 @@ namespace Parameters.KuCun
             string str_提示信息 = "";
             //取商品信息
             int int_商品ID = ((o_NowLib)oNowLib).商品ID;
-            o_Goods oGoods = (o_Goods)biz_Goods.Query_oByID(int_商品ID.ToString());
+            o_Goods oGoods = biz_Goods.Query_oByID(int_商品ID.ToString());
             if (oGoods != null)
             {
                 str_提示信息 += oGoods.品名 + "（商品ID=" + int_商品ID.ToString() + "）" + oGoods.品牌 + " " + oGoods.规格 + " " + oGoods.单位;
@@ -536,7 +536,7 @@ namespace Parameters.KuCun
 
             //判断仓库是哪个
             int int_仓库ID = ((o_NowLib)oNowLib).仓库ID;
-            o_Lib oLib = (o_Lib)biz_Lib.Query_oByID(int_仓库ID.ToString());
+            o_Lib oLib = biz_Lib.Query_oByID(int_仓库ID.ToString());
             if (oLib != null)
             {
                 str_提示信息 += "，仓库【" + oLib.仓库名称 + "】仓库ID【" + int_仓库ID.ToString() + "】";
@@ -554,7 +554,7 @@ namespace Parameters.KuCun
             if (Frame.global_Set.Is_启用库存区分供应商)
             {
                 int int_供应商ID = ((o_NowLib)oNowLib).供应商ID;
-                o_Supplier oSupplier = (o_Supplier)biz_Supplier.Query_oByID(int_供应商ID.ToString());
+                o_Supplier oSupplier = biz_Supplier.Query_oByID(int_供应商ID.ToString());
                 if (oSupplier != null)
                 {
                     str_提示信息 += "，供应商【" + oSupplier.名称 + "】供应商ID【" + oSupplier.供应商ID.ToString() + "】";

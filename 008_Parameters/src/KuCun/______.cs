@@ -257,7 +257,7 @@ namespace Parameters.KuCun
 
             // Splitting needs exactly one child product under the parent, and a ratio other than
             // zero to divide by.
-            os_GoodsBili oGoodsBilis = (os_GoodsBili)biz_GoodsBili.Query_osByCond("上级ID=" + int_商品ID_拆前.ToString());
+            os_GoodsBili oGoodsBilis = biz_GoodsBili.Query_osByCond("上级ID=" + int_商品ID_拆前.ToString());
             if(oGoodsBilis == null)
             {
                 return "没有下级商品！";
@@ -275,7 +275,7 @@ namespace Parameters.KuCun
             }
 
             //拆后商品
-            o_Goods oGoods = (o_Goods)biz_Goods.Query_oByID(oGoodsBili.下级ID.ToString());
+            o_Goods oGoods = biz_Goods.Query_oByID(oGoodsBili.下级ID.ToString());
             if(oGoods == null)
             {
                 return "拆后商品不存在，商品ID是" + oGoodsBili.下级ID;
@@ -288,11 +288,11 @@ namespace Parameters.KuCun
             if(int库存ID == 0)
             {
                 deciNowCount = new db_NowLib().SelectByID_库存数量(int_商品ID_拆前, int_仓库ID);
-                osNowLib = (os_NowLib)biz_NowLib.Query_osByCond("商品ID=" + int_商品ID_拆前.ToString() + " and 仓库ID=" + int_仓库ID.ToString());
+                osNowLib = biz_NowLib.Query_osByCond("商品ID=" + int_商品ID_拆前.ToString() + " and 仓库ID=" + int_仓库ID.ToString());
             }
             else
             {
-                os_NowLib os = (os_NowLib)biz_NowLib.Query_osByCond("库存ID=" + int库存ID);
+                os_NowLib os = biz_NowLib.Query_osByCond("库存ID=" + int库存ID);
                 if(os == null || os.objs.Length == 0)
                 {
                     return "库存ID='" + int库存ID + "' 库存中未找到";
@@ -344,7 +344,7 @@ namespace Parameters.KuCun
                 }
                 else
                 {
-                    o_NowLib oNowLibT = (o_NowLib)biz_NowLib.Query_oByID(int库存ID.ToString());
+                    o_NowLib oNowLibT = biz_NowLib.Query_oByID(int库存ID.ToString());
                     if(oNowLibT == null)
                     {
                         throw new Exception("库存中未找到，库存ID=" + int库存ID);
@@ -461,7 +461,7 @@ namespace Parameters.KuCun
 
             // For a merge the product is looked up as the child, and its single parent is the
             // product it merges into.
-            os_GoodsBili oGoodsBili = (os_GoodsBili)biz_GoodsBili.Query_osByCond("下级ID=" + int_商品ID_合并前.ToString());
+            os_GoodsBili oGoodsBili = biz_GoodsBili.Query_osByCond("下级ID=" + int_商品ID_合并前.ToString());
             if(oGoodsBili == null)
             {
                 return "没有下级商品！";
@@ -480,7 +480,7 @@ namespace Parameters.KuCun
             }
 
             //拆后商品
-            o_Goods oGoods = (o_Goods)biz_Goods.Query_oByID(oGoodsBiliMerging.下级ID.ToString());
+            o_Goods oGoods = biz_Goods.Query_oByID(oGoodsBiliMerging.下级ID.ToString());
             if(oGoods == null)
             {
                 return "拆后商品不存在，商品ID是" + oGoodsBiliMerging.下级ID;
@@ -497,7 +497,7 @@ namespace Parameters.KuCun
                     return "库存不足！\n\n库存量为：" + deciNowCount.ToString();
                 }
 
-                osNowLib = (os_NowLib)biz_NowLib.Query_osByCond("商品ID=" + int_商品ID_合并前.ToString() + " and 仓库ID=" + int_仓库ID.ToString());
+                osNowLib = biz_NowLib.Query_osByCond("商品ID=" + int_商品ID_合并前.ToString() + " and 仓库ID=" + int_仓库ID.ToString());
                 if(osNowLib == null)
                 {
                     return "此商品没有库存！" + int_商品ID_合并前.ToString();
@@ -505,7 +505,7 @@ namespace Parameters.KuCun
             }
             else
             {
-                os_NowLib os = (os_NowLib)biz_NowLib.Query_osByCond("库存ID=" + 库存ID.ToString());
+                os_NowLib os = biz_NowLib.Query_osByCond("库存ID=" + 库存ID.ToString());
                 if(os == null || os.objs.Length == 0)
                 {
                     // Unlike the split, a missing stock row here throws before the transaction
@@ -547,7 +547,7 @@ namespace Parameters.KuCun
                 }
                 else
                 {
-                    o_NowLib oNowLibT = (o_NowLib)biz_NowLib.Query_oByID(库存ID.ToString());
+                    o_NowLib oNowLibT = biz_NowLib.Query_oByID(库存ID.ToString());
                     if(oNowLibT == null)
                     {
                         throw new Exception("库存中未找到，库存ID=" + 库存ID);
@@ -681,7 +681,7 @@ namespace Parameters.KuCun
                 for (int i = 0; i < list_原料.Length; i++)
                 {
                     int iProductID = list_原料[i][0].商品ID;
-                    o_Goods o_goods = (o_Goods)biz_Goods.Query_oByID(iProductID.ToString());
+                    o_Goods o_goods = biz_Goods.Query_oByID(iProductID.ToString());
                     if (o_goods == null)
                     {
                         throw new Exception("商品ID不存在，不能完成加工：" + iProductID.ToString());
@@ -748,7 +748,7 @@ namespace Parameters.KuCun
                     }
 
                     //先确认是否要记帐
-                    o_Goods o_goods = (o_Goods)biz_Goods.Query_oByID(iProductID.ToString());
+                    o_Goods o_goods = biz_Goods.Query_oByID(iProductID.ToString());
                     if (o_goods == null)
                         throw new Exception("商品ID不存在，不能完成加工：" + iProductID.ToString());
 

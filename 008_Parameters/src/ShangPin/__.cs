@@ -23,7 +23,7 @@ namespace Parameters.ShangPin
             decimal d_tt = 0;
             if (oCustomer != null && oCustomer.顾客类型ID > 0)
             {
-                o_CustomerType oCt = (o_CustomerType)biz_CustomerType.Query_oByID(oCustomer.顾客类型ID.ToString());
+                o_CustomerType oCt = biz_CustomerType.Query_oByID(oCustomer.顾客类型ID.ToString());
                 if (oCt != null)
                     d_tt = oCt.折扣;
             }
@@ -64,7 +64,7 @@ namespace Parameters.ShangPin
         /// </summary>
         public static decimal Compute_销售价格 (string sCustomerID, string sGoodsID)
         {
-            o_Goods sGoods = (o_Goods)biz_Goods.Query_oByID(sGoodsID);
+            o_Goods sGoods = biz_Goods.Query_oByID(sGoodsID);
             // Unknown goods give a price of 0 rather than an error, so callers see 0 as "not
             // found".
             if (sGoods == null)
@@ -76,7 +76,7 @@ namespace Parameters.ShangPin
             if (Frame.DataType.strToInt(sCustomerID) <= 0)
                 sCustomer = null;
             else
-                sCustomer = (o_Customer)biz_Customer.Query_oByID(sCustomerID);
+                sCustomer = biz_Customer.Query_oByID(sCustomerID);
 
             return 售价.Compute_售价(Frame.global_Set.is_售价方案, Frame.global_Set.str_折扣规则, sGoods, sCustomer);
         }
@@ -110,7 +110,7 @@ namespace Parameters.ShangPin
                 {
                     // Only a history row flagged both as a retail price and as system-used counts;
                     // when none matches, the price falls through to the pricing scheme below.
-                    o_HistoryPrice oHP = (o_HistoryPrice)biz_HistoryPrice.Query_oByCond(" Is_零售价 = 1 and Is_系统使用=1 and 顾客ID = " + oCustomer.顾客ID.ToString() + " and 商品ID=" + oGoods.商品ID.ToString());
+                    o_HistoryPrice oHP = biz_HistoryPrice.Query_oByCond(" Is_零售价 = 1 and Is_系统使用=1 and 顾客ID = " + oCustomer.顾客ID.ToString() + " and 商品ID=" + oGoods.商品ID.ToString());
                     if (oHP != null)
                         return oHP.购买价格;
                 }
@@ -148,7 +148,7 @@ namespace Parameters.ShangPin
                 if (oCustomer != null && oCustomer.顾客类型ID > 0)
                 {
                     int int_t = oCustomer.顾客类型ID;
-                    oCt = (o_CustomerType)biz_CustomerType.Query_oByID(int_t.ToString());
+                    oCt = biz_CustomerType.Query_oByID(int_t.ToString());
                 }
                 // A customer-type discount of 0 means none is set and is skipped, as a goods
                 // discount of 0 is skipped below; this matches return_折扣.

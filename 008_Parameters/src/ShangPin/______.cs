@@ -12,7 +12,7 @@ namespace Parameters.ShangPin
             decimal f_值 = 0;
             //计算商品不存在时，返回0
 
-            o_Goods goods = (o_Goods)biz_Goods.Query_oByID(str_商品ID);
+            o_Goods goods = biz_Goods.Query_oByID(str_商品ID);
             if (goods == null)
                 return 0;
             decimal f_库存数量;
@@ -37,7 +37,7 @@ namespace Parameters.ShangPin
         //计算和更新成本核算方法：
         public static string ComputeAndRefresh_成本核算(string str_商品Id, decimal deci_增减金额)
         {
-            o_Goods goods = (o_Goods)biz_Goods.Query_oByID(str_商品Id);
+            o_Goods goods = biz_Goods.Query_oByID(str_商品Id);
 
             //若该商品不存在，则退出
             if (goods == null)
@@ -93,7 +93,7 @@ namespace Parameters.ShangPin
                 //更改商品成本价
                 int 商品ID = oPriceChange.商品ID;
 
-                goods = (o_Goods)biz_Goods.Query_oByID(商品ID.ToString());
+                goods = biz_Goods.Query_oByID(商品ID.ToString());
 
                 oPriceChange.当时金额 = goods.库存总金额;
 

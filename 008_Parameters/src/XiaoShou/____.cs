@@ -20,7 +20,7 @@ namespace Parameters.XiaoShou
 			try
 			{
 				// 测试是否合法
-				o_Piao_Out oPiaoOut = (o_Piao_Out)biz_Piao_Out.Query_oByID(oPiaoOutID);
+				o_Piao_Out oPiaoOut = biz_Piao_Out.Query_oByID(oPiaoOutID);
 				if (oPiaoOut == null)
 				{
 					throw new Frame.NoSendMessageException("销售票(" + oPiaoOutID + ")已经被删除了.");
@@ -76,7 +76,7 @@ namespace Parameters.XiaoShou
 				auditing_销售审核_直接抛出异常(stru_销售收款, ref int_付款记录ID_微信支付, ref int_付款记录ID_支付宝支付);
 
 				//处理第三方支付
-				o_Piao_Out oPiaoOut = (o_Piao_Out)biz_Piao_Out.Query_oByID(stru_销售收款.Int_票ID.ToString());
+				o_Piao_Out oPiaoOut = biz_Piao_Out.Query_oByID(stru_销售收款.Int_票ID.ToString());
 				if (oPiaoOut == null) throw new Frame.NoSendMessageException("销售票已经被删除.");
 				if (oPiaoOut.销售方式 == Frame.XiaoShou.BillType.VIP店销售.ToString() || oPiaoOut.销售方式 == Frame.XiaoShou.BillType.连锁店销售.ToString())
 				{
@@ -121,7 +121,7 @@ namespace Parameters.XiaoShou
 			ref int int_付款记录ID_微信支付, ref int int_付款记录ID_支付宝支付)
 		{
 			// 测试是否合法
-			o_Piao_Out oPiaoOut = (o_Piao_Out)biz_Piao_Out.Query_oByID(stru_销售收款.Int_票ID.ToString());
+			o_Piao_Out oPiaoOut = biz_Piao_Out.Query_oByID(stru_销售收款.Int_票ID.ToString());
 			if (oPiaoOut == null)
 			{
 				throw new System.Exception("销售票已经被删除了.");
@@ -130,12 +130,12 @@ namespace Parameters.XiaoShou
 			{
 				throw new System.Exception("销售票不是[草稿]状态,不能审核.");
 			}
-			o_Customer oCustomer = (o_Customer)biz_Customer.Query_oByID(oPiaoOut.顾客ID.ToString());
+			o_Customer oCustomer = biz_Customer.Query_oByID(oPiaoOut.顾客ID.ToString());
 			if (oCustomer == null)
 			{
 				throw new System.Exception("没有找到销售票的顾客,顾客ID:" + oPiaoOut.顾客ID.ToString());
 			}
-			os_Zhang_Out osZhangOut = (os_Zhang_Out)biz_Zhang_Out.Query_osByCond("销售票ID = " + oPiaoOut.销售票ID.ToString());
+			os_Zhang_Out osZhangOut = biz_Zhang_Out.Query_osByCond("销售票ID = " + oPiaoOut.销售票ID.ToString());
 			if (osZhangOut == null || osZhangOut.objs == null || osZhangOut.objs.Length < 1)
 			{
 				throw new System.Exception("没有找到销售票的帐.");
@@ -306,7 +306,7 @@ namespace Parameters.XiaoShou
 					stru_付款.财务记录类型 = enumFinanceRec.顾客_预收;
 					stru_付款.日期 = oPiaoOut.日期;
 					stru_付款.优惠额 = new decimal(0);
-					o_Finance_ZiChan oFinanceZiChan = (o_Finance_ZiChan)biz_Finance_ZiChan.Query_oByCond("名称 = '现金'");
+					o_Finance_ZiChan oFinanceZiChan = biz_Finance_ZiChan.Query_oByCond("名称 = '现金'");
 					stru_付款.资产分类ID = oFinanceZiChan.资产分类ID;
 					int int_收款记录ID_预收 = 0;
 					string s_预收 = Parameters.CaiWu.预收预付.save_顾客_预收款(stru_付款, ref int_收款记录ID_预收);
@@ -503,7 +503,7 @@ namespace Parameters.XiaoShou
 				// one try.
 				for (int i = 0; i < 3; i++)
 				{
-					o_FinanceRecord oFinanceRecord = (o_FinanceRecord)biz_FinanceRecord.Query_oByCond(
+					o_FinanceRecord oFinanceRecord = biz_FinanceRecord.Query_oByCond(
 						"付款记录ID = " + int_付款记录ID_微信支付交易号);
 					if (oFinanceRecord == null)
 					{
@@ -524,7 +524,7 @@ namespace Parameters.XiaoShou
 			//支付宝支付成功的情况,最多尝试3次
 			for (int i = 0; i < 3; i++)
 			{
-				o_FinanceRecord oFinanceRecord = (o_FinanceRecord)biz_FinanceRecord.Query_oByCond(
+				o_FinanceRecord oFinanceRecord = biz_FinanceRecord.Query_oByCond(
 					"付款记录ID = " + int_付款记录ID_支付宝支付交易号);
 				if (oFinanceRecord == null)
 				{
@@ -550,7 +550,7 @@ namespace Parameters.XiaoShou
 			try
 			{
 				// 测试是否合法
-				o_Piao_Out oPiaoOut = (o_Piao_Out)biz_Piao_Out.Query_oByID(str_票ID);
+				o_Piao_Out oPiaoOut = biz_Piao_Out.Query_oByID(str_票ID);
 				if (oPiaoOut == null)
 				{
 					throw new Frame.NoSendMessageException("销售票已经被删除了.");
@@ -570,7 +570,7 @@ namespace Parameters.XiaoShou
 					throw new Frame.NoSendMessageException("修改销售票状态时出错.");
 				}
 
-				os_Zhang_Out osZhangOut = (os_Zhang_Out)biz_Zhang_Out.Query_osByCond("销售票ID = " + oPiaoOut.销售票ID.ToString());
+				os_Zhang_Out osZhangOut = biz_Zhang_Out.Query_osByCond("销售票ID = " + oPiaoOut.销售票ID.ToString());
 				if (osZhangOut == null || osZhangOut.objs == null || osZhangOut.objs.Length < 1)
 				{
 					throw new Frame.NoSendMessageException("没有找到销售票的帐.");
@@ -617,7 +617,7 @@ namespace Parameters.XiaoShou
 				#endregion
 
 				//二.更新客户积分
-				o_Customer oCustomer = (o_Customer)biz_Customer.Query_oByID(oPiaoOut.顾客ID.ToString());
+				o_Customer oCustomer = biz_Customer.Query_oByID(oPiaoOut.顾客ID.ToString());
 				if (oCustomer == null)
 				{
 					throw new System.Exception("没有找到销售票的顾客,顾客ID:" + oPiaoOut.顾客ID.ToString());
@@ -627,7 +627,7 @@ namespace Parameters.XiaoShou
 					decimal deci_积分折现金额 = new decimal(0);
 					if (oPiaoOut.付款说明.Contains("积分折现"))
 					{
-						o_JiFen_DuiXian oJiFen_DuiXian = (o_JiFen_DuiXian)biz_JiFen_DuiXian.Query_oByCond(
+						o_JiFen_DuiXian oJiFen_DuiXian = biz_JiFen_DuiXian.Query_oByCond(
 							" where 销售票ID = " + oPiaoOut.销售票ID.ToString());
 						if (oJiFen_DuiXian == null)
 						{
@@ -700,7 +700,7 @@ namespace Parameters.XiaoShou
 		/// <returns></returns>
 		private static string Kill_顾客_销售付款(Object str_票ID, Object str_顾客ID, decimal deci_欠款额)
 		{
-			os_YingSF_rec os_YingSF_rec = (os_YingSF_rec)biz_YingSF_rec.Query_应收付记录("关联票ID = " + (string)str_票ID);
+			os_YingSF_rec os_YingSF_rec = biz_YingSF_rec.Query_应收付记录("关联票ID = " + (string)str_票ID);
 			if (os_YingSF_rec != null)
 			{
 				foreach (o_YingSF_rec oYingSF_rec in os_YingSF_rec.objs)
@@ -805,7 +805,7 @@ namespace Parameters.XiaoShou
 			string strCond = "商品ID = " + str_商品ID.ToString() + " AND 顾客ID = " + str_顾客ID.ToString();
 			if (deci_卖价 == 0) return "";
 			//检验
-			o_HistoryPrice oHistoryPrice = (o_HistoryPrice)biz_HistoryPrice.Query_oByCond(strCond);
+			o_HistoryPrice oHistoryPrice = biz_HistoryPrice.Query_oByCond(strCond);
 			if (oHistoryPrice == null)// 新的记录
 			{
 				oHistoryPrice = new o_HistoryPrice();
@@ -982,7 +982,7 @@ namespace Parameters.XiaoShou
 
 			if (dec_销售数量 <= 0)
 			{
-				o_Goods oGoods = (o_Goods)biz_Goods.Query_oByID((string)str_商品ID);
+				o_Goods oGoods = biz_Goods.Query_oByID((string)str_商品ID);
 				str_return = str_return + " " + oGoods.品名 + "在" + Frame.global_Set.i销售几天后不能退货.ToString() + "天内没有销售记录,不能退货.";
 				return str_return;
 			}
@@ -990,7 +990,7 @@ namespace Parameters.XiaoShou
 			// covers the returned amount. For example, 5 sold allows a return of −5 but not −6.
 			if (dec_销售数量 < -deci_总数量)
 			{
-				o_Goods oGoods = (o_Goods)biz_Goods.Query_oByID((string)str_商品ID);
+				o_Goods oGoods = biz_Goods.Query_oByID((string)str_商品ID);
 				str_return = str_return + " " + oGoods.品名 + "的退货数量超出了可退货的数量.";
 			}
 			return str_return;
