@@ -187,7 +187,7 @@ namespace Parameters.KuCun
                 int 商品ID = zhang_To.商品ID;
                 // The cost refresh uses the line amount with the same sign as the stock change,
                 // keeping warehouse cost in step with quantity.
-                st = (string)Parameters.ShangPin.成本核算.ComputeAndRefresh_成本核算(商品ID.ToString(), zhang_To.金额 * (bl_数量成本取反 ? -1 : 1));
+                st = Parameters.ShangPin.成本核算.ComputeAndRefresh_成本核算(商品ID.ToString(), zhang_To.金额 * (bl_数量成本取反 ? -1 : 1));
                 if (st.Trim() != "")
                 {
                     return st;
