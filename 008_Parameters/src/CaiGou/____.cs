@@ -117,9 +117,9 @@ namespace Parameters.CaiGou
 						AddProgress(frm_进度条, osZhangIn.objs.Length, PiCi_int++);
 
 					// The same in-mode test picks both the stock rule and the serial direction. In
-					// that mode new stock rows are allowed (enum value 1) and serials move with
-					// "-". In every other mode the enum value is 0 and serials move with "+".
-					Str_msg = (string)CallZhangInStock(tmp, GetPiaoWarehouseID(oPiaoIn), (Parameters.KuCun.库存管理.Enum是否允许新增库存)(StringEquals(GetPiaoInMode(oPiaoIn), GetString(88004)) ? 1 : 0), false, GetPiaoDate(oPiaoIn));
+					// that mode new stock rows are allowed (允许新增库存) and serials move with
+					// "-". In every other mode they are not (禁止新增库存) and serials move with "+".
+					Str_msg = (string)CallZhangInStock(tmp, GetPiaoWarehouseID(oPiaoIn), StringEquals(GetPiaoInMode(oPiaoIn), GetString(88004)) ? Parameters.KuCun.库存管理.Enum是否允许新增库存.允许新增库存 : Parameters.KuCun.库存管理.Enum是否允许新增库存.禁止新增库存, false, GetPiaoDate(oPiaoIn));
 
 					if (Str_msg != "")
 					{
@@ -129,7 +129,7 @@ namespace Parameters.CaiGou
 					// Any initialisation mode other than the default stops the line here, after
 					// its stock has moved. Serial numbers are then only handled for ordinary
 					// approvals.
-					if (enum_库存初始化方式 != default(Enum_库存初始化方式))
+					if (enum_库存初始化方式 != Enum_库存初始化方式.无)
 					{
 						continue;
 					}
@@ -851,7 +851,7 @@ namespace Parameters.CaiGou
 
 				// Only the overflow-type in-mode may create new stock rows, and it moves serials
 				// with "-".
-				gj = (string)CallZhangInStock(tmp, GetPiaoWarehouseID(oPiaoIn), (Parameters.KuCun.库存管理.Enum是否允许新增库存)(StringEquals(GetPiaoInMode(oPiaoIn), GetString(88016)) ? 1 : 0), false, GetPiaoDate(oPiaoIn));
+				gj = (string)CallZhangInStock(tmp, GetPiaoWarehouseID(oPiaoIn), StringEquals(GetPiaoInMode(oPiaoIn), GetString(88016)) ? Parameters.KuCun.库存管理.Enum是否允许新增库存.允许新增库存 : Parameters.KuCun.库存管理.Enum是否允许新增库存.禁止新增库存, false, GetPiaoDate(oPiaoIn));
 
 				if (gj != "")
 				{
