@@ -130,29 +130,25 @@ namespace Parameters
 		public static bool Add(o_ComputerLogin obj1)
         {
 			db_ComputerLogin _db = new db_ComputerLogin();
-            bool b =  _db.Insert(obj1);
-			return b;
+            return _db.Insert(obj1);
 		}
 		
 		public static bool Modify(o_ComputerLogin obj1)
         {
 			db_ComputerLogin _db = new db_ComputerLogin();
-            bool b = _db.Update(obj1);
-			return b;
+            return _db.Update(obj1);
 		}
 		public static bool Modify(o_ComputerLogin obj1,string fieldList)
         {
 			db_ComputerLogin _db = new db_ComputerLogin();
-            bool b = _db.Update(obj1,fieldList);
-			return b;
+            return _db.Update(obj1,fieldList);
 		}
 		
 		
 		public static bool Delete(string str_本机号)
         {
 			db_ComputerLogin _db = new db_ComputerLogin();
-            bool b = _db.Delete(str_本机号);
-			return b;
+            return _db.Delete(str_本机号);
 		}
 
 		

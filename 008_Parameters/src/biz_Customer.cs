@@ -20,8 +20,7 @@ namespace Parameters
             db_Customer db = new db_Customer();
             // If several customers carry the default flag, only the first mapped row is returned.
             // If none do, the result is null.
-            o_Customer oc = (o_Customer)(Query_oByCond("where 是否默认顾客=1"));
-            return oc;
+            return (o_Customer)(Query_oByCond("where 是否默认顾客=1"));
         }
 
         /// <summary>

@@ -107,8 +107,7 @@ namespace Parameters
         public static bool Add(o_Finance_JingYing obj1)
         {
             db_Finance_JingYing db = new db_Finance_JingYing();
-            bool result = db.Insert(obj1);
-            return result;
+            return db.Insert(obj1);
         }
 
         /// <summary>
@@ -117,8 +116,7 @@ namespace Parameters
         public static bool Add(o_Finance_JingYing obj1, ref int autoID)
         {
             db_Finance_JingYing db = new db_Finance_JingYing();
-            bool result = db.Insert(obj1, ref autoID);
-            return result;
+            return db.Insert(obj1, ref autoID);
         }
 
         /// <summary>
@@ -127,8 +125,7 @@ namespace Parameters
         public static bool Modify(o_Finance_JingYing obj1)
         {
             db_Finance_JingYing db = new db_Finance_JingYing();
-            bool result = db.Update(obj1);
-            return result;
+            return db.Update(obj1);
         }
 
         /// <summary>
@@ -137,8 +134,7 @@ namespace Parameters
         public static bool Modify(o_Finance_JingYing obj1, string fieldList)
         {
             db_Finance_JingYing db = new db_Finance_JingYing();
-            bool result = db.Update(obj1, fieldList);
-            return result;
+            return db.Update(obj1, fieldList);
         }
 
         /// <summary>
@@ -147,8 +143,7 @@ namespace Parameters
         public static bool Delete(string str_经营分类ID)
         {
             db_Finance_JingYing db = new db_Finance_JingYing();
-            bool result = db.Delete(str_经营分类ID);
-            return result;
+            return db.Delete(str_经营分类ID);
         }
 
         /// <summary>

@@ -27,8 +27,7 @@ namespace Parameters
 		public static bool Add(o_GoodsType obj1, ref int autoID)
 		{
 			var objDb = new db_GoodsType();
-			bool b = objDb.Insert(obj1, ref autoID);
-			return b;
+			return objDb.Insert(obj1, ref autoID);
 		}
 
 		/// <summary>更新一条记录。
@@ -36,8 +35,7 @@ namespace Parameters
 		public static bool Modify(o_GoodsType obj1)
 		{
 			db_GoodsType objDB = new db_GoodsType();
-			bool b = objDB.Update(obj1);
-			return b;
+			return objDB.Update(obj1);
 		}
 
 		/// <summary>更新指定的字段组成的记录，每个字段名之间使用逗号分隔。
@@ -45,8 +43,7 @@ namespace Parameters
 		public static bool Modify(o_GoodsType obj1, string fieldList)
 		{
 			db_GoodsType objDB = new db_GoodsType();
-			bool b = objDB.Update(obj1, fieldList);
-			return b;
+			return objDB.Update(obj1, fieldList);
 		}
 
 		/// <summary>删除一条记录。
@@ -54,8 +51,7 @@ namespace Parameters
 		public static bool Delete(string str_分类ID)
 		{
 			var objDB = new db_GoodsType();
-			bool b = objDB.Delete(str_分类ID);
-			return b;
+			return objDB.Delete(str_分类ID);
 		}
 
 		/// <summary>查询所有记录（不推荐使用）

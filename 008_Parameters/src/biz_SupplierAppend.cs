@@ -19,24 +19,21 @@ namespace Parameters
 		{
 			// Each call creates its own data-access object; none is shared between calls.
 			db_SupplierAppend db1 = new db_SupplierAppend();
-			bool result = db1.Insert(obj1);
-			return result;
+			return db1.Insert(obj1);
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static bool Modify(o_SupplierAppend obj1)
 		{
 			db_SupplierAppend db1 = new db_SupplierAppend();
-			bool result = db1.Update(obj1);
-			return result;
+			return db1.Update(obj1);
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static bool Delete(string str_信息ID)
 		{
 			db_SupplierAppend db1 = new db_SupplierAppend();
-			bool result = db1.Delete(str_信息ID);
-			return result;
+			return db1.Delete(str_信息ID);
 		}
 	
 		[MethodImpl(MethodImplOptions.NoInlining)]

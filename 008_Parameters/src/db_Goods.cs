@@ -376,8 +376,7 @@ namespace Parameters
             
             sb.SetUpdateWhere("商品ID", obj1.商品ID);
             
-            string sql = sb.GetSql_Update();
-            return sql;
+            return sb.GetSql_Update();
         }
 
         /// <summary>

@@ -32,8 +32,7 @@ namespace Parameters
 					return "0001";
 				}
 				int tempInt=Frame.DataType.strToInt(strR)+1;
-				string tt=tempInt.ToString("0000");
-				return tt;
+				return tempInt.ToString("0000");
 			}
 			else
 			{

@@ -110,8 +110,7 @@ namespace Parameters
 			sqlBuilder.AddField(CS.Resource._12416,obj1.状态);
 			sqlBuilder.AddField(CS.Resource._186,obj1.进价);
 			sqlBuilder.AddField(CS.Resource._102,obj1.备注);
-			string sql=sqlBuilder.GetSql_Insert();
-			return sql;
+			return sqlBuilder.GetSql_Insert();
 		}
 		#endregion	
 		public bool Insert(o_NowLib_serial obj1,ref int autoID)
@@ -154,8 +153,7 @@ namespace Parameters
 			sqlBuilder.AddField(CS.Resource._186,obj1.进价);
 			sqlBuilder.AddField(CS.Resource._102,obj1.备注);
 			sqlBuilder.SetUpdateWhere(CS.Resource._220,obj1.序列号);
-			string sql=sqlBuilder.GetSql_Update();
-			return sql;
+			return sqlBuilder.GetSql_Update();
 		}
 		public bool Update(o_NowLib_serial obj1,string fieldList)
 		{

@@ -12,8 +12,7 @@ namespace Parameters
 		public DataSet SelectSizeByCond(string cond)
 		{
 			string strSQL = "select count(*) from dbo.tb_PanDianPi " + cond;
-			DataSet ds = dbFunction.GetDataSet(strSQL);
-			return ds;
+			return dbFunction.GetDataSet(strSQL);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -29,8 +28,7 @@ namespace Parameters
 		public DataSet SelectInfByCond(string cond)
 		{
 			string strSQL = "select * from dbo.tb_PanDianPi " + cond;
-			DataSet ds = dbFunction.GetDataSet(strSQL);
-			return ds;
+			return dbFunction.GetDataSet(strSQL);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -77,8 +75,7 @@ namespace Parameters
 			sb.AddField("商品条件", obj1.商品条件);
 			sb.AddField("盘点进度", obj1.盘点进度);
 			sb.AddField("备注", obj1.备注);
-			string strSQL = sb.GetSql_Insert();
-			return strSQL;
+			return sb.GetSql_Insert();
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -130,8 +127,7 @@ namespace Parameters
 			sb.AddField("盘点进度", obj1.盘点进度);
 			sb.AddField("备注", obj1.备注);
 			sb.SetUpdateWhere("盘点批ID", obj1.盘点批ID);
-			string strSQL = sb.GetSql_Update();
-			return strSQL;
+			return sb.GetSql_Update();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -329,8 +329,7 @@ namespace Parameters
             string sql= "select count(*) from  [企业单位] a,[辅助信息] b,[商品] c,[入库记录] d,[单位] g,[入库票] f";
             sql+=" where c.电子编码=a.电子编码 and c.单位ID=g.单位ID and (g.基本单位=1)";
             sql+=" and c.[商品ID]=d.[商品ID] and  b.[商品ID]=c.[商品ID] and d.[所属票ID]=f.[入库票ID]";
-            int aa= (dbFunction as DBConnect).GetIntValue(sql);
-            return aa;
+            return (dbFunction as DBConnect).GetIntValue(sql);
         }
         /// <summary>
         /// 获取最小单据日期，没有则返回最小值

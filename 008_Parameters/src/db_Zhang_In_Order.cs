@@ -352,8 +352,7 @@ SELECT Zhang.订单票ID As In_订单票ID,商品.名称,'' As 类型,商品.进
         }
 
         public string GetSQL_Delete(string str_订单帐ID) {
-            System.String sql = "DELETE FROM Zhang_In_Order WHERE 订单帐ID=" + str_订单帐ID;
-            return sql;
+            return "DELETE FROM Zhang_In_Order WHERE 订单帐ID=" + str_订单帐ID;
         }
         #endregion
 

@@ -389,8 +389,7 @@ namespace Parameters.KuCun
                 str_提示 += " and 供应商ID=" + oNowLib.供应商ID.ToString();
             }
 
-            o_NowLib oLib = biz_NowLib.Query_oByCond(str_提示);
-            return oLib;
+            return biz_NowLib.Query_oByCond(str_提示);
         }
 
         #endregion
