@@ -20,7 +20,7 @@ namespace Parameters
             db_Customer db = new db_Customer();
             // If several customers carry the default flag, only the first mapped row is returned.
             // If none do, the result is null.
-            return (o_Customer)(Query_oByCond("where 是否默认顾客=1"));
+            return Query_oByCond("where 是否默认顾客=1");
         }
 
         /// <summary>

@@ -23,7 +23,7 @@ namespace Parameters
         public DataSet Select_顾客销售排行(string s票条件, string s条件, bool is考虑优惠额)
         {
             string 优惠 = is考虑优惠额 ? " - sum([优惠额])" : "";
-            return (dbFunction as DBConnect).GetDataSet("select [顾客ID], [客户代码], max([客户名称]) as [客户名称], max([拼音码]) as [拼音码],"
+            return dbFunction.GetDataSet("select [顾客ID], [客户代码], max([客户名称]) as [客户名称], max([拼音码]) as [拼音码],"
                 + " max([分类代码]) as [分类代码], count(*) as [票数], sum([数量]) as [销售数量], sum([销售金额]) as [销售金额],"
                 + " sum([优惠额]) as [优惠小计], sum([销售金额])" + 优惠 + " as [金额], sum([利润])" + 优惠 + " as [毛利]"
                 + " from [顾客销售] where " + 日期区间条件(s票条件, "日期") + s条件

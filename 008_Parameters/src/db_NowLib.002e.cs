@@ -20,7 +20,7 @@ namespace Parameters
                 + " where [counttable] = '1'" + (cond.Trim() == "" ? "" : " and " + cond) + " group by [商品ID]) s on s.[商品ID] = g.[商品ID]) x"
                 + (strComm.Trim() == "" ? "" : " where " + strComm)
                 + " order by [销售量], [销售额], [商品ID]";
-            return (dbFunction as DBConnect).GetDataSet(sql);
+            return dbFunction.GetDataSet(sql);
         }
     }
 }

@@ -10,7 +10,7 @@ namespace Parameters
         /// </summary>
         public DataSet Select_db_Piao(string cond)
         {
-            return (dbFunction as DBConnect).GetDataSet("select * from 报损报溢票 where 1=1 " + cond + " order by D_RiQi, 入库票ID");
+            return dbFunction.GetDataSet("select * from 报损报溢票 where 1=1 " + cond + " order by D_RiQi, 入库票ID");
         }
     
 
@@ -19,7 +19,7 @@ namespace Parameters
         /// </summary>
         public DataSet GetFrmAll(string cond)
         {
-            return (dbFunction as DBConnect).GetDataSet("select * from 采购单查询 [db_Piao_In] where 1=1 " + cond + " order by [日期], [单据号码]");
+            return dbFunction.GetDataSet("select * from 采购单查询 [db_Piao_In] where 1=1 " + cond + " order by [日期], [单据号码]");
         }
 
         /// <summary>
@@ -27,7 +27,7 @@ namespace Parameters
         /// </summary>
         public DataSet Query(string cond)
         {
-            return (dbFunction as DBConnect).GetDataSet("select * from 采购明细查询 [db_Piao_In] where 1=1 " + cond + " order by [日期], [单据号码], [入库帐ID]");
+            return dbFunction.GetDataSet("select * from 采购明细查询 [db_Piao_In] where 1=1 " + cond + " order by [日期], [单据号码], [入库帐ID]");
         }
     }
 }

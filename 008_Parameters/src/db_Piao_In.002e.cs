@@ -11,7 +11,7 @@ namespace Parameters
         /// </summary>
         public DataSet GetQuery(string cond)
         {
-            return (dbFunction as DBConnect).GetDataSet("select [商品ID], max([品名]) as [品名], max([规格]) as [规格], max([单位]) as [单位],"
+            return dbFunction.GetDataSet("select [商品ID], max([品名]) as [品名], max([规格]) as [规格], max([单位]) as [单位],"
                 + " max([分类名称]) as [分类名称], sum([数量]) as [数量], sum([金额]) as [金额], sum([重量]) as [重量], count(distinct [票ID]) as [次数]"
                 + " from [采购排行] where " + cond + " group by [商品ID] order by sum([金额]) desc");
         }
@@ -21,7 +21,7 @@ namespace Parameters
         /// </summary>
         public DataSet GetQueryParams2(string cond, string str分类ID, bool is全部)
         {
-            return (dbFunction as DBConnect).GetDataSet("select [商品ID], max([分类名称]) as [分类名称], max([品名]) as [品名], max([规格]) as [规格],"
+            return dbFunction.GetDataSet("select [商品ID], max([分类名称]) as [分类名称], max([品名]) as [品名], max([规格]) as [规格],"
                 + " max([单位]) as [单位], sum([数量]) as [数量], sum([金额]) as [金额], sum([重量]) as [重量], count(distinct [票ID]) as [次数]"
                 + " from [采购排行] where " + cond + " group by [商品ID] order by max([分类名称]), sum([金额]) desc");
         }
@@ -31,7 +31,7 @@ namespace Parameters
         /// </summary>
         public DataSet GetQueryDetail(string cond)
         {
-            return (dbFunction as DBConnect).GetDataSet("select * from [采购排行] where " + cond);
+            return dbFunction.GetDataSet("select * from [采购排行] where " + cond);
         }
 
         /// <summary>
@@ -39,7 +39,7 @@ namespace Parameters
         /// </summary>
         public DataSet Select_供应商采购票(DateTime dt开始, DateTime dt结束, int 供应商ID)
         {
-            return (dbFunction as DBConnect).GetDataSet("select * from [采购排行票] where [供应商ID] = " + 供应商ID
+            return dbFunction.GetDataSet("select * from [采购排行票] where [供应商ID] = " + 供应商ID
                 + " and [日期] >= '" + dt开始.ToString("yyyy-MM-dd") + "' and [日期] <= '" + dt结束.ToString("yyyy-MM-dd") + "' order by [日期], [票ID]");
         }
     }

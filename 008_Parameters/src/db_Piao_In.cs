@@ -64,7 +64,7 @@ namespace Parameters
 		    
             //开始获取sql，并执行sql
             strSql = objSql.GetSql_Insert();
-            return (dbFunction as DBConnect).ExecuteSQL(strSql);
+            return dbFunction.ExecuteSQL(strSql);
         }
             /// <summary>
             /// 增加操作 - 覆盖父类方法
@@ -133,7 +133,7 @@ namespace Parameters
 		    objSql.AddField("[评价]",obj1.评价);
 		    
             strSql = objSql.GetSql_Insert();
-            return (dbFunction as DBConnect).ExecuteSQL(strSql,ref autoID);
+            return dbFunction.ExecuteSQL(strSql,ref autoID);
         }
         #endregion
          #region Update - 注意只能覆盖带主键条件的方法,一般方法不能覆盖
@@ -173,7 +173,7 @@ namespace Parameters
                //获取sql
                objSql.SetUpdateWhere("[入库票ID]", obj1.入库票ID);
                strSql = objSql.GetSql_Update();
-               return (dbFunction as DBConnect).ExecuteSQL(strSql);
+               return dbFunction.ExecuteSQL(strSql);
              }
             /// <summary>
             /// 获取update 语句/覆盖父类方法
@@ -237,7 +237,7 @@ namespace Parameters
 
             objSql.SetUpdateWhere("[入库票ID]", obj1.入库票ID);
 
-            return (dbFunction as DBConnect).ExecuteSQL(objSql.GetSql_Update());
+            return dbFunction.ExecuteSQL(objSql.GetSql_Update());
         }
          #endregion
          
@@ -253,7 +253,7 @@ namespace Parameters
                 string strSql;
                 strSql = "delete from [入库票] ";
                 strSql = strSql + " where [入库票ID]="+ToIdLiteral(str_入库票ID);
-                return (dbFunction as DBConnect).ExecuteSQL(strSql);
+                return dbFunction.ExecuteSQL(strSql);
              }
             /// <summary>
             /// 获取删除的sql - 覆盖父类方法
@@ -279,7 +279,7 @@ namespace Parameters
                     string strSql;
                     strSql = "select *  from [入库票] ";
                     strSql = strSql + " order by [入库票ID] desc";
-                    return (dbFunction as DBConnect).GetDataSet(strSql);
+                    return dbFunction.GetDataSet(strSql);
              }
         #endregion
         #region SelectByID - 根据指定字段的值查询,都覆盖父类方法 
@@ -294,7 +294,7 @@ namespace Parameters
                 string strSql;
                 strSql = "select *  from [入库票] ";
                 strSql = strSql + " where [入库票ID]=" + ToIdLiteral(str_入库票ID);
-                return (dbFunction as DBConnect).GetDataSet(strSql);
+                return dbFunction.GetDataSet(strSql);
             }
         #endregion
         #region SelectByCond - 有条件的查询,都覆盖父类方法
@@ -308,7 +308,7 @@ namespace Parameters
         {
             string strSql;
             strSql = "select *  from [入库票] where " + cond;
-            return (dbFunction as DBConnect).GetDataSet(strSql);
+            return dbFunction.GetDataSet(strSql);
         }
         #endregion
         #region 自定义函数
@@ -318,7 +318,7 @@ namespace Parameters
         public  int GetCount()
         {
             string sql= "SELECT count(*) FROM 入库票";
-            return (dbFunction as DBConnect).GetIntValue(sql);
+            return dbFunction.GetIntValue(sql);
         }
 
         /// <summary>
@@ -329,7 +329,7 @@ namespace Parameters
             string sql= "select count(*) from  [企业单位] a,[辅助信息] b,[商品] c,[入库记录] d,[单位] g,[入库票] f";
             sql+=" where c.电子编码=a.电子编码 and c.单位ID=g.单位ID and (g.基本单位=1)";
             sql+=" and c.[商品ID]=d.[商品ID] and  b.[商品ID]=c.[商品ID] and d.[所属票ID]=f.[入库票ID]";
-            return (dbFunction as DBConnect).GetIntValue(sql);
+            return dbFunction.GetIntValue(sql);
         }
         /// <summary>
         /// 获取最小单据日期，没有则返回最小值
@@ -339,7 +339,7 @@ namespace Parameters
             try
             {
                 string sql = "select min(日期) from [入库票]";
-                return (dbFunction as DBConnect).GetDateTimeValue(sql);
+                return dbFunction.GetDateTimeValue(sql);
             }
             catch
             {
@@ -355,7 +355,7 @@ namespace Parameters
             try
             {
                 string sql = "select max(日期) from [入库票]";
-                return (dbFunction as DBConnect).GetDateTimeValue(sql);
+                return dbFunction.GetDateTimeValue(sql);
             }
             catch
             {
@@ -371,7 +371,7 @@ namespace Parameters
         {
             string strSql = " select a.* from [入库票] a left join [企业单位] b  with(nolock) on a.[供应商ID]=b.[电子编码] where 1=1 and {cond}";
             strSql = strSql.Replace("{cond}", cond);
-            return (dbFunction as DBConnect).GetDataSet(strSql);
+            return dbFunction.GetDataSet(strSql);
         }
         /// <summary>
         /// 按条件查询货票信息 - 排除无票状态
@@ -382,7 +382,7 @@ namespace Parameters
             string strSql = " select a.* from [入库票] a left join [企业单位] b  with(nolock) on a.[供应商ID]=b.[电子编码] where 1=1 {过滤条件} and {cond}";
             strSql = strSql.Replace("{cond}", cond);
             strSql = strSql.Replace("{过滤条件}", Biz_Common.get_采购入库过滤条件());
-            return (dbFunction as DBConnect).GetDataSet(strSql);
+            return dbFunction.GetDataSet(strSql);
         }
 
         public  DataSet SelectSunYi_ByCond(string cond)
@@ -393,7 +393,7 @@ namespace Parameters
             strSql += " where [入库票].[供应商ID]=[企业单位].[电子编码] ";
             strSql += " and (((([商品].[电子编码] = [企业单位].[电子编码]) and ([单位].[单位ID] = [商品].[单位ID]) and ([单位].[基本单位] = 1)) and ([商品].[商品ID] = [入库记录].[商品ID])) and ([辅助信息].[商品ID] = [商品].[商品ID])) and ([入库票].[入库票ID] = [入库记录].[所属票ID]) and {cond}";
             strSql = strSql.Replace("{cond}", cond);
-            return (dbFunction as DBConnect).GetDataSet(strSql);
+            return dbFunction.GetDataSet(strSql);
         }
 
         //按票帐信息显示
@@ -410,7 +410,7 @@ namespace Parameters
                     and (([入库票].[入库票ID] = [入库记录].[所属票ID]))
                     and {cond}";
             strSql = strSql.Replace("{cond}", cond);
-            return (dbFunction as DBConnect).GetDataSet(strSql);
+            return dbFunction.GetDataSet(strSql);
         }
         /// <summary>
         /// 按票帐信息查询 - 排除无票状态
@@ -432,7 +432,7 @@ namespace Parameters
                     and {cond}";
             strSql = strSql.Replace("{cond}", cond);
             strSql = strSql.Replace("{过滤条件}", Biz_Common.get_采购入库过滤条件());
-            return (dbFunction as DBConnect).GetDataSet(strSql);
+            return dbFunction.GetDataSet(strSql);
         }
 
         /// <summary>
@@ -447,7 +447,7 @@ namespace Parameters
                         where 入库票ID<>-1
                         and {cond}";
             strSql = strSql.Replace("{cond}", cond);
-            return (dbFunction as DBConnect).GetDataSet(strSql);
+            return dbFunction.GetDataSet(strSql);
         }
         /// <summary>
         /// 按条件查询采购订单统计
@@ -457,7 +457,7 @@ namespace Parameters
         {
             string strSql = " select [商品].* from [商品],[辅助信息] f where [商品].[商品ID]=f.[商品ID] and {cond}";
             strSql = strSql.Replace("{cond}", cond);
-            DataSet ds = (dbFunction as DBConnect).GetDataSet(strSql);
+            DataSet ds = dbFunction.GetDataSet(strSql);
             if (ds != null)
             {
                 DataView dv = new DataView(ds.Tables[0]);
@@ -481,7 +481,7 @@ namespace Parameters
         {
             string strSql = "select * from [入库票] a  where 1=1 and {cond}";
             strSql = strSql.Replace("{cond}", cond);
-            return (dbFunction as DBConnect).GetDataSet(strSql);
+            return dbFunction.GetDataSet(strSql);
         }
 
         /// <summary>
@@ -510,7 +510,7 @@ namespace Parameters
             {
                 strSql_分类 = @"select 分类编号 from 商品销售分类 where {分类编号} like 分类编号+'%' and 末层=1 ";
                 strSql_分类 = strSql_分类.Replace("{分类编号}", str_分类编号);
-                ds = (dbFunction as DBConnect).GetDataSet(strSql_分类);
+                ds = dbFunction.GetDataSet(strSql_分类);
                 if (ds == null)
                 {
                     strSql = @" select v_入库记录.* from 商品,v_入库记录
@@ -534,7 +534,7 @@ namespace Parameters
             strSql = strSql + " and {cond}";
             strSql = strSql.Replace("{分类编号}", str_分类编号);
             strSql = strSql.Replace("{cond}", cond);
-            return (dbFunction as DBConnect).GetDataSet(strSql);
+            return dbFunction.GetDataSet(strSql);
         }
 
         /// <summary>
@@ -558,7 +558,7 @@ namespace Parameters
             strSql = @"select max(b.品种数) 品种数,max(b.入库金额) 入库金额,count(a.入库ID) 品种数2,sum(a.金额) 入库金额2
  from [入库票] b left join [入库记录] a on a.[所属票ID] = b.[入库票ID]
 where b.[入库票ID] = " + ID_入库票.ToString();
-            ds = (dbFunction as DBConnect).GetDataSet(strSql);
+            ds = dbFunction.GetDataSet(strSql);
 
             if (ds == null)
             {
@@ -608,7 +608,7 @@ select count(*) 品种数2,sum(金额) 入库金额2
  from [入库记录]
 where [所属票ID] = " + int_入库票ID.ToString();
 
-            ds = (dbFunction as DBConnect).GetDataSet(str_sql);
+            ds = dbFunction.GetDataSet(str_sql);
             if (ds == null)
             {
                 return "未查询到入库记录数据";
@@ -783,7 +783,7 @@ where [所属票ID] = " + int_入库票ID.ToString();
                 strSql = strSql.Replace("{供应商条件}", "");
             }
 
-            return (dbFunction as DBConnect).GetDataSet(strSql);
+            return dbFunction.GetDataSet(strSql);
 
         }
 
@@ -813,7 +813,7 @@ where [所属票ID] = " + int_入库票ID.ToString();
             strSql = strSql.Replace("{入库仓库条件}", Cond_in仓库);
             strSql = strSql.Replace("{出库仓库条件}", Cond_out仓库);
 
-            return (dbFunction as DBConnect).GetDecimalValue(strSql);
+            return dbFunction.GetDecimalValue(strSql);
         }
 
         /// <summary>
@@ -827,7 +827,7 @@ where [所属票ID] = " + int_入库票ID.ToString();
 
             strSql = "select count(*) CCount from 入库票 where " + strCond;
 
-            return (dbFunction as DBConnect).GetIntValue(strSql);
+            return dbFunction.GetIntValue(strSql);
         }
 
 
@@ -845,7 +845,7 @@ where [所属票ID] = " + int_入库票ID.ToString();
             where round((b.付款金额-b.入库金额),2)!=0 ) c
             on a.入库票ID=c.票ID ";
             str_sql = str_sql.Replace("{过滤条件}", Biz_Common.get_采购入库过滤条件());
-            return (dbFunction as DBConnect).GetIntValue(str_sql);
+            return dbFunction.GetIntValue(str_sql);
 
         }
 
@@ -861,7 +861,7 @@ where [所属票ID] = " + int_入库票ID.ToString();
 GROUP BY [入库票].[入库票ID]                 
 HAVING (((Sum([入库记录].[金额]))=0))
 ";
-            return (dbFunction as DBConnect).GetIntValue(str_sql);
+            return dbFunction.GetIntValue(str_sql);
         }
         /// <summary>
         /// 查询 有金额为0的采购票 - 新商品入库草稿
@@ -875,7 +875,7 @@ HAVING (((Sum([入库记录].[金额]))=0))
 WHERE 入库票.新商品标志=1 
  GROUP BY [入库票].[入库票ID]
 HAVING (((Sum([入库记录].[金额]))=0))";
-            return (dbFunction as DBConnect).GetIntValue(str_sql);
+            return dbFunction.GetIntValue(str_sql);
         }
 
         /// <summary>
@@ -890,7 +890,7 @@ HAVING (((Sum([入库记录].[金额]))=0))";
             and 入库票.供应商ID = 供应商.电子编码 and 入库记录.商品ID = {商品ID}";
             str_sql = str_sql.Replace("{商品ID}", ToIdLiteral(str_商品ID));
 
-            return (dbFunction as DBConnect).GetDataSet(str_sql);
+            return dbFunction.GetDataSet(str_sql);
         }
         /// <summary>
         ///查询重复打印的
@@ -905,7 +905,7 @@ HAVING (((Sum([入库记录].[金额]))=0))";
                 入库票.供应商ID *= 企业单位.电子编码 and 商品.商品ID = 入库记录.商品ID 
                 and 商品.商品ID = 辅助信息.商品ID and  入库票.入库票ID = 入库记录.所属票ID  " + cond;
 
-            return (dbFunction as DBConnect).GetDataSet(strSql);
+            return dbFunction.GetDataSet(strSql);
         }
 
         /// <summary>
@@ -918,7 +918,7 @@ HAVING (((Sum([入库记录].[金额]))=0))";
 
             strSql = "select sum(欠款额) as 欠款额 from 入库票 where 票状态 in (" + ids + ")  ";
 
-            return (dbFunction as DBConnect).GetDecimalValue(strSql);
+            return dbFunction.GetDecimalValue(strSql);
         }
 
         /// <summary>
@@ -938,7 +938,7 @@ HAVING (((Sum([入库记录].[金额]))=0))";
             strSql = strSql.Replace("{top}",
                  topCount == 0 ? "" : "top " + topCount);
 
-            return (dbFunction as DBConnect).GetDataSet(strSql); ;
+            return dbFunction.GetDataSet(strSql); ;
         }
 
         /// <summary>
@@ -961,7 +961,7 @@ HAVING (((Sum([入库记录].[金额]))=0))";
 
             strSql = strSql.Replace("{orderType}", orderType);
 
-            return (dbFunction as DBConnect).GetDataSet(strSql); ;
+            return dbFunction.GetDataSet(strSql); ;
         }
 
         /// <summary>
@@ -985,7 +985,7 @@ HAVING (((Sum([入库记录].[金额]))=0))";
             strSql = @"select {hint}a.*,op1.姓名 操作员姓名,op2.姓名 采购员姓名 from [入库票] a,operator op1,operator op2 where a.操作员 *= op1.[电子编码]  and a.采购员 *= op2.[电子编码]  and [入库票ID]=" + ToIdLiteral(str_入库票ID);
             strSql = strSql.Replace("{hint}", str_before);
 
-            return (dbFunction as DBConnect).GetDataSet(strSql);
+            return dbFunction.GetDataSet(strSql);
         }
 
 
@@ -997,7 +997,7 @@ HAVING (((Sum([入库记录].[金额]))=0))";
         public  DataSet SelectInfoByCond(string cond)
         {
             String strSql = "select *  from [入库票] where " + cond;
-            return (dbFunction as DBConnect).GetDataSet(strSql);
+            return dbFunction.GetDataSet(strSql);
         }
 
 

@@ -10,7 +10,7 @@ namespace Parameters
         /// </summary>
         public DataSet DoSearch(string cond)
         {
-            return (dbFunction as DBConnect).GetDataSet("select * from 采购订单查询 where " + cond.Replace("#", "'") + " order by 录入日期, 订单票ID");
+            return dbFunction.GetDataSet("select * from 采购订单查询 where " + cond.Replace("#", "'") + " order by 录入日期, 订单票ID");
         }
 
         /// <summary>
@@ -18,7 +18,7 @@ namespace Parameters
         /// </summary>
         public DataSet DoSearch明细(string cond)
         {
-            return (dbFunction as DBConnect).GetDataSet("select * from 采购订单明细查询 where " + cond.Replace("#", "'") + " order by 录入日期, 订单票ID, 订单帐ID");
+            return dbFunction.GetDataSet("select * from 采购订单明细查询 where " + cond.Replace("#", "'") + " order by 录入日期, 订单票ID, 订单帐ID");
         }
     }
 }

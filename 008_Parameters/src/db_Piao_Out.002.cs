@@ -10,7 +10,7 @@ namespace Parameters
         /// </summary>
         public DataSet run(string cond)
         {
-            return (dbFunction as DBConnect).GetDataSet("select * from 网店销售单 where " + cond + " order by 日期, 销售票ID");
+            return dbFunction.GetDataSet("select * from 网店销售单 where " + cond + " order by 日期, 销售票ID");
         }
 
         /// <summary>
@@ -18,7 +18,7 @@ namespace Parameters
         /// </summary>
         public DataSet run明细(string cond)
         {
-            return (dbFunction as DBConnect).GetDataSet("select * from 网店销售明细 where " + cond + " order by 单据日期, 销售票ID, 销售帐ID");
+            return dbFunction.GetDataSet("select * from 网店销售明细 where " + cond + " order by 单据日期, 销售票ID, 销售帐ID");
         }
     
 
@@ -27,7 +27,7 @@ namespace Parameters
         /// </summary>
         public DataSet GetDataByCond(string cond)
         {
-            return (dbFunction as DBConnect).GetDataSet("select * from 销售单查询 " + cond + " order by 日期明细, tran_id");
+            return dbFunction.GetDataSet("select * from 销售单查询 " + cond + " order by 日期明细, tran_id");
         }
 
         /// <summary>
@@ -35,7 +35,7 @@ namespace Parameters
         /// </summary>
         public DataSet GetDataByCond明细(string cond)
         {
-            return (dbFunction as DBConnect).GetDataSet("select * from 销售明细查询 a " + cond + " order by a.日期明细, a.tran_id, a.销售帐ID");
+            return dbFunction.GetDataSet("select * from 销售明细查询 a " + cond + " order by a.日期明细, a.tran_id, a.销售帐ID");
         }
     }
 }

@@ -22,7 +22,7 @@ namespace Parameters
                 + " where 1=1" + s票条件 + s商品条件
                 + " group by WHOLE.[商品ID]" + (is区分供应商 ? ", WHOLE.[供应商ID]" : "")
                 + " order by sum(WHOLE.[销售金额]) desc";
-            return (dbFunction as DBConnect).GetDataSet(sql);
+            return dbFunction.GetDataSet(sql);
         }
 
         /// <summary>
@@ -41,7 +41,7 @@ namespace Parameters
         {
             // 选了分类时条件里已有 分类名称 like '分类%'
             string cond = 零点日期(s查询条件);
-            return (dbFunction as DBConnect).GetDataSet("select [分类名称], sum([数量]) as [数量], sum([销售金额]) as [销售金额],"
+            return dbFunction.GetDataSet("select [分类名称], sum([数量]) as [数量], sum([销售金额]) as [销售金额],"
                 + " sum([成本金额]) as [成本金额], sum([利润]) as [利润],"
                 + " case when sum([销售金额]) = 0 then 0 else sum([利润]) * 100.0 / sum([销售金额]) end as [利润率]"
                 + " from [V_JA往来帐] where " + cond + " group by [分类名称] order by sum([销售金额]) desc");
@@ -52,7 +52,7 @@ namespace Parameters
         /// </summary>
         public DataSet get供应商往来帐JA(string s查询)
         {
-            return (dbFunction as DBConnect).GetDataSet(零点日期(s查询) + " order by [单据日期], [票号]");
+            return dbFunction.GetDataSet(零点日期(s查询) + " order by [单据日期], [票号]");
         }
 
         /// <summary>
@@ -60,7 +60,7 @@ namespace Parameters
         /// </summary>
         public DataSet Select_顾客销售票(string cond, bool SpaceIsNull)
         {
-            return (dbFunction as DBConnect).GetDataSet("select * from [顾客销售票] where " + cond + " order by [lrq], [票ID]", "", SpaceIsNull);
+            return dbFunction.GetDataSet("select * from [顾客销售票] where " + cond + " order by [lrq], [票ID]", "", SpaceIsNull);
         }
     }
 }

@@ -11,7 +11,7 @@ namespace Parameters
         /// </summary>
         public DataSet Select_销售金额(string sql)
         {
-            return (dbFunction as DBConnect).GetDataSet("select 动态单表.[业务员ID], max(动态单表.[业务员]) as [业务员], count(*) as [单数],"
+            return dbFunction.GetDataSet("select 动态单表.[业务员ID], max(动态单表.[业务员]) as [业务员], count(*) as [单数],"
                 + " sum(动态单表.[金额]) as [金额], sum(动态单表.[优惠金额]) as [优惠金额], sum(动态单表.[实收金额]) as [实收金额],"
                 + " sum(动态单表.[欠款额]) as [欠款额], sum(动态单表.[成本]) as [成本], sum(动态单表.[利润]) as [利润],"
                 + " sum(动态单表.[限价利润]) as [限价利润], count(distinct 动态单表.[顾客ID]) as [顾客数],"
@@ -35,7 +35,7 @@ namespace Parameters
         /// </summary>
         public DataSet Select_收款金额(string sql)
         {
-            return (dbFunction as DBConnect).GetDataSet("select 动态单表.[业务员ID] as [收款票ID], 动态单表.[业务员ID], max(动态单表.[业务员]) as [业务员],"
+            return dbFunction.GetDataSet("select 动态单表.[业务员ID] as [收款票ID], 动态单表.[业务员ID], max(动态单表.[业务员]) as [业务员],"
                 + " count(distinct 动态单表.[ID]) as [笔数], sum(动态单表.[收款金额]) as [收款金额], max(动态单表.[提成比例]) as [提成比例],"
                 + " sum(动态单表.[收款金额]) * max(动态单表.[提成比例]) / 100.0 as [提成]"
                 + " from [业务员收款单] 动态单表 where 1=1" + sql.Replace("t.动态单表.", "动态单表.")
@@ -47,7 +47,7 @@ namespace Parameters
         /// </summary>
         public DataSet Select_一业务员某月销售(string cond)
         {
-            return (dbFunction as DBConnect).GetDataSet("select ps.* from [业务员收款单] ps join [业务员销售单] pi on pi.[票ID] = ps.[关联票ID]"
+            return dbFunction.GetDataSet("select ps.* from [业务员收款单] ps join [业务员销售单] pi on pi.[票ID] = ps.[关联票ID]"
                 + " where 1=1 " + cond + " order by ps.[_Time], ps.[ID]");
         }
 
@@ -56,7 +56,7 @@ namespace Parameters
         /// </summary>
         public DataSet SaleReport(string where)
         {
-            return (dbFunction as DBConnect).GetDataSet("select * from [业务员销售单] " + where + " and [是否提成] = '1' order by [日期], [票ID]");
+            return dbFunction.GetDataSet("select * from [业务员销售单] " + where + " and [是否提成] = '1' order by [日期], [票ID]");
         }
 
         /// <summary>
@@ -64,7 +64,7 @@ namespace Parameters
         /// </summary>
         public DataSet SaleReport_收款利润比(string where)
         {
-            return (dbFunction as DBConnect).GetDataSet("select a.*, case when a.[金额] = 0 then 0 else a.[实收金额] * 1.0 / a.[金额] end as [收款比例],"
+            return dbFunction.GetDataSet("select a.*, case when a.[金额] = 0 then 0 else a.[实收金额] * 1.0 / a.[金额] end as [收款比例],"
                 + " case when a.[金额] = 0 then 0 else a.[利润] * a.[实收金额] * 1.0 / a.[金额] end as [收款利润]"
                 + " from [业务员销售单] a " + where + " and a.[是否提成] = '1' order by a.[日期], a.[票ID]");
         }

@@ -14,7 +14,7 @@ namespace Parameters
         {
             Match m = Regex.Match(cond, @"^(.*?)(\s+ORDER\s+BY\s+.*)?$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
             string order = m.Groups[2].Success ? m.Groups[2].Value : " order by [purchase] desc";
-            return (dbFunction as DBConnect).GetDataSet("select [供应商ID], max([供应商]) as [供应商], count(*) as [票数],"
+            return dbFunction.GetDataSet("select [供应商ID], max([供应商]) as [供应商], count(*) as [票数],"
                 + " sum(case when [已入库] = 1 then [PiaoMoney] else 0 end) as [purchase], sum(case when [已入库] = 0 then [PiaoMoney] else 0 end) as [notPurchase]"
                 + " from [采购排行票] where " + m.Groups[1].Value + " group by [供应商ID]" + order);
         }

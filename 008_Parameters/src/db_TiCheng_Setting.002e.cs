@@ -11,7 +11,7 @@ namespace Parameters
         /// </summary>
         public DataSet Select_单品提成金额(string sql)
         {
-            return (dbFunction as DBConnect).GetDataSet("select 动态单表.[材质ID], max(动态单表.[品名]) as [品名], max(动态单表.[规格]) as [规格],"
+            return dbFunction.GetDataSet("select 动态单表.[材质ID], max(动态单表.[品名]) as [品名], max(动态单表.[规格]) as [规格],"
                 + " max(动态单表.[单位]) as [单位], sum(动态单表.[数量]) as [数量], sum(动态单表.[金额]) as [金额],"
                 + " max(动态单表.[单品提成]) as [单品提成], max(动态单表.[百分比提成]) as [百分比提成], sum(动态单表.[提成]) as [提成]"
                 + " from [业务员销售明细] 动态单表 where 1=1" + sql.Replace("t.动态单表.", "动态单表.")
@@ -23,7 +23,7 @@ namespace Parameters
         /// </summary>
         public DataSet Select_单品明细提成金额(string cond)
         {
-            return (dbFunction as DBConnect).GetDataSet("select * from [业务员销售明细] where " + cond);
+            return dbFunction.GetDataSet("select * from [业务员销售明细] where " + cond);
         }
     }
 }

@@ -18,7 +18,7 @@ namespace Parameters
         /// </summary>
         public DataSet Select_db_ZhangByCond(string cond)
         {
-            return (dbFunction as DBConnect).GetDataSet("select * from 报损报溢明细 where 1=1 " + cond + " order by D_RiQi, 入库票ID, 入库帐ID");
+            return dbFunction.GetDataSet("select * from 报损报溢明细 where 1=1 " + cond + " order by D_RiQi, 入库票ID, 入库帐ID");
         }
 
         /// <summary>
@@ -26,7 +26,7 @@ namespace Parameters
         /// </summary>
         public DataSet Get序列号流通(string str_序列号)
         {
-            return (dbFunction as DBConnect).GetDataSet("select * from 序列号流通 where ',' || Serial_No || ',' like '%," + str_序列号.Replace("'", "''") + ",%' order by 日期, 类型");
+            return dbFunction.GetDataSet("select * from 序列号流通 where ',' || Serial_No || ',' like '%," + str_序列号.Replace("'", "''") + ",%' order by 日期, 类型");
         }
     }
 }
