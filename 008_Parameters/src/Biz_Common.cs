@@ -198,7 +198,7 @@ namespace Parameters
                 {
                     // Substring(1) drops the first character of the field name in the message, so
                     // a field name must have at least one character.
-                    string fn = (string)fis[j].Name;
+                    string fn = fis[j].Name;
                     object value = fis[j].GetValue(obj);
                     // Only fields whose value is a decimal after conversion are checked; null and
                     // other types are skipped.

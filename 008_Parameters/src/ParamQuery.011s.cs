@@ -12,7 +12,7 @@ namespace Parameters
         {
             Frame.Database.DBConnect db = Frame.Database.base_db.dbFunction;
             OleDbCommand cmd = new OleDbCommand(sql, (OleDbConnection)db.DbConnect1);
-            if (db.dbCommand1 != null && db.dbCommand1.Transaction != null) cmd.Transaction = (OleDbTransaction)db.dbCommand1.Transaction;
+            if (db.dbCommand1 != null && db.dbCommand1.Transaction != null) cmd.Transaction = db.dbCommand1.Transaction;
             for (int i = 0; i < values.Length; i++)
             {
                 cmd.Parameters.Add("@p" + i, OleDbType.VarChar, 255).Value = values[i];

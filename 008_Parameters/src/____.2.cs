@@ -20,12 +20,12 @@ namespace Parameters
                 dbFunction.BeginTransaction();
                 try
                 {
-                    var oPiaoOutOrder = biz_Piao_Out_Order.Query_oByID(str_订单票ID) as o_Piao_Out_Order;
+                    var oPiaoOutOrder = biz_Piao_Out_Order.Query_oByID(str_订单票ID);
                     if (oPiaoOutOrder == null)
                     {
                         throw new Exception("主表(Piao_Out_Order)没有对应订单票ID(" + str_订单票ID + ")的行");
                     }
-                    var os = biz_Zhang_Out_Order.Query_osByCond("Piao_Out.订单票ID=" + oPiaoOutOrder.订单票ID) as os_Zhang_Out_Order;
+                    var os = biz_Zhang_Out_Order.Query_osByCond("Piao_Out.订单票ID=" + oPiaoOutOrder.订单票ID);
                     if (os == null || os.objs == null)
                     {
                         throw new Exception("biz_Zhang_Out_Order.Query_osByCond()返回0行");
@@ -69,7 +69,7 @@ namespace Parameters
                         o_Zhang_Out_Order oZhangOutOrder = osX[j];
                         var oZhangInOrder = new o_Zhang_In_Order();
                         var iGoodsID = oZhangOutOrder.商品ID;
-                        var oGoods = biz_Goods.Query_oByID(iGoodsID.ToString()) as o_Goods;
+                        var oGoods = biz_Goods.Query_oByID(iGoodsID.ToString());
                         if (oGoods == null)
                         {
                             throw new Exception("商品(" + oZhangOutOrder.商品ID.ToString() + ")信息为空");
@@ -177,7 +177,7 @@ namespace Parameters
                 dbFunction.BeginTransaction();
                 try
                 {
-                    var oPiaoOutOrder = biz_Piao_Out_Order.Query_oByID(oPiaoOutOrderID) as o_Piao_Out_Order;
+                    var oPiaoOutOrder = biz_Piao_Out_Order.Query_oByID(oPiaoOutOrderID);
                     if (oPiaoOutOrder == null)
                     {
                         throw new Exception("主表(Piao_Out_Order)没有对应订单票ID(" + oPiaoOutOrderID + ")的行");
@@ -190,7 +190,7 @@ namespace Parameters
                     // go straight to deletion.
                     if (oPiaoOutOrder.状态 == "已订货")
                     {
-                        var o = biz_Piao_Out.Query_osByCond("Piao_Out.订单票ID=" + oPiaoOutOrder.订单票ID) as os_Piao_Out;
+                        var o = biz_Piao_Out.Query_osByCond("Piao_Out.订单票ID=" + oPiaoOutOrder.订单票ID);
                         // If the query returns null, it is treated as having no linked bills.
                         if (o != null)
                         {

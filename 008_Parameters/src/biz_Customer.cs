@@ -109,7 +109,7 @@ namespace Parameters
         {
             // The condition 1=1 selects every customer. A null result means nothing was mapped,
             // which counts as success.
-            os_Customer os = (os_Customer)Query_osByCond("1=1");
+            os_Customer os = Query_osByCond("1=1");
             if (null == os)
             {
                 return "";

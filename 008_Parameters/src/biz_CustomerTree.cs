@@ -115,7 +115,7 @@ namespace Parameters
             else//修改客户分类对象
             {
                 //先根据分类编号查询该对象，存在则返回该对象
-                customerTree1 = (o_CustomerTree)Query_oByCond("where 分类编号='" + customerTree.分类编号.Replace("'", "''") + "'");
+                customerTree1 = Query_oByCond("where 分类编号='" + customerTree.分类编号.Replace("'", "''") + "'");
 
                 if (customerTree1 == null)
                 {

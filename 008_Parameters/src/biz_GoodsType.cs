@@ -59,7 +59,7 @@ namespace Parameters
 		public static os_GoodsType QueryAll()
 		{
 			var objDB = new db_GoodsType();
-			System.Data.DataSet ds = (System.Data.DataSet)objDB.SelectAll();
+			System.Data.DataSet ds = objDB.SelectAll();
 			var objs = new os_GoodsType();
 			bool exeSucc = objs.Mapping(ds);
 			if (!exeSucc)
@@ -72,7 +72,7 @@ namespace Parameters
 		public static o_GoodsType Query_oByID(string str_分类ID)
 		{
 			var objDB = new db_GoodsType();
-			System.Data.DataSet ds = (System.Data.DataSet)objDB.SelectByID(str_分类ID);
+			System.Data.DataSet ds = objDB.SelectByID(str_分类ID);
 			os_GoodsType objs = new os_GoodsType();
 			bool exeSucc = objs.Mapping(ds);
 			if (!exeSucc)
@@ -86,7 +86,7 @@ namespace Parameters
 		public static o_GoodsType Query_oByCond(string cond)
 		{
 			var objDB = new db_GoodsType();
-			System.Data.DataSet ds = (System.Data.DataSet)objDB.SelectByCond(cond);
+			System.Data.DataSet ds = objDB.SelectByCond(cond);
 			os_GoodsType objs = new os_GoodsType();
 			bool exeSucc = objs.Mapping(ds);
 			if (!exeSucc)
@@ -100,7 +100,7 @@ namespace Parameters
 		public static os_GoodsType Query_osByCond(string cond)
 		{
 			var objDB = new db_GoodsType();
-			System.Data.DataSet ds = (System.Data.DataSet)objDB.SelectByCond(cond);
+			System.Data.DataSet ds = objDB.SelectByCond(cond);
 			var objs = new os_GoodsType();
 			bool exeSucc = objs.Mapping(ds);
 			if (!exeSucc)

@@ -49,7 +49,7 @@ namespace Parameters
 			db_Picture db = new db_Picture();
 			// The DataSet cast and the null-on-failed-mapping rule are the same as in
 			// biz_PriceChange.
-			System.Data.DataSet ds = (System.Data.DataSet)db.SelectAll();
+			System.Data.DataSet ds = db.SelectAll();
 
             os_Picture os = new os_Picture();
 			if(os.Mapping(ds))
@@ -71,7 +71,7 @@ namespace Parameters
 		static public o_Picture Query_oByID(string str_PIC_ID)
 		{
 			db_Picture db = new db_Picture();
-			System.Data.DataSet ds = (System.Data.DataSet)db.SelectByID(str_PIC_ID);
+			System.Data.DataSet ds = db.SelectByID(str_PIC_ID);
 
             os_Picture os = new os_Picture();
 			if(os.Mapping(ds))
@@ -96,7 +96,7 @@ namespace Parameters
 		{
 			db_Picture db = new db_Picture();
 			// The condition string is passed through unchanged to SelectByCond.
-			System.Data.DataSet ds = (System.Data.DataSet)db.SelectByCond(cond);
+			System.Data.DataSet ds = db.SelectByCond(cond);
 
             os_Picture os = new os_Picture();
 			if(os.Mapping(ds))
@@ -121,7 +121,7 @@ namespace Parameters
         {
             db_Picture db = new db_Picture();
             // This uses the same query as Query_oByCond but returns every mapped record.
-            System.Data.DataSet ds = (System.Data.DataSet)db.SelectByCond(cond);
+            System.Data.DataSet ds = db.SelectByCond(cond);
 
             os_Picture os = new os_Picture();
             if (os.Mapping(ds))
@@ -145,7 +145,7 @@ namespace Parameters
             db_Picture db = new db_Picture();
             // Group and name are both passed to the data access class. How they are matched is
             // decided there.
-            System.Data.DataSet ds = (System.Data.DataSet)db.SelectByGroupAndName(group, name);
+            System.Data.DataSet ds = db.SelectByGroupAndName(group, name);
 
             os_Picture os = new os_Picture();
             // If mapping fails the caller gets null rather than an empty set.
@@ -167,7 +167,7 @@ namespace Parameters
             db_Picture db = new db_Picture();
             // This uses a separate select, Select_No数量ByCond, not SelectByCond, so its columns may
             // differ from the other queries.
-            System.Data.DataSet ds = (System.Data.DataSet)db.Select_No数量ByCond(cond);
+            System.Data.DataSet ds = db.Select_No数量ByCond(cond);
 
             os_Picture os = new os_Picture();
             // Only the first row is returned even when the condition matches several.

@@ -98,7 +98,7 @@ namespace Parameters
 			db_PriceChange db = new db_PriceChange();
 			// The result is cast to DataSet. A data access return of any other type throws
 			// InvalidCastException here instead of returning null.
-			System.Data.DataSet ds = (System.Data.DataSet)db.SelectAll();
+			System.Data.DataSet ds = db.SelectAll();
 
 			os_PriceChange os = new os_PriceChange() ;
 			// Null means Mapping reported failure. Callers must check for null before reading
@@ -125,7 +125,7 @@ namespace Parameters
         static public o_PriceChange Query_oByID(string str_调价记录ID)
 		{
 			db_PriceChange db = new db_PriceChange();
-			System.Data.DataSet ds = (System.Data.DataSet)db.SelectByID(str_调价记录ID);
+			System.Data.DataSet ds = db.SelectByID(str_调价记录ID);
 
 			os_PriceChange os = new os_PriceChange() ;
 			// Only the first mapped record is returned, so a caller gets one record even if the ID
@@ -154,7 +154,7 @@ namespace Parameters
 			db_PriceChange db = new db_PriceChange();
 			// The condition string goes to the data access class unchanged. Its syntax is whatever
 			// SelectByCond accepts.
-			System.Data.DataSet ds = (System.Data.DataSet)db.SelectByCond(cond);
+			System.Data.DataSet ds = db.SelectByCond(cond);
 
 			os_PriceChange os = new os_PriceChange() ;
 			// Only objs[0] is returned and any further matching rows are dropped. Use
@@ -182,7 +182,7 @@ namespace Parameters
 		{
 			db_PriceChange db = new db_PriceChange();
 			// This uses the same query as Query_oByCond but keeps the whole mapped set.
-			System.Data.DataSet ds = (System.Data.DataSet)db.SelectByCond(cond);
+			System.Data.DataSet ds = db.SelectByCond(cond);
 
 			os_PriceChange os = new os_PriceChange() ;
 			if(os.Mapping(ds))

@@ -20,7 +20,7 @@ namespace Parameters
             db_Supplier m_oLocalDB = new db_Supplier();
 
 
-           return   (o_Supplier)Query_oByCond("默认供应商=1");
+           return   Query_oByCond("默认供应商=1");
         
         
         }
@@ -32,7 +32,7 @@ DataSet ds;
 var m_oLocalDB = new db_Supplier();
 
 System.Int32 i = 0;
-ds = (DataSet)m_oLocalDB.Select_供应商分类();
+ds = m_oLocalDB.Select_供应商分类();
 while (true)
  {
 if (ds == null || i >= ds.Tables[0].Rows.Count)
@@ -85,7 +85,7 @@ return sStr;
                 return "保存供应商错误：采购折扣不能大于1！";
             }
 
-            o_Supplier oResult0 = (o_Supplier)Query_oByCond("名称='" + saveSupplier.名称.Replace("'", "''") + "' and 供应商ID<>" + saveSupplier.供应商ID.ToString());
+            o_Supplier oResult0 = Query_oByCond("名称='" + saveSupplier.名称.Replace("'", "''") + "' and 供应商ID<>" + saveSupplier.供应商ID.ToString());
             if (oResult0 != null)
             {
                 return "保存供应商错误：供应商名称已存在！";
@@ -94,7 +94,7 @@ return sStr;
             //如果保存的是默认供应商，则要将其他的默认供应商全设为0
             if (saveSupplier.默认供应商 == 1)
             {
-                o_Supplier oDefault = (o_Supplier)Query_oByCond("默认供应商=1");
+                o_Supplier oDefault = Query_oByCond("默认供应商=1");
                 if (oDefault != null)
                 {
                     UpdateDefaultValueForTable();

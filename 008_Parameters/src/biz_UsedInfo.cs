@@ -77,7 +77,7 @@ namespace Parameters
 		public static os_UsedInfo QueryAll()
 		{
 			db_UsedInfo tmp_db = new db_UsedInfo();
-			System.Data.DataSet tmp_dat = (System.Data.DataSet)tmp_db.SelectAll();
+			System.Data.DataSet tmp_dat = tmp_db.SelectAll();
 			os_UsedInfo tmp_obj = new os_UsedInfo();
 			// Callers must treat null as the failure signal, since a failed Mapping returns null
 			// instead of an empty collection.
@@ -97,7 +97,7 @@ namespace Parameters
 		public static o_UsedInfo Query_oByID(string str_日期,string str_模块名称)
 		{
 			db_UsedInfo tmp_db = new db_UsedInfo();
-			System.Data.DataSet tmp_dat = (System.Data.DataSet)tmp_db.SelectByID(str_日期, str_模块名称);
+			System.Data.DataSet tmp_dat = tmp_db.SelectByID(str_日期, str_模块名称);
 			os_UsedInfo tmp_obj = new os_UsedInfo();
 			bool t = tmp_obj.Mapping(tmp_dat);
 			// A false result from Mapping returns null rather than an empty object; on success
@@ -118,7 +118,7 @@ namespace Parameters
 			db_UsedInfo tmp_db = new db_UsedInfo();
 			// The cond text is passed through unchanged to SelectByCond, and only the first mapped
 			// record is returned even when several rows match.
-			System.Data.DataSet tmp_dat = (System.Data.DataSet)tmp_db.SelectByCond(cond);
+			System.Data.DataSet tmp_dat = tmp_db.SelectByCond(cond);
 			os_UsedInfo tmp_obj = new os_UsedInfo();
 			bool t = tmp_obj.Mapping(tmp_dat);
 			if (t == false)
@@ -137,7 +137,7 @@ namespace Parameters
 			db_UsedInfo tmp_db = new db_UsedInfo();
 			// Returns the whole mapped collection; use this instead of Query_oByCond when every
 			// matching row is needed.
-			System.Data.DataSet tmp_dat = (System.Data.DataSet)tmp_db.SelectByCond(cond);
+			System.Data.DataSet tmp_dat = tmp_db.SelectByCond(cond);
 			os_UsedInfo tmp_obj = new os_UsedInfo();
 			bool t = tmp_obj.Mapping(tmp_dat);
 			if (t == false)

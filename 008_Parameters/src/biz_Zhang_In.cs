@@ -154,7 +154,7 @@ namespace Parameters
             DataSet ds;
             os_Zhang_In os = new os_Zhang_In();
             bool isSuccess;
-            ds = (DataSet)dal.SelectByCond (cond);
+            ds = dal.SelectByCond (cond);
             isSuccess = os.Mapping(ds); // 结果集映射到业务对象集。
             if (isSuccess)
             {

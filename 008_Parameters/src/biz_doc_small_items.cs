@@ -16,7 +16,7 @@ namespace Parameters
 			os_doc_small_items os1;
 
 			db1 = new db_doc_small_items();
-			ds = (DataSet)db1.SelectByClass(className);
+			ds = db1.SelectByClass(className);
 			os1 = new os_doc_small_items();
 			if (os1.Mapping(ds) == false) return null;
 			return os1;

@@ -54,7 +54,7 @@ namespace Parameters
             sqlObj.AddField("序号", obj1.序号);
             sql = sqlObj.GetSql_Insert();
 
-            return ((Frame.Database.DBConnect)dbFunction).ExecuteSQL(sql, ref autoID);
+            return dbFunction.ExecuteSQL(sql, ref autoID);
         }
 
         #endregion
@@ -155,7 +155,7 @@ namespace Parameters
             sql = "Select * from CustomerTree ";
             sql = sql + " Where 名称 <> 'ROOT' And 名称 <> '根'";
             sql = sql + " Order by 分类编号";
-            return ((Frame.Database.DBConnect)dbFunction).GetDataSet(sql);
+            return dbFunction.GetDataSet(sql);
         }
         /// <summary>
         /// 据ID查询
@@ -166,7 +166,7 @@ namespace Parameters
         {
             string sql = "Select * from CustomerTree ";
             sql = sql + " WHERE 分类ID = " + SqlIdText(str_分类ID);
-            return ((Frame.Database.DBConnect)dbFunction).GetDataSet(sql);
+            return dbFunction.GetDataSet(sql);
         }
         /// <summary>
         /// 据条件查询
@@ -176,7 +176,7 @@ namespace Parameters
         public DataSet SelectByCond(string cond)
         {
             string sql = "Select * from CustomerTree " + cond;
-            return ((Frame.Database.DBConnect)dbFunction).GetDataSet(sql);
+            return dbFunction.GetDataSet(sql);
         }
         #endregion
 
@@ -216,7 +216,7 @@ namespace Parameters
         public DataSet query_CustomerTree_ByID(int customerID)
         {
             string str_Sql = "exec query_CustomerTree " + customerID;
-            return ((Frame.Database.DBConnect)dbFunction).GetDataSet(str_Sql);
+            return dbFunction.GetDataSet(str_Sql);
 
         }
 

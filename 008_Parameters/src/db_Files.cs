@@ -280,7 +280,7 @@ namespace Parameters
 		{
 			enum_数据连接 = get_连接方式();
 
-			byte[] content = (byte[])( obj1 .数据);
+			byte[] content = obj1.数据;
 			obj1 .长度 = content.Length;
 
 			string sqlcmd = "";
@@ -332,7 +332,7 @@ namespace Parameters
 			{
 				cmd1.CommandText = sqlcmd + ";Select @@IDENTITY";
 			}
-			cmd1.Connection = ((Frame.Database.DBConnect)Frame.Database.base_db.dbFunction).DbConnect1;
+			cmd1.Connection = Frame.Database.base_db.dbFunction.DbConnect1;
 
 			System.Data.IDbDataAdapter dataAdp1 = new OleDbDataAdapter();
 
@@ -353,9 +353,9 @@ namespace Parameters
 
 			try
 			{
-			    if( ((Frame.Database.DBConnect)Frame.Database.base_db.dbFunction).dbCommand1.Connection.State == ConnectionState.Closed)
+			    if( Frame.Database.base_db.dbFunction.dbCommand1.Connection.State == ConnectionState.Closed)
 			    {
-			        ((Frame.Database.DBConnect)Frame.Database.base_db.dbFunction).dbCommand1.Connection.Open();
+			        Frame.Database.base_db.dbFunction.dbCommand1.Connection.Open();
 			    }
 
 				if( isInsert )
@@ -384,7 +384,7 @@ namespace Parameters
 			}
 			finally
 			{
-				((Frame.Database.DBConnect)Frame.Database.base_db.dbFunction).CloseConnect();
+				Frame.Database.base_db.dbFunction.CloseConnect();
 			}
 		}
 

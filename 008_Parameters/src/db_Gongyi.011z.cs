@@ -36,7 +36,7 @@ namespace Parameters
         public bool Delete(string str_工艺ID)
         {
             System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand("delete from GongYi where 工艺ID = @p0", (System.Data.OleDb.OleDbConnection)dbFunction.DbConnect1);
-            if (dbFunction.dbCommand1 != null && dbFunction.dbCommand1.Transaction != null) cmd.Transaction = (System.Data.OleDb.OleDbTransaction)dbFunction.dbCommand1.Transaction;
+            if (dbFunction.dbCommand1 != null && dbFunction.dbCommand1.Transaction != null) cmd.Transaction = dbFunction.dbCommand1.Transaction;
             cmd.Parameters.Add("@p0", System.Data.OleDb.OleDbType.VarChar, 255).Value = str_工艺ID;
             return cmd.ExecuteNonQuery() > 0;
         }

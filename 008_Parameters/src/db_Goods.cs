@@ -232,7 +232,7 @@ namespace Parameters
             
             
             string sql = sb.GetSql_Insert();
-            return ((DBConnect )dbFunction ).ExecuteSQL(sql, ref autoID);
+            return dbFunction.ExecuteSQL(sql, ref autoID);
         }
 
         /// <summary>

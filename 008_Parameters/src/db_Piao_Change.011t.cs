@@ -8,7 +8,7 @@ namespace Parameters
         public System.Data.DataSet SelectZhang_转换明细(string cond, string top)
         {
             string sql = "select top " + top + " * from vw_Zhang_转换明细 where " + cond;
-            return (System.Data.DataSet)dbFunction.GetDataSet(sql);
+            return dbFunction.GetDataSet(sql);
         }
     }
 }

@@ -7,7 +7,7 @@ namespace Parameters
         /// </summary>
         public System.Data.DataSet Select_加工记录(string strFilter)
         {
-            return (System.Data.DataSet)dbFunction.GetDataSet("select * from v_加工记录 where " + strFilter + " order by 序号, 状态");
+            return dbFunction.GetDataSet("select * from v_加工记录 where " + strFilter + " order by 序号, 状态");
         }
     }
 }

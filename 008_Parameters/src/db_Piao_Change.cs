@@ -34,7 +34,7 @@ namespace Parameters
           left join Piao_票 ParentPiao on Piao.拆分票ID = ParentPiao.票ID  
           where Piao.拆分票ID =0 and ";
             sql = sql + cond;  
-            return (System.Data.DataSet)dbFunction.GetDataSet(sql);            
+            return dbFunction.GetDataSet(sql);            
         }
         #endregion
         #region SelectPiao_HeBingByCond	自定义  	
@@ -59,7 +59,7 @@ namespace Parameters
           left join Piao_票 ChildPiao on Piao.票ID = ChildPiao.合并票ID 
           where ChildPiao.票ID is null and  ";
             sql = sql + cond;  
-            return (System.Data.DataSet)dbFunction.GetDataSet(sql);            
+            return dbFunction.GetDataSet(sql);            
         }
         #endregion
 
@@ -70,7 +70,7 @@ namespace Parameters
          where {cond}";
             sql = sql.Replace("{top}", top);
             sql = sql.Replace("{cond}", cond);   
-            return (System.Data.DataSet)dbFunction.GetDataSet(sql);            
+            return dbFunction.GetDataSet(sql);            
         }
         #endregion
 
@@ -91,7 +91,7 @@ namespace Parameters
                          order by 日期 desc,执行账时间 desc";
             sql = sql.Replace("{top}", top);
             sql = sql.Replace("{cond}", cond);
-            return (System.Data.DataSet)dbFunction.GetDataSet(sql);            
+            return dbFunction.GetDataSet(sql);            
         }
         #endregion
 
@@ -100,7 +100,7 @@ namespace Parameters
         {
             string sql = @"select 票ID from vw_piao_at_zhang  where {cond} order by 日期,票ID";
             sql = sql.Replace("{cond}", cond);  
-            return (System.Data.DataSet)dbFunction.GetDataSet(sql);            
+            return dbFunction.GetDataSet(sql);            
         }
         #endregion
 
@@ -161,7 +161,7 @@ namespace Parameters
                 sql = sql.Replace("{批号条件2}", "");
                 sql = sql.Replace("{批号条件3}", "");
             }
-            return (System.Data.DataSet)dbFunction.GetDataSet(sql);            
+            return dbFunction.GetDataSet(sql);            
         }
         #endregion
 
@@ -219,7 +219,7 @@ namespace Parameters
 
             string _sql = __DataSeterSqlBuilder.GetSql_Insert();
 
-            return ((Frame.Database.DBConnect)dbFunction).ExecuteSQL(_sql, ref autoID);
+            return dbFunction.ExecuteSQL(_sql, ref autoID);
         }
 #endregion
 

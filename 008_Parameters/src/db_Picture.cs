@@ -134,7 +134,7 @@ namespace Parameters
             enum_连接方式 result = enum_连接方式.OleDb;
             try
             {
-                IDbCommand cmd1 = dbFunction.iMakeCommand() as IDbCommand;
+                IDbCommand cmd1 = dbFunction.iMakeCommand();
                 Type t;
                 t = cmd1.GetType();
                 if (t.ToString().Contains("SqlCommand"))
@@ -228,13 +228,13 @@ namespace Parameters
 
                 dbFunction.IniConnect(dbFunction.conMsg);
 
-                IDbCommand cmd1 = dbFunction.iMakeCommand() as IDbCommand;
+                IDbCommand cmd1 = dbFunction.iMakeCommand();
 
                 cmd1.CommandText = base64String;
 
-                cmd1.Connection = (IDbConnection)dbFunction.DbConnect1;
+                cmd1.Connection = dbFunction.DbConnect1;
 
-                IDbDataAdapter adpt1 = dbFunction.iMakeAdapter() as IDbDataAdapter;
+                IDbDataAdapter adpt1 = dbFunction.iMakeAdapter();
 
                 if (enum_数据连接 == enum_连接方式.OleDb)
                 {

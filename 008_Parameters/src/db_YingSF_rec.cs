@@ -591,7 +591,7 @@ namespace Parameters
             m_builder.AddField("单据号", obj1.单据号);
             m_builder.AddField("日期", obj1.日期);
 
-            return ((Frame.Database.DBConnect)dbFunction).ExecuteSQL(m_builder.GetSql_Insert(), ref autoID);
+            return dbFunction.ExecuteSQL(m_builder.GetSql_Insert(), ref autoID);
         }
 
         /// <summary>

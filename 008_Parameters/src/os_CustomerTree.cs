@@ -12,7 +12,7 @@ public class os_CustomerTree {
 		objs = new o_CustomerTree[dv.Count];
 		for (i=0;i<dv.Count;i++) {
 			objs[i]=new o_CustomerTree(); 
-			objs[i].Mapping((System.Data.DataRowView)dv[i]);
+			objs[i].Mapping(dv[i]);
 		}
 		return true;
 	}

@@ -33,14 +33,14 @@ namespace Parameters
             }
             isValid = true;
             // Only the first table is mapped; any other tables are ignored.
-            dt = (DataTable)ds.Tables[0];
+            dt = ds.Tables[0];
             // Holds one mapped object per row, in row order.
             objs = new o_Files[dt.Rows.Count];
             i = 0;
             while (i < dt.Rows.Count)
             {
                 objs[i] = new o_Files();
-                objs[i].Mapping((DataRow)dt.Rows[i]);
+                objs[i].Mapping(dt.Rows[i]);
                 i++;
             }
             return (true);

@@ -33,7 +33,7 @@ namespace Parameters
             // isValid is set before mapping, so it stays true even if a row's int.Parse throws.
             this.isValid = true;
             // Only the first table is mapped; any other tables are ignored.
-            DataTable dt = (DataTable)ds.Tables[0];
+            DataTable dt = ds.Tables[0];
             //dt对象数量
             objs = new o_Lib[dt.Rows.Count];
             //此代码根据取得的dt对象数量进行
@@ -41,7 +41,7 @@ namespace Parameters
             for (int i = 0; i < dt.Rows.Count; i++)
             {
                 this.objs[i] = new o_Lib();
-                this.objs[i].Mapping((DataRow)dt.Rows[i]);
+                this.objs[i].Mapping(dt.Rows[i]);
             }
             return true;
         }

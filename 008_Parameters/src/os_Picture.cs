@@ -27,7 +27,7 @@ namespace Parameters
             }
             this.isValid = true;
         
-            DataTable dt = (DataTable)ds.Tables[0];
+            DataTable dt = ds.Tables[0];
             this.objs = new o_Picture[dt.Rows.Count];
             for (int i = 0; i < dt.Rows.Count; i++)
             {

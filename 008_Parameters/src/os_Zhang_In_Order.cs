@@ -49,7 +49,7 @@ public class os_Zhang_In_Order
 			{
 				return false;
 			}
-			DataTable tb = (DataTable)ds.Tables[0];
+			DataTable tb = ds.Tables[0];
 			int i;
 			// Length works out to Rows.Count, e.g. 3 rows give 3 slots.
 			this.objs = new o_Zhang_In_Order[tb.Rows.Count - 1 + 1];

@@ -34,7 +34,7 @@ namespace Parameters
                 return false;
             if (ds.Tables.Count <= 0)
                 return false;
-            DataTable t = (DataTable)ds.Tables[0];
+            DataTable t = ds.Tables[0];
             if (t.Rows.Count < 1)
                 return false;
             isValid = true;

@@ -12,10 +12,10 @@ namespace Parameters.CaiWu
         public static stru_付款返回 Save_Transact_供应商_对采购票收款(stru_付款参数集 stru_收款信息)
         {
             stru_付款返回 stru_付款结果 = new stru_付款返回();
-            (Frame.Database.base_db.dbFunction as Frame.Database.DBConnect).BeginTransaction();
+            Frame.Database.base_db.dbFunction.BeginTransaction();
             try
             {
-                o_YingSF_rec o_应付账款记录 = (o_YingSF_rec)库存管理.get_YingSF_rec(stru_收款信息);
+                o_YingSF_rec o_应付账款记录 = 库存管理.get_YingSF_rec(stru_收款信息);
                 /************************************************************************/
                 /*                   二：操作票的付款额
                 /*                   三：操作票的余额
@@ -112,11 +112,11 @@ namespace Parameters.CaiWu
                     #endregion
                 }
                 #endregion
-                (Frame.Database.base_db.dbFunction as Frame.Database.DBConnect).Commit();
+                Frame.Database.base_db.dbFunction.Commit();
             }
             catch (Exception E)
             {
-                (Frame.Database.base_db.dbFunction as Frame.Database.DBConnect).RollBack(E);
+                Frame.Database.base_db.dbFunction.RollBack(E);
                 // On failure Int_付款记录ID stays 0 and strMsg holds the error text.
                 stru_付款结果.strMsg = E.Message;
             }

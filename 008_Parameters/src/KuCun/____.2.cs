@@ -74,7 +74,7 @@ namespace Parameters.KuCun
                         // The expiry date is read from the source warehouse's stock row (quantity
                         // negated, as when booking out) so the target row inherits it; with no row
                         // or a MinValue date the target keeps its own.
-                        o_NowLib oi_NowLib = (o_NowLib)库存管理.Select_NowLib(getNowLib(oZhangTo, o_piao_to.从仓库ID, true));
+                        o_NowLib oi_NowLib = 库存管理.Select_NowLib(getNowLib(oZhangTo, o_piao_to.从仓库ID, true));
                         if (oi_NowLib != null && oi_NowLib.有效期 != DateTime.MinValue)
                         {
                             s有效期 = oi_NowLib.有效期;

@@ -24,7 +24,7 @@ namespace Parameters.XiaoShou
             {
                 return "没有选购物主";
             }
-            o_Customer = (o_Customer)(biz_Customer.Query_oByID(sCustomerID));
+            o_Customer = biz_Customer.Query_oByID(sCustomerID);
             if (o_Customer == null)
             {
                 return "没有选购物主";
@@ -91,7 +91,7 @@ namespace Parameters.XiaoShou
                 {
                     // The balance is re-read after the update so the stored record carries the
                     // real resulting balance. A negative result throws and rolls back.
-                    o_Customer = (o_Customer)(biz_Customer.Query_oByID(sCustomerID));
+                    o_Customer = biz_Customer.Query_oByID(sCustomerID);
                     o_JiFen_DuiXian.积分余额 = o_Customer.积分;
                     if (o_JiFen_DuiXian.积分余额 < 0)
                     {
@@ -127,7 +127,7 @@ namespace Parameters.XiaoShou
             string strJiFenZheXian = null;
             if (int_CustomerID >= 1)
             {
-                o_Customer = (o_Customer)(biz_Customer.Query_oByID(int_CustomerID.ToString()));
+                o_Customer = biz_Customer.Query_oByID(int_CustomerID.ToString());
                 if (o_Customer == null)
                 {
                     return "没有选购物主";
@@ -157,7 +157,7 @@ namespace Parameters.XiaoShou
             strJiFenZheXian = "积分=积分+" + o_JiFen_DuiXian.消耗积分.ToString();
             if (biz_Customer.Update_顾客(strJiFenZheXian, int_CustomerID.ToString()))
             {
-                o_Customer = (o_Customer)(biz_Customer.Query_oByID(int_CustomerID.ToString()));
+                o_Customer = biz_Customer.Query_oByID(int_CustomerID.ToString());
                 o_JiFen_DuiXian.积分余额 = o_Customer.积分;
                 if (o_JiFen_DuiXian.积分余额 < 0)
                 {

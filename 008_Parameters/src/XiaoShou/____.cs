@@ -353,7 +353,7 @@ namespace Parameters.XiaoShou
 				stru_付款.日期 = ((stru_销售收款参数集)stru_销售收款).日期;
 
 				//收款记录生成
-				o_YingSF_rec oYingSF_rec = (o_YingSF_rec)Parameters.KuCun.库存管理.get_YingSF_rec(stru_付款);
+				o_YingSF_rec oYingSF_rec = Parameters.KuCun.库存管理.get_YingSF_rec(stru_付款);
 				int int_付款记录ID = 0;
 				if (false == biz_YingSF_rec.Add(oYingSF_rec, ref int_付款记录ID))
 				{
