@@ -1032,13 +1032,13 @@ SELECT p.[操作员], p.[付款方式], count(*) AS [票数], sum(p.[销售金�
  FROM [piao_out] p WHERE p.[票状态] = '已审核' AND date(p.[日期]) = date(@日期)
  GROUP BY p.[操作员], p.[付款方式] ORDER BY p.[操作员], p.[付款方式]
 GO
--- 003a: the goods queries of db_Goods (SelectByCond ...) read a stock reference price: the default purchase price
+-- the goods queries of db_Goods (SelectByCond ...) read a stock reference price: the default purchase price
 ALTER TABLE [商品基础档案] ADD COLUMN [库存参考价] DECIMAL(18,4) GENERATED ALWAYS AS ([默认进价]) VIRTUAL;
 GO
--- 011p: the sales bills whose earliest date the smart purchase plan reads (db_Piao_Out.Select_最早销售日期)
+-- the sales bills whose earliest date the smart purchase plan reads (db_Piao_Out.Select_最早销售日期)
 CREATE VIEW [Piao_out_反结账] AS SELECT * FROM [piao_out]
 GO
--- 004: the payment method list of the checkout (FrmD_销售_Pay, db_Finance_ZiChan.Query) names the accounts'
+-- the payment method list of the checkout (FrmD_销售_Pay, db_Finance_ZiChan.Query) names the accounts'
 -- columns s_类型 (名称), b_停用 (停用) and a credit line f_额度; the sales-income category is found by its stable code
 -- (CommonBiz.get_经营分类ID).
 ALTER TABLE [Finance_ZiChan] ADD COLUMN [s_类型] TEXT COLLATE NOCASE GENERATED ALWAYS AS ([名称]) VIRTUAL;
@@ -1054,7 +1054,7 @@ GO
 UPDATE [Finance_JingYing] SET [stable_code] = 'TingCaiKun_TingCaiKun' WHERE [名称] = '采购支出';
 GO
 
--- 003b: the lines the bill prints read (ToPrint, RightModeDefaSql).
+-- the lines the bill prints read (ToPrint, RightModeDefaSql).
 -- view_Int_Piao_Out: a sales ticket's lines with the goods (print_销售打印 reads them by PiaoOutID).
 CREATE VIEW [view_Int_Piao_Out] AS
 SELECT z.*, z.[销售票ID] AS [PiaoOutID], g.[品名], g.[规格], g.[单位], g.[条码], p.[票号], p.[日期]
@@ -1089,14 +1089,14 @@ GO
 CREATE VIEW [盘点批ST] AS
 SELECT t.*, t.[仓库ID] AS [店铺ID], 0 AS [扫盲标识] FROM [tb_PanDianPi] t;
 GO
--- 006: goods with their default purchase price as 默认进价管理 lists them (X_销售价格管理: 记录ID, 分类ID = category code, 采购价)
+-- goods with their default purchase price as 默认进价管理 lists them (X_销售价格管理: 记录ID, 分类ID = category code, 采购价)
 CREATE VIEW [X_销售价格管理] AS
 SELECT g.[商品ID] AS [记录ID], g.[商品ID], t.[名称] AS [分类], g.[分类编号] AS [分类ID], g.[品名], g.[规格], g.[单位],
    g.[默认进价] AS [采购价], g.[零售价], g.[参考售价], g.[参考价2], g.[参考价3], g.[特价] AS [商品特价], g.[商品折扣] AS [折扣],
    g.[最低限价], g.[普通限价], g.[是否特价商品], g.[是否特价商品] AS [是否特价], g.[品牌], g.[拼音码], g.[条码], g.[商家编码], g.[商品备注]
 FROM [商品基础档案] g LEFT JOIN [商品的分类] t ON t.[分类编号] = g.[分类编号];
 GO
--- 002: the views the reports of 002_Query read (over the stock, goods and bill tables)
+-- the views the reports of 002_Query read (over the stock, goods and bill tables)
 -- the current stock, one row a stock batch (商品库存表) with its goods, warehouse and supplier, under the
 -- names the stock query (FrmQ_NowLib) reads: RecordID the batch, StockNum/Stock its quantity, RukuDate its
 -- stock-in time, ckID/ckName its warehouse, AVSP its amount at cost; the serial lookup reads 买出流水号 as the
@@ -1130,7 +1130,7 @@ FROM [销售帐] z JOIN [piao_out] p ON p.[销售票ID] = z.[销售票ID]
 WHERE p.[票状态] = '已审核'
 GROUP BY c.[顾客名称], p.[顾客ID], p.[仓库ID];
 GO
--- 002: loss and overflow bills (入库票 whose 入库方式 is 报损 or 报溢) and their lines, under the names the
+-- loss and overflow bills (入库票 whose 入库方式 is 报损 or 报溢) and their lines, under the names the
 -- loss/overflow query (FrmQ_报损报溢查询) reads: I_Dan the bill number, D_RiQi the date (yyyy-MM-dd),
 -- I_iPos_Zhang the warehouse, D_SumPrice the amount, f_ck_sl1 the line count, b_status -1 for a void bill
 -- (D_Xie1 its void date; none here); lines with D_BarCode, Ck_iName, Nr_Shm2 (barcode, name, pinyin code)
@@ -1148,19 +1148,19 @@ SELECT z.[入库帐ID], p.*, z.[商品ID], ifnull(g.[条码], '') AS [D_BarCode]
 FROM [device_Zhang_In] z JOIN [报损报溢票] p ON p.[入库票ID] = z.[入库票ID]
   LEFT JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID];
 GO
--- 004: the payable of each supplier as its audited stock-in bills still owe it (CheckData.Check_应付_By付款记录 reads it
+-- the payable of each supplier as its audited stock-in bills still owe it (CheckData.Check_应付_By付款记录 reads it
 -- through db_YingSF_rec.Select_供应商应付额 to find the suppliers whose booked payable differs: FrmQ_查询异常应付).
 CREATE VIEW [AP_Creditors] AS
 SELECT s.[供应商ID], ifnull((SELECT sum(p.[欠款额]) FROM [入库票] p WHERE p.[供应商ID] = s.[供应商ID] AND p.[票状态] = '已审核'), 0) AS [应付额]
 FROM [供应商资料] s;
 GO
--- 004: the receivable of each customer as its audited sales bills still owe it (CheckData.Check_应收_By收款记录 reads it
+-- the receivable of each customer as its audited sales bills still owe it (CheckData.Check_应收_By收款记录 reads it
 -- through db_YingSF_rec.Select_顾客应收额: FrmQ_查询异常应收).
 CREATE VIEW [AR_Debtors] AS
 SELECT c.[顾客ID], ifnull((SELECT sum(p.[欠款额]) FROM [piao_out] p WHERE p.[顾客ID] = c.[顾客ID] AND p.[票状态] = '已审核'), 0) AS [应收额]
 FROM [Customer（顾客资料表）] c;
 GO
--- 002: the serial numbers in stock (序列号表) with their goods and the purchase bill they came in on, under the
+-- the serial numbers in stock (序列号表) with their goods and the purchase bill they came in on, under the
 -- names the serial-number form (FrmQ_序列号管理) reads; the serials issued on sales lines (当前流通表_已出的部分, a
 -- line under the names of a stock-in line, o_Zhang_In);
 -- and the history of a serial (序列号流通): the stock-in and sales lines that carry it
@@ -1184,7 +1184,7 @@ UNION ALL
 SELECT z.[序列号], date(p.[日期]), '销售', p.[票号], p.[销售方式], z.[商品ID], z.[数量], z.[卖价]
 FROM [销售帐] z JOIN [piao_out] p ON p.[销售票ID] = z.[销售票ID] WHERE ifnull(z.[序列号], '') <> '';
 GO
--- 002: the online-store sales (piao_out whose 销售方式 names the online store, 网店) and their lines, under the
+-- the online-store sales (piao_out whose 销售方式 names the online store, 网店) and their lines, under the
 -- names the online-store sales query (FrmQ_网店销售查询) reads: 日期/单据日期 yyyy-MM-dd, 店仓ID the warehouse,
 -- 状态 the bill state, 抵用额 the vouchers (none here), 进价和/毛利 cost and profit; a gift line (赠品标志) has
 -- 参考数量 0
@@ -1205,7 +1205,7 @@ SELECT z.[销售帐ID], p.[销售票ID], p.[票号], p.[日期] AS [单据日期
   CASE WHEN z.[销售金额] = 0 THEN 0 ELSE z.[利润] / z.[销售金额] END AS [毛利率], z.[批号]
 FROM [销售帐] z JOIN [网店销售单] p ON p.[销售票ID] = z.[销售票ID] LEFT JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID];
 GO
--- 002: the goods purchase/sales report (FrmQ_商品进销情况报表): the goods under the names it reads (商品编码 the
+-- the goods purchase/sales report (FrmQ_商品进销情况报表): the goods under the names it reads (商品编码 the
 -- barcode, 商品种类 the category code, 编号 the goods), and every purchase line (a stock-in bill that is no loss,
 -- overflow or stock-count bill) and sales line of a bill that is not a draft (商品进销流水): 单据日期 yyyy-MM-dd,
 -- 采购数量/成本价/成本金额 for purchases, 销售数量/销售价/销售金额/利润/销售成本 for sales
@@ -1233,7 +1233,7 @@ FROM [销售帐] z JOIN [piao_out] p ON p.[销售票ID] = z.[销售票ID]
   LEFT JOIN [Customer（顾客资料表）] c ON c.[顾客ID] = p.[顾客ID] LEFT JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID]
 WHERE ifnull(p.[票状态], '') <> '草稿';
 GO
--- 002: purchase orders (t_Piao_In_Order) and their lines (Zhang_In_Order) under the names the purchase-order query
+-- purchase orders (t_Piao_In_Order) and their lines (Zhang_In_Order) under the names the purchase-order query
 -- (FrmQ_采购订单查询) reads: 录入日期 the month (yyyy-MM, the query compares months), 录入日 the day, 审核标志 the
 -- state, 助记符 the supplier's (orders) or the goods' (lines) pinyin code, 已入库/未入库 what the stock-in bills made
 -- from the order (入库票.订单票ID) have taken in of each goods
@@ -1256,34 +1256,34 @@ SELECT z.[订单帐ID], o.[订单票ID], o.[票号], o.[单据号], o.[供应商
     WHERE p.[订单票ID] = z.[订单票ID] AND i.[商品ID] = z.[商品ID]), 0) AS [未入库]
 FROM [Zhang_In_Order] z JOIN [采购订单查询] o ON o.[订单票ID] = z.[订单票ID] LEFT JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID];
 GO
--- 007: the goods' further barcodes when several barcodes a goods are enabled (系统设置 启用多条码功能; db_GoodsBarCode).
+-- the goods' further barcodes when several barcodes a goods are enabled (系统设置 启用多条码功能; db_GoodsBarCode).
 CREATE TABLE [商品条码] (
   [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
   [商品ID] INTEGER DEFAULT 0,
   [条码] TEXT COLLATE NOCASE DEFAULT ''
 );
 GO
--- 007: the bill state under the name the draft check (Biz_Common.Select_PiaoInOutTo_有草稿) reads it by: state is 票状态.
+-- the bill state under the name the draft check (Biz_Common.Select_PiaoInOutTo_有草稿) reads it by: state is 票状态.
 ALTER TABLE [入库票] ADD COLUMN [state] TEXT GENERATED ALWAYS AS ([票状态]) VIRTUAL;
 GO
 ALTER TABLE [piao_out] ADD COLUMN [state] TEXT GENERATED ALWAYS AS ([票状态]) VIRTUAL;
 GO
 ALTER TABLE [T_Piao_To] ADD COLUMN [state] TEXT GENERATED ALWAYS AS ([票状态]) VIRTUAL;
 GO
--- 007: the receipt columns the purchase filter and the amount check read: in_flag (0 or 1: a purchase receipt; every
+-- the receipt columns the purchase filter and the amount check read: in_flag (0 or 1: a purchase receipt; every
 -- receipt here is one) and 金额 (the receipt's amount, 入库金额).
 ALTER TABLE [入库票] ADD COLUMN [in_flag] INTEGER DEFAULT 0;
 GO
 ALTER TABLE [入库票] ADD COLUMN [金额] DECIMAL(18,4) GENERATED ALWAYS AS ([入库金额]) VIRTUAL;
 GO
--- 007: the split/merge bills under the name db_Piao_Change's queries read them by (票ID is 转换票ID).
+-- the split/merge bills under the name db_Piao_Change's queries read them by (票ID is 转换票ID).
 CREATE VIEW [Piao_票] AS SELECT t.*, t.[转换票ID] AS [票ID] FROM [Piao_票转换] t;
 GO
--- 007: the purchase orders with no lines (the data check's empty-bill count, db_Piao_In_Order.Select_空票).
+-- the purchase orders with no lines (the data check's empty-bill count, db_Piao_In_Order.Select_空票).
 CREATE VIEW [V_订单票结算NULL] AS
 SELECT o.* FROM [t_Piao_In_Order] o WHERE NOT EXISTS (SELECT 1 FROM [Zhang_In_Order] z WHERE z.[订单票ID] = o.[订单票ID]);
 GO
--- 007: the balances the data check (Frm_CheckData) reads off each customer and supplier, under its names: the
+-- the balances the data check (Frm_CheckData) reads off each customer and supplier, under its names: the
 -- balance (应收余额 / 应付余额, 预收余额 / 预付余额) and the opening amounts it passes on as such (授信额度, 订单金额,
 -- 预收金额 of a customer; 付款金额, 订单金额, 预付金额 of a supplier).
 ALTER TABLE [Customer（顾客资料表）] ADD COLUMN [应收余额] DECIMAL(18,4) GENERATED ALWAYS AS ([应收额]) VIRTUAL;
@@ -1306,8 +1306,8 @@ ALTER TABLE [供应商资料] ADD COLUMN [订单金额] DECIMAL(18,4) GENERATED 
 GO
 ALTER TABLE [供应商资料] ADD COLUMN [预付金额] DECIMAL(18,4) GENERATED ALWAYS AS ([期初预付额]) VIRTUAL;
 GO
--- 007: the customer and supplier ledgers the data check's queries (db_YingSF_rec) read under another product's names
--- (AR_Debtors and AP_Creditors are 004's above). The recount comes from the bills and the payment records, not from the
+-- the customer and supplier ledgers the data check's queries (db_YingSF_rec) read under another product's names
+-- (AR_Debtors and AP_Creditors are the views above). The recount comes from the bills and the payment records, not from the
 -- balances it is checked against: what each audited bill still owes (Check_应收_By票 / Check_应付_By票), and the
 -- prepayment moved by the records (Check_预收 / Check_预付): a record without bills is paid in or back, a payment with
 -- the prepayment (付款方式 预收款 / 预付款) draws on it; a red-reversed record counts nothing.
@@ -1329,16 +1329,16 @@ SELECT s.[供应商ID], ifnull((SELECT sum(CASE WHEN y.[付款方式] LIKE '%预
    FROM [ysView] y WHERE y.[单位ID] = s.[供应商ID] AND y.[收款或付款] = '付款' AND ifnull(y.[已红冲], 0) = 0), 0) AS [已用预付额],
   s.[预付款] AS [可用预付额] FROM [供应商资料] s;
 GO
--- 007: 商品速查 (db_Goods.SelectInfByCond) and 拆分合并 read a goods item's category as 分类: its category code
+-- 商品速查 (db_Goods.SelectInfByCond) and 拆分合并 read a goods item's category as 分类: its category code
 ALTER TABLE [商品基础档案] ADD COLUMN [分类] TEXT GENERATED ALWAYS AS ([分类编号]) VIRTUAL;
 GO
--- 007: 票忙状态列表's 清除忙状态 deletes a terminal's busy bills from TERMBUSY by its number JC: the busy states
+-- 票忙状态列表's 清除忙状态 deletes a terminal's busy bills from TERMBUSY by its number JC: the busy states
 CREATE VIEW [TERMBUSY] AS SELECT b.[本机号] AS [JC], b.[功能], b.[打开票ID] FROM [BusyState] b;
 GO
 CREATE TRIGGER [TERMBUSY_delete] INSTEAD OF DELETE ON [TERMBUSY]
 BEGIN DELETE FROM [BusyState] WHERE [本机号] = OLD.[JC]; END;
 GO
--- 007: the main page's alert counts (Frm_AllButtons.Ini_初始预警) under the names its conditions read: the purchase
+-- the main page's alert counts (Frm_AllButtons.Ini_初始预警) under the names its conditions read: the purchase
 -- orders (状态 '0' while a line is not all taken in, 未入库 > 0 in 采购订单明细查询) by their delivery day (Date); the audited sales bills
 -- (status '1' while something is owed), dated (dates, Datex, ShipDate), Datejo the days from today to the bill's date;
 -- the stock batches by the day they sold out (SellDate, the warranty alert)
@@ -1353,23 +1353,23 @@ FROM [piao_out] p WHERE p.[票状态] = '已审核';
 GO
 CREATE VIEW [保修预警] AS SELECT k.[库存ID], k.[销完日期] AS [SellDate], '0' AS [ignoreBaoXiu] FROM [商品库存表] k;
 GO
--- 007: the serial numbers under the name the data check's goods query reads (未使用: a serial still in stock).
+-- the serial numbers under the name the data check's goods query reads (未使用: a serial still in stock).
 CREATE VIEW [商品序列号表] AS
 SELECT t.*, CASE WHEN t.[状态] IN ('', '未使用', '在库') THEN 1 ELSE 0 END AS [未使用] FROM [序列号表] t;
 GO
--- 011s: POS goods lookup (db_NowLib.get_商品_综合_在线): each stock row of a goods, or one row with 库存ID 0 when it has
+-- POS goods lookup (db_NowLib.get_商品_综合_在线): each stock row of a goods, or one row with 库存ID 0 when it has
 -- none; 二级类Id / 禁用 are the names the POS's query fragment uses for 分类2ID / 已停用
 CREATE VIEW [POS商品库存] AS SELECT ifnull(k.[库存ID], 0) AS [库存ID], g.[商品ID], ifnull(k.[仓库ID], 0) AS [仓库ID], g.[条码],
    g.[拼音码], g.[品名], g.[规格], ifnull(k.[进价], g.[默认进价]) AS [进价], g.[单位], ifnull(k.[数量], 0) AS [数量], g.[零售价],
    ifnull(k.[批号], '') AS [批号], g.[品牌], g.[是否特价商品], g.[分类2ID] AS [二级类Id], g.[已停用] AS [禁用], g.[不计算库存]
  FROM [商品基础档案] g LEFT JOIN [商品库存表] k ON k.[商品ID] = g.[商品ID]
 GO
--- 011s: the goods categories a POS warehouse sells (the POS's fragment "二级类Id in (select 类别ID from P品牌 where P品牌.ID=仓库ID)"):
+-- the goods categories a POS warehouse sells (the POS's fragment "二级类Id in (select 类别ID from P品牌 where P品牌.ID=仓库ID)"):
 -- every category, and goods without one (0), at every warehouse
 CREATE VIEW [P品牌] AS SELECT l.[仓库ID] AS [ID], c.[分类ID] AS [类别ID] FROM [仓库] l, [商品的分类] c
  UNION SELECT l.[仓库ID], 0 FROM [仓库] l
 GO
--- 011s: the purchase import matches Excel rows to goods on the matching fields FrmD_选择商品匹配方式 offers, by those names
+-- the purchase import matches Excel rows to goods on the matching fields FrmD_选择商品匹配方式 offers, by those names
 ALTER TABLE [商品基础档案] ADD COLUMN [商品编码] TEXT GENERATED ALWAYS AS ([条码]) VIRTUAL;
 GO
 ALTER TABLE [商品基础档案] ADD COLUMN [商品名称] TEXT GENERATED ALWAYS AS ([品名]) VIRTUAL;
@@ -1378,7 +1378,7 @@ ALTER TABLE [商品基础档案] ADD COLUMN [规格型号] TEXT GENERATED ALWAYS
 GO
 ALTER TABLE [商品基础档案] ADD COLUMN [生产厂家] TEXT GENERATED ALWAYS AS ([品牌]) VIRTUAL;
 GO
--- 011s: the employee list (db_Employee.SelectAll, for the salesperson combo boxes) reads the record's audit columns
+-- the employee list (db_Employee.SelectAll, for the salesperson combo boxes) reads the record's audit columns
 ALTER TABLE [员工] ADD COLUMN [Create_MachineInfo] TEXT DEFAULT '';
 GO
 ALTER TABLE [员工] ADD COLUMN [Create_ClientID] TEXT DEFAULT '';
@@ -1395,7 +1395,7 @@ ALTER TABLE [员工] ADD COLUMN [Update_LoginName] TEXT DEFAULT '';
 GO
 ALTER TABLE [员工] ADD COLUMN [Update_DateTime] DATETIME;
 GO
--- 007: the stock movements journal (出入库明细) that db_Goods reads: the lines of the receipts (入_账_主 of 入库票) and of the
+-- the stock movements journal (出入库明细) that db_Goods reads: the lines of the receipts (入_账_主 of 入库票) and of the
 -- sales tickets (销售帐 of piao_out, quantities negative). 类型: 1 opening stock (入库方式 库存初始化), 11 new-goods receipt
 -- (新商品标志), 2 other receipts, 3 sales (codes as db_Goods.check_切换商品重复规则的下拉框 reads 1 and 11); 金额 in, cost out.
 CREATE VIEW [出入库明细] AS
@@ -1406,7 +1406,7 @@ UNION ALL
 SELECT p.[销售票ID], z.[商品ID], z.[仓库ID], p.[日期], -z.[数量], -z.[成本金额], z.[批号], 3
  FROM [销售帐] z JOIN [piao_out] p ON p.[销售票ID] = z.[销售票ID];
 GO
--- 007: each goods' stock carried from the last period end (the data check's 统计 side, db_Goods.Select_单品进销; the costing
+-- each goods' stock carried from the last period end (the data check's 统计 side, db_Goods.Select_单品进销; the costing
 -- method change resets the current period's opening, db_Goods.Update_转换成本核算方式_库存金额).
 CREATE TABLE [商品期末来源表] (
   [商品ID] INTEGER PRIMARY KEY,
@@ -1416,7 +1416,7 @@ CREATE TABLE [商品期末来源表] (
   [本期期初金额] DECIMAL(18,4) DEFAULT 0
 );
 GO
--- 002: stock-in bills and their lines under the names the purchase query (FrmQ_采购查询) reads: 单据号码 the bill
+-- stock-in bills and their lines under the names the purchase query (FrmQ_采购查询) reads: 单据号码 the bill
 -- (入库票ID; also on the table, where the query looks a bill up by it), 日期 yyyy-MM-dd, 供应商/仓库 the ids,
 -- 单位拼音码/名称拼音码 the supplier's and the goods' pinyin code, 单据类型 INP (stock-in) or INR (return), 票状态 a
 -- number (0 void, 1 draft, 2 otherwise), 采购金额 the amount
@@ -1438,7 +1438,7 @@ SELECT z.[入库帐ID], b.[单据号码], b.[票号], b.[日期], b.[供应商],
   z.[数量], z.[进价], z.[金额], 0 AS [利润], z.[批号], date(z.[有效期]) AS [有效期], z.[序列号], z.[帐备注]
 FROM [device_Zhang_In] z JOIN [采购单查询] b ON b.[单据号码] = z.[入库票ID] LEFT JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID];
 GO
--- 002: the single-item ledger (FrmQ_单品流通表): the stock under the names it sums (Storage, 库存数量), and every
+-- the single-item ledger (FrmQ_单品流通表): the stock under the names it sums (Storage, 库存数量), and every
 -- movement of a goods (单品流通): stock-in lines of bills that are not drafts (returns and losses stored negative), sales
 -- lines of bills that are not drafts, and audited transfers out of and into a warehouse; 商品数量 is positive in, negative out
 CREATE VIEW [Storage] AS
@@ -1469,7 +1469,7 @@ SELECT 4, z.[调库帐ID], z.[商品ID], p.[到仓库ID], ifnull(w.[仓库名称
 FROM [T_Inventory_To] z JOIN [T_Piao_To] p ON p.[调库票ID] = z.[调库票ID] LEFT JOIN [仓库] w ON w.[仓库ID] = p.[到仓库ID]
 WHERE p.[票状态] = '已审核';
 GO
--- 002: sales bills and their lines under the names the sales query (FrmQ_销售查询) reads: tran_id the bill, 日期明细
+-- sales bills and their lines under the names the sales query (FrmQ_销售查询) reads: tran_id the bill, 日期明细
 -- (and 开单日期) yyyy-MM-dd, 客户ID the customer, 拼音码 the customer's (bills) or the goods' (lines) pinyin code,
 -- 门店ID/仓库分区ID the warehouse, quantity/amt/cost/profit/disc_amt the figures, 赠品 0 for goods and 2 for a gift;
 -- oo类型/隔离标志a/进销标志 the grouping flags of the summary reports (none here: 0, 0, -1)
@@ -1490,11 +1490,11 @@ SELECT z.[销售帐ID], b.[tran_id], b.[票号], b.[日期明细], b.[客户ID],
 FROM [销售帐] z JOIN [销售单查询] b ON b.[tran_id] = z.[销售票ID]
   LEFT JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID] LEFT JOIN [仓库] w ON w.[仓库ID] = z.[仓库ID];
 GO
--- 011t: 拆分合并 (Frm_拆分合并) lists goods from custom..goods / goodstype / GoodsBrand / GoodstypeTree / unit (the OleDb
+-- 拆分合并 (Frm_拆分合并) lists goods from custom..goods / goodstype / GoodsBrand / GoodstypeTree / unit (the OleDb
 -- stand-in drops the database prefix): views over 商品基础档案, 商品的分类, GoodsBili (上下级商品) and 商品库存表.
 -- 标识 is '1' for goods that have a lower goods; 转换比例 (text: the list writes its "①箱(1*12瓶" over it) and 下级商品单位 are
 -- those of the first one.
--- (the goods view itself is one with 006b's Goods below: SQLite's names ignore case)
+-- (the goods view itself is one with the view Goods below: SQLite's names ignore case)
 CREATE VIEW [goodstype] AS SELECT t.[分类ID] AS [ID], t.[名称] AS [分类] FROM [商品的分类] t;
 GO
 CREATE VIEW [GoodstypeTree] AS SELECT t.[分类ID] AS [ID], t.[分类编号] AS [编码] FROM [商品的分类] t;
@@ -1504,7 +1504,7 @@ GO
 CREATE VIEW [unit] AS SELECT b.[下级ID] AS [ID], b.[上级ID] AS [商品ID] FROM [GoodsBili] b
  UNION ALL SELECT b.[上级ID], b.[下级ID] FROM [GoodsBili] b;
 GO
--- 011t: the split/merge bills (db_Piao_Change.SelectPiao_票信息) and their goods before (changetype 1) and after (2) the
+-- the split/merge bills (db_Piao_Change.SelectPiao_票信息) and their goods before (changetype 1) and after (2) the
 -- change (SelectZhang_转换明细). A line taken out of stock (数量 < 0) is before, one put in is after; a bill that names a
 -- goods itself (ChangeGoods) splits it (before) or merges into it (after). A unit split names no goods on the bill: its
 -- goods is the one it took out.
@@ -1527,7 +1527,7 @@ SELECT v.[转换票ID], CASE WHEN z.[数量] < 0 THEN 1 ELSE 2 END, v.[changedat
  FROM [vw_Piao_票息录入浏览] v JOIN [Zhang_Change] z ON z.[转换票ID] = v.[转换票ID] LEFT JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID]
  LEFT JOIN [供应商资料] s ON s.[供应商ID] = z.[帐供应商ID];
 GO
--- 004b: the cash book (Frm_FinanceRecord). V_FinanceRecord: each record (FinanceRecord) under the names its lists and
+-- the cash book (Frm_FinanceRecord). V_FinanceRecord: each record (FinanceRecord) under the names its lists and
 -- conditions read: 日期 the day (yyyy-MM-dd), 资产分类 the account, 归口部门 the account's kind, 业务类型/经营分类 the
 -- business category ('流转' for a transfer between accounts, 经营分类ID -2), 资产状态 '作废' or '正常', 笔数 the record
 -- (one 笔 a record), 总额 its amount, 序号22 its number (a transfer's two records follow each other), 条码 the transfer
@@ -1544,7 +1544,7 @@ SELECT f.[费用记录ID], f.[资产分类ID], f.[经营分类ID], date(f.[日�
  FROM [FinanceRecord] f LEFT JOIN [Finance_ZiChan] z ON z.[资产分类ID] = f.[资产分类ID]
  LEFT JOIN [Finance_JingYing] j ON j.[经营分类ID] = f.[经营分类ID];
 GO
--- 004b: the named parameters of the cash book's trees (MagicQuery.GetParameterValue / Query read [参数_name]):
+-- the named parameters of the cash book's trees (MagicQuery.GetParameterValue / Query read [参数_name]):
 -- 资产类别 the total of the cash-flow accounts in use, 周转信息 those accounts, 其他资产 the total of the accounts outside
 -- the cash flow, 经营新业务类型 / 经营老业务类型 the business categories in use / stopped.
 CREATE VIEW [参数_资产类别] AS
@@ -1562,11 +1562,11 @@ GO
 CREATE VIEW [参数_经营老业务类型] AS
 SELECT * FROM [Finance_JingYing] WHERE [已停用] <> 0 ORDER BY [序号], [经营分类ID];
 GO
--- 004b: the cash book's rights 财务管理/作废 (void a record) and 经营项目/编辑 (edit the income/expense categories), IDs 612
+-- the cash book's rights 财务管理/作废 (void a record) and 经营项目/编辑 (edit the income/expense categories), IDs 612
 -- and 613 under 费用登记 in Config/RightMng.xml, held by role 1 (the administrator).
 INSERT INTO [RoleRight] ([RoleID], [权限ID]) VALUES ('1', 612), ('1', 613);
 GO
--- 006b: the goods list (Frm_Goods, db_Goods.GetAllData) reads its goods as the view Goods: 商品基础档案 under the names its
+-- the goods list (Frm_Goods, db_Goods.GetAllData) reads its goods as the view Goods: 商品基础档案 under the names its
 -- SQL and grid use (id/goodsID 商品ID, 货品类型 分类编号, 是否特价 是否特价商品, 是否停用 已停用, 规格型号 规格, 价格 零售价,
 -- 简要信息 商品备注), with the category name and the stock on hand; 等级 and 营养价值 (price-tag fields) this data has not: empty.
 -- Other given SQL reads Goods by 商品ID, 分类ID (db_GoodsType.return_商品的分类名称), 名称 and 商品编号: there too.
@@ -1582,7 +1582,7 @@ SELECT g.[商品ID] AS [id], g.[商品ID] AS [goodsID], g.[商品ID], t.[分类I
   ifnull((SELECT x.[单位] FROM [GoodsBili] b JOIN [商品基础档案] x ON x.[商品ID] = b.[下级ID] WHERE b.[上级ID] = g.[商品ID] LIMIT 1), '') AS [下级商品单位]
  FROM [商品基础档案] g LEFT JOIN [商品的分类] t ON t.[分类编号] = g.[分类编号];
 GO
--- 006b: the employee list (FrmI_员工管理, db_Employee.SelectEmployeeData) reads its employees as 员工资料: 员工 with 工号/编号
+-- the employee list (FrmI_员工管理, db_Employee.SelectEmployeeData) reads its employees as 员工资料: 员工 with 工号/编号
 -- (员工ID) and 员工姓名 (姓名), the roles of the employee's department (be_EmployeeDepartment: 业务员, 采购员, 仓管员 as
 -- 库管员; no department row: none) and 类型/员工类型, the employee's first role by its rights.
 CREATE VIEW [员工资料] AS
@@ -1592,7 +1592,7 @@ SELECT e.*, e.[员工ID] AS [工号], e.[员工ID] AS [编号], e.[姓名] AS [�
   CASE WHEN e.[采购管理权] = 1 THEN '采购员' WHEN e.[销售管理权] = 1 THEN '业务员' WHEN e.[库存管理权] = 1 THEN '库管员' ELSE '' END AS [员工类型]
  FROM [员工] e LEFT JOIN [be_EmployeeDepartment] d ON d.[名称] = e.[部门];
 GO
--- 011q: the stock-in bill list (Frm_InLib) reads the stock-in bills (入库票) as Erp_piao_in: Bill_功能名 is the bill's
+-- the stock-in bill list (Frm_InLib) reads the stock-in bills (入库票) as Erp_piao_in: Bill_功能名 is the bill's
 -- 入库方式, a bill counts as booked in (Bill_是否入库) once it left the unaudited state (its 票状态 is no longer the
 -- empty one it is saved with), Bill_开单日期 is its day; its supplier's and warehouse's names come along.
 CREATE VIEW [Erp_piao_in] AS
@@ -1601,7 +1601,7 @@ SELECT p.*, p.[入库票ID] AS [ID], p.[入库方式] AS [Bill_功能名], 0 AS 
   p.[仓库ID] AS [Bill_仓库ID], ifnull(s.[名称], '') AS [Bill_供应商], ifnull(w.[仓库名称], '') AS [Bill_仓库]
 FROM [入库票] p LEFT JOIN [供应商资料] s ON s.[供应商ID] = p.[供应商ID] LEFT JOIN [仓库] w ON w.[仓库ID] = p.[仓库ID];
 GO
--- 011r: the sales bills under the names the sales-bill list (Stock.Frm_OutLib) reads: ID (销售票ID), StateID (4 audited,
+-- the sales bills under the names the sales-bill list (Stock.Frm_OutLib) reads: ID (销售票ID), StateID (4 audited,
 -- 1 draft), FK_Function (the bill's 销售方式, the menu's function), FK_User (the operator's ID), CreateTime (the bill's
 -- date), FK_WHERE (the customer: where the goods go), NUM_TOTAL (quantity), NUM_KIND (lines), MONEY_SALE (amount),
 -- with the customer's name and the payment note (首付说明) its grids show.
@@ -1613,7 +1613,7 @@ SELECT p.*, p.[销售票ID] AS [ID], CASE WHEN p.[票状态] = '已审核' THEN 
   p.[品种数] AS [NUM_KIND], p.[销售金额] AS [MONEY_SALE], p.[付款说明] AS [首付说明]
 FROM [piao_out] p LEFT JOIN [Customer（顾客资料表）] c ON c.[顾客ID] = p.[顾客ID];
 GO
--- 002b: the purchase-sales-stock summary (FrmQ_进销存统计): each movement of the goods (单品流通) as in (进数量/进金额:
+-- the purchase-sales-stock summary (FrmQ_进销存统计): each movement of the goods (单品流通) as in (进数量/进金额:
 -- stock-in, transfer in) or out (出数量/出金额: sales, transfers out, returns, loss), quantities positive, amounts at cost
 -- (a stock-in line's amount is negative when it goes out, a sale's cost positive)
 CREATE VIEW [进销存统计] AS
@@ -1622,7 +1622,7 @@ SELECT [日期], [仓库ID], [仓库], [商品ID],
   CASE WHEN [商品数量] < 0 THEN -[商品数量] ELSE 0 END AS [出数量], CASE WHEN [商品数量] < 0 THEN abs([成本金额]) ELSE 0 END AS [出金额]
 FROM [单品流通];
 GO
--- 011u: 分批盘点 reads the warehouses as o_Lib (_ID_, _Value_, _Image_; no operator is tied to a warehouse here) and the
+-- 分批盘点 reads the warehouses as o_Lib (_ID_, _Value_, _Image_; no operator is tied to a warehouse here) and the
 -- batches of a count as o_盘点批 (_盘点ID_).
 CREATE VIEW [o_Lib] AS
 SELECT l.[仓库ID] AS [_ID_], l.[仓库名称] AS [_Value_], l.[图片编号] AS [_Image_], NULL AS [_操作员ID_], l.* FROM [仓库] l;
@@ -1630,15 +1630,15 @@ GO
 CREATE VIEW [o_盘点批] AS
 SELECT t.*, t.[盘点ID] AS [_盘点ID_], t.[仓库ID] AS [库Id] FROM [tb_PanDianPi] t;
 GO
--- 011u: 分批盘点's 修正库存 reads the stock rows as NowLib (Book_ID = goods, LibID = warehouse, KuWei = supplier, PiCi = batch number).
+-- 分批盘点's 修正库存 reads the stock rows as NowLib (Book_ID = goods, LibID = warehouse, KuWei = supplier, PiCi = batch number).
 CREATE VIEW [NowLib] AS
 SELECT s.*, s.[商品ID] AS [Book_ID], s.[仓库ID] AS [LibID], s.[供应商ID] AS [KuWei], s.[批号] AS [PiCi] FROM [商品库存表] s;
 GO
--- 011u: the count lines with the count and warehouse of their batch (分批盘点's sums by batch, count and warehouse).
+-- the count lines with the count and warehouse of their batch (分批盘点's sums by batch, count and warehouse).
 CREATE VIEW [盘点明细_批] AS
 SELECT d.*, p.[盘点ID], p.[仓库ID] FROM [盘点明细] d LEFT JOIN [tb_PanDianPi] p ON p.[盘点批ID] = d.[盘点批ID];
 GO
--- 011u: 分批盘点's summary page: the batches of a count with their warehouse (lib_barCode, 仓库), count (os_LibId) and
+-- 分批盘点's summary page: the batches of a count with their warehouse (lib_barCode, 仓库), count (os_LibId) and
 -- whether a line differs (chr_isHaveDifferent 'True'/'False'); its all-lines page: the count lines with the goods.
 CREATE VIEW [o_PanDian] AS
 SELECT t.*, t.[仓库ID] AS [lib_barCode], t.[盘点ID] AS [os_LibId], l.[仓库名称] AS [仓库],
@@ -1651,11 +1651,11 @@ SELECT d.[盘点明细ID], d.[盘点批ID], p.[盘点ID] AS [盘点Id], p.[仓�
    d.[库存数量], d.[差异数量], d.[操作员] AS [盘点日期]
 FROM [盘点明细] d LEFT JOIN [tb_PanDianPi] p ON p.[盘点批ID] = d.[盘点批ID] LEFT JOIN [商品基础档案] g ON g.[商品ID] = d.[商品ID];
 GO
--- 011u: 分批盘点's summary page lists the warehouses as os_Lib (lsh_序列号 = 仓库ID, lsh_名称 = 仓库名称).
+-- 分批盘点's summary page lists the warehouses as os_Lib (lsh_序列号 = 仓库ID, lsh_名称 = 仓库名称).
 CREATE VIEW [os_Lib] AS
 SELECT l.*, l.[仓库ID] AS [lsh_序列号], l.[仓库名称] AS [lsh_名称] FROM [仓库] l;
 GO
--- 004c: the payable ledger FrmQ_往来记录_应付 (Finance.V_往来记录_应付; the OleDb stand-in drops the schema prefix): one row
+-- the payable ledger FrmQ_往来记录_应付 (Finance.V_往来记录_应付; the OleDb stand-in drops the schema prefix): one row
 -- for each audited stock-in bill of a supplier (what it owes) and one for each payment to a supplier (ysView, 付款), under
 -- the names the form reads; 日期 is the day alone, as the form compares it with 'yyyy-MM-dd'. A payment's 单据编码 is its
 -- 付款记录ID; it is 已作废 once voided (已红冲 = 1).
@@ -1676,15 +1676,15 @@ SELECT NULL, NULL, y.[日期], '', s.[名称], NULL, NULL, '', '付款',
   0, 0, CASE WHEN y.[已红冲] = 1 THEN 0 ELSE y.[金额] END, CASE WHEN y.[已红冲] = 1 THEN 0 ELSE -(y.[金额] + y.[优惠额]) END
 FROM [ysView] y LEFT JOIN [供应商资料] s ON s.[供应商ID] = y.[单位ID] WHERE y.[收款或付款] = '付款';
 GO
--- 004c: the stock-in bills with the payment records that paid them (db_YingSF_rec.Select_In票号By付款记录ID)
+-- the stock-in bills with the payment records that paid them (db_YingSF_rec.Select_In票号By付款记录ID)
 CREATE VIEW [CaiGouPiao] AS
 SELECT p.*, d.[付款记录ID] FROM [入库票] p JOIN [YingSF_rec_detail] d ON d.[关联票ID] = p.[入库票ID]
   JOIN [ysView] y ON y.[付款记录ID] = d.[付款记录ID] AND y.[收款或付款] = '付款';
 GO
--- 004c: the payment record a bill line belongs to, as 付款记录.KillRecord_* select the lines (App_sid)
+-- the payment record a bill line belongs to, as 付款记录.KillRecord_* select the lines (App_sid)
 ALTER TABLE [YingSF_rec_detail] ADD COLUMN [App_sid] INTEGER GENERATED ALWAYS AS ([付款记录ID]) VIRTUAL;
 GO
--- 002c: sales orders (订单票表) and their lines (订单明细表) under the names the sales-order query (FrmQ_销售订单查询)
+-- sales orders (订单票表) and their lines (订单明细表) under the names the sales-order query (FrmQ_销售订单查询)
 -- reads: 录入日期 the day, 助记符 the customer's (orders) or the goods' (lines) pinyin code, 仓库ID the order's forced
 -- store, 已销售/未出库 what the sales bills made from the order (piao_out.订单票ID) have sold of each goods, 实结金额
 -- what those bills (not drafts) came to after their discount, 折扣金额 a line's discount off the list price (折扣 the rate)
@@ -1712,7 +1712,7 @@ SELECT z.[订单帐ID], o.[订单票ID], o.[票号], o.[单据号], o.[顾客ID]
     WHERE p.[订单票ID] = z.[订单票ID] AND s.[商品ID] = z.[商品ID]), 0) AS [未出库]
 FROM [订单明细表] z JOIN [销售订单查询] o ON o.[订单票ID] = z.[订单票ID] LEFT JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID];
 GO
--- 002d: the daily/monthly business report (FrmQ_日报表). 日报进销存: each bill line (stock-in, sale, transfer out and in)
+-- the daily/monthly business report (FrmQ_日报表). 日报进销存: each bill line (stock-in, sale, transfer out and in)
 -- under the names the report's conditions read (业务日期 the day, 单据状态 the bill state: a draft '草稿', a
 -- void '作废', any other bill '已审核' (an audited stock-in keeps no state text here); 前后台标识 '后台': no front-desk flag), with its figures (purchase, purchase return, loss/overflow (+ overflow, - loss), transfer
 -- (- out of a warehouse, + into one), sales, sales return, cost, profit; 调整成本/额外成本 none here); 日报库存值: each
@@ -1746,7 +1746,7 @@ GO
 CREATE VIEW [日报库存值] AS
 SELECT [日期], [仓库ID], [商品ID], CASE WHEN [商品数量] < 0 THEN -abs([成本金额]) ELSE abs([成本金额]) END AS [金额] FROM [单品流通];
 GO
--- 002d: 日报利润明细: each bill's share of the month's net profit (日报表's net-profit tab and its month report): a sale
+-- 日报利润明细: each bill's share of the month's net profit (日报表's net-profit tab and its month report): a sale
 -- (sales, receivable, received, gross profit, returns, printed), a purchase (purchase total, purchase discount), a
 -- loss or overflow bill (loss less overflow at cost), an expense recorded by hand in the cash book (其他费用: its
 -- category's 支出, entered as a negative amount); 日期时间
@@ -1767,7 +1767,7 @@ UNION ALL
 SELECT datetime(f.[日期]), datetime(f.[日期]), 0, '', 0, 0, 0, 0, 0, 0, 0, -f.[金额], 0, 0, 0, 0
 FROM [FinanceRecord] f WHERE (f.[收入或支出] = '支出' OR f.[金额] < 0) AND f.[已作废] = 0 AND f.[自动记录] = 0 AND f.[经营分类ID] <> -2;
 GO
--- 002d: the collections of the business report by day and by month (the report's query files Query/qry_收支_by_date.sql
+-- the collections of the business report by day and by month (the report's query files Query/qry_收支_by_date.sql
 -- and qry_收支_by_month.sql, shipped as views of the same name): each operator's receipts (ysView 收款, or a payment
 -- record whose money came into an account, FinanceRecord 金额 > 0; not voided) by
 -- payment method (会员折扣 the discounts given, 扣其它 the other methods, 积点 none here), 上账X the part of it booked to an
@@ -1810,7 +1810,7 @@ SELECT [月] || '-01' AS [DateTime], [月] AS [日期], [操作员] AS [员工],
   sum(CASE WHEN [付款方式] NOT IN ('现金', '信用卡', '借记卡', '支付宝', '中信付', '微信', '抵用券', '积分') THEN [金额] * [已上账] ELSE 0 END) AS [上账扣其它]
 FROM [日报收款明细] GROUP BY [月], [操作员];
 GO
--- 002d: the reminders (Frm_近效期商品查询). 近效期商品: each stock row in hand with its expiry (validity, yyyy-MM-dd) and
+-- the reminders (Frm_近效期商品查询). 近效期商品: each stock row in hand with its expiry (validity, yyyy-MM-dd) and
 -- quantity, the goods, warehouse and supplier; 库存预警: goods whose stock is below their warning level (预警下限 > 0),
 -- psnsign/goods_name/goods_class the pinyin code, name and category its search reads, ThirdPerson the stock's value at
 -- cost; v_customer: the customers with BirthDay their birthday as yyyyMMdd (its last five figures the month and day);
@@ -1862,7 +1862,7 @@ FROM [Customer（顾客资料表）] c
     ORDER BY x.[日期] DESC, x.[销售票ID] DESC LIMIT 1)
   LEFT JOIN [顾客类型表] t ON t.[顾客类型ID] = c.[顾客类型ID];
 GO
--- 002e: the sales ranking (FrmQ_销售排行榜). 销售排行: each line of a sales bill under the names its goods ranking reads
+-- the sales ranking (FrmQ_销售排行榜). 销售排行: each line of a sales bill under the names its goods ranking reads
 -- (alias WHOLE: Date1 the day, counttable '1' for an audited bill, 单据日期 the bill's date and time, 供应商简称 the line's
 -- supplier); V_JA往来帐: the lines of the audited sales with their goods' category (分类名称), for the category ranking;
 -- 顾客销售 / 顾客销售明细 / 顾客销售票: the sales bills, lines and bills of each customer (客户代码 the customer's ID,
@@ -1902,7 +1902,7 @@ SELECT p.[销售票ID] AS [票ID], p.[顾客ID], date(p.[日期]) AS [lrq], p.[�
   p.[收款额] AS [s_实收], p.[欠款额], p.[利润], p.[业务员], p.[收款员], p.[销售方式], p.[备注]
 FROM [piao_out] p WHERE p.[票状态] = '已审核';
 GO
--- 002e: the purchase ranking (FrmQ_采购排行榜). 采购排行: each line of a purchase bill neither draft nor void (采购明细查询
+-- the purchase ranking (FrmQ_采购排行榜). 采购排行: each line of a purchase bill neither draft nor void (采购明细查询
 -- 票状态 2), a
 -- return's quantity and amount negative, with the goods' category (分类ID, 分类名称), 单价 the cost, 票ID the bill;
 -- 重量: this program keeps no goods weight (0). 采购排行票: the bills of each supplier, bought in or draft (已入库 1 or 0),
@@ -1922,7 +1922,7 @@ SELECT b.[单据号码] AS [票ID], b.[票号], b.[日期], b.[供应商ID], b.[
   b.[付款额], b.[欠款额], b.[操作员], b.[备注]
 FROM [采购单查询] b WHERE b.[票状态] <> 0;
 GO
--- 002e: the salesperson report (FrmQ_业务员报表). 业务员销售单: each sales bill with its salesperson (业务员ID the employee
+-- the salesperson report (FrmQ_业务员报表). 业务员销售单: each sales bill with its salesperson (业务员ID the employee
 -- of that name, _ticketID the same), 业务日期 its day, 是否提成 '1' for an audited bill, 单据类型 销售 or 销售退货 (a negative
 -- amount), 限价利润 the profit at the goods' 普通限价, 提成比例 the salesperson's rate (%). 业务员销售明细: its lines
 -- (材质ID the goods, BillID the bill) with the goods' commission (TiCheng_Setting: 单品提成 a unit, 百分比提成 % of the
@@ -1955,7 +1955,7 @@ FROM [YingSF_ForQuery] y JOIN [业务员销售单] b ON b.[票ID] = y.[关联票
 WHERE y.[已红冲] = 0 AND y.[单位ID] = b.[顾客ID]
   AND (y.[收款或付款] = '收款' OR EXISTS (SELECT 1 FROM [FinanceRecord] f WHERE f.[付款记录ID] = y.[付款记录ID] AND f.[金额] > 0));
 GO
--- 004d: the sales bills (piao_out) under the names customer bill payment (Frm_CustomerPiaoPay: InternetLogic.GetPiaoCS
+-- the sales bills (piao_out) under the names customer bill payment (Frm_CustomerPiaoPay: InternetLogic.GetPiaoCS
 -- reads Fpiao_id; FrmD_CustomerPay: db_Piao_Out.GetList) and the receivable ledger (FrmQ_往来记录_应收) read:
 -- 销售对象 the customer's name, 金额 the bill's amount, 首次付款 what was paid at the sale (received less the later
 -- payments against the bill), 操作员姓名, 营业日期 (yyyyMMdd), 操作员ID (-1 for a bill not audited: the ledger leaves it out)
@@ -1967,7 +1967,7 @@ SELECT p.*, p.[销售票ID] AS [Fpiao_id], ifnull(c.[顾客名称], '') AS [销�
   CASE WHEN p.[票状态] = '已审核' THEN 0 ELSE -1 END AS [操作员ID]
 FROM [piao_out] p LEFT JOIN [Customer（顾客资料表）] c ON c.[顾客ID] = p.[顾客ID];
 GO
--- 004d: the receipts against sales bills (收款流水单) under the names the receivable ledger's SQL reads: one row for each
+-- the receipts against sales bills (收款流水单) under the names the receivable ledger's SQL reads: one row for each
 -- bill a receipt record (ysView, its bills in YingSF_rec_detail) paid (销售票ID, 付款额/优惠额 that bill's part), and
 -- one for each receipt with no bill (收款或付款 '收款'); 营业日期 yyyyMMdd, 操作员ID -1 for a voided record (left out;
 -- a voided receipt is no bill's receipt)
@@ -1985,12 +1985,12 @@ SELECT NULL, y.[单位ID], ifnull(c.[顾客名称], ''), y.[单据号], y.[付�
 FROM [ysView] y LEFT JOIN [Customer（顾客资料表）] c ON c.[顾客ID] = y.[单位ID]
 WHERE y.[收款或付款] = '收款' AND NOT EXISTS (SELECT 1 FROM [YingSF_rec_detail] d WHERE d.[付款记录ID] = y.[付款记录ID]);
 GO
--- 004d: the receipt records as the receivable ledger's 定位 reads them (o_YingSF: ID the record, _考核时限 its date)
+-- the receipt records as the receivable ledger's 定位 reads them (o_YingSF: ID the record, _考核时限 its date)
 CREATE VIEW [o_YingSF] AS
 SELECT y.*, y.[付款记录ID] AS [ID], y.[日期] AS [_考核时限] FROM [ysView] y;
 GO
 
--- 011x: the sales bills (销售票) under the names the second sales-bill list (Stock.OutLib.Frm_OutLib, db_Piao_Out.GetList) reads:
+-- the sales bills (销售票) under the names the second sales-bill list (Stock.OutLib.Frm_OutLib, db_Piao_Out.GetList) reads:
 -- 类型 the bill's 销售方式, 库房ID its store, createtime/开单时间 its time, Base_Total its amount, FullName the customer,
 -- 收款/优惠/欠款 what was paid, given off and is owed; 电子称号 (a scale number) the program has nowhere: empty
 CREATE VIEW [V_销售票列表] AS
@@ -1999,7 +1999,7 @@ SELECT p.*, p.[销售票ID] AS [ID], p.[销售方式] AS [类型], p.[仓库ID] 
   p.[欠款额] AS [欠款]
 FROM [销售票] p;
 GO
--- 011z: processing by craft templates (Frm_工艺管理, FrmD_工艺模板编辑, FrmD_加工). v_工艺明细: a template's lines
+-- processing by craft templates (Frm_工艺管理, FrmD_工艺模板编辑, FrmD_加工). v_工艺明细: a template's lines
 -- (db_GongYi_Detail.GetList) with their goods and warehouse; 是否成品 is 1 for a product (原料或产品 '产品'), 0 for a raw
 -- material; 备注/有效期 are the columns the processing dialog reshapes.
 CREATE VIEW [v_工艺明细] AS
@@ -2008,7 +2008,7 @@ SELECT d.[工艺明细ID], d.[工艺ID], d.[商品ID], d.[数量], d.[原料或�
   ifnull(l.[仓库名称], '') AS [仓库], g.[商品备注] AS [备注], NULL AS [有效期]
 FROM [db_GongYi_Detail] d JOIN [商品基础档案] g ON g.[商品ID] = d.[商品ID] LEFT JOIN [仓库] l ON l.[仓库ID] = d.[仓库ID];
 GO
--- 011z: the template list (db_Gongyi.GetDataSetShequ): a row a template line, UUID the 工艺ID, 加工类型 0 a raw material,
+-- the template list (db_Gongyi.GetDataSetShequ): a row a template line, UUID the 工艺ID, 加工类型 0 a raw material,
 -- 产品品名/产品型号 the first product's, 工艺状态 1 for a stopped template, 仓库名称 the first raw material's warehouse ('无').
 CREATE VIEW [v_工艺模板] AS
 SELECT d.[工艺ID] AS [UUID], d.[工艺ID], t.[工艺名称], d.[工艺明细ID],
@@ -2020,7 +2020,7 @@ SELECT d.[工艺ID] AS [UUID], d.[工艺ID], t.[工艺名称], d.[工艺明细ID
     ORDER BY r.[工艺明细ID] LIMIT 1), '无') AS [仓库名称]
 FROM [v_工艺明细] d JOIN [GongYi] t ON t.[工艺ID] = d.[工艺ID];
 GO
--- 011z: the processing records (db_Piao_Change.Select_加工记录): the lines of the 加工 bills (Piao_票转换 拆分或合并 '加工'),
+-- the processing records (db_Piao_Change.Select_加工记录): the lines of the 加工 bills (Piao_票转换 拆分或合并 '加工'),
 -- 序号 the bill, 状态 0 a raw material taken out (数量 < 0), 1 a product put in; 工艺名 the bill's 备注 (FrmD_加工 writes the
 -- template's name there); 片数 the quantity, 生产人员 the operator; the columns of another trade (厚度, 打磨, 净板) are empty.
 CREATE VIEW [v_加工记录] AS
@@ -2030,7 +2030,7 @@ SELECT p.[转换票ID] AS [序号], date(p.[日期]) AS [日期], CASE WHEN z.[�
 FROM [Piao_票转换] p JOIN [Zhang_Change] z ON z.[转换票ID] = p.[转换票ID] LEFT JOIN [商品基础档案] g ON g.[商品ID] = z.[商品ID]
 WHERE p.[拆分或合并] = '加工';
 GO
--- 011z: the 转换票 with the supplier its goods were bought from (db_Zhang_Change.Select_供应商ID, which KuCun.拆分合并加工.Do_加工
+-- the 转换票 with the supplier its goods were bought from (db_Zhang_Change.Select_供应商ID, which KuCun.拆分合并加工.Do_加工
 -- gives the products of a processing): a row a bill over Piao_票转换, 帐供应商ID the first line's supplier (the bill's own
 -- when no line has one).
 CREATE VIEW [Zhang_Ticket] AS
@@ -2040,11 +2040,11 @@ SELECT p.[转换票ID], p.[票号] AS [转换票编号], p.[日期], p.[票供�
   0 AS [制单人ID], p.[时间] AS [制单日期], 1 AS [审核], p.[操作员] AS [制单操作], '' AS [审核操作], 0 AS [手工录入]
 FROM [Piao_票转换] p;
 GO
--- 011v: the purchase order's right 采购订单/供应商预付款 (the order editor's supplier prepayment button), rights ID 311,
+-- the purchase order's right 采购订单/供应商预付款 (the order editor's supplier prepayment button), rights ID 311,
 -- held by role 1 (Config/RightMng.xml names it under 采购订单, 301).
 INSERT INTO [RoleRight] ([RoleID], [权限ID]) VALUES ('1', 311);
 GO
--- 011y: the transfer list (Stock.Frm_ToLib) reads its bills as pub_order_stockinout_main: one row per transfer ticket
+-- the transfer list (Stock.Frm_ToLib) reads its bills as pub_order_stockinout_main: one row per transfer ticket
 -- (T_Piao_To), BillID its 票号, InoutId its 调库票ID; a ticket still 已保存 is a draft (TableType 1), a booked one is
 -- listed as its transfer out (TO) and, once booked into the target warehouse (已审核), its transfer in (TI) (TableType 2)
 CREATE VIEW [pub_order_stockinout_main] AS
@@ -2059,7 +2059,7 @@ SELECT p.[票号], p.[调库票ID], 'TI', '', '2', p.[时间], p.[操作员], p.
 FROM [T_Piao_To] p WHERE p.[票状态] = '已审核';
 GO
 
--- 002f: the expense register FrmQ_费用登记查询 (db_FinanceRecord.FuckBase_Select): each cash-book record (FinanceRecord)
+-- the expense register FrmQ_费用登记查询 (db_FinanceRecord.FuckBase_Select): each cash-book record (FinanceRecord)
 -- under the names its SQL reads. 财务编码 the record's own category on its side: a record with a business category
 -- (income/expense) that category's 经营分类ID, a record without one (a transfer, 经营分类ID -2) its account's 资产分类ID
 -- (the two ID ranges overlap: a node's ID picks the records of both sides that carry it); 年月 the day yyyyMMdd;
@@ -2076,7 +2076,7 @@ SELECT f.[费用记录ID], CASE WHEN f.[经营分类ID] > 0 THEN f.[经营分类
 FROM [FinanceRecord] f LEFT JOIN [Finance_ZiChan] z ON z.[资产分类ID] = f.[资产分类ID]
   LEFT JOIN [Finance_JingYing] j ON j.[经营分类ID] = f.[经营分类ID];
 GO
--- 002f: the expense curves FrmQ_费用曲线图. transact_data: each cash-book record in use (FinanceRecord, not voided) under
+-- the expense curves FrmQ_费用曲线图. transact_data: each cash-book record in use (FinanceRecord, not voided) under
 -- the names its two grid pages read: transact_date its date; sign '收入' (an amount in), '出账' (an amount out) or
 -- '流转' (a transfer between accounts); transact_medical_name the item (the record's note, 备注); transact_direction
 -- its business category; transact_number 1 (one record); transact_summoney and sum_money the amount (unsigned).
@@ -2091,7 +2091,7 @@ FROM [FinanceRecord] f LEFT JOIN [Finance_JingYing] j ON j.[经营分类ID] = f.
   LEFT JOIN [Finance_ZiChan] z ON z.[资产分类ID] = f.[资产分类ID]
 WHERE f.[已作废] = 0;
 GO
--- 002f: the curve page's list (FrmBaseFrame.GetList over kj_nd_kj): each month's (期间 yyyyMM, ks_rq yyyy-MM) total of
+-- the curve page's list (FrmBaseFrame.GetList over kj_nd_kj): each month's (期间 yyyyMM, ks_rq yyyy-MM) total of
 -- each business category (kscd_name) over the records in use, unsigned (xs), in the order of the months.
 CREATE VIEW [kj_nd_kj] AS
 SELECT strftime('%Y%m', f.[日期]) AS [期间], strftime('%Y-%m', f.[日期]) AS [ks_rq], j.[名称] AS [kscd_name],
