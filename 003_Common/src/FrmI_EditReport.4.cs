@@ -10,55 +10,55 @@ namespace Common
 		/// Every helper takes object and casts it, so passing the wrong type compiles but throws
 		/// InvalidCastException at run time.
 		/// </summary>
-		internal static void IXssn8HfQC1v7RxogAOX(object b)
+		internal static void ClearReport(object b)
 		{
 			((grproLib.IGridppReport)b).Clear();
 		}
-		internal static void MuHBf7Hfya95jwYi1rF6(object b, bool c)
+		internal static void SetDesignerDefaultAction(object b, bool c)
 		{
 			((AxgrdesLib.AxGRDesigner)b).DefaultAction = c;
 		}
-		internal static void Qved0oHf6xdmeUVGdrj4(object b)
+		internal static void CloseForm(object b)
 		{
 			((Form)b).Close();
 		}
-		internal static void QyKKXZHfBwXLmdgnHKT1(object b, grdesLib.GRDesignerAction c)
+		internal static void DoDesignerAction(object b, grdesLib.GRDesignerAction c)
 		{
 			((AxgrdesLib.AxGRDesigner)b).DoAction(c);
 		}
-		internal static bool ej04NeHfj5F82Z3YoL6c(object b)
+		internal static bool IsMenuItemChecked(object b)
 		{
 			return ((ToolStripMenuItem)b).Checked;
 		}
-		internal static void mn2kBoHfcWrf5yCnMbr7(object b, bool c)
+		internal static void SetShowToolbar(object b, bool c)
 		{
 			((AxgrdesLib.AxGRDesigner)b).ShowToolbar = c;
 		}
-		internal static void jwAcyNHfGnt0pOlRy8nF(object b)
+		internal static void RefreshControl(object b)
 		{
 			((Control)b).Refresh();
 		}
-		internal static void WjnHVgHfIssKkTliPAnG(object b, bool c)
+		internal static void SetShowExplorer(object b, bool c)
 		{
 			((AxgrdesLib.AxGRDesigner)b).ShowExplorer = c;
 		}
-		internal static void aw4ADoHfFkBpIwevxqDF(object b, bool c)
+		internal static void SetShowInspector(object b, bool c)
 		{
 			((AxgrdesLib.AxGRDesigner)b).ShowInspector = c;
 		}
-		internal static void X2mJ5LHfXHwQguL4nPhF(object b, grdesLib.GRDesignerWindowLayout c)
+		internal static void SetWindowLayout(object b, grdesLib.GRDesignerWindowLayout c)
 		{
 			((AxgrdesLib.AxGRDesigner)b).WindowLayout = c;
 		}
-		internal static void tm1ff8Hf79YdoKwYvMWS(object b, bool c)
+		internal static void SetAsFormUI(object b, bool c)
 		{
 			((AxgrdesLib.AxGRDesigner)b).AsFormUI = c;
 		}
-		internal static void QKsheZHfkB9elk6ypQhX(object b, bool c)
+		internal static void SetAsNativeUI(object b, bool c)
 		{
 			((AxgrdesLib.AxGRDesigner)b).AsNativeUI = c;
 		}
-		internal static void c1p6MXHfRFQAsaRZfbKx(object b, short c)
+		internal static void PrepareDesignerInsertControl(object b, short c)
 		{
 			((AxgrdesLib.AxGRDesigner)b).PrepareInsertControl(c);
 		}
@@ -66,7 +66,7 @@ namespace Common
 		/// Casting null to string succeeds, so a null text or caption reaches MessageBox.Show
 		/// unchanged.
 		/// </summary>
-		internal static DialogResult aBYfsvHfDDYrXTgf7OjN(object b, object c, MessageBoxButtons e)
+		internal static DialogResult ShowMessage(object b, object c, MessageBoxButtons e)
 		{
 			return MessageBox.Show((string)b, (string)c, e);
 		}
@@ -74,19 +74,19 @@ namespace Common
 		/// Passing true keeps the window open when the event is a close request; false lets the
 		/// close go ahead.
 		/// </summary>
-		internal static void eWIqXTHfMRBYWMv6jRs7(object b, bool c)
+		internal static void SetCancel(object b, bool c)
 		{
 			((CancelEventArgs)b).Cancel = c;
 		}
-		internal static object QkE7GOHfPGQZF0X3Nqkp(object b)
+		internal static object GetPrinterSettings(object b)
 		{
 			return ((PrintDialog)b).PrinterSettings;
 		}
-		internal static object RPMWNAHfoFo1vmOA1U6i(object b)
+		internal static object GetPrinterName(object b)
 		{
 			return ((System.Drawing.Printing.PrinterSettings)b).PrinterName;
 		}
-		internal static object Rjnw5eHf9PdI2FTDxaBZ(object b, object c)
+		internal static object GetControlByName(object b, object c)
 		{
 			return ((grproLib.IGridppReport)b).ControlByName((string)c);
 		}
@@ -94,11 +94,11 @@ namespace Common
 		/// Casting null to the interface succeeds, so a null control fails only when AsStaticBox is
 		/// read, with NullReferenceException.
 		/// </summary>
-		internal static object VP54VEHfdQHl1vmwiWjw(object b)
+		internal static object GetAsStaticBox(object b)
 		{
 			return ((grproLib.IGRControl)b).AsStaticBox;
 		}
-		internal static void uiZ4pvHfhpby0EGHa37Z(object b, object c)
+		internal static void SetStaticBoxText(object b, object c)
 		{
 			((grproLib.IGRStaticBox)b).Text = (string)c;
 		}
