@@ -149,7 +149,7 @@ namespace Frame
             int_间隔N秒同步 = 3600;
             // The last-fetch time starts at startup, so the first fetch waits one full interval
             // rather than firing at once.
-            dt_最后抓包时间 = mCv5gt1cI4OcqrbndQb();
+            dt_最后抓包时间 = GetNow();
             is_找零自动变成预收款 = false;
             isAccessDatabase = true;
             str_单机数据库类型 = (string)DecodeString(6364);
@@ -172,16 +172,16 @@ namespace Frame
             _ComputerNum = 1;
             en_版本名称 = en_软件版本.标准版;
             // Every path below is built from AppStartPath, so it must be assigned first.
-            AppStartPath = (string)lnerFs1DqQIpmfnNnRr(KkGZfKUvGxnpnFQqXk4(), DecodeString(6380));
-            xmlFileName = (string)lnerFs1DqQIpmfnNnRr(AppStartPath, DecodeString(6386));
+            AppStartPath = (string)ConcatPath(GetAppStartupPath(), DecodeString(6380));
+            xmlFileName = (string)ConcatPath(AppStartPath, DecodeString(6386));
             _xml_RightFile = "";
             ConnectString = "";
             isRegistered = false;
             willThrowSqlError = true;
-            ReportPath = (string)lnerFs1DqQIpmfnNnRr(AppStartPath, DecodeString(6436));
+            ReportPath = (string)ConcatPath(AppStartPath, DecodeString(6436));
             // The clock is read once, so CurrentDate holds only the date part of startup and does
             // not roll over at midnight.
-            DateTime now = mCv5gt1cI4OcqrbndQb();
+            DateTime now = GetNow();
             CurrentDate = now.Date;
             sSoftVersion = (string)DecodeString(6454);
             sSoftSource = "";
@@ -193,7 +193,7 @@ namespace Frame
             sNowOfficeID = (string)DecodeString(6466);
             sNowOfficeName = "";
             sCurrentWindowName = "";
-            save_log_Path = (string)lnerFs1DqQIpmfnNnRr(AppStartPath, DecodeString(6484));
+            save_log_Path = (string)ConcatPath(AppStartPath, DecodeString(6484));
             MainFormContent = default(Rectangle);
             IInteraction = null;
             reg_type = "";

@@ -884,15 +884,11 @@ namespace Frame
         #endregion
 
         #region 静态构造函数所用的方法
-        internal static DateTime mCv5gt1cI4OcqrbndQb()
-        {
-            return DateTime.Now;
-        }
-        internal static object lnerFs1DqQIpmfnNnRr(object c, object e)
+        internal static object ConcatPath(object c, object e)
         {
             return (string)c + (string)e;
         }
-        internal static object KkGZfKUvGxnpnFQqXk4()
+        internal static object GetAppStartupPath()
         {
             return GetStartupPath();
         }
