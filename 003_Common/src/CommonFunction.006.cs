@@ -3,7 +3,7 @@ using Frame;
 namespace Common
 {
     /// <summary>
-    /// 公共函数(006 调用的部分)
+    /// 公共函数(商品分类设置窗口 Frm_SetGoodType 调用的部分)
     /// </summary>
     public partial class CommonFunction
     {

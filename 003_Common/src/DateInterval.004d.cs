@@ -1,4 +1,4 @@
-// The settings the receivable ledger's designer half (004 FrmQ_往来记录_应收) gives its date range: look and keyboard
+// The settings the receivable ledger's designer half (FrmQ_往来记录_应收) gives its date range: look and keyboard
 // settings of the range's boxes, kept as set (the two date pickers draw themselves).
 using System;
 using DevComponents.DotNetBar;

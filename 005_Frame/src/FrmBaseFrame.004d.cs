@@ -1,4 +1,4 @@
-// The help topic a frame names (004 FrmQ_往来记录_应收's designer half sets it); the program ships no help file.
+// The help topic a frame names (FrmQ_往来记录_应收's designer half sets it); the program ships no help file.
 namespace Frame
 {
     public partial class FrmBaseFrame

@@ -1,4 +1,4 @@
-// The settings the receivable ledger's designer half (004 FrmQ_往来记录_应收) gives its total line: its buttons and
+// The settings the receivable ledger's designer half (FrmQ_往来记录_应收) gives its total line: its buttons and
 // keyboard settings, kept as set.
 using System.Drawing;
 using DevComponents.Editors;

@@ -1,4 +1,4 @@
-// The settings the receivable ledger's designer half (004 FrmQ_往来记录_应收) gives its grid tool button: the texts,
+// The settings the receivable ledger's designer half (FrmQ_往来记录_应收) gives its grid tool button: the texts,
 // visibility and enabling of its add/copy/edit/remove/refresh entries and its name, kept as set.
 namespace Frame.MyControls
 {
