@@ -23,25 +23,25 @@ namespace Common
             //仓库
             if (str_信息.Contains("仓库"))
             {
-                MyComboBox._ds_仓库 = new db_Lib().SelectByCond("1=1") as DataSet;
+                MyComboBox._ds_仓库 = new db_Lib().SelectByCond("1=1");
             }
 
             //小资料
             if (str_信息.Contains("小资料"))
             {
-                MyComboBox._ds_小资料 = new db_doc_small_items().SelectAll() as DataSet;
+                MyComboBox._ds_小资料 = new db_doc_small_items().SelectAll();
             }
 
             //员工
             if (str_信息.Contains("员工"))
             {
-                MyComboBox._ds_员工 = new db_Employee().SelectAll() as DataSet;
+                MyComboBox._ds_员工 = new db_Employee().SelectAll();
             }
 
             //付款管理
             if (str_信息.Contains("付款方式"))
             {
-                MyComboBox._ds_付款方式 = new db_Finance_ZiChan().SelectByCond("停用=0") as DataSet;
+                MyComboBox._ds_付款方式 = new db_Finance_ZiChan().SelectByCond("停用=0");
             }
 
             //客户类型
@@ -67,7 +67,7 @@ namespace Common
                     if (_os_顾客类型.objs[i].顾客类型ID == int_顾客类型ID)
                     {
                         // The cast throws if the matching element is not an o_CustomerType.
-                        o_客户类型 = (o_CustomerType)_os_顾客类型.objs[i];
+                        o_客户类型 = _os_顾客类型.objs[i];
                         break;
                     }
                 }

@@ -52,12 +52,12 @@ namespace Common
         {
             if (type_JingYing == Type_JingYing.收入_销售收入)
             {
-                o_Finance_JingYing o = (o_Finance_JingYing)biz_Finance_JingYing.Query_oByCond("stable_code='QiTa_QiTa'");
+                o_Finance_JingYing o = biz_Finance_JingYing.Query_oByCond("stable_code='QiTa_QiTa'");
                 return o.经营分类ID;
             }
             if (type_JingYing == Type_JingYing.支出_采购支出)
             {
-                o_Finance_JingYing o = (o_Finance_JingYing)biz_Finance_JingYing.Query_oByCond("stable_code='TingCaiKun_TingCaiKun'");
+                o_Finance_JingYing o = biz_Finance_JingYing.Query_oByCond("stable_code='TingCaiKun_TingCaiKun'");
                 return o.经营分类ID;
             }
             // Any other type returns -1 rather than a category ID.

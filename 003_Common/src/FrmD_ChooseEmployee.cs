@@ -137,7 +137,7 @@ namespace Common
             if (dgv_Main.CurrentRow == null) { return; }
             // With MultiSelect off and FullRowSelect, SelectedRows[0] is the highlighted row; the
             // employee is reloaded by 员工ID rather than read from the grid cells.
-            chooseEmployee = Parameters.biz_Employee.Query_oByID(dgv_Main.SelectedRows[0].Cells["员工ID"].Value.ToString()) as Parameters.o_Employee;
+            chooseEmployee = Parameters.biz_Employee.Query_oByID(dgv_Main.SelectedRows[0].Cells["员工ID"].Value.ToString());
             if (chooseEmployee == null)
             {
                 System.Windows.Forms.MessageBox.Show("请正确选择所选信息！！！");

@@ -107,7 +107,7 @@ namespace Common
                 strSql = strSql + " and 顾客ID=" + _oCustomer.顾客ID;
 
             dbPiao = new db_Piao_Out_Order();
-            ds = (DataSet)dbPiao.SelectPiaoInfoByCond(strSql);
+            ds = dbPiao.SelectPiaoInfoByCond(strSql);
                  
             // A null result clears the grid instead of leaving the old rows showing.
             if (ds != null && ds.Tables[0] != null)
@@ -132,7 +132,7 @@ namespace Common
             _strPiaoID = dgv_票.SelectedRows[0].Cells["订单票ID"].Value.ToString();
 
             {
-                var oPiao = (o_Piao_Out_Order)biz_Piao_Out_Order.Query_oByID(_strPiaoID);
+                var oPiao = biz_Piao_Out_Order.Query_oByID(_strPiaoID);
 
                 if (oPiao == null)
                 {
@@ -211,7 +211,7 @@ namespace Common
 
             _strPiaoID = dgv_票.SelectedRows[0].Cells["订单票ID"].Value.ToString();
 
-            oPiao = (o_Piao_Out_Order)biz_Piao_Out_Order.Query_oByID(_strPiaoID);
+            oPiao = biz_Piao_Out_Order.Query_oByID(_strPiaoID);
 
             if (oPiao == null)
             {

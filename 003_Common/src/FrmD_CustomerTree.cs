@@ -37,7 +37,7 @@ namespace Common
             else
             {
                 lb_Caption.Text = "修改客户目录";
-                o_CustomerTree oCustomerTree = (o_CustomerTree)biz_CustomerTree.Query_oByID(_EditTypeID.ToString());
+                o_CustomerTree oCustomerTree = biz_CustomerTree.Query_oByID(_EditTypeID.ToString());
                 if (oCustomerTree != null)
                 {
                     txt_名称.Text = oCustomerTree.名称;
@@ -98,7 +98,7 @@ namespace Common
 
                 // The sequence number comes from the highest 序号 in the whole table, not just under
                 // this parent, plus one; an empty table starts at 1.
-                oCustomerTree = (o_CustomerTree)biz_CustomerTree.Query_oByCond("order by 序号 desc");
+                oCustomerTree = biz_CustomerTree.Query_oByCond("order by 序号 desc");
                 if (oCustomerTree != null)
                 {
                     _oCustomerTree.序号 = oCustomerTree.序号 + 1;
@@ -121,7 +121,7 @@ namespace Common
                     return;
                 }
 
-                _oCustomerTree = (o_CustomerTree)biz_CustomerTree.Query_oByID(_EditTypeID.ToString());
+                _oCustomerTree = biz_CustomerTree.Query_oByID(_EditTypeID.ToString());
                 _oCustomerTree.名称 = txt_名称.Text;
             }
 

@@ -33,7 +33,7 @@ namespace Common
             if (_oGoodsBili_上级 != null)
             {
                 chk_设置上级商品.Checked = true;
-                refresh_上级品名列表((string)oGoods.品名, oGoods.商品ID);
+                refresh_上级品名列表(oGoods.品名, oGoods.商品ID);
                 cb_选择上级商品.SelectedValue = _oGoodsBili_上级.上级ID;
 
                 int int_上级商品ID = _oGoodsBili_上级.上级ID;
@@ -58,7 +58,7 @@ namespace Common
             if (_oGoodsBili_下级 != null)
             {
                 chk_设置下级商品.Checked = true;
-                refresh_下级品名列表((string)oGoods.品名, oGoods.商品ID);
+                refresh_下级品名列表(oGoods.品名, oGoods.商品ID);
                 cb_选择下级商品.SelectedValue = _oGoodsBili_下级.下级ID;
 
                 int int_下级商品ID = _oGoodsBili_下级.下级ID;

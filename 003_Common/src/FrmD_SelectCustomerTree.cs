@@ -122,7 +122,7 @@ namespace Common
             {
                 // The first argument is passed as a code that never occurs in the tree; an empty
                 // result means nothing was ticked and the dialog stays open.
-                _CustomerTreeNums = (String)tree_Menu.GetSelectSQL("不会出现的分类编号", _is优化返回值);
+                _CustomerTreeNums = tree_Menu.GetSelectSQL("不会出现的分类编号", _is优化返回值);
 
                 if (_CustomerTreeNums == "")
                 {
@@ -145,7 +145,7 @@ namespace Common
                 }
 
                 _oCustomerTree = (o_CustomerTree)tree_Menu.SelectedNode.Tag;
-                _CustomerTreeName = (String)tree_Menu.getFullPathName(tree_Menu.SelectedNode);
+                _CustomerTreeName = tree_Menu.getFullPathName(tree_Menu.SelectedNode);
             }
 
 

@@ -323,7 +323,7 @@ namespace Common
             string text = this.dgv_Goods.SelectedRows[0].Cells[GetString(5602)].Value.ToString();
             // The lookup key is built from the selected goods ID followed by the unit ID.
             string str2 = string.Concat(GetString(42668), text, GetString(42686), this.Get单位ID(this._rule).ToString());
-            o_HistoryPrice _price = (o_HistoryPrice)this.Get历史价格(str2);
+            o_HistoryPrice _price = this.Get历史价格(str2);
             this.txt_历史价.Text = (_price == null) ? "" : string.Concat(GetString(42710), this.Get历史单价(_price).ToString(GetString(13024)), GetString(42722), this.Get历史日期(_price).ToString(GetString(3532)));
             this.txt_历史价.Visible = true;
         }

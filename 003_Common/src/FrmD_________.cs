@@ -43,7 +43,7 @@ namespace Common
             txt_日期.Text = _票账信息._日期;
 
             // An empty or null warehouse name shows a placeholder instead of a blank.
-            lb_仓库信息.Text = "来自仓库：" + (string.IsNullOrEmpty((string)_票账信息._仓库信息) ? "未指定仓库" : (string)_票账信息._仓库信息);
+            lb_仓库信息.Text = "来自仓库：" + (string.IsNullOrEmpty(_票账信息._仓库信息) ? "未指定仓库" : _票账信息._仓库信息);
 
             txt_备注信息.Text = _票账信息._备注信息;
 

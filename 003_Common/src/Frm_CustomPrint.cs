@@ -414,7 +414,7 @@ namespace Common
         {
             try
             {
-                ((grproLib.IGRSubReport)_GridppReport.ControlByName(str_子报表名称).AsSubReport).Report = frm_SubReport.GridppReport;
+                _GridppReport.ControlByName(str_子报表名称).AsSubReport.Report = frm_SubReport.GridppReport;
             }
             catch (Exception)
             {
@@ -436,25 +436,25 @@ namespace Common
 
             try
             {
-                gpControl = (grproLib.IGRControl)_GridppReport.ControlByName("sta单位名称");
+                gpControl = _GridppReport.ControlByName("sta单位名称");
 
                 if (gpControl != null)
                 {
-                    ((grproLib.IGRStaticBox)gpControl.AsStaticBox).Text = Frame.global_Set.printCompanyName + _TagName;
+                    gpControl.AsStaticBox.Text = Frame.global_Set.printCompanyName + _TagName;
                 }
 
-                gpControl = (grproLib.IGRControl)_GridppReport.ControlByName("并底栏单位名称");
+                gpControl = _GridppReport.ControlByName("并底栏单位名称");
 
                 if (gpControl != null)
                 {
-                    ((grproLib.IGRStaticBox)gpControl.AsStaticBox).Text = "";
+                    gpControl.AsStaticBox.Text = "";
                 }
 
-                gpControl = (grproLib.IGRControl)_GridppReport.ControlByName("sta票据号");
+                gpControl = _GridppReport.ControlByName("sta票据号");
 
                 if (gpControl != null)
                 {
-                    (gpControl.AsStaticBox).Text = _TagName;
+                    gpControl.AsStaticBox.Text = _TagName;
                 }
             }
             catch (Exception)
@@ -495,7 +495,7 @@ namespace Common
                 {
                     try
                     {
-                        ((grproLib.IGRStaticBox)_GridppReport.ControlByName(g.Key).AsStaticBox).Text = g.Value;
+                        _GridppReport.ControlByName(g.Key).AsStaticBox.Text = g.Value;
                     }
                     catch (Exception)
                     {
@@ -540,7 +540,7 @@ namespace Common
             sqlWhere = this.magicQuery1.getWhere();
             compareCondition = this.magicQuery1.getHaving();
 
-            str_明细网格sql = ((Parameters.o_CustomReport)_oCustomReport).明细网格sql;
+            str_明细网格sql = _oCustomReport.明细网格sql;
 
             // 日期条件
             str_明细网格sql = str_明细网格sql.Replace("{pass_basDateb}", dtp_日期._BeginDate.ToString("yyyy-MM-dd"));
@@ -555,7 +555,7 @@ namespace Common
 
             fill_From_SQL(str_明细网格sql);
 
-            string str_参数sql = ((Parameters.o_CustomReport)_oCustomReport).参数sql;
+            string str_参数sql = _oCustomReport.参数sql;
 
             str_参数sql = str_参数sql.Replace("{pass_basDateb}", dtp_日期._BeginDate.ToString("yyyy-MM-dd"));
             str_参数sql = str_参数sql.Replace("{pass_basDatee}", dtp_日期._EndDate.ToString("yyyy-MM-dd"));

@@ -49,7 +49,7 @@ namespace Common
         {
             // With no operator record the screen stays empty. The list code reads _oOperator, so
             // it must not run in that case.
-            _oOperator = (o_Operator)biz_Operator.Query_oByID(global_Set.sNowOperatorID);
+            _oOperator = biz_Operator.Query_oByID(global_Set.sNowOperatorID);
             if (_oOperator == null)
             {
                 MessageBox.Show("用户账号信息错误。");
@@ -65,10 +65,10 @@ namespace Common
         {
             Image img;
             imageListMain.ColorDepth = System.Windows.Forms.ColorDepth.Depth32Bit;
-            img = (Image)CommonBiz.GetImageResource("报表管理_32.png");
+            img = CommonBiz.GetImageResource("报表管理_32.png");
             imageListMain.Images.Add("报表管理_32.png", img);
 
-            img = (Image)CommonBiz.GetImageResource("Normal_32.png");
+            img = CommonBiz.GetImageResource("Normal_32.png");
             imageListMain.Images.Add("Normal_32.png", img);
         }
 
@@ -93,7 +93,7 @@ namespace Common
             }
             if (ids.Count == 0)
                 return;
-            os_CustomReport os = (os_CustomReport)biz_CustomReport.Query_osByCond("ReportID in (" + string.Join(",", ids.ToArray()) + ")");
+            os_CustomReport os = biz_CustomReport.Query_osByCond("ReportID in (" + string.Join(",", ids.ToArray()) + ")");
             if (os == null || os.objs.Length == 0)
                 return;
 
@@ -252,7 +252,7 @@ namespace Common
         {
             // The operator is reloaded so that changes to its assigned reports show without
             // reopening the screen.
-            _oOperator = (o_Operator)biz_Operator.Query_oByID(global_Set.sNowOperatorID);
+            _oOperator = biz_Operator.Query_oByID(global_Set.sNowOperatorID);
             if (_oOperator == null)
             {
                 MessageBox.Show("用户账号信息错误。");
@@ -421,7 +421,7 @@ namespace Common
         /// </summary>
         private string do_上传报表到服务器(int int_ReportID)
         {
-            o_CustomReport os = (o_CustomReport)biz_CustomReport.Query_oByID(int_ReportID.ToString());
+            o_CustomReport os = biz_CustomReport.Query_oByID(int_ReportID.ToString());
             if (os == null)
             {
                 return "参考的报表范例错误" + int_ReportID;

@@ -468,7 +468,7 @@ namespace Common
             string[] noShowCols = _NoShowColumns.Split(',');
             for (int i = 0; i < noShowCols.Length; i++)
             {
-                curColName = (string)noShowCols[i];
+                curColName = noShowCols[i];
                 if (columnName.Equals(curColName))
                 {
                     return false;
@@ -763,7 +763,7 @@ namespace Common
                 return;
             }
 
-            mSt_Name = (string)((ToolStripMenuItem)sender).Text;
+            mSt_Name = ((ToolStripMenuItem)sender).Text;
 
             // The row and column come from the last right-click stored by dgv_CellMouseDown, not
             // from CurrentCell.

@@ -601,7 +601,7 @@ namespace Common
             {
                 try
                 {
-                    IGRColumn TmpColumn = (grproLib.IGRColumn)_GridppReport_Using.DetailGrid.Columns[num];
+                    IGRColumn TmpColumn = _GridppReport_Using.DetailGrid.Columns[num];
                     if (TmpColumn.Visible)
                     {
                         tmpField = _GridppReport_Using.FieldByName(TmpColumn.Name);
@@ -809,8 +809,8 @@ namespace Common
             {
                 return;
             }
-            str_操作符类型 = (string)((System.Windows.Forms.ToolStripMenuItem)sender).Text;
-            tmpColumn = (grproLib.IGRColumn)this._GridppReport_Using.ColumnByName(this._DisplayViewer_Using.SelColumnName);
+            str_操作符类型 = ((System.Windows.Forms.ToolStripMenuItem)sender).Text;
+            tmpColumn = this._GridppReport_Using.ColumnByName(this._DisplayViewer_Using.SelColumnName);
             if (tmpColumn == null)
             {
                 return;

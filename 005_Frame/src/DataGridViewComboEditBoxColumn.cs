@@ -41,7 +41,7 @@ namespace Frame
         public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
         {
             base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
-            DataGridView DataGridView = (DataGridView)this.DataGridView;
+            DataGridView DataGridView = this.DataGridView;
             ComboBox CB_Editing = (ComboBox)DataGridView.EditingControl;
             if (CB_Editing != null)
             {
@@ -95,7 +95,7 @@ namespace Frame
         private void comboBox_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
             System.Windows.Forms.DataGridViewComboBoxEditingControl cbCtrl = (System.Windows.Forms.DataGridViewComboBoxEditingControl)sender;
-            System.Windows.Forms.DataGridView TheGrid = (System.Windows.Forms.DataGridView)cbCtrl.EditingControlDataGridView;
+            System.Windows.Forms.DataGridView TheGrid = cbCtrl.EditingControlDataGridView;
             string newValue = cbCtrl.Text; //new value entered by user
             if ((newValue != null) && !String.Equals(newValue.Trim(), String.Empty))
             {

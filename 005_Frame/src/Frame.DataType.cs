@@ -24,12 +24,12 @@ namespace Frame
             // DBNull is detected by its full type name rather than a type test; database nulls
             // convert to 0 rather than throwing.
             String strSource = obj1.GetType().ToString(); //读取数据类型
-            if ((String)strSource == "System.DBNull")
+            if (strSource == "System.DBNull")
             {
                 return 0; 
             }
 
-            if ((String)obj1.ToString() == "")
+            if (obj1.ToString() == "")
             {
                 return 0; 
             }
@@ -39,7 +39,7 @@ namespace Frame
             {
                 // Parsing uses the current culture, so the decimal separator depends on the
                 // machine's regional settings; any parse failure, including overflow, yields 0.
-                dValue = decimal.Parse((String)obj1.ToString());
+                dValue = decimal.Parse(obj1.ToString());
             }
             catch
             {
@@ -61,12 +61,12 @@ namespace Frame
                 return 0; 
             }
             String strSource = obj1.GetType().ToString(); //读取数据类型
-            if ((String)strSource == "System.DBNull")
+            if (strSource == "System.DBNull")
             {
                 return 0; 
             }
 
-            if ((String)obj1.ToString() == "")
+            if (obj1.ToString() == "")
             {
                 return 0; 
             }
@@ -76,7 +76,7 @@ namespace Frame
             {
                 // Text with a fractional part, such as "3.5", fails int.Parse and yields 0 rather
                 // than being truncated.
-                iValue = int.Parse((String)obj1.ToString());
+                iValue = int.Parse(obj1.ToString());
             }
             catch
             {
@@ -100,7 +100,7 @@ namespace Frame
             {
                 // Unlike the numeric converters, DBNull is not special-cased and becomes its own
                 // ToString text.
-                return (String)obj1.ToString();
+                return obj1.ToString();
             }
             catch
             {
@@ -134,7 +134,7 @@ namespace Frame
             }
             try
             {
-                decimal dValue = decimal.Parse((String)obj1.ToString());
+                decimal dValue = decimal.Parse(obj1.ToString());
 
                 return dValue.ToString(strFormat);
             }

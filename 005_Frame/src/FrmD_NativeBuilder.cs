@@ -149,7 +149,7 @@ namespace Frame
             // used in its place.
             if (control2.Name == "" && control2.GetType() == typeof(DataGridViewTextBoxEditingControl))
             {
-                control2 = (Control)control.Parent.Parent;
+                control2 = control.Parent.Parent;
             }
             if (control2.Name == "")
             {

@@ -205,7 +205,7 @@ namespace Frame
             {
                 // A saved edit stays on the same row. A saved addition jumps to the last row,
                 // which assumes the new record sorts last.
-                Load_AllData((int)iNowPoint_base);
+                Load_AllData(iNowPoint_base);
                 return;
             }
             Load_AllData(-1);
@@ -310,7 +310,7 @@ namespace Frame
         {
             Control c;
 
-            c = (System.Windows.Forms.Control)this.ActiveControl;
+            c = this.ActiveControl;
             // Arrow navigation works only when the focused control is a direct child of
             // panel_Edit. Controls nested deeper, and the grid or search box, are ignored.
             if (!panel_Edit.Controls.Contains(c)) { return; }

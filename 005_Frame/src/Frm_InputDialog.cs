@@ -61,7 +61,7 @@ namespace Frame
         {
             // returnText doubles as input and output: the caller's value is shown on load and
             // replaced here only on OK.
-            returnText = (string)this.txt_returnText.Text;
+            returnText = this.txt_returnText.Text;
                 this.DialogResult = DialogResult.OK;   //返回值保存           
                 this.Close();                          //关闭弹出窗口体         
         }

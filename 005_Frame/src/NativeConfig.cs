@@ -513,7 +513,7 @@ namespace Frame
 
         public String getStepControlName(XmlNode xmlNode)
         {
-            return (String)xmlNode.Attributes["contrlName"].Value;
+            return xmlNode.Attributes["contrlName"].Value;
         }
 
         /// <summary>
@@ -525,7 +525,7 @@ namespace Frame
             {
                 return null;
             }
-            return (String)xmlNode.Attributes["colName"].Value;
+            return xmlNode.Attributes["colName"].Value;
         }
 
         /// <summary>
@@ -568,7 +568,7 @@ namespace Frame
             {
                 return "";
             }
-            return (String)xmlNode.SelectNodes("description")[0].InnerText;
+            return xmlNode.SelectNodes("description")[0].InnerText;
         }
 
         public bool isSetValue(XmlNode xmlNode)
@@ -595,7 +595,7 @@ namespace Frame
             {
                 return "";
             }
-            String returnValue = (String)xmlNode.SelectNodes("event")[0].Attributes["eventType"].Value;
+            String returnValue = xmlNode.SelectNodes("event")[0].Attributes["eventType"].Value;
             return returnValue;
         }
 
@@ -618,7 +618,7 @@ namespace Frame
             {
                 return "";
             }
-            String returnValue = (String)xmlNode.SelectNodes("setValue")[0].Attributes["property"].Value;
+            String returnValue = xmlNode.SelectNodes("setValue")[0].Attributes["property"].Value;
             return returnValue;
         }
 
@@ -628,7 +628,7 @@ namespace Frame
             {
                 return "";
             }
-            String returnValue = (String)xmlNode.SelectNodes("setValue")[0].Attributes["value"].Value;
+            String returnValue = xmlNode.SelectNodes("setValue")[0].Attributes["value"].Value;
             return returnValue;
         }
 

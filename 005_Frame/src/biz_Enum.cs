@@ -93,7 +93,7 @@ namespace Frame
                 return;
             }
 
-            objs = (os_Enum)QueryAll(myType);
+            objs = QueryAll(myType);
             if (objs == null)
             {
                 ((System.Windows.Forms.ComboBox)obj).DataSource = null;

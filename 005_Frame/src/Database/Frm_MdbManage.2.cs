@@ -36,7 +36,7 @@ namespace Frame.Database
                     // everything from the last dot, compared case-insensitively. For example,
                     // "D:\\Data\\Book1.MDB" gives "Book1.MDB" and is accepted, while a name with
                     // no dot is skipped.
-                    nameOnly = (string)strTemp.Substring(strTemp.LastIndexOf('\\') + 1);
+                    nameOnly = strTemp.Substring(strTemp.LastIndexOf('\\') + 1);
                     if (nameOnly.LastIndexOf('.') < 0)
                     {
                         continue;
@@ -47,7 +47,7 @@ namespace Frame.Database
                         // are filled here.
                         dgv_帐套.Rows.Add();
                         //去掉.mdb
-                        nameNo = (string)nameOnly.ToString().Substring(0, nameOnly.LastIndexOf('.'));
+                        nameNo = nameOnly.ToString().Substring(0, nameOnly.LastIndexOf('.'));
                         cb_数据库_备份还原.Items.Add(nameNo);
                         cb_数据库_U盘备份还原.Items.Add(nameNo);
                     }
@@ -79,7 +79,7 @@ namespace Frame.Database
             string nameNo = "";
             String strTemp;
             strArray = "";
-            strArrayMdbs = (string[])Directory.GetFiles(db_Path);
+            strArrayMdbs = Directory.GetFiles(db_Path);
             if (strArrayMdbs != null)
             {
                 if (strArrayMdbs.Length > 0)
@@ -88,7 +88,7 @@ namespace Frame.Database
                     for (int i = 0; i < strArrayMdbs.Length; i++)
                     {
                         strTemp = strArrayMdbs[i];
-                        nameOnly = (string)strTemp.Substring(strTemp.LastIndexOf('\\') + 1);
+                        nameOnly = strTemp.Substring(strTemp.LastIndexOf('\\') + 1);
                         if (nameOnly.LastIndexOf('.') < 0)
                         {
                             continue;
@@ -96,12 +96,12 @@ namespace Frame.Database
                         if (nameOnly.Substring(nameOnly.LastIndexOf('.')).ToLower() == ".mdb")
                         {
                             //去掉.mdb
-                            nameNo = (string)nameOnly.ToString().Substring(0, nameOnly.LastIndexOf('.'));
+                            nameNo = nameOnly.ToString().Substring(0, nameOnly.LastIndexOf('.'));
                             // Names are joined with leading commas, then trimmed and split. For
                             // example, files A.mdb and B.mdb give ",A,B", which becomes "A,B" and
                             // then {"A","B"}. A set name that itself contains a comma is split
                             // into two entries.
-                            strArray = (string)strArray + "," + nameNo;
+                            strArray = strArray + "," + nameNo;
                         }
                     }
                 }

@@ -47,13 +47,13 @@ namespace Frame.Database
         {
             // This is a static setting, so it applies to every control in the process, not only to
             // this form.
-            Control.CheckForIllegalCrossThreadCalls = (bool)c;
+            Control.CheckForIllegalCrossThreadCalls = c;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetAutoGenerateColumns(object c, bool e)
         {
-            ((DataGridView)c).AutoGenerateColumns = (bool)e;
+            ((DataGridView)c).AutoGenerateColumns = e;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -116,7 +116,7 @@ namespace Frame.Database
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetTabItemVisible(object c, bool e)
         {
-            ((TabItem)c).Visible = (bool)e;
+            ((TabItem)c).Visible = e;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -128,7 +128,7 @@ namespace Frame.Database
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetEnabled(object c, bool e)
         {
-            ((Control)c).Enabled = (bool)e;
+            ((Control)c).Enabled = e;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -274,7 +274,7 @@ namespace Frame.Database
         {
             // Returns -1 when the character is absent, and SubstringFrom(-1) then throws. For
             // "a.mdb", '.' is at 1, Substring(1) gives ".mdb", and ToUpper makes it ".MDB".
-            return ((string)c).LastIndexOf((char)e);
+            return ((string)c).LastIndexOf(e);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -300,7 +300,7 @@ namespace Frame.Database
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetRowAt(object c, int e)
         {
-            return ((DataGridViewRowCollection)c)[(int)e];
+            return ((DataGridViewRowCollection)c)[e];
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -356,7 +356,7 @@ namespace Frame.Database
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int AddComboItem(object c, object e)
         {
-            return ((ComboBox.ObjectCollection)c).Add((object)e);
+            return ((ComboBox.ObjectCollection)c).Add(e);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -442,7 +442,7 @@ namespace Frame.Database
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetSelectedRowAt(object c, int e)
         {
-            return ((DataGridViewSelectedRowCollection)c)[(int)e];
+            return ((DataGridViewSelectedRowCollection)c)[e];
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -454,7 +454,7 @@ namespace Frame.Database
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetCellAt(object c, int e)
         {
-            return ((DataGridViewCellCollection)c)[(int)e];
+            return ((DataGridViewCellCollection)c)[e];
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -522,7 +522,7 @@ namespace Frame.Database
         internal static void ExitEnvironment(int c)
         {
             // Ends the whole process with the given code; nothing after this call runs.
-            Environment.Exit((int)c);
+            Environment.Exit(c);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -562,7 +562,7 @@ namespace Frame.Database
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetSelectedIndex(object c, int e)
         {
-            ((ListControl)c).SelectedIndex = (int)e;
+            ((ListControl)c).SelectedIndex = e;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -607,7 +607,7 @@ namespace Frame.Database
         internal static void Sleep(int c)
         {
             // On the UI thread this blocks painting and input for the whole interval.
-            Thread.Sleep((int)c);
+            Thread.Sleep(c);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -637,13 +637,13 @@ namespace Frame.Database
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetFilterIndex(object c, int e)
         {
-            ((FileDialog)c).FilterIndex = (int)e;
+            ((FileDialog)c).FilterIndex = e;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetRestoreDirectory(object c, bool e)
         {
-            ((FileDialog)c).RestoreDirectory = (bool)e;
+            ((FileDialog)c).RestoreDirectory = e;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -693,7 +693,7 @@ namespace Frame.Database
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void RunWorkerAsyncWithArgument(object c, object e)
         {
-            ((BackgroundWorker)c).RunWorkerAsync((object)e);
+            ((BackgroundWorker)c).RunWorkerAsync(e);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -705,7 +705,7 @@ namespace Frame.Database
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int IntFromObject(object c)
         {
-            return DataType.int_from_obj((object)c);
+            return DataType.int_from_obj(c);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -727,7 +727,7 @@ namespace Frame.Database
         {
             // The flag decides whether an existing target is overwritten; when false, an existing
             // file throws IOException.
-            File.Copy((string)c, (string)e, (bool)g);
+            File.Copy((string)c, (string)e, g);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -751,19 +751,19 @@ namespace Frame.Database
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetUseShellExecute(object c, bool e)
         {
-            ((ProcessStartInfo)c).UseShellExecute = (bool)e;
+            ((ProcessStartInfo)c).UseShellExecute = e;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetRedirectStandardInput(object c, bool e)
         {
-            ((ProcessStartInfo)c).RedirectStandardInput = (bool)e;
+            ((ProcessStartInfo)c).RedirectStandardInput = e;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetRedirectStandardOutput(object c, bool e)
         {
-            ((ProcessStartInfo)c).RedirectStandardOutput = (bool)e;
+            ((ProcessStartInfo)c).RedirectStandardOutput = e;
         }
         #endregion
 

@@ -210,7 +210,7 @@ namespace Frame.Database
             _conMsg.sServerName = txt_主机名称.Text;
             _conMsg.sLoginName = txt_数据库用户名.Text;
             _conMsg.sPassword = txt_数据库密码.Text;
-            _conMsg.sIniDataBase = (string)"";
+            _conMsg.sIniDataBase = "";
 
             _conMsg.str_新海账号 = txt_客户端_输入账号.Text;
             _conMsg.str_新海密码 = txt_客户端_输入密码.Text;

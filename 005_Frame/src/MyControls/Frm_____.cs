@@ -90,7 +90,7 @@ namespace Frame.MyControls
             }
 
             //按统计条件排序，否则易出bug
-            DataView dv = (DataView)dt_源.DefaultView;
+            DataView dv = dt_源.DefaultView;
             for (i = 0; i < str_统计条件.Length ; i++)
             {
                 if (i == 0)

@@ -176,7 +176,7 @@ namespace Frame.MyControls
                 // flag is read with the same numeric meaning that SaveSetting writes for 单列排序.
                 iMyFlag = CommonX.LoadReg(strItemName, CommonX.SaveRegValue4_单列排序, strArrColumnName[i], 0);//得到升序降序
                 if (iMyFlag == 0) continue;
-                System.Windows.Forms.DataGridViewColumn MyColumn = (DataGridViewColumn)_dgv_Using.Columns[strArrColumnName[i]];//得到此列
+                System.Windows.Forms.DataGridViewColumn MyColumn = _dgv_Using.Columns[strArrColumnName[i]];//得到此列
                 System.ComponentModel.ListSortDirection MyListSortDirection;
                 if (iMyFlag == 1)
                 {
@@ -460,7 +460,7 @@ namespace Frame.MyControls
         }
         private bool toExcel()
         {
-            string strFileName = (string)dialog_SaveExcel.FileName;
+            string strFileName = dialog_SaveExcel.FileName;
             // Returns false on any failure, and the caller reports every such failure as Office
             // not being installed.
             return dgvToExcel.writeExcelFile(_dgv_Using, strFileName, _Caption, "");
@@ -495,7 +495,7 @@ namespace Frame.MyControls
             {
                 for (int i = 0; i < dgv_Using.Columns.Count; i++)
                 {
-                    strArrColumnName[i] = (string)dgv_Using.Columns[i].Name;
+                    strArrColumnName[i] = dgv_Using.Columns[i].Name;
                     // Writing stops at the first failed write, and values already written stay in
                     // place. A visible column is stored as 1, a hidden one as 0.
                     if (CommonX.SaveReg(strItemName, functionName, strArrColumnName[i],
@@ -516,7 +516,7 @@ namespace Frame.MyControls
 
                 for (int i = 0; i < dgv_Using.Columns.Count; i++)
                 {
-                    strArrColumnName[i] = (string)dgv_Using.Columns[i].Name;
+                    strArrColumnName[i] = dgv_Using.Columns[i].Name;
                     if (CommonX.SaveReg(strItemName, functionName, strArrColumnName[i], dgv_Using.Columns[strArrColumnName[i]].Width) == false)
                     {
                         return false;
@@ -527,7 +527,7 @@ namespace Frame.MyControls
             {
                 for (int i = 0; i < dgv_Using.Columns.Count; i++)
                 {
-                    strArrColumnName[i] = (string)dgv_Using.Columns[i].Name;
+                    strArrColumnName[i] = dgv_Using.Columns[i].Name;
                     if (CommonX.SaveReg(strItemName, functionName, strArrColumnName[i], dgv_Using.Columns[strArrColumnName[i]].DisplayIndex) == false)
                     {
                         return false;
@@ -539,7 +539,7 @@ namespace Frame.MyControls
                 int intSortFlag;
                 for (int i = 0; i < dgv_Using.Columns.Count; i++)
                 {
-                    strArrColumnName[i] = (string)dgv_Using.Columns[i].Name;
+                    strArrColumnName[i] = dgv_Using.Columns[i].Name;
                     intSortFlag = 0;
                     // Only the grid's SortedColumn gets a nonzero flag: 1 for ascending, -1 for
                     // descending. Every other column is written as 0, which clears any sort saved
@@ -588,7 +588,7 @@ namespace Frame.MyControls
             string[] strArrOrder = new string[dgv_Using.Columns.Count]; //按列次序存放列名
             for (int i = 0; i < dgv_Using.Columns.Count; i++)
             {
-                strArrColumnName[i] = (string)dgv_Using.Columns[i].Name;
+                strArrColumnName[i] = dgv_Using.Columns[i].Name;
 
                 //显隐控制
                 tmpInt =
