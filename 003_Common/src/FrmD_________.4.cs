@@ -246,8 +246,7 @@ namespace Common
             // The stream is left open because an Image from FromStream needs its stream for the
             // image's lifetime.
             MemoryStream ms = new MemoryStream(myByte);
-            Image myRetiamge = System.Drawing.Image.FromStream(ms);
-            return myRetiamge;
+            return System.Drawing.Image.FromStream(ms);
         }
         #region 确定
         private void btn_Ok_Click(object sender, EventArgs e)

@@ -50,8 +50,7 @@ namespace Frame
         public static DateTime getFirstDate(DateTime dtTmp)
         {
             // The time part is always set to midnight.
-            DateTime dt = new DateTime(dtTmp.Year, dtTmp.Month, 1, 0, 0, 0, 0);
-            return dt;
+            return new DateTime(dtTmp.Year, dtTmp.Month, 1, 0, 0, 0, 0);
 
         }
         /// <summary>

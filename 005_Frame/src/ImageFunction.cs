@@ -215,8 +215,7 @@ namespace Frame
         public static System.Drawing.Image Get_缩略图(System.Drawing.Image imgSource, System.Drawing.Size outSize)
         {
             // The image is stretched to exactly outSize, so the aspect ratio is not kept.
-            Image img = imgSource.GetThumbnailImage(outSize.Width, outSize.Height, null, IntPtr.Zero);
-            return img;
+            return imgSource.GetThumbnailImage(outSize.Width, outSize.Height, null, IntPtr.Zero);
         }
 
 

@@ -220,8 +220,7 @@ namespace Frame
             // The pattern is anchored, so the whole string must hold only letters, digits or
             // underscores, one of them a letter or underscore. For example, "1a" passes, "a-b" does not.
             string demo = "^[0-9_a-zA-Z]*[_a-zA-Z][0-9_a-zA-Z]*$";
-            bool isvalid = System.Text.RegularExpressions.Regex.IsMatch(str_Value, demo);
-            return isvalid;
+            return System.Text.RegularExpressions.Regex.IsMatch(str_Value, demo);
         }
 
         /// <summary>
@@ -236,8 +235,7 @@ namespace Frame
             // drive letter, one separator, at least one name char and a ".bak" ending. For
             // example, @"C:\data\x.bak" passes.
             string demo = @"^[a-zA-Z]:[/\x5c]{1}[\w|/|\x5c][\w/\x5c]*\.bak$";
-            bool isvalid = System.Text.RegularExpressions.Regex.IsMatch(str_Value, demo);
-            return isvalid;
+            return System.Text.RegularExpressions.Regex.IsMatch(str_Value, demo);
         }
 
         #endregion

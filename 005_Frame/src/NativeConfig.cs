@@ -595,8 +595,7 @@ namespace Frame
             {
                 return "";
             }
-            String returnValue = xmlNode.SelectNodes("event")[0].Attributes["eventType"].Value;
-            return returnValue;
+            return xmlNode.SelectNodes("event")[0].Attributes["eventType"].Value;
         }
 
         /// <summary>
@@ -618,8 +617,7 @@ namespace Frame
             {
                 return "";
             }
-            String returnValue = xmlNode.SelectNodes("setValue")[0].Attributes["property"].Value;
-            return returnValue;
+            return xmlNode.SelectNodes("setValue")[0].Attributes["property"].Value;
         }
 
         public String getSetValueValue(XmlNode xmlNode) 
@@ -628,8 +626,7 @@ namespace Frame
             {
                 return "";
             }
-            String returnValue = xmlNode.SelectNodes("setValue")[0].Attributes["value"].Value;
-            return returnValue;
+            return xmlNode.SelectNodes("setValue")[0].Attributes["value"].Value;
         }
 
        

@@ -45,8 +45,7 @@ namespace Frame
         //      取得指定枚举集合的成员数
         public static int GetCount(Type myType)
         {
-            int count = Enum.GetValues(myType).Length;
-            return count;
+            return Enum.GetValues(myType).Length;
         }
 
 

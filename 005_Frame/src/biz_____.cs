@@ -55,8 +55,7 @@ namespace Frame
 		private static API_WxPay get_微信API实例化()
 		{
 			string text = new SymmetryCrypt().DecryptString(global_Set.payment.wx_开发者支付秘钥);
-			API_WxPay result = new API_WxPay(global_Set.payment.wx_开发者AppID, global_Set.payment.wx_开发者商户号, text, global_Set.payment.wx_子商户商户号);
-			return result;
+			return new API_WxPay(global_Set.payment.wx_开发者AppID, global_Set.payment.wx_开发者商户号, text, global_Set.payment.wx_子商户商户号);
 		}
 
 		private static API_alipay get_支付宝API实例化()
