@@ -22,12 +22,12 @@ namespace Frame.Database
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void backgroundWorker_备份_DoWork(object sender, DoWorkEventArgs e)
         {
-            string text1;
+            string str_错误信息;
             // The flag is cleared first, so only an empty result string from the helper marks
             // success; _isShow is set false on every path, which ends the caller's wait.
             this._is备份还原成功 = false;
-            text1 = DBCommonObject.BackupAccess(this._SourcePath, this._TargetPath);
-            if (text1 == "")
+            str_错误信息 = DBCommonObject.BackupAccess(this._SourcePath, this._TargetPath);
+            if (str_错误信息 == "")
             {
                 this._is备份还原成功 = true;
             }
@@ -37,10 +37,10 @@ namespace Frame.Database
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void backgroundWorker_还原_DoWork(object sender, DoWorkEventArgs e)
         {
-            string text1;
+            string str_错误信息;
             this._is备份还原成功 = false;
-            text1 = DBCommonObject.RecoverAccess(this._SourcePath, this._TargetPath);
-            if (text1 == "")
+            str_错误信息 = DBCommonObject.RecoverAccess(this._SourcePath, this._TargetPath);
+            if (str_错误信息 == "")
             {
                 this._is备份还原成功 = true;
             }
@@ -50,29 +50,29 @@ namespace Frame.Database
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void WndProc(ref Message m)
         {
-            string[] textArray1;
-            string text1;
+            string[] str_盘符列表;
+            string str_盘符;
             IntPtr ptr1;
-            int num1;
+            int int_事件;
             try
             {
                 if (m.Msg == WM_DEVICECHANGE)
                 {
                     ptr1 = m.WParam;
-                    num1 = ptr1.ToInt32();
-                    if (num1 == DBT_DEVICEARRIVAL)
+                    int_事件 = ptr1.ToInt32();
+                    if (int_事件 == DBT_DEVICEARRIVAL)
                     {
-                        textArray1 = Environment.GetLogicalDrives();
+                        str_盘符列表 = Environment.GetLogicalDrives();
                         // Only the last entry of the logical drive list is taken as the new drive,
                         // which assumes the arrival got the highest letter.
-                        text1 = textArray1[textArray1.Length - 1];
-                        if (!this._list_U盘列表.Contains(text1))
+                        str_盘符 = str_盘符列表[str_盘符列表.Length - 1];
+                        if (!this._list_U盘列表.Contains(str_盘符))
                         {
-                            this._list_U盘列表.Add(text1);
+                            this._list_U盘列表.Add(str_盘符);
                         }
                         this.btn_刷新U盘列表.PerformClick();
                     }
-                    else if (num1 == DBT_DEVICEREMOVECOMPLETE)
+                    else if (int_事件 == DBT_DEVICEREMOVECOMPLETE)
                     {
                         this.btn_刷新U盘列表.PerformClick();
                     }
@@ -93,7 +93,7 @@ namespace Frame.Database
         private void btn_刷新_Click(object sender, EventArgs e)
         {
             Frm_进度条 条1;
-            int num1;
+            int int_进度;
             // A second click while a refresh is running is ignored, so only one worker run exists
             // at a time.
             if (this.backgroundWorker_刷新云备份.IsBusy)
@@ -107,19 +107,19 @@ namespace Frame.Database
             条1._str_标题 = global_Set.未知6[740];
             条1.Show();
             this.backgroundWorker_刷新云备份.RunWorkerAsync();
-            num1 = 0;
+            int_进度 = 0;
             // Pumping messages here keeps the window responsive while the click handler waits; the
             // progress value climbs to 80 and then drops back to 30, so the bar keeps moving
             // without ever showing completion. Example: 29 steps at 200 ms reach 29, and step 80
             // resets to 30.
             while (this.backgroundWorker_刷新云备份.IsBusy)
             {
-                num1++;
-                if (num1 >= 80)
+                int_进度++;
+                if (int_进度 >= 80)
                 {
-                    num1 = 30;
+                    int_进度 = 30;
                 }
-                条1.AddValue(100, num1);
+                条1.AddValue(100, int_进度);
                 Thread.Sleep(200);
                 Application.DoEvents();
             }
@@ -142,9 +142,9 @@ namespace Frame.Database
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void btn_备份到云_Click(object sender, EventArgs e)
         {
-            string text1;
+            string str_帐套文件;
             Frm_进度条 条1;
-            int num1;
+            int int_进度;
             if (this.backgroundWorker_备份到云.IsBusy)
             {
                 return;
@@ -159,10 +159,10 @@ namespace Frame.Database
             }
             // The file path is built from the folder, the selected name and a fixed suffix, and
             // the send only starts if that file exists.
-            text1 = this._DBPath + this.cb_数据库_备份到云.Text + global_Set.未知6[439];
-            if (!File.Exists(text1))
+            str_帐套文件 = this._DBPath + this.cb_数据库_备份到云.Text + global_Set.未知6[439];
+            if (!File.Exists(str_帐套文件))
             {
-                MessageBox.Show(global_Set.未知6[737] + text1);
+                MessageBox.Show(global_Set.未知6[737] + str_帐套文件);
                 return;
             }
             if (MessageBox.Show(global_Set.未知6[739], global_Set.未知6[299], MessageBoxButtons.OKCancel) == DialogResult.Cancel)
@@ -175,16 +175,16 @@ namespace Frame.Database
             // The error text is reset before each send; an empty string after the worker finishes
             // counts as success.
             this._str_SendErr = "";
-            this.backgroundWorker_备份到云.RunWorkerAsync(text1);
-            num1 = 0;
+            this.backgroundWorker_备份到云.RunWorkerAsync(str_帐套文件);
+            int_进度 = 0;
             while (this.backgroundWorker_备份到云.IsBusy)
             {
-                num1++;
-                if (num1 >= 80)
+                int_进度++;
+                if (int_进度 >= 80)
                 {
-                    num1 = 30;
+                    int_进度 = 30;
                 }
-                条1.AddValue(100, num1);
+                条1.AddValue(100, int_进度);
                 Thread.Sleep(200);
                 Application.DoEvents();
             }
@@ -210,13 +210,13 @@ namespace Frame.Database
         private void btn_从云还原_Click(object sender, EventArgs e)
         {
             int num1;
-            string text1;
-            string text2;
-            string text3;
-            string text4;
-            string text5;
+            string str_解压文件;
+            string str_帐套文件;
+            string str_压缩文件;
+            string str_命令;
+            string str_错误信息;
             Frm_进度条 条1;
-            int num2;
+            int int_进度;
             if (this.dgv_备份到云.Rows.Count < 1)
             {
                 return;
@@ -237,29 +237,29 @@ namespace Frame.Database
             {
                 return;
             }
-            text2 = this._DBPath + this.cb_数据库_备份还原.Text + global_Set.未知6[439];
-            text3 = Application.StartupPath + global_Set.未知6[523];
-            text1 = Application.StartupPath + global_Set.未知6[318];
+            str_帐套文件 = this._DBPath + this.cb_数据库_备份还原.Text + global_Set.未知6[439];
+            str_压缩文件 = Application.StartupPath + global_Set.未知6[523];
+            str_解压文件 = Application.StartupPath + global_Set.未知6[318];
             // Any leftover download from an earlier run is deleted first, so the later existence
             // check reflects only this run's output.
-            if (File.Exists(text3))
+            if (File.Exists(str_压缩文件))
             {
-                File.Delete(text3);
+                File.Delete(str_压缩文件);
             }
             条1 = new Frm_进度条();
             条1._str_标题 = global_Set.未知6[723];
             条1.Show();
             this._str_ReceiveErr = "";
-            this.backgroundWorker_从云还原.RunWorkerAsync(text3);
-            num2 = 0;
+            this.backgroundWorker_从云还原.RunWorkerAsync(str_压缩文件);
+            int_进度 = 0;
             while (this.backgroundWorker_从云还原.IsBusy)
             {
-                num2++;
-                if (num2 >= 80)
+                int_进度++;
+                if (int_进度 >= 80)
                 {
-                    num2 = 30;
+                    int_进度 = 30;
                 }
-                条1.AddValue(100, num2);
+                条1.AddValue(100, int_进度);
                 Thread.Sleep(200);
                 Application.DoEvents();
             }
@@ -267,26 +267,26 @@ namespace Frame.Database
             条1 = null;
             // Unpacking runs synchronously on the UI thread after the download worker has
             // finished, and RunCmd blocks until the child process closes its output.
-            text4 = global_Set.未知6[524] + text3;
-            this.RunCmd(text4);
+            str_命令 = global_Set.未知6[524] + str_压缩文件;
+            this.RunCmd(str_命令);
             // Only the unpacked file's presence is checked; when it is missing, the selected
             // database is left untouched.
-            if (!File.Exists(text1))
+            if (!File.Exists(str_解压文件))
             {
                 MessageBox.Show(global_Set.未知6[733]);
                 return;
             }
-            text5 = DBCommonObject.RecoverAccess(text1, text2);
-            if (text5 != "")
+            str_错误信息 = DBCommonObject.RecoverAccess(str_解压文件, str_帐套文件);
+            if (str_错误信息 != "")
             {
-                MessageBox.Show(global_Set.未知6[704] + text5);
+                MessageBox.Show(global_Set.未知6[704] + str_错误信息);
                 return;
             }
             // The unpacked copy is deleted only after a successful restore, so a failed restore
             // leaves it in place for inspection.
-            if (File.Exists(text1))
+            if (File.Exists(str_解压文件))
             {
-                File.Delete(text1);
+                File.Delete(str_解压文件);
             }
             // Restoring the database the application is currently using ends the process after the
             // message, so the restored file is opened fresh on the next start.
@@ -304,19 +304,19 @@ namespace Frame.Database
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void Copy_RarExe()
         {
-            string text1;
-            string text2;
-            text1 = Application.StartupPath + global_Set.未知6[526];
-            text2 = Application.StartupPath + global_Set.未知6[527];
+            string str_源文件;
+            string str_目标文件;
+            str_源文件 = Application.StartupPath + global_Set.未知6[526];
+            str_目标文件 = Application.StartupPath + global_Set.未知6[527];
             // An existing target copy is never overwritten; the source is copied only when the
             // target is absent and the source exists.
-            if (File.Exists(text2))
+            if (File.Exists(str_目标文件))
             {
                 return;
             }
-            if (File.Exists(text1))
+            if (File.Exists(str_源文件))
             {
-                File.Copy(text1, text2, true);
+                File.Copy(str_源文件, str_目标文件, true);
             }
         }
 
