@@ -95,8 +95,8 @@ namespace Common
 
         private bool save_上级商品拆分比例()
         {
-            int num = Convert.ToInt32(cb_选择上级商品.SelectedValue);
-            Parameters.o_Goods _o_Goods = Parameters.biz_Goods.Query_oByID(num.ToString());
+            int int_上级商品ID = Convert.ToInt32(cb_选择上级商品.SelectedValue);
+            Parameters.o_Goods _o_Goods = Parameters.biz_Goods.Query_oByID(int_上级商品ID.ToString());
             // If the picked ID finds no product, a new one is built. It copies name, types,
             // barcode and cb_by from the current product and takes unit, specification and price
             // from the larger-package fields.
@@ -111,14 +111,14 @@ namespace Common
                 _o_Goods.条码 = _oGoods.条码;
                 _o_Goods.分类2ID = _oGoods.分类2ID;
                 _o_Goods.分类编号 = _oGoods.分类编号;
-                int num4 = 0;
-                // Add reports the new key through num4, and the ratio below is keyed on it.
-                if (!Parameters.biz_Goods.Add(_o_Goods, ref num4))
+                int int_新商品ID = 0;
+                // Add reports the new key through int_新商品ID, and the ratio below is keyed on it.
+                if (!Parameters.biz_Goods.Add(_o_Goods, ref int_新商品ID))
                 {
                     MessageBox.Show("新品名规格已经存在，不能拆分");
                     return false;
                 }
-                _o_Goods.商品ID = num4;
+                _o_Goods.商品ID = int_新商品ID;
             }
 
             // This looks up an existing ratio whose smaller side is the current product. It is
@@ -151,8 +151,8 @@ namespace Common
 
         private bool save_下级商品拆分比例()
         {
-            int num = Convert.ToInt32(cb_选择下级商品.SelectedValue);
-            Parameters.o_Goods _o_Goods = Parameters.biz_Goods.Query_oByID(num.ToString());
+            int int_下级商品ID = Convert.ToInt32(cb_选择下级商品.SelectedValue);
+            Parameters.o_Goods _o_Goods = Parameters.biz_Goods.Query_oByID(int_下级商品ID.ToString());
             // This mirrors the larger-package case, taking unit, specification and price from the
             // smaller-package fields.
             if (_o_Goods == null)
@@ -166,13 +166,13 @@ namespace Common
                 _o_Goods.零售价 = Frame.DataType.decimal_from_obj(txt_售价_下级商品.Text);
                 _o_Goods.条码 = _oGoods.条码;
                 _o_Goods.分类编号 = _oGoods.分类编号;
-                int num4 = 0;
-                if (!Parameters.biz_Goods.Add(_o_Goods, ref num4))
+                int int_新商品ID = 0;
+                if (!Parameters.biz_Goods.Add(_o_Goods, ref int_新商品ID))
                 {
                     MessageBox.Show("系统不允许，将未定稿的辅料转换为商品");
                     return false;
                 }
-                _o_Goods.商品ID = num4;
+                _o_Goods.商品ID = int_新商品ID;
             }
 
             // This looks up an existing ratio whose larger side is the current product. It is
@@ -217,7 +217,7 @@ namespace Common
         {
             // The selection is read before rebinding because replacing DataSource resets it. A
             // positive ID is restored afterwards.
-            int num = Convert.ToInt32(cb_选择上级商品.SelectedValue);
+            int int_选中商品ID = Convert.ToInt32(cb_选择上级商品.SelectedValue);
             Parameters.o_Goods[] _oListGoods = Parameters.biz_Goods.ActorListGoodsByType1(str_品名, int_商品ID);
             // A fresh array is bound on every refresh rather than the list returned by the lookup.
             Parameters.o_Goods[] _oNewListGoods = new Parameters.o_Goods[_oListGoods.Length];
@@ -225,9 +225,9 @@ namespace Common
             cb_选择上级商品.DisplayMember = "商品信息";
             cb_选择上级商品.ValueMember = "商品ID";
             cb_选择上级商品.DataSource = _oNewListGoods;
-            if (num > 0)
+            if (int_选中商品ID > 0)
             {
-                cb_选择上级商品.SelectedValue = num;
+                cb_选择上级商品.SelectedValue = int_选中商品ID;
             }
             else
             {
@@ -240,16 +240,16 @@ namespace Common
         private void refresh_下级品名列表(string str_品名, int int_商品ID)
         {
             // Same as the larger list: the prior pick is kept across the rebind.
-            int num = Convert.ToInt32(cb_选择下级商品.SelectedValue);
+            int int_选中商品ID = Convert.ToInt32(cb_选择下级商品.SelectedValue);
             Parameters.o_Goods[] _oListGoods = Parameters.biz_Goods.ActorListGoodsByType1(str_品名, int_商品ID);
             Parameters.o_Goods[] _oNewListGoods = new Parameters.o_Goods[_oListGoods.Length];
             _oListGoods.CopyTo(_oNewListGoods, 0);
             cb_选择下级商品.DisplayMember = "商品信息";
             cb_选择下级商品.ValueMember = "商品ID";
             cb_选择下级商品.DataSource = _oNewListGoods;
-            if (num > 0)
+            if (int_选中商品ID > 0)
             {
-                cb_选择下级商品.SelectedValue = num;
+                cb_选择下级商品.SelectedValue = int_选中商品ID;
             }
             else
             {
