@@ -92,7 +92,7 @@ namespace Frame.Database
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void btn_刷新_Click(object sender, EventArgs e)
         {
-            Frm_进度条 条1;
+            Frm_进度条 frm_进度条;
             int int_进度;
             // A second click while a refresh is running is ignored, so only one worker run exists
             // at a time.
@@ -103,9 +103,9 @@ namespace Frame.Database
             // The grid is cleared before the refresh so stale rows aren't shown while the worker
             // runs.
             this.dgv_备份到云.DataSource = "";
-            条1 = new Frm_进度条();
-            条1._str_标题 = global_Set.未知6[740];
-            条1.Show();
+            frm_进度条 = new Frm_进度条();
+            frm_进度条._str_标题 = global_Set.未知6[740];
+            frm_进度条.Show();
             this.backgroundWorker_刷新云备份.RunWorkerAsync();
             int_进度 = 0;
             // Pumping messages here keeps the window responsive while the click handler waits; the
@@ -119,12 +119,12 @@ namespace Frame.Database
                 {
                     int_进度 = 30;
                 }
-                条1.AddValue(100, int_进度);
+                frm_进度条.AddValue(100, int_进度);
                 Thread.Sleep(200);
                 Application.DoEvents();
             }
-            条1.Close();
-            条1 = null;
+            frm_进度条.Close();
+            frm_进度条 = null;
             this.dgv_备份到云.DataSource = this._dt_云备份列表;
             // The grid is rebound before the error is shown, so whatever list the worker left is
             // displayed even when it failed.
@@ -143,7 +143,7 @@ namespace Frame.Database
         private void btn_备份到云_Click(object sender, EventArgs e)
         {
             string str_帐套文件;
-            Frm_进度条 条1;
+            Frm_进度条 frm_进度条;
             int int_进度;
             if (this.backgroundWorker_备份到云.IsBusy)
             {
@@ -169,9 +169,9 @@ namespace Frame.Database
             {
                 return;
             }
-            条1 = new Frm_进度条();
-            条1._str_标题 = global_Set.未知6[738];
-            条1.Show();
+            frm_进度条 = new Frm_进度条();
+            frm_进度条._str_标题 = global_Set.未知6[738];
+            frm_进度条.Show();
             // The error text is reset before each send; an empty string after the worker finishes
             // counts as success.
             this._str_SendErr = "";
@@ -184,12 +184,12 @@ namespace Frame.Database
                 {
                     int_进度 = 30;
                 }
-                条1.AddValue(100, int_进度);
+                frm_进度条.AddValue(100, int_进度);
                 Thread.Sleep(200);
                 Application.DoEvents();
             }
-            条1.Close();
-            条1 = null;
+            frm_进度条.Close();
+            frm_进度条 = null;
             if (this._str_SendErr != "")
             {
                 MessageBox.Show(this._str_SendErr);
@@ -215,7 +215,7 @@ namespace Frame.Database
             string str_压缩文件;
             string str_命令;
             string str_错误信息;
-            Frm_进度条 条1;
+            Frm_进度条 frm_进度条;
             int int_进度;
             if (this.dgv_备份到云.Rows.Count < 1)
             {
@@ -246,9 +246,9 @@ namespace Frame.Database
             {
                 File.Delete(str_压缩文件);
             }
-            条1 = new Frm_进度条();
-            条1._str_标题 = global_Set.未知6[723];
-            条1.Show();
+            frm_进度条 = new Frm_进度条();
+            frm_进度条._str_标题 = global_Set.未知6[723];
+            frm_进度条.Show();
             this._str_ReceiveErr = "";
             this.backgroundWorker_从云还原.RunWorkerAsync(str_压缩文件);
             int_进度 = 0;
@@ -259,12 +259,12 @@ namespace Frame.Database
                 {
                     int_进度 = 30;
                 }
-                条1.AddValue(100, int_进度);
+                frm_进度条.AddValue(100, int_进度);
                 Thread.Sleep(200);
                 Application.DoEvents();
             }
-            条1.Close();
-            条1 = null;
+            frm_进度条.Close();
+            frm_进度条 = null;
             // Unpacking runs synchronously on the UI thread after the download worker has
             // finished, and RunCmd blocks until the child process closes its output.
             str_命令 = global_Set.未知6[524] + str_压缩文件;
