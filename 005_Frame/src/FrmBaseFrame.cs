@@ -193,16 +193,16 @@ namespace Frame
             try
             {
                 Control control = null;
-                string text;
-                string text2;
+                string str_窗体类型;
+                string str_窗体标题;
                 // In confirm-menu mode the form saved earlier is reused. Otherwise the focused
                 // control's form is captured here and stored in NativeConfig, so later calls can
                 // find it.
                 if (NativeConfig.is_确定菜单)
                 {
                     control = NativeConfig.currentFormControl;
-                    text = NativeConfig.moudle_type;
-                    text2 = NativeConfig.moudle_formTitle;
+                    str_窗体类型 = NativeConfig.moudle_type;
+                    str_窗体标题 = NativeConfig.moudle_formTitle;
                 }
                 else
                 {
@@ -215,13 +215,13 @@ namespace Frame
                         return;
                     }
                     control = focused.FindForm();
-                    text = control.GetType().ToString();
-                    text2 = NativeConfig.getFormTitle(control);
-                    NativeConfig.moudle_type = text;
-                    NativeConfig.moudle_formTitle = text2;
+                    str_窗体类型 = control.GetType().ToString();
+                    str_窗体标题 = NativeConfig.getFormTitle(control);
+                    NativeConfig.moudle_type = str_窗体类型;
+                    NativeConfig.moudle_formTitle = str_窗体标题;
                     NativeConfig.currentFormControl = control;
                 }
-                FrmD_NativeBuilder frmD_NativeBuilder = FrmD_NativeBuilder.getInstance(text2, text, control);
+                FrmD_NativeBuilder frmD_NativeBuilder = FrmD_NativeBuilder.getInstance(str_窗体标题, str_窗体类型, control);
                 frmD_NativeBuilder.TopMost = true;
                 frmD_NativeBuilder.Show();
             }

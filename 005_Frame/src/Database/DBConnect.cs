@@ -624,10 +624,10 @@ namespace Frame.Database
             {
                 if (dbCommandBase.Connection.State != ConnectionState.Open)
                     dbCommandBase.Connection.Open();
-                object obj2 = dbCommandBase.ExecuteScalar();
+                object scalar = dbCommandBase.ExecuteScalar();
                 // A null or DBNull result falls through and returns the empty string.
-                if (obj2 != null && obj2.GetType() != typeof(System.DBNull))
-                    return DataType.string_from_obj(obj2);
+                if (scalar != null && scalar.GetType() != typeof(System.DBNull))
+                    return DataType.string_from_obj(scalar);
             }
             catch (Exception e)
             {
@@ -692,11 +692,11 @@ namespace Frame.Database
                 if (dbCommandBase.Connection.State != ConnectionState.Open)
                     dbCommandBase.Connection.Open();
 
-                object obj2 = dbCommandBase.ExecuteScalar();
+                object scalar = dbCommandBase.ExecuteScalar();
                 // The scalar goes through its string form, so a value that is not an integer text
                 // throws and is handled in the catch below.
-                if (obj2 != null && obj2.GetType() != typeof(System.DBNull))
-                    retResult = Convert.ToInt32(obj2.ToString());
+                if (scalar != null && scalar.GetType() != typeof(System.DBNull))
+                    retResult = Convert.ToInt32(scalar.ToString());
             }
             catch (Exception e)
             {
@@ -735,9 +735,9 @@ namespace Frame.Database
                 if (dbCommandBase.Connection.State != ConnectionState.Open)
                     dbCommandBase.Connection.Open();
 
-                object obj2 = dbCommandBase.ExecuteScalar();
-                if (obj2 != null && obj2.GetType() != typeof(System.DBNull))
-                    retResult = Int64.Parse(obj2.ToString());
+                object scalar = dbCommandBase.ExecuteScalar();
+                if (scalar != null && scalar.GetType() != typeof(System.DBNull))
+                    retResult = Int64.Parse(scalar.ToString());
             }
             catch (Exception e)
             {
@@ -782,9 +782,9 @@ namespace Frame.Database
             {
                 if (dbCommandBase.Connection.State != ConnectionState.Open)
                     dbCommandBase.Connection.Open();
-                object obj2 = dbCommandBase.ExecuteScalar();
-                if (obj2 != null && obj2.GetType() != typeof(System.DBNull))
-                    retResult = obj2.ToString();
+                object scalar = dbCommandBase.ExecuteScalar();
+                if (scalar != null && scalar.GetType() != typeof(System.DBNull))
+                    retResult = scalar.ToString();
 
             }
             catch (Exception e)
@@ -826,13 +826,13 @@ namespace Frame.Database
                     if (dbCommandBase.Connection.State != ConnectionState.Open)
                         dbCommandBase.Connection.Open();
 
-                    object obj2 = dbCommandBase.ExecuteScalar();
+                    object scalar = dbCommandBase.ExecuteScalar();
                     // A value that cannot be parsed as decimal is ignored here and the result
                     // stays 0, without logging it as an error.
                     try
                     {
-                        if (obj2 != null && obj2.GetType() != typeof(System.DBNull))
-                            retResult = decimal.Parse(obj2.ToString());
+                        if (scalar != null && scalar.GetType() != typeof(System.DBNull))
+                            retResult = decimal.Parse(scalar.ToString());
                     }
                     catch (Exception)
                     {
@@ -877,9 +877,9 @@ namespace Frame.Database
                 if (dbCommandBase.Connection.State != ConnectionState.Open)
                     dbCommandBase.Connection.Open();
 
-                object obj2 = dbCommandBase.ExecuteScalar();
-                if (obj2 != null && obj2.GetType() != typeof(System.DBNull))
-                    theResult = (DateTime)obj2;
+                object scalar = dbCommandBase.ExecuteScalar();
+                if (scalar != null && scalar.GetType() != typeof(System.DBNull))
+                    theResult = (DateTime)scalar;
             }
             catch (Exception e)
             {

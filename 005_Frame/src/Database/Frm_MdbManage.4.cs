@@ -78,11 +78,11 @@ namespace Frame.Database
                     }
                 }
             }
-            catch (Exception exception1)
+            catch (Exception ex)
             {
                 // Rethrowing with only the message loses the original exception type and stack
                 // trace.
-                throw new Exception(exception1.Message);
+                throw new Exception(ex.Message);
             }
             // Every message, including device changes, still reaches the base handler after the
             // drive list is updated.
@@ -324,18 +324,18 @@ namespace Frame.Database
         private string RunCmd(string command)
         {
             this.Copy_RarExe();
-            Process process1 = new Process();
-            process1.StartInfo.FileName = global_Set.未知6[38];
-            process1.StartInfo.Arguments = global_Set.未知6[726] + command;
-            process1.StartInfo.UseShellExecute = false;
-            process1.StartInfo.RedirectStandardInput = true;
-            process1.StartInfo.RedirectStandardOutput = true;
-            process1.StartInfo.RedirectStandardError = true;
-            process1.StartInfo.CreateNoWindow = true;
-            process1.Start();
+            Process process = new Process();
+            process.StartInfo.FileName = global_Set.未知6[38];
+            process.StartInfo.Arguments = global_Set.未知6[726] + command;
+            process.StartInfo.UseShellExecute = false;
+            process.StartInfo.RedirectStandardInput = true;
+            process.StartInfo.RedirectStandardOutput = true;
+            process.StartInfo.RedirectStandardError = true;
+            process.StartInfo.CreateNoWindow = true;
+            process.Start();
             // One line is written to the child's input before its output is read to the end.
-            process1.StandardInput.WriteLine(global_Set.未知6[732]);
-            return process1.StandardOutput.ReadToEnd();
+            process.StandardInput.WriteLine(global_Set.未知6[732]);
+            return process.StandardOutput.ReadToEnd();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
