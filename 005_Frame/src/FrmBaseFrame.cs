@@ -112,7 +112,7 @@ namespace Frame
         {
             this.DoubleBuffered = true;
             this.SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.DoubleBuffer, true);
-            this._PropertyInfo = this.GetType().GetProperty(MF.smethod_0(6806), BindingFlags.Instance | BindingFlags.NonPublic);
+            this._PropertyInfo = this.GetType().GetProperty(MF.GetString(6806), BindingFlags.Instance | BindingFlags.NonPublic);
             // The property's name is a hidden string (it reads "" here): with no such property there is nothing to set.
             if (this._PropertyInfo == null) return;
             // The property is set on every nested control, not only on direct children. The
@@ -173,12 +173,12 @@ namespace Frame
             // The button text doubles as state. The idle text opens the menu below the button. Any
             // other text means a navigation is running, so it is reset and the navigation is
             // stopped.
-            if (this.btn_导航.Text == MF.smethod_0(6838))
+            if (this.btn_导航.Text == MF.GetString(6838))
             {
                 this.MenuMain_导航.Show(this.btn_导航, 0, this.btn_导航.Height);
                 return;
             }
-            this.btn_导航.Text = MF.smethod_0(6838);
+            this.btn_导航.Text = MF.GetString(6838);
             Native.getInstance().stop();
         }
         private void set_当前控件()
@@ -211,7 +211,7 @@ namespace Frame
                     // nothing opens.
                     if (focused == null)
                     {
-                        MessageBox.Show(MF.smethod_0(6844));
+                        MessageBox.Show(MF.GetString(6844));
                         return;
                     }
                     control = focused.FindForm();
@@ -349,14 +349,14 @@ namespace Frame
             this.native.start(NativeConfig.getKey(NativeConfig.getCurrentForm(this.btn_Close)), item.Text, NativeConfig.getCurrentForm(this.btn_Close));
             // The new text marks the navigation as running. btn_导航_Click reads it to decide
             // between stopping and showing the menu.
-            this.btn_导航.Text = MF.smethod_0(6864);
+            this.btn_导航.Text = MF.GetString(6864);
         }
         /// <summary>
         /// This restores the idle text, so the next click opens the menu again.
         /// </summary>
         public void finishCallBack()
         {
-            this.btn_导航.Text = MF.smethod_0(6838);
+            this.btn_导航.Text = MF.GetString(6838);
         }
 
         #endregion
@@ -412,12 +412,12 @@ namespace Frame
             // 
             this.MenuMain_导航.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolstrip_导航菜单});
-            this.MenuMain_导航.Name = MF.smethod_0(6872);
+            this.MenuMain_导航.Name = MF.GetString(6872);
             this.MenuMain_导航.Size = new System.Drawing.Size(61, 10);
             // 
             // toolstrip_导航菜单
             // 
-            this.toolstrip_导航菜单.Name = MF.smethod_0(6910);
+            this.toolstrip_导航菜单.Name = MF.GetString(6910);
             this.toolstrip_导航菜单.Size = new System.Drawing.Size(57, 6);
             // 
             // balloonTipBase
@@ -436,7 +436,7 @@ namespace Frame
             this.panel_Top.Controls.Add(this.lb_Caption);
             this.panel_Top.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel_Top.Location = new System.Drawing.Point(0, 0);
-            this.panel_Top.Name = MF.smethod_0(6942);
+            this.panel_Top.Name = MF.GetString(6942);
             this.panel_Top.Size = new System.Drawing.Size(547, 40);
             this.panel_Top.Style.Alignment = System.Drawing.StringAlignment.Center;
             this.panel_Top.Style.BackColor1.Color = System.Drawing.Color.White;
@@ -453,7 +453,7 @@ namespace Frame
             this.panel_基类布局1.Controls.Add(this.panel_基类布局3);
             this.panel_基类布局1.Dock = System.Windows.Forms.DockStyle.Right;
             this.panel_基类布局1.Location = new System.Drawing.Point(423, 0);
-            this.panel_基类布局1.Name = MF.smethod_0(6964);
+            this.panel_基类布局1.Name = MF.GetString(6964);
             this.panel_基类布局1.Size = new System.Drawing.Size(34, 40);
             this.panel_基类布局1.TabIndex = 9;
             this.panel_基类布局1.Visible = false;
@@ -464,10 +464,10 @@ namespace Frame
             this.btn_导航.ContextMenuStrip = this.MenuMain_导航;
             this.btn_导航.Dock = System.Windows.Forms.DockStyle.Fill;
             this.btn_导航.Location = new System.Drawing.Point(0, 9);
-            this.btn_导航.Name = MF.smethod_0(6990);
+            this.btn_导航.Name = MF.GetString(6990);
             this.btn_导航.Size = new System.Drawing.Size(34, 26);
             this.btn_导航.TabIndex = 8;
-            this.btn_导航.Text = MF.smethod_0(6838);
+            this.btn_导航.Text = MF.GetString(6838);
             this.btn_导航.Visible = false;
             this.btn_导航.Click += new System.EventHandler(this.btn_导航_Click);
             // 
@@ -475,7 +475,7 @@ namespace Frame
             // 
             this.panel_基类布局6.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.panel_基类布局6.Location = new System.Drawing.Point(0, 35);
-            this.panel_基类布局6.Name = MF.smethod_0(7006);
+            this.panel_基类布局6.Name = MF.GetString(7006);
             this.panel_基类布局6.Size = new System.Drawing.Size(34, 5);
             this.panel_基类布局6.TabIndex = 2;
             // 
@@ -483,7 +483,7 @@ namespace Frame
             // 
             this.panel_基类布局3.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel_基类布局3.Location = new System.Drawing.Point(0, 0);
-            this.panel_基类布局3.Name = MF.smethod_0(7032);
+            this.panel_基类布局3.Name = MF.GetString(7032);
             this.panel_基类布局3.Size = new System.Drawing.Size(34, 9);
             this.panel_基类布局3.TabIndex = 1;
             // 
@@ -496,7 +496,7 @@ namespace Frame
             this.panel_Close.Controls.Add(this.panel_基类布局2);
             this.panel_Close.Dock = System.Windows.Forms.DockStyle.Right;
             this.panel_Close.Location = new System.Drawing.Point(457, 0);
-            this.panel_Close.Name = MF.smethod_0(7058);
+            this.panel_Close.Name = MF.GetString(7058);
             this.panel_Close.Size = new System.Drawing.Size(90, 40);
             this.panel_Close.TabIndex = 8;
             // 
@@ -505,17 +505,17 @@ namespace Frame
             this.btn_Close.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.btn_Close.Dock = System.Windows.Forms.DockStyle.Fill;
             this.btn_Close.Location = new System.Drawing.Point(0, 9);
-            this.btn_Close.Name = MF.smethod_0(7084);
+            this.btn_Close.Name = MF.GetString(7084);
             this.btn_Close.Size = new System.Drawing.Size(82, 26);
             this.btn_Close.TabIndex = 7;
-            this.btn_Close.Text = MF.smethod_0(7106);
+            this.btn_Close.Text = MF.GetString(7106);
             this.btn_Close.Click += new System.EventHandler(this.btn_Close_Click);
             // 
             // panel_基类布局5
             // 
             this.panel_基类布局5.Dock = System.Windows.Forms.DockStyle.Right;
             this.panel_基类布局5.Location = new System.Drawing.Point(82, 9);
-            this.panel_基类布局5.Name = MF.smethod_0(7120);
+            this.panel_基类布局5.Name = MF.GetString(7120);
             this.panel_基类布局5.Size = new System.Drawing.Size(8, 26);
             this.panel_基类布局5.TabIndex = 2;
             // 
@@ -523,7 +523,7 @@ namespace Frame
             // 
             this.panel_基类布局4.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.panel_基类布局4.Location = new System.Drawing.Point(0, 35);
-            this.panel_基类布局4.Name = MF.smethod_0(7146);
+            this.panel_基类布局4.Name = MF.GetString(7146);
             this.panel_基类布局4.Size = new System.Drawing.Size(90, 5);
             this.panel_基类布局4.TabIndex = 1;
             // 
@@ -531,7 +531,7 @@ namespace Frame
             // 
             this.panel_基类布局2.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel_基类布局2.Location = new System.Drawing.Point(0, 0);
-            this.panel_基类布局2.Name = MF.smethod_0(7172);
+            this.panel_基类布局2.Name = MF.GetString(7172);
             this.panel_基类布局2.Size = new System.Drawing.Size(90, 9);
             this.panel_基类布局2.TabIndex = 0;
             // 
@@ -539,12 +539,12 @@ namespace Frame
             // 
             this.lb_Caption.BackColor = System.Drawing.Color.Transparent;
             this.lb_Caption.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lb_Caption.Font = new System.Drawing.Font(MF.smethod_0(7198), 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.lb_Caption.Font = new System.Drawing.Font(MF.GetString(7198), 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.lb_Caption.Location = new System.Drawing.Point(0, 0);
-            this.lb_Caption.Name = MF.smethod_0(396);
+            this.lb_Caption.Name = MF.GetString(396);
             this.lb_Caption.Size = new System.Drawing.Size(547, 40);
             this.lb_Caption.TabIndex = 0;
-            this.lb_Caption.Text = MF.smethod_0(7206);
+            this.lb_Caption.Text = MF.GetString(7206);
             this.lb_Caption.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lb_Caption.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.lb_Caption_MouseDoubleClick);
             // 
@@ -554,7 +554,7 @@ namespace Frame
             this.panel_Main.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.panel_Main.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel_Main.Location = new System.Drawing.Point(0, 40);
-            this.panel_Main.Name = MF.smethod_0(7220);
+            this.panel_Main.Name = MF.GetString(7220);
             this.panel_Main.Size = new System.Drawing.Size(547, 234);
             this.panel_Main.Style.Alignment = System.Drawing.StringAlignment.Center;
             this.panel_Main.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
@@ -569,11 +569,11 @@ namespace Frame
             this.ClientSize = new System.Drawing.Size(547, 274);
             this.Controls.Add(this.panel_Main);
             this.Controls.Add(this.panel_Top);
-            this.Font = new System.Drawing.Font(MF.smethod_0(7244), 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.Name = MF.smethod_0(7252);
+            this.Font = new System.Drawing.Font(MF.GetString(7244), 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.Name = MF.GetString(7252);
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = MF.smethod_0(7252);
+            this.Text = MF.GetString(7252);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FrmBaseFrame_FormClosed);
             this.Shown += new System.EventHandler(this.FrmBaseFrame_Shown);
             this.MenuMain_导航.ResumeLayout(false);

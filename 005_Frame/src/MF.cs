@@ -5,7 +5,7 @@ namespace Frame
     /// </summary>
     internal static class MF
     {
-        internal static string smethod_0(int id)
+        internal static string GetString(int id)
         {
             return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id);
         }
