@@ -924,7 +924,7 @@ namespace Frame
                 get { return (string)DecodeString(index); }
             }
         }
-        public static readonly StringTable 未知6 = new StringTable();
+        public static readonly StringTable 字符串表 = new StringTable();
 
         /// <summary>保存本地配置(当前帐套等)</summary>
         public static bool SaveIni()

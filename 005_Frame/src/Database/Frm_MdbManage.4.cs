@@ -104,7 +104,7 @@ namespace Frame.Database
             // runs.
             this.dgv_备份到云.DataSource = "";
             frm_进度条 = new Frm_进度条();
-            frm_进度条._str_标题 = global_Set.未知6[740];
+            frm_进度条._str_标题 = global_Set.字符串表[740];
             frm_进度条.Show();
             this.backgroundWorker_刷新云备份.RunWorkerAsync();
             int_进度 = 0;
@@ -159,18 +159,18 @@ namespace Frame.Database
             }
             // The file path is built from the folder, the selected name and a fixed suffix, and
             // the send only starts if that file exists.
-            str_帐套文件 = this._DBPath + this.cb_数据库_备份到云.Text + global_Set.未知6[439];
+            str_帐套文件 = this._DBPath + this.cb_数据库_备份到云.Text + global_Set.字符串表[439];
             if (!File.Exists(str_帐套文件))
             {
-                MessageBox.Show(global_Set.未知6[737] + str_帐套文件);
+                MessageBox.Show(global_Set.字符串表[737] + str_帐套文件);
                 return;
             }
-            if (MessageBox.Show(global_Set.未知6[739], global_Set.未知6[299], MessageBoxButtons.OKCancel) == DialogResult.Cancel)
+            if (MessageBox.Show(global_Set.字符串表[739], global_Set.字符串表[299], MessageBoxButtons.OKCancel) == DialogResult.Cancel)
             {
                 return;
             }
             frm_进度条 = new Frm_进度条();
-            frm_进度条._str_标题 = global_Set.未知6[738];
+            frm_进度条._str_标题 = global_Set.字符串表[738];
             frm_进度条.Show();
             // The error text is reset before each send; an empty string after the worker finishes
             // counts as success.
@@ -196,7 +196,7 @@ namespace Frame.Database
             }
             else
             {
-                MessageBox.Show(global_Set.未知6[741]);
+                MessageBox.Show(global_Set.字符串表[741]);
             }
         }
 
@@ -227,19 +227,19 @@ namespace Frame.Database
             }
             // The selected row's id column must hold a positive number; zero or negative is
             // rejected with a message before anything is downloaded.
-            num1 = Convert.ToInt32(this.dgv_备份到云.CurrentRow.Cells[global_Set.未知6[36]].Value);
+            num1 = Convert.ToInt32(this.dgv_备份到云.CurrentRow.Cells[global_Set.字符串表[36]].Value);
             if (num1 < 1)
             {
-                MessageBox.Show(global_Set.未知6[725]);
+                MessageBox.Show(global_Set.字符串表[725]);
                 return;
             }
-            if (MessageBox.Show(global_Set.未知6[734], global_Set.未知6[730], MessageBoxButtons.OKCancel) == DialogResult.Cancel)
+            if (MessageBox.Show(global_Set.字符串表[734], global_Set.字符串表[730], MessageBoxButtons.OKCancel) == DialogResult.Cancel)
             {
                 return;
             }
-            str_帐套文件 = this._DBPath + this.cb_数据库_备份还原.Text + global_Set.未知6[439];
-            str_压缩文件 = Application.StartupPath + global_Set.未知6[523];
-            str_解压文件 = Application.StartupPath + global_Set.未知6[318];
+            str_帐套文件 = this._DBPath + this.cb_数据库_备份还原.Text + global_Set.字符串表[439];
+            str_压缩文件 = Application.StartupPath + global_Set.字符串表[523];
+            str_解压文件 = Application.StartupPath + global_Set.字符串表[318];
             // Any leftover download from an earlier run is deleted first, so the later existence
             // check reflects only this run's output.
             if (File.Exists(str_压缩文件))
@@ -247,7 +247,7 @@ namespace Frame.Database
                 File.Delete(str_压缩文件);
             }
             frm_进度条 = new Frm_进度条();
-            frm_进度条._str_标题 = global_Set.未知6[723];
+            frm_进度条._str_标题 = global_Set.字符串表[723];
             frm_进度条.Show();
             this._str_ReceiveErr = "";
             this.backgroundWorker_从云还原.RunWorkerAsync(str_压缩文件);
@@ -267,19 +267,19 @@ namespace Frame.Database
             frm_进度条 = null;
             // Unpacking runs synchronously on the UI thread after the download worker has
             // finished, and RunCmd blocks until the child process closes its output.
-            str_命令 = global_Set.未知6[524] + str_压缩文件;
+            str_命令 = global_Set.字符串表[524] + str_压缩文件;
             this.RunCmd(str_命令);
             // Only the unpacked file's presence is checked; when it is missing, the selected
             // database is left untouched.
             if (!File.Exists(str_解压文件))
             {
-                MessageBox.Show(global_Set.未知6[733]);
+                MessageBox.Show(global_Set.字符串表[733]);
                 return;
             }
             str_错误信息 = DBCommonObject.RecoverAccess(str_解压文件, str_帐套文件);
             if (str_错误信息 != "")
             {
-                MessageBox.Show(global_Set.未知6[704] + str_错误信息);
+                MessageBox.Show(global_Set.字符串表[704] + str_错误信息);
                 return;
             }
             // The unpacked copy is deleted only after a successful restore, so a failed restore
@@ -292,12 +292,12 @@ namespace Frame.Database
             // message, so the restored file is opened fresh on the next start.
             if (Path.GetFileNameWithoutExtension(global_Set.sIniDataBase) == Path.GetFileNameWithoutExtension(this.cb_数据库_备份还原.Text))
             {
-                MessageBox.Show(global_Set.未知6[724]);
+                MessageBox.Show(global_Set.字符串表[724]);
                 Process.GetCurrentProcess().Kill();
             }
             else
             {
-                MessageBox.Show(global_Set.未知6[729]);
+                MessageBox.Show(global_Set.字符串表[729]);
             }
         }
 
@@ -306,8 +306,8 @@ namespace Frame.Database
         {
             string str_源文件;
             string str_目标文件;
-            str_源文件 = Application.StartupPath + global_Set.未知6[526];
-            str_目标文件 = Application.StartupPath + global_Set.未知6[527];
+            str_源文件 = Application.StartupPath + global_Set.字符串表[526];
+            str_目标文件 = Application.StartupPath + global_Set.字符串表[527];
             // An existing target copy is never overwritten; the source is copied only when the
             // target is absent and the source exists.
             if (File.Exists(str_目标文件))
@@ -325,8 +325,8 @@ namespace Frame.Database
         {
             this.Copy_RarExe();
             Process process = new Process();
-            process.StartInfo.FileName = global_Set.未知6[38];
-            process.StartInfo.Arguments = global_Set.未知6[726] + command;
+            process.StartInfo.FileName = global_Set.字符串表[38];
+            process.StartInfo.Arguments = global_Set.字符串表[726] + command;
             process.StartInfo.UseShellExecute = false;
             process.StartInfo.RedirectStandardInput = true;
             process.StartInfo.RedirectStandardOutput = true;
@@ -334,7 +334,7 @@ namespace Frame.Database
             process.StartInfo.CreateNoWindow = true;
             process.Start();
             // One line is written to the child's input before its output is read to the end.
-            process.StandardInput.WriteLine(global_Set.未知6[732]);
+            process.StandardInput.WriteLine(global_Set.字符串表[732]);
             return process.StandardOutput.ReadToEnd();
         }
 
