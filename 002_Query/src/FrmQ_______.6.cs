@@ -42,7 +42,7 @@ namespace DataQuery
             s_Cond_FinanceRecord_1[4] = ("'");
             s_Cond = (string.Concat(s_Cond_FinanceRecord_1));
 
-            ds_History = (DataSet)(new db_FinanceRecord()).FuckBase_Select(s_Cond, 0);
+            ds_History = (DataSet)(new db_FinanceRecord()).SelectTopByCond(s_Cond, 0);
             // If the history query returns null, the grid is left unfilled and no error is raised.
             if (null == ds_History)
             {
@@ -114,7 +114,7 @@ namespace DataQuery
             s_Cond_FinanceRecord_2[4] = ("'");
             s_Cond = (string.Concat(s_Cond_FinanceRecord_2));
 
-            ds_History = (DataSet)(new db_FinanceRecord()).FuckBase_Select(s_Cond, 0);
+            ds_History = (DataSet)(new db_FinanceRecord()).SelectTopByCond(s_Cond, 0);
             if (null == ds_History)
             {
                 return;

@@ -44,7 +44,7 @@ namespace DataQuery
 
             // The node appears only when the record exists. A missing record leaves it out of the
             // tree, and nothing is shown in its place.
-            MyObj.o_Finance_ZiChan obj = MyObj.db_Finance_ZiChan.FuckBase_SelectObj("滞销积压") as MyObj.o_Finance_ZiChan;
+            MyObj.o_Finance_ZiChan obj = MyObj.db_Finance_ZiChan.SelectFirstByKind("滞销积压") as MyObj.o_Finance_ZiChan;
             TreeNode node = null;
             if (obj != null)
             {
@@ -58,7 +58,7 @@ namespace DataQuery
             node = null;
 
             decimal d_年限总额 = 0;
-            DataSet data = new MyObj.db_Finance_ZiChan().FuckBase_SelectFuck("折旧") as DataSet;
+            DataSet data = new MyObj.db_Finance_ZiChan().SelectSumByKind("折旧") as DataSet;
             if (data != null)
                 d_年限总额 = data.Tables[0].ToDecimal2("金额");
 
@@ -67,7 +67,7 @@ namespace DataQuery
             node_土.ToolTipText = "折旧";
             node_土.Tag = "折旧";
 
-            MyObj.os_Finance_ZiChan objs = MyObj.db_Finance_ZiChan.FuckBase_SelectAllID("折旧") as MyObj.os_Finance_ZiChan;
+            MyObj.os_Finance_ZiChan objs = MyObj.db_Finance_ZiChan.SelectAllByKind("折旧") as MyObj.os_Finance_ZiChan;
             if (objs != null && objs.objs != null && objs.objs.Length > 0)
             {
                 foreach (MyObj.o_Finance_ZiChan item in objs.objs)
@@ -84,7 +84,7 @@ namespace DataQuery
             node_土.Expand();
             node首.Nodes.Add(node_土);
 
-            obj = MyObj.db_Finance_ZiChan.FuckBase_SelectObj("使用管理") as MyObj.o_Finance_ZiChan;
+            obj = MyObj.db_Finance_ZiChan.SelectFirstByKind("使用管理") as MyObj.o_Finance_ZiChan;
             if (obj != null)
             {
                 node = new TreeNode(obj.f_资产名称 + "  :  " + obj.f_使用年限.ToString("#,0"));
@@ -112,7 +112,7 @@ namespace DataQuery
             TreeNode node_一级 = new TreeNode("进货");
             node_一级.Tag = "进货";
             MyObj.os_Finance_JingYing objs;
-            objs = MyObj.db_Finance_JingYing.FuckBase_SelectAllID("进货") as MyObj.os_Finance_JingYing;
+            objs = MyObj.db_Finance_JingYing.SelectAllByGroup("进货") as MyObj.os_Finance_JingYing;
             if (objs != null && objs.objs != null && objs.objs.Length > 0)
             {
                 foreach (MyObj.o_Finance_JingYing obj in objs.objs)
@@ -130,7 +130,7 @@ namespace DataQuery
             // the root, so it is not lost.
             node_一级 = new TreeNode("其他");
             node_一级.Tag = "其他";
-            objs = MyObj.db_Finance_JingYing.FuckBase_SelectAllID("其他") as MyObj.os_Finance_JingYing;
+            objs = MyObj.db_Finance_JingYing.SelectAllByGroup("其他") as MyObj.os_Finance_JingYing;
             if (objs != null && objs.objs != null && objs.objs.Length > 0)
             {
                 foreach (MyObj.o_Finance_JingYing obj in objs.objs)
@@ -152,7 +152,7 @@ namespace DataQuery
         private void RefreshData()
         {
             string s_Cond = GetCond();
-            DataSet data = new MyObj.db_FinanceRecord().FuckBase_Select(s_Cond, 0) as DataSet;
+            DataSet data = new MyObj.db_FinanceRecord().SelectTopByCond(s_Cond, 0) as DataSet;
 
             // One query result serves both tabs. Only the grid on the selected tab is bound and
             // summarised, and the other grid keeps its previous contents.

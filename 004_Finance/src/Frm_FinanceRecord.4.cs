@@ -63,9 +63,9 @@ namespace Finance
             lb_固定资产.Text = "￥" + de固定资产合计.ToString();
 
             db_Customer customer = new db_Customer();
-            DataSet ds2 = customer.select方法二("");
+            DataSet ds2 = customer.SelectAccountSumByCond("");
             db_Supplier supp = new db_Supplier();
-            DataSet ds1 = supp.select方法二("");
+            DataSet ds1 = supp.SelectAccountSumByCond("");
 
             // Only row 0 of the first table is read, so a returned set with no tables or no rows
             // throws here rather than leaving the figure at zero. A null set leaves receivable and

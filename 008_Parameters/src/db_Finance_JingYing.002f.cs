@@ -7,7 +7,7 @@ namespace Parameters
         /// "进货" the categories booked against suppliers (资产分类 供应商, as 采购支出), any other group the rest;
         /// os_Finance_JingYing in their order (序号), null when there is none.
         /// </summary>
-        public static object FuckBase_SelectAllID(string str_分组)
+        public static object SelectAllByGroup(string str_分组)
         {
             string cond = str_分组 == "进货" ? "资产分类 = '供应商'" : "资产分类 <> '供应商'";
             os_Finance_JingYing objs = new os_Finance_JingYing();

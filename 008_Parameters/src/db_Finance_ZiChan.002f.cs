@@ -14,20 +14,20 @@ namespace Parameters
         }
 
         /// <summary>The first account of the kind (o_Finance_ZiChan), null when there is none.</summary>
-        public static object FuckBase_SelectObj(string str_资产类别)
+        public static object SelectFirstByKind(string str_资产类别)
         {
-            os_Finance_ZiChan objs = FuckBase_SelectAllID(str_资产类别) as os_Finance_ZiChan;
+            os_Finance_ZiChan objs = SelectAllByKind(str_资产类别) as os_Finance_ZiChan;
             return objs != null && objs.objs != null && objs.objs.Length > 0 ? objs.objs[0] : null;
         }
 
         /// <summary>The kind's total: one row, column 金额 the sum of its accounts' balances.</summary>
-        public object FuckBase_SelectFuck(string str_资产类别)
+        public object SelectSumByKind(string str_资产类别)
         {
             return dbFunction.GetDataSet("select ifnull(sum(金额), 0) as 金额 from Finance_ZiChan where " + 类别条件(str_资产类别));
         }
 
         /// <summary>The accounts of the kind (os_Finance_ZiChan) in the order of their IDs; null when there is none.</summary>
-        public static object FuckBase_SelectAllID(string str_资产类别)
+        public static object SelectAllByKind(string str_资产类别)
         {
             os_Finance_ZiChan objs = new os_Finance_ZiChan();
             return objs.Mapping(dbFunction.GetDataSet("select * from Finance_ZiChan where " + 类别条件(str_资产类别) + " order by 资产分类ID")) ? objs : null;

@@ -2059,7 +2059,7 @@ SELECT p.[票号], p.[调库票ID], 'TI', '', '2', p.[时间], p.[操作员], p.
 FROM [T_Piao_To] p WHERE p.[票状态] = '已审核';
 GO
 
--- the expense register FrmQ_费用登记查询 (db_FinanceRecord.FuckBase_Select): each cash-book record (FinanceRecord)
+-- the expense register FrmQ_费用登记查询 (db_FinanceRecord.SelectTopByCond): each cash-book record (FinanceRecord)
 -- under the names its SQL reads. 财务编码 the record's own category on its side: a record with a business category
 -- (income/expense) that category's 经营分类ID, a record without one (a transfer, 经营分类ID -2) its account's 资产分类ID
 -- (the two ID ranges overlap: a node's ID picks the records of both sides that carry it); 年月 the day yyyyMMdd;
