@@ -1,4 +1,4 @@
-// 设计器部分缺失(FrmD________.Designer.cs 只有字段)：最简单的布局，代码用到的控件依次排列
+// 设计器部分缺失(FrmD_公共付款对话框.Designer.cs 只有字段)：最简单的布局，代码用到的控件依次排列
 namespace Finance
 {
     partial class FrmD_公共付款对话框

@@ -1,6 +1,6 @@
 namespace Finance
 {
-    // 字段声明缺失:inline_229.cs 的 InitializeComponent 创建的控件
+    // 字段声明缺失:FrmQ_往来记录_应付.Designer.cs 的 InitializeComponent 创建的控件
     public partial class FrmQ_往来记录_应付
     {
         private System.ComponentModel.IContainer components;

@@ -8,7 +8,7 @@ using Frame.Database;
 namespace Frame
 {
     /// <summary>
-    /// 全局参数: 变量与属性的声明 (初值见 global_Set.5.cs 的静态构造函数)
+    /// 全局参数: 变量与属性的声明 (初值见 global_Set.StaticInit.cs 的静态构造函数)
     /// 公共静态字段与属性按名称从本地配置文件读取 (LoadAll_LocalSetting)
     /// </summary>
     public partial class global_Set

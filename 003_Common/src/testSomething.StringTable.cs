@@ -1,6 +1,6 @@
 namespace Common
 {
-    // The string table under the name the new-goods stock-in bill (Frm_InLib_EditNew.4.cs) calls it by: it hands on to
+    // The string table under the name the new-goods stock-in bill (Frm_InLib_EditNew.Load.cs) calls it by: it hands on to
     // the obfuscator's table (LoadText), so its strings stay hidden.
     public static partial class testSomething
     {
