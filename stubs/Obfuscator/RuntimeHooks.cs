@@ -1,5 +1,5 @@
 // Stand-in for the constructor hooks that the obfuscator wove into its two leftover runtime classes
-// (004_Finance/src/RuntimeHandles/ModuleHandleResolver.cs, RuntimeSupport/RuntimeStub.cs). They had only the
+// (Finance/RuntimeHandles/ModuleHandleResolver.cs, RuntimeSupport/RuntimeStub.cs). They had only the
 // obfuscator's own runtime to start, which is not here, so like its other hooks they do nothing.
 
 namespace RuntimeHandles

@@ -1,5 +1,5 @@
 // Stand-in for the rest of the maker's generated SOAP proxy MainSpace.com.norvovan.www.Service1 (the part that
-// 007_MainSpace/src/com/norvovan/www/Service1.cs lacks: constructor, header, async plumbing, Get_PaySet and the
+// MainSpace/com/norvovan/www/Service1.cs lacks: constructor, header, async plumbing, Get_PaySet and the
 // data types). The service can't be reached from here: the proxy makes no web request; every call fails the way
 // an unreachable service fails (a WebException), so the program's own error paths run.
 using System;

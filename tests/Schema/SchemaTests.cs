@@ -1,4 +1,4 @@
-// The schema (005_Frame/src/Database/Schema.sql): a new account set made from it as Frm_MdbManage makes one,
+// The schema (Frame/Database/Schema.sql): a new account set made from it as Frm_MdbManage makes one,
 // and one call of each stored procedure that a job reaches, through the program's data-layer classes.
 using System;
 using System.IO;
@@ -18,7 +18,7 @@ namespace Tests.Schema
         static void NewAccountSet()
         {
             string root = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(root, "005_Frame", "src"))) root = Path.GetDirectoryName(root.TrimEnd('/', '\\'));
+            while (!Directory.Exists(Path.Combine(root, "Frame", "Database"))) root = Path.GetDirectoryName(root.TrimEnd('/', '\\'));
             string dir = Path.Combine(Path.GetTempPath(), "schema_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             global_Set.isAccessDatabase = true;
@@ -26,7 +26,7 @@ namespace Tests.Schema
             global_Set.AppStartPath = dir;
             global_Set.save_log_Path = dir + Path.DirectorySeparatorChar;
             Assert.True(base_db.dbFunction.IniConnect(new ConnectMsg { sLoginName = "admin", sIniDataBase = "book" }));
-            foreach (string sql in Regex.Split(File.ReadAllText(Path.Combine(root, "005_Frame/src/Database/Schema.sql")), @"^\s*GO\s*$", RegexOptions.Multiline))
+            foreach (string sql in Regex.Split(File.ReadAllText(Path.Combine(root, "Frame/Database/Schema.sql")), @"^\s*GO\s*$", RegexOptions.Multiline))
                 if (sql.Trim() != "") Assert.True(base_db.dbFunction.ExecuteSQL(sql), sql);
         }
 
