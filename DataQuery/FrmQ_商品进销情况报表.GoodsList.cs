@@ -44,9 +44,9 @@ namespace DataQuery
                 this._oGoods = Parameters.biz_Goods.Query_oByID(this.dgv_商品列表.CurrentRow.Cells["iddbl_Commodity"].Value.ToString());
             }
 
-            // Only documents strictly before the period end date feed the opening balance, so the
-            // end date itself is excluded.
-            string Cond = " djdate < '" + this.dtp_日期._EndDate.ToString("yyyy-MM-dd") + "'";
+            // Only documents strictly before the period start date feed the opening balance; the
+            // period's own documents are the grid rows the loop adds.
+            string Cond = " djdate < '" + this.dtp_日期._BeginDate.ToString("yyyy-MM-dd") + "'";
             if (this._oGoodsType != null)
             {
                 Cond += " and comid like '" + this._oGoodsType.分类编号 + "%'";
