@@ -128,6 +128,7 @@ namespace ItemsSetting
         {
             DataTable dbdata = Frame.CommFun.DeleteNullRecord(MSO_Excel_Convert_Array_List(this.单据路径.Text.ToString(), cbx_表.Text.Trim().ToString()));
             dbdata.AcceptChanges();
+            dbdata_已读取 = dbdata;
             this.dataGridViewEx1.Rows.Clear();
 
             foreach (DataRow dr in dbdata.Rows)
@@ -211,6 +212,10 @@ namespace ItemsSetting
         /// </summary>
         public System.Collections.ArrayList t_o_Goods_al = new System.Collections.ArrayList();
         /// <summary>
+        /// 从Excel 读取的数据 (button1_Click 填入表格的行)
+        /// </summary>
+        DataTable dbdata_已读取;
+        /// <summary>
         /// 对照 普通
         /// </summary>
         bool User_普通写法 = true;
@@ -220,9 +225,9 @@ namespace ItemsSetting
         private bool Addvalue商品资料(Frame.Frm_进度条 p)
         {
 
-            // Rows are read from the DataTable bound as DataSource, not from the cells filled by
-            // button1_Click.
-            foreach (DataRow dr in ((DataTable)dataGridViewEx1.DataSource).Rows)
+            // Rows are read from the DataTable button1_Click read from the sheet, not from the
+            // cells it filled (the grid has no DataSource).
+            foreach (DataRow dr in dbdata_已读取.Rows)
             {
                 o_Goods t_o_Goods = new o_Goods();
                 #region 提取数据 指定标签 加入数组
@@ -264,15 +269,15 @@ namespace ItemsSetting
                 // 100 rows and a failure on the 40th, the text reads 100 needed, 40 imported, 60
                 // remaining, and row 40. The remaining count and the hint to cancel appear only
                 // when rows are left.
-                if (!((Frame.Frm_进度条)p).AddValue(t_o_Goods_al.Count, ((DataTable)dataGridViewEx1.DataSource).Rows.Count))
+                if (!((Frame.Frm_进度条)p).AddValue(t_o_Goods_al.Count, dbdata_已读取.Rows.Count))
                 {
                     string[] 统计界面_ = new string[] {
-                        "共需插入数据： " + ((DataTable)dataGridViewEx1.DataSource).Rows.Count 
+                        "共需插入数据： " + dbdata_已读取.Rows.Count 
                         , "  共导入数据：" + t_o_Goods_al.Count 
-                        , (((DataTable)dataGridViewEx1.DataSource).Rows.Count - t_o_Goods_al.Count ) == 0 ? ""  : "  剩余" + (((DataTable)dataGridViewEx1.DataSource).Rows.Count - t_o_Goods_al.Count)
+                        , (dbdata_已读取.Rows.Count - t_o_Goods_al.Count ) == 0 ? ""  : "  剩余" + (dbdata_已读取.Rows.Count - t_o_Goods_al.Count)
                         , Environment.NewLine+ "  出现错误項 !" + "：" + t_o_Goods.品名 
                         , Environment.NewLine+ "在文档中第 " +  t_o_Goods_al.Count + "行 请检查"
-                        , (((DataTable)dataGridViewEx1.DataSource).Rows.Count - t_o_Goods_al.Count ) == 0 ? ""  : Environment.NewLine+ "请取消导入选项执行导入！"
+                        , (dbdata_已读取.Rows.Count - t_o_Goods_al.Count ) == 0 ? ""  : Environment.NewLine+ "请取消导入选项执行导入！"
                         }; 
 
                     MessageBox.Show(string.Concat(统计界面_));
@@ -281,7 +286,7 @@ namespace ItemsSetting
                 // message and the loop continues.
                 if (!((Frame.Frm_进度条)p).AddValue(t_o_Goods_al.Count, t_o_Goods_al.Count))
                 {
-                    MessageBox.Show("连接进度条 : " + "失败" + ((Frame.Frm_进度条)p).Name + "  " + (((DataTable)dataGridViewEx1.DataSource).Rows.Count - t_o_Goods_al.Count) + "  " + t_o_Goods_al.Count);
+                    MessageBox.Show("连接进度条 : " + "失败" + ((Frame.Frm_进度条)p).Name + "  " + (dbdata_已读取.Rows.Count - t_o_Goods_al.Count) + "  " + t_o_Goods_al.Count);
                 }
             }
             // The result is true whatever the progress calls returned.
