@@ -127,6 +127,7 @@ namespace ItemsSetting
         private void button1_Click(object sender, EventArgs e)
         {
             DataTable dbdata = Frame.CommFun.DeleteNullRecord(MSO_Excel_Convert_Array_List(this.单据路径.Text.ToString(), cbx_表.Text.Trim().ToString()));
+            if (dbdata == null) return;
             dbdata.AcceptChanges();
             dbdata_已读取 = dbdata;
             this.dataGridViewEx1.Rows.Clear();
