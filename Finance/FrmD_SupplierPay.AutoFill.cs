@@ -87,11 +87,12 @@ namespace Finance
                     strFilter = "欠款";
                     break;
                 default:
-                    strFilter = "未返金额"; //预付款
+                    strFilter = "欠款"; //优先付新票据
+                    dt.DefaultView.Sort = "日期 DESC, ID DESC";
                     break;
             }
-            // This filter only keeps the "欠款" or "未返金额" rows for this pass. It is cleared after
-            // the loop so the grid shows every row again.
+            // This filter only keeps the "欠款" rows for this pass, newest first when so chosen. Filter
+            // and order are cleared after the loop so the grid shows every row again as before.
             dt.DefaultView.RowFilter = strFilter;
             DataTable dtFilter = dt.DefaultView.ToTable();
             decimal filledMoney = 0; //已经填充的欠款
@@ -142,6 +143,7 @@ namespace Finance
                 }
             }
             dt.DefaultView.RowFilter = "";
+            dt.DefaultView.Sort = "";
 
             // Copy the amounts back by matching ID, because dtFilter is a detached copy made by
             // ToTable and writing to it does not change dt or the grid.

@@ -52,6 +52,39 @@ namespace Tests.Finance004
             Assert.Equal(-130, CashBookTests.Balance(1));
         }
 
+        // 自动填金额 spreads the amount typed over the bills: oldest first, or with 优先付新票据 newest first.
+        [Fact]
+        public void AutoFill_SpreadsTheAmountOverTheBills_OldestOrNewestFirst()
+        {
+            CashBookTests.NewAccountSet();
+            int supplierID = 0;
+            Assert.True(biz_Supplier.Add(new o_Supplier { 名称 = "供应商A", 默认资产分类ID = 1 }, ref supplierID));
+            int a = NewBill(supplierID, 100), b = NewBill(supplierID, 50);
+            using (var frm = new FrmD_SupplierPay { _oSupplier = biz_Supplier.Query_oByID(supplierID.ToString()), _strPiaoIDs = a + "," + b, _JinE_总应付金额 = 150 })
+            {
+                frm.Show();
+                DataGridView dgv = FormDriver.Field<DataGridView>(frm, "dgv_Main");
+                foreach (bool newest in new[] { false, true })
+                {
+                    var t = new Timer { Interval = 200 };
+                    t.Tick += (s, e) =>
+                    {
+                        var f = Application.OpenForms.OfType<FrmD_自动填金额>().FirstOrDefault(d => d.Modal);
+                        if (f == null) return;
+                        t.Stop();
+                        FormDriver.Field<Control>(f, "txt_付款金额").Text = "120";
+                        FormDriver.Field<RadioButton>(f, newest ? "rb_优先付新票据" : "rb_优先付旧票据").Checked = true;
+                        FormDriver.OkButton(f).PerformClick();
+                    };
+                    t.Start();
+                    try { FormDriver.Field<Control>(frm, "btn_自动填金额").GetType().GetMethod("PerformClick").Invoke(FormDriver.Field<Control>(frm, "btn_自动填金额"), null); }
+                    finally { t.Stop(); t.Dispose(); }
+                    Assert.Equal(newest ? new[] { 70m, 50m } : new[] { 100m, 20m }, dgv.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToDecimal(r.Cells["付款额"].Value)).ToArray());
+                    Assert.Equal(new[] { "R100", "R50" }, dgv.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["票号"].Value.ToString()).ToArray());
+                }
+            }
+        }
+
         // An account made in 资金帐户 (Frm_ZiChan's 新增, FrmD_InputZiChan) takes a transfer from the cash account and pays
         // a supplier's bill.
         [Fact]
