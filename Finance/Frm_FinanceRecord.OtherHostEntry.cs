@@ -128,8 +128,8 @@ namespace Finance
             // The guard lets repeated Unloads calls dispose the form only once.
             if (!this.IsDisposed)
             {
-                this.Dispose(true);
                 this.Disposed += new EventHandler(this.Frm_Dispose);
+                this.Dispose(true);
             }
         }
 
