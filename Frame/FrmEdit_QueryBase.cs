@@ -185,7 +185,7 @@ namespace Frame
                 Load_AllData(iNowPoint_base);
                 return;
             }
-            System.Windows.Forms.MessageBox.Show("该记录删除成功!");
+            System.Windows.Forms.MessageBox.Show("该记录删除失败!");
         }
         /// <summary>
         /// 保存一个添加的项或保存修改后的项
@@ -249,7 +249,7 @@ namespace Frame
         /// <summary>
         /// 删除操作
         /// </summary>
-        /// <returns>如果是成功删除返回false</returns>
+        /// <returns>如果是成功删除返回true</returns>
         protected virtual bool Delete()
         {
             return true;

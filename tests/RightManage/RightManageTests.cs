@@ -153,6 +153,32 @@ namespace Tests.RightManage
             Assert.DoesNotContain(biz_Role.QueryAll().objs, r => r.名称 == "收银员");
         }
 
+        // A role the database would not delete (the set held by another program, say): Delete() gives false.
+        class RolesRefusingDelete : Frm_Role { protected override bool Delete() { return false; } }
+
+        [Fact]
+        public void Roles_AFailedDeleteIsNotReportedAsDone()
+        {
+            NewAccountSet();
+            string shown = "";
+            using (var f = new RolesRefusingDelete())
+            using (var t = new Timer { Interval = 50 })
+            {
+                t.Tick += delegate
+                {
+                    Form box = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.GetType().Name == "MessageBoxForm" && x.Visible);
+                    if (box == null) return;
+                    shown += box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box) + "|";
+                    box.DialogResult = DialogResult.OK;
+                };
+                t.Start();
+                f.Show();
+                Call(f, "btn_Delete_Click", null, EventArgs.Empty);
+            }
+            Assert.Contains("确定要删除编号为“1”", shown);
+            Assert.DoesNotContain("删除成功", shown);
+        }
+
         [Fact]
         public void RoleMenuRights_SaveWalksTheTreeForTheRole()
         {
