@@ -70,7 +70,7 @@ namespace Frame
         {
             string strSQL;
 
-            strSQL="select * from SetSave where Type=0 and BigID='" 
+            strSQL="Type=0 and BigID='" 
                 + EscapeSql(sGroup) + "' and SmallID='" + EscapeSql(sName) + "'";
 
             // With no loaded table this overload never goes to the database; it returns the

@@ -56,5 +56,18 @@ namespace Tests.Frame_
                 Assert.Equal(1, base_db.dbFunction.GetIntValue("select count(*) from SetSave"));
             }
         }
+
+        [Fact]
+        public void SettingsAreFoundInTheLoadedSettingsTable()
+        {
+            using (TempDir dir = new TempDir())
+            {
+                Connect(dir, "book5");
+                Assert.True(IniSetting.SaveGlobalSet("系统设置", "打印抬头", "Shop"));
+                System.Data.DataTable dt = IniSetting.selectAll();
+                Assert.Equal("Shop", IniSetting.LoadGlobalSet("系统设置", "打印抬头", "", dt));
+                Assert.Equal("无", IniSetting.LoadGlobalSet("系统设置", "折扣规则", "无", dt));
+            }
+        }
     }
 }
