@@ -100,7 +100,7 @@ namespace Frame
         public static decimal LoadGlobalSet(string sGroup, string sName, decimal dDefault, System.Data.DataTable dt)
         {
             string strSQL;
-            strSQL="select * from SetSave where Type=0 and BigID='" 
+            strSQL="Type=0 and BigID='" 
                 + EscapeSql(sGroup) + "' and SmallID='" + EscapeSql(sName) + "'";
 
             if (dt != null)

@@ -64,9 +64,11 @@ namespace Tests.Frame_
             {
                 Connect(dir, "book5");
                 Assert.True(IniSetting.SaveGlobalSet("系统设置", "打印抬头", "Shop"));
+                Assert.True(IniSetting.SaveGlobalSet("积分", "JiFen_JinE", 5m));
                 System.Data.DataTable dt = IniSetting.selectAll();
                 Assert.Equal("Shop", IniSetting.LoadGlobalSet("系统设置", "打印抬头", "", dt));
                 Assert.Equal("无", IniSetting.LoadGlobalSet("系统设置", "折扣规则", "无", dt));
+                Assert.Equal(5m, IniSetting.LoadGlobalSet("积分", "JiFen_JinE", 1m, dt));
             }
         }
     }
