@@ -185,6 +185,24 @@ namespace Common
             o_Goods goods_上级商品;
             string resultStr;
             i自动取的上级商品ID = Convert.ToInt32(cb_选择上级商品.SelectedValue);
+            o_GoodsBili bili;
+            o_GoodsBili[] objs;
+            os_GoodsBili bilis = biz_GoodsBili.Query_osByCond("下级ID=" + _oGoods_当前商品.商品ID.ToString());
+            if (bilis != null)
+            {
+                objs = bilis.objs;
+                // Any existing ratio pointing to a different product blocks the save, before a new
+                // larger product is added; a record that points to the item itself does not.
+                for (int i = 0; i < objs.Length; i++)
+                {
+                    bili = objs[i];
+                    if (bili.上级ID.ToString() != bili.下级ID.ToString())
+                    {
+                        resultStr = "该商品已存在合并比例";
+                        return resultStr;
+                    }
+                }
+            }
             // A lookup that returns no product means the user chose to create one, built below
             // from the entered unit, spec and price.
             goods_上级商品 = biz_Goods.Query_oByID(i自动取的上级商品ID.ToString());//最后的上级商品
@@ -213,24 +231,6 @@ namespace Common
                 {
                     resultStr = "入库失败，请检查参数";
                     return resultStr;
-                }
-            }
-            o_GoodsBili bili;
-            o_GoodsBili[] objs;
-            os_GoodsBili bilis = biz_GoodsBili.Query_osByCond("下级ID=" + _oGoods_当前商品.商品ID.ToString());
-            if (bilis != null)
-            {
-                objs = bilis.objs;
-                // Any existing ratio pointing to a different product blocks the save; a record
-                // that points to the item itself does not.
-                for (int i = 0; i < objs.Length; i++)
-                {
-                    bili = objs[i];
-                    if (bili.上级ID.ToString() != bili.下级ID.ToString())
-                    {
-                        resultStr = "该商品已存在合并比例";
-                        return resultStr;
-                    }
                 }
             }
             //添加新数据.

@@ -48,5 +48,45 @@ namespace Tests.Common_
             Assert.Equal(2m, new db_NowLib().SelectByID_库存数量(box.商品ID, 1));
             Assert.Equal(24m, biz_NowLib.Query_osByCond("商品ID=" + box.商品ID).objs[0].进价);
         }
+
+        // Opens the dialog on the goods in warehouse 1 as above, fills it and presses OK (every question answered OK).
+        static DialogResult Merge(int goods, Action<FrmD_合并> fill)
+        {
+            using (FrmD_合并 d = new FrmD_合并())
+            {
+                d._oGoods_当前商品 = biz_Goods.Query_oByID(goods.ToString());
+                d._oLib = biz_Lib.Query_oByID("1");
+                Call(d, "FrmD_合并数量_Load", null, EventArgs.Empty);
+                fill(d);
+                Tests.Finance004.FormDriver.AnswerOk(() => Call(d, "btn_Ok_Click", null, EventArgs.Empty));
+                return d.DialogResult;
+            }
+        }
+
+        // 30 bottles of cola, 24 of them merged into a new box of 12 (the ratio is saved).
+        static int Bottles()
+        {
+            NewAccountSet();
+            biz_Right.os_NowOperatorRights = new os_Right();
+            int bottle = 0;
+            Assert.True(biz_Goods.Add(new o_Goods { 品名 = "可乐", 单位 = "瓶", 规格 = "500ml", 零售价 = 3 }, ref bottle));
+            Assert.True(biz_NowLib.Add(new o_NowLib { 商品ID = bottle, 仓库ID = 1, 数量 = 30, 进价 = 2, 入库日期 = DateTime.Today }));
+            Assert.Equal(DialogResult.OK, Merge(bottle, d => { Set(d, "cb_单位_上级商品", "箱"); Set(d, "txt_规格_上级商品", "12瓶"); Set(d, "txt_拆分比例", "12"); Set(d, "txt_合并数量", "24"); }));
+            return bottle;
+        }
+
+        // The box renamed (so not among the goods of the bottle's name): the dialog falls to 新商品 and the saved ratio
+        // refuses the merge, before a new upper goods is saved (an orphan goods was left by each try).
+        [Fact]
+        public void ANewUpperGoodsRefusedForTheSavedRatioIsNotSaved()
+        {
+            int bottle = Bottles();
+            o_Goods box = biz_Goods.Query_oByID(biz_GoodsBili.Query_oByCond("下级ID=" + bottle).上级ID.ToString());
+            box.品名 = "可乐箱";
+            Assert.True(biz_Goods.Modify(box));
+            Assert.NotEqual(DialogResult.OK, Merge(bottle, d => Set(d, "txt_合并数量", "6")));
+            Assert.Equal(2, biz_Goods.QueryAll().objs.Length);                                      // the bottle and its box
+            Assert.Equal(6m, new db_NowLib().SelectByID_库存数量(bottle, 1));
+        }
     }
 }
