@@ -196,6 +196,13 @@ namespace Common
                 for (int i = 0; i < objs.Length; i++)
                 {
                     bili = objs[i];
+                    // The ratio already stands for the chosen larger product (a later merge of the same
+                    // goods): its ratio is kept up to date and nothing new is added.
+                    if (bili.上级ID == i自动取的上级商品ID)
+                    {
+                        bili.拆分比例 = Frame.DataType.decimal_from_obj(txt_拆分比例.Text);
+                        return biz_GoodsBili.Modify(bili) ? "" : "入库失败，请检查参数";
+                    }
                     if (bili.上级ID.ToString() != bili.下级ID.ToString())
                     {
                         resultStr = "该商品已存在合并比例";

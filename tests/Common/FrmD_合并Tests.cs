@@ -63,16 +63,28 @@ namespace Tests.Common_
             }
         }
 
-        // 30 bottles of cola, 24 of them merged into a new box of 12 (the ratio is saved).
+        // 36 bottles of cola, 24 of them merged into a new box of 12 (the ratio is saved).
         static int Bottles()
         {
             NewAccountSet();
             biz_Right.os_NowOperatorRights = new os_Right();
             int bottle = 0;
             Assert.True(biz_Goods.Add(new o_Goods { 品名 = "可乐", 单位 = "瓶", 规格 = "500ml", 零售价 = 3 }, ref bottle));
-            Assert.True(biz_NowLib.Add(new o_NowLib { 商品ID = bottle, 仓库ID = 1, 数量 = 30, 进价 = 2, 入库日期 = DateTime.Today }));
+            Assert.True(biz_NowLib.Add(new o_NowLib { 商品ID = bottle, 仓库ID = 1, 数量 = 36, 进价 = 2, 入库日期 = DateTime.Today }));
             Assert.Equal(DialogResult.OK, Merge(bottle, d => { Set(d, "cb_单位_上级商品", "箱"); Set(d, "txt_规格_上级商品", "12瓶"); Set(d, "txt_拆分比例", "12"); Set(d, "txt_合并数量", "24"); }));
             return bottle;
+        }
+
+        // A later merge of the same goods into the box its saved ratio names merges again (it was refused: ratio exists).
+        [Fact]
+        public void ALaterMergeIntoTheSavedUpperGoodsMergesAgain()
+        {
+            int bottle = Bottles();
+            int box = biz_GoodsBili.Query_oByCond("下级ID=" + bottle).上级ID;
+            Assert.Equal(DialogResult.OK, Merge(bottle, d => Set(d, "txt_合并数量", "12")));
+            Assert.Equal(0m, new db_NowLib().SelectByID_库存数量(bottle, 1));
+            Assert.Equal(3m, new db_NowLib().SelectByID_库存数量(box, 1));
+            Assert.Single(biz_GoodsBili.Query_osByCond("下级ID=" + bottle).objs);
         }
 
         // The box renamed (so not among the goods of the bottle's name): the dialog falls to 新商品 and the saved ratio
@@ -84,9 +96,9 @@ namespace Tests.Common_
             o_Goods box = biz_Goods.Query_oByID(biz_GoodsBili.Query_oByCond("下级ID=" + bottle).上级ID.ToString());
             box.品名 = "可乐箱";
             Assert.True(biz_Goods.Modify(box));
-            Assert.NotEqual(DialogResult.OK, Merge(bottle, d => Set(d, "txt_合并数量", "6")));
+            Assert.NotEqual(DialogResult.OK, Merge(bottle, d => Set(d, "txt_合并数量", "12")));
             Assert.Equal(2, biz_Goods.QueryAll().objs.Length);                                      // the bottle and its box
-            Assert.Equal(6m, new db_NowLib().SelectByID_库存数量(bottle, 1));
+            Assert.Equal(12m, new db_NowLib().SelectByID_库存数量(bottle, 1));
         }
     }
 }
