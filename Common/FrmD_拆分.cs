@@ -266,9 +266,9 @@ namespace Common
         }
 
         /// <summary>
-        /// Returns an empty string on success, otherwise a message for the user. The lower product
-        /// is created before the relationship check, so a rejected relationship can still leave a
-        /// newly added product behind.
+        /// Returns an empty string on success, otherwise a message for the user. The relationship
+        /// check runs before a new lower product is created, so a rejected relationship leaves none
+        /// behind.
         /// </summary>
         private string save_拆分比例()
         {
@@ -284,6 +284,27 @@ namespace Common
             #region 保存下级商品
 
             GoodsID = Convert.ToInt32(cb_选择下级商品.SelectedValue);
+            osGoodsBili = Parameters.biz_GoodsBili.Query_osByCond("上级ID = " + _oGoods_当前商品.商品ID.ToString());
+
+            if (osGoodsBili != null)
+            {
+                foreach (Parameters.o_GoodsBili oGoodsBili in osGoodsBili.objs)
+                {
+                    // The relation already stands for the chosen lower product (a later split of the same
+                    // goods): its ratio is kept up to date and nothing new is added.
+                    if (oGoodsBili.下级ID == GoodsID)
+                    {
+                        oGoodsBili.拆分比例 = Convert.ToDecimal(txt_拆分比例.Text.Trim());
+                        return Parameters.biz_GoodsBili.Modify(oGoodsBili) ? "" : "拆分比例保存出错！";
+                    }
+                    // Only rows whose two ids differ count as an existing split; rows pointing at
+                    // the product itself do not block a new relationship. This runs before a new lower
+                    // product is added, so a refused split leaves none behind.
+                    if (oGoodsBili.上级ID.ToString() != oGoodsBili.下级ID.ToString())
+                        return "拆分关系已存在！";
+                }
+            }
+
             oGoods_下级商品 = Parameters.biz_Goods.Query_oByID(GoodsID.ToString());
 
             // No stored product for the selected id means a new one is built from the typed
@@ -319,26 +340,6 @@ namespace Common
             #endregion
 
             #region 保存比率关系
-
-            osGoodsBili = Parameters.biz_GoodsBili.Query_osByCond("上级ID = " + _oGoods_当前商品.商品ID.ToString());
-
-            if (osGoodsBili != null)
-            {
-                foreach (Parameters.o_GoodsBili oGoodsBili in osGoodsBili.objs)
-                {
-                    // The relation already stands for the chosen lower product (a later split of the same
-                    // goods): its ratio is kept up to date and nothing new is added.
-                    if (oGoodsBili.下级ID == oGoods_下级商品.商品ID)
-                    {
-                        oGoodsBili.拆分比例 = Convert.ToDecimal(txt_拆分比例.Text.Trim());
-                        return Parameters.biz_GoodsBili.Modify(oGoodsBili) ? "" : "拆分比例保存出错！";
-                    }
-                    // Only rows whose two ids differ count as an existing split; rows pointing at
-                    // the product itself do not block a new relationship.
-                    if (oGoodsBili.上级ID.ToString() != oGoodsBili.下级ID.ToString())
-                        return "拆分关系已存在！";
-                }
-            }
 
             #region 构建关系实体
 

@@ -57,6 +57,37 @@ namespace Tests.Common_
             Assert.Equal(2m, biz_NowLib.Query_osByCond("商品ID=" + bottle.商品ID).objs[0].进价);
         }
 
+        // With the box's ratio to its bottles saved, 修改 and 新商品 (cans) refuse the split before the cans are saved as
+        // goods (an orphan goods was left by each try).
+        [Fact]
+        public void ANewLowerGoodsRefusedForTheSavedRatioIsNotSaved()
+        {
+            NewAccountSet();
+            biz_Right.os_NowOperatorRights = new os_Right();
+            int box = 0, bottle = 0;
+            Assert.True(biz_Goods.Add(new o_Goods { 品名 = "可乐", 单位 = "箱", 规格 = "12瓶", 零售价 = 36 }, ref box));
+            Assert.True(biz_Goods.Add(new o_Goods { 品名 = "可乐", 单位 = "瓶", 规格 = "500ml", 零售价 = 3 }, ref bottle));
+            Assert.True(biz_GoodsBili.Add(new o_GoodsBili { 上级ID = box, 下级ID = bottle, 拆分比例 = 12 }));
+            Assert.True(biz_NowLib.Add(new o_NowLib { 商品ID = box, 仓库ID = 1, 数量 = 3, 进价 = 24, 入库日期 = DateTime.Today }));
+            using (FrmD_拆分 d = new FrmD_拆分())
+            {
+                d._oGoods_当前商品 = biz_Goods.Query_oByID(box.ToString());
+                d._oLib = biz_Lib.Query_oByID("1");
+                Call(d, "FrmD_拆分数量_Load", null, EventArgs.Empty);
+                Call(d, "btn_编辑下级商品_Click", null, EventArgs.Empty);                                 // 修改
+                Field<ComboBox>(d, "cb_选择下级商品").SelectedValue = 0;                                 // 新商品
+                Set(d, "cb_单位_下级商品", "罐");
+                Set(d, "txt_规格_下级商品", "330ml");
+                Set(d, "txt_售价_下级商品", "2");
+                Set(d, "txt_拆分比例", "24");
+                Set(d, "txt_拆分数量", "1");
+                Tests.Finance004.FormDriver.AnswerOk(() => Call(d, "btn_Ok_Click", null, EventArgs.Empty));
+                Assert.NotEqual(DialogResult.OK, d.DialogResult);
+            }
+            Assert.Equal(2, biz_Goods.QueryAll().objs.Length);                                      // the box and its bottle
+            Assert.Equal(3m, new db_NowLib().SelectByID_库存数量(box, 1));
+        }
+
         // Splitting more than the warehouse holds is refused with its message; the stock stays.
         [Fact]
         public void SplitBeyondTheStockIsRefused()
