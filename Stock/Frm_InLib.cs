@@ -179,8 +179,8 @@ namespace Stock
                 str_sql += " and Bill_开单日期 ='" + dtp_日期.Value.ToString("yyyy-MM-dd") + "'";
             }
 
-            // The department filter applies only when the user is limited to a department and the
-            // department ID is nonzero.
+            // The warehouse filter applies only when the user is not an administrator and has a
+            // default warehouse (a nonzero ID).
             if (Frame.DataType.int_from_obj(Frame.global_Set.s默认仓库) != 0 && !Frame.global_Set.is_管理员)
             {
                 str_sql += " and Bill_仓库ID = " + Frame.DataType.int_from_obj(Frame.global_Set.s默认仓库).ToString();
