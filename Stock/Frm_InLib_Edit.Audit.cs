@@ -122,12 +122,12 @@ namespace Stock
             // The voucher is reloaded by ID so that the audit, the payment total and the stock-in
             // calls use the stored values. The date is cut to the day part.
             Parameters.o_Piao_In oPiaoIn = biz_Piao_In.Query_oByID(_oPiaoIn.入库票ID.ToString());
-            oPiaoIn.日期 = oPiaoIn.日期.Date;
             if (oPiaoIn == null)
             {
                 MessageBox.Show("读取单据失败！", _oPiaoIn.入库方式, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
+            oPiaoIn.日期 = oPiaoIn.日期.Date;
             _oPiaoIn = oPiaoIn;
 
             validationInfo = oRKDAL.Audit_Piao(_oPiaoIn.入库票ID, _oPiaoIn.入库方式, false);
