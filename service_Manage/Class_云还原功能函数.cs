@@ -198,7 +198,7 @@ namespace service_Manage
             {
                 // The archive is downloaded to a file named "cloud" inside the backup folder, with
                 // no extension; it is not treated as a directory.
-                str_ftpup_savepath = global_Set.DB_备份目录 + "cloud\\";
+                str_ftpup_savepath = global_Set.DB_备份目录 + "cloud";
                 str_还原文件 = global_Set.DB_备份目录 + "tempXml.xml";
                 if (File.Exists(str_ftpup_savepath))
                 {
