@@ -175,12 +175,12 @@ namespace ItemsSetting
         private void dgv_售价_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
             decimal val;
-            // Applies only to the special-price rate column. Any nonzero value cancels the edit
-            // and keeps the focus in the cell.
+            // Applies only to the special-price rate column. A rate outside 0 to 1 cancels the
+            // edit and keeps the focus in the cell.
             if (Goods_DId.str_特价率 == dgv_售价.Columns[e.ColumnIndex].Name)
             {
                 val = Convert.ToDecimal(e.FormattedValue.ToString());
-                if (val != 0)
+                if (val < 0 || val > 1)
                 {
                     e.Cancel = true;
                     MessageBox.Show("特价率输入不正确！");

@@ -75,6 +75,24 @@ namespace Tests.ItemsSetting006
             }
         }
 
+        // 售价管理: an ordinary rate (0.85) typed into the 折扣 cell is taken, not refused as 特价率输入不正确.
+        [Fact]
+        public void SellingPrices_RateCellTakesAnOrdinaryRate()
+        {
+            NewAccountSet();
+            AddGoods("可乐", 3, 2);
+            using (Frm_售价管理 f = new Frm_售价管理())
+            {
+                Call(f, "Frm_售价管理_Load", null, EventArgs.Empty);
+                DataGridView dgv = Field<DataGridView>(f, "dgv_售价");
+                var e = (DataGridViewCellValidatingEventArgs)Activator.CreateInstance(typeof(DataGridViewCellValidatingEventArgs),
+                    System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic,
+                    null, new object[] { dgv.Columns["折扣"].Index, Row(dgv, "可乐").Index, "0.85" }, null);
+                Call(f, "dgv_售价_CellValidating", dgv, e);
+                Assert.False(e.Cancel);
+            }
+        }
+
         // 默认进价管理: the barcode filter finds a goods; 批量调整进价 puts the entered price on the ticked goods, 保存
         // writes it as their default purchase price; the others keep theirs.
         [Fact]
