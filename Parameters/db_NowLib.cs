@@ -50,8 +50,8 @@ namespace Parameters
                 "                          (SELECT 商品ID, SUM(仓库数量) AS 总数量  " +
                 "                            FROM          商品库存表 AS 商品库存表_1  " +
                 "                            GROUP BY 商品ID) AS 商品库存表_2 ON 商品库存表.商品ID = 商品库存表_2.商品ID  " +
-                "WHERE     (商品库存表_2.总数量 > 0) OR  " +
-                "                      (商品库存表.数量 > 0);";
+                "WHERE     ((商品库存表_2.总数量 > 0) OR  " +
+                "                      (商品库存表.数量 > 0)) #条件#;";
 
             sqlStr = sqlStr.Replace("#条件#",cond);
 
