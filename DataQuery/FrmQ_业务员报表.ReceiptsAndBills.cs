@@ -67,9 +67,8 @@ namespace DataQuery
             if (dgv_收款明细.CurrentRow == null) return;
             if (dgv_收款明细.CurrentRow.Cells["ID"].Value == null) return;
 
-            // The ID comes from SelectedRows[0] while the other values come from CurrentRow; this
-            // relies on the two pointing at the same row.
-            str_ID = dgv_收款明细.SelectedRows[0].Cells["_票内单据ID"].Value.ToString();
+            // The ID comes from CurrentRow, as the other values do, so all name the same row.
+            str_ID = dgv_收款明细.CurrentRow.Cells["_票内单据ID"].Value.ToString();
             // Opening-balance and transfer-in rows have no payment record behind them, so no
             // detail dialog is opened for them.
             if (str_ID.Trim() == "期初" || str_ID.Trim() == "转入")

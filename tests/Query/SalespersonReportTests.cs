@@ -89,6 +89,31 @@ namespace Tests.Query_
             }
         }
 
+        // 收款的票 opens the records of the current receipt row, selected or not.
+        [Fact]
+        public void SalespersonReport_ReceiptDetailsOpenForTheCurrentRowWithoutASelection()
+        {
+            NewAccountSet();
+            Employee("李四", 10);
+            int b = Goods("B", 25);
+            StockIn(b, 20, 15);
+            Sale(b, 2, 25, 15, "李四");
+            using (var frm = new DataQuery.FrmQ_业务员报表())
+            {
+                frm.Show();
+                Application.DoEvents();
+                Field<global::DevComponents.DotNetBar.Controls.ComboBoxEx>(frm, "cb_提成计算方式").SelectedItem = Field<object>(frm, "ci_按总收款");
+                var 收款明细 = Field<DataGridViewEx>(frm, "dgv_收款明细");
+                DataRow receipt = Rows(收款明细).Single();
+                收款明细.ClearSelection();                                        // the current row stays
+                string shown = null;
+                Tests.ItemsSetting006.Items.Answer("FrmD_YingSF_PiaoDetail", f => { shown = ((Finance.FrmD_YingSF_PiaoDetail)f)._付款记录ID; f.Close(); });
+                Call(frm, "btn_收款明细_Click", null, EventArgs.Empty);
+                Assert.Equal(receipt["ID"].ToString(), shown);
+                frm.Close();
+            }
+        }
+
         [Fact]
         public void SalespersonReport_WithoutTheProfitRightOffersTheAmountMethodsAndShowsNothingWithoutSales()
         {
