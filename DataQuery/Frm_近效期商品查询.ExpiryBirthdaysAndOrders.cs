@@ -156,17 +156,16 @@ namespace DataQuery
             // and 0101..end.
             if (beginTime <= endTime)
             {
-                // right(BirthDay,5) yields a value such as "03-05", and the SQL compares it with
-                // plain integers like 305, so the match relies on how the database converts
-                // between the two.
-                _sql = "SELECT * FROM v_customer WHERE right(BirthDay,5) BETWEEN " + beginTime + " and " + endTime;
+                // BirthDay is yyyyMMdd, so right(BirthDay,4) yields the month and day such as
+                // "0305", which the database converts to compare it with plain integers like 305.
+                _sql = "SELECT * FROM v_customer WHERE right(BirthDay,4) BETWEEN " + beginTime + " and " + endTime;
             }
             else
             {
                 // Here 0101 is a C# literal, so it goes into the SQL text as 101. A month-day of
                 // Jan 1 is still matched because the compared value is numeric.
-                _sql = "SELECT * FROM v_customer WHERE right(BirthDay,5) BETWEEN " + beginTime
-                        + " AND 1231 OR right(BirthDay,5) BETWEEN 0101 AND " + endTime;
+                _sql = "SELECT * FROM v_customer WHERE right(BirthDay,4) BETWEEN " + beginTime
+                        + " AND 1231 OR right(BirthDay,4) BETWEEN 0101 AND " + endTime;
             }
             #endregion
             Parameters.db_Customer mycn = new Parameters.db_Customer();

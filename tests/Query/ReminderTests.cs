@@ -79,6 +79,22 @@ namespace Tests.Query_
             }
         }
 
+        // The birthday is found by its month and day, whatever the year of birth.
+        [Fact]
+        public void Reminders_FindTheBirthdayOfAnyYear()
+        {
+            NewAccountSet();
+            NoSavedSettings();
+            Sql("update [Customer（顾客资料表）] set 生日 = '" + new DateTime(1984, DateTime.Today.AddDays(3).Month, DateTime.Today.AddDays(3).Day).ToString("yyyy-MM-dd") + "' where 顾客ID = 1");
+            using (var frm = new DataQuery.Frm_近效期商品查询())
+            {
+                frm.Show();
+                Application.DoEvents();
+                Assert.Equal(1, Field<DataGridView>(frm, "dgv_生日提醒").Rows.Count);
+                frm.Close();
+            }
+        }
+
         [Fact]
         public void Reminders_FollowTheRightsThePeriodAndTheAmount_ClosingKeepsThemForTheNextOpening()
         {
