@@ -97,8 +97,8 @@ namespace Common
             DataSet dsReturn;
 
             // A non-empty barcode whose first two characters differ from the goods rule prefix is
-            // left untouched; Substring throws if the text is a single character.
-            if (txt_条码.Text != "" && txt_条码.Text.Substring(0, 2) != Biz_Goods条码规则.get_商品规则())
+            // left untouched, as is a barcode of a single character.
+            if (txt_条码.Text != "" && (txt_条码.Text.Length < 2 || txt_条码.Text.Substring(0, 2) != Biz_Goods条码规则.get_商品规则()))
             {
                 return "";
             }

@@ -201,6 +201,31 @@ namespace Tests.Common_
             finally { Frame.global_Set.g_Str_软件类型 = ""; }
         }
 
+        // With barcodes generated, a typed barcode of one character is kept and saved like a longer one.
+        [Fact]
+        public void Add_OneCharacterBarcodeIsSavedWhenBarcodesAreGenerated()
+        {
+            NewAccountSet();
+            Frame.global_Set.i启用多条码功能 = 0;
+            Frame.global_Set.is_商品条码生成 = true;
+            try
+            {
+                using (FrmD_InputGoods d = new FrmD_InputGoods())
+                {
+                    d._strOperatorType = "新增";
+                    Call(d, "FrmD_InputGoods_Load", null, EventArgs.Empty);
+                    Set(d, "txt_品名", "可乐");
+                    Set(d, "txt_拼音码", "KL");
+                    Set(d, "txt_条码", "6");
+                    Call(d, "btn_Ok_Click", null, EventArgs.Empty);
+
+                    Assert.Equal(DialogResult.OK, d.DialogResult);
+                    Assert.Equal("6", biz_Goods.Query_oByID(d._oGoods.商品ID.ToString()).条码);
+                }
+            }
+            finally { Frame.global_Set.is_商品条码生成 = false; }
+        }
+
         // 多条码 (FrmD_EditTiaoMa): Enter in the barcode box, as a scanner ends a code, adds the code like 新增.
         [Fact]
         public void MultiBarcode_EnterAddsTheTypedCode()
