@@ -322,7 +322,7 @@ namespace DataQuery
         {
             if (MessageBox.Show("#是否选择打印预览?", "", MessageBoxButtons.OKCancel) == DialogResult.OK)
             {
-                this.gReport.Print(false);
+                this.gReport.PrintPreview(true);
             }
         }
 

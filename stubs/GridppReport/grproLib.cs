@@ -111,6 +111,11 @@ namespace grproLib
         public void Print(bool showPrintDialog)
         {
         }
+
+        /// <summary>Shows nothing: there is no preview window behind this stand-in.</summary>
+        public void PrintPreview(bool showModal)
+        {
+        }
     }
 
     public class GridppReportClass : GridppReport
