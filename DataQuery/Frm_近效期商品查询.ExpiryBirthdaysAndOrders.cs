@@ -162,7 +162,7 @@ namespace DataQuery
             }
             else
             {
-                // Here 0101 is a C# literal, so it goes into the SQL text as 101. A month-day of
+                // Here 0101 is a number in the SQL text, so the database reads it as 101. A month-day of
                 // Jan 1 is still matched because the compared value is numeric.
                 _sql = "SELECT * FROM v_customer WHERE right(BirthDay,4) BETWEEN " + beginTime
                         + " AND 1231 OR right(BirthDay,4) BETWEEN 0101 AND " + endTime;

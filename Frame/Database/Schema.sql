@@ -1813,7 +1813,7 @@ GO
 -- the reminders (Frm_近效期商品查询). 近效期商品: each stock row in hand with its expiry (validity, yyyy-MM-dd) and
 -- quantity, the goods, warehouse and supplier; 库存预警: goods whose stock is below their warning level (预警下限 > 0),
 -- psnsign/goods_name/goods_class the pinyin code, name and category its search reads, ThirdPerson the stock's value at
--- cost; v_customer: the customers with BirthDay their birthday as yyyyMMdd (its last five figures the month and day);
+-- cost; v_customer: the customers with BirthDay their birthday as yyyyMMdd (its last four figures the month and day);
 -- V_到期订单: the purchase and sales orders with a line not all billed yet (未入库/未出库 > 0 in 采购订单明细查询/
 -- 销售订单明细查询, as 生成入库单/生成销售单 take them; 催办通知 counts the sales ones so), OrderTime the delivery day;
 -- Query_POS_顾客上次进货时间查询: each customer with his last sales bill (上次进货时间/上次收货时间 its time) and the days since.
