@@ -136,12 +136,12 @@ namespace Stock
             // The stored order is reloaded so the form keeps what was saved rather than what was
             // typed.
             oSaved = Parameters.biz_Piao_Out_Order.Query_oByID(_oPiaoOutOrder.订单票ID.ToString());
-            oSaved.录入日期 = oSaved.录入日期.Date;
             if (oSaved == null)
             {
                 MessageBox.Show("读取单据失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
+            oSaved.录入日期 = oSaved.录入日期.Date;
 
             // After the first save, the form treats the order as existing, so later saves revise
             // it instead of adding it again.
