@@ -148,9 +148,9 @@ namespace Stock
         {
             string str_提示 = "";
             int int_PiaoID = 0;
-            // Only adding runs date, account, stock and item checks and saves first; modify and
-            // delete go straight to confirmation.
-            if (s调库方式 == global_Set.type_调库方式_增)
+            // Adding and the one-step mode (删) run date, account, stock and item checks and save
+            // first; modify goes straight to confirmation.
+            if (s调库方式 == global_Set.type_调库方式_增 || s调库方式 == global_Set.type_调库方式_删)
             {
                 if (!fun_日期.Check_单据日期(dtp_日期.Value))
                 {
@@ -196,8 +196,8 @@ namespace Stock
             }
 
             #region 同步窗口
-            // Re-read after the add branch, because SaveNowPiao may have replaced _oPiaoTo; for
-            // other modes this assumes _oPiaoTo is already set.
+            // Re-read after the saving branch, because SaveNowPiao may have replaced _oPiaoTo; for
+            // modify this assumes _oPiaoTo is already set.
             int_PiaoID = _oPiaoTo.调库票ID;
 
             string str_提示1 = Check_是否门店调库(int_PiaoID.ToString(), s调库方式);

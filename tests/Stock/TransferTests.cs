@@ -194,6 +194,26 @@ namespace Tests.Stock_
             list.Close();
         }
 
+        // Without audit levels 审核录入 books the bill out and in at once; like the first audit it saves the bill first,
+        // so a remark typed into the opened draft is kept.
+        [Fact]
+        public void WithoutAuditLevelsTheAuditSavesTheBillFirst()
+        {
+            Frm_ToLib list = OpenList();
+            o_Piao_To piao = NewDraft(list);
+            AddLine(piao.调库票ID, 4, 3);
+            Item(Get<ListView>(list, "lstv_草稿"), piao.票号, "调库出库").Selected = true;
+            Click(list, "btn_打开_Click");
+            Frm_ToLib_Edit edit = Editor(list);
+            Get<Control>(edit, "cb_备注").Text = "note";
+            Answer(DialogResult.OK, () => Click(edit, "btn_审核_Click"));
+            o_Piao_To saved = biz_Piao_To.Query_oByID(piao.调库票ID.ToString());
+            Assert.Equal("note", saved.备注);
+            Assert.Equal("已审核", saved.票状态);
+            Assert.Equal(4m, Stock(libB));
+            list.Close();
+        }
+
         // The main window's menu 库存管理 > 调库 opens the list; its 新票 opens the editor inside it.
         [Fact]
         public void TheMenuOpensTheListAndTheListTheEditor()
