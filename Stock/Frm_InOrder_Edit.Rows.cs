@@ -100,9 +100,9 @@ namespace Stock
 
             } else if (editType == Verification.blank_Update) {
                 blnResult = new Parameters.db_Zhang_In_Order().Update(oInOrderZhang);
+                if (blnResult == false) return false;
             }
-            // Reached after an update whatever Update returned, so an update always reports
-            // success and the row is marked unchanged.
+            // Reached only after a successful insert or update, so the row is marked unchanged.
             dgv_row.Cells["要保存吗"].Value = Verification.blank_Unchanged;
             return true;
         }
