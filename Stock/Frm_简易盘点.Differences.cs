@@ -101,7 +101,7 @@ namespace Stock
 			string maxLength = "2";
 
 			string[] regexParts = new string[5];
-			regexParts[0] = @"^([1-9][0-9]*)+(.[0-9]{";
+			regexParts[0] = @"^([1-9][0-9]*|0)+(\.[0-9]{";
 			regexParts[1] = minLength;
 			regexParts[2] = ",";
 			regexParts[3] = maxLength;

@@ -126,6 +126,8 @@ namespace Tests.Stock_
         {
             Assert.True(Frm_简易盘点.IsNumber("8"));
             Assert.True(Frm_简易盘点.IsNumber("8.5"));
+            Assert.True(Frm_简易盘点.IsNumber("0.5"));
+            Assert.False(Frm_简易盘点.IsNumber("8。5"));
             Assert.False(Frm_简易盘点.IsNumber("-3"));
             Assert.False(Frm_简易盘点.IsNumber("abc"));
 
