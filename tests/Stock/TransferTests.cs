@@ -127,10 +127,12 @@ namespace Tests.Stock_
             Assert.Equal(4m, dgv.Rows[0].Cells["数量"].Value);
             Assert.Equal("1", Get<Control>(edit, "txt_品种").Text);
             Assert.Equal("4", Get<Control>(edit, "txt_数量").Text);
+            Get<Control>(edit, "cb_备注").Text = "note";   // without audit levels the audit saves the bill first
 
             Answer(DialogResult.OK, () => Click(edit, "btn_审核_Click"));
 
             Assert.Equal("已审核", biz_Piao_To.Query_oByID(piao.调库票ID.ToString()).票状态);
+            Assert.Equal("note", biz_Piao_To.Query_oByID(piao.调库票ID.ToString()).备注);
             Assert.Equal(6m, Stock(1));
             Assert.Equal(4m, Stock(libB));
             Assert.Equal(3m, Convert.ToDecimal(base_db.dbFunction.GetDataSet("select 进价 from 商品库存表 where 仓库ID = " + libB).Tables[0].Rows.Cast<System.Data.DataRow>().Single()[0]));
@@ -191,26 +193,6 @@ namespace Tests.Stock_
             ListView booked = Get<ListView>(list, "lstv_已调库");
             Assert.NotNull(Item(booked, piao.票号, "调库出库"));
             Assert.Null(Item(booked, piao.票号, "调库入库"));
-            list.Close();
-        }
-
-        // Without audit levels 审核录入 books the bill out and in at once; like the first audit it saves the bill first,
-        // so a remark typed into the opened draft is kept.
-        [Fact]
-        public void WithoutAuditLevelsTheAuditSavesTheBillFirst()
-        {
-            Frm_ToLib list = OpenList();
-            o_Piao_To piao = NewDraft(list);
-            AddLine(piao.调库票ID, 4, 3);
-            Item(Get<ListView>(list, "lstv_草稿"), piao.票号, "调库出库").Selected = true;
-            Click(list, "btn_打开_Click");
-            Frm_ToLib_Edit edit = Editor(list);
-            Get<Control>(edit, "cb_备注").Text = "note";
-            Answer(DialogResult.OK, () => Click(edit, "btn_审核_Click"));
-            o_Piao_To saved = biz_Piao_To.Query_oByID(piao.调库票ID.ToString());
-            Assert.Equal("note", saved.备注);
-            Assert.Equal("已审核", saved.票状态);
-            Assert.Equal(4m, Stock(libB));
             list.Close();
         }
 
