@@ -147,7 +147,12 @@ namespace Common
                 return false;
             }
 
-            decimal Price_销售价 = Convert.ToDecimal(txt_单价_出库.Text);
+            decimal Price_销售价;
+            if (!decimal.TryParse(txt_单价_出库.Text, out Price_销售价))
+            {
+                MessageBox.Show("请输入正确的销售价格！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return false;
+            }
             // Cost falls back to 0 when there is no stock record, so any non-negative sale price
             // passes the below-cost check.
             decimal Price_进价 = this._oNowLib != null ? this._oNowLib.进价 : new decimal(0);

@@ -65,7 +65,8 @@ namespace Tests.Common_
             }
         }
 
-        // Goods with no positive price open with the price box blank (the load threw a FormatException before).
+        // Goods with no positive price open with the price box blank (the load threw a FormatException before); OK with
+        // the price left blank is refused with a message (it threw a FormatException).
         [Fact]
         public void SaleOfGoodsWithoutPriceOpensWithABlankPrice()
         {
@@ -79,6 +80,11 @@ namespace Tests.Common_
                 d.Set_Dgv(ref bill);
                 Call(d, "FrmD_批量添加商品_Load", null, EventArgs.Empty);
                 Assert.Equal("", d.Controls.Find("txt_单价_出库", true)[0].Text);
+                d.Controls.Find("txt_数量_出库", true)[0].Text = "3";
+                bool shown = false;
+                Answer("MessageBoxForm", m => { shown = true; m.Close(); });
+                Call(d, "btn_Ok_Click", null, EventArgs.Empty);
+                Assert.True(shown);
             }
         }
     }
