@@ -187,12 +187,14 @@ namespace Common
             i自动取的上级商品ID = Convert.ToInt32(cb_选择上级商品.SelectedValue);
             o_GoodsBili bili;
             o_GoodsBili[] objs;
+            o_GoodsBili bili_编辑前 = null;
             os_GoodsBili bilis = biz_GoodsBili.Query_osByCond("下级ID=" + _oGoods_当前商品.商品ID.ToString());
             if (bilis != null)
             {
                 objs = bilis.objs;
                 // Any existing ratio pointing to a different product blocks the save, before a new
-                // larger product is added; a record that points to the item itself does not.
+                // larger product is added; a record that points to the item itself does not, nor one
+                // that the edit button unlocked.
                 for (int i = 0; i < objs.Length; i++)
                 {
                     bili = objs[i];
@@ -205,6 +207,13 @@ namespace Common
                     }
                     if (bili.上级ID.ToString() != bili.下级ID.ToString())
                     {
+                        // Unlocked by the edit button: the saved ratio gives way to the larger product
+                        // chosen now, and is removed once the new ratio is saved.
+                        if (_oGoodsBili != null && cb_选择上级商品.Enabled)
+                        {
+                            bili_编辑前 = bili;
+                            continue;
+                        }
                         resultStr = "该商品已存在合并比例";
                         return resultStr;
                     }
@@ -246,6 +255,10 @@ namespace Common
             GoodsBili.下级ID = _oGoods_当前商品.商品ID;
             GoodsBili.拆分比例 = Frame.DataType.decimal_from_obj(txt_拆分比例.Text);
             bool result = biz_GoodsBili.Add(GoodsBili);
+            if (result && bili_编辑前 != null)
+            {
+                result = biz_GoodsBili.Delete(bili_编辑前.上级ID.ToString(), bili_编辑前.下级ID.ToString());
+            }
             // An empty string means success; any other value is the message for the user.
             resultStr = result == true ? "" : "入库失败，请检查参数";
             return resultStr;

@@ -87,6 +87,27 @@ namespace Tests.Common_
             Assert.Single(biz_GoodsBili.Query_osByCond("下级ID=" + bottle).objs);
         }
 
+        // The saved ratio unlocked by the edit button and pointed at another larger goods (a pack of 6) is stored (it was
+        // refused: ratio exists): the one ratio of the bottle names the pack.
+        [Fact]
+        public void AnEditedRatioIsStoredForTheNewUpperGoods()
+        {
+            int bottle = Bottles();
+            int pack = 0;
+            Assert.True(biz_Goods.Add(new o_Goods { 品名 = "可乐", 单位 = "提", 规格 = "6瓶", 零售价 = 18 }, ref pack));
+            Assert.Equal(DialogResult.OK, Merge(bottle, d =>
+            {
+                Call(d, "btn_编辑上级商品_Click", null, EventArgs.Empty);
+                Field<ComboBox>(d, "cb_选择上级商品").SelectedValue = pack;
+                Set(d, "txt_拆分比例", "6");
+                Set(d, "txt_合并数量", "6");
+            }));
+            o_GoodsBili bili = Assert.Single(biz_GoodsBili.Query_osByCond("下级ID=" + bottle).objs);
+            Assert.Equal(pack, bili.上级ID);
+            Assert.Equal(6m, bili.拆分比例);
+            Assert.Equal(1m, new db_NowLib().SelectByID_库存数量(pack, 1));
+        }
+
         // The box renamed (so not among the goods of the bottle's name): the dialog falls to 新商品 and the saved ratio
         // refuses the merge, before a new upper goods is saved (an orphan goods was left by each try).
         [Fact]
