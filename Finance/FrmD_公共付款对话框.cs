@@ -298,7 +298,7 @@ namespace Finance
             {
                 // For positive-only rules, a typed minus sign is flipped at once. SelectionStart
                 // 99 puts the caret at the end after the rewrite.
-                decimal d = decimal.Parse(txt_实际收付金额.Text);
+                decimal d = DataType.strToDecimal(txt_实际收付金额.Text);
                 if (d < 0)
                 {
                     txt_实际收付金额.Text = (d * -1).ToString();
@@ -311,7 +311,7 @@ namespace Finance
                 return;
             }
 
-            实际收的钱 = decimal.Parse(txt_实际收付金额.Text);
+            实际收的钱 = DataType.strToDecimal(txt_实际收付金额.Text);
 
             // Debt is due minus paid. For example, 100 due with 70 paid shows 30.00, and an
             // overpayment shows a negative value.

@@ -54,5 +54,25 @@ namespace Tests.Finance004
                 Assert.Equal(DialogResult.None, frm.DialogResult);
             }
         }
+
+        [Fact]
+        public void PaymentDialog_ClearingThePaidAmount_ShowsTheWholeDueAsDebt_AndOkAsksForAnAmount()
+        {
+            CashBookTests.NewAccountSet();
+            int customerID = 0;
+            Assert.True(biz_Customer.Add(new o_Customer { 顾客名称 = "张三" }, ref customerID));
+            biz_Right.os_NowOperatorRights = new os_Right();
+            using (var frm = new FrmD_公共付款对话框(enumFinanceRec.结存管理回款, null, biz_Customer.Query_oByID(customerID.ToString()), 100m))
+            {
+                frm.Show();                                                          // this rule shows the debt box
+                TextBox paid = FormDriver.Field<TextBox>(frm, "txt_实际收付金额");
+                paid.Text = "30";
+                Assert.Equal("70.00", FormDriver.Field<Control>(frm, "txt_欠款金额").Text);
+                paid.Text = "";
+                Assert.Equal("100.00", FormDriver.Field<Control>(frm, "txt_欠款金额").Text);
+                FormDriver.AnswerOk(() => FormDriver.OkButton(frm).PerformClick());
+                Assert.Equal(DialogResult.None, frm.DialogResult);
+            }
+        }
     }
 }
