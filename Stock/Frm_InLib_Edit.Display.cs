@@ -162,6 +162,7 @@ namespace Stock
 
             this.txt_票号.Text = this._oPiaoIn.票号;
             this.dtp_日期.Value = this._oPiaoIn.日期;
+            this.txt_日期.Text = this.dtp_日期.Value.ToString("yyyy-MM-dd");
             this.cb_采购员.Text = this._oPiaoIn.采购员;
             this.txt_采购员.Text = this.cb_采购员.Text;
             this.txt_单据号.Text = this._oPiaoIn.单据号;
