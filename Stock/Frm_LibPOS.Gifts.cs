@@ -48,7 +48,7 @@ namespace Stock
             }
             // Passes the opposite of the row's current flag, so the one button both marks and
             // unmarks a gift.
-            bool is_赠品 = (dgv_Main.CurrentRow.Cells[值.赠品.ToString()].Value.ToString().ToInt() == 1);
+            bool is_赠品 = (Convert.ToString(dgv_Main.CurrentRow.Cells[值.赠品.ToString()].Value).ToInt() == 1);
             goodsPriceFor_赠品设置(!is_赠品);
         }
 
@@ -70,7 +70,7 @@ namespace Stock
                 }
                 row.DefaultCellStyle.BackColor = DgvColorVilate.StripeColor;
                 // A row counts as a gift only when its flag cell reads exactly 1.
-                if (row.Cells[值.赠品.ToString()].Value.ToString().ToDecimal() == 1) //赠品显示颜色
+                if (Convert.ToString(row.Cells[值.赠品.ToString()].Value).ToDecimal() == 1) //赠品显示颜色
                 {
                     row.DefaultCellStyle.BackColor = colRed_背景;
                 }
@@ -100,7 +100,7 @@ namespace Stock
 
             Price_零售价 = dgv_Main.CurrentRow.Cells[值.标牌价.ToString()].Value.ToString().ToDecimal();
             Price_卖价 = dgv_Main.CurrentRow.Cells[值.原单价.ToString()].Value.ToString().ToDecimal();
-            bool is_当前赠品 = (dgv_Main.CurrentRow.Cells[值.赠品.ToString()].Value.ToString().ToInt() == 1);
+            bool is_当前赠品 = (Convert.ToString(dgv_Main.CurrentRow.Cells[值.赠品.ToString()].Value).ToInt() == 1);
             // Stops when the row is already in the requested state, so its prices are never
             // rewritten for nothing.
             if (Is_赠品 == is_当前赠品)

@@ -195,6 +195,26 @@ namespace Tests.Stock_
             dgv_Clear(pos);
         }
 
+        // Lines just scanned carry no gift flag yet: 赠品 marks the current one (price and amount 0), the other stays.
+        [Fact]
+        public void Gift_OnAScannedLine_MarksIt()
+        {
+            int goodsID, customerID;
+            Frm_LibPOS pos = NewPos(out goodsID, out customerID);
+            var dgv = Items.Field<DataGridView>(pos, "dgv_Main");
+            int other = 0;
+            Assert.True(biz_Goods.Add(new o_Goods { 品名 = "B", 条码 = "6902", 零售价 = 4 }, ref other));
+            Assert.Equal("", 库存管理.SaveNowLib(new o_NowLib { 商品ID = other, 仓库ID = 1, 数量 = 5, 进价 = 1 }, 库存管理.Enum是否允许新增库存.允许新增库存));
+            Items.Call(pos, "ChooseCurrentGood_AddNewRow", other, 库存管理.Select_NowLib(new o_NowLib { 商品ID = other, 仓库ID = 1 }).库存ID);
+            typeof(Frm_LibPOS).GetField("_IsHave_赠品销售权", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(pos, true);
+            dgv.CurrentCell = dgv.Rows[0].Cells["品名"];
+            Items.Click(pos, "btn_赠品");
+            Assert.Equal("1", Convert.ToString(dgv.Rows[0].Cells["赠品标志"].Value));
+            Assert.Equal(0m, Convert.ToDecimal(dgv.Rows[0].Cells["金额"].Value));
+            Assert.Equal(4m, Convert.ToDecimal(dgv.Rows[1].Cells["金额"].Value));
+            dgv_Clear(pos);
+        }
+
         static string MessageText(Form box)
         {
             return Convert.ToString(box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(box));
