@@ -119,8 +119,8 @@ namespace Stock
                 Parameters.o_Goods oGoods;
 
                 // When unmarking, the price is rebuilt from the goods record using the customer's
-                // percentage. With no customer selected, both prices keep the values just read
-                // from the row.
+                // percentage. With no customer selected, the sale price is the goods' retail price,
+                // as a line gets without a customer; the retail price keeps the value read from the row.
                 int iIndex = dgv_Main.CurrentRow.Cells[值.序号.ToString()].Value.ToString().ToInt();
                 oGoods = Parameters.biz_Goods.Query_oByID(iIndex.ToString());
                 if (_oCustomer != null)
@@ -128,6 +128,10 @@ namespace Stock
                     int iPrecent = _oCustomer.nJianJiePrecent;
                     Price_卖价 = Global.BasicInfo.GetJianJieJiaByPrecent(iPrecent.ToString(), oGoods.零售价.ToString());
                     Price_零售价 = oGoods.零售价;
+                }
+                else
+                {
+                    Price_卖价 = oGoods.零售价;
                 }
             }
 

@@ -195,9 +195,10 @@ namespace Tests.Stock_
             dgv_Clear(pos);
         }
 
-        // Lines just scanned carry no gift flag yet: 赠品 marks the current one (price and amount 0), the other stays.
+        // Lines just scanned carry no gift flag yet: 赠品 marks the current one (price and amount 0), the other stays;
+        // pressed again with no customer chosen it unmarks it at the goods' retail price.
         [Fact]
-        public void Gift_OnAScannedLine_MarksIt()
+        public void Gift_OnAScannedLine_MarksIt_UnmarkedWithoutACustomerTakesTheRetailPrice()
         {
             int goodsID, customerID;
             Frm_LibPOS pos = NewPos(out goodsID, out customerID);
@@ -212,6 +213,12 @@ namespace Tests.Stock_
             Assert.Equal("1", Convert.ToString(dgv.Rows[0].Cells["赠品标志"].Value));
             Assert.Equal(0m, Convert.ToDecimal(dgv.Rows[0].Cells["金额"].Value));
             Assert.Equal(4m, Convert.ToDecimal(dgv.Rows[1].Cells["金额"].Value));
+
+            typeof(Frm_LibPOS).GetField("_oCustomer", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(pos, null);
+            Items.Click(pos, "btn_赠品");                          // unmarked with no customer: sold at the retail price again
+            Assert.Equal("0", Convert.ToString(dgv.Rows[0].Cells["赠品标志"].Value));
+            Assert.Equal(9m, Convert.ToDecimal(dgv.Rows[0].Cells["单价"].Value));
+            Assert.Equal(27m, Convert.ToDecimal(dgv.Rows[0].Cells["金额"].Value));
             dgv_Clear(pos);
         }
 
