@@ -98,15 +98,14 @@ namespace ItemsSetting
                     string nothing = i.ToString();
                     if (j >= 10)
                     {
-                        nothing = nothing + j.ToString();
+                        nothing = nothing + "." + j.ToString();
                     }
                     else
                     {
                         nothing = nothing + ".0" + j.ToString();
                     }
-                    // For months 1 to 9 a dot and leading zero are added, for 10 to 12 the month
-                    // follows the year directly: 2009 and 3 give "\Message2009.03.log", 2009 and
-                    // 11 give "\Message200911.log".
+                    // For months 1 to 9 a dot and leading zero are added, for 10 to 12 a dot: 2009
+                    // and 3 give "\Message2009.03.log", 2009 and 11 give "\Message2009.11.log".
                     nothing = "\\Message" + nothing + ".log";
                     string sFilePath = global_Set.save_log_Path + nothing;
 
@@ -134,7 +133,7 @@ namespace ItemsSetting
                     string nothing = i.ToString();
                     if (j >= 10)
                     {
-                        nothing = nothing + j.ToString();
+                        nothing = nothing + "." + j.ToString();
                     }
                     else
                     {

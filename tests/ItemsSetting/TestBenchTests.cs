@@ -36,16 +36,20 @@ namespace Tests.ItemsSetting006
             Assert.Contains(File.ReadAllLines(log).Where(l => l != "").Select(sc.DecryptString), l => l.Contains("报溢单已审核"));
         }
 
-        // The message-log list shows the monthly log files in the log folder (it looked for folders of that name).
+        // The message-log list shows the monthly log files in the log folder (it looked for folders of that name), those
+        // of October to December too (their names lacked the dot: Message202611.log), as the program-log list does.
         [Fact]
         public void TestBench_ListsTheMessageLogFiles()
         {
             string dir = NewAccountSet();
             File.WriteAllText(Path.Combine(dir, "Message2026.03.log"), "");
+            File.WriteAllText(Path.Combine(dir, "Message2026.11.log"), "");
+            File.WriteAllText(Path.Combine(dir, "@2026.11.log"), "");
             using (Frm_TestAction f = new Frm_TestAction())
             {
                 Call(f, "Frm_TestAction_Load", null, EventArgs.Empty);
-                Assert.Equal(new[] { "\\Message2026.03.log" }, Field<ListBox>(f, "lst_显示日志列表").Items.Cast<string>());
+                Assert.Equal(new[] { "\\Message2026.03.log", "\\Message2026.11.log" }, Field<ListBox>(f, "lst_显示日志列表").Items.Cast<string>());
+                Assert.Equal(new[] { "@2026.11.log" }, Field<ListBox>(f, "lst_显示程序日志列表").Items.Cast<string>());
             }
         }
 
