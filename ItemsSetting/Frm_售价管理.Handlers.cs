@@ -176,11 +176,11 @@ namespace ItemsSetting
         {
             decimal val;
             // Applies only to the special-price rate column. A rate outside 0 to 1 cancels the
-            // edit and keeps the focus in the cell.
+            // edit and keeps the focus in the cell; an empty cell or text that is no number is
+            // left to the grid, as in the other price cells.
             if (Goods_DId.str_特价率 == dgv_售价.Columns[e.ColumnIndex].Name)
             {
-                val = Convert.ToDecimal(e.FormattedValue.ToString());
-                if (val < 0 || val > 1)
+                if (decimal.TryParse(e.FormattedValue.ToString(), out val) && (val < 0 || val > 1))
                 {
                     e.Cancel = true;
                     MessageBox.Show("特价率输入不正确！");

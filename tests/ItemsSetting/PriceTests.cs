@@ -75,7 +75,8 @@ namespace Tests.ItemsSetting006
             }
         }
 
-        // 售价管理: an ordinary rate (0.85) typed into the 折扣 cell is taken, not refused as 特价率输入不正确.
+        // 售价管理: an ordinary rate (0.85) typed into the 折扣 cell is taken, not refused as 特价率输入不正确; a cleared
+        // cell or text is left to the grid, as in the other price cells (it threw a FormatException).
         [Fact]
         public void SellingPrices_RateCellTakesAnOrdinaryRate()
         {
@@ -85,11 +86,14 @@ namespace Tests.ItemsSetting006
             {
                 Call(f, "Frm_售价管理_Load", null, EventArgs.Empty);
                 DataGridView dgv = Field<DataGridView>(f, "dgv_售价");
-                var e = (DataGridViewCellValidatingEventArgs)Activator.CreateInstance(typeof(DataGridViewCellValidatingEventArgs),
-                    System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic,
-                    null, new object[] { dgv.Columns["折扣"].Index, Row(dgv, "可乐").Index, "0.85" }, null);
-                Call(f, "dgv_售价_CellValidating", dgv, e);
-                Assert.False(e.Cancel);
+                foreach (string text in new[] { "0.85", "", "abc" })
+                {
+                    var e = (DataGridViewCellValidatingEventArgs)Activator.CreateInstance(typeof(DataGridViewCellValidatingEventArgs),
+                        System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic,
+                        null, new object[] { dgv.Columns["折扣"].Index, Row(dgv, "可乐").Index, text }, null);
+                    Call(f, "dgv_售价_CellValidating", dgv, e);
+                    Assert.False(e.Cancel);
+                }
             }
         }
 
