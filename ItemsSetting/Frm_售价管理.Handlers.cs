@@ -48,12 +48,13 @@ namespace ItemsSetting
 
         private void dgv_售价_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
-            // Clears the offending cell and cancels the edit so the grid leaves the edit state
-            // instead of raising the error again.
+            // Clears the offending cell (its column is a number: an empty value is DBNull) and
+            // cancels the edit so the grid leaves the edit state instead of raising the error
+            // again.
             MessageBox.Show("输入的数据格式不正确！");
             if (dgv_售价.CurrentCell != null)
             {
-                dgv_售价.CurrentCell.Value = "";
+                dgv_售价.CurrentCell.Value = DBNull.Value;
             }
             dgv_售价.CancelEdit();
         }

@@ -76,7 +76,8 @@ namespace Tests.ItemsSetting006
         }
 
         // 售价管理: an ordinary rate (0.85) typed into the 折扣 cell is taken, not refused as 特价率输入不正确; a cleared
-        // cell or text is left to the grid, as in the other price cells (it threw a FormatException).
+        // cell or text is left to the grid, as in the other price cells (it threw a FormatException), whose data error
+        // clears the cell.
         [Fact]
         public void SellingPrices_RateCellTakesAnOrdinaryRate()
         {
@@ -94,6 +95,11 @@ namespace Tests.ItemsSetting006
                     Call(f, "dgv_售价_CellValidating", dgv, e);
                     Assert.False(e.Cancel);
                 }
+                // The grid's data error for such text clears the cell (it threw: "" is no decimal).
+                dgv.CurrentCell = Row(dgv, "可乐").Cells["折扣"];
+                Answer("MessageBoxForm", m => m.DialogResult = DialogResult.OK);
+                Call(f, "dgv_售价_DataError", dgv, new DataGridViewDataErrorEventArgs(new FormatException(), dgv.CurrentCell.ColumnIndex, dgv.CurrentCell.RowIndex, DataGridViewDataErrorContexts.Commit));
+                Assert.Equal("", Convert.ToString(dgv.CurrentCell.Value));
             }
         }
 
