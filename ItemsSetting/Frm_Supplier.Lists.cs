@@ -191,8 +191,7 @@ namespace ItemsSetting
                 txt_合计.Text = "";
                 return;
             }
-            // Only the first table of the result is bound, even when several queries were
-            // appended.
+            // The result holds one table, the suppliers the filter conditions select.
             dgv_Main.DataSource = ds.Tables[0];
             txt_合计.Text = "供应商总数:" + ds.Tables[0].Rows.Count.ToString();
             // The totals are read from the grid after binding, so they cover the rows currently
