@@ -146,8 +146,9 @@ namespace ItemsSetting
 
                 foreach (DataGridViewRow row in dgv_售价.Rows)
                 {
-                    // Ticked rows whose chosen price cell is empty are skipped.
-                    if (row.Cells[Goods_DId.int_选择].Value != null && row.Cells[Goods_DId.int_选择].Value.ToString() != "False" && row.Cells[str_选择价格].Value != null)
+                    // Ticked rows whose chosen price cell is empty (null, or DBNull once cleared)
+                    // are skipped.
+                    if (row.Cells[Goods_DId.int_选择].Value != null && row.Cells[Goods_DId.int_选择].Value.ToString() != "False" && row.Cells[str_选择价格].Value != null && row.Cells[str_选择价格].Value.ToString() != "")
                     {
                         // In fixed mode, the dialog value replaces the price outright. Otherwise
                         // the price is multiplied by it.

@@ -26,7 +26,7 @@ namespace Tests.ItemsSetting006
         }
 
         // 售价管理: an edited price marks its row, 保存 writes it to the goods; 批量调整价格 sets the chosen price of the
-        // ticked goods to a fixed amount.
+        // ticked goods to a fixed amount, or multiplies it, passing over a cleared price.
         [Fact]
         public void SellingPrices_EditAndBulkFixedPriceAreSaved()
         {
@@ -49,6 +49,15 @@ namespace Tests.ItemsSetting006
 
                 Answer("MessageBoxForm", m => m.DialogResult = DialogResult.OK);
                 Call(f, "btn_保存售价_Click", null, EventArgs.Empty);
+
+                // By a percentage (110): a ticked goods whose price cell was cleared is skipped (Convert threw).
+                Row(dgv, "可乐").Cells["售价"].Value = DBNull.Value;
+                Row(dgv, "可乐").Cells["选择"].Value = true;
+                Row(dgv, "绿茶").Cells["选择"].Value = true;
+                Answer("FrmD_批量设置价格", d => { d.Controls.Find("txt_浮动比例", true)[0].Text = "110"; Click(d, "btn_Ok"); });
+                Answer("MessageBoxForm", m => m.DialogResult = DialogResult.OK);
+                Call(f, "btn_批量调整价格_Click", null, EventArgs.Empty);
+                Assert.Equal(6m, Convert.ToDecimal(Row(dgv, "绿茶").Cells["售价"].Value));
             }
             Assert.Equal(3.5m, biz_Goods.Query_oByID(cola.ToString()).零售价);
             Assert.Equal(5m, biz_Goods.Query_oByID(tea.ToString()).零售价);
