@@ -27,7 +27,7 @@ namespace Parameters
         {
             string strSQL = "";
             strSQL = " 单据号,日期,金额,应付额,优惠额,实付额,yingSF_rec.仓库ID,已结清,已红冲,操作员,备注,表格id,查询类型,供应商公司 From YingSFNameView0 " +
-                  " where " + (IsShowAllPiao ? "" : " 已红冲 = 0 ");
+                  " where " + (IsShowAllPiao ? " 1=1 " : " 已红冲 = 0 ");
             strSQL += (IsShowInit ? "" : " and 查询类型 <> '期初' ");
 
             if (str_SupplierID != "")   //如果select有供应商，就加入筛选
@@ -58,7 +58,7 @@ namespace Parameters
             string strSQL = "";
                 strSQL = " 单据号, 日期, 金额, 应收额, 优惠额, 实收额, yingSF_rec.仓库ID, " +
                         " 已结清, 已红冲,操作员, 备注, 表格id, 查询类型 From YingShouNameView0 ";
-            strSQL += " where " + (IsShowAllPiao ? "" : " 已红冲 = 0 ");                                                             
+            strSQL += " where " + (IsShowAllPiao ? " 1=1 " : " 已红冲 = 0 ");                                                             
 
             strSQL += IsShowInit ? "" : "  and 查询类型 <> '期初' ";
             if (str_CustomerID != "")   //如果select有顾客，就加入筛选
