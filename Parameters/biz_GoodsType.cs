@@ -130,7 +130,8 @@ namespace Parameters
                     #region
                     //再删除同分类编号的分类，同分类编号的物品类型
                     db_GoodsType objDB_GoodsType = new db_GoodsType();
-                    if (objDB_GoodsType.Delete("分类ID = " + str_分类编号 + "") == false)
+                    os_GoodsType osType = Query_osByCond(condition);
+                    if (osType != null && objDB_GoodsType.Delete(osType.objs[0].分类ID.ToString()) == false)
                     {
                         throw new Exception("删除物品类型失败！");
                     }

@@ -83,6 +83,20 @@ namespace Tests.Parameters008
         }
 
         [Fact]
+        public void DeletingACategoryByItsCode_RemovesTheCategoryAndItsGoods()
+        {
+            NewAccountSet();
+            int typeID = 0, goodsID = 0, otherID = 0;
+            Assert.True(biz_GoodsType.Add(new o_GoodsType { 分类编号 = "0901", 名称 = "饮料" }, ref typeID));
+            Assert.True(biz_Goods.Add(new o_Goods { 品名 = "可乐", 分类编号 = "0901" }, ref goodsID));
+            Assert.True(biz_Goods.Add(new o_Goods { 品名 = "米", 分类编号 = "0902" }, ref otherID));
+            Assert.True(biz_GoodsType.DeleteTypeAndGoods("0901"));
+            Assert.Null(biz_GoodsType.Query_oByID(typeID.ToString()));
+            Assert.Null(biz_Goods.Query_oByID(goodsID.ToString()));
+            Assert.NotNull(biz_Goods.Query_oByID(otherID.ToString()));
+        }
+
+        [Fact]
         public void MachinesAndShifts_AnotherMachineOnlineIsSeen_AShiftRowDeletes()
         {
             NewAccountSet();
