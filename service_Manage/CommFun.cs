@@ -684,7 +684,11 @@ namespace service_Manage
             // parentheses depend on how many WHEN and ELSE parts came before.
             int count = 0;
             bool flag = false;
-            Regex regex = new Regex(@"[Cc][Aa][Ss][Ee](.*?)([Ww][Hh][Ee][Nn])");
+            // Group 1 is the keyword, group 2 the text after it (the CASE value, the WHEN condition or the ELSE
+            // value) and group 3 the THEN value. Only the tokens up to this CASE's first END are taken, so
+            // the ELSE and END of an enclosing CASE are left for its own turn.
+            Regex regex = new Regex(@"(?<!\bend\b.*)\b(?:(?<type>end)\b|(?<type>case|when|else)\b\s*(?<value>.*?)(?:\s+then\s+(?<then>.*?))?\s*(?=\b(?:when|else|end)\b))",
+                RegexOptions.IgnoreCase | RegexOptions.Singleline);
             return regex.Replace(s.ToString(), new MatchEvaluator(m =>
             {
                 string t = ((Match)m).Groups[1].Value.ToLower();
@@ -698,10 +702,10 @@ namespace service_Manage
                     if (count == 0)
                     {
                         count++;
-                        return ((Match)m).Groups[1].Value + "," + ((Match)m).Groups[2].Value;
+                        return ((Match)m).Groups[2].Value + "," + ((Match)m).Groups[3].Value;
                     }
                     count++;
-                    return ",IIF(" + (varr == "" ? "" : varr + "=") + ((Match)m).Groups[1].Value + "," + ((Match)m).Groups[2].Value;
+                    return ",IIF(" + (varr == "" ? "" : varr + "=") + ((Match)m).Groups[2].Value + "," + ((Match)m).Groups[3].Value;
                 }
                 if (t == "else")
                 {
@@ -709,9 +713,9 @@ namespace service_Manage
                     return "," + ((Match)m).Groups[2].Value;
                 }
                 // With an ELSE present, the parentheses opened by the WHEN parts are closed.
-                // Without one, one extra parenthesis is added.
+                // Without one, the last IIF gets null as its false part first, as CASE gives NULL.
                 if (flag) return new String(')', count);
-                return ")" + new String(')', count);
+                return ",null" + new String(')', count);
             }));
         }
 

@@ -177,6 +177,24 @@ namespace Tests.ServerManager
             Assert.Equal("select a from t where b = 1", S.CommFun.AutoConvertSql("select str(a,10) from t where b = 1"));
         }
 
+        [Fact]
+        public void SqlOfTheServerManagerForAccessTurnsCaseIntoIif()
+        {
+            S.global_Set.isAccessDatabase = true;
+            S.global_Set.str_单机数据库类型 = "Access";
+            try
+            {
+                Assert.Equal("select IIF(a=1,'x','y') as k from t", S.CommFun.AutoConvertSql("select case when a=1 then 'x' else 'y' end as k from t"));
+                Assert.Equal("select IIF(k='a',1,IIF(k='b',2,null)) from t", S.CommFun.AutoConvertSql("select CASE k WHEN 'a' THEN 1 WHEN 'b' THEN 2 END from t"));
+                Assert.Equal("select IIF(a,IIF(b,1,2),3) from t", S.CommFun.AutoConvertSql("select case when a then case when b then 1 else 2 end else 3 end from t"));
+            }
+            finally
+            {
+                S.global_Set.isAccessDatabase = false;
+                S.global_Set.str_单机数据库类型 = null;
+            }
+        }
+
         private static long Rows(string file)
         {
             using (var c = new SqliteConnection("Data Source=" + file))
