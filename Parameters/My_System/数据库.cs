@@ -301,8 +301,8 @@ INSERT sys_default (分店ID, 总部ID, 序号, 已删除, 单位ID, BBS注册�
             string sql = @"";
             int j;
             DBConnect db = base_db.dbFunction;
-            // Whether this runs depends on the row count of bd_Supplier_Append.
-            j = returnRowsCount("bd_Supplier_Append");
+            // Runs when o_YingSF_rec_APPEND, the table it updates, has rows.
+            j = returnRowsCount("o_YingSF_rec_APPEND");
             if (j > 0)
             {
                 // The remaining balance is amount less paid, for example 500 - 200 = 300.
