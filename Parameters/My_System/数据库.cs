@@ -275,9 +275,8 @@ INSERT sys_default (分店ID, 总部ID, 序号, 已删除, 单位ID, BBS注册�
             string sql = @"";
             int j;
             DBConnect db = base_db.dbFunction;
-            // Whether this runs depends on the row count of pos_cr_card_set, not of the asset
-            // tables.
-            j = returnRowsCount("pos_cr_card_set");
+            // Runs when zichan_Assets_Append, the table it updates, has rows.
+            j = returnRowsCount("zichan_Assets_Append");
             if (j > 0)
             {
                 // Net value is original amount less accumulated depreciation, for example 10000 -
