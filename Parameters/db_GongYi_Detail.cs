@@ -225,12 +225,13 @@ namespace Parameters
         /// <summary>
         /// 查询此商品是否已经被应用过
         /// </summary>
+        /// <remarks>The lines of this process whose goods another process uses too.</remarks>
         /// <param name="str_工艺ID">查询条件</param>
         /// <returns>数据集</returns>
         public DataSet Select_工艺明细重复(string str_工艺ID)
         {
             string strSql = "select 工艺明细ID from " + o_GongYi_Detail.TableName + " where 工艺ID=" +
-                str_工艺ID + " and 商品ID in (select 商品ID from " + o_GongYi_Detail.TableName + ")";
+                str_工艺ID + " and 商品ID in (select 商品ID from " + o_GongYi_Detail.TableName + " where 工艺ID<>" + str_工艺ID + ")";
             return dbFunction.GetDataSet(strSql);
         }
         /// <summary>

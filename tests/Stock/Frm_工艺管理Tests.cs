@@ -205,7 +205,8 @@ namespace Tests.Stock_
             frm.Close();
         }
 
-        // 复制新增 opens the editor on a copy of the chosen template: saved, it is a second template with the same lines.
+        // 复制新增 opens the editor on a copy of the chosen template: saved, it is a second template with the same lines, so the
+        // first one's goods count as used by another template (none did before).
         [Fact]
         public void CopyMakesASecondTemplateWithTheSameLines()
         {
@@ -215,6 +216,8 @@ namespace Tests.Stock_
             int flour = Goods("面粉", 10, 2);
             int bread = Goods("面包", 0, 0);
             Frm_工艺管理 frm = WithTemplate(flour, bread);
+            string first = Frame.Database.base_db.dbFunction.GetDataSet("SELECT 工艺ID FROM db_GongYi_Detail ORDER BY 工艺ID").Tables[0].Rows[0][0].ToString();
+            Assert.Null(new db_GongYi_Detail().Select_工艺明细重复(first));                        // no other template uses its goods (no rows)
             Items.Answer("FrmD_工艺模板编辑", dlg =>
             {
                 Assert.Equal("面粉", Get<DataGridView>(dlg, "dgv_原料").Rows[0].Cells["品名原料"].Value);
@@ -226,6 +229,7 @@ namespace Tests.Stock_
             Assert.Equal(2, Get<DataGridView>(frm, "dgv_main").Rows.Count);
             DataTable lines = Frame.Database.base_db.dbFunction.GetDataSet("SELECT 工艺ID, 商品ID, 数量, 原料或产品, 仓库ID FROM db_GongYi_Detail ORDER BY 工艺ID, 工艺明细ID").Tables[0];
             Assert.Equal(4, lines.Rows.Count);
+            Assert.Equal(2, new db_GongYi_Detail().Select_工艺明细重复(first).Tables[0].Rows.Count);  // the copy uses both
             for (int i = 0; i < 2; i++)
             {
                 Assert.Equal(lines.Rows[i][1].ToString() + lines.Rows[i][2] + lines.Rows[i][3] + lines.Rows[i][4], lines.Rows[i + 2][1].ToString() + lines.Rows[i + 2][2] + lines.Rows[i + 2][3] + lines.Rows[i + 2][4]);
